@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+
+namespace AppMain.NewDatabase.backupFiles
+{
+    public class MastersFile
+    {
+        public string Name { get; set; }
+        public string Descrition { get; set; }
+        public string Path { get; set; }
+        public string BackupFileName { get; set; }
+        /// <summary>
+        /// Builds the fixed list of three starter companies; order is empty company first, then the
+        /// business and construction charts. Each call returns a new list.
+        /// </summary>
+        public static IList<MastersFile> GetAllSQLBackUpFiles()
+        {
+
+            List<MastersFile> list = new List<MastersFile>();
+            // BaseDirectory ends with a separator, so the result is the Masters folder under the
+            // install directory with a trailing backslash for the file names appended below.
+            string path = AppDomain.CurrentDomain.BaseDirectory + "NewDatabase\\Masters\\";
+
+            MastersFile masterF = new MastersFile();
+            // RightToLeft picks Arabic or English text for Name and Descrition; BackupFileName and
+            // Path stay the same in both languages.
+            if (AppServer.AppCode.AppHelper.RightToLeft)
+            {
+                masterF.Name = "شركة فارغه";
+                masterF.Descrition = "هذه الشركة تحتوي على البيانات الاساسية من دون تعريق شجرة الحسابات";
+
+            }
+            else
+            {
+                masterF.Name = "Empty Company";
+                masterF.Descrition = "this company contains the basic information excluding the chart of accounts";
+            }
+            masterF.BackupFileName = "EmptyCompany";
+            masterF.Path = path + @"EmptyCompany.bak";
+            list.Add(masterF);
+
+
+            // A new instance is needed for each entry; reusing the previous one would make every
+            // list item the same object.
+            masterF = new MastersFile();
+            if (AppServer.AppCode.AppHelper.RightToLeft)
+            {
+                masterF.Name = "دليل المعايير الدولية التجارية";
+                // In right-to-left mode this entry and the construction one carry an empty
+                // description.
+                masterF.Descrition = "";
+
+            }
+            else
+            {
+                masterF.Name = "International business Standards Company";
+                masterF.Descrition = "International business standards Company";
+            }
+            masterF.BackupFileName = "Company1";
+            masterF.Path = path + @"Company1.bak";
+            list.Add(masterF);
+
+
+            masterF = new MastersFile();
+            if (AppServer.AppCode.AppHelper.RightToLeft)
+            {
+                masterF.Name = "دليل المعايير الدولية مقاولات";
+                masterF.Descrition = "";
+
+            }
+            else
+            {
+                masterF.Name = "International Construction Standards Company";
+                masterF.Descrition = "International Construction standards Company";
+            }
+
+            masterF.BackupFileName = "Company2";
+            masterF.Path = path + @"Company2.bak";
+            list.Add(masterF);
+
+            return list;
+        }
+    }
+}

@@ -1,0 +1,236 @@
+using Data.DAO;
+using Data.DAO.HR;
+using Data.VO.Commons;
+using Data.VO.HR;
+using Data.VO.HR.Salary;
+using KellermanSoftware.CompareNetObjects;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Business.HR.Salary
+{
+	public class SalaryElementBE
+	{
+		SalaryElementDAO _dao;
+		public SalaryElementBE()
+		{
+			this._dao = new SalaryElementDAO();
+		}
+		public SalaryElementVO GetNewSalaryElement()
+		{
+			SalaryElementVO _newSalaryElement = new SalaryElementVO();
+			// The next number follows the highest stored one, e.g. 41 gives 42 with Code "42".
+			_newSalaryElement.Number = _dao.GetLastNumber() + 1;
+			_newSalaryElement.Code = _newSalaryElement.Number.ToString();
+			var salaryElementItems = new HRDictionaryDAO().SalaryElementItems();
+			// The condition holds when the list is empty or when every item is of Basic kind
+			// without the IsBasicSalary flag. In that case the basic salary entry is created and
+			// the list is read again.
+			if (!salaryElementItems.Any(o => o.SalaryElementKind != HRDictionaryVO.SalaryElementKinds.Basic || o.IsBasicSalary == true))
+			{
+				this.CreateBasicSalary();
+				salaryElementItems = new HRDictionaryDAO().SalaryElementItems();
+			}
+			for (int i = 0; i < salaryElementItems.Count; i++)
+			{
+				SalaryElementItemVO _item = new SalaryElementItemVO();
+				_item.Element = salaryElementItems[i];
+				_item.SalaryElement = _newSalaryElement;
+				_item.Amount = salaryElementItems[i].Amount;
+				// Allowances become Plus items. Every other entity kind becomes Minus.
+				if (salaryElementItems[i].EntityKind == HRDictionaryVO.EntityKinds.Allowance)
+				{
+					_item.ElementKind = SalaryElementItemVO.ElementKinds.Plus;
+				}
+				else { _item.ElementKind = SalaryElementItemVO.ElementKinds.Minus; }
+
+				_newSalaryElement.SalaryElementItems.Add(_item);
+			}
+
+			return _newSalaryElement;
+		}
+		public string Delete(SalaryElementVO salaryElement)
+		{
+			// The record is reloaded by Id, so the stored state is deleted rather than the
+			// caller's copy.
+			salaryElement = _dao.GetBy(salaryElement.Id);
+			return _dao.Delete(salaryElement);
+		}
+		public string Persist(SalaryElementVO salaryElement)
+		{
+			this.validation(salaryElement);
+			RepositoryBase.SessionClear();
+
+
+
+			IList<SalaryElementVO> empSaraly = new List<SalaryElementVO>();
+			// The stored version is loaded so it can be compared with the incoming one. When the
+			// item amounts differ, history is kept instead of the record being overwritten.
+			SalaryElementVO oldSalaryElement = new SalaryElementDAO().GetBy(salaryElement.Id);
+			if (oldSalaryElement != null)
+			{
+				// Only the Amount member is compared. A change to names or notes alone does not
+				// create a new version. The difference limit scales with the item count, e.g. 5
+				// items allow up to 20 differences.
+				var compareLogic = new CompareLogic(new ComparisonConfig()
+				{
+					MembersToInclude = { "Amount" },
+					IgnoreObjectTypes = true,
+					MaxDifferences = salaryElement.SalaryElementItems.Count * 4
+				});
+				ComparisonResult result = compareLogic.Compare(salaryElement.SalaryElementItems, oldSalaryElement.SalaryElementItems);
+				if (result.AreEqual.Equals(false))
+				{
+					// The old record is deactivated and saved in the same merge as its
+					// replacement, so both changes go through one call.
+					oldSalaryElement.IsActive = false;
+					empSaraly.Add(oldSalaryElement);
+					// From here on, salaryElement is the renumbered copy, not the instance passed
+					// in.
+					salaryElement = this.cloneSalaryElement(salaryElement);
+				}
+			}
+			if (salaryElement.Id == Guid.Empty)
+			{
+				salaryElement.Number = _dao.GetLastNumber() + 1;
+			}
+			this.setSequence(salaryElement);
+			empSaraly.Add(salaryElement);
+			return _dao.MergeList(empSaraly);
+		}
+		private void setSequence(SalaryElementVO salaryElement)
+		{
+			// Sequences start at 1 and follow the list order. Items flagged IsBasicSalary are
+			// forced to the Basic kind.
+			int sequece = 1;
+			foreach (var item in salaryElement.SalaryElementItems)
+			{
+				item.ItemSequence = sequece++;
+				if (item.Element.IsBasicSalary == true)
+				{
+					item.Element.SalaryElementKind = HRDictionaryVO.SalaryElementKinds.Basic;
+				}
+			}
+		}
+		private SalaryElementVO cloneSalaryElement(SalaryElementVO salaryElement)
+		{
+			SalaryElementVO newSalaryElement = new SalaryElementVO();
+
+			newSalaryElement.Number = _dao.GetLastNumber() + 1;
+			// Code takes the previous record's Number, while Number gets the next free one. For
+			// example, record 7 copied when the last number is 41 becomes Number 42 with Code "7".
+			newSalaryElement.Code = salaryElement.Number.ToString();
+			newSalaryElement.LocalName = salaryElement.LocalName;
+			newSalaryElement.EnglishName = salaryElement.EnglishName;
+			newSalaryElement.Employee = salaryElement.Employee;
+			newSalaryElement.ElementDate = salaryElement.ElementDate;
+			newSalaryElement.Note = salaryElement.Note;
+
+
+			foreach (var item in salaryElement.SalaryElementItems)
+			{
+				SalaryElementItemVO newItem = new SalaryElementItemVO();
+				newItem.SalaryElement = newSalaryElement;
+				newItem.Amount = item.Amount;
+				newItem.Element = item.Element;
+				newItem.ElementKind = item.ElementKind;
+				newItem.LocalName = item.LocalName;
+				newItem.EnglishName = item.EnglishName;
+				newItem.Note = item.Note;
+				newSalaryElement.SalaryElementItems.Add(newItem);
+			}
+			// Items with an amount of zero or less are dropped from the copy. Validation has
+			// already removed only exact zeros.
+			newSalaryElement.SalaryElementItems = newSalaryElement.SalaryElementItems.Where(o => o.Amount > decimal.Zero).ToList();
+			return newSalaryElement;
+		}
+		private void validation(SalaryElementVO salaryElement)
+		{
+			// This replaces the caller's item list. Items without an element or with a zero amount
+			// are discarded before any check runs.
+			salaryElement.SalaryElementItems = salaryElement.SalaryElementItems.Where(o => o.Element != null && o.Amount != decimal.Zero).ToList();
+			// Items count as duplicates when they share an element Id. Any duplicate rejects the
+			// whole record.
+			var noDuplicationDic = salaryElement.SalaryElementItems.GroupBy(x => x.Element.Id).Select(y => y.First()).Count();
+			if (salaryElement.SalaryElementItems.Count != noDuplicationDic)
+			{
+				throw new BEException(salaryElement.Code, BEException.MessageNumber.NoDuplicate);
+			}
+			if (salaryElement.SalaryElementItems.Any(o => o.SalaryElement == null))
+			{
+				throw new BEException(salaryElement.Code, BEException.MessageNumber.DisplayCode);
+			}
+			if (_dao.IsCodeExist(salaryElement))
+			{
+				throw new BEException(salaryElement.Code, BEException.MessageNumber.SaveDuplicateCode);
+			}
+			if (salaryElement.Employee == null)
+			{
+				throw new BEException(salaryElement.Code, BEException.MessageNumber.BeforeEmployeeSet);
+			}
+			// An item counts as basic salary if its kind is Basic or it is flagged IsBasicSalary.
+			// At most one such item is allowed.
+			if (salaryElement.SalaryElementItems.Count(o => o.Element.SalaryElementKind == HRDictionaryVO.SalaryElementKinds.Basic || o.Element.IsBasicSalary) > 1)
+			{
+				throw new BEException("Basic Salary: ", BEException.MessageNumber.OnlyOneIsDefault);
+			}
+
+		}
+		public IList<SalaryElementVO> GetBySearch(
+			DateTime from, DateTime to, int fromCode, int toCode, BranchVO branch, SalaryElementItemVO.ElementKinds? elementKind, EmployeeVO employee, string note, List<Guid> userIds, SalaryElementVO.ElementStatus elementStatus)
+		{
+			IList getObj = _dao.GetBy(from, to, fromCode, toCode, branch, elementKind, employee, note, userIds, elementStatus);
+			// An empty result triggers creation of the basic salary entry and one repeat of the
+			// same query.
+			if (getObj.Count == 0)
+			{
+				this.CreateBasicSalary();
+				getObj = _dao.GetBy(from, to, fromCode, toCode, branch, elementKind, employee, note, userIds, elementStatus);
+			}
+			IList<SalaryElementVO> result = new List<SalaryElementVO>();
+			// Column positions must match the DAO projection exactly, since each column is cast by
+			// index.
+			foreach (Object[] row in getObj)
+			{
+				SalaryElementVO vo = new SalaryElementVO();
+				vo.Id = (Guid)row[0];
+				vo.Code = (string)row[1];
+				vo.Number = (int)row[2];
+				vo.ElementDate = (DateTime)row[3];
+				vo.LocalName = (string)row[4];
+				vo.EnglishName = (string)row[5];
+				vo.IsActive = (bool)row[6];
+				vo.Note = (string)row[7];
+
+				vo.Employee = new EmployeeVO() { Code = (string)row[8], Number = (int)row[9], LocalName = (string)row[10], EnglishName = (string)row[11] };
+				vo.BasicSaraly = Convert.ToDecimal(row[12]);
+				vo.AllowanceSum = Convert.ToDecimal(row[13]);
+				vo.DeductionSum = Convert.ToDecimal(row[14]);
+				vo.Employee.JoiningDate = Convert.ToDateTime(row[15]);
+
+				vo.Employee.Branch = new BranchVO();
+				vo.Employee.Branch.LocalName = Convert.ToString(row[16]);
+				vo.Employee.Branch.EnglishName = Convert.ToString(row[17]);
+
+				vo.Employee.Department = new HRDictionaryVO();
+				vo.Employee.Department.LocalName = Convert.ToString(row[18]);
+				vo.Employee.Department.EnglishName = Convert.ToString(row[19]);
+
+				vo.Employee.Profession = new HRDictionaryVO();
+				vo.Employee.Profession.LocalName = Convert.ToString(row[20]);
+				vo.Employee.Profession.EnglishName = Convert.ToString(row[21]);
+
+				result.Add(vo);
+
+			}
+			return result;
+		}
+		public void CreateBasicSalary()
+		{
+			HRDictionaryBE _be = new HRDictionaryBE();
+			_be.CreateBasicSalary();
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace FDM.Commons
+{
+    /// <summary>
+    /// Empty, and it does not derive from FDMBase.
+    /// </summary>
+    public class PostFDM
+    {
+    }
+}

@@ -1,0 +1,137 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using NHibernate.Criterion;
+using NHibernate.SqlCommand;
+using System.Data;
+using Data.DAO.Common;
+using Data.Util;
+using Data.VO.Common;
+using Data.VO.Maintenance;
+using Data.VO.Accounts;
+
+namespace Data.DAO.Maintenance
+{
+    public class MaintenanceModuleDAO : RepositoryBase
+    {
+        public IList<MaintenanceModuleVO> GetBy(string text, MaintenanceModuleVO.ModuleTypes moduleType, AccountVO.NodeTypes? nodeType = null)
+        {
+            if (!nodeType.HasValue)
+                nodeType = AccountVO.NodeTypes.Main;
+
+            var lst = Session.CreateQuery(@"
+            SELECT module.Id, module.Code, module.LocalName, module.EnglishName, module.NodeType, module.Photo,
+            parent.Id
+            FROM MaintenanceModuleVO as module
+            left  join module.Parent as parent
+            WHERE
+            module.ModuleType =: moduleType
+            AND
+            (
+                module.LocalName Like : code
+                OR module.EnglishName Like : code
+                OR module.Code Like : code
+                OR module.Number Like : code
+            )
+            ")
+             .SetParameter("code", "%" + text + "%")
+             .SetParameter("moduleType", moduleType)
+             .SetCacheable(true)
+            .List();
+
+            IList<MaintenanceModuleVO> elements = new List<MaintenanceModuleVO>();
+            MaintenanceModuleVO element = null;
+
+            int i = 0;
+
+            foreach (object[] o in lst)
+            {
+                i = 0;
+                element = new MaintenanceModuleVO();
+
+                element.Id = (Guid)o[i++];
+                element.Code = Convert.ToString(o[i++]);
+                element.LocalName = Convert.ToString(o[i++]);
+                element.EnglishName = Convert.ToString(o[i++]);
+                element.NodeType = (AccountVO.NodeTypes)o[i++];
+                element.Photo = (byte[])o[i++];
+
+                if (o[i] != null)
+                {
+                    element.Parent = new MaintenanceModuleVO();
+
+                    element.Parent.Id = (Guid)o[i++];
+                }
+
+                elements.Add(element);
+            }
+
+            return elements;
+        }
+
+        public bool isCodeExist(MaintenanceModuleVO maintenanceModule)
+        {
+            var query = Session.CreateQuery(@"
+
+           SELECT COUNT (maintenanceModule.Id)
+			FROM MaintenanceModuleVO as maintenanceModule
+
+            WHERE maintenanceModule.Code= :code
+            AND maintenanceModule.ModuleType= :moduleType
+			AND maintenanceModule.Id <> :id
+			")
+            .SetParameter("code", maintenanceModule.Code)
+            .SetParameter("moduleType", maintenanceModule.ModuleType)
+            .SetParameter("id", maintenanceModule.Id);
+            
+            long result = Convert.ToInt32(query.UniqueResult());
+
+            if(result > 0)
+                return true;
+
+            return false;
+        }
+
+        public bool isNumberExist(MaintenanceModuleVO maintenanceModule)
+        {
+            var query = Session.CreateQuery(@"
+            SELECT COUNT (maintenanceModule.Id)
+			FROM MaintenanceModuleVO as maintenanceModule
+
+            WHERE maintenanceModule.Number= :number
+            AND maintenanceModule.ModuleType= :moduleType
+			AND maintenanceModule.Id <> :id
+			")
+            .SetParameter("number", maintenanceModule.Number)
+            .SetParameter("moduleType", maintenanceModule.ModuleType)
+            .SetParameter("id", maintenanceModule.Id);
+            
+            long result = Convert.ToInt32(query.UniqueResult());
+
+            if(result > 0)
+                return true;
+
+            return false;
+        }
+
+        public MaintenanceModuleVO GetMaintenanceModuleById(Guid id)
+        {
+            return Session.QueryOver<MaintenanceModuleVO>()
+                .Where(o => o.Id == id)
+                .Fetch(o => o.Parent).Eager
+                .Fetch(o => o.ModuleItems).Eager
+                .SingleOrDefault();
+        }
+
+        public int GetLastNumber(MaintenanceModuleVO.ModuleTypes moduleType)
+        {
+            
+            return Session.QueryOver<MaintenanceModuleVO>()
+                .Where(o => o.ModuleType == moduleType)
+                .Select(Projections.Max<MaintenanceModuleVO>(m => m.Number))
+                .ReadOnly()
+                .SingleOrDefault<int>() + 1;
+        }
+    }
+}

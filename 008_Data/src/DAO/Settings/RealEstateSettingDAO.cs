@@ -1,0 +1,32 @@
+using Data.VO.Hotel;
+using Data.VO.RealEstate;
+using Data.VO.Settings;
+using System;
+
+namespace Data.DAO.Settings
+{
+    public class RealEstateSettingDAO : RepositoryBase
+    {
+        public RealEstateSettingVO GetRealEstateSetting()
+        {
+            // Any query failure, including no mapping or a bad row, becomes null, so callers must
+            // handle null.
+            try
+            {
+                var result = Session.CreateQuery(@"
+				FROM RealEstateSettingVO as realEstateSetting
+				").SetMaxResults(1).SetCacheable(true).UniqueResult<RealEstateSettingVO>();
+
+                return result;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+
+
+        }
+
+
+    }
+}

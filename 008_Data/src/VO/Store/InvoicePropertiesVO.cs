@@ -1,0 +1,177 @@
+using System;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.ComponentModel;
+using NHibernate.Envers.Configuration.Attributes;
+using Data.VO.Accounts;
+using Data.VO.Resources;
+using Data.VO.Commons;
+using Data.VO.UserAccess;
+
+namespace Data.VO.Store
+{
+    /// <summary>
+    /// Envers writes a revision row whenever a mapped property of this entity changes, so adding,
+    /// renaming or removing a property also changes the audit tables.
+    /// </summary>
+    [Audited]
+    public class InvoicePropertiesVO : AppBaseEntity
+    {
+        /// <summary>
+        /// These defaults apply to new records only. NHibernate overwrites every mapped property
+        /// with the stored value after construction.
+        /// </summary>
+        public InvoicePropertiesVO()
+        {
+            CloseFavoriteFormAfterSelecting = true;
+            GroupTileWidth = 225;
+            GroupTileHeight = 182;
+            ItemTileWidth = 150.3009m;
+            ItemTileHeight = 150.3009m;
+            // The property is short, so values must stay within 0..32767.
+            MaxTicketNumber = 1000;
+            // Keeps only the local date at the time the object is built. An instance created at
+            // 14:35 holds that day at 00:00.
+            InvoiceDate = DateTime.Now.Date;
+            IgnoreLayoutDesign = true;
+            // Only PropertyUsers starts as an empty list. InvoicePropertyGrid and
+            // InvoicePropertyTypes stay null on a new instance until they are assigned.
+            PropertyUsers = new List<PropertyUserVO>();
+        }
+
+
+        /// <summary>
+        /// Members are virtual so NHibernate can build lazy-loading proxies. Removing virtual
+        /// breaks proxy creation.
+        /// </summary>
+        public virtual string Code { get; set; }
+        public virtual int AutoNumber { get; set; }
+        public virtual int IdNumber { get; set; }
+        public virtual InvoiceVO.Kinds InvoiceKind { get; set; }
+        /// <summary>
+        /// The field initializer runs before the constructor, so a new record starts in book "A"
+        /// until a stored value replaces it.
+        /// </summary>
+        private string _bookNumber = "A";
+        public virtual string BookNumber { get { return _bookNumber; } set { _bookNumber = value; } }
+        public virtual string Document { get; set; }
+        public virtual int SpecialNumber { get; set; }
+        public virtual bool UniqueSpecialNumber { get; set; }
+        public virtual int FormWidth { get; set; }
+        public virtual int FormHeight { get; set; }
+        public virtual string Note { get; set; }
+        public virtual bool IsQuantityCollect { get; set; }
+        public virtual bool IsPost { get; set; }
+        public virtual bool IsDiscountInclusiveTax { get; set; }
+        public virtual bool BlockMultiWindows { get; set; }
+        public virtual bool EnforceSaving { get; set; }
+        public virtual bool UseSystemDate { get; set; }
+        public virtual int IsDefault { get; set; }
+        public virtual bool IsPointOfSale { get; set; }
+        public virtual bool IsTouchScreen { get; set; }
+        public virtual bool IsPlayingSound { get; set; }
+        public virtual bool IsClientCompulsory { get; set; }
+        public virtual bool IsFullScreen { get; set; }
+        public virtual bool ShowVoucherAfterSave { get; set; }
+        public virtual bool UnassignedToCurrentInvoice { get; set; }
+        public virtual string PrinterName { get; set; }
+        public virtual bool IsDirectlyToPrinter { get; set; }
+        public virtual bool DirectCashPayment { get; set; }
+        public virtual bool IsLayoutLocked { get; set; }
+        public virtual ReportTypes ReportType { get; set; }
+        public virtual byte[] ImageIco { get; set; }
+        public virtual int QuantityFraction { get; set; }
+        public virtual int ItemPriceFraction { get; set; }
+        public virtual bool QuantityRound { get; set; }
+        public virtual bool ItemPriceRound { get; set; }
+        public virtual CustomerSupplierVO.PricePolicies PricePolicy { get; set; }
+        public virtual InvoicePropertiesVO.RemoveRowKinds RemoveRowKind { get; set; }
+        public virtual bool IsProfitCalculationAmount { get; set; }
+        public virtual bool PrintAfterSaveOnly { get; set; }
+        public virtual bool PrintAfterSave { get; set; }
+        public virtual bool AutoSettlement { get; set; }
+        public virtual bool ExpiryDateAggregation { get; set; }
+        public virtual bool AccountDebitLock { get; set; }
+        public virtual bool AccountDebitHide { get; set; }
+        public virtual bool AccountCreditLock { get; set; }
+        public virtual bool AccountCreditHide { get; set; }
+        public virtual bool AccountDiscountLock { get; set; }
+        public virtual bool AccountDiscountHide { get; set; }
+        public virtual bool IsLoyaltyPointsEnabled { get; set; }
+        public virtual bool CloseDeliveryNoteOnCount { get; set; }
+        public virtual bool EnforceInsertSalePriceMoreCost { get; set; }
+        public virtual bool ValidateSalePriceMoreCost { get; set; }
+        public virtual int HeaderWidth { get; set; }
+        public virtual int HeaderHeight { get; set; }
+        public virtual int HeaderTop { get; set; }
+        public virtual VoucherPropertiesVO.CostCenterKinds CostCenterKind { get; set; }
+        public virtual bool ContractingEnable { get; set; }
+        public virtual bool ContractingVatEnable { get; set; }
+        public virtual bool CustomerAutoAdding { get; set; }
+        public virtual CustomerSupplierVO CustomerParent { get; set; }
+        public virtual BranchVO Branch { get; set; }
+        /// <summary>
+        /// This refers to another settings record of the same type, usually the one used for the
+        /// matching return document.
+        /// </summary>
+        public virtual InvoicePropertiesVO InvoiceReturnProperty { get; set; }
+        public virtual CurrencyVO Currency { get; set; }
+        public virtual CostCenterVO CostCenter { get; set; }
+        public virtual AccountVO AccountDebit { get; set; }
+        public virtual AccountVO AccountCredit { get; set; }
+        public virtual AccountVO AccountDiscount { get; set; }
+        public virtual AccountVO AccountLoyaltyPoints { get; set; }
+        public virtual AccountVO AccountCost { get; set; }
+        public virtual AccountVO AccountStock { get; set; }
+        public virtual AccountVO AccountCreditCard { get; set; }
+        public virtual AccountVO AccountRetention { get; set; }
+        public virtual AccountVO AccountAdvance { get; set; }
+        public virtual TaxVO ContractingVat { get; set; }
+        public virtual StoreVO Store { get; set; }
+        public virtual IList<InvoicePropertyGridVO> InvoicePropertyGrid { get; set; }
+        public virtual IList<InvoicePropertyTypeVO> InvoicePropertyTypes { get; set; }
+        public virtual bool AutoFollowup { get; set; }
+        public virtual bool EnableCardMachine { get; set; }
+        public virtual UserVO UserFollowup { get; set; }
+        public virtual bool CloseFavoriteFormAfterSelecting { get; set; }
+        public virtual decimal GroupTileWidth { get; set; }
+        public virtual decimal GroupTileHeight { get; set; }
+        public virtual decimal ItemTileWidth { get; set; }
+        public virtual decimal ItemTileHeight { get; set; }
+        public virtual short MaxTicketNumber { get; set; }
+        public virtual DateTime InvoiceDate { get; set; }
+        public virtual bool IgnoreLayoutDesign { get; set; }
+        public virtual VoucherPropertiesVO VoucherProperty { get; set; }
+        public virtual ControlVO FormControl { get; set; }
+        public virtual IList<PropertyUserVO> PropertyUsers { get; set; }
+
+
+        /// <summary>
+        /// Display text comes from LocalResources through the keys below. Renaming a key without
+        /// updating the resources loses the description.
+        /// </summary>
+        [DescriptionResourceClass(typeof(LocalResources))]
+        public enum RemoveRowKinds
+        {
+            /// <summary>
+            /// This key is shared with the trigger kinds, so editing its text changes both lists.
+            /// </summary>
+            [DescriptionResourceKey("TriggerKinds_Delete")]
+            Delete,
+            [DescriptionResourceKey("InvoicePropertiesVO_RemoveRowKinds_Avoid")]
+            Avoid
+        }
+
+        /// <summary>
+        /// Members take the implicit values 0 and 1. A new record gets Default because the
+        /// constructor leaves this unset, and reordering members changes the meaning of stored
+        /// integers.
+        /// </summary>
+        public enum ReportTypes
+        {
+            Default,
+            Designer
+        }
+
+    }
+}

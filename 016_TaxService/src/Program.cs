@@ -1,0 +1,9 @@
+namespace TaxService
+{
+    internal class Program
+    {
+        private static void Main(string[] args)
+        {
+        }
+    }
+}

@@ -1,0 +1,160 @@
+using Newtonsoft.Json;
+using System;
+using System.Net.Http;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Xml;
+using Zatca.EInvoice.SDK;
+using Zatca.EInvoice.SDK.Contracts;
+
+
+namespace Zatca
+{
+
+    public class SaudiElectronicBillController : InitialInvoiceXml
+    {
+        private static string InvoiceHash;
+
+        /// <summary>
+        /// Returns an anonymous object holding the parsed reply, the invoice hash and the joined
+        /// error messages.
+        /// </summary>
+        public static object calldeveloperportalcompliance(Zatca.Entity.MainBillObject MainBillObject)
+        {
+
+            XmlDocument xmlDocument = CreateXmlInVoice(MainBillObject);
+            var response = CreateAndSendBillREquest(xmlDocument, MainBillObject);
+
+            // Only the code "0200000" goes to reporting; every other type code, including an empty
+            // or null one, is sent for clearance.
+            if (MainBillObject.InvoiceTypeCodeName == "0200000")
+            {
+                return ReportingInvoice(MainBillObject, response);
+            }
+            else
+            {
+                return clearanceInvoice(MainBillObject, response);
+            }
+
+
+        }
+
+        private static EInvoice.SDK.Contracts.Models.InvoiceRequest CreateAndSendBillREquest(XmlDocument xmlDocument, Entity.MainBillObject mainBillObject)
+        {
+            var generator = new EInvoiceSigner();
+            // Signing and hashing run over the exact XML text, so whitespace must be kept while
+            // the document is handled; normalising it would change the bytes the signature and
+            // hash are computed from.
+            xmlDocument.PreserveWhitespace = true;
+            var signBillREsult = generator.SignDocument(xmlDocument, mainBillObject.CertificateContent, mainBillObject.PrivateKeyContent);
+
+            var requestGeneratoreInvoiceGenratorRequest = new RequestGenerator();
+            var invoiceRequest = requestGeneratoreInvoiceGenratorRequest.GenerateRequest(signBillREsult.SignedEInvoice);
+
+            // The hash is taken from the signed invoice, not the unsigned XML, and is copied into
+            // the request so the gateway gets the hash of the same document it receives.
+            var invoiceHash = new EInvoiceHashGenerator().GenerateEInvoiceHashing(signBillREsult.SignedEInvoice);
+            invoiceRequest.InvoiceRequest.InvoiceHash = invoiceHash.Hash;
+
+            return invoiceRequest.InvoiceRequest;
+        }
+
+        private static HttpClient client = new HttpClient();
+        private static Uri baseAddress = new Uri("https://gw-apic-gov.gazt.gov.sa/e-invoicing/simulation/");
+
+        private static object ReportingInvoice(dynamic ResponseProductionsCsid, EInvoice.SDK.Contracts.Models.InvoiceRequest invoiceRequest)
+        {
+
+
+            client = new HttpClient();
+
+            // A fresh client is built on every call because headers are added with Add, which
+            // would stack duplicate Accept-Version and Authorization values on a reused client.
+            client.BaseAddress = ResponseProductionsCsid.ZatcaUrl;
+
+            client.DefaultRequestHeaders.Add("Accept-Version", "V2");
+            client.DefaultRequestHeaders.Add("accept", "application/json");
+            client.DefaultRequestHeaders.Add("accept-language", "en");
+
+            // Basic authentication joins token and secret as "token:secret" and Base64-encodes the
+            // Latin-1 bytes of that text.
+            string base4String = Convert.ToBase64String(Encoding.GetEncoding("ISO-8859-1").GetBytes(ResponseProductionsCsid.BinarySecurityToken + ":" + ResponseProductionsCsid.Secret));
+
+            client.DefaultRequestHeaders.Add("Authorization", ("Basic " + base4String));
+
+            StringContent content = new StringContent(
+            invoiceRequest.Serialize(),
+               Encoding.UTF8, "application/json");
+
+            // Blocking on Result keeps the method synchronous; a failed request surfaces as an
+            // AggregateException instead of a returned error.
+            var ComplianceInvoicesResult = client.PostAsync("invoices/reporting/single", content).Result;
+            var ComplianceInvoicesResult_JsonString = ComplianceInvoicesResult.Content.ReadAsStringAsync().Result;
+            // The reply is read as ErrorData whatever the HTTP status is, so a success and a
+            // rejection come back in the same shape.
+            dynamic test = JsonConvert.DeserializeObject<Entity.ErrorData>(ComplianceInvoicesResult_JsonString);
+            string Log_ComplianceURLErrorMessage = "";
+            // Messages are joined with no separator; with no validation results or an empty list,
+            // the error text stays an empty string.
+            if (test?.validationResults?.errorMessages != null && test.validationResults.errorMessages.Count > 0)
+            {
+                foreach (dynamic ValidationResultseerror in test.validationResults.errorMessages)
+                {
+                    Log_ComplianceURLErrorMessage += ValidationResultseerror.message;
+                }
+            }
+
+            return new
+            {
+                ComplianceInvoicesResult_JsonString = test,
+                InvoiceHash = invoiceRequest.InvoiceHash,
+                Log_ComplianceURLErrorMessage = Log_ComplianceURLErrorMessage
+            };
+
+        }
+        private static object clearanceInvoice(dynamic ResponseProductionsCsid, EInvoice.SDK.Contracts.Models.InvoiceRequest invoiceRequest)
+        {
+            client = new HttpClient();
+
+            client.BaseAddress = ResponseProductionsCsid.ZatcaUrl;
+
+            client.DefaultRequestHeaders.Add("Accept-Version", "V2");
+            client.DefaultRequestHeaders.Add("accept", "application/json");
+            client.DefaultRequestHeaders.Add("accept-language", "en");
+            string base4String = Convert.ToBase64String(Encoding.GetEncoding("ISO-8859-1").GetBytes(ResponseProductionsCsid.BinarySecurityToken + ":" + ResponseProductionsCsid.Secret));
+            client.DefaultRequestHeaders.Add("Authorization", ("Basic " + base4String));
+
+            StringContent content = new StringContent(
+            invoiceRequest.Serialize(),
+               Encoding.UTF8, "application/json");
+
+            var ComplianceInvoicesResult = client.PostAsync("invoices/clearance/single", content).Result;
+
+
+            var ComplianceInvoicesResult_JsonString = ComplianceInvoicesResult.Content.ReadAsStringAsync().Result;
+            // Clearance replies are parsed as plain dynamic JSON, so any field the gateway sends
+            // is passed through to the caller.
+            dynamic test = JsonConvert.DeserializeObject<dynamic>(ComplianceInvoicesResult_JsonString);
+
+            string Log_ComplianceURLErrorMessage = "";
+            if (test?.validationResults?.errorMessages != null && test.validationResults.errorMessages.Count > 0)
+            {
+                foreach (dynamic ValidationResultseerror in test.validationResults.errorMessages)
+                {
+                    Log_ComplianceURLErrorMessage += ValidationResultseerror.message;
+
+                }
+            }
+
+
+            return new
+            {
+                ComplianceInvoicesResult_JsonString = test,
+                InvoiceHash = invoiceRequest.InvoiceHash,
+                Log_ComplianceURLErrorMessage = Log_ComplianceURLErrorMessage
+            };
+        }
+
+
+    }
+}
