@@ -1,0 +1,244 @@
+// Stand-in for the smaller DevExpress libraries the project names: XtraWizard (wizard on Panel with Back/Next/Finish/
+// Cancel buttons), XtraWaitForm (ProgressPanel on Panel), XtraMap (map on Panel, no tile service), XtraScheduler's
+// recurrence enums, the grid's context menu (XtraGrid.Menu) and DevExpress.Data.Extensions' FindIndex.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraWizard
+{
+    /// <summary>A page of a wizard (a Panel shown alone in the wizard).</summary>
+    public class BaseWizardPage : Panel
+    {
+        public override string Text { get; set; }
+        public bool AllowNext { get; set; } = true;
+        public bool AllowBack { get; set; } = true;
+        public bool AllowCancel { get; set; } = true;
+        public bool AllowFinish { get; set; } = true;
+        public event WizardPageChangedEventHandler PageInit;
+        public event WizardPageCommitEventHandler PageCommit;
+        internal void RaiseInit(WizardControl owner) { PageInit?.Invoke(owner, new WizardPageChangedEventArgs(null, this, Direction.Forward)); }
+        internal void RaiseCommit(WizardControl owner) { PageCommit?.Invoke(owner, EventArgs.Empty); }
+    }
+    public class WizardPage : BaseWizardPage { public string DescriptionText { get; set; } }
+    public class WelcomeWizardPage : BaseWizardPage { public string IntroductionText { get; set; } public string ProceedText { get; set; } }
+    public class CompletionWizardPage : BaseWizardPage { public string FinishText { get; set; } public string ProceedText { get; set; } }
+    public enum Direction { Forward, Backward }
+    public enum WizardStyle { Wizard97, WizardAero }
+
+    public class WizardCommandButtonClickEventArgs : EventArgs
+    {
+        public WizardCommandButtonClickEventArgs(BaseWizardPage page) { Page = page; }
+        public BaseWizardPage Page { get; private set; }
+        public bool Handled { get; set; }
+    }
+    public delegate void WizardCommandButtonClickEventHandler(object sender, WizardCommandButtonClickEventArgs e);
+    public class WizardPageChangedEventArgs : EventArgs
+    {
+        public WizardPageChangedEventArgs(BaseWizardPage prevPage, BaseWizardPage page, Direction direction) { PrevPage = prevPage; Page = page; Direction = direction; }
+        public BaseWizardPage PrevPage { get; private set; }
+        public BaseWizardPage Page { get; private set; }
+        public Direction Direction { get; private set; }
+    }
+    public delegate void WizardPageChangedEventHandler(object sender, WizardPageChangedEventArgs e);
+    public delegate void WizardPageCommitEventHandler(object sender, EventArgs e);
+    public class WizardPageCollection : Collection<BaseWizardPage>
+    {
+        readonly WizardControl owner;
+        public WizardPageCollection(WizardControl owner) { this.owner = owner; }
+        public void AddRange(BaseWizardPage[] pages) { foreach (var p in pages) Add(p); }
+        protected override void InsertItem(int index, BaseWizardPage item) { base.InsertItem(index, item); owner.OnPagesChanged(); }
+    }
+
+    /// <summary>Shows one page at a time with Back, Next, Finish and Cancel buttons.</summary>
+    public class WizardControl : Panel, ISupportInitialize
+    {
+        readonly FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+        readonly Button back = new Button { Text = "< Back" }, next = new Button { Text = "Next >" }, cancel = new Button { Text = "Cancel" };
+        int selectedIndex = -1;
+        public WizardControl()
+        {
+            Pages = new WizardPageCollection(this);
+            buttons.Controls.AddRange(new Control[] { cancel, next, back });
+            Controls.Add(buttons);
+            back.Click += (s, e) => SetPreviousPage();
+            next.Click += (s, e) => { if (IsLastPage) Finish(); else SetNextPage(); };
+            cancel.Click += (s, e) => { var c = new CancelEventArgs(); CancelClick?.Invoke(this, c); if (!c.Cancel) FindForm()?.Close(); };
+        }
+        public WizardPageCollection Pages { get; private set; }
+        public override string Text { get; set; }
+        public string NextText { get { return next.Text; } set { next.Text = value; } }
+        public string PreviousText { get { return back.Text; } set { back.Text = value; } }
+        public string CancelText { get { return cancel.Text; } set { cancel.Text = value; } }
+        public string FinishText { get; set; } = "Finish";
+        public WizardStyle WizardStyle { get; set; }
+        public Image Image { get; set; }
+        public BaseWizardPage SelectedPage
+        {
+            get { return selectedIndex >= 0 && selectedIndex < Pages.Count ? Pages[selectedIndex] : null; }
+            set { int i = Pages.IndexOf(value); if (i >= 0) ShowPage(i, i >= selectedIndex ? Direction.Forward : Direction.Backward); }
+        }
+        public int SelectedPageIndex { get { return selectedIndex; } set { if (value >= 0 && value < Pages.Count) ShowPage(value, value >= selectedIndex ? Direction.Forward : Direction.Backward); } }
+        bool IsLastPage { get { return selectedIndex == Pages.Count - 1; } }
+        public event WizardCommandButtonClickEventHandler NextClick;
+        public event WizardCommandButtonClickEventHandler PrevClick;
+        public event CancelEventHandler FinishClick;
+        public event CancelEventHandler CancelClick;
+        public event WizardPageChangedEventHandler SelectedPageChanged;
+        public event WizardPageChangingEventHandler SelectedPageChanging;
+
+        /// <summary>NextClick, then the next page unless a handler set Handled.</summary>
+        public void SetNextPage()
+        {
+            var page = SelectedPage;
+            if (page == null) return;
+            var e = new WizardCommandButtonClickEventArgs(page);
+            NextClick?.Invoke(this, e);
+            if (e.Handled || SelectedPage != page) return;
+            page.RaiseCommit(this);
+            if (selectedIndex + 1 < Pages.Count) ShowPage(selectedIndex + 1, Direction.Forward);
+        }
+        public void SetPreviousPage()
+        {
+            var page = SelectedPage;
+            if (page == null) return;
+            var e = new WizardCommandButtonClickEventArgs(page);
+            PrevClick?.Invoke(this, e);
+            if (e.Handled || SelectedPage != page) return;
+            if (selectedIndex > 0) ShowPage(selectedIndex - 1, Direction.Backward);
+        }
+        void Finish()
+        {
+            var e = new CancelEventArgs();
+            FinishClick?.Invoke(this, e);
+            if (!e.Cancel) FindForm()?.Close();
+        }
+        void ShowPage(int index, Direction direction)
+        {
+            var prev = SelectedPage;
+            var page = Pages[index];
+            var changing = new WizardPageChangingEventArgs(prev, page, direction);
+            SelectedPageChanging?.Invoke(this, changing);
+            if (changing.Cancel) return;
+            selectedIndex = index;
+            foreach (var p in Pages) p.Visible = p == page;
+            page.Dock = DockStyle.Fill;
+            page.BringToFront();
+            back.Enabled = index > 0 && page.AllowBack;
+            next.Text = index == Pages.Count - 1 ? FinishText : next.Text == FinishText ? "Next >" : next.Text;
+            next.Enabled = page.AllowNext;
+            page.RaiseInit(this);
+            SelectedPageChanged?.Invoke(this, new WizardPageChangedEventArgs(prev, page, direction));
+        }
+        internal void OnPagesChanged() { if (selectedIndex < 0 && Pages.Count > 0) ShowPage(0, Direction.Forward); else if (SelectedPage != null) foreach (var p in Pages) p.Visible = p == SelectedPage; }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { OnPagesChanged(); }
+    }
+    public class WizardPageChangingEventArgs : WizardPageChangedEventArgs
+    {
+        public WizardPageChangingEventArgs(BaseWizardPage prevPage, BaseWizardPage page, Direction direction) : base(prevPage, page, direction) { }
+        public bool Cancel { get; set; }
+    }
+    public delegate void WizardPageChangingEventHandler(object sender, WizardPageChangingEventArgs e);
+}
+
+namespace DevExpress.XtraWaitForm
+{
+    /// <summary>A "please wait" panel showing its Caption and Description.</summary>
+    public class ProgressPanel : Panel
+    {
+        readonly Label caption = new Label { Dock = DockStyle.Top, Height = 20, Font = new Font(Control.DefaultFont, FontStyle.Bold) };
+        readonly Label description = new Label { Dock = DockStyle.Fill };
+        public ProgressPanel() { Controls.Add(description); Controls.Add(caption); caption.Text = "Please Wait"; description.Text = "Loading ..."; }
+        public string Caption { get { return caption.Text; } set { caption.Text = value; } }
+        public string Description { get { return description.Text; } set { description.Text = value; } }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDescription { get; } = new AppearanceObject();
+        public int BarAnimationElementThickness { get; set; }
+        public Utils.Animation.LineAnimationElementType LineAnimationElementType { get; set; }
+        public bool ShowCaption { get { return caption.Visible; } set { caption.Visible = value; } }
+        public bool ShowDescription { get { return description.Visible; } set { description.Visible = value; } }
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty) BackColor = Appearance.BackColor;
+        }
+    }
+}
+
+namespace DevExpress.XtraScheduler
+{
+    public enum RecurrenceRange { NoEndDate, OccurrenceCount, EndByDate }
+    public enum RecurrenceType { Daily, Weekly, Monthly, Yearly, Minutely, Hourly }
+    [Flags] public enum WeekDays { Sunday = 1, Monday = 2, Tuesday = 4, Wednesday = 8, Thursday = 16, Friday = 32, Saturday = 64, WeekendDays = 65, WorkDays = 62, EveryDay = 127 }
+    public enum WeekOfMonth { None = 0, First = 1, Second = 2, Third = 3, Fourth = 4, Last = 5 }
+}
+
+namespace DevExpress.XtraGrid.Menu
+{
+    /// <summary>The grid's context menu.</summary>
+    public class GridViewMenu : Utils.Menu.DXPopupMenu
+    {
+        public GridViewMenu(Views.Grid.GridView view) { View = view; }
+        public Views.Grid.GridView View { get; private set; }
+        public void Show(Point point) { if (View?.GridControl != null) ShowPopup(View.GridControl, point); }
+    }
+}
+
+namespace DevExpress.Data.Extensions
+{
+    public static class EnumerableExtensions
+    {
+        /// <summary>Index of the first element matching the predicate, or -1.</summary>
+        public static int FindIndex<T>(this IEnumerable<T> source, Func<T, bool> predicate)
+        {
+            int i = 0;
+            foreach (T item in source) { if (predicate(item)) return i; i++; }
+            return -1;
+        }
+    }
+}
+
+namespace DevExpress.XtraMap
+{
+    /// <summary>A geographic point.</summary>
+    public class GeoPoint
+    {
+        public GeoPoint() { }
+        public GeoPoint(double latitude, double longitude) { Latitude = latitude; Longitude = longitude; }
+        public double Latitude { get; set; }
+        public double Longitude { get; set; }
+        public override string ToString() { return Latitude.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + Longitude.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+    }
+    public abstract class MapDataProviderBase : Component { }
+    /// <summary>Bing tiles: no map service is reached here.</summary>
+    public class BingMapDataProvider : MapDataProviderBase { public string BingKey { get; set; } public BingMapKind Kind { get; set; } }
+    public enum BingMapKind { Area, Road, Hybrid }
+    public abstract class LayerBase : Component { public string Name { get; set; } }
+    public class ImageLayer : LayerBase { public MapDataProviderBase DataProvider { get; set; } }
+    public class InformationLayer : LayerBase { public object DataProvider { get; set; } }
+    public class LayerCollection : Collection<LayerBase> { public void AddRange(LayerBase[] layers) { foreach (var l in layers) Add(l); } }
+    /// <summary>A map: shows the center point and zoom as text (no tiles).</summary>
+    public class MapControl : Panel, ISupportInitialize
+    {
+        readonly Label label = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
+        GeoPoint center = new GeoPoint();
+        double zoom = 1;
+        public MapControl() { Controls.Add(label); Show(); }
+        public LayerCollection Layers { get; } = new LayerCollection();
+        public GeoPoint CenterPoint { get { return center; } set { center = value ?? new GeoPoint(); Show(); } }
+        public double ZoomLevel { get { return zoom; } set { zoom = value; Show(); } }
+        public void ZoomToFit(IEnumerable<object> items) { ZoomLevel = 10; }
+        public void Zoom(double zoomLevel) { ZoomLevel = zoomLevel; }
+        public void ShowRibbonPrintPreview() { XtraPrinting.PrintPreviewStandIn.Show(Name, new List<string[]> { new[] { label.Text } }); }
+        new void Show() { label.Text = "Map " + center + " (zoom " + zoom + ")"; }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+}
