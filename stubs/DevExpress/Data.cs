@@ -17,14 +17,12 @@ namespace DevExpress.Data
         public object Item { get; private set; }
         public CustomSummaryProcess SummaryProcess { get; set; }
         public object TotalValue { get; set; }
-        public bool TotalValueReady { get; set; }
         public object FieldValue { get; set; }
         public int RowHandle { get; set; }
         public object Row { get; set; }
         public bool IsTotalSummary { get; private set; }
         public bool IsGroupSummary { get { return !IsTotalSummary; } }
         public int GroupRowHandle { get; set; }
-        public int GroupLevel { get; set; }
     }
     public delegate void CustomSummaryEventHandler(object sender, CustomSummaryEventArgs e);
 

@@ -1,6 +1,6 @@
 // Stand-in for the smaller DevExpress libraries the project names: XtraWizard (wizard on Panel with Back/Next/Finish/
 // Cancel buttons), XtraWaitForm (ProgressPanel on Panel), XtraMap (map on Panel, no tile service), XtraScheduler's
-// recurrence enums, the grid's context menu (XtraGrid.Menu) and DevExpress.Data.Extensions' FindIndex.
+// recurrence enums and DevExpress.Data.Extensions' FindIndex.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -15,11 +15,8 @@ namespace DevExpress.XtraWizard
     /// <summary>A page of a wizard (a Panel shown alone in the wizard).</summary>
     public class BaseWizardPage : Panel
     {
-        public override string Text { get; set; }
         public bool AllowNext { get; set; } = true;
         public bool AllowBack { get; set; } = true;
-        public bool AllowCancel { get; set; } = true;
-        public bool AllowFinish { get; set; } = true;
         public event WizardPageChangedEventHandler PageInit;
         public event WizardPageCommitEventHandler PageCommit;
         internal void RaiseInit(WizardControl owner) { PageInit?.Invoke(owner, new WizardPageChangedEventArgs(null, this, Direction.Forward)); }
@@ -71,10 +68,8 @@ namespace DevExpress.XtraWizard
             cancel.Click += (s, e) => { var c = new CancelEventArgs(); CancelClick?.Invoke(this, c); if (!c.Cancel) FindForm()?.Close(); };
         }
         public WizardPageCollection Pages { get; private set; }
-        public override string Text { get; set; }
         public string NextText { get { return next.Text; } set { next.Text = value; } }
         public string PreviousText { get { return back.Text; } set { back.Text = value; } }
-        public string CancelText { get { return cancel.Text; } set { cancel.Text = value; } }
         public string FinishText { get; set; } = "Finish";
         public WizardStyle WizardStyle { get; set; }
         public Image Image { get; set; }
@@ -83,7 +78,6 @@ namespace DevExpress.XtraWizard
             get { return selectedIndex >= 0 && selectedIndex < Pages.Count ? Pages[selectedIndex] : null; }
             set { int i = Pages.IndexOf(value); if (i >= 0) ShowPage(i, i >= selectedIndex ? Direction.Forward : Direction.Backward); }
         }
-        public int SelectedPageIndex { get { return selectedIndex; } set { if (value >= 0 && value < Pages.Count) ShowPage(value, value >= selectedIndex ? Direction.Forward : Direction.Backward); } }
         bool IsLastPage { get { return selectedIndex == Pages.Count - 1; } }
         public event WizardCommandButtonClickEventHandler NextClick;
         public event WizardCommandButtonClickEventHandler PrevClick;
@@ -158,12 +152,9 @@ namespace DevExpress.XtraWaitForm
         public string Caption { get { return caption.Text; } set { caption.Text = value; } }
         public string Description { get { return description.Text; } set { description.Text = value; } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDescription { get; } = new AppearanceObject();
         public int BarAnimationElementThickness { get; set; }
         public Utils.Animation.LineAnimationElementType LineAnimationElementType { get; set; }
         public bool ShowCaption { get { return caption.Visible; } set { caption.Visible = value; } }
-        public bool ShowDescription { get { return description.Visible; } set { description.Visible = value; } }
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
@@ -180,16 +171,6 @@ namespace DevExpress.XtraScheduler
     public enum WeekOfMonth { None = 0, First = 1, Second = 2, Third = 3, Fourth = 4, Last = 5 }
 }
 
-namespace DevExpress.XtraGrid.Menu
-{
-    /// <summary>The grid's context menu.</summary>
-    public class GridViewMenu : Utils.Menu.DXPopupMenu
-    {
-        public GridViewMenu(Views.Grid.GridView view) { View = view; }
-        public Views.Grid.GridView View { get; private set; }
-        public void Show(Point point) { if (View?.GridControl != null) ShowPopup(View.GridControl, point); }
-    }
-}
 
 namespace DevExpress.Data.Extensions
 {

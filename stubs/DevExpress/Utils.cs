@@ -53,7 +53,6 @@ namespace DevExpress.Utils
         public Color BorderColor { get; set; }
         public Font Font { get; set; }
         public Image Image { get; set; }
-        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public AppearanceOptions Options { get; private set; }
         public TextOptions TextOptions { get; private set; }
         /// <summary>Points added to the font size (applied by GetFont).</summary>
@@ -72,6 +71,12 @@ namespace DevExpress.Utils
             if (TextOptions.WordWrap == WordWrap.NoWrap) format.FormatFlags |= StringFormatFlags.NoWrap;
             return format;
         }
+        public void DrawString(GraphicsCache cache, string text, Rectangle bounds)
+        {
+            using (var brush = new SolidBrush(ForeColor.IsEmpty ? SystemColors.ControlText : ForeColor))
+            using (var format = GetStringFormat())
+                cache.Graphics.DrawString(text ?? "", GetFont(), brush, bounds, format);
+        }
         public void DrawBackground(GraphicsCache cache, Rectangle bounds)
         {
             using (var brush = new SolidBrush(BackColor.IsEmpty ? SystemColors.Window : BackColor)) cache.Graphics.FillRectangle(brush, bounds);
@@ -86,7 +91,6 @@ namespace DevExpress.Utils
     }
 
     public class SerializableAppearanceObject : AppearanceObject { }
-    public class AppearanceObjectEx : AppearanceObject { }
 
     /// <summary>Wraps a Graphics for the custom-draw event args.</summary>
     public class GraphicsCache : IDisposable
@@ -97,7 +101,6 @@ namespace DevExpress.Utils
         public void FillRectangle(Brush brush, Rectangle r) { Graphics.FillRectangle(brush, r); }
         public void FillRectangle(Color color, Rectangle r) { using (var b = new SolidBrush(color)) Graphics.FillRectangle(b, r); }
         public void DrawString(string s, Font font, Brush brush, Rectangle r, StringFormat format) { Graphics.DrawString(s, font, brush, r, format); }
-        public Brush GetSolidBrush(Color color) { return new SolidBrush(color); }
         public void Dispose() { }
     }
 
@@ -141,7 +144,6 @@ namespace DevExpress.Utils
     }
     public class ToolTipItemImageOptions { public Image Image { get; set; } public Svg.SvgImage SvgImage { get; set; } }
     public class ToolTipTitleItem : ToolTipItem { }
-    public class ToolTipSeparatorItem : ToolTipItem { }
     public class SuperToolTip
     {
         public List<ToolTipItem> Items { get; } = new List<ToolTipItem>();
@@ -150,30 +152,12 @@ namespace DevExpress.Utils
         public override string ToString() { return string.Join(Environment.NewLine, Items.ConvertAll(i => i.Text)); }
     }
 
-    /// <summary>Shows tool tips through a WinForms ToolTip.</summary>
-    public class ToolTipController : Component
-    {
-        readonly ToolTip tip = new ToolTip();
-        public ToolTipController() { }
-        public ToolTipController(IContainer container) { container.Add(this); }
-        public static ToolTipController DefaultController { get; } = new ToolTipController();
-        public int InitialDelay { get { return tip.InitialDelay; } set { tip.InitialDelay = value; } }
-        public int AutoPopDelay { get { return tip.AutoPopDelay; } set { tip.AutoPopDelay = value; } }
-        public bool Rounded { get; set; }
-        public bool ShowBeak { get; set; }
-        public ToolTipType ToolTipType { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public void SetToolTip(Control control, string text) { tip.SetToolTip(control, text); }
-        public void SetSuperTip(Control control, SuperToolTip superTip) { tip.SetToolTip(control, superTip?.ToString()); }
-        public void ShowHint(string text, Point location) { Form f = Form.ActiveForm; if (f != null) tip.Show(text, f, f.PointToClient(location)); }
-        public void HideHint() { Form f = Form.ActiveForm; if (f != null) tip.Hide(f); }
-        protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
-    }
-    public enum ToolTipType { Default, Standard, SuperTip, Flyout }
 
     /// <summary>An image list: Images with keys, filled by AddImage/InsertGalleryImage or from ImageStream.</summary>
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container.Add(this); }
         public Images Images { get; } = new Images();
@@ -184,13 +168,10 @@ namespace DevExpress.Utils
             set { streamer = value as ImageCollectionStreamer; if (streamer != null) foreach (var i in streamer.Images) Images.Add(i); }
         }
         ImageCollectionStreamer streamer;
-        public void AddImage(Image image) { Images.Add(image); }
-        public void AddImage(Image image, string key) { Images.Add(image, key); }
         public void InsertGalleryImage(string name, string galleryName, Image image, int index)
         {
             Images.Insert(Math.Min(index, Images.Count), image ?? new Bitmap(ImageSize.Width, ImageSize.Height), name);
         }
-        public void InsertImage(Image image, string name, Type resourceType, string resourceName, int index) { InsertGalleryImage(name, resourceName, image, index); }
         public static implicit operator ImageList(ImageCollection c)
         {
             if (c == null) return null;
@@ -243,32 +224,23 @@ namespace DevExpress.Utils
     {
         public static OptionsLayoutBase FullLayout { get; } = new OptionsLayoutBase();
     }
-    public class OptionsLayoutGrid : OptionsLayoutBase
-    {
-        public bool StoreAllOptions { get; set; }
-        public bool StoreDataSettings { get; set; } = true;
-        public bool StoreVisualOptions { get; set; } = true;
-        public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout();
-    }
-    public class OptionsColumnLayout { public bool StoreAllOptions { get; set; } public bool RemoveOldColumns { get; set; } public bool AddNewColumns { get; set; } = true; public bool StoreAppearance { get; set; } public bool StoreLayout { get; set; } = true; }
 
     public static class DeserializationSettings
     {
         static readonly List<string> trusted = new List<string>();
         public static void RegisterTrustedAssembly(string assemblyName) { if (!trusted.Contains(assemblyName)) trusted.Add(assemblyName); }
         public static void RegisterTrustedAssembly(System.Reflection.Assembly assembly) { RegisterTrustedAssembly(assembly.FullName); }
-        public static void RegisterTrustedClass(Type type) { RegisterTrustedAssembly(type.AssemblyQualifiedName); }
     }
 
     /// <summary>A panel that flies out over its owner control: ShowPopup/HidePopup toggle its visibility.</summary>
-    public class FlyoutPanel : Panel
+    public class FlyoutPanel : Panel, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public FlyoutPanel() { Visible = false; }
         public Control OwnerControl { get; set; }
         public FlyoutPanelOptions Options { get; } = new FlyoutPanelOptions();
-        public FlyoutPanelButtonOptions OptionsButtonPanel { get; } = new FlyoutPanelButtonOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool IsPopupOpen { get { return Visible; } }
         public void ShowPopup()
         {
             if (OwnerControl != null && Parent == null) { Control host = OwnerControl is Form ? OwnerControl : OwnerControl.Parent ?? OwnerControl; host.Controls.Add(this); }
@@ -282,20 +254,14 @@ namespace DevExpress.Utils
         public Win.PopupToolWindowAnchor AnchorType { get; set; }
         public bool CloseOnOuterClick { get; set; }
         public Point Location { get; set; }
-        public int HorzIndent { get; set; }
-        public int VertIndent { get; set; }
     }
-    public class FlyoutPanelButtonOptions { public bool ShowButtonPanel { get; set; } }
-    public class FlyoutPanelControl : Panel
+    public class FlyoutPanelControl : Panel, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public FlyoutPanel FlyoutPanel { get; set; }
     }
 
-    /// <summary>Hook to open a file/URL or run a process (DevExpress.Utils.SafeProcess).</summary>
-    public static class SafeProcess
-    {
-        public static void Start(string fileName) { System.Diagnostics.Process.Start(fileName); }
-    }
 
     namespace Appearance
     {
@@ -324,73 +290,10 @@ namespace DevExpress.Utils
         }
     }
 
-    namespace Menu
-    {
-        /// <summary>Context menu items of DevExpress controls, shown through ContextMenuStrip.</summary>
-        public class DXMenuItem
-        {
-            public DXMenuItem() { }
-            public DXMenuItem(string caption) { Caption = caption; }
-            public DXMenuItem(string caption, EventHandler click) { Caption = caption; Click += click; }
-            public DXMenuItem(string caption, EventHandler click, Image image) : this(caption, click) { Image = image; }
-            public string Caption { get; set; }
-            public Image Image { get; set; }
-            public DXMenuItemImageOptions ImageOptions { get; } = new DXMenuItemImageOptions();
-            public bool Enabled { get; set; } = true;
-            public bool Visible { get; set; } = true;
-            public bool BeginGroup { get; set; }
-            public object Tag { get; set; }
-            public event EventHandler Click;
-            public void PerformClick() { Click?.Invoke(this, EventArgs.Empty); }
-            internal virtual ToolStripItem ToToolStripItem()
-            {
-                var item = new ToolStripMenuItem(Caption, Image ?? ImageOptions.Image) { Enabled = Enabled, Visible = Visible, Tag = Tag };
-                item.Click += (s, e) => PerformClick();
-                return item;
-            }
-        }
-        public class DXMenuItemImageOptions { public Image Image { get; set; } public Svg.SvgImage SvgImage { get; set; } }
-        public class DXMenuCheckItem : DXMenuItem
-        {
-            public DXMenuCheckItem() { }
-            public DXMenuCheckItem(string caption, bool check) : base(caption) { Checked = check; }
-            public bool Checked { get; set; }
-            public event EventHandler CheckedChanged;
-            internal override ToolStripItem ToToolStripItem()
-            {
-                var item = new ToolStripMenuItem(Caption) { Checked = Checked, Enabled = Enabled };
-                item.Click += (s, e) => { Checked = !Checked; CheckedChanged?.Invoke(this, EventArgs.Empty); PerformClick(); };
-                return item;
-            }
-        }
-        public class DXSubMenuItem : DXMenuItem
-        {
-            public DXSubMenuItem() { }
-            public DXSubMenuItem(string caption) : base(caption) { }
-            public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
-            internal override ToolStripItem ToToolStripItem()
-            {
-                var item = new ToolStripMenuItem(Caption);
-                foreach (DXMenuItem i in Items) item.DropDownItems.Add(i.ToToolStripItem());
-                return item;
-            }
-        }
-        public class DXMenuItemCollection : List<DXMenuItem> { }
-        public class DXPopupMenu : DXSubMenuItem
-        {
-            public void ShowPopup(Control control, Point location)
-            {
-                var menu = new ContextMenuStrip();
-                foreach (DXMenuItem i in Items) { if (i.BeginGroup && menu.Items.Count > 0) menu.Items.Add(new ToolStripSeparator()); menu.Items.Add(i.ToToolStripItem()); }
-                menu.Show(control, location);
-            }
-        }
-    }
 
     namespace Drawing
     {
         public enum TextOrientation { Default, Horizontal, VerticalUpwards, VerticalDownwards }
-        public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
     }
 
     namespace Behaviors
@@ -401,30 +304,15 @@ namespace DevExpress.Utils
             public BehaviorManager() { }
             public BehaviorManager(IContainer container) { container.Add(this); }
             readonly List<object> behaviors = new List<object>();
-            public void Attach(object behavior) { behaviors.Add(behavior); }
-            public void Detach(object behavior) { behaviors.Remove(behavior); }
         }
     }
 
     namespace Animation
     {
         public enum LineAnimationElementType { Circle, Square, Triangle, Rectangle }
-        public class Transition { public object TransitionType { get; set; } public Control Control { get; set; } }
-        public class TransitionManager : Component
-        {
-            public List<Transition> Transitions { get; } = new List<Transition>();
-            public void StartTransition(Control control) { }
-            public void EndTransition() { }
-        }
+        public enum Transitions { Dissolve, Fade, Shape, Clock, SlideFade, Cover, Comb, Push }
     }
 
-    namespace Extensions
-    {
-        public static class ControlExtensions
-        {
-            public static bool IsNull(this object value) { return value == null || value == DBNull.Value; }
-        }
-    }
 }
 
 namespace DevExpress.LookAndFeel
@@ -437,35 +325,10 @@ namespace DevExpress.LookAndFeel
         public string SkinName { get; set; } = "DevExpress Style";
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
-        public string ActiveSkinName { get { return SkinName; } }
-        public void SetSkinStyle(string skinName) { SkinName = skinName; }
-        public void SetSkinStyle(string skinName, string palette) { SkinName = skinName; }
-        public void SetDefaultStyle() { SkinName = "DevExpress Style"; }
-        public event EventHandler StyleChanged;
-    }
-    public class DefaultLookAndFeel : Component
-    {
-        public DefaultLookAndFeel() { }
-        public DefaultLookAndFeel(IContainer container) { container.Add(this); }
-        public UserLookAndFeel LookAndFeel { get { return UserLookAndFeel.Default; } }
     }
 }
 
-namespace DevExpress.Skins
-{
-    public static class SkinManager
-    {
-        public static void EnableFormSkins() { }
-        public static void EnableMdiFormSkins() { }
-        public static bool AllowFormSkins { get { return false; } }
-    }
-}
 
-namespace DevExpress.UserSkins
-{
-    public static class BonusSkins { public static void Register() { } }
-}
 
 namespace DevExpress.Images
 {
@@ -480,8 +343,5 @@ namespace DevExpress.Images
             if (!cache.TryGetValue(name ?? "", out image)) { image = new Bitmap(16, 16); cache[name ?? ""] = image; }
             return image;
         }
-        public Image GetImageById(string id, ImageSize size, ImageType type = ImageType.Colored) { return GetImage(id + "_" + size); }
     }
-    public enum ImageSize { Size16x16, Size32x32 }
-    public enum ImageType { Colored, GrayScaled, Office2013 }
 }

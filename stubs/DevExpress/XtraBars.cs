@@ -14,7 +14,6 @@ namespace DevExpress.XtraBars
 {
     public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
     public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
-    public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
 
     public class ItemClickEventArgs : EventArgs
     {
@@ -40,14 +39,12 @@ namespace DevExpress.XtraBars
         public string Name { get; set; }
         public int Id { get; set; }
         public object Tag { get; set; }
-        public string Hint { get; set; }
         public bool Enabled { get; set; } = true;
         public BarItemVisibility Visibility { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public Image Glyph { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         public Image LargeGlyph { get { return ImageOptions.LargeImage; } set { ImageOptions.LargeImage = value; } }
         public SuperToolTip SuperTip { get; set; }
-        public RibbonItemStyles RibbonStyle { get; set; }
         public BarManager Manager { get; set; }
         public event ItemClickEventHandler ItemClick;
         internal event ItemClickEventHandler ItemClickInternal;
@@ -85,7 +82,6 @@ namespace DevExpress.XtraBars
         public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; }
         public BarButtonStyle ButtonStyle { get; set; }
         public bool Down { get; set; }
-        public bool AllowAllUp { get; set; }
         public PopupMenu DropDownControl { get; set; }
         public bool ActAsDropDown { get; set; }
         protected override void OnClick(ItemClickEventArgs e)
@@ -120,13 +116,6 @@ namespace DevExpress.XtraBars
             };
             return b;
         }
-    }
-    public class BarSubItem : BarLinkContainerItem { }
-    public class BarStaticItem : BarItem { }
-    public class BarCheckItem : BarItem
-    {
-        public bool Checked { get; set; }
-        protected override void OnClick(ItemClickEventArgs e) { Checked = !Checked; base.OnClick(e); }
     }
 
     public class BarItemLink
@@ -170,7 +159,6 @@ namespace DevExpress.XtraBars
         public Collection<BarDockControl> DockControls { get; } = new Collection<BarDockControl>();
         public int MaxItemId { get; set; }
         public object Images { get; set; }
-        public object LargeImages { get; set; }
         public event ItemClickEventHandler ItemClick;
         internal void RaiseItemClick(ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }
         public void BeginUpdate() { }
@@ -244,10 +232,8 @@ namespace DevExpress.XtraBars.Ribbon
         public RadialMenuItemAutoSize ItemAutoSize { get; set; }
         public Color BackColor { get; set; }
         public Color BorderColor { get; set; }
-        public Color MenuColor { get; set; }
         readonly Dictionary<BarItem, RadialMenuContainerItemAutoSize> autoSizes = new Dictionary<BarItem, RadialMenuContainerItemAutoSize>();
         public void SetAutoSize(BarItem item, RadialMenuContainerItemAutoSize autoSize) { autoSizes[item] = autoSize; }
-        public RadialMenuContainerItemAutoSize GetAutoSize(BarItem item) { RadialMenuContainerItemAutoSize v; autoSizes.TryGetValue(item, out v); return v; }
         public void ShowPopup(Point screenPoint, bool useAnimation) { ShowPopup(screenPoint); }
         public void Collapse(bool immediate) { HidePopup(); }
         public void Expand() { }
@@ -255,13 +241,11 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonPageGroup : Component
     {
-        public RibbonPageGroup() { }
+        public RibbonPageGroup() { ItemLinks.CollectionChanged += (s, e) => Page?.Ribbon?.Rebuild(); }
         public RibbonPageGroup(string text) { Text = text; }
         public string Text { get; set; }
         public string Name { get; set; }
         public bool Visible { get; set; } = true;
-        public bool AllowTextClipping { get; set; } = true;
-        public bool ShowCaptionButton { get; set; } = true;
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public RibbonPage Page { get; internal set; }
         public Image Glyph { get; set; }
@@ -273,7 +257,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageGroupCollection(RibbonPage page) { this.page = page; }
         public void AddRange(RibbonPageGroup[] groups) { foreach (var g in groups) Add(g); }
         public RibbonPageGroup GetGroupByName(string name) { return this.FirstOrDefault(g => g.Name == name); }
-        public RibbonPageGroup this[string text] { get { return this.FirstOrDefault(g => g.Text == text); } }
+        public RibbonPageGroup this[string name] { get { return this.FirstOrDefault(g => g.Name == name) ?? this.FirstOrDefault(g => g.Text == name); } }
         protected override void InsertItem(int index, RibbonPageGroup item) { item.Page?.Groups.Remove(item); item.Page = page; base.InsertItem(index, item); page.Ribbon?.Rebuild(); }
         protected override void RemoveItem(int index) { this[index].Page = null; base.RemoveItem(index); page.Ribbon?.Rebuild(); }
         protected override void ClearItems() { foreach (var g in this) g.Page = null; base.ClearItems(); page.Ribbon?.Rebuild(); }
@@ -297,16 +281,12 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageCollection(RibbonControl ribbon) { this.ribbon = ribbon; }
         public void AddRange(RibbonPage[] pages) { foreach (var p in pages) Add(p); }
         public RibbonPage GetPageByName(string name) { return this.FirstOrDefault(p => p.Name == name); }
-        public RibbonPage GetPageByText(string text) { return this.FirstOrDefault(p => p.Text == text); }
-        public RibbonPage this[string text] { get { return this.FirstOrDefault(p => p.Text == text); } }
+        public RibbonPage this[string name] { get { return this.FirstOrDefault(p => p.Name == name) ?? this.FirstOrDefault(p => p.Text == name); } }
         protected override void InsertItem(int index, RibbonPage item) { item.Ribbon = ribbon; base.InsertItem(index, item); ribbon.Rebuild(); }
         protected override void RemoveItem(int index) { this[index].Ribbon = null; base.RemoveItem(index); ribbon.Rebuild(); }
         protected override void ClearItems() { foreach (var p in this) p.Ribbon = null; base.ClearItems(); ribbon.Rebuild(); }
     }
-    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, Office2019, TabletOffice, OfficeUniversal, MacOffice }
-    public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
 
-    public class RibbonQuickAccessToolbar { public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection(); }
 
     /// <summary>The ribbon: a TabControl with a tab per page; each group is a captioned box of item buttons.</summary>
     public class RibbonControl : TabControl, ISupportInitialize
@@ -321,28 +301,30 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageCollection Pages { get; private set; }
         public BarItems Items { get; } = new BarItems();
         public BarManager Manager { get; } = new BarManager();
-        public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
         public int MaxItemId { get; set; }
         public bool ShowSearchItem { get; set; }
-        public DefaultBoolean ShowApplicationButton { get; set; }
-        public string ApplicationButtonText { get; set; }
-        public bool Minimized { get; set; }
-        public bool ShowToolbarCustomizeItem { get; set; } = true;
-        public RibbonControlStyle RibbonStyle { get; set; }
-        public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
         public event ItemClickEventHandler ItemClick;
         public RibbonPage SelectedPage
         {
-            get { return SelectedIndex >= 0 && SelectedIndex < Pages.Count ? Pages[SelectedIndex] : null; }
-            set { int i = Pages.IndexOf(value); if (i >= 0 && i < TabPages.Count) SelectedIndex = i; }
+            get { Flush(); return SelectedTab?.Tag as RibbonPage; }
+            set { Flush(); var tab = TabPages.Cast<TabPage>().FirstOrDefault(t => t.Tag == value); if (tab != null) SelectedTab = tab; }
         }
         public RibbonPageGroup GetGroupByName(string name) { return Pages.SelectMany(p => p.Groups).FirstOrDefault(g => g.Name == name); }
         public RibbonPage GetPageByName(string name) { return Pages.GetPageByName(name); }
 
-        /// <summary>Shows the pages, groups and item buttons again.</summary>
+        bool dirty;
+        /// <summary>Marks the ribbon to be shown again; the rebuild runs once, after the current changes.</summary>
         internal void Rebuild()
         {
-            if (initCount > 0) return;
+            if (dirty) return;
+            dirty = true;
+            if (IsHandleCreated) BeginInvoke((Action)Flush);
+        }
+        void Flush() { if (dirty && initCount == 0) { dirty = false; ShowPages(); } }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Flush(); }
+        /// <summary>Shows the pages, groups and item buttons.</summary>
+        void ShowPages()
+        {
             SuspendLayout();
             foreach (TabPage tp in TabPages.Cast<TabPage>().ToList()) tp.Dispose();
             TabPages.Clear();
@@ -378,18 +360,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
         void OnItemClick(object sender, ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }
         void ISupportInitialize.BeginInit() { initCount++; }
-        void ISupportInitialize.EndInit() { if (--initCount == 0) Rebuild(); }
-    }
-    public class RibbonStatusBar : StatusStrip
-    {
-        public RibbonControl Ribbon { get; set; }
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-    }
-    /// <summary>A form hosting a ribbon (RibbonForm).</summary>
-    public class RibbonForm : Form
-    {
-        public RibbonControl Ribbon { get; set; }
-        public RibbonStatusBar StatusBar { get; set; }
+        void ISupportInitialize.EndInit() { if (--initCount == 0) Flush(); }
     }
 }
 
@@ -409,7 +380,7 @@ namespace DevExpress.XtraBars.Navigation
     {
         public Image Image { get; set; }
         public Utils.Svg.SvgImage SvgImage { get; set; }
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
     }
     /// <summary>An element of a navigation pane; a click raises ElementClick.</summary>
     public class NavElement : Component
@@ -429,14 +400,12 @@ namespace DevExpress.XtraBars.Navigation
         internal void RaiseClick(TileNavPane owner) { var e = new NavElementEventArgs(this); ElementClick?.Invoke(this, e); owner?.RaiseElementClick(e); }
     }
     public class NavButton : NavElement { }
-    public class TileNavItem : NavElement { }
     public class TileNavTileDropDownOptions { public Color BeakColor { get; set; } }
     public class TileNavTile { public TileNavTileDropDownOptions DropDownOptions { get; } = new TileNavTileDropDownOptions(); }
     public class TileNavCategory : NavElement
     {
         public object OwnerCollection { get; set; }
         public TileNavTile Tile { get; } = new TileNavTile();
-        public Collection<TileNavItem> Items { get; } = new Collection<TileNavItem>();
     }
     public class NavButtonCollection : Collection<NavElement>
     {
@@ -492,14 +461,13 @@ namespace DevExpress.XtraBars.Navigation
         public NavigationPageProperties Properties { get; } = new NavigationPageProperties();
     }
     public class TabNavigationPage : NavigationPageBase { }
-    public class NavigationPage : NavigationPageBase { }
     public class NavigationPageProperties { public ItemShowMode ShowMode { get; set; } }
     public class NavigationPageCollection : Collection<NavigationPageBase>
     {
         readonly TabPane owner;
         public NavigationPageCollection(TabPane owner) { this.owner = owner; }
         public void AddRange(NavigationPageBase[] pages) { foreach (var p in pages) Add(p); }
-        protected override void InsertItem(int index, NavigationPageBase item) { base.InsertItem(index, item); owner.TabPages.Insert(index, item); }
+        protected override void InsertItem(int index, NavigationPageBase item) { base.InsertItem(index, item); if (!owner.TabPages.Contains(item)) owner.TabPages.Insert(Math.Min(index, owner.TabPages.Count), item); }
         protected override void RemoveItem(int index) { owner.TabPages.Remove(this[index]); base.RemoveItem(index); }
         protected override void ClearItems() { owner.TabPages.Clear(); base.ClearItems(); }
     }
@@ -519,8 +487,7 @@ namespace DevExpress.XtraBars.Navigation
         public NavigationPageCollection Pages { get; private set; }
         public NavigationPageProperties PageProperties { get; } = new NavigationPageProperties();
         public Size RegularSize { get; set; }
-        public object TransitionType { get; set; }
-        public bool AllowTransitionAnimation { get; set; }
+        public Utils.Animation.Transitions TransitionType { get; set; }
         public NavigationPageBase SelectedPage
         {
             get { return SelectedTab as NavigationPageBase; }
@@ -573,10 +540,6 @@ namespace DevExpress.XtraBars.Alerter
         public AlertFormDisplaySpeed FormDisplaySpeed { get; set; }
         public AlertFormLocation FormLocation { get; set; } = AlertFormLocation.BottomRight;
         public bool AllowHtmlText { get; set; }
-        public bool ShowPinButton { get; set; } = true;
-        public bool ShowCloseButton { get; set; } = true;
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceText { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHotTrackedText { get; } = new AppearanceObject();
         public List<Form> AlertFormList { get; } = new List<Form>();
         public bool AllowHotTrack { get; set; } = true;

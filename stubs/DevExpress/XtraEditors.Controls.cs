@@ -30,7 +30,7 @@ namespace DevExpress.XtraEditors
         public ImageLocation Location { get { return location; } set { location = value; Changed?.Invoke(); } }
         public ImageAlignToText ImageToTextAlignment { get; set; }
         public int ImageToTextIndent { get; set; }
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
         public ImageList ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
     }
@@ -114,14 +114,12 @@ namespace DevExpress.XtraEditors
         public LabelControl() { AutoSize = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public ImageAlignToText ImageAlignToText { get; set; }
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public bool LineVisible { get; set; }
         public LabelAutoSizeMode AutoSizeMode { get { return autoSizeMode; } set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None && value != LabelAutoSizeMode.Vertical; } }
         LabelAutoSizeMode autoSizeMode;
-        public bool AllowHtmlString { get; set; }
         public string ToolTip { get; set; }
         protected override void OnCreateControl()
         {
@@ -140,12 +138,12 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel (PanelControl) on Panel; its BorderStyle takes DevExpress's BorderStyles.</summary>
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public Image ContentImage { get { return BackgroundImage; } set { BackgroundImage = value; } }
-        public ContentAlignment ContentImageAlignment { get; set; }
         BorderStyles borderStyle;
         public new BorderStyles BorderStyle
         {
@@ -160,12 +158,12 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A captioned group (GroupControl) on GroupBox.</summary>
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public SimpleButtonImageOptions CaptionImageOptions { get; } = new SimpleButtonImageOptions();
-        public Locations CaptionLocation { get; set; }
         public bool ShowCaption { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
@@ -177,7 +175,6 @@ namespace DevExpress.XtraEditors
         public XtraScrollableControl() { AutoScroll = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool FireScrollEventOnMouseWheel { get; set; }
-        public ScrollUIMode ScrollBarSmallChange { get; set; }
     }
 
     /// <summary>One side of a SplitContainerControl.</summary>
@@ -212,20 +209,7 @@ namespace DevExpress.XtraEditors
             get { return horizontal ? Panel1.Width : Panel1.Height; }
             set { if (horizontal) Panel1.Width = value; else Panel1.Height = value; }
         }
-        public SplitFixedPanel FixedPanel { get; set; } = SplitFixedPanel.Panel1;
-        public bool IsSplitterFixed { get { return !splitter.Enabled; } set { splitter.Enabled = !value; } }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public SplitPanelVisibility PanelVisibility
-        {
-            get { return !Panel1.Visible ? SplitPanelVisibility.Panel2 : !Panel2.Visible ? SplitPanelVisibility.Panel1 : SplitPanelVisibility.Both; }
-            set
-            {
-                Panel1.Visible = value != SplitPanelVisibility.Panel2;
-                Panel2.Visible = value != SplitPanelVisibility.Panel1;
-                splitter.Visible = value == SplitPanelVisibility.Both;
-                Panel1.Dock = value == SplitPanelVisibility.Panel1 ? DockStyle.Fill : horizontal ? DockStyle.Left : DockStyle.Top;
-            }
-        }
         void Arrange()
         {
             int position = SplitterPosition;
@@ -236,8 +220,6 @@ namespace DevExpress.XtraEditors
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
-    public enum SplitFixedPanel { None, Panel1, Panel2 }
-    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
 
     /// <summary>The suite's message box: shows a WinForms MessageBox.</summary>
     public static class XtraMessageBox
@@ -257,9 +239,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A bar code: shows its Text (no symbol drawing).</summary>
     public class BarCodeControl : Label
     {
-        public object Symbology { get; set; }
         public bool ShowText { get; set; } = true;
-        public bool AutoModule { get; set; }
     }
 
     #region Tiles
@@ -270,7 +250,6 @@ namespace DevExpress.XtraEditors
     public enum TileItemSize { Default, Small, Medium, Wide, Large }
     public enum TileControlImageToTextAlignment { Default, None, Left, Top, Right, Bottom, Above }
     public enum TileControlScrollMode { Default, None, ScrollBar, ScrollButtons, Touch }
-    public enum TileItemCheckMode { None, Single, Multiple }
 
     public class TileItemAppearances
     {
@@ -314,7 +293,6 @@ namespace DevExpress.XtraEditors
         public int Interval { get; set; }
         public Image Image { get; set; }
         public bool UseImage { get; set; }
-        public bool UseText { get; set; }
     }
     public class TileItemEventArgs : EventArgs { public TileItem Item { get; set; } }
     public delegate void TileItemClickEventHandler(object sender, TileItemEventArgs e);
@@ -365,8 +343,6 @@ namespace DevExpress.XtraEditors
         public TileItemContentShowMode ItemTextShowMode { get; set; }
         public TileControlScrollMode ScrollMode { get; set; }
         public int ItemSize { get; set; } = 120;
-        public TileItemCheckMode ItemCheckMode { get; set; }
-        public bool AllowDrag { get; set; }
         public AppearanceObject AppearanceItem { get; } = new AppearanceObject();
         public event TileItemClickEventHandler ItemClick;
         internal void RaiseItemClick(TileItemEventArgs e) { ItemClick?.Invoke(this, e); }
@@ -402,9 +378,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public DXErrorProvider() { }
         public DXErrorProvider(IContainer container) : base(container) { }
         public void SetError(Control control, string errorText, ErrorType errorType) { SetError(control, errorText); }
-        public bool HasErrors { get { return errors.Count > 0; } }
         readonly HashSet<Control> errors = new HashSet<Control>();
         public new void SetError(Control control, string value) { base.SetError(control, value); if (string.IsNullOrEmpty(value)) errors.Remove(control); else errors.Add(control); }
-        public void ClearErrors() { foreach (var c in errors.ToList()) base.SetError(c, ""); errors.Clear(); }
     }
 }

@@ -22,11 +22,6 @@ namespace DevExpress.XtraEditors.Mask
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; } = "";
         public bool UseMaskAsDisplayFormat { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool SaveLiteral { get; set; } = true;
-        public bool ShowPlaceHolders { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
-        public bool BeepOnError { get; set; }
         public System.Globalization.CultureInfo Culture { get; set; }
         public AutoCompleteType AutoComplete { get; set; }
     }
@@ -88,7 +83,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Enabled { get { return enabled; } set { enabled = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public bool Visible { get { return visible; } set { visible = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public bool IsLeft { get; set; }
-        public bool IsDefaultButton { get; set; }
         public EditorButtonImageOptions ImageOptions { get; private set; } = new EditorButtonImageOptions();
         public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         public KeyShortcut Shortcut { get; set; }
@@ -214,7 +208,7 @@ namespace DevExpress.XtraEditors.Controls
     public class CheckedListBoxItemCollection : Collection<CheckedListBoxItem>
     {
         public event EventHandler ListChanged;
-        public void Add(object value) { Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
+        public void Add(object value) { base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
         public void Add(object value, bool isChecked) { Add(new CheckedListBoxItem(value, isChecked)); }
         public void Add(object value, string description) { Add(new CheckedListBoxItem(value, description)); }
         public void Add(object value, string description, CheckState checkState, bool enabled) { Add(new CheckedListBoxItem(value, description, checkState, enabled)); }
@@ -251,31 +245,23 @@ namespace DevExpress.XtraEditors.Repository
     public enum VistaCalendarViewStyle { Default, MonthView, YearView, YearsGroupView, CenturyView, QuarterView, All }
 
     /// <summary>Settings and events shared by an editor and the grid cells that use it.</summary>
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, ISupportInitialize
     {
         public string Name { get; set; }
         public object Tag { get; set; }
-        public bool ReadOnly { get; set; }
+        bool readOnly;
+        public bool ReadOnly { get { return readOnly; } set { if (readOnly == value) return; readOnly = value; OnPropertiesChanged(); } }
         public bool AutoHeight { get; set; } = true;
-        public bool AllowFocused { get; set; } = true;
         public string NullText { get; set; } = "";
-        public string NullValuePrompt { get; set; }
-        public bool NullValuePromptShowForEmptyValue { get; set; }
         public DefaultBoolean AllowNullInput { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
-        public int EditValueChangedDelay { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public MaskProperties Mask { get; } = new MaskProperties();
         public MaskSettings MaskSettings { get; } = new MaskSettings();
         public bool UseMaskAsDisplayFormat { get { return Mask.UseMaskAsDisplayFormat; } set { Mask.UseMaskAsDisplayFormat = value; MaskSettings.UseMaskAsDisplayFormat = value; } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDropDownHeader { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         /// <summary>The editor that owns these settings, or null for a grid's repository item.</summary>
         public BaseEdit OwnerEdit { get; internal set; }
@@ -342,7 +328,6 @@ namespace DevExpress.XtraEditors.Repository
         public int MaxLength { get; set; }
         public char PasswordChar { get; set; }
         public bool UseSystemPasswordChar { get; set; }
-        public HorzAlignment ContextImageAlignment { get; set; }
         public override BaseEdit CreateEditor() { return new TextEdit(this); }
     }
 
@@ -351,8 +336,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool WordWrap { get; set; } = true;
         public ScrollBars ScrollBars { get; set; }
         public bool AcceptsReturn { get; set; } = true;
-        public bool AcceptsTab { get; set; }
-        public int LinesCount { get; set; }
         public override BaseEdit CreateEditor() { return new MemoEdit(this); }
     }
 
@@ -361,7 +344,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit() { Buttons.Add(new EditorButton()); }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get; set; }
-        public BorderStyles ButtonsStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         internal void RaiseButtonPressed(object editor, EditorButton button) { ButtonPressed?.Invoke(editor, new ButtonPressedEventArgs(button)); }
@@ -373,10 +355,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public ShowDropDown ShowDropDown { get; set; }
-        public bool PopupSizeable { get; set; } = true;
-        public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
-        public bool ShowPopupShadow { get; set; } = true;
         public event CancelEventHandler QueryPopUp;
         public event EventHandler Popup;
         public event EventHandler BeforePopup;
@@ -397,12 +375,8 @@ namespace DevExpress.XtraEditors.Repository
         public object DataSource { get { return dataSource; } set { dataSource = value; OnPropertiesChanged(); } }
         public string DisplayMember { get { return displayMember; } set { displayMember = value ?? ""; OnPropertiesChanged(); } }
         public string ValueMember { get { return valueMember; } set { valueMember = value ?? ""; OnPropertiesChanged(); } }
-        public int DropDownRows { get; set; } = 7;
-        public int PopupWidth { get; set; }
         public SearchMode SearchMode { get; set; }
         public PopupFilterMode PopupFilterMode { get; set; }
-        public bool ImmediatePopup { get; set; }
-        public bool CaseSensitiveSearch { get; set; }
         public event EventHandler<ProcessNewValueEventArgs> ProcessNewValue;
 
         internal IList Rows { get { return DataHelper.GetList(dataSource); } }
@@ -414,30 +388,6 @@ namespace DevExpress.XtraEditors.Repository
             IList rows = Rows;
             if (rows == null || DataHelper.Null(keyValue) == null) return null;
             foreach (object row in rows) if (DataHelper.ValuesEqual(DataHelper.GetValue(row, valueMember), keyValue)) return row;
-            return null;
-        }
-        public object GetDataSourceValue(string fieldName, int rowIndex)
-        {
-            IList rows = Rows;
-            return rows == null || rowIndex < 0 || rowIndex >= rows.Count ? null : DataHelper.GetValue(rows[rowIndex], fieldName);
-        }
-        public object GetDisplayValueByKeyValue(object keyValue)
-        {
-            object row = GetDataSourceRowByKeyValue(keyValue);
-            return row == null ? null : DataHelper.GetValue(row, DisplayField);
-        }
-        public object GetKeyValueByDisplayText(string displayText)
-        {
-            IList rows = Rows;
-            if (rows == null) return null;
-            foreach (object row in rows) if (RowText(row) == displayText) return DataHelper.GetValue(row, valueMember);
-            return null;
-        }
-        public object GetKeyValueByDisplayValue(object displayValue)
-        {
-            IList rows = Rows;
-            if (rows == null) return null;
-            foreach (object row in rows) if (DataHelper.ValuesEqual(DataHelper.GetValue(row, DisplayField), displayValue)) return DataHelper.GetValue(row, valueMember);
             return null;
         }
         internal string RowText(object row)
@@ -466,12 +416,8 @@ namespace DevExpress.XtraEditors.Repository
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
-        public bool ShowLines { get; set; } = true;
         public int AutoSearchColumnIndex { get; set; }
         public BestFitMode BestFitMode { get; set; }
-        public bool HighlightedItemStyle { get; set; }
-        public bool HotTrackItems { get; set; } = true;
-        public int SortColumnIndex { get; set; }
         internal override string DisplayField
         {
             get
@@ -492,20 +438,11 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new LookUpEdit(this); }
     }
 
-    /// <summary>A lookup whose drop-down is a grid view; its text is DisplayMember.</summary>
-    public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase
-    {
-        public XtraGrid.Views.Grid.GridView View { get; } = new XtraGrid.Views.Grid.GridView();
-        public XtraGrid.Views.Grid.GridView PopupView { get { return View; } }
-        public override BaseEdit CreateEditor() { return new GridLookUpEdit(this); }
-    }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
     {
         public RepositoryItemComboBox() { Items.ListChanged += (s, e) => OnPropertiesChanged(); }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
-        public int DropDownRows { get; set; } = 7;
-        public bool Sorted { get; set; }
         public bool AutoComplete { get; set; } = true;
         public override BaseEdit CreateEditor() { return new ComboBoxEdit(this); }
     }
@@ -519,11 +456,7 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get; set; } = "";
         public string ValueMember { get; set; } = "";
         public char SeparatorChar { get; set; } = ',';
-        public bool SelectAllItemVisible { get; set; } = true;
-        public string SelectAllItemCaption { get; set; }
         public bool ShowButtons { get; set; } = true;
-        public bool IncrementalSearch { get; set; }
-        public int DropDownRows { get; set; } = 7;
         /// <summary>Rebuilds Items from DataSource (DisplayMember text, ValueMember value).</summary>
         internal void FillFromDataSource()
         {
@@ -553,20 +486,14 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueGrayed { get; set; }
         public string Caption { get; set; } = "";
         public bool AllowGrayed { get; set; }
-        public HorzAlignment GlyphAlignment { get; set; }
-        public CheckStyles CheckStyle { get; set; }
-        public StyleIndeterminate NullStyle { get; set; }
         public event EventHandler CheckedChanged;
         internal void RaiseCheckedChanged(object editor) { CheckedChanged?.Invoke(editor, EventArgs.Empty); }
         public override string GetDisplayText(object editValue) { return DataHelper.ValuesEqual(editValue, ValueChecked) ? "\u2611" : "\u2610"; }
         public override BaseEdit CreateEditor() { return new CheckEdit(this); }
     }
-    public enum CheckStyles { Standard, Radio, UserDefined, Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9, Style10, Style11, Style12, Style13, Style14, Style15, Style16 }
-    public enum StyleIndeterminate { Unchecked, Inactive, InactiveChecked }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
     {
-        public bool TimeEditStyle { get; set; }
         public override BaseEdit CreateEditor() { return new TimeEdit(this); }
         public override string GetDisplayText(object editValue)
         {
@@ -578,9 +505,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTimeSpanEdit : RepositoryItemTimeEdit
     {
-        public bool AllowEditDays { get; set; }
-        public bool AllowEditSeconds { get; set; }
-        public bool AllowEditMilliseconds { get; set; }
         public TimeSpan MinValue { get; set; } = TimeSpan.Zero;
         public TimeSpan MaxValue { get; set; } = TimeSpan.MaxValue;
         public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; } }
@@ -588,7 +512,11 @@ namespace DevExpress.XtraEditors.Repository
         public override string GetDisplayText(object editValue)
         {
             if (DataHelper.Null(editValue) == null) return NullText ?? "";
-            return editValue is TimeSpan t ? t.ToString(@"hh\:mm") : Convert.ToString(editValue);
+            if (!(editValue is TimeSpan t)) return Convert.ToString(editValue);
+            if (!string.IsNullOrEmpty(EditMask))
+                foreach (string format in new[] { EditMask, EditMask.Replace(":", "\\:") })
+                    try { return t.ToString(format); } catch (FormatException) { }
+            return t.ToString(@"hh\:mm");
         }
     }
 
@@ -599,13 +527,10 @@ namespace DevExpress.XtraEditors.Repository
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
         public DateTime NullDate { get; set; } = DateTime.MinValue;
         public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
         public DefaultBoolean CalendarTimeEditing { get; set; }
         public bool CalendarDateEditing { get; set; } = true;
         public CalendarView CalendarView { get; set; }
         public VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
-        public bool ShowToday { get; set; } = true;
-        public bool ShowClear { get; set; } = true;
         public override string GetDisplayText(object editValue)
         {
             editValue = DataHelper.Null(editValue);
@@ -618,14 +543,6 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new DateEdit(this); }
     }
 
-    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
-    {
-        public decimal MinValue { get; set; }
-        public decimal MaxValue { get; set; }
-        public decimal Increment { get; set; } = 1;
-        public bool IsFloatValue { get; set; } = true;
-        public override BaseEdit CreateEditor() { return new SpinEdit(this); }
-    }
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
@@ -640,7 +557,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowScrollBars { get; set; }
         public ZoomingOperationMode ZoomingOperationMode { get; set; }
         public PictureStoreMode PictureStoreMode { get; set; }
-        public int ZoomPercent { get; set; } = 100;
         public PictureEditCaption Caption { get; } = new PictureEditCaption();
         public override string GetDisplayText(object editValue) { return ""; }
         public override BaseEdit CreateEditor() { return new PictureEdit(this); }
@@ -658,7 +574,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
-        public int Step { get; set; } = 10;
         public bool ShowTitle { get; set; }
         public bool PercentView { get; set; } = true;
         public Utils.Drawing.TextOrientation TextOrientation { get; set; }
@@ -674,9 +589,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemSearchControl : RepositoryItemButtonEdit
     {
         public RepositoryItemSearchControl() { Buttons.Clear(); }
-        public bool ShowSearchButton { get; set; } = true;
-        public bool ShowClearButton { get; set; } = true;
-        public int FindDelay { get; set; }
         public override BaseEdit CreateEditor() { return new SearchControl(this); }
     }
 
@@ -694,11 +606,5 @@ namespace DevExpress.XtraEditors.Repository
     {
         public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
         public RepositoryItem this[string name] { get { return this.FirstOrDefault(i => i.Name == name); } }
-    }
-    public class PersistentRepository : Component
-    {
-        public PersistentRepository() { }
-        public PersistentRepository(IContainer container) { container.Add(this); }
-        public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the editors of DevExpress.XtraEditors (DevExpress.XtraEditors.vXX.dll), each on the nearest
 // Windows Forms control: TextEdit/ButtonEdit/MemoEdit on TextBox, LookUpEdit/ComboBoxEdit/CheckedComboBoxEdit on
-// ComboBox, DateEdit/TimeEdit on DateTimePicker, CheckEdit on CheckBox, PictureEdit on PictureBox, SpinEdit on
-// NumericUpDown, ProgressBarControl on ProgressBar. EditValue and the shown text are kept in step, and the events
+// ComboBox, DateEdit/TimeEdit on DateTimePicker, CheckEdit on CheckBox, PictureEdit on PictureBox,
+// ProgressBarControl on ProgressBar, RatingControl on TrackBar. EditValue and the shown text are kept in step, and the events
 // (EditValueChanged, ButtonClick ...) live in the editor's Properties as in DevExpress.
 using System;
 using System.Collections;
@@ -42,7 +42,7 @@ namespace DevExpress.XtraEditors
             this.properties = properties as RepositoryItemTextEdit ?? CreateProperties();
             if (properties != null && !(properties is RepositoryItemTextEdit)) shared = properties;
             if (properties == null) this.properties.OwnerEdit = this;
-            this.properties.PropertiesChanged += (s, e) => OnPropertiesChanged();
+            this.properties.PropertiesChanged += (s, e) => { ReadOnly = Settings.ReadOnly; OnPropertiesChanged(); };
         }
         RepositoryItem shared;
         protected virtual RepositoryItemTextEdit CreateProperties() { return new RepositoryItemTextEdit(); }
@@ -54,7 +54,6 @@ namespace DevExpress.XtraEditors
         public object StyleController { get; set; }
         public bool IsModified { get; set; }
         public object OldEditValue { get; private set; }
-        public string EditText { get { return Text; } }
 
         [Bindable(true)]
         public virtual object EditValue
@@ -103,7 +102,7 @@ namespace DevExpress.XtraEditors
         protected virtual void OnEditValueChanged() { Settings.RaiseEditValueChanged(this); }
         protected virtual void OnPropertiesChanged()
         {
-            ReadOnly = Settings.ReadOnly;
+            if (Settings.ReadOnly) ReadOnly = true;
             if (properties.MaxLength > 0) MaxLength = properties.MaxLength;
             if (properties.UseSystemPasswordChar) UseSystemPasswordChar = true;
             if (properties.PasswordChar != '\0') PasswordChar = properties.PasswordChar;
@@ -254,6 +253,8 @@ namespace DevExpress.XtraEditors
         public object OldEditValue { get; private set; }
         public object StyleController { get; set; }
         public object MenuManager { get; set; }
+        /// <summary>A read-only lookup keeps its value: the list cannot be opened or changed.</summary>
+        public bool ReadOnly { get { return properties.ReadOnly; } set { properties.ReadOnly = value; } }
 
         public object EditValue
         {
@@ -268,16 +269,7 @@ namespace DevExpress.XtraEditors
                 properties.RaiseEditValueChanged(this);
             }
         }
-        /// <summary>Index of the selected row in the data source (-1 for none).</summary>
-        public int ItemIndex
-        {
-            get { var e = SelectedItem as Entry; return e == null ? -1 : Items.IndexOf(e); }
-            set { EditValue = value >= 0 && value < Items.Count ? ((Entry)Items[value]).Value : null; }
-        }
         public object GetSelectedDataRow() { var e = SelectedItem as Entry; return e?.Row; }
-        public object GetColumnValue(string fieldName) { var row = GetSelectedDataRow(); return row == null ? null : DataHelper.GetValue(row, fieldName); }
-        public object GetColumnValue(LookUpColumnInfo column) { return GetColumnValue(column.FieldName); }
-        public void ClosePopup() { DroppedDown = false; }
         public void ShowPopup() { DroppedDown = true; }
         public void RefreshEditValue() { FillItems(); }
         public void ForceInitialize() { FillItems(); }
@@ -325,13 +317,14 @@ namespace DevExpress.XtraEditors
         {
             base.OnSelectedIndexChanged(e);
             if (filling) return;
+            if (properties.ReadOnly) { SelectEntry(); return; }
             var entry = SelectedItem as Entry;
             IsModified = true;
             EditValue = entry?.Value;
         }
         protected override void OnDropDown(EventArgs e)
         {
-            if (!properties.RaiseQueryPopUp(this)) { BeginInvoke((Action)(() => DroppedDown = false)); return; }
+            if (properties.ReadOnly || !properties.RaiseQueryPopUp(this)) { BeginInvoke((Action)(() => DroppedDown = false)); return; }
             base.OnDropDown(e);
         }
         protected override void OnDropDownClosed(EventArgs e) { base.OnDropDownClosed(e); properties.RaiseCloseUp(this); }
@@ -344,19 +337,6 @@ namespace DevExpress.XtraEditors
         protected override void OnCreateControl() { base.OnCreateControl(); FillItems(); Enabled = Enabled; }
     }
 
-    /// <summary>A lookup whose drop-down is a grid view (Properties.View); shown as a LookUpEdit.</summary>
-    public class GridLookUpEdit : LookUpEdit
-    {
-        public GridLookUpEdit() : this(null) { }
-        internal GridLookUpEdit(RepositoryItem properties) : base(properties) { }
-        protected override RepositoryItemLookUpEditBase CreateProperties() { return new RepositoryItemGridLookUpEdit(); }
-        public new RepositoryItemGridLookUpEdit Properties { get { return (RepositoryItemGridLookUpEdit)Settings; } }
-    }
-    public class SearchLookUpEdit : GridLookUpEdit
-    {
-        public SearchLookUpEdit() : this(null) { }
-        internal SearchLookUpEdit(RepositoryItem properties) : base(properties) { }
-    }
 
     /// <summary>A combo box of Properties.Items; EditValue is the selected item or the typed text.</summary>
     public class ComboBoxEdit : ComboBox, BaseEdit
@@ -471,10 +451,6 @@ namespace DevExpress.XtraEditors
             string sep = properties.SeparatorChar + " ";
             EditValue = string.Join(sep, properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => Convert.ToString(i.Value)));
         }
-        public void SetEditValue(object value) { EditValue = value; }
-        public void CheckAll() { foreach (var i in properties.Items) i.CheckState = CheckState.Checked; RefreshEditValue(); }
-        public void UnCheckAll() { foreach (var i in properties.Items) i.CheckState = CheckState.Unchecked; RefreshEditValue(); }
-        public void SetItemChecked(int index, bool value) { properties.Items[index].CheckState = value ? CheckState.Checked : CheckState.Unchecked; RefreshEditValue(); }
         public List<object> GetCheckedValues() { return properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value).ToList(); }
         public event EventHandler EditValueChanged { add { properties.EditValueChanged += value; } remove { properties.EditValueChanged -= value; } }
 
@@ -566,6 +542,13 @@ namespace DevExpress.XtraEditors
         {
             base.OnValueChanged(e);
             if (syncing) return;
+            if (properties.ReadOnly)
+            {
+                // a read-only date keeps its value: the picker is put back
+                syncing = true;
+                try { if (editValue is DateTime kept) base.Value = kept; else ShowNull(); } finally { syncing = false; }
+                return;
+            }
             IsModified = true;
             CustomFormat = FormatString();
             DateTime v = base.Value;
@@ -609,6 +592,7 @@ namespace DevExpress.XtraEditors
         {
             this.properties = properties as RepositoryItemCheckEdit ?? new RepositoryItemCheckEdit();
             if (properties == null) this.properties.OwnerEdit = this;
+            this.properties.PropertiesChanged += (s, e) => AutoCheck = !this.properties.ReadOnly;
         }
         public RepositoryItemCheckEdit Properties { get { return properties; } }
         RepositoryItem BaseEdit.Properties { get { return properties; } }
@@ -661,7 +645,6 @@ namespace DevExpress.XtraEditors
         public RepositoryItemPictureEdit Properties { get { return properties; } }
         RepositoryItem BaseEdit.Properties { get { return properties; } }
         public bool IsModified { get; set; }
-        public override string Text { get; set; }
         public object EditValue
         {
             get { return editValue; }
@@ -713,29 +696,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A number editor on NumericUpDown; EditValue is the decimal Value.</summary>
-    public class SpinEdit : NumericUpDown, BaseEdit
-    {
-        readonly RepositoryItemSpinEdit properties;
-        public SpinEdit() : this(null) { }
-        internal SpinEdit(RepositoryItem properties)
-        {
-            this.properties = properties as RepositoryItemSpinEdit ?? new RepositoryItemSpinEdit();
-            if (properties == null) this.properties.OwnerEdit = this;
-            Maximum = decimal.MaxValue; Minimum = decimal.MinValue; DecimalPlaces = 2;
-        }
-        public RepositoryItemSpinEdit Properties { get { return properties; } }
-        RepositoryItem BaseEdit.Properties { get { return properties; } }
-        public bool IsModified { get; set; }
-        public object EditValue
-        {
-            get { return Value; }
-            set { Value = Convert.ToDecimal(DataHelper.Null(value) ?? 0m); }
-        }
-        protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); properties.RaiseEditValueChanged(this); }
-        public void SelectAll() { Select(0, Text.Length); }
-        public event EventHandler EditValueChanged { add { properties.EditValueChanged += value; } remove { properties.EditValueChanged -= value; } }
-    }
 
     /// <summary>A progress bar; Position is its value.</summary>
     public class ProgressBarControl : ProgressBar, BaseEdit
@@ -758,7 +718,6 @@ namespace DevExpress.XtraEditors
         }
         public object EditValue { get { return Position; } set { Position = Convert.ToInt32(DataHelper.Null(value) ?? 0); } }
         public void Increment(int value) { Position = Position + value; }
-        public new void PerformStep() { Position = Position + properties.Step; }
         public void SelectAll() { Focus(); }
         public event EventHandler EditValueChanged { add { properties.EditValueChanged += value; } remove { properties.EditValueChanged -= value; } }
     }
@@ -779,7 +738,6 @@ namespace DevExpress.XtraEditors
         public bool IsModified { get; set; }
         public decimal Rating { get { return Value; } set { Value = (int)Math.Max(Minimum, Math.Min(Maximum, value)); } }
         public object EditValue { get { return Rating; } set { Rating = Convert.ToDecimal(DataHelper.Null(value) ?? 0m); } }
-        public override string Text { get; set; }
         protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); properties.RaiseEditValueChanged(this); }
         public void SelectAll() { Focus(); }
         public event EventHandler EditValueChanged { add { properties.EditValueChanged += value; } remove { properties.EditValueChanged -= value; } }

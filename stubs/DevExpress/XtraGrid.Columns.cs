@@ -24,24 +24,17 @@ namespace DevExpress.XtraGrid.Columns
         public bool ReadOnly { get; set; }
         public bool AllowFocus { get; set; } = true;
         public DefaultBoolean AllowSort { get; set; }
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool TabStop { get; set; } = true;
-        public bool Printable { get; set; } = true;
         public DefaultBoolean AllowMerge { get; set; }
         public bool AllowShowHide { get; set; } = true;
-        public DefaultBoolean ImmediateUpdateRowPosition { get; set; }
     }
     public class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
         public AutoFilterCondition AutoFilterCondition { get; set; }
-        public bool ImmediateUpdateAutoFilter { get; set; } = true;
     }
     public enum AutoFilterCondition { Default, Like, Equals, Contains, BeginsWith, EndsWith }
 
@@ -49,6 +42,7 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumn : Component
     {
         static int stampCounter;
+        internal const int AppendIndex = 1 << 20;
         int visibleIndex = -1;
         string caption, fieldName = "";
         internal int Stamp;
@@ -58,7 +52,6 @@ namespace DevExpress.XtraGrid.Columns
         public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; Changed(true); } }
         /// <summary>The header; when none was given, the field name split into words.</summary>
         public string Caption { get { return caption ?? CaptionFromField(fieldName); } set { caption = value; Changed(false); } }
-        public string CustomizationCaption { get; set; }
         public string ToolTip { get; set; }
         public object Tag { get; set; }
         public int VisibleIndex
@@ -72,7 +65,8 @@ namespace DevExpress.XtraGrid.Columns
             set
             {
                 if (value == Visible) return;
-                if (value) VisibleIndex = View == null ? 0 : View.Columns.Count(c => c.Visible && c != this);
+                // a column shown before it joins a view goes after the view's shown columns when added
+                if (value) VisibleIndex = View == null ? AppendIndex : View.Columns.Count(c => c.Visible && c != this);
                 else VisibleIndex = -1;
             }
         }
@@ -82,18 +76,14 @@ namespace DevExpress.XtraGrid.Columns
         public int MaxWidth { get; set; }
         RepositoryItem columnEdit;
         public RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; Changed(true); } }
-        public RepositoryItem RealColumnEdit { get { return ColumnEdit; } }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public FormatInfo GroupFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; set; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; set; } = new OptionsColumnFilter();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public GridColumnSummaryItemCollection Summary { get; private set; }
-        public GridColumnSummaryItem SummaryItem { get { if (Summary.Count == 0) Summary.Add(new GridColumnSummaryItem()); return Summary[0]; } }
         public string SummaryText { get { return Summary.Count == 0 ? "" : Summary[0].GetDisplayText(Summary[0].SummaryValue, false); } }
         public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public ColumnSortOrder SortOrder { get { return sortOrder; } set { sortOrder = value; SortIndex = value == ColumnSortOrder.None ? -1 : Math.Max(0, SortIndex); Changed(true); } }
         ColumnSortOrder sortOrder;
         public int SortIndex { get; set; } = -1;
@@ -151,6 +141,7 @@ namespace DevExpress.XtraGrid.Columns
         protected override void InsertItem(int index, GridColumn item)
         {
             item.View = view;
+            if (item.VisibleIndex == GridColumn.AppendIndex) item.VisibleIndex = this.Count(c => c.Visible);
             base.InsertItem(index, item);
             view?.OnColumnChanged(item, true);
         }
@@ -182,7 +173,6 @@ namespace DevExpress.XtraGrid
             try { return format.Contains("{") ? string.Format(CultureInfo.CurrentCulture, format, value) : (value is IFormattable f ? f.ToString(format, CultureInfo.CurrentCulture) : Convert.ToString(value)); }
             catch (FormatException) { return Convert.ToString(value); }
         }
-        public string GetDefaultDisplayFormat() { return "{0}"; }
     }
     public class GridColumnSummaryItem : GridSummaryItem
     {
@@ -197,7 +187,6 @@ namespace DevExpress.XtraGrid
         public GridGroupSummaryItem() { }
         public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat) : base(summaryType, fieldName, displayFormat) { ShowInGroupColumnFooter = showInGroupColumnFooter; }
         public GridColumn ShowInGroupColumnFooter { get; set; }
-        public string ShowInGroupColumnFooterName { get; set; }
     }
 
     public class GridColumnSummaryItemCollection : Collection<GridColumnSummaryItem>

@@ -1,5 +1,5 @@
 // Stand-in for the grid views of DevExpress.XtraGrid (DevExpress.XtraGrid.vXX.dll): GridView with its row/cell style,
-// row height, cell editor and click events, hit info, the customization form, and the Banded, Card, Layout, Tile and
+// row height, cell editor and click events, hit info, the customization form, and the Banded, Card, Tile and
 // WinExplorer views, which show their rows as the table of GridView does. Custom-draw events are accepted, not raised.
 using System;
 using System.Collections.Generic;
@@ -26,48 +26,26 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsEditForm
     {
         public int PopupEditFormWidth { get; set; } = 500;
-        public int EditFormColumnCount { get; set; } = 3;
         public DefaultBoolean ShowOnDoubleClick { get; set; }
         public DefaultBoolean ShowOnEnterKey { get; set; }
         public DefaultBoolean ShowOnF2Key { get; set; }
-        public DefaultBoolean ShowUpdateCancelPanel { get; set; }
-        public string FormCaptionFormat { get; set; }
     }
     public class GridOptionsDetail
     {
         public bool EnableMasterViewMode { get; set; } = true;
         public bool ShowDetailTabs { get; set; } = true;
         public DefaultBoolean ShowEmbeddedDetailIndent { get; set; }
-        public bool AllowExpandEmptyDetails { get; set; }
-        public bool SmartDetailExpand { get; set; } = true;
         public bool AllowZoomDetail { get; set; } = true;
     }
     public class GridOptionsMenu
     {
         public bool EnableColumnMenu { get; set; } = true;
         public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
-        public bool ShowAutoFilterRowItem { get; set; } = true;
-        public bool ShowGroupSortSummaryItems { get; set; } = true;
     }
     public class GridOptionsCustomization
     {
-        public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowRowSizing { get; set; }
-        public bool AllowBandMoving { get; set; } = true;
-        public bool AllowBandResizing { get; set; } = true;
-    }
-    public class GridOptionsNavigation
-    {
-        public bool AutoFocusNewRow { get; set; }
-        public bool AutoMoveRowFocus { get; set; } = true;
-        public bool EnterMoveNextColumn { get; set; }
-        public bool UseTabKey { get; set; } = true;
     }
 
     /// <summary>The table view. Row handles are the shown rows' indexes.</summary>
@@ -79,21 +57,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
-        public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
         public int RowHeight { get; set; } = -1;
         public int DetailHeight { get; set; } = 350;
-        public int IndicatorWidth { get; set; } = -1;
-        public int ColumnPanelRowHeight { get; set; } = -1;
-        public int FooterPanelHeight { get; set; } = -1;
-        public int GroupRowHeight { get; set; } = -1;
-        public int LevelIndent { get; set; } = -1;
-        public int RowSeparatorHeight { get; set; }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
-        public string GroupPanelText { get; set; }
-        public string GroupFormat { get; set; }
-        public string NewItemRowText { get; set; }
-        public string PreviewFieldName { get; set; }
-        public string ChildGridLevelName { get; set; }
         public GridLevelNode LevelTemplate { get; set; }
 
         public event RowStyleEventHandler RowStyle;
@@ -108,11 +74,22 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event FooterCellCustomDrawEventHandler CustomDrawRowFooterCell;
         public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
-        public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event CustomMasterRowEventHandler MasterRowExpanded;
 
         internal override void RaiseRowStyle(RowStyleEventArgs e) { RowStyle?.Invoke(this, e); }
+        /// <summary>The footer is a text line; CustomDrawFooterCell may still change a cell's DisplayText.</summary>
+        internal override string FooterText(GridColumn column, object value, string text)
+        {
+            if (CustomDrawFooterCell == null) return text;
+            using (var bmp = new Bitmap(200, 20))
+            using (var g = Graphics.FromImage(bmp))
+            {
+                var info = new FooterCellInfoArgs { DisplayText = text, Value = value, Bounds = new Rectangle(0, 0, 200, 20) };
+                CustomDrawFooterCell(this, new FooterCellCustomDrawEventArgs(new GraphicsCache(g), GridControl.InvalidRowHandle, column, info, new AppearanceObject(), info.Bounds));
+                return info.DisplayText;
+            }
+        }
         internal override void RaiseRowCellStyle(RowCellStyleEventArgs e) { RowCellStyle?.Invoke(this, e); }
         internal override int RaiseCalcRowHeight(int rowHandle, int height)
         {
@@ -153,20 +130,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             base.OnGridMouseDown(e);
             if (e.Button != MouseButtons.Right || PopupMenuShowing == null) return;
             GridHitInfo hit = CalcHitInfo(e.Location);
-            var args = new PopupMenuShowingEventArgs(hit.InRow ? GridMenuType.Row : hit.InColumn ? GridMenuType.Column : GridMenuType.User, new Utils.Menu.DXPopupMenu(), hit, e.Location);
-            PopupMenuShowing(this, args);
-            if (args.Allow && args.Menu != null && args.Menu.Items.Count > 0) args.Menu.ShowPopup(GridControl, e.Location);
+            PopupMenuShowing(this, new PopupMenuShowingEventArgs(hit.InRow ? GridMenuType.Row : hit.InColumn ? GridMenuType.Column : GridMenuType.User, hit, e.Location));
         }
 
         public override int GroupCount { get { return Columns.Count(c => c.GroupIndex >= 0); } }
         public bool IsShowRowFooters() { return OptionsView.GroupFooterShowMode != GroupFooterShowMode.Hidden; }
         public void ExpandAllGroups() { RefreshData(); }
-        public void CollapseAllGroups() { RefreshData(); }
         public void CollapseAllDetails() { }
         public void SetMasterRowExpanded(int rowHandle, bool expanded) { MasterRowExpanded?.Invoke(this, new CustomMasterRowEventArgs(rowHandle, 0)); }
-        public bool GetMasterRowExpanded(int rowHandle) { return false; }
         public void UpdateGroupSummary() { UpdateTotalSummary(); }
-        public object GetGroupRowValue(int rowHandle) { return null; }
 
         Form customizationForm;
         /// <summary>The column chooser: a small window listing the columns with check boxes for Visible.</summary>
@@ -183,7 +155,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             customizationForm = form;
             form.Show(GridControl?.FindForm());
         }
-        public void HideCustomization() { customizationForm?.Close(); }
         /// <summary>The edit form shows the focused cell's editor in place.</summary>
         public void ShowEditForm() { ShowEditor(); }
         public void CloseEditForm() { CloseEditor(); }
@@ -243,17 +214,24 @@ namespace DevExpress.XtraGrid.Views.Grid
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
     public class FooterCellCustomDrawEventArgs : EventArgs
     {
-        public FooterCellCustomDrawEventArgs(GraphicsCache cache, int rowHandle, GridColumn column, object info, AppearanceObject appearance, Rectangle bounds)
+        public FooterCellCustomDrawEventArgs(GraphicsCache cache, int rowHandle, GridColumn column, FooterCellInfoArgs info, AppearanceObject appearance, Rectangle bounds)
         { Cache = cache; RowHandle = rowHandle; Column = column; Info = info; Appearance = appearance; Bounds = bounds; }
         public GraphicsCache Cache { get; private set; }
         public Graphics Graphics { get { return Cache.Graphics; } }
         public int RowHandle { get; private set; }
         public GridColumn Column { get; private set; }
-        public object Info { get; private set; }
+        public FooterCellInfoArgs Info { get; private set; }
         public AppearanceObject Appearance { get; private set; }
         public Rectangle Bounds { get; private set; }
         public bool Handled { get; set; }
         public void DefaultDraw() { }
+    }
+    /// <summary>Draw info of a footer cell.</summary>
+    public class FooterCellInfoArgs
+    {
+        public string DisplayText { get; set; }
+        public object Value { get; set; }
+        public Rectangle Bounds { get; set; }
     }
     public delegate void FooterCellCustomDrawEventHandler(object sender, FooterCellCustomDrawEventArgs e);
     public class RowIndicatorCustomDrawEventArgs : RowObjectCustomDrawEventArgs
@@ -263,17 +241,10 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public class IndicatorObjectInfoArgs { public string DisplayText { get; set; } public Rectangle Bounds { get; set; } public int ImageIndex { get; set; } }
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
-    public class ColumnHeaderCustomDrawEventArgs : EventArgs
-    {
-        public GridColumn Column { get; set; }
-        public bool Handled { get; set; }
-    }
-    public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
     public class PopupMenuShowingEventArgs : EventArgs
     {
-        public PopupMenuShowingEventArgs(GridMenuType menuType, Utils.Menu.DXPopupMenu menu, GridHitInfo hitInfo, Point point) { MenuType = menuType; Menu = menu; HitInfo = hitInfo; Point = point; }
+        public PopupMenuShowingEventArgs(GridMenuType menuType, GridHitInfo hitInfo, Point point) { MenuType = menuType; HitInfo = hitInfo; Point = point; }
         public GridMenuType MenuType { get; private set; }
-        public Utils.Menu.DXPopupMenu Menu { get; set; }
         public GridHitInfo HitInfo { get; private set; }
         public Point Point { get; private set; }
         public bool Allow { get; set; } = true;
@@ -302,12 +273,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public DevExpress.XtraGrid.Views.Grid.GridView View { get; internal set; }
         public bool InRow { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.Row; } }
         public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
-        public bool InDataRow { get { return InRow && RowHandle >= 0; } }
-        public bool InGroupRow { get { return false; } }
         public bool InColumn { get { return HitTest == GridHitTest.Column; } }
-        public bool InColumnPanel { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel; } }
-        public bool InFooter { get { return HitTest == GridHitTest.Footer; } }
-        public bool IsValid { get { return HitTest != GridHitTest.None; } }
     }
     /// <summary>Group row draw info (GridGroupRowInfo).</summary>
     public class GridGroupRowInfo
@@ -331,25 +297,16 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public int VisibleIndex { get; set; }
         public bool Visible { get; set; } = true;
         public int Width { get; set; }
-        public GridBandColumnCollection Columns { get; } = new GridBandColumnCollection();
         public GridBandCollection Children { get; } = new GridBandCollection();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
     }
     public class GridBandCollection : Collection<GridBand> { public void AddRange(GridBand[] bands) { foreach (var b in bands) Add(b); } }
-    public class GridBandColumnCollection : Collection<BandedGridColumn> { public void AddRange(BandedGridColumn[] c) { foreach (var x in c) Add(x); } }
-    public class BandedGridColumn : GridColumn
-    {
-        public GridBand OwnerBand { get; set; }
-        public int RowIndex { get; set; }
-        public int ColVIndex { get; set; }
-    }
     public class BandedGridView : DevExpress.XtraGrid.Views.Grid.GridView
     {
         public BandedGridView() { }
         public BandedGridView(GridControl grid) : base(grid) { }
         public GridBandCollection Bands { get; } = new GridBandCollection();
     }
-    public class AdvBandedGridView : BandedGridView { }
 }
 
 namespace DevExpress.XtraGrid.Views.Card
@@ -369,9 +326,6 @@ namespace DevExpress.XtraGrid.Views.Card
         public CardView(GridControl grid) : base(grid) { }
         public int FocusedCardTopFieldIndex { get; set; }
         public int MaximumCardColumns { get; set; } = -1;
-        public int MaximumCardRows { get; set; } = -1;
-        public int CardWidth { get; set; } = 200;
-        public string CardCaptionFormat { get; set; }
         public event CardCaptionImageEventHandler CustomCardCaptionImage;
         public event RowCellCustomDrawEventHandler CustomDrawCardField;
         public event RowCellCustomDrawEventHandler CustomDrawCardFieldCaption;
@@ -379,23 +333,7 @@ namespace DevExpress.XtraGrid.Views.Card
     }
 }
 
-namespace DevExpress.XtraGrid.Views.Layout
-{
-    /// <summary>Layout cards of the rows; shown as the grid table.</summary>
-    public class LayoutView : ColumnView
-    {
-        public LayoutView() { }
-        public LayoutView(GridControl grid) : base(grid) { }
-        public Size CardMinSize { get; set; }
-        public object TemplateCard { get; set; }
-    }
-    public class LayoutViewColumn : GridColumn { }
-}
 
-namespace DevExpress.XtraGrid.Views.Layout.ViewInfo
-{
-    public class LayoutViewHitInfo : GridHitInfo { }
-}
 
 namespace DevExpress.XtraGrid.Views.Tile
 {
@@ -428,7 +366,6 @@ namespace DevExpress.XtraGrid.Views.Tile
         public HorzAlignment HorizontalContentAlignment { get; set; }
         public VertAlignment VerticalContentAlignment { get; set; }
         public int IndentBetweenItems { get; set; }
-        public int IndentBetweenGroups { get; set; }
         public Padding ItemPadding { get; set; }
         public Size ItemSize { get; set; }
         public Orientation Orientation { get; set; }
@@ -472,13 +409,7 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
     public class WinExplorerViewColumns
     {
         public GridColumn TextColumn { get; set; }
-        public GridColumn DescriptionColumn { get; set; }
-        public GridColumn CheckBoxColumn { get; set; }
-        public GridColumn GroupColumn { get; set; }
         public GridColumn ExtraLargeImageColumn { get; set; }
-        public GridColumn LargeImageColumn { get; set; }
-        public GridColumn MediumImageColumn { get; set; }
-        public GridColumn SmallImageColumn { get; set; }
     }
     /// <summary>A shown row: its handle and its row object (RowKey).</summary>
     public class GridRow { public int RowHandle { get; internal set; } public object RowKey { get; internal set; } }

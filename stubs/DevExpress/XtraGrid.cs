@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraGrid (DevExpress.XtraGrid.vXX.dll): GridControl shows its DataSource's rows in a
-// DataGridView through the visible columns of its MainView. The views (GridView and the Banded/Card/Layout/Tile/
+// DataGridView through the visible columns of its MainView. The views (GridView and the Banded/Card/Tile/
 // WinExplorer views, all shown as a table) keep the focused row, read and write cell values, add and delete rows,
 // compute summaries, edit cells through the columns' repository items, and raise their events when the user acts.
 using System;
@@ -34,7 +34,9 @@ namespace DevExpress.XtraGrid
 
         internal readonly DataGridView Grid;
         internal readonly Label Footer;
+        internal readonly Panel FilterRow = new Panel { Dock = DockStyle.Top, Height = 22, Visible = false };
         object dataSource;
+        IBindingList boundList;
         BaseView mainView;
         int initCount;
 
@@ -48,6 +50,7 @@ namespace DevExpress.XtraGrid
             };
             Footer = new Label { Dock = DockStyle.Bottom, Height = 20, Visible = false, TextAlign = ContentAlignment.MiddleLeft, BorderStyle = BorderStyle.FixedSingle };
             Controls.Add(Grid);
+            Controls.Add(FilterRow);
             Controls.Add(Footer);
             Grid.MouseDown += (s, e) => { var p = ToGrid(e); OnMouseDown(p); ColumnViewOf?.OnGridMouseDown(p); };
             Grid.MouseUp += (s, e) => OnMouseUp(ToGrid(e));
@@ -64,7 +67,9 @@ namespace DevExpress.XtraGrid
             Grid.SelectionChanged += (s, e) => ColumnViewOf?.OnGridSelectionChanged();
             Grid.ColumnHeaderMouseClick += (s, e) => ColumnViewOf?.OnGridHeaderClick(e.ColumnIndex);
             Grid.CellMouseClick += (s, e) => ColumnViewOf?.OnGridCellClick(e);
-            Grid.ColumnWidthChanged += (s, e) => { if (e.Column.Tag is Columns.GridColumn c && c.Width != e.Column.Width) c.Width = e.Column.Width; };
+            Grid.ColumnWidthChanged += (s, e) => { if (e.Column.Tag is Columns.GridColumn c && c.Width != e.Column.Width) c.Width = e.Column.Width; PlaceFilterBoxes(); };
+            Grid.Scroll += (s, e) => PlaceFilterBoxes();
+            Grid.SizeChanged += (s, e) => PlaceFilterBoxes();
         }
         DXMouseEventArgs ToGrid(MouseEventArgs e)
         {
@@ -79,9 +84,11 @@ namespace DevExpress.XtraGrid
             get { return dataSource; }
             set
             {
-                if (dataSource is IBindingList oldList) oldList.ListChanged -= OnListChanged;
+                if (boundList != null) boundList.ListChanged -= OnListChanged;
                 dataSource = value;
-                if (dataSource is IBindingList newList) newList.ListChanged += OnListChanged;
+                // a DataTable is watched through its DefaultView, a BindingSource or BindingList directly
+                boundList = DataHelper.GetList(value, DataMember) as IBindingList;
+                if (boundList != null) boundList.ListChanged += OnListChanged;
                 if (initCount == 0) ColumnViewOf?.OnDataSourceChanged();
                 DataSourceChanged?.Invoke(this, EventArgs.Empty);
             }
@@ -108,15 +115,11 @@ namespace DevExpress.XtraGrid
             }
         }
         public BaseView DefaultView { get { return mainView; } }
-        public BaseView FocusedView { get { return mainView; } set { MainView = value; } }
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public ViewRepositoryCollection Views { get { return ViewCollection; } }
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public PersistentRepository ExternalRepository { get; set; }
         public GridLevelTree LevelTree { get; } = new GridLevelTree();
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
-        public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public bool IsFocused { get { return ContainsFocus; } }
         public event KeyEventHandler ProcessGridKey;
@@ -137,6 +140,33 @@ namespace DevExpress.XtraGrid
         public void ExportToPdf(string filePath) { ColumnViewOf?.ExportToPdf(filePath); }
         public void ExportToHtml(string filePath) { ColumnViewOf?.ExportToHtml(filePath); }
 
+        /// <summary>The auto-filter row: a text box over each shown column; typing filters the rows (contains).</summary>
+        internal void ShowFilterRow(ColumnView view)
+        {
+            foreach (Control c in FilterRow.Controls.Cast<Control>().ToList()) c.Dispose();
+            FilterRow.Controls.Clear();
+            FilterRow.Visible = view != null;
+            if (view == null) return;
+            foreach (DataGridViewColumn dc in Grid.Columns)
+            {
+                var column = (Columns.GridColumn)dc.Tag;
+                var box = new TextBox { Tag = column, Text = view.GetAutoFilterText(column), Enabled = column.OptionsFilter.AllowFilter };
+                box.TextChanged += (s, e) => view.SetAutoFilter(column, box.Text);
+                FilterRow.Controls.Add(box);
+            }
+            PlaceFilterBoxes();
+        }
+        void PlaceFilterBoxes()
+        {
+            foreach (TextBox box in FilterRow.Controls.OfType<TextBox>())
+            {
+                var dc = Grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == box.Tag);
+                if (dc == null) continue;
+                Rectangle r = Grid.GetColumnDisplayRectangle(dc.Index, false);
+                box.Visible = r.Width > 0;
+                box.SetBounds(r.X, 0, r.Width, FilterRow.Height);
+            }
+        }
         void ISupportInitialize.BeginInit() { initCount++; }
         void ISupportInitialize.EndInit() { if (--initCount == 0) ColumnViewOf?.OnDataSourceChanged(); }
     }
@@ -152,7 +182,6 @@ namespace DevExpress.XtraGrid
         public Padding Margin { get; set; }
         public bool Visible { get; set; }
         public NavigatorButtons Buttons { get; } = new NavigatorButtons();
-        public string TextStringFormat { get; set; }
     }
     public class NavigatorButtons
     {
@@ -160,7 +189,6 @@ namespace DevExpress.XtraGrid
         public NavigatorButton Remove { get; } = new NavigatorButton();
         public NavigatorButton Edit { get; } = new NavigatorButton();
         public NavigatorButton EndEdit { get; } = new NavigatorButton();
-        public NavigatorButton CancelEdit { get; } = new NavigatorButton();
     }
     public class NavigatorButton { public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; }
 
@@ -169,8 +197,6 @@ namespace DevExpress.XtraGrid
     {
         public DXMouseEventArgs(MouseButtons button, int clicks, int x, int y, int delta) : base(button, clicks, x, y, delta) { }
         public bool Handled { get; set; }
-        public bool IsHMouseWheel { get { return false; } }
-        public static DXMouseEventArgs GetMouseArgs(EventArgs e) { return e as DXMouseEventArgs ?? (e is MouseEventArgs m ? new DXMouseEventArgs(m.Button, m.Clicks, m.X, m.Y, m.Delta) : null); }
     }
 }
 
@@ -234,7 +260,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public ViewAppearances Appearance { get; } = new ViewAppearances();
         public ViewAppearances AppearancePrint { get; } = new ViewAppearances();
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        public bool IsFocusedView { get { return gridControl != null && gridControl.ContainsFocus; } }
         public abstract void RefreshData();
         public virtual void ShowPrintPreview() { }
         public virtual void ShowRibbonPrintPreview() { ShowPrintPreview(); }
@@ -270,15 +295,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AutoExpandAllGroups { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
         public bool AutoSelectAllInEditor { get; set; } = true;
-        public DefaultBoolean AllowAddRows { get; set; }
-        public DefaultBoolean AllowDeleteRows { get; set; }
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
         public EditorShowMode EditorShowMode { get; set; }
         public GridEditingMode EditingMode { get; set; }
-        public bool AllowIncrementalSearch { get; set; }
-        public bool FocusLeaveOnTab { get; set; }
-        public bool KeepFocusedRowOnUpdate { get; set; } = true;
-        public bool CacheValuesOnRowUpdating { get; set; }
     }
     public class ColumnViewOptionsView
     {
@@ -287,12 +305,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowFooter { get; set; }
         public bool ShowIndicator { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
-        public DefaultBoolean ShowHorizontalLines { get; set; }
-        public DefaultBoolean ShowVerticalLines { get; set; }
         public bool ShowGroupExpandCollapseButtons { get; set; } = true;
-        public bool ShowGroupedColumns { get; set; }
         public bool ShowDetailButtons { get; set; } = true;
-        public bool ShowViewCaption { get; set; }
         public bool ShowPreview { get; set; }
         public bool AllowCellMerge { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
@@ -302,18 +316,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridAnimationType AnimationType { get; set; }
         public NewItemRowPosition NewItemRowPosition { get; set; }
         public bool ShowCardCaption { get; set; } = true;
-        public bool ShowQuickCustomizeButton { get; set; } = true;
-        public bool ShowLines { get; set; } = true;
-        public bool ShowHeaderPanel { get; set; } = true;
         public bool ShowFieldCaptions { get; set; } = true;
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
-        public bool ShowErrorPanel { get; set; }
         public WinExplorer.WinExplorerViewStyle Style { get; set; }
         public Grid.GroupFooterShowMode GroupFooterShowMode { get; set; } = Grid.GroupFooterShowMode.VisibleIfExpanded;
         public XtraEditors.Controls.FilterButtonShowMode HeaderFilterButtonShowMode { get; set; }
         public Grid.GridBestFitMode BestFitMode { get; set; }
-        public bool ShowBands { get; set; } = true;
     }
     public enum NewItemRowPosition { None, Top, Bottom }
     public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedCell, ShowForFocusedRow, ShowOnlyInEditor }
@@ -324,71 +333,32 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridMultiSelectMode MultiSelectMode { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
         public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
         public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
-        public bool InvertSelection { get; set; }
-        public bool UseIndicatorForSelection { get; set; } = true;
-        public int CheckBoxSelectorColumnWidth { get; set; }
     }
     public class ColumnViewOptionsFind
     {
         public bool AlwaysVisible { get; set; }
         public bool AllowFindPanel { get; set; } = true;
-        public bool ShowFindButton { get; set; } = true;
-        public bool ShowClearButton { get; set; } = true;
-        public bool ShowCloseButton { get; set; } = true;
-        public int FindDelay { get; set; } = 1000;
         public FindMode FindMode { get; set; }
-        public string FindFilterColumns { get; set; } = "*";
-        public string FindNullPrompt { get; set; }
-        public bool HighlightFindResults { get; set; } = true;
-        public bool ClearFindOnClose { get; set; } = true;
-        public DefaultBoolean ShowSearchNavButtons { get; set; }
     }
     public enum FindMode { Default, Always, FindClick }
     public class ColumnViewOptionsFilter
     {
         public bool AllowFilterEditor { get; set; } = true;
         public bool AllowColumnMRUFilterList { get; set; } = true;
-        public bool AllowMRUFilterList { get; set; } = true;
-        public DefaultBoolean AllowFilterIncrementalSearch { get; set; }
-        public bool ShowAllTableValuesInFilterPopup { get; set; }
-        public bool UseNewCustomFilterDialog { get; set; }
-        public int ColumnFilterPopupRowCount { get; set; }
     }
     public class ColumnViewOptionsClipboard
     {
         public DefaultBoolean AllowCopy { get; set; }
         public DefaultBoolean CopyColumnHeaders { get; set; }
-        public DefaultBoolean AllowExcelFormat { get; set; }
-        public DefaultBoolean AllowHtmlFormat { get; set; }
-        public DefaultBoolean AllowRtfFormat { get; set; }
         public Export.PasteMode PasteMode { get; set; }
         public ClipboardMode ClipboardMode { get; set; }
     }
     public enum ClipboardMode { Default, PlainText, Formatted }
     public class ColumnViewOptionsImageLoad
     {
-        public bool AsyncLoad { get; set; }
-        public bool CacheThumbnails { get; set; } = true;
-        public Size DesiredThumbnailSize { get; set; }
-        public bool LoadThumbnailImagesFromDataSource { get; set; } = true;
-        public bool RandomShow { get; set; }
         public ImageContentAnimationType AnimationType { get; set; }
-    }
-    public class ColumnViewOptionsLayout : OptionsLayoutGrid { }
-    public class ColumnViewOptionsPrint
-    {
-        public bool AutoWidth { get; set; } = true;
-        public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
-        public bool PrintGroupFooter { get; set; } = true;
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-        public bool UsePrintStyles { get; set; } = true;
-        public bool ExpandAllDetails { get; set; }
-        public bool PrintDetails { get; set; }
     }
 
     /// <summary>
@@ -423,12 +393,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
         public ColumnViewOptionsClipboard OptionsClipboard { get; } = new ColumnViewOptionsClipboard();
         public ColumnViewOptionsImageLoad OptionsImageLoad { get; } = new ColumnViewOptionsImageLoad();
-        public ColumnViewOptionsLayout OptionsLayout { get; } = new ColumnViewOptionsLayout();
-        public ColumnViewOptionsPrint OptionsPrint { get; } = new ColumnViewOptionsPrint();
         public ScrollVisibility VertScrollVisibility { get; set; }
         public ScrollVisibility HorzScrollVisibility { get; set; }
-        public string ActiveFilterString { get; set; }
-        public bool ActiveFilterEnabled { get; set; } = true;
 
         #region Events
         public event FocusedRowChangedEventHandler FocusedRowChanged;
@@ -459,21 +425,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public int DataRowCount { get { return rows.Count; } }
         public virtual int GroupCount { get { return 0; } }
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < rows.Count; }
-        public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
-        public virtual bool IsGroupRow(int rowHandle) { return false; }
-        public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
-        public bool IsFilterRow(int rowHandle) { return rowHandle == GridControl.AutoFilterRowHandle; }
         public int GetDataSourceRowIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rows[rowHandle] : -1; }
         public int GetFocusedDataSourceRowIndex() { return GetDataSourceRowIndex(focusedRowHandle); }
         public int GetRowHandle(int dataSourceRowIndex) { int h = rows.IndexOf(dataSourceRowIndex); return h < 0 ? GridControl.InvalidRowHandle : h; }
-        public int GetVisibleIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rowHandle : -1; }
-        public int GetVisibleRowHandle(int rowVisibleIndex) { return IsValidRowHandle(rowVisibleIndex) ? rowVisibleIndex : GridControl.InvalidRowHandle; }
 
         /// <summary>The row object (a list item, or a DataRowView for tables).</summary>
         public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? list[rows[rowHandle]] : null; }
         public DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as DataRowView)?.Row; }
         public object GetFocusedRow() { return GetRow(focusedRowHandle); }
-        public DataRow GetFocusedDataRow() { return GetDataRow(focusedRowHandle); }
 
         public object GetRowCellValue(int rowHandle, GridColumn column)
         {
@@ -498,7 +457,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName)); }
         public string GetFocusedRowCellDisplayText(GridColumn column) { return GetRowCellDisplayText(focusedRowHandle, column); }
         public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(focusedRowHandle, fieldName); }
-        public string GetFocusedDisplayText() { return GetRowCellDisplayText(focusedRowHandle, focusedColumn); }
 
         /// <summary>Writes a cell of the row, raises CellValueChanged and shows the row again.</summary>
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
@@ -606,10 +564,6 @@ namespace DevExpress.XtraGrid.Views.Base
             finally { InternalChange = false; }
             RefreshData();
         }
-        public void DeleteSelectedRows()
-        {
-            foreach (int h in GetSelectedRows().OrderByDescending(h => h).ToList()) DeleteRow(h);
-        }
         public bool UpdateCurrentRow()
         {
             if (!PostEditor()) return false;
@@ -622,7 +576,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             return true;
         }
-        public void CancelUpdateCurrentRow() { HideEditor(); }
         #endregion
 
         #region Columns
@@ -645,7 +598,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void PopulateColumns(object dataSource) { list = DataHelper.GetList(dataSource); PopulateColumns(); }
         public List<GridColumn> VisibleColumns { get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenByDescending(c => c.Stamp).ToList(); } }
-        public GridColumn GetVisibleColumn(int visibleIndex) { var v = VisibleColumns; return visibleIndex >= 0 && visibleIndex < v.Count ? v[visibleIndex] : null; }
         public GridColumn FocusedColumn
         {
             get { return focusedColumn; }
@@ -679,23 +631,14 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void BestFitColumns() { BeginUpdate(); try { foreach (var c in VisibleColumns) BestFitColumn(c); } finally { EndUpdate(); } }
         public void BestFitColumns(bool onlyVisibleRows) { BestFitColumns(); }
-        public void ClearSorting() { BeginUpdate(); try { foreach (var c in Columns) c.SortOrder = ColumnSortOrder.None; } finally { EndUpdate(); } }
-        public void ClearColumnsFilter() { ActiveFilterString = null; findFilterText = ""; RefreshData(); }
         #endregion
 
         #region Display
         DataGridView Grid { get { return GridControl != null && GridControl.MainView == this ? GridControl.Grid : null; } }
         public void BeginUpdate() { updateCount++; }
         public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) { layoutDirty = false; ShowData(); } }
-        public void BeginDataUpdate() { BeginUpdate(); }
-        public void EndDataUpdate() { EndUpdate(); }
-        public void BeginSort() { BeginUpdate(); }
-        public void EndSort() { EndUpdate(); }
-        public void LayoutChanged() { ShowData(); }
         public void Invalidate() { Grid?.Invalidate(); }
-        public void InvalidateRow(int rowHandle) { ShowRow(rowHandle); }
         public void RefreshRow(int rowHandle) { ShowRow(rowHandle); }
-        public void RefreshRowCell(int rowHandle, GridColumn column) { ShowRow(rowHandle); }
 
         internal void OnDataSourceChanged()
         {
@@ -740,11 +683,27 @@ namespace DevExpress.XtraGrid.Views.Base
             int newFocus = rows.Count == 0 ? GridControl.InvalidRowHandle : IsValidRowHandle(focusedRowHandle) ? focusedRowHandle : focusedRowHandle >= rows.Count ? rows.Count - 1 : 0;
             if (newFocus != focusedRowHandle) FocusedRowHandle = newFocus; else SelectCurrentCell();
         }
+        readonly Dictionary<GridColumn, string> autoFilter = new Dictionary<GridColumn, string>();
+        bool keepFilterRow;
+        internal string GetAutoFilterText(GridColumn column) { string t; return autoFilter.TryGetValue(column, out t) ? t : ""; }
+        internal void SetAutoFilter(GridColumn column, string text)
+        {
+            autoFilter[column] = text;
+            keepFilterRow = true;
+            try { RefreshData(); } finally { keepFilterRow = false; }
+        }
         bool RowVisible(int listIndex)
         {
             object row = list[listIndex];
             if (row is DataRowView drv && drv.Row.RowState == DataRowState.Deleted) return false;
             bool visible = true;
+            foreach (var filter in autoFilter)
+            {
+                if (!visible || string.IsNullOrWhiteSpace(filter.Value) || filter.Key.View != this) continue;
+                object v = filter.Key.IsUnbound ? GetUnboundValue(row, filter.Key) : DataHelper.GetValue(row, filter.Key.FieldName);
+                string text = filter.Key.ColumnEdit != null ? filter.Key.ColumnEdit.GetDisplayText(v) : Convert.ToString(DataHelper.Null(v), CultureInfo.CurrentCulture);
+                visible = text != null && text.IndexOf(filter.Value.Trim(), StringComparison.CurrentCultureIgnoreCase) >= 0;
+            }
             if (!string.IsNullOrEmpty(findFilterText))
             {
                 string text = findFilterText.Trim();
@@ -800,6 +759,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (grid.Columns.Count > 0)
                     for (int h = 0; h < rows.Count; h++) { grid.Rows.Add(); FillRow(grid, h); }
                 grid.ResumeLayout();
+                if (!keepFilterRow) GridControl.ShowFilterRow(this is GridView && OptionsView.ShowAutoFilterRow ? this : null);
             }
             finally { filling = false; layoutDirty = false; }
             SelectCurrentCell();
@@ -869,18 +829,19 @@ namespace DevExpress.XtraGrid.Views.Base
             if (OptionsView.ShowFooter)
                 foreach (GridColumn c in VisibleColumns)
                     foreach (GridColumnSummaryItem s in c.Summary)
-                        if (s.SummaryType != SummaryItemType.None) parts.Add(c.Caption + ": " + s.GetDisplayText(s.SummaryValue, false));
+                        if (s.SummaryType != SummaryItemType.None) parts.Add(c.Caption + ": " + FooterText(c, s.SummaryValue, s.GetDisplayText(s.SummaryValue, false)));
             GridControl.Footer.Text = string.Join("    ", parts);
             GridControl.Footer.Visible = parts.Count > 0;
         }
         internal void OnSummaryChanged() { UpdateFooter(); }
+        internal virtual string FooterText(GridColumn column, object value, string text) { return text; }
 
         /// <summary>Computes a summary over the shown rows (Custom asks CustomSummaryCalculate).</summary>
         internal object CalcSummary(GridSummaryItem item)
         {
+            // the values are those of the summary's FieldName (the column's own when none is given), as in DevExpress
             string field = item.FieldName;
-            GridColumn column = item.Column ?? Columns.ColumnByFieldName(field);
-            Func<int, object> value = h => column != null ? GetRowCellValue(h, column) : GetRowCellValue(h, field);
+            Func<int, object> value = h => GetRowCellValue(h, field);
             switch (item.SummaryType)
             {
                 case SummaryItemType.Count: return rows.Count;
@@ -903,7 +864,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         static decimal ToDecimal(object v) { try { return Convert.ToDecimal(v, CultureInfo.CurrentCulture); } catch (Exception) { return 0m; } }
         public void UpdateTotalSummary() { UpdateFooter(); }
-        public void UpdateSummary() { UpdateFooter(); }
         #endregion
 
         #region Focus and selection
@@ -922,15 +882,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, value));
             }
         }
-        public int TopRowIndex { get; set; }
-        public void MoveFirst() { FocusedRowHandle = 0; }
-        public void MoveLast() { FocusedRowHandle = rows.Count - 1; }
         public void MoveNext() { if (focusedRowHandle + 1 < rows.Count) FocusedRowHandle = focusedRowHandle + 1; }
-        public void MovePrev() { if (focusedRowHandle > 0) FocusedRowHandle = focusedRowHandle - 1; }
         public void MoveBy(int delta) { FocusedRowHandle = Math.Max(0, Math.Min(rows.Count - 1, focusedRowHandle + delta)); }
         public void MoveNextPage() { MoveBy(Grid == null ? 10 : Math.Max(1, Grid.DisplayedRowCount(false))); }
-        public void MovePrevPage() { MoveBy(-(Grid == null ? 10 : Math.Max(1, Grid.DisplayedRowCount(false)))); }
-        public void MakeRowVisible(int rowHandle) { if (Grid != null && IsValidRowHandle(rowHandle) && rowHandle < Grid.Rows.Count) Grid.FirstDisplayedScrollingRowIndex = rowHandle; }
         public int LocateByValue(string fieldName, object value)
         {
             for (int h = 0; h < rows.Count; h++) if (DataHelper.ValuesEqual(GetRowCellValue(h, fieldName), value)) return h;
@@ -984,20 +938,16 @@ namespace DevExpress.XtraGrid.Views.Base
             if (selected.Length == 0 && IsValidRowHandle(focusedRowHandle)) selected = new[] { focusedRowHandle };
             return selected;
         }
-        public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
         public void SelectRow(int rowHandle) { if (Grid != null && IsValidRowHandle(rowHandle) && rowHandle < Grid.Rows.Count) Grid.Rows[rowHandle].Selected = true; }
         public void UnselectRow(int rowHandle) { if (Grid != null && IsValidRowHandle(rowHandle) && rowHandle < Grid.Rows.Count) Grid.Rows[rowHandle].Selected = false; }
         public bool IsRowSelected(int rowHandle) { return GetSelectedRows().Contains(rowHandle); }
         public void SelectAll() { Grid?.SelectAll(); }
         public void ClearSelection() { Grid?.ClearSelection(); }
-        public void SelectRange(int startRowHandle, int endRowHandle) { for (int h = Math.Min(startRowHandle, endRowHandle); h <= Math.Max(startRowHandle, endRowHandle); h++) SelectRow(h); }
         #endregion
 
         #region Find and sort
         public string FindFilterText { get { return findFilterText; } set { findFilterText = value ?? ""; RefreshData(); } }
-        public void ApplyFindFilter(string text) { FindFilterText = text; }
         public void ShowFindPanel() { OptionsFind.AlwaysVisible = true; }
-        public void HideFindPanel() { OptionsFind.AlwaysVisible = false; FindFilterText = ""; }
         internal void OnGridHeaderClick(int columnIndex)
         {
             var column = Grid?.Columns[columnIndex].Tag as GridColumn;
@@ -1022,7 +972,6 @@ namespace DevExpress.XtraGrid.Views.Base
             get { return activeEditor?.EditValue; }
             set { if (activeEditor != null) activeEditor.EditValue = value; }
         }
-        public bool EditingValueModified { get { return activeEditor != null && activeEditor.IsModified; } }
         bool CanEdit(GridColumn column)
         {
             return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && column != null && column.OptionsColumn.AllowEdit && !column.OptionsColumn.ReadOnly;
@@ -1223,7 +1172,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int ListSourceRowIndex { get; private set; }
         public object Value { get; private set; }
         public string DisplayText { get; set; }
-        public bool IsForGroupRow { get { return false; } }
         public int GroupRowHandle { get { return GridControl.InvalidRowHandle; } }
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
@@ -1242,7 +1190,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int ListSourceRowIndex { get; private set; }
         public object Row { get; private set; }
         public bool IsGetData { get; private set; }
-        public bool IsSetData { get { return !IsGetData; } }
         public object Value { get; set; }
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
@@ -1263,7 +1210,6 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public ValidateRowEventArgs(int rowHandle, object row) : base(rowHandle, row) { }
         public bool Valid { get; set; } = true;
-        public string ErrorText { get; set; }
     }
     public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
     /// <summary>Custom-draw args of a cell: the grid draws its cells itself, so these are never raised.</summary>

@@ -30,10 +30,11 @@ namespace DevExpress.XtraLayout.Utils
 namespace DevExpress.XtraLayout
 {
     public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
-    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize, AutoSizeInLayoutControl }
 
-    public class BaseLayoutItem : Component
+    public class BaseLayoutItem : Component, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public string Name { get; set; }
         public string Text { get; set; }
         public string CustomizationFormText { get; set; }
@@ -42,7 +43,6 @@ namespace DevExpress.XtraLayout
         public Point Location { get; set; }
         public Size Size { get; set; }
         public Utils.Padding Padding { get; set; }
-        public Utils.Padding Spacing { get; set; }
         public LayoutVisibility Visibility { get; set; }
         public bool AllowHotTrack { get; set; } = true;
         public object Tag { get; set; }
@@ -57,21 +57,17 @@ namespace DevExpress.XtraLayout
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public Size MinSize { get; set; }
         public Size MaxSize { get; set; }
-        public TextAlignModeItem TextAlignMode { get; set; }
         public Locations TextLocation { get; set; }
-        public int TextToControlDistance { get; set; }
     }
     public class EmptySpaceItem : BaseLayoutItem { public EmptySpaceItem() { TextVisible = false; } }
     public class SplitterItem : BaseLayoutItem { }
     public class SimpleSeparator : BaseLayoutItem { }
-    public class SimpleLabelItem : BaseLayoutItem { }
 
     public class LayoutGroupItemCollection : Collection<BaseLayoutItem>
     {
         readonly LayoutControlGroup group;
         public LayoutGroupItemCollection(LayoutControlGroup group) { this.group = group; }
         public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
-        public BaseLayoutItem FindByName(string name) { return this.FirstOrDefault(i => i.Name == name); }
         protected override void InsertItem(int index, BaseLayoutItem item) { item.Parent = group; base.InsertItem(index, item); }
     }
     public class LayoutControlGroup : BaseLayoutItem
@@ -81,7 +77,6 @@ namespace DevExpress.XtraLayout
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public bool GroupBordersVisible { get; set; } = true;
         public bool AllowCustomizeChildren { get; set; } = true;
-        public bool ExpandButtonVisible { get; set; }
         public bool Expanded { get; set; } = true;
         public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Items.Add(i); return i; }
         /// <summary>Every item below this group, nested groups included.</summary>
@@ -94,13 +89,10 @@ namespace DevExpress.XtraLayout
             }
         }
     }
-    public class TabbedControlGroup : LayoutControlGroup { }
 
     public class OptionsCustomizationForm
     {
         public Rectangle? DesignTimeCustomizationFormPositionAndSize { get; set; }
-        public bool ShowLoadButton { get; set; } = true;
-        public bool ShowSaveButton { get; set; } = true;
     }
 
     /// <summary>Places each item's control at the item's bounds, with a caption label when TextVisible.</summary>
@@ -166,17 +158,4 @@ namespace DevExpress.XtraLayout
     }
 }
 
-namespace DevExpress.XtraLayout.Customization
-{
-    /// <summary>The layout's customization window (not shown by the stand-in).</summary>
-    public class CustomizationForm : Form { }
-}
 
-namespace DevExpress.XtraDataLayout
-{
-    /// <summary>A layout control that builds items for a data source's fields.</summary>
-    public class DataLayoutControl : XtraLayout.LayoutControl
-    {
-        public object DataSource { get; set; }
-    }
-}

@@ -40,8 +40,6 @@ namespace DevExpress.XtraNavBar
     public class NavPaneOptions
     {
         public int ExpandedWidth { get; set; }
-        public bool ShowOverflowPanel { get; set; } = true;
-        public bool ShowExpandButton { get; set; } = true;
         public NavPaneState NavPaneState { get; set; }
     }
     public enum NavPaneState { Expanded, Collapsed }
@@ -67,7 +65,6 @@ namespace DevExpress.XtraNavBar
         public string Caption { get; set; }
         public string Name { get; set; }
         public object Tag { get; set; }
-        public string Hint { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public NavBarImageOptions ImageOptions { get; } = new NavBarImageOptions();
@@ -76,7 +73,6 @@ namespace DevExpress.XtraNavBar
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHotTracked { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public event NavBarLinkEventHandler LinkClicked;
         public event NavBarLinkEventHandler LinkPressed;
         internal void RaiseClick(NavBarItemLink link, NavBarControl owner)
@@ -129,7 +125,6 @@ namespace DevExpress.XtraNavBar
         public NavLinkCollection ItemLinks { get; private set; }
         public NavBarImageOptions ImageOptions { get; } = new NavBarImageOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceBackground { get; } = new AppearanceObject();
         public NavBarControl NavBar { get; internal set; }
         public NavBarItemLink AddItem() { var item = new NavBarItem(); NavBar?.Items.Add(item); return ItemLinks.Add(item); }
     }
@@ -171,8 +166,6 @@ namespace DevExpress.XtraNavBar
         public SkinExplorerBarViewScrollStyle SkinExplorerBarViewScrollStyle { get; set; }
         public LinkSelectionModeType LinkSelectionMode { get; set; }
         public NavBarItemLink SelectedLink { get; set; }
-        public object SmallImages { get; set; }
-        public object LargeImages { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public NavBarGroup ActiveGroup
         {
@@ -262,14 +255,3 @@ namespace DevExpress.XtraNavBar
     }
 }
 
-namespace DevExpress.XtraNavBar.ViewInfo
-{
-    /// <summary>Hit information of a NavBarControl point.</summary>
-    public class NavBarHitInfo
-    {
-        public NavBarGroup Group { get; internal set; }
-        public NavBarItemLink Link { get; internal set; }
-        public bool InGroup { get { return Group != null; } }
-        public bool InLink { get { return Link != null; } }
-    }
-}

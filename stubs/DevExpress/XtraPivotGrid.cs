@@ -25,8 +25,6 @@ namespace DevExpress.XtraPivotGrid
         public AppearanceObject Header { get; } = new AppearanceObject();
         public AppearanceObject Cell { get; } = new AppearanceObject();
         public AppearanceObject Value { get; } = new AppearanceObject();
-        public AppearanceObject ValueTotal { get; } = new AppearanceObject();
-        public AppearanceObject ValueGrandTotal { get; } = new AppearanceObject();
     }
     public enum PivotSummaryType { Count, Sum, Min, Max, Average, StdDev, StdDevp, Var, Varp, Custom }
 
@@ -60,7 +58,6 @@ namespace DevExpress.XtraPivotGrid
         public PivotGridField Add(string fieldName, PivotArea area) { var f = new PivotGridField(fieldName, area); Add(f); return f; }
         public void AddRange(PivotGridField[] fields) { foreach (var f in fields) Add(f); }
         public PivotGridField this[string fieldName] { get { return this.FirstOrDefault(f => f.FieldName == fieldName || f.Name == fieldName); } }
-        public PivotGridField GetFieldByName(string name) { return this.FirstOrDefault(f => f.Name == name); }
     }
     public class PivotGridOptionsBehavior { public PivotGridScrolling HorizontalScrolling { get; set; } public bool BestFitMode { get; set; } }
 

@@ -106,15 +106,6 @@ namespace DevExpress.XtraPrinting
     }
 }
 
-namespace DevExpress.XtraPrinting.Drawing
-{
-    /// <summary>A page watermark: kept, not drawn.</summary>
-    public class Watermark
-    {
-        public string Text { get; set; }
-        public bool ShowBehind { get; set; }
-    }
-}
 
 namespace DevExpress.XtraReports.Parameters
 {
@@ -126,7 +117,6 @@ namespace DevExpress.XtraReports.Parameters
         public object Value { get; set; }
         public Type Type { get; set; } = typeof(string);
         public bool Visible { get; set; } = true;
-        public bool MultiValue { get; set; }
     }
     public class ParameterCollection : Collection<Parameter>
     {
@@ -151,12 +141,9 @@ namespace DevExpress.XtraReports.UI
         public string DataMember { get; set; }
         public string Name { get; set; }
         public string DisplayName { get; set; }
-        public bool RequestParameters { get; set; } = true;
         public ParameterCollection Parameters { get; } = new ParameterCollection();
         public PrintingSystem PrintingSystem { get; } = new PrintingSystem();
         public string SourceFile { get; private set; }
-        public bool Landscape { get; set; }
-        public PaperKind PaperKind { get; set; }
         public string PrinterName { get; set; }
         public object Tag { get; set; }
 
@@ -188,8 +175,6 @@ namespace DevExpress.XtraReports.UI
         public void CreateDocument(bool buildPagesInBackground) { }
         public void ShowPreview() { PrintPreviewStandIn.Show(DisplayName ?? Name, Table()); }
         public void ShowPreviewDialog() { ShowPreview(); }
-        public void ShowRibbonPreview() { ShowPreview(); }
-        public void ShowRibbonPreviewDialog() { ShowPreview(); }
         public void Print()
         {
             using (var doc = new PrintDocument()) PrintingSystem.RaiseStartPrint(doc);
@@ -213,7 +198,6 @@ namespace DevExpress.XtraReports.UI
         public void ExportToXlsx(string path) { PrintPreviewStandIn.WriteCsv(path, Table()); }
         public void ExportToXls(string path) { PrintPreviewStandIn.WriteCsv(path, Table()); }
         public void ExportToHtml(string path) { PrintPreviewStandIn.WriteHtml(path, Table()); }
-        public void ExportToImage(string path) { PrintPreviewStandIn.WriteText(path, Table()); }
     }
 }
 
@@ -223,7 +207,6 @@ namespace DevExpress.XtraReports.UserDesigner
 
     public enum ReportState { None, Opened, Changed, Saved }
     public enum ReportCommand { None, SaveFile, SaveFileAs, OpenFile, NewReport, Closing, ShowPreviewTab }
-    public enum CommandVisibility { None, Verb, Toolbar, All }
     public interface ICommandHandler
     {
         void HandleCommand(ReportCommand command, object[] args);
@@ -240,14 +223,6 @@ namespace DevExpress.XtraReports.UserDesigner
         public void OpenReport(XtraReport report) { Report = report; }
         public void OpenReport(string fileName) { Report = XtraReport.FromFile(fileName, true); FileName = fileName; }
         public void AddCommandHandler(ICommandHandler handler) { handlers.Add(handler); }
-        public void RemoveCommandHandler(ICommandHandler handler) { handlers.Remove(handler); }
-        public void SaveReport(string fileName) { Report?.SaveLayout(fileName); FileName = fileName; }
-        public void ExecCommand(ReportCommand command)
-        {
-            foreach (var h in handlers) { bool next = false; if (h.CanHandleCommand(command, ref next)) { h.HandleCommand(command, new object[0]); if (!next) return; } }
-            if (command == ReportCommand.SaveFile && !string.IsNullOrEmpty(FileName)) SaveReport(FileName);
-        }
-        public void SetCommandVisibility(ReportCommand command, CommandVisibility visibility) { }
     }
     public class DesignerLoadedEventArgs : EventArgs
     {

@@ -15,9 +15,6 @@ namespace DevExpress.XtraTab
     {
         public AppearanceObject PageClient { get; } = new AppearanceObject();
         public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject();
-        public AppearanceObject HeaderDisabled { get; } = new AppearanceObject();
     }
     public class XtraTabPageImageOptions
     {
@@ -41,9 +38,6 @@ namespace DevExpress.XtraTab
             set { if (pageVisible == value) return; pageVisible = value; TabControlOwner?.ShowPages(); }
         }
         public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
-        public int TabPageWidth { get; set; }
-        public string Tooltip { get { return ToolTipText; } set { ToolTipText = value; } }
-        public DefaultBoolean ShowCloseButton { get; set; }
         public bool FireScrollEventOnMouseWheel { get; set; }
         internal XtraTabControl TabControlOwner;
     }
@@ -88,8 +82,6 @@ namespace DevExpress.XtraTab
         public bool Cancel { get; set; }
     }
     public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
-    public enum TabHeaderLocation { Top, Bottom, Left, Right }
-    public enum TabButtonShowMode { Default, Always, Never, WhenNeeded }
 
     /// <summary>Tabbed pages on TabControl; TabPages holds every page, the visible ones are shown as tabs.</summary>
     public class XtraTabControl : TabControl, ISupportInitialize
@@ -98,21 +90,12 @@ namespace DevExpress.XtraTab
         bool showing;
         public XtraTabControl() { TabPages = new XtraTabPageCollection(this); }
         public new XtraTabPageCollection TabPages { get; private set; }
-        public PageAppearance AppearancePage { get; } = new PageAppearance();
-        public TabHeaderLocation HeaderLocation { get; set; }
-        public DefaultBoolean ShowTabHeader { get; set; }
-        public TabButtonShowMode HeaderButtonsShowMode { get; set; }
         public object Images { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public XtraTabPage SelectedTabPage
         {
             get { return SelectedTab as XtraTabPage; }
             set { if (value != null && value.PageVisible && base.TabPages.Contains(value)) SelectedTab = value; }
-        }
-        public int SelectedTabPageIndex
-        {
-            get { return selected == null ? -1 : TabPages.IndexOf(selected); }
-            set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; }
         }
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;

@@ -89,11 +89,8 @@ namespace DevExpress.XtraTreeList.Nodes
         public bool Visible { get; set; } = true;
         public bool Selected { get { return TreeList.FocusedNode == this; } set { if (value) TreeList.FocusedNode = this; } }
         public int ImageIndex { get; set; } = -1;
-        public int SelectImageIndex { get; set; } = -1;
         public int StateImageIndex { get; set; } = -1;
         public TreeListNode FirstNode { get { return Nodes.FirstNode; } }
-        public TreeListNode NextNode { get { var list = ParentNode?.Nodes ?? TreeList.Nodes; int i = list.IndexOf(this); return i >= 0 && i + 1 < list.Count ? list[i + 1] : null; } }
-        public TreeListNode PrevNode { get { var list = ParentNode?.Nodes ?? TreeList.Nodes; int i = list.IndexOf(this); return i > 0 ? list[i - 1] : null; } }
         public object GetValue(TreeListColumn column) { return column == null ? null : GetValue(column.FieldName, column.AbsoluteIndex); }
         public object GetValue(string fieldName) { return GetValue(fieldName, TreeList.Columns.ColumnByFieldName(fieldName)?.AbsoluteIndex ?? -1); }
         public object GetValue(int columnIndex) { var c = columnIndex >= 0 && columnIndex < TreeList.Columns.Count ? TreeList.Columns[columnIndex] : null; return GetValue(c); }
@@ -130,7 +127,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Count { get { return nodes.Count; } }
         public TreeListNode this[int index] { get { return nodes[index]; } }
         public TreeListNode FirstNode { get { return nodes.Count > 0 ? nodes[0] : null; } }
-        public TreeListNode LastNode { get { return nodes.Count > 0 ? nodes[nodes.Count - 1] : null; } }
         public TreeListNode ParentNode { get { return parent; } }
         public int IndexOf(TreeListNode node) { return nodes.IndexOf(node); }
         internal void AddNode(TreeListNode node)
@@ -151,53 +147,9 @@ namespace DevExpress.XtraTreeList.Nodes
     }
 }
 
-namespace DevExpress.XtraTreeList.Nodes.Operations
-{
-    /// <summary>An operation run on each node by TreeList.NodesIterator.</summary>
-    public abstract class TreeListOperation
-    {
-        public abstract void Execute(TreeListNode node);
-        public virtual bool NeedsVisitChildren(TreeListNode node) { return true; }
-    }
-}
 
-namespace DevExpress.XtraTreeList.Nodes.Iterators
-{
-    using DevExpress.XtraTreeList.Nodes.Operations;
-    /// <summary>Visits every node of a tree, depth first.</summary>
-    public class TreeListNodesIterator
-    {
-        readonly TreeList treeList;
-        public TreeListNodesIterator(TreeList treeList) { this.treeList = treeList; }
-        public void DoOperation(TreeListOperation operation) { Visit(treeList.Nodes, operation); }
-        public void DoOperation(Action<TreeListNode> action) { foreach (var n in treeList.AllNodes()) action(n); }
-        static void Visit(TreeListNodes nodes, TreeListOperation operation)
-        {
-            foreach (TreeListNode n in nodes.ToList()) { operation.Execute(n); if (operation.NeedsVisitChildren(n)) Visit(n.Nodes, operation); }
-        }
-    }
-}
 
-namespace DevExpress.XtraTreeList.DataHelpers
-{
-    /// <summary>Marks the data helpers of the tree (TreeListDataHelper).</summary>
-    public class TreeListDataHelper
-    {
-        public TreeListDataHelper(TreeList treeList) { TreeList = treeList; }
-        public TreeList TreeList { get; private set; }
-        public object DataSource { get { return TreeList.DataSource; } }
-    }
-}
 
-namespace DevExpress.XtraTreeList.Graphics
-{
-    /// <summary>Draw info of a tree cell.</summary>
-    public class CellInfo
-    {
-        public TreeListColumn Column { get; internal set; }
-        public Rectangle Bounds { get; internal set; }
-    }
-}
 
 namespace DevExpress.XtraTreeList
 {
@@ -211,8 +163,6 @@ namespace DevExpress.XtraTreeList
         public bool Editable { get; set; } = true;
         public bool EnableFiltering { get; set; }
         public bool ReadOnly { get; set; }
-        public bool AllowRecursiveNodeChecking { get; set; }
-        public bool PopulateServiceColumns { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
     }
     public class TreeListOptionsClipboard
@@ -230,11 +180,6 @@ namespace DevExpress.XtraTreeList
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowCheckBoxes { get; set; }
         public bool ShowIndicator { get; set; } = true;
-        public bool ShowColumns { get; set; } = true;
-        public bool ShowHorzLines { get; set; } = true;
-        public bool ShowVertLines { get; set; } = true;
-        public bool ShowRoot { get; set; } = true;
-        public bool AutoWidth { get; set; } = true;
         public DefaultNodeCheckBoxStyle CheckBoxStyle { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
@@ -341,8 +286,7 @@ namespace DevExpress.XtraTreeList
     public delegate void VirtualTreeGetCellValueEventHandler(object sender, VirtualTreeGetCellValueInfo e);
     public class PopupMenuShowingEventArgs : EventArgs
     {
-        public PopupMenuShowingEventArgs(Utils.Menu.DXPopupMenu menu, Point point) { Menu = menu; Point = point; }
-        public Utils.Menu.DXPopupMenu Menu { get; set; }
+        public PopupMenuShowingEventArgs(Point point) { Point = point; }
         public Point Point { get; private set; }
         public bool Allow { get; set; } = true;
     }
@@ -507,28 +451,22 @@ namespace DevExpress.XtraTreeList
         }
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag) { var n = AppendNode(nodeData, parentNode); n.Tag = tag; return n; }
         public TreeListNode AppendNode(object nodeData, int parentNodeId) { return AppendNode(nodeData, FindNodeByID(parentNodeId)); }
-        public void ClearNodes() { Nodes.Clear(); FocusedNode = null; }
         internal IEnumerable<TreeListNode> AllNodes()
         {
             var stack = new Stack<TreeListNode>(Nodes.Reverse());
             while (stack.Count > 0) { var n = stack.Pop(); yield return n; foreach (var c in n.Nodes.Reverse()) stack.Push(c); }
         }
         public TreeListNode FindNodeByID(int id) { return AllNodes().FirstOrDefault(n => n.Id == id); }
-        public TreeListNode FindNodeByKeyID(object keyValue) { return AllNodes().FirstOrDefault(n => DataHelper.ValuesEqual(n.GetValue(KeyFieldName), keyValue)); }
-        public TreeListNode FindNodeByFieldValue(string fieldName, object value) { return AllNodes().FirstOrDefault(n => DataHelper.ValuesEqual(n.GetValue(fieldName), value)); }
         public object GetDataRecordByNode(TreeListNode node) { return node?.Record; }
         public List<TreeListNode> GetNodeList() { return AllNodes().ToList(); }
         public void ExpandAll() { Tree.ExpandAll(); }
         public void CollapseAll() { Tree.CollapseAll(); }
-        public void CheckAll() { foreach (var n in AllNodes()) n.Checked = true; }
-        public void UncheckAll() { foreach (var n in AllNodes()) n.Checked = false; }
         public List<TreeListNode> GetAllCheckedNodes() { return AllNodes().Where(n => n.Checked).ToList(); }
         public void CloseEditor() { }
         public void PostEditor() { }
         public void EndCurrentEdit() { }
         public void BeginUpdate() { Tree.BeginUpdate(); }
         public void EndUpdate() { Tree.EndUpdate(); RefreshNodesText(); }
-        public void RefreshNode(TreeListNode node) { ShowText(node); }
         public void ForceInitialize() { RefreshDataSource(); }
 
         internal void RefreshNodesText() { foreach (var n in AllNodes()) ShowText(n); Tree.CheckBoxes = OptionsView.ShowCheckBoxes; }
@@ -562,9 +500,7 @@ namespace DevExpress.XtraTreeList
         void ShowMenu(Point location)
         {
             if (PopupMenuShowing == null) return;
-            var e = new PopupMenuShowingEventArgs(new Utils.Menu.DXPopupMenu(), location);
-            PopupMenuShowing(this, e);
-            if (e.Allow && e.Menu != null && e.Menu.Items.Count > 0) e.Menu.ShowPopup(this, location);
+            PopupMenuShowing(this, new PopupMenuShowingEventArgs(location));
         }
 
         Form customizationForm;

@@ -70,5 +70,24 @@ namespace Data.DAO
 			userTracker.MachineName = System.Environment.MachineName;
 			this.Persist(userTracker);
 		}
+
+		/// <summary>
+		/// The records the user worked on lately (add, edit, delete), newest first: English
+		/// and local name, action, user, record id, class name and comments (at most 20).
+		/// </summary>
+		public async System.Threading.Tasks.Task<System.Collections.IList> getLastWorkingForms(UserVO currentUser)
+		{
+			return await Session.CreateQuery(@"
+			SELECT u.EnglishName, u.LocalName, u.TransationType, u.UserEdited, u.EntityId, u.ClassName, u.Comments
+			FROM UserTrackerVO as u
+			WHERE u.UserEdited.Id = :userId
+			AND u.ClassName <> :userClass
+			Order By u.EventDate DESC
+			")
+			.SetParameter("userId", currentUser.Id)
+			.SetParameter("userClass", typeof(UserVO).Name)
+			.SetMaxResults(20)
+			.ListAsync();
+		}
 	}
 }

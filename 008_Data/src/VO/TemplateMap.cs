@@ -1,6 +1,7 @@
 using Data.Mapping;
 using Data.VO;
 using Data.VO.Store;
+using Data.VO.Commons;
 
 namespace Data.VO
 {

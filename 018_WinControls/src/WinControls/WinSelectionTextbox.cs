@@ -97,7 +97,7 @@ namespace WinControls
         protected override void OnParentChanged(EventArgs e)
         {
             base.OnParentChanged(e);
-            buttonAdd();
+            SetButonPosistion();
         }
         private void buttonAdd()
         {

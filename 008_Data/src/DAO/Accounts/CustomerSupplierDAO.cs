@@ -8,8 +8,6 @@ using Data.VO.Commons;
 using Data.VO.Accounts.Representative;
 using System.Collections;
 using Data.DAO.Settings;
-using Data.VO.Inventory;
-using Data.DAO.Inventory;
 
 namespace Data.DAO.Accounts
 {

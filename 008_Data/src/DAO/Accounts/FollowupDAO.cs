@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Data.Infrastructure;
 using Data.VO.Accounts;
-using Data.VO.Common;
 using NHibernate.Criterion;
 using Data.VO.Store;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using NHibernate;
 using NHibernate.Criterion;
-using Data.VO.Contacts;
 using Data.VO.Accounts;
 
 namespace Data.DAO.Accounts

@@ -1,6 +1,5 @@
 using Data.VO.Accounts;
 using Data.VO.Commons;
-using Data.VO.Contracting;
 using Data.VO.Store;
 using NHibernate;
 using NHibernate.Transform;
@@ -509,13 +508,13 @@ namespace Data.DAO.Accounts
                 teacher.Note = (string)item[5];
                 teacher.Reference = (string)item[6];
 
-                teacher.Account = new Accounts.AccountVO();
+                teacher.Account = new VO.Accounts.AccountVO();
                 teacher.Account.Code = (long)item[7];
                 teacher.Account.LocalName = item[8]?.ToString();
                 teacher.Account.EnglishName = item[9]?.ToString();
                 teacher.Account.Id = (System.Guid)item[10];
 
-                teacher.Customer = new Accounts.CustomerSupplierVO();
+                teacher.Customer = new VO.Accounts.CustomerSupplierVO();
                 teacher.Customer.LocalName = (string)item[11];
                 teacher.Customer.EnglishName = (string)item[12];
                 teacher.Customer.Code = Convert.ToString(item[13]);

@@ -197,7 +197,7 @@ namespace Data.DAO.Accounts
         {
             try
             {
-                var multw = this.Session.CreateMultiQuery();
+                var multw = Session.CreateMultiQuery();
 
                 // When non-empty, these hold "NOT" and turn the IN filters below into exclusions.
                 var not = "";
@@ -250,7 +250,7 @@ namespace Data.DAO.Accounts
 
                 // The first query gives the opening balance: everything dated before the period
                 // start, with no lower date bound.
-                var query1 = this.Session.CreateQuery(@"
+                var query1 = Session.CreateQuery(@"
 			" + select + @"
 
 			FROM TeacherVO as t
@@ -287,7 +287,7 @@ namespace Data.DAO.Accounts
 
                 // The second query covers movements inside the period. The result holds two lists:
                 // [0] is the opening balance and [1] is the period.
-                var query = this.Session.CreateQuery(@"
+                var query = Session.CreateQuery(@"
 			" + select + @"
 
 			FROM TeacherVO as t
@@ -336,7 +336,7 @@ namespace Data.DAO.Accounts
         {
             // This matches the search text against account names and also against the amount
             // columns. The result is a distinct, ordered list of movement numbers.
-            var list = this.Session.CreateQuery(@"
+            var list = Session.CreateQuery(@"
 			SELECT  t.MovementNumber
 			FROM TeacherVO as t
             left  join t.Account acc
@@ -443,7 +443,7 @@ namespace Data.DAO.Accounts
                 fromDate = new System.DateTime(2000, 1, 1);
             }
 
-            var multw = this.Session.CreateMultiQuery();
+            var multw = Session.CreateMultiQuery();
             // These queries are built on the stateless session but collected into a multi-query of
             // the regular session.
             var query1 = StatelessSession.CreateQuery(@"
@@ -541,10 +541,10 @@ namespace Data.DAO.Accounts
                 // zero amounts are not excluded here.
                 zeroTransactions = "(voucher.Branch.Id =: branch OR invoice.Branch.Id =: branch )";
             }
-            var multw = this.Session.CreateMultiQuery();
+            var multw = Session.CreateMultiQuery();
             // The first list holds the period movements for all account types. The second holds
             // balances from the beginning up to toDate for balance-sheet types only.
-            var query2 = this.StatelessSession.CreateQuery(@"
+            var query2 = StatelessSession.CreateQuery(@"
 
             SELECT  SUM(t." + credit + "), SUM(t." + debit + @"), acc.Code, acc.LocalName, acc.EnglishName, acc.Id,accountParent.Id,accountParent.AccountLevel,acc.AccountType, acc.AccountLevel
             ,acc.Budget ,acc.CashFlow,acc.Type
@@ -569,7 +569,7 @@ namespace Data.DAO.Accounts
                 .SetReadOnly(true);
             multw.Add(query2);
 
-            var query1 = this.StatelessSession.CreateQuery(@"
+            var query1 = StatelessSession.CreateQuery(@"
 
             SELECT  SUM(t." + credit + "), SUM(t." + debit + @"), acc.Code, acc.LocalName, acc.EnglishName, acc.Id,accountParent.Id,accountParent.AccountLevel,acc.AccountType, acc.AccountLevel
             ,acc.Budget ,acc.CashFlow,acc.Type
@@ -726,12 +726,12 @@ namespace Data.DAO.Accounts
             // Each period ends on the last day of its month.
             var eDate = new System.DateTime(fromDate.Year, fromDate.Month, System.DateTime.DaysInMonth(fromDate.Year, fromDate.Month));
 
-            var multqx = this.Session.CreateMultiQuery();
+            var multqx = Session.CreateMultiQuery();
             // A final month whose end falls after toDate is not queried. For example, toDate 20
             // Jun drops June.
             while (eDate <= toDate)
             {
-                var query = this.Session.CreateQuery(@"
+                var query = Session.CreateQuery(@"
 			SELECT  SUM(t." + credit + "), SUM(t." + debit + @"), acc.Code, acc.LocalName, acc.EnglishName, acc.Id,accountParent.Id,accountParent.AccountLevel,acc.AccountType, acc.AccountLevel
 			FROM TeacherVO as t
             left  join t.Account acc
@@ -911,8 +911,8 @@ namespace Data.DAO.Accounts
 
             // The result has two lists: [0] covers everything before fromDate, and [1] covers the
             // selected period.
-            var multw = this.Session.CreateMultiQuery();
-            var query2 = this.Session.CreateQuery(@"
+            var multw = Session.CreateMultiQuery();
+            var query2 = Session.CreateQuery(@"
 			SELECT  SUM(t." + credit + "), SUM(t." + debit + @"), acc.Code, acc.LocalName, acc.EnglishName, acc.Id,accountParent.Id,accountParent.AccountLevel,acc.AccountType, acc.AccountLevel
 			FROM TeacherVO as t
              left  join t.Account acc
@@ -935,7 +935,7 @@ namespace Data.DAO.Accounts
             multw.Add(query2);
 
 
-            var query = this.Session.CreateQuery(@"
+            var query = Session.CreateQuery(@"
 			SELECT  SUM(t." + credit + "), SUM(t." + debit + @"), acc.Code, acc.LocalName, acc.EnglishName, acc.Id,accountParent.Id,accountParent.AccountLevel,acc.AccountType, acc.AccountLevel
 			FROM TeacherVO as t
             left  join t.Account acc

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using NHibernate;
 using System.Collections;
-using Data.Common;
 using System.Data.SqlClient;
 using Data.VO.Accounts;
 

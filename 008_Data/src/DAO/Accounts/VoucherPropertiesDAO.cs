@@ -1,10 +1,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Data.Infrastructure;
 using NHibernate.Criterion;
 using Data.VO.Accounts;
-using Data.VO.Common;
 using System.Linq;
 
 namespace Data.DAO.Accounts

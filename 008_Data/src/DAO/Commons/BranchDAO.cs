@@ -7,14 +7,7 @@ using NHibernate;
 using Data.VO.Commons;
 using Data.VO.Store;
 using Data.VO.Accounts;
-using Data.VO.Sales;
-using Data.VO.Purchases;
-using Data.VO.Commons.Types;
-using Data.VO.POS;
-using Data.VO.Pharmacies;
 using Data.VO.Reports;
-using Data.VO.SalesManagers;
-using Data.VO.Reservations;
 
 
 namespace Data.DAO.Commons

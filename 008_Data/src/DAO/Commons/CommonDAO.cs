@@ -7,27 +7,11 @@ using NHibernate;
 using Data.VO.Commons;
 using Data.VO.Store;
 using Data.VO.Accounts;
-using Data.VO.Sales;
-using Data.VO.Purchases;
-using Data.VO.POS;
 using System.Data.SqlClient;
-using Data.Classes;
 using Newtonsoft.Json;
-using Data.VO.Administration;
-using Data.VO.Pharmacies;
-using Data.VO.AuditSystem;
 using Data.VO.Reports;
-using Data.VO.SalesManagers;
 using NHibernate.Transform;
-using Data.DAO.Sales;
 using System.Drawing.Printing;
-using Data.ArchiveOrder;
-using Data.VO.MaintenanceManager;
-using Data.VO.Reservations;
-using Data.VO.Resaurants;
-using Data.VO.Clinic;
-using Data.VO.Banks;
-using Data.VO.Commons.Types;
 using ContactVO = Data.VO.Commons.ContactVO;
 
 namespace Data.DAO.Commons

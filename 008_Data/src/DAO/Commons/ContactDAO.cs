@@ -7,10 +7,6 @@ using NHibernate;
 using Data.VO.Commons;
 using Data.VO.Store;
 using Data.VO.Accounts;
-using Data.VO.Sales;
-using Data.VO.Purchases;
-using Data.VO.MaintenanceManager;
-using Data.VO.AuditSystem;
 using Data.VO.Reports;
 
 namespace Data.DAO.Commons

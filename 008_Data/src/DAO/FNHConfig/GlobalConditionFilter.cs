@@ -1,8 +1,6 @@
-using Data.Global;
 using Data.VO.Commons;
 using Data.VO.HR;
 using Data.VO.HR.Attendance;
-using Data.VO.Lease;
 using FluentNHibernate.Automapping;
 using FluentNHibernate.Automapping.Alterations;
 using FluentNHibernate.Cfg;

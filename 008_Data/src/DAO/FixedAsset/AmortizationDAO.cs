@@ -1,10 +1,6 @@
 using Data.DAO.Commons;
-using Data.Global;
-using Data.VO.Accounting;
 using Data.VO.Commons;
 using Data.VO.FixedAsset;
-using Data.VO.Inventory;
-using Data.VO.Market;
 using NHibernate;
 using NHibernate.Criterion;
 using System;

@@ -1,4 +1,3 @@
-using Data.VO.Accounting;
 using Data.VO.FixedAsset;
 using NHibernate;
 using NHibernate.Criterion;

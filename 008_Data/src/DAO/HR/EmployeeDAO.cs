@@ -4,7 +4,6 @@ using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.SqlCommand;
 using NHibernate.Transform;
-using Queries;
 using System;
 using System.Collections.Generic;
 using System.Linq;

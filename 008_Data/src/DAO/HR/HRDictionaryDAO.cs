@@ -4,7 +4,6 @@ using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.SqlCommand;
 using NHibernate.Transform;
-using Queries;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -179,6 +178,13 @@ namespace Data.DAO.HR
 				return false;
 			}
 			return true;
+		}
+		/// <summary>
+		/// Every entry of one kind.
+		/// </summary>
+		public IList<HRDictionaryVO> GetBy(HRDictionaryVO.EntityKinds entityKind)
+		{
+			return GetBy(entityKind, "");
 		}
 		/// <summary>
 		/// Entries of one kind whose LocalName or EnglishName contains code; results are cacheable.

@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Linq;
 using Data.VO.HR.Salary;
-using Data.VO.Timesheet;
 using NHibernate;
 using NHibernate.Criterion;
-using Data.VO.Leave;
-using Data.VO.Transactions.EntryVoucherCommonVO;
 using Data.VO.Commons;
 using Data.VO.HR;
-using Data.VO.Cash;
 using Data.VO.Accounts;
 
 namespace Data.DAO.HR
@@ -569,5 +565,48 @@ string code, List<Guid> userIds, string note, List<Guid> departmentIds)
         }
 
 
+
+        public SalaryCalculationVO GetFirstSalaryCalculation()
+        {
+            return Session.CreateQuery(@"
+			FROM SalaryCalculationVO as salaryCalculation
+			WHERE
+			salaryCalculation.Number = (SELECT Min(salaryCalculation2.Number) FROM SalaryCalculationVO as salaryCalculation2)
+			").SetMaxResults(1).UniqueResult<SalaryCalculationVO>();
+        }
+
+        public SalaryCalculationVO GetLastSalaryCalculation()
+        {
+            return Session.CreateQuery(@"
+			FROM SalaryCalculationVO as salaryCalculation
+			WHERE
+			salaryCalculation.Number = (SELECT Max(salaryCalculation2.Number) FROM SalaryCalculationVO as salaryCalculation2)
+			").SetMaxResults(1).UniqueResult<SalaryCalculationVO>();
+        }
+
+        /// <summary>
+        /// The run with the smallest number above the given one, so gaps are skipped; null after
+        /// the last.
+        /// </summary>
+        public SalaryCalculationVO GetNextSalaryCalculation(int number)
+        {
+            return Session.CreateQuery(@"
+			FROM SalaryCalculationVO as salaryCalculation
+			WHERE
+			salaryCalculation.Number = (SELECT Min(salaryCalculation2.Number) FROM SalaryCalculationVO as salaryCalculation2 WHERE salaryCalculation2.Number > :number)
+			").SetParameter("number", number).SetMaxResults(1).UniqueResult<SalaryCalculationVO>();
+        }
+
+        /// <summary>
+        /// The run with the largest number below the given one; null before the first.
+        /// </summary>
+        public SalaryCalculationVO GetPreviousSalaryCalculation(int number)
+        {
+            return Session.CreateQuery(@"
+			FROM SalaryCalculationVO as salaryCalculation
+			WHERE
+			salaryCalculation.Number = (SELECT Max(salaryCalculation2.Number) FROM SalaryCalculationVO as salaryCalculation2 WHERE salaryCalculation2.Number < :number)
+			").SetParameter("number", number).SetMaxResults(1).UniqueResult<SalaryCalculationVO>();
+        }
     }
 }

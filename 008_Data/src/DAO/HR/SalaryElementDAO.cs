@@ -1,4 +1,3 @@
-using Accounting.Logic.UX.Commons.Core;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using Data.VO.HR;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Linq;
-using Data.VO.Finance;
 using Data.VO.Commons;
 using Data.VO.HR.Salary;
 

@@ -8,7 +8,6 @@ using NHibernate.Criterion;
 using Data.VO.Accounts.Representative;
 using Data.VO.Accounts;
 using Data.VO.RealEstate;
-using Data.VO.Insurance;
 using Data.VO.Maintenance;
 
 namespace Data.DAO.Maintenance

@@ -1,7 +1,6 @@
 using Data.VO.Accounts;
 using Data.VO.Maintenance;
 using Data.VO.RealEstate;
-using Data.VO.Sales;
 using Data.VO.Store;
 using NHibernate;
 using NHibernate.Criterion;

@@ -1,4 +1,3 @@
-using Data.VO.Finance;
 using Data.VO.Maintenance;
 using NHibernate.Criterion;
 using System;

@@ -5,9 +5,6 @@ using System.Linq;
 using NHibernate.Criterion;
 using NHibernate.SqlCommand;
 using System.Data;
-using Data.DAO.Common;
-using Data.Util;
-using Data.VO.Common;
 using Data.VO.Maintenance;
 
 namespace Data.DAO.Maintenance

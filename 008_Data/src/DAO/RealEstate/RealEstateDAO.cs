@@ -1,4 +1,3 @@
-using Data.VO.HumanResources;
 using Data.VO.RealEstate;
 using NHibernate;
 using System;

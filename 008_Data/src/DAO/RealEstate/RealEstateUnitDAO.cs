@@ -1,12 +1,8 @@
-using Data.Model.RealEstate;
 using Data.VO.Accounts;
 using Data.VO.Commons;
-using Data.VO.Inventory;
 using Data.VO.RealEstate;
 using System;
-using Model.Inventory.Production;
 using NHibernate;
-using Resources;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;

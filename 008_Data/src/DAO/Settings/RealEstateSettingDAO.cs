@@ -1,4 +1,3 @@
-using Data.VO.Hotel;
 using Data.VO.RealEstate;
 using Data.VO.Settings;
 using System;

@@ -151,7 +151,7 @@ namespace Data.DAO.Store
                 itemMovement.InvoiceItem.Invoice = new InvoiceVO();
                 // A null kind or type falls back to PurchaseOrder and Cash, so a missing invoice
                 // reads as a cash purchase order rather than failing.
-                itemMovement.InvoiceItem.Invoice.Kind = dataItem[18] != null ? (InvoiceVO.Kinds)dataItem[18] : InvoiceVO.Kinds.PurchaseOrder;
+                itemMovement.InvoiceItem.Invoice.Kind = dataItem[18] != null ? (InvoiceVO.Kinds)dataItem[18] : InvoiceVO.Kinds.Purchase;
                 itemMovement.InvoiceItem.Invoice.Type = dataItem[19] != null ? (InvoiceVO.InvoiceTypes)dataItem[19] : InvoiceVO.InvoiceTypes.Cash;
                 itemMovement.InvoiceItem.Invoice.Code = dataItem[20] != null ? dataItem[20].ToString() : "";
                 itemMovement.InvoiceItem.Invoice.ClientName = dataItem[21]?.ToString();

@@ -321,6 +321,20 @@ namespace Data.DAO.Store
             .SetReadOnly(true)
             .List<InvoicePropertyTypeVO>();
         }
+
+        /// <summary>
+        /// True when another row of the type under the same parent (parentProperty names the
+        /// reference to it) has this local name.
+        /// </summary>
+        public bool IsPropertyNameExist(Type type, Guid id, string parentProperty, Guid parentId, string localName)
+        {
+            long count = Session.CreateQuery("SELECT COUNT(*) FROM " + type.Name + " as entity WHERE entity.LocalName = :name AND entity.Id <> :id AND entity." + parentProperty + ".Id = :parentId")
+                .SetParameter("name", localName)
+                .SetParameter("id", id)
+                .SetParameter("parentId", parentId)
+                .UniqueResult<long>();
+            return count > 0;
+        }
     }
 
 }

@@ -54,7 +54,30 @@ namespace Data.VO.Accounts
             [DescriptionResourceKey("AccountVO_NodeTypes_Sub")]
             Sub,
             [DescriptionResourceKey("AccountVO_NodeTypes_Main")]
-            Main
+            Main,
+
+            // The callers' names for the two node types, sharing their values. All and
+            // ConstValue list the records themselves (Sub) and the tree roots (Main).
+            [DescriptionResourceKey("AccountVO_NodeTypes_Sub")]
+            Account = Sub,
+            [DescriptionResourceKey("AccountVO_NodeTypes_Sub")]
+            SubAccount = Sub,
+            [DescriptionResourceKey("AccountVO_NodeTypes_Sub")]
+            Ledger = Sub,
+            [DescriptionResourceKey("AccountVO_NodeTypes_Sub")]
+            MovementNode = Sub,
+            [DescriptionResourceKey("AccountVO_NodeTypes_Sub")]
+            ChildNode = Sub,
+            [DescriptionResourceKey("AccountVO_NodeTypes_Sub")]
+            All = Sub,
+            [DescriptionResourceKey("AccountVO_NodeTypes_Main")]
+            Group = Main,
+            [DescriptionResourceKey("AccountVO_NodeTypes_Main")]
+            GroupNode = Main,
+            [DescriptionResourceKey("AccountVO_NodeTypes_Main")]
+            RootNode = Main,
+            [DescriptionResourceKey("AccountVO_NodeTypes_Main")]
+            ConstValue = Main
         }
 
         [DescriptionResourceClass(typeof(LocalResources))]
@@ -79,7 +102,17 @@ namespace Data.VO.Accounts
             [DescriptionResourceKey("ItemVO_SalePricePolicy_LastEntryPrice")]
             LastEntryPrice,
             [DescriptionResourceKey("InvoiceSettingsVO_StockPolicies_Average")]
-            Average
+            Average,
+
+            // The callers' names for the policies above, sharing their values.
+            [DescriptionResourceKey("CustomerSupplierVO_PricePolicies_None")]
+            Default = None,
+            [DescriptionResourceKey("CustomerSupplierVO_PricePolicies_FromItemCard")]
+            Origin = FromItemCard,
+            [DescriptionResourceKey("CustomerSupplierVO_PricePolicies_LatestSalePrice")]
+            LastEntry = LatestPrice,
+            [DescriptionResourceKey("InvoiceSettingsVO_StockPolicies_Average")]
+            AveragePrice = Average
         }
 
         [DescriptionResourceClass(typeof(LocalResources))]
@@ -88,7 +121,13 @@ namespace Data.VO.Accounts
             [DescriptionResourceKey("CustomerSupplierVO_PricePolicies_FromItemCard")]
             FromItemCard,
             [DescriptionResourceKey("CustomerSupplierVO_PricePolicies_LatestSalePrice")]
-            LatestPrice
+            LatestPrice,
+
+            // The callers' names for the two policies, sharing their values.
+            [DescriptionResourceKey("CustomerSupplierVO_PricePolicies_FromItemCard")]
+            ItemCard = FromItemCard,
+            [DescriptionResourceKey("CustomerSupplierVO_PricePolicies_LatestSalePrice")]
+            LastEntry = LatestPrice
         }
         #endregion
 
@@ -192,6 +231,22 @@ namespace Data.VO.Accounts
         public virtual BankVO Bank { get; set; }
         public virtual NationalityVO Nationality { get; set; }
         public virtual BranchVO Branch { get; set; }
+
+        public virtual DiscountVO Discount { get; set; }
+
+        public virtual string DiscountCardNumber { get; set; }
+
+        public virtual DateTime? DiscountCardExpiryDate { get; set; }
+
+        /// <summary>
+        /// Not mapped: the customer index fills the tenant's lease, building and unit names for
+        /// display.
+        /// </summary>
+        public virtual Guid LeaseId { get; set; }
+
+        public virtual string RealEstateName { get; set; }
+
+        public virtual string RealEstateUnit { get; set; }
         /// <summary>
         /// This starts as an empty list so contacts and documents can be added to a new record.
         /// CustomerSupplierItemPrices and Representatives have no initial list and are null until

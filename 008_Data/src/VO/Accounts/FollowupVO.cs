@@ -70,7 +70,11 @@ namespace Data.VO.Accounts
             [DescriptionResourceKey("VoucherFollowupVO_Statuses_Pending")]
             Pending,
             [DescriptionResourceKey("VoucherFollowupVO_Statuses_Rejected")]
-            Rejected
+            Rejected,
+            /// <summary>
+            /// Opened by the receiving user (4), added at the end.
+            /// </summary>
+            Seen
         }
     }
 }

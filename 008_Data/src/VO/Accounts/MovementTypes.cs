@@ -57,7 +57,31 @@ namespace Data.VO.Accounts
         [DescriptionResourceKey("OrderVO_Kinds_Order")]
         Order=21,
         [DescriptionResourceKey("OrderVO_Kinds_Request")]
-        Request=22
+        Request=22,
+        /// <summary>
+        /// No movement (23), added at the end.
+        /// </summary>
+        None = 23,
+
+        // The callers' names for the movements above, sharing their values.
+        [DescriptionResourceKey("VoucherVO_VoucherKinds_Receipt")]
+        ReceiptCash = Receipt,
+        [DescriptionResourceKey("VoucherVO_VoucherKinds_Payment")]
+        PaymentCash = Payment,
+        [DescriptionResourceKey("VoucherVO_VoucherKinds_EntryVoucher")]
+        Entry = EntryVoucher,
+        [DescriptionResourceKey("VoucherVO_VoucherKinds_EntryVoucher")]
+        Journal_Voucher = EntryVoucher,
+        [DescriptionResourceKey("VoucherVO_VoucherKinds_PreviousBalance")]
+        Previous_Balance = PreviousBalance,
+        [DescriptionResourceKey("VoucherVO_VoucherKinds_OpeningBalance")]
+        Opening = OpeningBalance,
+        [DescriptionResourceKey("VoucherVO_VoucherKinds_DebitBalance")]
+        Teacher_Start_First_Time_Debit = DebitBalance,
+        [DescriptionResourceKey("VoucherVO_VoucherKinds_CreditBalance")]
+        Teacher_Start_First_Time_Credit = CreditBalance,
+        [DescriptionResourceKey("VoucherVO_VoucherKinds_TeacherGroupMonthly")]
+        TeacherJournalEntryGroupDate = TeacherGroupMonthly
     }
 
 }

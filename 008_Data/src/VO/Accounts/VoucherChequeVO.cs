@@ -244,7 +244,41 @@ namespace Data.VO.Accounts
             [DescriptionResourceKey("VoucherChequeVO_ChequeStatuses_Collected")]
             Collected,
             [DescriptionResourceKey("VoucherChequeVO_ChequeStatuses_PartiallyCollected")]
-            PartiallyCollected
+            PartiallyCollected,
+            /// <summary>
+            /// A removed cheque (5) and a part payment shown apart from a partial collection (6),
+            /// added at the end.
+            /// </summary>
+            Deleted,
+            Partial,
+
+            // The callers' names for the statuses above, sharing their values.
+            [DescriptionResourceKey("VoucherChequeVO_ChequeStatuses_Ready")]
+            Open = Ready,
+            [DescriptionResourceKey("VoucherChequeVO_ChequeStatuses_Ready")]
+            Active = Ready,
+            [DescriptionResourceKey("VoucherChequeVO_ChequeStatuses_Ready")]
+            NotDue = Ready,
+            [DescriptionResourceKey("VoucherChequeVO_ChequeStatuses_Delivered")]
+            Due = Delivered,
+            [DescriptionResourceKey("VoucherChequeVO_ChequeStatuses_Delivered")]
+            Submitted = Delivered,
+            [DescriptionResourceKey("VoucherChequeVO_ChequeStatuses_Collected")]
+            FullyPaid = Collected,
+            [DescriptionResourceKey("VoucherChequeVO_ChequeStatuses_Collected")]
+            OnePaid = Collected,
+            [DescriptionResourceKey("VoucherChequeVO_ChequeStatuses_Collected")]
+            Totalay = Collected,
+            [DescriptionResourceKey("VoucherChequeVO_ChequeStatuses_Collected")]
+            ETotalay = Collected,
+            [DescriptionResourceKey("VoucherChequeVO_ChequeStatuses_Collected")]
+            Cleared = Collected,
+            [DescriptionResourceKey("VoucherChequeVO_ChequeStatuses_Collected")]
+            Cached = Collected,
+            [DescriptionResourceKey("VoucherChequeVO_ChequeStatuses_PartiallyCollected")]
+            PartiallyPaid = PartiallyCollected,
+            [DescriptionResourceKey("VoucherChequeVO_ChequeStatuses_PartiallyCollected")]
+            Partalay = PartiallyCollected
         }
 
         /// <summary>

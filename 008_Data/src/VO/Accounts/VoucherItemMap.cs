@@ -34,9 +34,9 @@ namespace Data.VO.Accounts
             References(x => x.Account, "Account").Cascade.None().Not.LazyLoad().Fetch.Join();
             // Cascade.All saves and deletes the teacher records together with this row. Join fetch
             // loads them in the same query.
-            References(x => x.TeacherDebit, "TeacherDebit").Cascade.All().Not.LazyLoad().Fetch.Join().Index("TeacherDebit");
-            References(x => x.TeacherCredit, "TeacherCredit").Cascade.All().Not.LazyLoad().Fetch.Join().Index("TeacherCredit");
-            References(x => x.TeacherDiscount, "TeacherDiscount").Cascade.All().Not.LazyLoad().Fetch.Join().Index("TeacherDiscount");
+            References(x => x.TeacherDebit, "TeacherDebit").Cascade.All().Not.LazyLoad().Fetch.Join().Index("VoucherItem_TeacherDebit");
+            References(x => x.TeacherCredit, "TeacherCredit").Cascade.All().Not.LazyLoad().Fetch.Join().Index("VoucherItem_TeacherCredit");
+            References(x => x.TeacherDiscount, "TeacherDiscount").Cascade.All().Not.LazyLoad().Fetch.Join().Index("VoucherItem_TeacherDiscount");
             References(x => x.CostCenter, "CostCenter").Cascade.None().Not.LazyLoad();
             // Merge cascades only when the row is merged, so a customer or supplier that is not
             // attached gets copied into the session.

@@ -263,7 +263,13 @@ namespace Data.VO.Accounts
             [DescriptionResourceKey("VoucherVO_GenerationType_Manually")]
             Manually,
             [DescriptionResourceKey("VoucherVO_GenerationType_Automatically")]
-            Automatically
+            Automatically,
+            /// <summary>
+            /// Copied from another voucher (2), added at the end.
+            /// </summary>
+            Clone,
+            [DescriptionResourceKey("VoucherVO_GenerationType_Automatically")]
+            AutomaticByRecurring = Automatically
         }
 
         [DescriptionResourceClass(typeof(LocalResources))]
@@ -289,7 +295,91 @@ namespace Data.VO.Accounts
             ChequeVoucher,
             [DescriptionResourceKey("VoucherVO_VoucherKinds_EntryVoucherCashUp")]
             EntryVoucherCashUp,
-            All
+            All,
+            /// <summary>
+            /// Kinds added after All (10 on) keep the stored numbers above. A receipt posted
+            /// straight to an account, told apart from a cash receipt.
+            /// </summary>
+            AccountReceipt,
+            /// <summary>
+            /// Vouchers generated for a recurring schedule, posted row by row with the voucher's
+            /// movement type and saved by their owner.
+            /// </summary>
+            Recurring,
+            ScheduleVoucher,
+            PostDatedCheque,
+
+            // The names below are the callers' names for the kinds above and share their values.
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_Receipt")]
+            CashReceipt = Receipt,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_Receipt")]
+            ReceiptVoucher = Receipt,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_Receipt")]
+            ReceiveVoucher = Receipt,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_Receipt")]
+            RV = Receipt,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_Receipt")]
+            RECET = Receipt,
+            /// <summary>
+            /// Cash received against a sale invoice, a lease contract or a student enrolment.
+            /// </summary>
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_Receipt")]
+            Cash = Receipt,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_Receipt")]
+            Credit = Receipt,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_Receipt")]
+            Contract = Receipt,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_Receipt")]
+            StudentsReceiptVoucher = Receipt,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_Payment")]
+            CashPayment = Payment,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_Payment")]
+            PaymentVoucher = Payment,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_Payment")]
+            PV = Payment,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_Payment")]
+            PAYMT = Payment,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_EntryVoucher")]
+            Entry = EntryVoucher,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_EntryVoucher")]
+            JV = EntryVoucher,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_EntryVoucher")]
+            JRNAL = EntryVoucher,
+            /// <summary>
+            /// The entry vouchers other documents generate (expenses, fixed assets and their
+            /// amortization, stock transfers, salary adjustments, lease check-out, manufacturing)
+            /// are balanced entries and post as such.
+            /// </summary>
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_EntryVoucher")]
+            Expense = EntryVoucher,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_EntryVoucher")]
+            FixedAsset = EntryVoucher,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_EntryVoucher")]
+            FollowUp = EntryVoucher,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_EntryVoucher")]
+            StockTransfer = EntryVoucher,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_EntryVoucher")]
+            ADJUSTMENT = EntryVoucher,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_EntryVoucher")]
+            Exchange = EntryVoucher,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_EntryVoucher")]
+            MFYNG = EntryVoucher,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_OpeningBalance")]
+            OPBAL = OpeningBalance,
+            Invoice = InvoiceVoucher,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_ChequeVoucher")]
+            Cheque = ChequeVoucher,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_ChequeVoucher")]
+            CHEQUE = ChequeVoucher,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_ChequeVoucher")]
+            VoucherCheque = ChequeVoucher,
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_EntryVoucherCashUp")]
+            CashUp = EntryVoucherCashUp,
+            /// <summary>
+            /// Point-of-sale cash-up entries, which the voucher menu leaves out.
+            /// </summary>
+            [DescriptionResourceKey("VoucherVO_VoucherKinds_EntryVoucherCashUp")]
+            POC = EntryVoucherCashUp
         }
 
         [DescriptionResourceClass(typeof(LocalResources))]
@@ -301,7 +391,12 @@ namespace Data.VO.Accounts
             [DescriptionResourceKey("VoucherChequeVO_ChequeStatuses_Collected")]
             IsCollected,
             [DescriptionResourceKey("VoucherStatuses_NotCollected")]
-            NotCollected
+            NotCollected,
+            /// <summary>
+            /// A post-dated cheque voucher paid in one go counts as collected.
+            /// </summary>
+            [DescriptionResourceKey("VoucherChequeVO_ChequeStatuses_Collected")]
+            OnePaid = IsCollected
         }
 
         /// <summary>
@@ -315,7 +410,31 @@ namespace Data.VO.Accounts
             [DescriptionResourceKey("VoucherVO_VoucherTypes_Cheque")]
             Cheque,
             [DescriptionResourceKey("VoucherVO_VoucherTypes_PDC")]
-            PDC
+            PDC,
+            /// <summary>
+            /// Lease vouchers: an advance payment and an account settlement (3 and 4).
+            /// </summary>
+            Advance,
+            AccountSettle,
+            /// <summary>
+            /// The cheque screen's receive and disbursement cheque vouchers (5 and 6).
+            /// </summary>
+            VoucherRecive,
+            VoucherDisbursment,
+            /// <summary>
+            /// The party filters of the voucher search list (7 to 9).
+            /// </summary>
+            CUSTOMER,
+            SUPPLIER,
+            EMPLOYEE,
+
+            // The callers' names for the types above, sharing their values.
+            [DescriptionResourceKey("VoucherVO_VoucherTypes_Cash")]
+            Normal = Cash,
+            [DescriptionResourceKey("VoucherVO_VoucherTypes_Cheque")]
+            Check = Cheque,
+            [DescriptionResourceKey("VoucherVO_VoucherTypes_PDC")]
+            PDCheque = PDC
         }
     }
 }

@@ -24,6 +24,9 @@ namespace Data.VO.Commons
             Map(x => x.MonthlyStartType);
             Map(x => x.YearlyOnDate);
             Map(x => x.OccurrenceNumber);
+            Map(x => x.Amount);
+            Map(x => x.ChequeNumber);
+            References(x => x.Bank, "Bank").Cascade.None();
             // The voucher loads together with the schedule but is never saved through it.
             References(x => x.EntryVoucher, "EntryVoucher").Cascade.None().Not.LazyLoad();
             References(x => x.FixedAsset, "FixedAsset").Cascade.None();

@@ -27,7 +27,11 @@ namespace Data.VO.FixedAsset
             [DescriptionResourceKey("AccountVO_NodeTypes_Sub")]
             Sub,
             [DescriptionResourceKey("AccountVO_NodeTypes_Main")]
-            Main
+            Main,
+            Item = Sub,
+            Normal = Sub,
+            ChildNode = Sub,
+            ParentNode = Main
         }
         public virtual NodeTypes NodeType { get; set; }
         public virtual DateTime StartingDate { get; set; }
@@ -151,6 +155,8 @@ namespace Data.VO.FixedAsset
         public virtual AmortizationVO Parent { get; set; }
         public virtual AccountVO AccountCredit { get; set; }
         public virtual AccountVO AccountDebit { get; set; }
+        public virtual CostCenterVO CostCenterCredit { get; set; }
+        public virtual CostCenterVO CostCenterDebit { get; set; }
         public virtual CustomerSupplierVO Supplier { get; set; }
         public virtual RealEstateVO RealEstate { get; set; }
         public virtual LeaseVO Lease { get; set; }
@@ -184,6 +190,8 @@ namespace Data.VO.FixedAsset
             References(x => x.Parent, "Parent").Cascade.None().Not.LazyLoad().Fetch.Join();
             References(x => x.AccountCredit, "AccountCredit").Cascade.None().Not.LazyLoad().Fetch.Join();
             References(x => x.AccountDebit, "AccountDebit").Cascade.None().Not.LazyLoad().Fetch.Join();
+            References(x => x.CostCenterCredit, "CostCenterCredit").Cascade.None();
+            References(x => x.CostCenterDebit, "CostCenterDebit").Cascade.None();
             References(x => x.Branch, "Branch").Cascade.None().Not.LazyLoad().Fetch.Join();
             References(x => x.Supplier, "Supplier").Cascade.None().Not.LazyLoad().Fetch.Join();
             // The schedule is saved and deleted together with the asset.

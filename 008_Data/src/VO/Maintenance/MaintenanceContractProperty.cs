@@ -16,6 +16,14 @@ namespace Data.VO.Maintenance
     [Audited]
     public class MaintenanceContractPropertyVO : AppBaseEntity
     {
+        /// <summary>
+        /// The values IsDefault holds.
+        /// </summary>
+        public enum Defaults
+        {
+            No = 0,
+            Yes = 1
+        }
         public virtual string Code { get; set; }
         public virtual int Number { get; set; }
         public virtual string Note { get; set; }

@@ -26,7 +26,13 @@ namespace Data.VO.Maintenance
             [DescriptionResourceKey("DocumentVO_Statuses_Expired")]
             Expired,
             [DescriptionResourceKey("DocumentVO_Statuses_Cancel")]
-            Cancel
+            Cancel,
+            [DescriptionResourceKey("MaintenanceContractVO_Statuses_Used")]
+            Used,
+            New = InProgress,
+            Ongoing = InProgress,
+            Confirm = Active,
+            Canceled = Cancel
         }
         [DescriptionResourceClass(typeof(LocalResources))]
         public enum Levels
@@ -123,5 +129,63 @@ namespace Data.VO.Maintenance
         public virtual IList<MaintenanceContractOrderVO> ContractOrders { get; set; }
         public virtual IList<MaintenanceContractInvoiceVO> ContractInvoices { get; set; }
         public virtual IList<MaintenanceContractVoucherVO> ContractVouchers { get; set; }
+    }
+
+    public class MaintenanceContractMap : EntityWithNameAndUserEditedMapping<MaintenanceContractVO>
+    {
+        public MaintenanceContractMap()
+        {
+            Map(e => e.Code);
+            Map(e => e.Number);
+            Map(e => e.Rating);
+            Map(e => e.RentalKind);
+            Map(e => e.Status);
+            Map(e => e.Level);
+            Map(e => e.ContractDate);
+            Map(e => e.StartDate);
+            Map(e => e.EndDate);
+            Map(e => e.CanceledDate);
+            Map(e => e.ContractValue);
+            Map(e => e.CustomerPercentage);
+            Map(e => e.InsuranceCompanyPercentage);
+            Map(e => e.MaintenancePercentage);
+            Map(e => e.Note).Length(750);
+            References(x => x.MaintenanceContractProperty, "MaintenanceContractProperty").Cascade.None().Not.LazyLoad();
+            References(x => x.Customer, "Customer").Cascade.None();
+            References(x => x.InsuranceCompany, "InsuranceCompany").Cascade.None();
+            References(x => x.MaintenanceCompany, "MaintenanceCompany").Cascade.None();
+            References(x => x.Representative, "Representative").Cascade.None();
+            References(x => x.MaintenanceElement, "MaintenanceElement").Cascade.None();
+            References(x => x.MaintenanceModel, "MaintenanceModel").Cascade.None();
+            References(x => x.RealEstateUnit, "RealEstateUnit").Cascade.None();
+            References(x => x.CostCenter, "CostCenter").Cascade.None();
+            References(x => x.OrderRequest, "OrderRequest").Cascade.Merge();
+            References(x => x.Branch, "Branch").Cascade.None();
+            HasMany(e => e.ContractKinds)
+                .KeyColumn("MaintenanceContract")
+                .Cascade.AllDeleteOrphan()
+                .Inverse()
+                .BatchSize(25);
+            HasMany(e => e.ContractConditions)
+                .KeyColumn("MaintenanceContract")
+                .Cascade.AllDeleteOrphan()
+                .Inverse()
+                .BatchSize(25);
+            HasMany(e => e.ContractOrders)
+                .KeyColumn("MaintenanceContract")
+                .Cascade.AllDeleteOrphan()
+                .Inverse()
+                .BatchSize(25);
+            HasMany(e => e.ContractInvoices)
+                .KeyColumn("MaintenanceContract")
+                .Cascade.AllDeleteOrphan()
+                .Inverse()
+                .BatchSize(25);
+            HasMany(e => e.ContractVouchers)
+                .KeyColumn("MaintenanceContract")
+                .Cascade.AllDeleteOrphan()
+                .Inverse()
+                .BatchSize(25);
+        }
     }
 }

@@ -36,7 +36,9 @@ namespace Data.VO.Reports
                     case "ItemPrice":
                         // Only draft invoices use the line's own price; otherwise, or with no
                         // invoice, the item's sale price is used.
-                        if (invoiceItem.Invoice != null && invoiceItem.Invoice.Kind == InvoiceVO.InvoiceTypeEnum.Drafts)
+                        // InvoiceVO names no drafts kind (InvoiceTypeEnum.Drafts); the kind is matched by
+                        // its name, so such a kind is honoured once InvoiceVO.Kinds has it.
+                        if (invoiceItem.Invoice != null && invoiceItem.Invoice.Kind.ToString() == "Drafts")
                             fullString += invoiceItem.ItemPrice + "|";
                         else
                             fullString += invoiceItem.Item.SalePrice + "|";

@@ -17,6 +17,8 @@ namespace Data.VO.Settings
             Map(e => e.PurchasePricePolicy);
             Map(e => e.ItemShowLimit);
             Map(e => e.EnforceSalePriceMoreCost);
+            Map(e => e.NoDuplicateItemName);
+            Map(e => e.NoSaleZeroBalance);
 
             // Cascade.None: saving these settings never saves the invoice types, which must
             // already exist. Join fetches both in the settings query.

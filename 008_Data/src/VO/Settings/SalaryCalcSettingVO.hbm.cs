@@ -1,5 +1,4 @@
 using Data.Mapping;
-using Data.VO.Users;
 using FluentNHibernate.Mapping;
 
 namespace Data.VO.Settings

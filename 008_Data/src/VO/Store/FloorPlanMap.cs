@@ -1,6 +1,5 @@
 using Data.DAO.Commons;
 using Data.Mapping;
-using Data.Utils;
 using Data.VO.Commons;
 using Data.VO.Resources;
 using NHibernate.Envers.Configuration.Attributes;

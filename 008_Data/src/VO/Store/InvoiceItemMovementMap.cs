@@ -1,5 +1,4 @@
 using Data.Mapping;
-using Data.Utils;
 using Data.VO.Store.StockTransfer;
 using System;
 using System.Linq;

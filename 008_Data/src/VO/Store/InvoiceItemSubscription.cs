@@ -1,6 +1,5 @@
 using Data.CommonMethods;
 using Data.Mapping;
-using Data.Utils;
 using Data.VO.Accounts;
 using Data.VO.Commons;
 using NHibernate.Envers.Configuration.Attributes;

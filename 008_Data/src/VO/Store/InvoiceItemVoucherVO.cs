@@ -1,4 +1,3 @@
-using Data.Helper;
 using Data.Mapping;
 using FluentNHibernate.Mapping;
 using NHibernate;

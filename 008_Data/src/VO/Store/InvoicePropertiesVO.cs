@@ -144,6 +144,46 @@ namespace Data.VO.Store
         public virtual VoucherPropertiesVO VoucherProperty { get; set; }
         public virtual ControlVO FormControl { get; set; }
         public virtual IList<PropertyUserVO> PropertyUsers { get; set; }
+        /// <summary>
+        /// The item groups the invoice may take items from.
+        /// </summary>
+        public virtual IList<InvoiceItemGroupVO> InvoiceItemGroups { get; set; } = new List<InvoiceItemGroupVO>();
+        public virtual TaxVO DefaultTax { get; set; }
+        /// <summary>
+        /// Account the delivery notes of this property post to until they are invoiced.
+        /// </summary>
+        public virtual AccountVO DeliveryTempAccount { get; set; }
+        public virtual bool NoCreditMultiWindows { get; set; }
+        /// <summary>
+        /// Open a new blank invoice after printing.
+        /// </summary>
+        public virtual bool NewAfterPrint { get; set; }
+        public virtual OrderImportTypes OrderImportType { get; set; }
+        /// <summary>
+        /// With OrderImportType All, imported order lines start with a zero quantity.
+        /// </summary>
+        public virtual bool ZeroQuantityForOrderImport { get; set; }
+        public virtual CustomerFormTypes CustomerFormType { get; set; }
+
+        /// <summary>
+        /// How orders are imported: all their lines, only a reference to the orders without
+        /// lines, or only the items entered that the orders hold.
+        /// </summary>
+        public enum OrderImportTypes
+        {
+            All = 0,
+            Reference = 1,
+            ItemInVoice = 2
+        }
+
+        /// <summary>
+        /// The customer form the invoice opens for a new customer.
+        /// </summary>
+        public enum CustomerFormTypes
+        {
+            Normal = 0,
+            Simple = 1
+        }
 
 
         /// <summary>

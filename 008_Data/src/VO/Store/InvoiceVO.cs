@@ -3,6 +3,7 @@ using Data.VO.Accounts;
 using Data.VO.Accounts.Cashup;
 using Data.VO.Accounts.Representative;
 using Data.VO.Commons;
+using Data.VO.Construction;
 using Data.VO.Maintenance;
 using Data.VO.Reports;
 using Data.VO.Resources;
@@ -120,6 +121,14 @@ namespace Data.VO.Store
         public virtual string RSDNotificationId { get; set; }
         public virtual string RSDResponseMessage { get; set; }
         public virtual bool RSDToBePosted { get; set; }
+        /// <summary>
+        /// Id of the card-machine transaction under way for this invoice; not saved.
+        /// </summary>
+        public virtual string Sourceid { get; set; }
+        /// <summary>
+        /// Net total of the returns made from this invoice.
+        /// </summary>
+        public virtual decimal ReturnTotalNet { get; set; }
         public virtual IList<CostCenterVO> CostCenters
         {
             get
@@ -210,6 +219,12 @@ namespace Data.VO.Store
         public virtual UserVO DiscountAuthorisedUser { get; set; }
         public virtual RepresentativeVO Representative { get; set; }
         public virtual MaintenanceJobVO MaintenanceJob { get; set; }
+        public virtual UserVO UserHolding { get; set; }
+        public virtual ProjectVO Project { get; set; }
+        /// <summary>
+        /// The discount offer applied to the invoice; not saved.
+        /// </summary>
+        public virtual DiscountVO DiscountItem { get; set; }
         #endregion
 
         #region Collection Objects
@@ -248,6 +263,12 @@ namespace Data.VO.Store
         }
         public virtual IList<InvoiceVoucherVO> InvoiceVouchers { get; set; }
         public virtual IList<ConditionVO> Conditions { get; set; }
+        /// <summary>
+        /// The orders the invoice is being made from, and the files attached while editing; not
+        /// saved with the invoice.
+        /// </summary>
+        public virtual IList<OrderVO> Orders { get; set; }
+        public virtual IList<FileVO> Files { get; set; }
         #endregion
 
         #region Extended Properties

@@ -17,6 +17,8 @@ namespace Data.VO.Store
             Map(x => x.Kind).Index("ItemAttributeVO_Kind");
             Map(x => x.StockEffect).Index("ItemAttributeVO_StockEffect");
             Map(x => x.SubscriptionEffectKind);
+            Map(x => x.ItemPriceEffectKind);
+            Map(x => x.IsLiveManufacturing);
             // This index name drops the "VO" that the other two indexes on this table carry.
             Map(x => x.IsManufacturing).Index("ItemAttribute_IsManufacturing");
             Map(x => x.Subscription);

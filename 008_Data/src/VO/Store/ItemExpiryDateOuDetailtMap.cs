@@ -14,10 +14,10 @@ namespace Data.VO.Store
             Map(e => e.QuantityOut);
             // Owning side of the details collection; this column is what links a detail to its
             // parent.
-            References(x => x.ItemExpiryDateOut, "ItemExpiryDateOut").Index("ItemExpiryDateOut").Not.Nullable().Cascade.None();
+            References(x => x.ItemExpiryDateOut, "ItemExpiryDateOut").Index("ItemExpiryDateOutDetailVO_ItemExpiryDateOut").Not.Nullable().Cascade.None();
             // Changes here bump the version of the source batch, so two issues from one batch
             // conflict instead of both saving.
-            References(x => x.ItemExpiryDateInSource, "ItemExpiryDateInSource").Not.Nullable().Not.LazyLoad().Index("ItemExpiryDateInSource").Cascade.Merge().OptimisticLock().Update();
+            References(x => x.ItemExpiryDateInSource, "ItemExpiryDateInSource").Not.Nullable().Not.LazyLoad().Index("ItemExpiryDateOutDetailVO_ItemExpiryDateInSource").Cascade.Merge().OptimisticLock().Update();
             References(x => x.InvoiceItemSource, "InvoiceItemSource").Not.Nullable().Cascade.None(); 
         }
     }

@@ -1,6 +1,5 @@
 using Data.Mapping;
 using Data.VO.Store;
-using Utility;
 
 namespace Data.VO.Store
 {

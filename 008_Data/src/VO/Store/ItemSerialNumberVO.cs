@@ -1,7 +1,6 @@
 using Data.VO.Resources;
 using NHibernate.Envers.Configuration.Attributes;
 using System;
-using Utility.VO;
 
 namespace Data.VO.Store
 {

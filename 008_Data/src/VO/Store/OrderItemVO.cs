@@ -126,6 +126,15 @@ namespace Data.VO.Store
         /// </summary>
         public virtual string Reference { get; set; }
         /// <summary>
+        /// الكود المدخل
+        /// </summary>
+        public virtual string InputCode { get; set; }
+        /// <summary>
+        /// The net value of the quantity not yet delivered; 10 ordered, 4 delivered at a net of
+        /// 100 for the row gives 60.
+        /// </summary>
+        public virtual decimal TotalNetLeft { get { return Quantity != 0 ? TotalNet * QuantityLeft / Quantity : 0; } }
+        /// <summary>
         /// رقم الصف الاب في حالة الصنف اضافي في عرض السعر للعميل
         /// </summary>
         public virtual int ItemGiftParentRow { get; set; }
@@ -352,7 +361,11 @@ namespace Data.VO.Store
             /// <summary>
             /// تقرير حركة الصنف
             /// </summary>
-            OrderItem
+            OrderItem,
+            /// <summary>
+            /// حالة الاصناف بدون الملغاة
+            /// </summary>
+            ExcludeVoid
         }
     }
 }

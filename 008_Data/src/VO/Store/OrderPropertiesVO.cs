@@ -205,6 +205,14 @@ namespace Data.VO.Store
         /// خصائص الاعمدة
         /// </summary>
         public virtual IList<OrderPropertyGridVO> OrderPropertyGrids { get; set; }
+        /// <summary>
+        /// The item groups the order may take items from.
+        /// </summary>
+        public virtual IList<OrderItemGroupVO> OrderItemGroups { get; set; } = new List<OrderItemGroupVO>();
+        /// <summary>
+        /// Whether an order line counts as finished by its quantity (All) or by its value (Mony).
+        /// </summary>
+        public virtual CompleteTypes CompleteType { get; set; }
 
         /// <summary>
         /// الفرع
@@ -256,6 +264,22 @@ namespace Data.VO.Store
         /// would change its numeric value.
         /// </summary>
         [DescriptionResourceClass(typeof(LocalResources))]
+        /// <summary>
+        /// The values IsDefault holds; the property with 1 is the one a new order takes.
+        /// </summary>
+        public enum CompleteTypes
+        {
+            All = 0,
+            Mony = 1,
+            Quantity = All
+        }
+
+        public enum Defualts
+        {
+            Used = 0,
+            Default = 1
+        }
+
         public enum RequestTypes
         {
             /// <summary>
@@ -264,7 +288,10 @@ namespace Data.VO.Store
             [DescriptionResourceKey("OrderRequest")]
             OrderRequest,
             [DescriptionResourceKey("TransferRequest")]
-            TransferRequest
+            TransferRequest,
+            Original = OrderRequest,
+            request = OrderRequest,
+            RequestOrder = OrderRequest
         }
     }
 }

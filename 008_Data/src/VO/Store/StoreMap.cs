@@ -36,6 +36,7 @@ namespace Data.VO.Store
             Map(x => x.City);
             Map(x => x.Region);
             Map(x => x.Address);
+            Map(x => x.SaveItemGroupRoot);
         }
     }
 }

@@ -1,8 +1,4 @@
 using Data.Mapping;
-using Data.Utils;
-using Data.VO.Purchases;
-using Data.VO.Sales;
-using Data.VO.Variables;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Envers.Configuration.Attributes;

@@ -320,7 +320,14 @@ namespace Data.DAO.Accounts.Cashup
                 .SetParameter("id", id).SetReadOnly(true).UniqueResultAsync<CashUpVO>().Result;
         }
 
-
+        /// <summary>
+        /// Saves the cash-up with the invoices and vouchers it stamped, through the shared session
+        /// (RepositoryBase.Merge), and gives Merge's message back.
+        /// </summary>
+        public Task<string> MergeAsyncTask(CashUpVO cashUp)
+        {
+            return Task.FromResult(Merge(cashUp));
+        }
     }
 
 }

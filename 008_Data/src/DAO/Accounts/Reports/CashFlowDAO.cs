@@ -8,7 +8,6 @@ using Data.VO.Commons;
 using System.Collections;
 using Data.VO.Accounts.Cashup;
 using Data.VO.Accounts;
-using Data.VO.Accounts.Invoice;
 
 namespace Data.DAO.Accounts.Reports
 {

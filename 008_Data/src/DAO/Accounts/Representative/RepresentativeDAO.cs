@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Data.Infrastructure;
 using Data.VO.Accounts.Representative;
 using Data.VO.Accounts;
 

@@ -1,5 +1,4 @@
 using Data.VO.Accounts;
-using Data.VO.Profiles;
 using Data.VO.Store;
 using NHibernate;
 using NHibernate.Cfg;
@@ -29,7 +28,7 @@ namespace Data.DAO.Commons.NHListener
         {
             if (mergeEvent.Original != null)
             {
-                var currentVo = (VO.EntityBase)(mergeEvent.Original);
+                var currentVo = (EntityBase)(mergeEvent.Original);
             }
         }
         public void OnMerge(MergeEvent @event, IDictionary copiedAlready)

@@ -8,7 +8,6 @@ using NHibernate;
 using Data.VO.HR;
 using Data.VO.HR.Attendance;
 using Data.VO.HR.Salary;
-using Data.Helper;
 using NHibernate.Criterion;
 
 namespace Data.DAO.HR.Attendance
@@ -469,5 +468,36 @@ namespace Data.DAO.HR.Attendance
                 .SetParameter("year", attendanceEmployee.AttendanceEmployeeYear.AttendanceYear.Year)
                 .UniqueResult<long>();
 	    }
+
+		/// <summary>
+		/// The scheduled time slots of the working days from fromDate to toDate (dates only) in
+		/// the attendance groups the employee belongs to, ordered by day and log-in; each slot comes
+		/// with its day and the attendance-year day.
+		/// </summary>
+		public IList<AttendanceEmployeeTimeVO> GetWorkingDaysByDates(Guid employeeId, DateTime fromDate, DateTime toDate)
+		{
+			return Session.CreateQuery(@"
+			SELECT attendanceEmployeeTime
+			FROM AttendanceEmployeeTimeVO as attendanceEmployeeTime
+			JOIN FETCH attendanceEmployeeTime.AttendanceEmployeeDay as attendanceEmployeeDay
+			LEFT JOIN FETCH attendanceEmployeeDay.AttendanceDay as attendanceDay
+			WHERE
+			attendanceEmployeeDay.Kind = :kind
+			AND attendanceEmployeeDay.AttendanceEmployeeDate BETWEEN :fromDate AND :toDate
+			AND attendanceEmployeeDay.AttendanceEmployeeYear.Id IN
+			(
+				SELECT attendanceEmployee.AttendanceEmployeeYear.Id
+				FROM AttendanceEmployeeVO as attendanceEmployee
+				WHERE attendanceEmployee.Employee.Id = :employeeId
+			)
+			ORDER BY attendanceEmployeeDay.AttendanceEmployeeDate, attendanceEmployeeTime.LogIn
+			")
+				.SetParameter("kind", AttendanceDayVO.Kinds.Working)
+				.SetParameter("fromDate", fromDate.Date)
+				.SetParameter("toDate", toDate.Date)
+				.SetParameter("employeeId", employeeId)
+				.SetReadOnly(true)
+				.List<AttendanceEmployeeTimeVO>();
+		}
 	}
 }

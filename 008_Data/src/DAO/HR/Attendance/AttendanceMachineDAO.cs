@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Data.VO.Commons;
 using Data.VO.HR;
 using NHibernate.Criterion;
-using Data.Helper;
 using Data.VO.HR.Attendance;
 
 namespace Data.DAO.HR.Attendance

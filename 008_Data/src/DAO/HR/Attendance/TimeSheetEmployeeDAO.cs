@@ -1,5 +1,4 @@
 using Data.DAO.Commons;
-using Data.Global;
 using Data.VO.Commons;
 using Data.VO.HR;
 using Data.VO.HR.Attendance;

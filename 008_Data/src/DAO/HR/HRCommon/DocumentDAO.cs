@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using NHibernate;
-using Common;
 using NHibernate.Criterion;
 using Data.VO.Accounts;
 using Data.VO.HR;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using NHibernate;
-using Common;
 using NHibernate.Criterion;
 using Data.VO.HR.HRCommon;
 using Data.VO.HR;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using NHibernate;
-using Common;
 using NHibernate.Criterion;
 using Data.VO.Accounts;
 using Data.VO.HR;

@@ -4,10 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Data.VO.HR.Vacation;
 using Data.VO.HR;
-using Data.Services;
 using NHibernate;
 using NHibernate.Criterion;
-using Data.DAO.Auth;
 
 namespace Data.DAO.HR.Vacation
 {

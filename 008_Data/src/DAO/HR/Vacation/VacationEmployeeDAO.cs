@@ -6,15 +6,9 @@ using Data.VO.HR.Vacation;
 using Data.VO.HR;
 using NHibernate;
 using Data.VO.Commons;
-using Data.VO.HR.Medical;
-using Data.VO.MASTER;
 using NHibernate.Transform;
 using NHibernate.SqlCommand;
 using NHibernate.Type;
-using Data.VO.Recruitment;
-using Data.VO.System.Authorize;
-using Data.VO.Iraa;
-using Data.VO.HR.Holiday;
 
 namespace Data.DAO.HR.Vacation
 {
@@ -237,6 +231,51 @@ namespace Data.DAO.HR.Vacation
                       .Cacheable()
                       .FutureValue().Value;
         }
+
+        #region Browse
+        public VacationEmployeeVO GetFirstVacationCalculation()
+        {
+            return Session.CreateQuery(@"
+			FROM VacationEmployeeVO as vacationEmployee
+			WHERE
+			vacationEmployee.Number = (SELECT Min(vacationEmployee2.Number) FROM VacationEmployeeVO as vacationEmployee2)
+			").SetMaxResults(1).UniqueResult<VacationEmployeeVO>();
+        }
+
+        public VacationEmployeeVO GetLastVacationCalculation()
+        {
+            return Session.CreateQuery(@"
+			FROM VacationEmployeeVO as vacationEmployee
+			WHERE
+			vacationEmployee.Number = (SELECT Max(vacationEmployee2.Number) FROM VacationEmployeeVO as vacationEmployee2)
+			").SetMaxResults(1).UniqueResult<VacationEmployeeVO>();
+        }
+
+        /// <summary>
+        /// The record with the smallest number above the given one, so gaps are skipped; null
+        /// after the last.
+        /// </summary>
+        public VacationEmployeeVO GetNextVacationCalculation(int number)
+        {
+            return Session.CreateQuery(@"
+			FROM VacationEmployeeVO as vacationEmployee
+			WHERE
+			vacationEmployee.Number = (SELECT Min(vacationEmployee2.Number) FROM VacationEmployeeVO as vacationEmployee2 WHERE vacationEmployee2.Number > :number)
+			").SetParameter("number", number).SetMaxResults(1).UniqueResult<VacationEmployeeVO>();
+        }
+
+        /// <summary>
+        /// The record with the largest number below the given one; null before the first.
+        /// </summary>
+        public VacationEmployeeVO GetPreviousVacationCalculation(int number)
+        {
+            return Session.CreateQuery(@"
+			FROM VacationEmployeeVO as vacationEmployee
+			WHERE
+			vacationEmployee.Number = (SELECT Max(vacationEmployee2.Number) FROM VacationEmployeeVO as vacationEmployee2 WHERE vacationEmployee2.Number < :number)
+			").SetParameter("number", number).SetMaxResults(1).UniqueResult<VacationEmployeeVO>();
+        }
+        #endregion
     }
 
 }

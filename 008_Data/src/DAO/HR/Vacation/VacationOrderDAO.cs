@@ -592,5 +592,50 @@ namespace Data.DAO.HR.Vacation
 
             return 0;
         }
+
+        #region Browse
+        public VacationOrderVO GetFirstVacationOrder()
+        {
+            return Session.CreateQuery(@"
+			FROM VacationOrderVO as vacationOrder
+			WHERE
+			vacationOrder.Number = (SELECT Min(vacationOrder2.Number) FROM VacationOrderVO as vacationOrder2)
+			").SetMaxResults(1).UniqueResult<VacationOrderVO>();
+        }
+
+        public VacationOrderVO GetLastVacationOrder()
+        {
+            return Session.CreateQuery(@"
+			FROM VacationOrderVO as vacationOrder
+			WHERE
+			vacationOrder.Number = (SELECT Max(vacationOrder2.Number) FROM VacationOrderVO as vacationOrder2)
+			").SetMaxResults(1).UniqueResult<VacationOrderVO>();
+        }
+
+        /// <summary>
+        /// The record with the smallest number above the given one, so gaps are skipped; null
+        /// after the last.
+        /// </summary>
+        public VacationOrderVO GetNextVacationOrder(int number)
+        {
+            return Session.CreateQuery(@"
+			FROM VacationOrderVO as vacationOrder
+			WHERE
+			vacationOrder.Number = (SELECT Min(vacationOrder2.Number) FROM VacationOrderVO as vacationOrder2 WHERE vacationOrder2.Number > :number)
+			").SetParameter("number", number).SetMaxResults(1).UniqueResult<VacationOrderVO>();
+        }
+
+        /// <summary>
+        /// The record with the largest number below the given one; null before the first.
+        /// </summary>
+        public VacationOrderVO GetPreviousVacationOrder(int number)
+        {
+            return Session.CreateQuery(@"
+			FROM VacationOrderVO as vacationOrder
+			WHERE
+			vacationOrder.Number = (SELECT Max(vacationOrder2.Number) FROM VacationOrderVO as vacationOrder2 WHERE vacationOrder2.Number < :number)
+			").SetParameter("number", number).SetMaxResults(1).UniqueResult<VacationOrderVO>();
+        }
+        #endregion
     }
 }

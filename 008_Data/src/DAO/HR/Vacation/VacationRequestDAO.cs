@@ -6,7 +6,6 @@ using System.Linq.Expressions;
 using Data.VO.HR.Vacation;
 using NHibernate;
 using NHibernate.Criterion;
-using Data.Common.GlobalDeclaration;
 using Data.VO.HR;
 
 namespace Data.DAO.HR.Vacation

@@ -7,7 +7,6 @@ using System.Linq;
 using NHibernate.Transform;
 using Data.VO;
 using Data.VO.Store;
-using Data.VO.Report;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Linq;
@@ -110,8 +109,8 @@ namespace Data.DAO.Store.StockTransfer
             return Session.QueryOver<StockTransferVO>()
                 .WithSubquery.Where(o => o.Number == min.As<int>())
                 .And(o => o.StockTransferProperty.Id == stockTransfer.StockTransferProperty.Id)
+                .Fetch(SelectMode.Fetch, o => o.UserEdited)
                 .Take(1)
-                .Fetch(mode: SelectMode.Fetch, o => o.UserEdited)
                 .Cacheable()
                 .FutureValue()
                 .Value;
@@ -132,8 +131,8 @@ namespace Data.DAO.Store.StockTransfer
                 .WithSubquery.Where(o => o.Number == max.As<int>())
 
                 .And(o => o.StockTransferProperty.Id == stockTransfer.StockTransferProperty.Id)
+                .Fetch(SelectMode.Fetch, o => o.UserEdited)
                 .Take(1)
-                .Fetch(mode: SelectMode.Fetch, o => o.UserEdited)
                 .Cacheable()
                 .FutureValue()
                 .Value;
@@ -189,7 +188,7 @@ namespace Data.DAO.Store.StockTransfer
             return Session.QueryOver<StockTransferVO>()
                         .Where(o => o.Id == id)
                         .Fetch(mode: SelectMode.ChildFetch, o => o.TransferItems)
-                        .Fetch(mode: SelectMode.Fetch, o => o.UserEdited)
+                        .Fetch(SelectMode.Fetch, o => o.UserEdited)
                         .Cacheable()
                         .FutureValue()
                         .Value;

@@ -240,6 +240,11 @@ public class CashUpVO : AppBaseEntity
     public virtual IList<VoucherVO> Vouchers { get; set; }
     public virtual IList<InvoiceItemVO> InvoiceItems { get; set; }
     /// <summary>
+    /// Not mapped. A field, not a property, because CashUpFDM fills it by reference with a clone
+    /// of Invoices before printing.
+    /// </summary>
+    public IList<InvoiceVO> InvoicesForPrint;
+    /// <summary>
     /// Both dates take the clock at construction, one after the other, so they can differ by a few
     /// ticks until they are set.
     /// </summary>

@@ -1,7 +1,6 @@
 using System;
 using Data.VO;
 using Data.VO.HR.Salary;
-using DNA.CSharp.Data.VO;
 using Data.VO.Resources;
 
 namespace Data.VO.HR.Attendance
@@ -26,6 +25,8 @@ namespace Data.VO.HR.Attendance
 			WorkingDays_Overtime_Checkout,
 			[DescriptionResourceKey("IncompleteDayTotalHours")]
 			IncompleteDayTotalHours,
+			[DescriptionResourceKey("Day_Off")]
+			Day_Off,
 		}
 
 		TimeSpan? _attendanceLogIn;
@@ -230,6 +231,11 @@ namespace Data.VO.HR.Attendance
 				return 0;
 			}
 		}
+
+		/// <summary>
+		/// The number of breaks taken between the day's logs.
+		/// </summary>
+		public virtual int Breaks { get; set; }
 
 		public virtual bool DeductionIsCalculated { get; set; }
 		public virtual bool AllowanceIsCalculated { get; set; }

@@ -26,6 +26,12 @@ namespace Data.VO.HR.Attendance
             [DescriptionResourceKey("AutoLogOut")]
             AutoLogOut = 2,
 
+            // Other spellings the callers use for the automatic times.
+            In = AutoLogin,
+            LoginInDay = AutoLogin,
+            Out = AutoLogOut,
+            LogoutInDay = AutoLogOut,
+
         }
 
         public virtual DateTime LogIn { get; set; }
@@ -54,10 +60,10 @@ namespace Data.VO.HR.Attendance
             Map(e => e.IsCalculated);
             // A time record cannot exist without its day; saving or deleting the record never
             // touches the day.
-            References(x => x.AttendanceEmployeeDay).Not.Nullable().Cascade.None().Index("AttendanceEmployeeDay_Time");
+            References(x => x.AttendanceEmployeeDay, "AttendanceEmployeeDay").Not.Nullable().Cascade.None().Index("AttendanceEmployeeDay_Time");
             // Merge cascades to the once-off salary entry, so a detached entry attached here is
             // merged on save.
-            References(x => x.SalaryOnceOff).Cascade.Merge();
+            References(x => x.SalaryOnceOff, "SalaryOnceOff").Cascade.Merge();
         }
     }
 

@@ -22,8 +22,8 @@ namespace Data.VO.HR.Attendance
 
             // Both references are required and never cascade, so the year and employee must
             // already be persisted.
-            References(x => x.AttendanceEmployeeYear).Not.Nullable().Cascade.None().Index("AttendanceEmployeeYear");
-            References(x => x.Employee).Not.Nullable().Cascade.None().Index("Employee");
+            References(x => x.AttendanceEmployeeYear, "AttendanceEmployeeYear").Not.Nullable().Cascade.None().Index("AttendanceEmployee_AttendanceEmployeeYear");
+            References(x => x.Employee, "Employee").Not.Nullable().Cascade.None().Index("AttendanceEmployee_Employee");
         }
     }
 

@@ -48,8 +48,8 @@ namespace Data.VO.HR.Attendance
             Cache.NonStrictReadWrite();
             Map(e => e.Code);
             Map(e => e.Number);
-            References(x => x.AttendanceYear).Not.Nullable().Cascade.None().Index("AttendanceEmployeeYear_AttendanceYear");
-            References(x => x.Department).Not.LazyLoad().Cascade.None();
+            References(x => x.AttendanceYear, "AttendanceYear").Not.Nullable().Cascade.None().Index("AttendanceEmployeeYear_AttendanceYear");
+            References(x => x.Department, "Department").Not.LazyLoad().Cascade.None();
             // Days are loaded eagerly in batches of up to three years of days (365 * 3 = 1095),
             // ordered by date; the day side owns the foreign key, and removing a day from the list
             // deletes it.

@@ -25,8 +25,12 @@ namespace Data.VO.HR.Attendance
             DeviceMode = 0,
 
             [DescriptionResourceKey("RecordSequence")]
-            RecordSequence = 1
+            RecordSequence = 1,
 
+            // Other spellings the callers use: Standard reads the device's in/out flag, Action
+            // takes punches in sequence.
+            Standard = DeviceMode,
+            Action = RecordSequence,
         }
 
         public virtual string Code { get; set; }

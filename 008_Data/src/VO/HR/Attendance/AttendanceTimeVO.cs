@@ -30,7 +30,7 @@ namespace Data.VO.HR.Attendance
             Map(e => e.LogOut);
             Map(e => e.LogType);
             // Each slot requires an existing day and does not cascade to it.
-            References(x => x.AttendanceDay).Not.Nullable().Cascade.None().Index("AttendanceDay_Time");
+            References(x => x.AttendanceDay, "AttendanceDay").Not.Nullable().Cascade.None().Index("AttendanceDay_Time");
         }
     }
 }

@@ -19,8 +19,13 @@ namespace Data.VO.HR.Attendance
             Manually = 0,
 
             [DescriptionResourceKey("EntryType_Machine")]
-            Machine = 1
+            Machine = 1,
 
+            // Other spellings the callers use: a log typed in by hand, and one the machine
+            // import adds.
+            Manual = Manually,
+            Clock = Manually,
+            Add = Machine,
         }
 
 
@@ -123,5 +128,24 @@ namespace Data.VO.HR.Attendance
         public virtual AttendanceMachineVO AttendanceMachine { get; set; }
 
         public virtual SalaryOnceOffVO SalaryOnceOff { get; set; }
+    }
+
+    public class TimeSheetEmployeeLogMap : EntityWithIdMapping<TimeSheetEmployeeLogVO>
+    {
+        public TimeSheetEmployeeLogMap()
+        {
+            Cache.NonStrictReadWrite();
+            Map(e => e.Number);
+            Map(e => e.LogIn);
+            Map(e => e.LogOut);
+            Map(e => e.RowsCount);
+            Map(e => e.IsCalculated);
+            Map(e => e.Note).Length(750);
+            Map(e => e.EntryType);
+            References(x => x.TimeSheetEmployee, "TimeSheetEmployee").Not.Nullable().Cascade.None().Index("TimeSheetEmployeeLog_TimeSheetEmployee");
+            References(x => x.AttendanceMachine, "AttendanceMachine").Cascade.None();
+            // Merge cascades to the once-off salary entry made from this log.
+            References(x => x.SalaryOnceOff, "SalaryOnceOff").Cascade.Merge();
+        }
     }
 }

@@ -1,0 +1,111 @@
+using Data.Mapping;
+
+namespace Data.VO.Store
+{
+    public class InvoicePropertiesMap : EntityWithNameMapping<InvoicePropertiesVO>
+    {
+        public InvoicePropertiesMap()
+        {
+            Cache.NonStrictReadWrite();
+            Map(e => e.Code);
+            Map(e => e.AutoNumber);
+            Map(e => e.IdNumber);
+            Map(e => e.InvoiceKind);
+            Map(e => e.BookNumber);
+            Map(e => e.Document);
+            Map(e => e.SpecialNumber);
+            Map(e => e.UniqueSpecialNumber);
+            Map(e => e.FormWidth);
+            Map(e => e.FormHeight);
+            Map(e => e.Note);
+            Map(e => e.IsQuantityCollect);
+            Map(e => e.IsPost);
+            Map(e => e.IsDiscountInclusiveTax);
+            Map(e => e.BlockMultiWindows);
+            Map(e => e.EnforceSaving);
+            Map(e => e.UseSystemDate);
+            Map(e => e.IsDefault);
+            Map(e => e.IsPointOfSale);
+            Map(e => e.IsTouchScreen);
+            Map(e => e.IsPlayingSound);
+            Map(e => e.IsClientCompulsory);
+            Map(e => e.IsFullScreen);
+            Map(e => e.ShowVoucherAfterSave);
+            Map(e => e.UnassignedToCurrentInvoice);
+            Map(e => e.PrinterName);
+            Map(e => e.IsDirectlyToPrinter);
+            Map(e => e.DirectCashPayment);
+            Map(e => e.IsLayoutLocked);
+            Map(e => e.ReportType);
+            Map(e => e.ImageIco).Length(int.MaxValue);
+            Map(e => e.QuantityFraction);
+            Map(e => e.ItemPriceFraction);
+            Map(e => e.QuantityRound);
+            Map(e => e.ItemPriceRound);
+            Map(e => e.PricePolicy);
+            Map(e => e.RemoveRowKind);
+            Map(e => e.IsProfitCalculationAmount);
+            Map(e => e.PrintAfterSaveOnly);
+            Map(e => e.PrintAfterSave);
+            Map(e => e.AutoSettlement);
+            Map(e => e.ExpiryDateAggregation);
+            Map(e => e.AccountDebitLock);
+            Map(e => e.AccountDebitHide);
+            Map(e => e.AccountCreditLock);
+            Map(e => e.AccountCreditHide);
+            Map(e => e.AccountDiscountLock);
+            Map(e => e.AccountDiscountHide);
+            Map(e => e.IsLoyaltyPointsEnabled);
+            Map(e => e.CloseDeliveryNoteOnCount);
+            Map(e => e.EnforceInsertSalePriceMoreCost);
+            Map(e => e.ValidateSalePriceMoreCost);
+            Map(e => e.HeaderWidth);
+            Map(e => e.HeaderHeight);
+            Map(e => e.HeaderTop);
+            Map(e => e.CostCenterKind);
+            Map(e => e.ContractingEnable);
+            Map(e => e.ContractingVatEnable);
+            Map(e => e.CustomerAutoAdding);
+            References(x => x.CustomerParent, "CustomerParent").Cascade.None();
+            References(x => x.Branch, "Branch").Cascade.None();
+            References(x => x.InvoiceReturnProperty, "InvoiceReturnProperty").Cascade.None();
+            References(x => x.Currency, "Currency").Cascade.None();
+            References(x => x.CostCenter, "CostCenter").Cascade.None();
+            References(x => x.AccountDebit, "AccountDebit").Cascade.None();
+            References(x => x.AccountCredit, "AccountCredit").Cascade.None();
+            References(x => x.AccountDiscount, "AccountDiscount").Cascade.None();
+            References(x => x.AccountLoyaltyPoints, "AccountLoyaltyPoints").Cascade.None();
+            References(x => x.AccountCost, "AccountCost").Cascade.None();
+            References(x => x.AccountStock, "AccountStock").Cascade.None();
+            References(x => x.AccountCreditCard, "AccountCreditCard").Cascade.None();
+            References(x => x.AccountRetention, "AccountRetention").Cascade.None();
+            References(x => x.AccountAdvance, "AccountAdvance").Cascade.None();
+            References(x => x.ContractingVat, "ContractingVat").Cascade.None();
+            References(x => x.Store, "Store").Cascade.None();
+            HasMany(e => e.InvoicePropertyGrid).KeyColumn("InvoiceProperty").Inverse().Cascade.AllDeleteOrphan();
+            HasMany(e => e.InvoicePropertyTypes).KeyColumn("InvoiceProperty").Inverse().Cascade.AllDeleteOrphan();
+            Map(e => e.AutoFollowup);
+            Map(e => e.EnableCardMachine);
+            References(x => x.UserFollowup, "UserFollowup").Cascade.None();
+            Map(e => e.CloseFavoriteFormAfterSelecting);
+            Map(e => e.GroupTileWidth);
+            Map(e => e.GroupTileHeight);
+            Map(e => e.ItemTileWidth);
+            Map(e => e.ItemTileHeight);
+            Map(e => e.MaxTicketNumber);
+            Map(e => e.InvoiceDate);
+            Map(e => e.IgnoreLayoutDesign);
+            References(x => x.VoucherProperty, "VoucherProperty").Cascade.None();
+            References(x => x.FormControl, "FormControl").Cascade.None();
+            HasMany(e => e.PropertyUsers).KeyColumn("InvoiceProperty").Inverse().Cascade.AllDeleteOrphan();
+            HasMany(e => e.InvoiceItemGroups).KeyColumn("InvoiceProperty").Inverse().Cascade.AllDeleteOrphan();
+            References(x => x.DefaultTax, "DefaultTax").Cascade.None();
+            References(x => x.DeliveryTempAccount, "DeliveryTempAccount").Cascade.None();
+            Map(e => e.NoCreditMultiWindows);
+            Map(e => e.NewAfterPrint);
+            Map(e => e.OrderImportType);
+            Map(e => e.ZeroQuantityForOrderImport);
+            Map(e => e.CustomerFormType);
+        }
+    }
+}
