@@ -98,7 +98,116 @@ namespace Business
             NoUser,
             NoteIsDuplicated,
             IsOnHold,
-            DeletedChecksCannotBeCollected
+            DeletedChecksCannotBeCollected,
+            AccountMustBeSingle,
+            AccountNotFound,
+            AlreadyExists,
+            AmountIsZero,
+            AmountLeftInCheque,
+            AssignedToMustBeSpecified,
+            AutoFollowupUserNotNull,
+            BeforeEmployeeSet,
+            CANNOT_CALCULATE_DESCOUNT_FORMULA,
+            CanNOTDeleteMainStore,
+            CanNotBeEmpty,
+            CanWantToDelete,
+            CannotSaveEmptyVoucher,
+            CantPostInvoicesAndVoucher,
+            ChequeListIsEmpty,
+            CloneApprovedLease,
+            CodeDefaultDup,
+            CodeInvalid,
+            ContractType,
+            CreditLimitExceeded,
+            CustomerIsCompulsory,
+            CustomerNotFound,
+            CustomerOrSupplierIsNotExist,
+            CustomerSupplierIsCompulsory,
+            CustomerSupplierMustBeSelected,
+            DebitNotEqualCredit,
+            DefaultDelete,
+            DefaultValueCannotBeDeleted,
+            DiscountAccountIsNull,
+            DisplayCode,
+            EmptyCode,
+            EmptyName,
+            EndDateCanNotBeLess,
+            ErrorPathReport,
+            ExistsInRecurring,
+            FieldIsExist,
+            FillDebitAccount,
+            FinancialYearDateError,
+            FirstAccountIsCompulsory,
+            FullInformaion,
+            General,
+            InvoicePaymentTotalGreaterThanInvoiceTotal,
+            IsCashed,
+            ItemCountZero,
+            ItemUnitCompulsory,
+            LockedDateApply,
+            MainStoreExist,
+            MaintenanceJobProperty,
+            MissingEmpty,
+            MissingInformation,
+            MissingMaintenanceRequestProperty,
+            NameIsEmpty,
+            NoAccountForAllowance,
+            NoDataSelected,
+            NoEmpployeeInSalaryCalcEmployee,
+            NoFieldForLoan,
+            NoSalaryCalcEmployee,
+            NoSaveData,
+            NoTenantWasSelect,
+            NoUnitWasFound,
+            NotAddToAnyParent,
+            NotSetTo,
+            NullUnitIsNotAllowed,
+            OppositeAccountIsNull,
+            ParentCanNotBeSameChild,
+            ParentSelection,
+            PleaseSelectAccount,
+            PriceItemNagtive,
+            PropertyIsExist,
+            PropertyIsNull,
+            ProvideDate,
+            ProvideEntity,
+            RecordSavingBeforePosting,
+            RepresentativeParent,
+            SalaryCalculatedForEmployee,
+            SelectNameAndType,
+            SelectTransType,
+            SerialNumberRequreid,
+            StoreFromAndToAreSame,
+            StoreIsCompulsory,
+            TaxIsWrong,
+            TheEmployeeIdExist,
+            TheTransactInUsedCanNotDeleted,
+            TheTransctionNumberExist,
+            TwoFinancialYearsInCadence,
+            VoucherSettingsExist,
+            FileHasNoOwner,
+            MissingItemCode,
+            MenuNotSelectedForNonNode,
+            AssetIsSold,
+            TotalDepreciationExceedsAmount,
+            AmortizationIsStopped,
+            NameIsNotInArabic,
+            ReturnDateGreaterThanExpectedDate,
+            /// <summary>
+            /// Other spellings that the callers use for the messages above share their numbers.
+            /// </summary>
+            CodeDup = CodeExist,
+            CodeDuplicated = CodeExist,
+            CodeExisted = CodeExist,
+            CodeExisting = CodeExist,
+            CodeExsits = CodeExist,
+            CodeIsDuplicate = CodeExist,
+            CodeIsExist = CodeExist,
+            SaveDuplicateCode = CodeExist,
+            NameExist = NameIsExist,
+            NameIsDuplicate = NameIsExist,
+            ParentEquallyChild = ParentCanNotBeSameChild,
+            DefualtPropertyCanNotDelete = CanNOTDeleteDefaultProperty
 
         }
         /// <summary>
@@ -118,5 +227,98 @@ namespace Business
             MessageDAO messageDAO = new MessageDAO();
             _ownMessage = message +"\n"+ messageDAO.GetMessage((int)messageNumber);
         }
+            /// <summary>
+        /// The other message sets the callers name; each member stands for the numbered message
+        /// of the same meaning, so the text comes from the same message table.
+        /// </summary>
+        public enum ErrorBusiness
+        {
+            FileHasNoBillingItem = (int)MessageNumber.FileHasNoOwner,
+            NameRequired = (int)MessageNumber.NameIsEmpty
+        }
+
+        public enum ErrorCode
+        {
+            ItemBalanceError = (int)MessageNumber.NoQuantityInStock
+        }
+
+        public enum ErrorTypes
+        {
+            MissingItemCode = (int)MessageNumber.MissingItemCode,
+            MissingStore = (int)MessageNumber.StoreIsCompulsory,
+            MissingUnit = (int)MessageNumber.ItemUnitCompulsory
+        }
+
+        public enum ExceptionCode
+        {
+            Duplicate = (int)MessageNumber.NameIsExist,
+            HasChildren = (int)MessageNumber.CanNOTDeleteHaveDependencies,
+            RecursionHappened = (int)MessageNumber.ParentCanNotBeSameChild
+        }
+
+        public enum ExceptionTypes
+        {
+            CantDeleteReferedHasChildObject = (int)MessageNumber.CanNOTDeleteHaveDependencies,
+            MenuIsUsedInAnotherMenu = (int)MessageNumber.CanNOTDeleteHaveDependencies,
+            MenuNotSelectedForNonNode = (int)MessageNumber.MenuNotSelectedForNonNode,
+            Prn_sup_name = (int)MessageNumber.ParentSelection,
+            The_name_is_not_in_arabic = (int)MessageNumber.NameIsNotInArabic,
+            amo_Out_Of_Range = (int)MessageNumber.TotalDepreciationExceedsAmount,
+            sbj_AmortionIsStopped = (int)MessageNumber.AmortizationIsStopped,
+            sbj_NotLastDepreciation = (int)MessageNumber.DeleteMustBeDoneByDescendingOrder
+        }
+
+        public enum Messages
+        {
+            AssetIsSold = (int)MessageNumber.AssetIsSold,
+            CodeExist = (int)MessageNumber.CodeExist,
+            HasChildren = (int)MessageNumber.CanNOTDeleteHaveDependencies,
+            InvalidParent = (int)MessageNumber.ParentCanNotBeSameChild,
+            NameNotValid = (int)MessageNumber.NameIsEmpty,
+            NetAmount_IsZero = (int)MessageNumber.AmountIsZero,
+            NumberOfDays_IsZero = (int)MessageNumber.MustBeGreaterThanZero,
+            ThereAreDepreciationsLinkedtoThisAsset = (int)MessageNumber.CanNOTDeleteHaveDependencies,
+            TotalDepreciationExedsByPurchasePrice = (int)MessageNumber.TotalDepreciationExceedsAmount
+        }
+
+        public enum enuErrorCodes
+        {
+            InvoiceItemHasRelatedInvoice = (int)MessageNumber.CanNOTDeleteHaveDependencies,
+            NotEnoughQuantityToSell = (int)MessageNumber.NoQuantityInStock
+        }
+
+        public enum enumExceptionTypes
+        {
+            exAmount = (int)MessageNumber.AmountIsZero,
+            exDataReadOnly = (int)MessageNumber.CanNOTDeleteDefaultProperty
+        }
+
+        /// <summary>
+        /// For the message sets above: the member's number picks the stored text, as with the int
+        /// overload.
+        /// </summary>
+        /// <summary>
+        /// For a text already worded by the caller: it follows the message on a new line.
+        /// </summary>
+        public BEException(string message, string text) : base(message, null)
+        {
+            _ownMessage = message + "\n" + text;
+        }
+
+        public BEException(string message, Enum messageKind) : this(message, Convert.ToInt32(messageKind))
+        {
+        }
+    }
+
+    /// <summary>
+    /// Validation failures of a business entity, each standing for the numbered message of the
+    /// same meaning.
+    /// </summary>
+    public enum BusinessErrors
+    {
+        BusinessEntityHasNoLocalName = (int)BEException.MessageNumber.NameIsEmpty,
+        BusinessEntityIsLagerThanLimit = (int)BEException.MessageNumber.TaxIsWrong,
+        BusinessEntityIsUniqueTax = (int)BEException.MessageNumber.OnlyOneIsDefault,
+        DuplicatedBusinessEntityCode = (int)BEException.MessageNumber.CodeExist
     }
 }

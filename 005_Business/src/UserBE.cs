@@ -11,16 +11,10 @@ using Data.DAO.Store;
 using Data.DAO.UserAccess;
 using Data.VO;
 using Data.VO.Accounts;
-using Data.VO.Accounts.Entries;
 using Data.VO.Commons;
 using Data.VO.RealEstate;
-using Data.VO.RealEstate.LeaseCollecetion;
-using Data.VO.RealEstate.Maintenance;
 using Data.VO.Reports;
 using Data.VO.Store;
-using Data.VO.Store.Employee;
-using Data.VO.Store.Promotion;
-using Data.VO.Store.Transactions;
 using Data.VO.UserAccess;
 
 using Business.Commons;

@@ -471,6 +471,14 @@ namespace FDM
         {
             return new OrderBE().GetItemPrice(order, item, secondaryUnit, isWholesalePrice);
         }
+
+        /// <summary>
+        /// The retail price of the item on the order.
+        /// </summary>
+        public decimal GetItemPrice(OrderVO order, ItemVO item, ItemAttributeVO secondaryUnit)
+        {
+            return GetItemPrice(order, item, secondaryUnit, false);
+        }
         public ItemVO GetItemBybarcodeFormat(string barCodeFormat)
         {
             return new ItemDAO().GetItemBybarcodeFormat(barCodeFormat);
@@ -598,6 +606,14 @@ namespace FDM
             StoreDAO storeDAO = new StoreDAO();
 
             return storeDAO.GetStoreListBy(kind, code);
+        }
+
+        /// <summary>
+        /// Every store of the kind, whatever its code.
+        /// </summary>
+        public IList<StoreVO> GetStoreAll(StoreVO.Kinds kind)
+        {
+            return GetStoreAll(kind, "");
         }
 
         public StoreVO GetmainStore()

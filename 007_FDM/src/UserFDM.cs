@@ -153,5 +153,18 @@ namespace FDM
         {
             return new UserBE().GetUserRealEsates(user);
         }
+
+        /// <summary>
+        /// The employee request types the user may use, for the request menu.
+        /// </summary>
+        public IList<Data.VO.HR.HRCommon.EmployeeRequestPropertyVO> GetEmployeeRequestProperty(UserVO user)
+        {
+            return new Data.DAO.HR.HRCommon.EmployeeRequestPropertyDAO().GetEmployeeRequestProperty(user);
+        }
+
+        public Data.VO.HR.HRCommon.EmployeeRequestPropertyVO GetEmployeeRequestPropertyBy(Guid propertyId)
+        {
+            return new Data.DAO.HR.HRCommon.EmployeeRequestPropertyDAO().GetEmployeeRequestPropertyBy(propertyId);
+        }
     }
 }

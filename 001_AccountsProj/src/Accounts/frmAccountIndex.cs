@@ -10,7 +10,6 @@ using FDM.Accounts;
 using WinControls;
 using AppServer.BaseForm;
 using AppServer.Commons;
-using AppServer.Utilities;
 using AppServer.Reports;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
@@ -392,6 +391,14 @@ namespace AccountsProj.Accounts
                 radialMenu1.ShowPopup(p, true);
 
             }
+        }
+        /// <summary>
+        /// The tree's own context menu is not shown: a right click opens the radial menu instead
+        /// (treeListAccounts_MouseClick).
+        /// </summary>
+        private void treeListAccounts_PopupMenuShowing(object sender, DevExpress.XtraTreeList.PopupMenuShowingEventArgs e)
+        {
+            e.Allow = false;
         }
         private void setRadialMenuVisibility()
         {

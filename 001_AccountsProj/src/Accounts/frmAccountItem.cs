@@ -14,7 +14,6 @@ using AppServer.BaseForm;
 using AppServer.Translataion;
 using FDM;
 using FDM.Accounts;
-using Data.SearchCriteria;
 using Data.VO.Accounts;
 using Data.VO.Commons;
 

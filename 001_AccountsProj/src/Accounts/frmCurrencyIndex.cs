@@ -10,7 +10,6 @@ using Data.VO.Accounts;
 using AppServer.XtraGrid;
 using Data.CommonMethods;
 using AppServer;
-using Data.VO.Public;
 
 namespace AccountsProj.Accounts
 {

@@ -5,7 +5,6 @@ using AppServer.AppCode;
 using FDM.Accounts;
 using Data;
 using Data.VO.Accounts;
-using Data.VO.Public;
 using AppServer.BaseForm;
 using Data.VO.Reports;
 

@@ -4,7 +4,6 @@ using AppServer.BaseForm;
 using AppServer.Commons;
 using AppServer.Commons.Messages;
 using AppServer.XtraGrid;
-using AppServer.XtraNavBar;
 using Data;
 using Data.CommonMethods;
 using Data.VO;

@@ -3,22 +3,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Data.VO.SystemObjects;
-using FDM.Core.Images;
 using FDM.Accounts;
 using Data.VO.Accounts;
 using Data;
 using AppServer.Commons;
 using Data.VO.Commons;
-using Data.VO.Service;
-using AppServer.Commons.Printing;
-using FDM.Common;
-using Data.VO.Common.Printing;
 using FDM.Commons;
 using AppServer.AppCode;
 using AppServer.BaseForm;
-using FDM.Core.Images.Data;
-using FDM.Core.Permissions;
 using WinControls;
 
 namespace AccountsProj.Accounts

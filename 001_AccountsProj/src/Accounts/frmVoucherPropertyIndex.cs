@@ -9,11 +9,10 @@ using AppServer.BaseForm;
 using AppServer.XtraGrid;
 using Data;
 using Data.VO.Accounts;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Columns;
 using FDM;
 using WinControls;
-using static Data.CommonMethods;
+using Data.CommonMethods;
 using FDM.Accounts;
 
 #endregion

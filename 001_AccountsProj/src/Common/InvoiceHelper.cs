@@ -12,7 +12,6 @@ using Data.VO.Accounts;
 using Data.VO.Commons;
 using Data.VO.Construction;
 using Data.VO.Maintenance;
-using Data.VO.Maintenance.Report;
 using Data.VO.RealEstate;
 using Data.VO.Settings;
 using Data.VO.Store;

@@ -17,7 +17,6 @@ using Data.VO.UserAccess;
 using AccountsProj.Accounts.Representative;
 using AccountsProj.Accounts;
 using AppServer.AppCode;
-using AccountsProj.Accounts.Account;
 using WinControls;
 
 namespace AccountsProj.Common

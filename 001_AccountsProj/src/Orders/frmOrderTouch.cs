@@ -20,14 +20,12 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Tile;
 using FDM;
 using FDM.Store;
-using Log4Rpt;
 using Microsoft.VisualBasic;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Tools;
 using AppServer.BaseForm;
 
 namespace AccountsProj.Orders

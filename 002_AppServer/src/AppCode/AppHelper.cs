@@ -16,7 +16,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraPivotGrid;
 using ExcelDataReader;
-using InventoryReport;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -33,8 +32,6 @@ using System.Resources;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using VO.Revision;
-using WControl.Entities;
 using WinControls;
 using Font = System.Drawing.Font;
 

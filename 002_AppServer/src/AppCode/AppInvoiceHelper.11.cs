@@ -4,9 +4,7 @@ using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting.Drawing;
 using AppServer;
-using AppServer.DAL;
 using Data;
 using Data.VO.Settings;
 using Data.CommonMethods;
@@ -18,16 +16,11 @@ using Data.DAO.Settings;
 using Data.VO.Accounts;
 using DevExpress.XtraBars;
 using FDM.Settings;
-using AppServer.Service;
 using DevExpress.XtraPrinting;
-using Data.CommonClasses;
-using static AppServer.DAL.AppItemHelper;
 using Data.DAO.Accounts;
 using DevExpress.XtraReports.Parameters;
-using static AppServer.frmInvoice;
 using FDM.Accounts;
 using static DevExpress.XtraPrinting.BrickStyle;
-using Data.VO.Opration;
 using System.Drawing;
 namespace AppServer.AppCode
 {

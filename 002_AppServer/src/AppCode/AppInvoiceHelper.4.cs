@@ -1,6 +1,5 @@
 using Data;
 using Data.VO.Accounts;
-using Data.VO.Sales;
 using Data.VO.Settings;
 using Data.VO.Store;
 using System;
@@ -17,12 +16,10 @@ using AppServer.BaseForm;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using DevExpress.XtraReports.UI;
-using AppServer.Stores.Reports;
 using FDM.Store;
 using TaxService;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraGrid.Menu;
 
 namespace AppServer.AppCode
 {

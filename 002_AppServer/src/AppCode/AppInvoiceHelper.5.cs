@@ -7,14 +7,10 @@ using FDM;
 using Data.VO.Store;
 using Data.VO.Store.Manufacturing;
 using Data.VO.Accounts;
-using Data.VO.Activities;
-using Data.VO.Baskets;
-using Data.Enums;
 using MsgBox = DevExpress.XtraEditors.XtraMessageBox;
 using FDM.Accounts;
 using FDM.Store;
 using AppServer.BaseForm;
-using AppServer.BaseForm.InvoiceForms;
 using FDM.Store.Manufacturing;
 
 

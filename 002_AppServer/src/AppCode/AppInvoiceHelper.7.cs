@@ -13,7 +13,7 @@ using System.Text;
 
 namespace AppServer.AppCode
 {
-    public class AppInvoiceHelper
+    public partial class AppInvoiceHelper
     {
         /// <summary>
         /// The row handle is used as an index into the grid's IList&lt;InvoiceItemVO&gt; source.

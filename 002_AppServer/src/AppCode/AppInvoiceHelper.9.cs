@@ -125,7 +125,7 @@ namespace AppServer.AppCode
             expiryDateLookUp.DisplayMember = "ExpiryDate";
             expiryDateLookUp.ValueMember = "Id";
             expiryDateLookUp.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("ExpiryDate", 0, Data.CommonMethods.HelperName.ExpiryDate));
-            expiryDateLookUp.Columns["ExpiryDate"].FormatString = AppServer.AppHelper.FormatDate;
+            expiryDateLookUp.Columns["ExpiryDate"].FormatString = AppServer.AppCode.AppHelper.FormatDate;
             expiryDateLookUp.Columns["ExpiryDate"].FormatType = DevExpress.Utils.FormatType.DateTime;
             expiryDateLookUp.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("QuantityLeft", 0, Data.CommonMethods.HelperName.QuantityLeft));
             expiryDateLookUp.Columns["QuantityLeft"].FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -284,8 +284,8 @@ namespace AppServer.AppCode
                         discountValue = totalDiscount * ((IList<Data.VO.Store.InvoiceItemVO>)gridViewInvoice.DataSource)[i].TotalGross / invoiceTotal;
                         // The same value, rounded to AppHelper.Fraction places, goes into both
                         // Discount and DiscountedMoney.
-                        gridViewInvoice.SetRowCellValue(i, gridViewInvoice.Columns["Discount"], System.Math.Round(discountValue, AppServer.AppHelper.Fraction));
-                        gridViewInvoice.SetRowCellValue(i, gridViewInvoice.Columns["DiscountedMoney"], System.Math.Round(discountValue, AppServer.AppHelper.Fraction));
+                        gridViewInvoice.SetRowCellValue(i, gridViewInvoice.Columns["Discount"], System.Math.Round(discountValue, AppServer.AppCode.AppHelper.Fraction));
+                        gridViewInvoice.SetRowCellValue(i, gridViewInvoice.Columns["DiscountedMoney"], System.Math.Round(discountValue, AppServer.AppCode.AppHelper.Fraction));
                         i++;
                     }
                     else
@@ -297,8 +297,8 @@ namespace AppServer.AppCode
                     // the loop.
                     isStillCalculating = true;
                     discountValue = totalDiscount * ((IList<Data.VO.Store.InvoiceItemVO>)gridViewInvoice.DataSource)[i].TotalCost;
-                    gridViewInvoice.SetRowCellValue(i, gridViewInvoice.Columns["Discount"], System.Math.Round(discountValue, AppServer.AppHelper.Fraction));
-                    gridViewInvoice.SetRowCellValue(i, gridViewInvoice.Columns["DiscountedMoney"], System.Math.Round(discountValue, AppServer.AppHelper.Fraction));
+                    gridViewInvoice.SetRowCellValue(i, gridViewInvoice.Columns["Discount"], System.Math.Round(discountValue, AppServer.AppCode.AppHelper.Fraction));
+                    gridViewInvoice.SetRowCellValue(i, gridViewInvoice.Columns["DiscountedMoney"], System.Math.Round(discountValue, AppServer.AppCode.AppHelper.Fraction));
                     i++;
                 }
             }

@@ -9,7 +9,6 @@ using AppServer.AppCode;
 using Data.DAO.Store;
 using Data.DAO.Accounts;
 using WinControls;
-using Data.BaseEntities;
 using FDM;
 using Data.VO.Accounts;
 using Business.Store;
@@ -17,8 +16,6 @@ using Business.Helpers;
 using DevExpress.XtraLayout;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
-using Data.Common;
-using Data.Common.AllExtensions;
 using Data.CommonMethods;
 using AppServer.XtraGrid;
 using Data.VO.Commons;
@@ -26,7 +23,6 @@ using AppServer.Translataion;
 using DevExpress.XtraEditors;
 using Data.VO.Settings;
 using System.Drawing;
-using Data.VO.Invoice;
 
 namespace AppServer.AppCode
 {

@@ -37,7 +37,6 @@ using System.Windows.Forms;
 using static Data.VO.HR.HRDictionaryVO;
 using static Data.VO.Store.InvoiceVO;
 using static Data.VO.Store.OrderVO;
-using Data.VO.Admin;
 using Business.Accounts.Representative;
 
 namespace AppServer.AppCode
@@ -64,7 +63,7 @@ namespace AppServer.AppCode
         /// every other control is moved to AppHelper.ControlLeftShift. The grid height is set in
         /// either layout.
         /// </summary>
-        public static void AlignControlsInNavGroup(ref GridControl gridControl, ref NavBarGroupControlContainer navBarGroupControlContainer, int formHeight, int toolStripHeight, int width)
+        public static void AlignControlsInNavGroup(ref GridControl gridControl, ref NavBarGroupControlContainer navBarGroupControlContainer, int formHeight, int toolStripHeight, int width = 0)
         {
             if (AppHelper.RightToLeft)
             {
@@ -89,7 +88,7 @@ namespace AppServer.AppCode
             gridControl.Height = formHeight - toolStripHeight * 3;
         }
 
-        public static void AlignControlsInNavGroup(ref GridControl gridControl, ref NavBarControl navBarControl, int formHeight, int toolStripHeight, int width)
+        public static void AlignControlsInNavGroup(ref GridControl gridControl, ref NavBarControl navBarControl, int formHeight, int toolStripHeight, int width = 0)
         {
             if (AppHelper.RightToLeft)
             {
@@ -114,7 +113,7 @@ namespace AppServer.AppCode
             gridControl.Height = formHeight - toolStripHeight * 3;
         }
 
-        public static void AlignControlsInNavGroup(ref PivotGridControl gridControl, ref NavBarGroupControlContainer navBarGroupControlContainer, int formHeight, int toolStripHeight, int width)
+        public static void AlignControlsInNavGroup(ref PivotGridControl gridControl, ref NavBarGroupControlContainer navBarGroupControlContainer, int formHeight, int toolStripHeight, int width = 0)
         {
             if (AppHelper.RightToLeft)
             {
@@ -134,7 +133,7 @@ namespace AppServer.AppCode
             gridControl.Height = formHeight - toolStripHeight * 3;
         }
 
-        public static void AlignControlsInNavGroup(ref NavBarGroupControlContainer navBarGroupControlContainer, int formHeight, int toolStripHeight, int width)
+        public static void AlignControlsInNavGroup(ref NavBarGroupControlContainer navBarGroupControlContainer, int formHeight, int toolStripHeight, int width = 0)
         {
             if (AppHelper.RightToLeft)
             {
@@ -666,7 +665,7 @@ namespace AppServer.AppCode
             // The image is read from the images folder next to the executable. A missing file
             // throws before the button is added, and the file stays locked while the image is in
             // use.
-            toolStripButton.Image = Image.FromFile(Path.GetDirectoryName(Application.ExecutablePath) + @"\images\PenColor_32x32.png");
+            toolStripButton.Image = Image.FromFile(Path.GetDirectoryName(Application.ExecutablePath) + @"/images/PenColor_32x32.png");
             source.Items.Add(toolStripButton);
         }
 
@@ -1560,5 +1559,123 @@ namespace AppServer.AppCode
         private static void TvStore_AfterCheckNode(object sender, NodeEventArgs e)
         {
         }
+            #region Shortcuts the screens call
+
+        public static string ConvertToString(this decimal number)
+        {
+            return AppHelper.ConvertToString(number);
+        }
+
+        /// <summary>
+        /// The decimal written in text, in the current culture or else the invariant one; throws
+        /// FormatException for text that is no number (ToDecimal turns that into 0).
+        /// </summary>
+        public static decimal ToDecimalBase(this string text)
+        {
+            decimal value;
+            if (decimal.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture, out value))
+                return value;
+            return decimal.Parse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        public static decimal ConvertDecimal(this string number)
+        {
+            return AppHelper.ConvertDecimal(number);
+        }
+
+        public static void ShowException(this Exception ex)
+        {
+            AppHelper.ShowException(ex);
+        }
+
+        public static void ShowException(this Form frm, Exception ex)
+        {
+            AppHelper.ShowException(frm, ex);
+        }
+
+        public static void ShowMessage(this Form frm, string msg)
+        {
+            AppHelper.ShowMessage(frm, msg);
+        }
+
+        public static void ReportSetting(this GridView gridView, bool showGroupPanel = true, bool showFindPanel = true)
+        {
+            AppServer.XtraGrid.GridHelper.ReportSetting(gridView, showGroupPanel, showFindPanel);
+        }
+
+        public static void ShowRowNumber(this GridView gridView)
+        {
+            AppServer.XtraGrid.GridHelper.ShowRowNumber(gridView);
+        }
+
+        /// <summary>
+        /// The items of list that the view shows after its filter, in the view's order.
+        /// </summary>
+        public static IList<T> GetFilteredDataSource<T>(this GridView gridView, IList<T> list)
+        {
+            return AppServer.XtraGrid.FilteredDataSourceHelper.GetFilteredDataSource(gridView, list);
+        }
+
+        public static void ShowPrintDefault(this GridControl gridControl)
+        {
+            AppHelper.ShowPrintDefault(gridControl);
+        }
+
+        public static void ShowPivotGridPrintDefault(this PivotGridControl pivotGridControl)
+        {
+            AppHelper.ShowPivotGridPrintDefault(pivotGridControl);
+        }
+
+        public static void ShowCustomizationPivotGridControl(this PivotGridControl pivotGridControl, string name)
+        {
+            AppHelper.ShowCustomizationPivotGridControl(pivotGridControl, name);
+        }
+
+        public static void SavePivotGridControlLayoutToXml(this PivotGridControl pivotGridControl, string name)
+        {
+            AppHelper.SavePivotGridControlLayoutToXml(pivotGridControl, name);
+        }
+
+        public static void RestorePivotGridControlLayoutFromXml(this PivotGridControl pivotGridControl, string name)
+        {
+            AppHelper.RestorePivotGridControlLayoutFromXml(pivotGridControl, name);
+        }
+
+        public static void pivotGridFieldNumberFormat(this PivotGridField pivotGridField)
+        {
+            AppHelper.pivotGridFieldNumberFormat(pivotGridField);
+        }
+
+        public static void navBarControl_SizeChanged(this NavBarControl navBarControl, ref GridControl gridControl, WinToolStripIndex winToolStripIndex, int height, int width)
+        {
+            navBarControl_SizeChanged(ref navBarControl, ref gridControl, winToolStripIndex, height, width);
+        }
+
+        public static void navBarControl_SizeChanged(this NavBarControl navBarControl, ref GridControl gridControl, WinToolStripReportIndex winToolStripIndex, int height, int width)
+        {
+            navBarControl_SizeChanged(ref navBarControl, ref gridControl, winToolStripIndex, height, width);
+        }
+
+        /// <summary>
+        /// The Ids of the focused node's record and of every record below it; records without an
+        /// Id (the "All" root) add only their children.
+        /// </summary>
+        public static IList<Guid> GetAllSubIds(this TreeList treeList)
+        {
+            var ids = new List<Guid>();
+            addSubIds(treeList, treeList.FocusedNode, ids);
+            return ids;
+        }
+
+        private static void addSubIds(TreeList treeList, DevExpress.XtraTreeList.Nodes.TreeListNode node, List<Guid> ids)
+        {
+            if (node == null) return;
+            var record = treeList.GetDataRecordByNode(node) as AppBaseEntity;
+            if (record != null && record.Id != Guid.Empty) ids.Add(record.Id);
+            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode child in node.Nodes)
+                addSubIds(treeList, child, ids);
+        }
+
+        #endregion
     }
 }

@@ -31,7 +31,7 @@ namespace AppServer.AttendanceMachine
             ZKCommunication zkCommunication = new ZKCommunication();
             // The connection is closed at once; this only checks reachability and reports the
             // result as text.
-            bool isConnected = zkCommunication.connectToClockDevice(attendanceMachine.IpAddress, (int)attendanceMachine.Port);
+            bool isConnected = zkCommunication.connectToClockDevice(attendanceMachine.IpAddress, Convert.ToInt32(attendanceMachine.Port));
             zkCommunication.Disconnect();
             if (isConnected)
             {

@@ -5,7 +5,6 @@ using Data;
 using Data.CommonMethods;
 using Data.DAO.HR;
 using Data.DAO.Maintenance;
-using Data.DAO.Maintenance.Reports;
 using Data.DAO.Settings;
 using Data.VO.Accounts.Cashup;
 using Data.VO.Accounts.Representative;
@@ -13,7 +12,6 @@ using Data.VO.Commons.Reminder;
 using Data.VO.HR;
 using Data.VO.HR.HRCommon;
 using Data.VO.Maintenance;
-using Data.VO.Maintenance.Reports;
 using Data.VO.RealEstate;
 using Data.VO.Store.StockTransfer;
 using DevExpress.XtraGrid.Views.Grid;
@@ -24,7 +22,6 @@ using FDM.Construction;
 using FDM.FixedAsset;
 using FDM.HR;
 using FDM.Maintenance;
-using FDM.Maintenance.Reports;
 using FDM.RealEstate;
 using FDM.Store;
 using System;
@@ -56,6 +53,8 @@ namespace AppServer.BaseForm
             AttendanceYear,
             PropertyAll, Property_Invoice_Voucher, Classification_Customer_Main, Classification_Supplier_Main, Classification_Supplier_Sub, Classification_Employees_Main, Classification_LeaseUnit_Main, Classification_UnitFeature_Main, Classification_Brand_Main, Classification_Brand_Sup, LeaseUnits_Sub, Classification_Representative_Main
             , Vacation , VacationOrder , VacationRequest ,OnceOffCalculation_Allowance , OnceOffCalculation_Deduction , OnceOffCalculation_EndOfService , OnceOffCalculation, FieldNames, CashUpProperty,Discount
+            // Every property (invoice, voucher, order ...) that a menu entry can open.
+            , ListProperties
         }
         /// <summary>
         /// _kind is static, so every open instance of this dialog shares it. Each constructor
@@ -749,6 +748,7 @@ namespace AppServer.BaseForm
                     IList<Data.VO.Store.OrderPropertiesVO> RequestPropertySale = _fdm.GetOrderPropert(Data.VO.Store.OrderVO.Kinds.Request, Data.VO.Store.OrderVO.OrderTypes.Sale);
                     gcSelect.DataSource = RequestPropertySale;
                     break;
+                case Kinds.ListProperties:
                 case Kinds.PropertyAll:
                     IList<Data.VO.Store.InvoicePropertiesVO> PropertyAll = _fdm.GetPropertAll(tbSearch.Text);
                     gcSelect.DataSource = PropertyAll;

@@ -5,7 +5,6 @@ using AppServer.AppCode;
 using Data.VO.Commons;
 using FDM.Commons;
 using AppServer.Commons;
-using DevExpress.Utils.Menu;
 
 
 namespace AppServer.BaseForm

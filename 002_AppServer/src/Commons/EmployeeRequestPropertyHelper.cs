@@ -1,10 +1,8 @@
 using AppServer.AppCode;
-using AppServer.Reports.AppReports;
 using Business.Commons;
 using Data;
 using Data.CommonMethods;
 using Data.VO.Accounts;
-using Data.VO.BaseVO;
 using Data.VO.Commons;
 using Data.VO.HR;
 using Data.VO.HR.HRCommon;
@@ -22,10 +20,8 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList.Columns;
-using FormsMetadata.Query.Designer;
 using Newtonsoft.Json;
 using Plugins;
-using Plugins.Models;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -601,7 +597,7 @@ namespace AppServer.Commons
                     }
                 }                
 
-                employeeRequestPropertyDetails.AddList(hiddenControls);
+                AppServer.AppCode.ExtensionMethods.AddList(employeeRequestPropertyDetails, hiddenControls);
 
                 RefreshFormControls(employeeRequestPropertyDetails.OrderBy(o => o.ControlSequence).ToList());
             }

@@ -5,7 +5,6 @@ using System.Text;
 
 
 using DevExpress.XtraPrinting;
-using Data.SecurityManager;
 using Data.VO.Commons;
 using Data.VO.Accounts;
 using Data;

@@ -8,7 +8,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
-using Data.VO.Properties;
 using Data.CommonMethods;
 using FDM.Accounts;
 using FDM.Store;
@@ -16,7 +15,6 @@ using FDM.Store;
 using Data.VO.Commons;
 using Data.DAO.Commons;
 using Data.VO.Accounts;
-using Data.VO.Accounts.LookUp;
 using Data.VO.Store;
 using Data.VO.Maintenance;
 using Data.VO.HR.HRCommon;
@@ -24,15 +22,10 @@ using FDM.HR;
 using Data.VO.RealEstate;
 using Data.VO.HR;
 using Data.DAO.Store;
-using DevExpress.XtraCharts.Native;
 using FDM.Maintenance;
-using Data.VO.Assets;
-using Data.VO.Properties.LookUp;
 using AppServer.XtraGrid;
 using AppServer.AppCode;
 using Data.DAO.Accounts;
-using Data.VO.Assets.LookUp;
-using Data.VO.Accounts.FiscalClosure;
 
 namespace AppServer.Commons
 {

@@ -1,11 +1,8 @@
 using Business;
-using Business.DevExpressMessageBox;
-using Control.OpenFileDialog;
 using Data;
 using Data.CommonMethods;
 using Data.DAO;
 using Data.DAO.Accounts;
-using Data.DAO.Reports;
 using Data.DAO.Settings;
 using Data.DAO.Store;
 using Data.VO.Commons;
@@ -17,7 +14,6 @@ using DevExpress.XtraEditors;
 using FDM;
 using FDM.RealEstate;
 using FDM.Settings;
-using FDM.Settings.PrintDocument;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -31,23 +27,14 @@ using System.Windows.Forms;
 using WinControls;
 using WinControls.DevExpressControls;
 using AppServer.BaseForm;
-using AppServer.UserPresmissionsHelper;
 using AppServer.AppCode;
-using WinControls.TreeViewAdv;
-using Data.Model.Reports;
 using Data.VO.HR;
 using Data.VO.Accounts;
-using Business.Security;
-using Control.SwitchControl;
-using Data.VO.Store.ItemVO;
 using Data.VO.HR.HRCommon;
 using Data.VO.Accounts.Representative;
 using static AppServer.BaseForm.frmServerSelect;
-using Business.Security.PermissionKinds;
 using Data.VO.Maintenance;
 using Data.VO.RealEstate;
-using static Data.VO.RealEstate.RealEstateVO;
-using Data.VO.SystemAudit;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 
@@ -243,6 +230,19 @@ namespace AppServer.Commons
             return entity;
         }
 
+        /// <summary>
+        /// The selection dialog for kind; the chosen entity as T (null when nothing of type T was
+        /// chosen) and its name in the box.
+        /// </summary>
+        public static T ShowEntitySelect<T>(this WinButtonEdit winButtonEdit, frmServerSelect.Kinds kind, Guid objectId = default) where T : AppBaseEntity
+        {
+            AppHelper.Code = winButtonEdit.Text;
+            new frmServerSelect(kind, objectId).ShowDialog();
+            T entity = AppHelper.Obj as T;
+            winButtonEdit.Text = entity?.Name;
+            return entity;
+        }
+
         [Obsolete("This method is deprecated. Use ShowEntitySelect<T>() with Template instead.")]
         public static AppBaseEntity ShowEntitySelect(this WinButtonEdit winButtonEdit, frmServerSelect.Kinds kind, Guid objectId = default)
         {
@@ -426,7 +426,7 @@ namespace AppServer.Commons
         {
             // This icon path is relative to the executable's folder. Image.FromFile throws if the
             // file is missing.
-            string image_path = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\images\building.png";
+            string image_path = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"/images/building.png";
             ImageList myImageList = new ImageList();
             myImageList.TransparentColor = Color.Transparent;
 

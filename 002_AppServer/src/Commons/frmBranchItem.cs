@@ -11,12 +11,7 @@ using static Data.VO.Commons.BranchVO;
 using Data.VO.Commons;
 using System.Web;
 using System.Drawing;
-using AppServer.DAL;
-using Data.VO.Reporting;
 using FDM;
-using FDM.Reporting;
-using Data.VO.Administration;
-using FDM.Administration;
 
 namespace AppServer.Commons
 {

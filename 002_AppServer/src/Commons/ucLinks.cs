@@ -7,7 +7,6 @@ using FDM.Commons;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using System.IO;
-using DevExpress.XtraGrid.Views.Layout;
 using AppServer.AppCode;
 
 namespace AppServer.Commons

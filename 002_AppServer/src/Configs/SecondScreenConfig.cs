@@ -1,6 +1,5 @@
 using Data;
 using Data.CommonMethods;
-using DevExpress.XtraCharts;
 using Plugins;
 using System.Collections.Generic;
 using System.Windows.Forms;

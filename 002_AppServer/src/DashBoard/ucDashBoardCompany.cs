@@ -43,7 +43,7 @@ namespace AppServer.DashBoard
             // duplicates.
             tileGroupCompany.Items.Clear();
             tileControl1.HorizontalContentAlignment = DevExpress.Utils.HorzAlignment.Near;
-            var folder = Path.GetDirectoryName(Application.ExecutablePath) + @"\images\";
+            var folder = Path.GetDirectoryName(Application.ExecutablePath) + @"/images/";
             // Image.FromFile throws if any of these files is missing from the images folder next
             // to the executable.
             Image imgDataBase = Image.FromFile(folder + "Database_2.png"),

@@ -18,7 +18,7 @@ namespace AppServer.License
         /// </summary>
         private void frmLicenseSuspend_Load(object sender, EventArgs e)
         {
-            btnSuspended.Text = CommonMethods.HelperName.SuspendedMessage;
+            btnSuspended.Text = Data.CommonMethods.HelperName.SuspendedMessage;
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using DevExpress.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
@@ -171,7 +170,7 @@ namespace AppServer.Orders
         {
             FloorPlanVO floorPlan_Table = simpleButton.Tag as FloorPlanVO;
             if (floorPlan_Table == null) return;
-           string imagePath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\images\\emptyTable3.png" ;
+           string imagePath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "/images/emptyTable3.png" ;
             simpleButton.Appearance.Options.UseForeColor = true;
             simpleButton.Appearance.Options.UseTextOptions = true;
             simpleButton.BackgroundImageLayout = ImageLayout.Stretch;
@@ -183,7 +182,7 @@ namespace AppServer.Orders
             switch (floorPlan_Table.Status)
             {
                 case FloorPlanVO.Statuses.Occupied:
-                     imagePath =Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\images\\FullTable.png";
+                     imagePath =Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "/images/FullTable.png";
 
                     simpleButton.BackgroundImage = Image.FromFile(imagePath);
                     // The "/" check stops the server's name being appended again on repeated

@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
-using DAL.DbContext;
-using DAL;
-using IDCardToolkit;
 
 namespace Business.Accounts
 {

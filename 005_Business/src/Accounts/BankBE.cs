@@ -5,7 +5,6 @@ using Data;
 using Data.DAO.Accounts;
 using Data.VO;
 using Data.VO.Accounts;
-using Localization;
 
 namespace Business.Accounts
 {

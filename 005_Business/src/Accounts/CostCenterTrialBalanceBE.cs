@@ -124,7 +124,7 @@ namespace Business.Accounts
                 _tb.LocalName = acc.LocalName;
                 _tb.EnglishName = acc.EnglishName;
                 _tb.TreeLevel = acc.TreeLevel;
-                _tb.NodeType = acc.Type;
+                _tb.NodeType = (AccountVO.NodeTypes)acc.Type;
                 _tb.Id = acc.Id;
                 // Only nodes with a parent get ParentId and ParentTreeLevel. Others keep the
                 // defaults of TrialBalanceVO.

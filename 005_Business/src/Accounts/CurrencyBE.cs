@@ -1,7 +1,6 @@
 using System;
 using Data.DAO.Accounts;
 using Data.DAO;
-using Data.DTO;
 using Data.VO.Accounts;
 using Data;
 

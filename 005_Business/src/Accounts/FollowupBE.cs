@@ -2,7 +2,6 @@ using Data;
 using Data.DAO.Accounts;
 using Data.VO;
 using Data.VO.Accounts;
-using Plugins.Types;
 
 namespace Business.Accounts
 {

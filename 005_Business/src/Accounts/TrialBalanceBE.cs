@@ -1,9 +1,7 @@
 using Data;
-using Data.AppException;
 using Data.DAO.Accounts;
 using Data.VO.Accounts;
 using Data.VO.Commons;
-using Data.VO.Setting;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -26,7 +26,8 @@ using Data.VO.Commons;
 using Data.VO.Maintenance;
 using Data.VO.RealEstate;
 using Data.VO.Store;
-using Data.VO.Subscription;
+using SettingsProperties = Data.VO.Settings.VoucherSettingsVO;
+using NHListener = Data.DAO.Commons.NHListener;
 
 #endregion
 

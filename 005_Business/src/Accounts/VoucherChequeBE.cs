@@ -6,7 +6,6 @@ using Data.DAO.Accounts.Representative;
 using Data.VO.Accounts;
 using Data.VO.Accounts.Representative;
 using Data.VO.Commons;
-using Plugins.Types;
 using System.Collections.Generic;
 using System.Linq;
 

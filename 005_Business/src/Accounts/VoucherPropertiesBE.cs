@@ -3,7 +3,6 @@ using Data.DAO;
 using Data.DAO.Accounts;
 using Data.DAO.Commons;
 using Data.VO.Accounts;
-using Plugins.Types;
 using System;
 using System.Collections.Generic;
 

@@ -52,6 +52,14 @@ namespace Business.Commons
             return list.ToList();
         }
 
+        /// <summary>
+        /// The code with its trailing number raised by one, as StringLib.GetLastDigit gives it.
+        /// </summary>
+        public static string GetLastDigit(this string code)
+        {
+            return Business.Tools.StringLib.GetLastDigit(code);
+        }
+
         public static bool IsEmailAddressValid(this string emailaddress)
         {
             try

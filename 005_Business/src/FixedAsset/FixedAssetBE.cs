@@ -4,7 +4,6 @@ using Data.DAO.Accounts;
 using Data.DAO.FixedAsset;
 using Data.VO.Accounts;
 using Data.VO.FixedAsset;
-using Data.VO.General;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,6 +1,5 @@
 using Business.HR.Salary;
 using Data.DAO.HR;
-using Data.Parameter;
 using Data.VO.Accounts;
 using Data.VO.HR;
 using Data.VO.HR.Salary;

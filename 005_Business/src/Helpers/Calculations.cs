@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CodingSeb.ExpressionEvaluator;
 
 namespace Business.Helpers
 {
@@ -109,6 +110,29 @@ namespace Business.Helpers
 
                 return TotalAmount;
             }catch(Exception ex)
+            {
+                return 0;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Reads a written formula such as "(100 + 50) * 2" as a number.
+    /// </summary>
+    public class StringToFormula
+    {
+        /// <summary>
+        /// Evaluates the arithmetic in formula; text that is not a formula reads as 0.
+        /// </summary>
+        public double Eval(string formula)
+        {
+            if (string.IsNullOrWhiteSpace(formula))
+                return 0;
+            try
+            {
+                return Convert.ToDouble(new ExpressionEvaluator().Evaluate(formula));
+            }
+            catch (Exception)
             {
                 return 0;
             }

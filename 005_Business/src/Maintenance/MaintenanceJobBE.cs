@@ -5,7 +5,6 @@ using Data.DAO.Maintenance;
 using Data.DAO.Store;
 using Data.VO.Maintenance;
 using Data.VO.Store;
-using PersonLanguage;
 using System;
 using System.Collections.Generic;
 using System.Linq;

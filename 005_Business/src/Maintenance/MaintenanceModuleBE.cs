@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Data;
@@ -80,5 +81,33 @@ namespace Business.Maintenance
             return _dao.Delete(maintenanceModule);
         }
 
+
+        /// <summary>
+        /// Adds the kinds of a sheet under the given one, of its module type: LocalName is
+        /// required; Code, EnglishName, SerialNumber and Note are read when present. Every row is
+        /// checked before any is saved.
+        /// </summary>
+        public string ImportFromExcel(MaintenanceModuleVO parent, System.Data.DataTable dataTable)
+        {
+            IList<MaintenanceModuleVO> modules = new List<MaintenanceModuleVO>();
+            foreach (System.Data.DataRow row in dataTable.Rows)
+            {
+                MaintenanceModuleVO module = GetNew(parent.ModuleType, parent);
+                Func<string, bool> has = column => row.Table.Columns.Contains(column) && !string.IsNullOrEmpty(Convert.ToString(row[column]));
+                module.LocalName = Convert.ToString(row["LocalName"]);
+                module.EnglishName = has("EnglishName") ? Convert.ToString(row["EnglishName"]) : module.LocalName;
+                if (has("Code")) module.Code = Convert.ToString(row["Code"]);
+                if (has("SerialNumber")) module.SerialNumber = Convert.ToString(row["SerialNumber"]);
+                if (has("Note")) module.Note = Convert.ToString(row["Note"]);
+                if (string.IsNullOrEmpty(module.LocalName))
+                    throw new BEException(module.Code, BEException.MessageNumber.NameIsEmpty);
+                if (modules.Any(o => o.Code == module.Code))
+                    throw new BEException(module.Code, BEException.MessageNumber.CodeExist);
+                modules.Add(module);
+            }
+            foreach (MaintenanceModuleVO module in modules)
+                Persist(module);
+            return string.Format("{0} have been imported", modules.Count);
+        }
     }
 }

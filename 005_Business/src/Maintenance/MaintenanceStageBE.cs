@@ -1,11 +1,9 @@
 using Data;
 using Data.CommonMethods;
 using Data.DAO.Maintenance;
-using Data.DAO.Purchases;
 using Data.DAO.Store;
 using Data.VO;
 using Data.VO.Maintenance;
-using PersonLanguage;
 
 namespace Business.Maintenance
 {

@@ -5,7 +5,6 @@ using Data;
 using Data.DAO.Accounts;
 using Data.DAO.Commons;
 using Data.DAO.RealEstate;
-using Data.DAO.Reports;
 using Data.DAO.Settings;
 using Data.VO.Accounts;
 using Data.VO.Commons;

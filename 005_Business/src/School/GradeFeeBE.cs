@@ -9,7 +9,6 @@ using Data;
 using Data.DAO.Commons;
 using Data.DAO.School;
 using Data.VO.Accounts;
-using Data.VO.Inventory;
 using Data.VO.School;
 
 namespace Business.School

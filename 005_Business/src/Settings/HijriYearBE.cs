@@ -1,4 +1,3 @@
-using Business.Settings.Graphics;
 using Data.DAO.Settings;
 using Data.VO.Settings;
 

@@ -10,23 +10,12 @@ using Business.Commons;
 using Data.VO.Settings;
 using Data.DAO.Settings;
 using Business.Helpers;
-using Data.VO.Hotels;
 using Data.DAO;
 using Business;
 using System.Collections;
-using Data.VO.Sales;
 using Data.VO.Commons;
-using Data.FilterEntity;
 using System.Data;
-using Data.DAO.Hotels;
 using System.ServiceModel;
-using IDSignSoapClient;
-using Data.VO.Hotels.Unifiers;
-using Data.VO.Hospitals;
-using Data.DAO.Hospitals;
-using Data.VO.Physcians;
-using Data.VO.Scheduling;
-using Data.VO.Hr;
 
 namespace Business.Store
 {

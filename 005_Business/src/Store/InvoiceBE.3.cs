@@ -9,13 +9,9 @@ using Data.VO.Store;
 using Data.VO.Accounts;
 using Data.VO.Commons;
 using Data.VO.Settings;
-using CommonLibrary;
 using Business.Commons;
-using Data.DAO.Finance.PaymentSystem;
 using System.ServiceModel.MsmqIntegration;
-using BarcodeLib;
 using System.Drawing.Imaging;
-using SelsalixPOS.ServiceReferenceBachend;
 
 namespace Business.Store
 {
@@ -499,6 +495,40 @@ namespace Business.Store
 
             price = getItemUnitPrice(kind, item, secondaryUnit, price);
             return price;
+        }
+
+        /// <summary>
+        /// The unit price of an item priced as a percentage: its percentage of the gross total of
+        /// the invoice's other lines (lines priced the same way are left out).
+        /// </summary>
+        public decimal SalePricePercentageCalculate(ItemVO item, InvoiceVO invoice)
+        {
+            if (item == null || invoice == null || invoice.InvoiceItems == null)
+                return 0;
+            decimal total = invoice.InvoiceItems.Where(o => o.Item != null && !o.Item.IsPricePercentage).Sum(o => o.TotalGross);
+            return total * item.PricePercentage / 100;
+        }
+
+        /// <summary>
+        /// The same for an order: the percentage of the gross total of the order's other lines.
+        /// </summary>
+        public decimal SalePricePercentageCalculate(ItemVO item, OrderVO order)
+        {
+            if (item == null || order == null || order.OrderItems == null)
+                return 0;
+            decimal total = order.OrderItems.Where(o => o.Item != null && !o.Item.IsPricePercentage).Sum(o => o.TotalGross);
+            return total * item.PricePercentage / 100;
+        }
+
+        /// <summary>
+        /// The unit price before tax from a total that includes tax for the whole quantity: 115 for
+        /// 2 units at 15% tax gives 50. A zero quantity leaves the price as it was.
+        /// </summary>
+        public void getItemPriceByTotalInput(decimal totalInput, decimal percentageTax, decimal quantity, ref decimal itemPrice)
+        {
+            if (quantity == 0)
+                return;
+            itemPrice = totalInput / quantity / (1 + percentageTax / 100);
         }
     }
 }

@@ -8,7 +8,6 @@ using Data.DAO;
 using Data.DAO.Accounts;
 using Data.DAO.Settings;
 using Data.DAO.Store;
-using Data.ReportFilters;
 using Data.VO;
 using Data.VO.Accounts;
 using Data.VO.HR;

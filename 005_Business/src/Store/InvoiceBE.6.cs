@@ -1,60 +1,30 @@
 #region using Directives
 
 using Business.Accounts;
-using Business.AccountsNoSql;
-using Business.BillsPayable;
 using Business.Commons;
-using Business.DataSources.Rdlc.DataSets;
 using Business.HR;
-using Business.ItemsCategory;
-using Business.Patient;
-using Business.Representatives;
-using Business.Store.Commons;
-using Business.Store.eCommerce;
 using Business.Store.Manufacturing;
-using Business.Store.POS;
-using Business.Store.Transport;
-using Business.Store.Travel;
-using Business.Store.Warehouse;
-using Business.Subscriptions;
-using Business.Warehouses;
 using Data;
 using Data.CommonMethods;
 using Data.DAO.Accounts;
-using Data.DAO.AccountsNoSql;
-using Data.DAO.BillsPayable;
 using Data.DAO.Commons;
-using Data.DAO.eCommerce;
 using Data.DAO.HR;
-using Data.DAO.Patients;
-using Data.DAO.Representatives;
 using Data.DAO.Store;
 using Data.DAO.Store.Manufacturing;
-using Data.DAO.Store.Warehouse;
-using Data.DAO.Warehouses;
-using Data.Reports.Utility;
 using Data.VO;
 using Data.VO.Accounts;
-using Data.VO.AccountsNoSql;
 using Data.VO.Commons;
-using Data.VO.Representatives;
 using Data.VO.Store;
-using Data.VO.Store.eCommerce;
 using Data.VO.Store.Manufacturing;
-using Data.VO.Store.POS;
-using Data.VO.Store.Transport;
-using Data.VO.Store.Warehouse;
 using NLog;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
-using static Data.Reports.Utility.RdlcReport;
 using static Business.Store.InvoiceBE;
 using static Data.VO.Store.InvoiceVO;
 using static Data.VO.Store.ItemVO;
-using Data.VO.People;
 #endregion using Directives
 
 namespace Business.Store
@@ -201,7 +171,7 @@ namespace Business.Store
         /// on the first rule broken, so a later rule is never reached while an earlier one fails.
         /// Row checks run before header checks.
         /// </summary>
-        private void invoiceValidation(InvoiceVO invoice)
+        public void invoiceValidation(InvoiceVO invoice)
         {
             ItemSerialNumberDAO itemSerialNumberDAO = new ItemSerialNumberDAO();
             invoice.InvoiceItems = invoice.InvoiceItems.Where(o => o.Item != null).ToList();

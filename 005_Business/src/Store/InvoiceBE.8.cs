@@ -1,29 +1,15 @@
 using System;
 using System.Collections.Generic;
 using Data.VO.Settings;
-using Data.Helpers;
 using Newtonsoft.Json;
 using Data;
 using Data.DAO.Store;
 using Data.DAO;
-using Data.VO.MainSetting;
 using Data.VO.Store;
 using System.Linq;
 using Data.VO.Accounts;
-using Data.Helpers.Account;
 using Business.Accounts;
-using Billing.Output.Bill;
-using FastReport;
-using Utility;
 using Data.DAO.Settings;
-using Data.VO.Accounts.Report;
-using FastReport.Preview;
-using Billing.Payment.VeriFone;
-using Data.Helpers.Store.ActionApplicationTypes;
-using Data.Helpers.ModelImport;
-using Data.Query.Store.Invoices;
-using Data.VO.SearchVO;
-using Data.VO.Store.Report;
 
 namespace Business.Store
 {

@@ -8,12 +8,10 @@ using Data.CommonMethods;
 using Data.DAO.Commons;
 using Data.DAO.Settings;
 using Data.DAO.Store;
-using Data.DAO.Store.POS;
 using Data.VO.Accounts;
 using Data.VO.Commons;
 using Data.VO.Settings;
 using Data.VO.Store;
-using Data.VO.Store.POS;
 using Business.Accounts;
 using Business.Commons;
 

@@ -14,9 +14,7 @@ using ClosedXML.Excel;
 using System.Linq.Expressions;
 using Business.Helpers;
 using Data.VO.Settings;
-using Data.CashRegister.VO;
 using Newtonsoft.Json;
-using Data.VO.CashRegisters;
 using Data.VO;
 
 namespace Business.Store

@@ -7,9 +7,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Data.DAO.Settings;
-using Data.Util;
 using Data;
-using Data.Constants;
 using Data.VO.Commons;
 
 namespace Business.Store

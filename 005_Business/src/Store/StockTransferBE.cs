@@ -1,6 +1,5 @@
 using Business.Accounts;
 using Business.Commons;
-using Business.Store.StockTransferBL;
 using Business.Tools;
 using Data;
 using Data.DAO;
@@ -8,7 +7,6 @@ using Data.DAO.Accounts;
 using Data.DAO.Store;
 using Data.DAO.Store.StockTransfer;
 using Data.VO.Accounts;
-using Data.VO.Report;
 using Data.VO.Store;
 using Data.VO.Store.StockTransfer;
 using System;

@@ -1,4 +1,3 @@
-using Business.Store.Graphic;
 using Data;
 using Data.DAO.Accounts;
 using Data.DAO.Commons;

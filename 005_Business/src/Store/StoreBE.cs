@@ -1,5 +1,9 @@
+using Data.DAO.Commons;
 using Data.DAO.Store;
+using Data.VO.Commons;
 using Data.VO.Store;
+using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 
 namespace Business.Store {
@@ -45,6 +49,27 @@ namespace Business.Store {
         throw new BEException(store.Name, BEException.MessageNumber.CanNOTDeleteMainStore);
       else
         return dao.Delete(store);
+    }
+    /// <summary>
+    /// The item groups the discount applies to, as stores of the given kind; links whose group is
+    /// gone are left out.
+    /// </summary>
+    public IList<StoreVO> GetDiscountItemGroupsBy(StoreVO.Kinds kind, DiscountVO discount) {
+      IList<StoreVO> itemGroups = new List<StoreVO>();
+      if (discount == null)
+        return itemGroups;
+      foreach (object[] row in new DiscountDAO().GetItemGroupsBy(discount)) {
+        if (row[0] == null)
+          continue;
+        itemGroups.Add(new StoreVO {
+          Id = (Guid)row[0],
+          Code = Convert.ToString(row[1]),
+          LocalName = Convert.ToString(row[2]),
+          EnglishName = Convert.ToString(row[3]),
+          Kind = kind
+        });
+      }
+      return itemGroups;
     }
   }
 }

@@ -25,12 +25,10 @@ using Data.DAO.Accounts.Cashup;
 using Data.DAO.Commons;
 using Data.DAO.HR;
 using Data.DAO.HR.HRCommon;
-using Data.DAO.HR.Salaries;
 using Data.DAO.HR.Vacation;
 using Data.DAO.RealEstate;
 using Data.VO;
 using Data.VO.Accounts.Cashup;
-using Data.VO.HR.Vacation.Excel;
 using Data.VO.Store.StockTransfer;
 using Data.VO.School;
 using Data.DAO.FixedAsset;
@@ -435,6 +433,40 @@ namespace FDM.Accounts
         {
             VoucherBE bE = new VoucherBE();
             return bE.GetVouchersBy(fromdate, todate);
+        }
+
+        /// <summary>
+        /// The chart of accounts screen's list: every account whose code or name matches.
+        /// </summary>
+        public IList<AccountVO> GetAccountListBy(string code)
+        {
+            return GetBy(code);
+        }
+
+        public IList<DiscountVO> GetDiscountList()
+        {
+            return new DiscountBE().GetDiscounts();
+        }
+
+        /// <summary>
+        /// Projects whose code or name matches; main and sub projects alike unless a node type is
+        /// given.
+        /// </summary>
+        public IList<Data.VO.Construction.ProjectVO> GetProjects(string code, Data.VO.Construction.ProjectVO.NodeTypes? nodeType = null)
+        {
+            Data.DAO.Construction.ProjectDAO projectDAO = new Data.DAO.Construction.ProjectDAO();
+            if (nodeType.HasValue)
+                return projectDAO.GetProjects(nodeType.Value, code);
+
+            List<Data.VO.Construction.ProjectVO> projects = new List<Data.VO.Construction.ProjectVO>();
+            foreach (Data.VO.Construction.ProjectVO.NodeTypes type in Enum.GetValues(typeof(Data.VO.Construction.ProjectVO.NodeTypes)))
+                projects.AddRange(projectDAO.GetProjects(type, code));
+            return projects;
+        }
+
+        public IList<RealEstateVO> GetRealEstateList(RealEstateVO.NodeTypes nodeType, string code)
+        {
+            return new RealEstateDAO().GetAll(nodeType, code);
         }
     }
 }

@@ -54,5 +54,13 @@ namespace FDM.Accounts
             var dao = new Data.DAO.Accounts.CurrencyDAO();
             return dao.GetFraction(type);
         }
+
+        /// <summary>
+        /// The currency list screen's search: the same filter as GetBy.
+        /// </summary>
+        public IList<CurrencyVO> GetCurrencyBy(Search search)
+        {
+            return GetBy(search);
+        }
     }
 }

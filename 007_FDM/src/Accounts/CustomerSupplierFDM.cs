@@ -154,5 +154,22 @@ namespace FDM.Accounts
             var dao = new CustomerSupplierDAO();
             return dao.GetCustomerSuppliersBy(id);
         }
+
+        /// <summary>
+        /// The customer and supplier list screen's search: the same filter as GetBy.
+        /// </summary>
+        public IList<CustomerSupplierVO> GetCustomerSupplyListBy(Search search)
+        {
+            return GetBy(search);
+        }
+
+        /// <summary>
+        /// One row per lease of the given tenants: lease id, tenant id, real estate name and unit
+        /// name, in that order.
+        /// </summary>
+        public System.Collections.IList getTenantLeaseInfo(List<Guid> customerIds)
+        {
+            return new Data.DAO.RealEstate.LeaseDAO().GetTenantLeaseInfo(customerIds);
+        }
     }
 }

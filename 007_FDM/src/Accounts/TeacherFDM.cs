@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Business;
 using Business.Accounts;
 using System.Threading.Tasks;
-using FDM.Commons.Sender;
 using Data.VO.Accounts;
 using Data.DAO.Settings;
 using Data.DAO.Accounts;
@@ -12,14 +11,10 @@ using Data.DAO.Commons;
 using Data.VO.Accounts.Representative;
 using Data.VO.Commons;
 using Data.DAO.Accounts.Representative;
-using Data.VO.Commons.Receiver;
-using FDM.Commons.Sender;
 using Business.Store;
 using Data.VO.Store;
 using Data.DAO.Store;
-using Data.VO.Commons.Request;
 using Business.Commons;
-using Data.VO.Commons.Primitives;
 
 namespace FDM.Accounts{
     /// <summary>

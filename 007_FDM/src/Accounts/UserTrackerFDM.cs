@@ -2,7 +2,6 @@ using System;
 using Data;
 using System.Collections.Generic;
 using Business;
-using FDM.Commons.Sender;
 using Data.DAO;
 
 namespace FDM.Accounts

@@ -1,7 +1,6 @@
 using Business.Accounts;
 using Business.FixedAsset;
 using Business.RealEstate;
-using Business.Reservation;
 using Business.Store;
 using Data;
 using Data.DAO.Accounts;
@@ -11,22 +10,14 @@ using Data.VO.Accounts;
 using Data.VO.FixedAsset;
 using Data.VO.RealEstate;
 using Data.VO.Reports;
-using Data.VO.Reservation;
 using Data.VO.Store;
-using Data.DAO.Accounts.Expression;
-using FDM.Commons.Sender;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
-using Data.DAO.Settings.Expression;
 using Data.DAO.Commons;
-using Data.DAO.RealEstate.Expression;
-using Data.DAO.Reservation;
 using FDM.RealEstate;
-using Data.DAO.Reservation.Expression;
 using Data.DAO.RealEstate;
-using Data.DAO.Commons.Expression;
 
 namespace FDM.Accounts
 {

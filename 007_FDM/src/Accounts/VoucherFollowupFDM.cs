@@ -4,7 +4,6 @@ using Data;
 using Data.DAO.Accounts;
 using Data.VO.Accounts;
 using Data.VO.Store;
-using FDM.Commons.Sender;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -39,5 +38,13 @@ namespace FDM.Accounts
 		}
 
 		#endregion
+
+		/// <summary>
+		/// The follow-up report's search: the same filter as GetBy.
+		/// </summary>
+		public IList<FollowupVO> GetVoucherFollowupBy(Search search)
+		{
+			return GetBy(search);
+		}
 	}
 }

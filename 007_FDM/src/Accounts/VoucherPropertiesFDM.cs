@@ -2,7 +2,6 @@ using Business.Accounts;
 using Data;
 using Data.DAO.Accounts;
 using Data.VO.Accounts;
-using FDM.Commons.Sender;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -62,5 +61,10 @@ namespace FDM.Accounts
 						new VoucherPropertiesBE().createDefualtVouchers();
 				}
 				#endregion
+
+				public VoucherPropertiesVO GetById(Guid id)
+				{
+						return GetBy(id);
+				}
 		}
 }

@@ -4,12 +4,11 @@ using System.Data;
 using Business;
 using Business.HR;
 using Data.DAO.HR;
+using Data.DAO.HR.Vacation;
 using Data.VO.HR;
-using Data.VO.HR.Dashboard;
 using Data.VO.HR.HRCommon;
 using Data.VO.HR.Salary;
 using Data.VO.HR.Vacation;
-using FDM.Operation;
 
 namespace FDM.HR
 {
@@ -116,6 +115,14 @@ namespace FDM.HR
             // The employee must not be null, because its property is assigned.
             employee.WorkingDays = new EmployeeBE().getWorkingDays_Words(employee);
             return employee.WorkingDays;
+        }
+
+        /// <summary>
+        /// The service length from joining to the service end (or today) in words.
+        /// </summary>
+        public string getWorkingDays_Words(DateTime joiningDate, DateTime? serviceEndDate)
+        {
+            return new EmployeeBE().getWorkingDays_Words(new EmployeeVO { JoiningDate = joiningDate, ServiceEndDate = serviceEndDate });
         }
     }
     

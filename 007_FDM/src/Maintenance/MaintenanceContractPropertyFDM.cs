@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Data;
 using Data.DAO.Maintenance;
-using Data.DAO.Maintenance.Maintenancekind;
 using Data.VO.Maintenance;
 using Data.VO.RealEstate;
 using Data.VO.Commons;

@@ -84,5 +84,13 @@ namespace FDM.Maintenance
             return new MaintenanceModuleBE().DeleteByMaintenanceModuleItemId(maintenanceModuleItem, maintenanceModule);
         }
         #endregion
+
+        /// <summary>
+        /// Adds the kinds of a sheet under the given one.
+        /// </summary>
+        public string ImportFromExcel(MaintenanceModuleVO maintenanceModule, System.Data.DataTable dataTable)
+        {
+            return new MaintenanceModuleBE().ImportFromExcel(maintenanceModule, dataTable);
+        }
     }
 }

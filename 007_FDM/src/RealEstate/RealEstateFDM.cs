@@ -63,5 +63,13 @@ namespace FDM.RealEstate
         {
             return new RealEstateBE().Persist(realEstate);
         }
+
+        /// <summary>
+        /// The real estate list screen's search (the same filter as GetBy), for an awaiting caller.
+        /// </summary>
+        public System.Threading.Tasks.Task<IList<Data.VO.RealEstate.RealEstateVO>> GetRealEstateListBy(RealEstateFDM.Search search)
+        {
+            return System.Threading.Tasks.Task.FromResult(GetBy(search));
+        }
     }
 }

@@ -8,11 +8,8 @@ using Schedular = Data.VO.Schedular;
 
 using Business;
 using Business.Accounts;
-using BasicBE = Business.Basics;
 using StoreBE = Business.Store;
-using Reports = Business.Reports;
 using UserAccessBE = Business.UserAccess;
-using MenuBE = Business.Menu;
 using SettingsBE = Business.Settings;
 using SchedularBE = Business.Schedular;
 

@@ -1,7 +1,6 @@
 namespace FDM.Settings
 {
     using Business.Settings;
-    using Data.EntityHelper;
     using Data.VO.Settings;
 
     /// <summary>

@@ -8,11 +8,8 @@ using Schedular = Data.VO.Schedular;
 
 using Business;
 using Business.Accounts;
-using BasicBE = Business.Basics;
 using StoreBE = Business.Store;
-using Reports = Business.Reports;
 using UserAccessBE = Business.UserAccess;
-using MenuBE = Business.Menu;
 using SettingsBE = Business.Settings;
 using SchedularBE = Business.Schedular;
 
@@ -209,6 +206,34 @@ namespace FDM.Settings
         {
             Data.DAO.Settings.FinancialYearDAO financialYearDAO = new Data.DAO.Settings.FinancialYearDAO();
             financialYearDAO.SessionClear();
+        }
+
+        /// <summary>
+        /// Recalculates the average price of every item from its stock movements.
+        /// </summary>
+        public string CalculateAveragePrice()
+        {
+            return new StoreBE.ItemBE().CalculateAveragePrice();
+        }
+
+        /// <summary>
+        /// Restores a maintenance job from the recycle bin.
+        /// </summary>
+        public string MaintenancePost(Guid maintenanceJobId)
+        {
+            Business.Maintenance.MaintenanceJobBE maintenanceJobBE = new Business.Maintenance.MaintenanceJobBE();
+            Data.VO.Maintenance.MaintenanceJobVO maintenanceJob = maintenanceJobBE.GetMaintenanceJobById(maintenanceJobId);
+            maintenanceJob.IsDeleted = false;
+            return maintenanceJobBE.Persist(maintenanceJob);
+        }
+
+        /// <summary>
+        /// Deletes a maintenance job from the recycle bin for good.
+        /// </summary>
+        public string MaintenanceDelete(Guid maintenanceJobId)
+        {
+            Data.VO.Maintenance.MaintenanceJobVO maintenanceJob = new Business.Maintenance.MaintenanceJobBE().GetMaintenanceJobById(maintenanceJobId);
+            return new Data.DAO.Maintenance.MaintenanceJobDAO().Delete(maintenanceJob);
         }
     }
 }

@@ -88,5 +88,17 @@ namespace FDM.Store
 
 
 
+
+       /// <summary>
+       /// The name of the representative serving the table's open order; empty when the table has
+       /// no order or the order no representative.
+       /// </summary>
+       public string getRepresentativeBy(Guid floorPlanId)
+       {
+           if (GetOrderId_ForTable(floorPlanId) == Guid.Empty)
+               return "";
+           OrderVO order = GetOrderByFloorId(floorPlanId);
+           return order?.Representative?.Name ?? "";
+       }
     }
 }

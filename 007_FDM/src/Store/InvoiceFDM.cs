@@ -759,5 +759,77 @@ namespace FDM.Store
             return new Business.Accounts.VoucherBE().GetVoucher_For_InvoiceBy(id);
         }
 
+
+        #region manufacturing invoice
+        public Data.VO.Store.Manufacturing.ManufacturingInvoiceVO GetNew_ManufacturingInvoice(Data.VO.Store.Manufacturing.ManufacturingPropertyVO manufacturingProperty)
+        {
+            return new Business.Store.Manufacturing.ManufacturingInvoiceBE().GetNew_ManufacturingInvoice(manufacturingProperty);
+        }
+
+        public string Persist(Data.VO.Store.Manufacturing.ManufacturingInvoiceVO manufacturingInvoice)
+        {
+            return new Business.Store.Manufacturing.ManufacturingInvoiceBE().Persist(manufacturingInvoice);
+        }
+
+        public string DeleteManufacturingInvoice(Data.VO.Store.Manufacturing.ManufacturingInvoiceVO manufacturingInvoice)
+        {
+            return new Business.Store.Manufacturing.ManufacturingInvoiceBE().Delete(manufacturingInvoice);
+        }
+
+        /// <summary>
+        /// Browsing is relative to the manufacturing invoice on screen.
+        /// </summary>
+        public Data.VO.Store.Manufacturing.ManufacturingInvoiceVO GetFirst(Data.VO.Store.Manufacturing.ManufacturingInvoiceVO manufacturingInvoice)
+        {
+            return new Data.DAO.Store.Manufacturing.ManufacturingInvoiceDAO().GetFirst(manufacturingInvoice);
+        }
+
+        public Data.VO.Store.Manufacturing.ManufacturingInvoiceVO GetNext(Data.VO.Store.Manufacturing.ManufacturingInvoiceVO manufacturingInvoice)
+        {
+            return new Data.DAO.Store.Manufacturing.ManufacturingInvoiceDAO().GetNext(manufacturingInvoice);
+        }
+
+        public Data.VO.Store.Manufacturing.ManufacturingInvoiceVO GetPrevious(Data.VO.Store.Manufacturing.ManufacturingInvoiceVO manufacturingInvoice)
+        {
+            return new Data.DAO.Store.Manufacturing.ManufacturingInvoiceDAO().GetPrevious(manufacturingInvoice);
+        }
+
+        public Data.VO.Store.Manufacturing.ManufacturingInvoiceVO GetLast(Data.VO.Store.Manufacturing.ManufacturingInvoiceVO manufacturingInvoice)
+        {
+            return new Data.DAO.Store.Manufacturing.ManufacturingInvoiceDAO().GetLast(manufacturingInvoice);
+        }
+        #endregion
+
+        /// <summary>
+        /// The item groups a discount applies to.
+        /// </summary>
+        public IList<StoreVO> GetItemGroupsBy(DiscountVO discountItem)
+        {
+            return new Business.Store.StoreBE().GetDiscountItemGroupsBy(StoreVO.Kinds.ItemGroups, discountItem);
+        }
+
+        public InvoicePropertiesVO GetnvoicePropertiesById(Guid invoicePropertyId)
+        {
+            return new Data.DAO.Store.InvoicePropertiesDAO().GetBy(invoicePropertyId);
+        }
+
+        public decimal SalePricePercentageCalculate(ItemVO item, InvoiceVO invoice)
+        {
+            return new Business.Store.InvoiceBE().SalePricePercentageCalculate(item, invoice);
+        }
+
+        public void getItemPriceByTotalInput(decimal totalInput, decimal percentageTax, decimal quantity, ref decimal itemPrice)
+        {
+            new Business.Store.InvoiceBE().getItemPriceByTotalInput(totalInput, percentageTax, quantity, ref itemPrice);
+        }
+
+        /// <summary>
+        /// Pays the invoice's net total on an Ngenius terminal: [0] the success flag, [1] the
+        /// terminal's reply.
+        /// </summary>
+        public ArrayList CardPayment_NgeniusTerminal(ref InvoiceVO invoice, Data.CommonMethods.PaymentMachine paymentMachine)
+        {
+            return new Business.Commons.NgeniusPaymentMachine.NgeniusTerminal().Pay(ref invoice, paymentMachine);
+        }
     }
 }

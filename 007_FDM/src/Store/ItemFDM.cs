@@ -184,5 +184,55 @@ namespace FDM.Store
         {
             return new ItemDAO().GetItemListBy(ids, code);
         }
+
+        #region price change
+        public ItemPriceChangeVO GetNewItemPriceChangeVO()
+        {
+            return new ItemBE().GetNewItemPriceChange();
+        }
+
+        public ItemPriceChangeVO GetItemPriceChangeVOByID(Guid itemPriceChangeId)
+        {
+            return new ItemPriceChangeDAO().GetItemPriceChangeByID(itemPriceChangeId);
+        }
+
+        public string Persist(ItemPriceChangeVO itemPriceChange)
+        {
+            return new ItemBE().Persist(itemPriceChange);
+        }
+
+        public string DeleteItemPriceChange(ItemPriceChangeVO itemPriceChange)
+        {
+            return new ItemBE().Delete(itemPriceChange);
+        }
+
+        public string DeleteItemPriceChangeDetail(ItemPriceChangeDetailVO itemPriceChangeDetail)
+        {
+            return new ItemBE().Delete(itemPriceChangeDetail);
+        }
+        #endregion
+
+        /// <summary>
+        /// Removes a raw material from its manufactured item.
+        /// </summary>
+        public string Delete(ItemRawVO itemRaw)
+        {
+            return new ItemRawBE().Delete(itemRaw);
+        }
+
+        public string ImportItemPrices_FromExcel(DataTable dataTable)
+        {
+            return new ItemBE().ImportItemPrices_FromExcel(dataTable);
+        }
+
+        public string ImportUnitsPrice_FromExcel(DataTable dataTable)
+        {
+            return new ItemBE().ImportUnitsPrice_FromExcel(dataTable);
+        }
+
+        public string ImportRawItems_FromExcel(DataTable dataTable)
+        {
+            return new ItemBE().ImportRawItems_FromExcel(dataTable);
+        }
     }
 }

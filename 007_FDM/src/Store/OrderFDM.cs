@@ -272,5 +272,10 @@ namespace FDM.Store
                 search.CustomerSupplier, search.ItemIds, search.ItemGroup, search.Classification,
                 search.Store);
         }
+
+        public decimal SalePricePercentageCalculate(ItemVO item, OrderVO order)
+        {
+            return new InvoiceBE().SalePricePercentageCalculate(item, order);
+        }
     }
 }

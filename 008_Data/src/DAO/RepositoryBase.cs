@@ -123,7 +123,8 @@ namespace Data.DAO
 
         /// <summary>
         /// Runs the action in a transaction on the shared session. On failure the transaction is
-        /// rolled back, the session cleared and the error returned as the message.
+        /// rolled back, the session closed (the next use opens a new one) and the error returned
+        /// as the message.
         /// </summary>
         protected string RunInTransaction(Func<ISession, string> action)
         {
@@ -140,7 +141,8 @@ namespace Data.DAO
             {
                 if (transaction.IsActive)
                     transaction.Rollback();
-                session.Clear();
+                // A session that failed to flush is not used again.
+                SessionClose();
                 Exception inner = ex;
                 while (inner.InnerException != null)
                     inner = inner.InnerException;

@@ -1,21 +1,14 @@
-using FluentNHibernate.Mapping;
+using Data.Mapping;
 
 namespace Data
 {
     /// <summary>
-    /// Base mapping of every entity: Guid ids generated as GuidComb, the creation date and the
-    /// hold flag. Tables take the class names and columns the property names.
+    /// Base mapping with every common column: Guid id, creation date, hold flag, local and
+    /// English names and the user who saved the entity last.
     /// </summary>
     /// <typeparam name="T"></typeparam>
-    public class EntityBaseMapping<T> : ClassMap<T>
+    public class EntityBaseMapping<T> : EntityWithNameAndUserEditedMapping<T>
         where T : AppBaseEntity
     {
-        public EntityBaseMapping()
-        {
-            this.Id(e => e.Id).GeneratedBy.GuidComb();
-            this.Map(e => e.CreatedDate);
-            this.Map(e => e.IsOnHold);
-            this.OptimisticLock.Version().DynamicUpdate();
-        }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using HRApp.BaseForm;
 using DevExpress.XtraGrid.Columns;
-using ApplicationManager;
 using AppServer.AppCode;
 using Data.CommonMethods;
 using  Data.VO.HR.HRCommon;

@@ -23,7 +23,6 @@ using DevExpress.Utils.Menu;
 using DevExpress.Data;
 using AppServer.Messages;
 using AppServer.Commons;
-using Winforms_Dates;
 using WinControls.DevExpressControls;
 using WinControls;
 

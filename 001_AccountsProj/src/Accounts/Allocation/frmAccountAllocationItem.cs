@@ -15,13 +15,10 @@ using System.ComponentModel;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
-using AppServer.Menues;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
 using DevExpress.Utils;
 using System.Drawing;
-using FDM.Sends.Expediting;
-using Data.VO.Sends.Expediting;
 using AccountsProj.Common;
 
 namespace AccountsProj.Accounts.Allocation

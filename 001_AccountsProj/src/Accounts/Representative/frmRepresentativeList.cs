@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Repository;
 using AppServer.AppCode;
 using AppServer.BaseForm;
-using AppServer.AdvancedSearch;
 using Data.VO.Accounts;
 using Data.VO.Accounts.Representative;
 using Data.CommonMethods;
@@ -16,7 +15,6 @@ using DevExpress.XtraEditors;
 using AppServer.Commons;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.Utils;
-using AppServer.Printing;
 
 namespace AccountsProj.Accounts.Representative
 {

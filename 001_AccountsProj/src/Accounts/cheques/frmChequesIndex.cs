@@ -17,7 +17,7 @@ using DevExpress.Data;
 using Data.VO.Accounts;
 using FDM;
 using FDM.Accounts;
-using AppServer.PrintServer;
+using CommonMethods = Data.CommonMethods;
 
 namespace AccountsProj.Accounts.cheques
 {

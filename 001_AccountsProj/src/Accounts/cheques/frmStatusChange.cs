@@ -3,14 +3,13 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using AppServer.AppCode;
 using Data.VO.Accounts;
-using FDM.Exceptions;
-using FDM.Recruitment;
 using AppServer.BaseForm;
 using System.Collections.Generic;
 using FDM.Accounts;
 using System.Linq;
 using static Data.VO.Accounts.VoucherChequeVO;
 using Data.VO.Commons;
+using WinControls;
 namespace AccountsProj.Accounts.cheques
 {
     public partial class frmStatusChange : AppFormBase

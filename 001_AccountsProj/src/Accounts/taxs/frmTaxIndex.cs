@@ -6,7 +6,6 @@ using Data.VO.Accounts;
 using DevExpress.XtraGrid.Columns;
 using FDM.Accounts;
 using System.Collections.Generic;
-using Data.VO.Invoices;
 using System.Windows.Forms;
 
 namespace AccountsProj.Accounts.taxs

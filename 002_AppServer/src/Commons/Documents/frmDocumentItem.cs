@@ -20,7 +20,6 @@ using Data.VO.HR;
 using Data.VO.Accounts; 
 using Data.VO.HR.HRCommon;
 using System.Drawing;
-using DevExpress.XtraGrid.Scrolling;
 
 namespace AppServer.Commons.Documents
 {

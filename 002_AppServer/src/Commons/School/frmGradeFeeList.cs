@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.Data;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.Utils;
 using AppServer.AppCode;
 using Data.VO.School;

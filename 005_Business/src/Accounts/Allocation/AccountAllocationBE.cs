@@ -6,8 +6,6 @@ using Data.VO.Accounts;
 using Data.DAO.Accounts;
 using System.Linq;
 using System.Collections;
-using Data.Helper;
-using Data.VO.ReportVO;
 
 namespace Business.Accounts.Allocation
 {

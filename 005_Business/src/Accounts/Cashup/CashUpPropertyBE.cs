@@ -1,13 +1,11 @@
-using Data.Accounts;
-using Data.ConnectionStringHelper;
 using Data.DAO;
 using Data.DAO.Accounts;
 using Data.DAO.Accounts.Cashup;
 using Data.VO;
 using Data.VO.Accounts;
 using Data.VO.Accounts.Cashup;
-using Data.VO.Administrator;
 using System;
+using static Data.AppBaseEntity;
 using System.Collections.Generic;
 
 namespace Business.Accounts.Cashup

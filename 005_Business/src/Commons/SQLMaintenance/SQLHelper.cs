@@ -1,4 +1,3 @@
-using Data.DataBase;
 using NLog;
 using System;
 using System.Data.SqlClient;

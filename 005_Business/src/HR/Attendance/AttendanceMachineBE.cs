@@ -2,6 +2,7 @@ using Business.Tools;
 using Data;
 using Data.DAO;
 using Data.DAO.Commons;
+using Data.DAO.HR;
 using Data.DAO.HR.Attendance;
 using System;
 using System.Collections.Generic;

@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Binding;
 using Business.Commons;
 using Data.DAO.Commons;
 using Data.DAO.HR.Attendance;
-using Data.EntityConverters;
 using Data.VO.HR.Attendance;
-using Operation;
 
 namespace Business.HR.Attendance
 {

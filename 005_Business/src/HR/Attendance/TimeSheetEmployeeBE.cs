@@ -1,12 +1,8 @@
-using Data.DAO.Base;
 using Data.DAO.Commons;
 using Data.DAO.HR;
 using Data.DAO.HR.Attendance;
-using Data.Database.HR.Attendance;
-using Data.VO.Base;
 using Data.VO.HR;
 using Data.VO.HR.Attendance;
-using Data.VO.HR.Payroll;
 using System;
 using System.Collections.Generic;
 using System.Data;

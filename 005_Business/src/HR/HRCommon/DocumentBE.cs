@@ -220,5 +220,48 @@ namespace Business.HR.HRCommon
                 throw new BEException(document.Code, BEException.MessageNumber.SelectType);
             }
         }
+
+        /// <summary>
+        /// Adds the documents of a sheet under the given document (its employee or customer and
+        /// the group the new ones join): LocalName is required; Code, EnglishName, DocumentCode,
+        /// IssuePlace, IssueDate, ExpiryDate and Note are read when present. Every row is checked
+        /// before any is saved.
+        /// </summary>
+        public string ImportDocument(System.Data.DataTable dataTable, ref DocumentVO document)
+        {
+            DocumentVO parent = document == null ? null : (document.NodeType == AccountVO.NodeTypes.Main ? document : document.Parent);
+            EmployeeVO employee = document?.Employee;
+            CustomerSupplierVO customerSupplier = document?.CustomerSupplier;
+            IList<DocumentVO> documents = new List<DocumentVO>();
+            int number = 0;
+            foreach (System.Data.DataRow row in dataTable.Rows)
+            {
+                DocumentVO newDocument = GetNewDocument(employee, parent, AccountVO.NodeTypes.Sub, null, customerSupplier);
+                if (number != 0)
+                    newDocument.Number = number;
+                number = newDocument.Number + 1;
+                Func<string, bool> has = column => row.Table.Columns.Contains(column) && !string.IsNullOrEmpty(Convert.ToString(row[column]));
+
+                newDocument.LocalName = Convert.ToString(row["LocalName"]);
+                newDocument.EnglishName = has("EnglishName") ? Convert.ToString(row["EnglishName"]) : newDocument.LocalName;
+                if (has("Code")) newDocument.Code = Convert.ToString(row["Code"]);
+                if (string.IsNullOrEmpty(newDocument.Code)) newDocument.Code = newDocument.Number.ToString();
+                if (has("DocumentCode")) newDocument.DocumentCode = Convert.ToString(row["DocumentCode"]);
+                if (has("IssuePlace")) newDocument.IssuePlace = Convert.ToString(row["IssuePlace"]);
+                if (has("IssueDate")) newDocument.IssueDate = Convert.ToDateTime(row["IssueDate"]);
+                if (has("ExpiryDate")) newDocument.ExpiryDate = Convert.ToDateTime(row["ExpiryDate"]);
+                if (has("Note")) newDocument.Note = Convert.ToString(row["Note"]);
+                if (string.IsNullOrEmpty(newDocument.LocalName))
+                    throw new BEException(newDocument.Code, BEException.MessageNumber.NameIsEmpty);
+                documents.Add(newDocument);
+            }
+
+            string message = "";
+            foreach (DocumentVO newDocument in documents)
+                message = Persist(newDocument);
+            if (documents.Count > 0)
+                document = documents.Last();
+            return string.Format("{0} have been imported", documents.Count);
+        }
     }
 }

@@ -9,7 +9,6 @@ using System.Data;
 using System.Linq;
 using Business.HR;
 using Business.Tools;
-using Data.VO.HR.HRLoan;
 using Newtonsoft.Json;
 using Data.DAO.HR.HRCommon;
 using Data.VO.HR;

@@ -3,6 +3,11 @@ using Data.VO.HR.HRCommon;
 using Data.DAO.HR;
 using Data.DAO.HR.HRCommon;
 using Data.DAO.Commons;
+using Data.DAO.HR.Salary;
+using Humanizer;
+using Humanizer.Localisation;
+using System;
+using System.Collections.Generic;
 
 namespace Business.HR.HRCommon
 {
@@ -60,6 +65,49 @@ namespace Business.HR.HRCommon
             {
                 employeeServiceEnd.Conditions.ForEach(o => o.EmployeeServiceEnd = employeeServiceEnd);
             }
+        }
+        /// <summary>
+        /// The end-of-service amount from the formula of the chosen calculation: the bracketed
+        /// salary elements take the employee's amounts, [WorkingDays] the days left after the
+        /// deducted vacations, and any other bracketed term 0. Without a formula the current amount
+        /// stands.
+        /// </summary>
+        public decimal AmountCalaculate(EmployeeServiceEndVO employeeServiceEnd)
+        {
+            if (employeeServiceEnd.StatusOnceOffCalculation == null || employeeServiceEnd.Employee == null
+                || String.IsNullOrEmpty(employeeServiceEnd.StatusOnceOffCalculation.MathEquation))
+                return employeeServiceEnd.Amount;
+
+            string equation = employeeServiceEnd.StatusOnceOffCalculation.MathEquation;
+            IList<string> terms = equation.GetSubStrings("[", "]");
+            Dictionary<string, decimal> amounts = new SalaryElementDAO().GetAmounts_ForEmployee(terms, employeeServiceEnd.Employee.Id);
+            foreach (KeyValuePair<string, decimal> amount in amounts)
+                equation = equation.Replace("[" + amount.Key + "]", Convert.ToString(amount.Value));
+
+            if (equation.Contains("[WorkingDays]"))
+                equation = equation.Replace("[WorkingDays]", string.Format("{0}", employeeServiceEnd.WorkingDaysBalance));
+
+            equation = equation.ReplaceWithZero("[", "]");
+            return employeeServiceEnd.Amount.EvaluateExpression(equation);
+        }
+
+        /// <summary>
+        /// Whole days from the joining date to the service end date; an end before the joining
+        /// gives 0.
+        /// </summary>
+        public decimal getWorkingDays(DateTime joiningDate, DateTime serviceEndDate)
+        {
+            int days = (serviceEndDate.Date - joiningDate.Date).Days;
+            return days < 0 ? 0 : days;
+        }
+
+        /// <summary>
+        /// The days written out in years, months and days, for example "1 year, 2 months, 3 days".
+        /// </summary>
+        public string getWorkingDays_Words(int workingDays)
+        {
+            if (workingDays <= 0) return "";
+            return TimeSpan.FromDays(workingDays).Humanize(7, maxUnit: TimeUnit.Year);
         }
     }
 }

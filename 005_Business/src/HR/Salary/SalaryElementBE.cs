@@ -232,5 +232,49 @@ namespace Business.HR.Salary
 			HRDictionaryBE _be = new HRDictionaryBE();
 			_be.CreateBasicSalary();
 		}
+
+		/// <summary>
+		/// Salary elements from a sheet, one row per employee: EmployeeCode names the employee,
+		/// and a column named after an element's code or name gives that element's amount
+		/// (elements without a column keep their default). Optional ElementDate and Note.
+		/// </summary>
+		public string ImportFromExcel(System.Data.DataTable dataTable)
+		{
+			IList<SalaryElementVO> salaryElements = new List<SalaryElementVO>();
+			int number = 0;
+			foreach (System.Data.DataRow row in dataTable.Rows)
+			{
+				string employeeCode = Convert.ToString(row["EmployeeCode"]);
+				EmployeeVO employee = new EmployeeDAO().GetEmployeeByCodes(new List<string> { employeeCode }).FirstOrDefault();
+				if (employee == null)
+					throw new BEException(employeeCode, BEException.MessageNumber.NoEmployee);
+
+				SalaryElementVO salaryElement = GetNewSalaryElement();
+				if (number != 0)
+				{
+					salaryElement.Number = number;
+					salaryElement.Code = number.ToString();
+				}
+				number = salaryElement.Number + 1;
+				salaryElement.Employee = employee;
+				salaryElement.IsActive = true;
+				if (row.Table.Columns.Contains("ElementDate") && !string.IsNullOrEmpty(Convert.ToString(row["ElementDate"])))
+					salaryElement.ElementDate = Convert.ToDateTime(row["ElementDate"]);
+				if (row.Table.Columns.Contains("Note"))
+					salaryElement.Note = Convert.ToString(row["Note"]);
+
+				foreach (SalaryElementItemVO item in salaryElement.SalaryElementItems)
+				{
+					string column = new[] { item.Element?.Code, item.Element?.LocalName, item.Element?.EnglishName }
+						.FirstOrDefault(o => !string.IsNullOrEmpty(o) && row.Table.Columns.Contains(o));
+					if (column != null && !string.IsNullOrEmpty(Convert.ToString(row[column])))
+						item.Amount = Convert.ToDecimal(row[column]);
+				}
+				salaryElements.Add(salaryElement);
+			}
+			foreach (SalaryElementVO salaryElement in salaryElements)
+				Persist(salaryElement);
+			return string.Format("{0} have been imported", salaryElements.Count);
+		}
 	}
 }

@@ -620,7 +620,7 @@ namespace Business.HR.Salary
             return _dao.Merge(salaryOnceOff);
         }
 
-        private void validation(SalaryOnceOffVO salaryOnceOff)
+        public void validation(SalaryOnceOffVO salaryOnceOff)
         {
             // This replaces the item list in place. Items with a zero or negative amount, or with
             // no employee, are removed from the caller's object.

@@ -1,6 +1,5 @@
 using Data.DAO.Commons;
 using Data.DAO.HR.Vacation;
-using Data.Parameter;
 using Data.VO.HR.Vacation;
 using System;
 
@@ -12,9 +11,25 @@ namespace Business.HR.Vacation
     public class ReturnVacationBE
     {
         private ReturnVacationDAO _dao = new ReturnVacationDAO();
-        public string Persist(ReturnVacationVO returnVacation)
+        /// <summary>
+        /// A return later than expected is refused with ReturnDateGreaterThanExpectedDate (carried in
+        /// HResult) unless the vacation order that covers the late days comes with it; that order
+        /// is saved first.
+        /// </summary>
+        public string Persist(ReturnVacationVO returnVacation, VacationOrderVO lateVacationOrder = null)
         {
             validate(returnVacation);
+
+            string lateOrderMessage = "";
+            if (lateVacationOrder == null)
+            {
+                if (IsReturnDateGreaterThanExpectedDate(returnVacation))
+                    throw new BEException(returnVacation.Code, (int)BEException.MessageNumber.ReturnDateGreaterThanExpectedDate);
+            }
+            else
+            {
+                lateOrderMessage = new VacationOrderBE().Persist(ref lateVacationOrder) + "\n";
+            }
 
             // The vacation order is reloaded from storage before the return date and note are
             // copied onto it.
@@ -25,7 +40,17 @@ namespace Business.HR.Vacation
             //this to chacked if ReturnDate is back erlier than the normal date of back work
             setVacationOrderToDate(ref returnVacation);
 
-            return _dao.Merge(returnVacation);
+            return lateOrderMessage + _dao.Merge(returnVacation);
+        }
+
+        /// <summary>
+        /// True when at least one whole day lies between the expected return and the actual one.
+        /// </summary>
+        public bool IsReturnDateGreaterThanExpectedDate(ReturnVacationVO returnVacation)
+        {
+            DateTime? expectedDate = returnVacation.ExpectedDate;
+            return expectedDate.HasValue
+                && returnVacation.ReturnDate.Date.AddDays(-1) > expectedDate.Value.Date;
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using Data.DAO.Commons;
 using Data.DAO.HR;
 using Data.DAO.HR.Vacation;
 using Data.DAO.Settings;
-using Data.EnumsAndTypes;
 using Data.VO.HR;
 using Data.VO.HR.Vacation;
 using Data.VO.Settings;

@@ -4,6 +4,7 @@ using Data.DAO.HR;
 using Data.DAO.HR.Attendance;
 using Data.DAO.HR.Vacation;
 using Data.DAO.Settings;
+using Data.VO.HR;
 using Data.VO.HR.Attendance;
 using Data.VO.HR.Vacation;
 using Data.VO.Settings;
@@ -167,6 +168,19 @@ namespace Business.HR.Vacation
                     vOrder.LastVacationOrderParent = vacationOrder;
                 }
             }
+        }
+
+        /// <summary>
+        /// The days of the vacation the employee still has: granted days less the days ordered.
+        /// </summary>
+        public decimal getBalanceOfVacation(Guid employeeId, Guid vacationId)
+        {
+            VacationOrderVO vacationOrder = new VacationOrderVO
+            {
+                Employee = new EmployeeVO { Id = employeeId },
+                Vacation = new VacationVO { Id = vacationId }
+            };
+            return new VacationEmployeeDAO().getVacationBalance(vacationOrder);
         }
     }
 }

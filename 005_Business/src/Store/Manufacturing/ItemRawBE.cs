@@ -1,4 +1,3 @@
-using Business.Store.Graphic;
 using Data.DAO.Store.Manufacturing;
 using Data.VO.Store;
 using Data.VO.Store.Manufacturing;
@@ -142,6 +141,13 @@ namespace Business.Store.Manufacturing {
         items.Add(item);
       }
       return items;
+    }
+
+    /// <summary>
+    /// Removes the raw material line from its manufactured item.
+    /// </summary>
+    public string Delete(ItemRawVO itemRaw) {
+      return _dao.Delete(itemRaw);
     }
   }
 }

@@ -2,7 +2,6 @@ using System;
 using Data;
 using Data.DAO.Accounts.Representative;
 using Data.VO.Accounts.Representative;
-using FDM.Commons.Sender;
 using System.Collections.Generic;
 using Business.Accounts.Representative;
 using Data.VO.Accounts;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using static Data.VO.Commons.Reminder.ReminderDetailsVO;
 using static Data.VO.Commons.Reminder.ReminderVO;
 
 namespace FDM.Commons.Reminder

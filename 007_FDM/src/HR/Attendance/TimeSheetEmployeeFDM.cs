@@ -69,5 +69,13 @@ namespace FDM.HR.Attendance
             // The log query also filters on Note, which the plain timesheet list does not.
             return new TimeSheetEmployeeDAO().GetTimeSheetEmployeeLogList(search.Code, search.From, search.To, search.EmployeeIds, search.Branch, search.Note);
         }
+
+        /// <summary>
+        /// The employee's planned attendance times for each working day between the dates.
+        /// </summary>
+        public IList<AttendanceEmployeeTimeVO> GetWorkingDaysByDates(EmployeeVO employee, DateTime fromDate, DateTime toDate)
+        {
+            return new AttendanceEmployeeDAO().GetWorkingDaysByDates(employee.Id, fromDate, toDate);
+        }
     }
 }

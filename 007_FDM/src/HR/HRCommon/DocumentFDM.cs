@@ -79,5 +79,22 @@ namespace FDM.HR.HRCommon
         {
             return new DocumentDAO().GetDocumentByCode(code);
         }
+
+        /// <summary>
+        /// The document report's search: the same filter as GetBy.
+        /// </summary>
+        public IList<DocumentVO> GetDocumentListBy(Search search)
+        {
+            return GetBy(search);
+        }
+
+        /// <summary>
+        /// Adds the documents of a sheet beside the given one; the last one added comes back in
+        /// document.
+        /// </summary>
+        public string ImportDocument(System.Data.DataTable dataTable, ref DocumentVO document)
+        {
+            return new DocumentBE().ImportDocument(dataTable, ref document);
+        }
     }
 }

@@ -83,5 +83,28 @@ namespace FDM.HR.HRCommon
         {
             return new VacationOrderDAO().getDeductedVacationOrders(employeeId);
         }
+
+        /// <summary>
+        /// The service end list screen's search: the same filter as GetBySearch.
+        /// </summary>
+        public IList<EmployeeServiceEndVO> GetEmployeeServiceEndListBy(Search search)
+        {
+            return GetBySearch(search);
+        }
+
+        public decimal AmountCalaculate(EmployeeServiceEndVO employeeServiceEnd)
+        {
+            return new Business.HR.HRCommon.EmployeeServiceEndBE().AmountCalaculate(employeeServiceEnd);
+        }
+
+        public decimal getWorkingDays(DateTime joiningDate, DateTime serviceEndDate)
+        {
+            return new Business.HR.HRCommon.EmployeeServiceEndBE().getWorkingDays(joiningDate, serviceEndDate);
+        }
+
+        public string getWorkingDays_Words(int workingDays)
+        {
+            return new Business.HR.HRCommon.EmployeeServiceEndBE().getWorkingDays_Words(workingDays);
+        }
     }
 }

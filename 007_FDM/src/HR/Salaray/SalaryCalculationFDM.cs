@@ -92,5 +92,36 @@ namespace FDM.HR.Salaray
         {
             new SalaryCalculationBE().NoteUpdate(ref salaryCalculation);
         }
+
+        /// <summary>
+        /// Browsing is by the run number, giving the run after or before the one on screen.
+        /// </summary>
+        public SalaryCalculationVO GetNextSalaryCalculation(int number)
+        {
+            return new SalaryCalculationDAO().GetNextSalaryCalculation(number);
+        }
+
+        public SalaryCalculationVO GetPreviousSalaryCalculation(int number)
+        {
+            return new SalaryCalculationDAO().GetPreviousSalaryCalculation(number);
+        }
+
+        public SalaryCalculationVO GetFirstSalaryCalculation()
+        {
+            return new SalaryCalculationDAO().GetFirstSalaryCalculation();
+        }
+
+        public SalaryCalculationVO GetLastSalaryCalculation()
+        {
+            return new SalaryCalculationDAO().GetLastSalaryCalculation();
+        }
+
+        /// <summary>
+        /// The run list screen's search: the same filter as GetBySearch.
+        /// </summary>
+        public IList<SalaryCalculationVO> GetSalaryCalculationListBy(Search search)
+        {
+            return GetBySearch(search);
+        }
     }
 }

@@ -91,5 +91,18 @@ namespace FDM.HR.Salary
         {
             return new SalaryElementDAO().HasAnyActiveSalaryElement(employee);
         }
+
+        /// <summary>
+        /// The element list screen's search: the same filter as GetBySearch.
+        /// </summary>
+        public IList<SalaryElementVO> GetSalaryElementListBy(Search search)
+        {
+            return GetBySearch(search);
+        }
+
+        public string ImportFromExcel(System.Data.DataTable dataTable)
+        {
+            return new Business.HR.Salary.SalaryElementBE().ImportFromExcel(dataTable);
+        }
     }
 }

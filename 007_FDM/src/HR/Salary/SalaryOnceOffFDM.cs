@@ -94,5 +94,24 @@ namespace FDM.HR.Salary
         {
             return new SalaryOnceOffDAO().GetSalaryOnceOffBy(str);
         }
+
+        /// <summary>
+        /// The once-off list screen's search: the same filter as GetBySearch.
+        /// </summary>
+        public IList<SalaryOnceOffVO> GetSalaryOnceOffListBy(Search search)
+        {
+            return GetBySearch(search);
+        }
+
+        /// <summary>
+        /// The lookups of the once-off lines: [0] the cost centers, [1] the projects.
+        /// </summary>
+        public System.Collections.ArrayList GetSalaryOnceOffObjects()
+        {
+            System.Collections.ArrayList objects = new System.Collections.ArrayList();
+            objects.Add(new Data.DAO.Accounts.CostCenterDAO().GetCostCenterAll(Data.VO.Accounts.CostCenterVO.ObjectKinds.Normal));
+            objects.Add(new Data.DAO.Construction.ProjectDAO().GetProjects(Data.VO.Construction.ProjectVO.NodeTypes.Leaf, ""));
+            return objects;
+        }
     }
 }

@@ -75,5 +75,22 @@ namespace FDM.HR.Vacation
             public EmployeeVO Employee { get; set; }
             public VacationVO Vacation { get; set; }
         }
+
+        /// <summary>
+        /// Saves the return together with the vacation order that covers the days after the
+        /// expected return.
+        /// </summary>
+        public string Persist(ReturnVacationVO returnVacation, VacationOrderVO lateVacationOrder)
+        {
+            return new Business.HR.Vacation.ReturnVacationBE().Persist(returnVacation, lateVacationOrder);
+        }
+
+        /// <summary>
+        /// The HResult of the error a late return raises on saving.
+        /// </summary>
+        public int IsReturnDateGreaterThanExpectedDate()
+        {
+            return (int)Business.BEException.MessageNumber.ReturnDateGreaterThanExpectedDate;
+        }
     }
 }

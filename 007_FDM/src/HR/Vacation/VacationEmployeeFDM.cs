@@ -73,6 +73,39 @@ namespace FDM.HR.Vacation
         }
         #endregion
 
+        #region browse
+        /// <summary>
+        /// Browsing is by the settlement number, giving the one after or before the one on screen.
+        /// </summary>
+        public VacationEmployeeVO GetNextVacationCalculation(int number)
+        {
+            return new VacationEmployeeDAO().GetNextVacationCalculation(number);
+        }
+
+        public VacationEmployeeVO GetPreviousVacationCalculation(int number)
+        {
+            return new VacationEmployeeDAO().GetPreviousVacationCalculation(number);
+        }
+
+        public VacationEmployeeVO GetFirstVacationCalculation()
+        {
+            return new VacationEmployeeDAO().GetFirstVacationCalculation();
+        }
+
+        public VacationEmployeeVO GetLastVacationCalculation()
+        {
+            return new VacationEmployeeDAO().GetLastVacationCalculation();
+        }
+
+        /// <summary>
+        /// The settlement list screen's search: the same filter as GetBySearch.
+        /// </summary>
+        public IList<VacationEmployeeDetailVO> GetVacationEmployeeDetailListBy(Search search)
+        {
+            return GetBySearch(search);
+        }
+        #endregion
+
         public class Search : FDM.BaseFromToSearch
         {
             /// <summary>
@@ -92,6 +125,11 @@ namespace FDM.HR.Vacation
             public UserVO User { set; get; }
             public EmployeeVO Employee { set; get; }
             public String Note { set; get; }
+            /// <summary>
+            /// The settlement list screen's number range: the same bounds as FromCode and ToCode.
+            /// </summary>
+            public int FromNumber { get { return FromCode; } set { FromCode = value; } }
+            public int ToNumber { get { return ToCode; } set { ToCode = value; } }
         }
     }
 }

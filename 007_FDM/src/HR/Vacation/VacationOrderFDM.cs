@@ -125,5 +125,38 @@ namespace FDM.HR.Vacation
             public VacationVO Vacation { set; get; }
             public String Note { set; get; }
         }
+
+        #region browse
+        /// <summary>
+        /// Browsing is by the order number, giving the order after or before the one on screen.
+        /// </summary>
+        public VacationOrderVO GetNextVacationOrder(int number)
+        {
+            return new VacationOrderDAO().GetNextVacationOrder(number);
+        }
+
+        public VacationOrderVO GetPreviousVacationOrder(int number)
+        {
+            return new VacationOrderDAO().GetPreviousVacationOrder(number);
+        }
+
+        public VacationOrderVO GetFirstVacationOrder()
+        {
+            return new VacationOrderDAO().GetFirstVacationOrder();
+        }
+
+        public VacationOrderVO GetLastVacationOrder()
+        {
+            return new VacationOrderDAO().GetLastVacationOrder();
+        }
+
+        /// <summary>
+        /// The order list screen's search: the same filter as GetBySearch.
+        /// </summary>
+        public IList<VacationOrderVO> GetVacationOrderListBy(Search search)
+        {
+            return GetBySearch(search);
+        }
+        #endregion
     }
 }

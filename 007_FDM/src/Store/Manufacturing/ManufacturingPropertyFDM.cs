@@ -1,7 +1,6 @@
 namespace FDM.Store.Manufacturing
 {
     using Business.Store.Manufacturing;
-    using Data.EntityHelper;
     using Data.VO.Store.Manufacturing;
 
     /// <summary>

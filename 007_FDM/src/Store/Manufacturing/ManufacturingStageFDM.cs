@@ -37,5 +37,18 @@ namespace FDM.Store.Manufacturing
         {
             return new ManufacturingStageBE().GetManufacturingStagesBy(code);
         }
+
+        /// <summary>
+        /// The manufacturing properties, for the properties screen that this facade also serves.
+        /// </summary>
+        public IList<ManufacturingPropertyVO> GetManufacturingProperties()
+        {
+            return new ManufacturingPropertyBE().GetManufacturingProperties();
+        }
+
+        public string DeleteManufacturingProperty(ManufacturingPropertyVO manufacturingProperty)
+        {
+            return new ManufacturingPropertyBE().Delete(manufacturingProperty);
+        }
     }
 }

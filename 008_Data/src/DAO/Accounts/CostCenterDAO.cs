@@ -34,6 +34,29 @@ namespace Data.DAO.Accounts
       return query.List<CostCenterVO>();
     }
 
+    /// <summary>
+    /// The same search as GetBy(code, objectKind) over the cost centers of every object kind,
+    /// ordered by code.
+    /// </summary>
+    public IList<CostCenterVO> GetBy(string code)
+    {
+      IQuery query = Session.CreateQuery(@"
+			FROM CostCenterVO as co
+			WHERE
+			            co.Code Like : code
+			            OR co.Number Like : code
+			            OR co.LocalName Like : code
+                        OR co.EnglishName Like : code
+                        OR co.Manager Like : code
+                        OR co.Note Like : code
+			ORDER BY co.Code
+			");
+
+      query.SetParameter<string>("code", "%" + code + "%");
+      query.SetCacheable(true);
+      return query.List<CostCenterVO>();
+    }
+
     public Boolean IsExistName(CostCenterVO costCenter)
     {
 

@@ -959,7 +959,7 @@ namespace Data.DAO.Store
         /// </summary>
         public decimal GetSpecialSalePrice(CustomerSupplierVO customerSupplier, ItemVO item)
         {
-            return GetSpecialPrice(customerSupplier, item, "SalePrice");
+            return GetSpecialPrice(customerSupplier, item);
         }
 
         /// <summary>
@@ -967,13 +967,16 @@ namespace Data.DAO.Store
         /// </summary>
         public decimal GetSpecialPurchasePrice(CustomerSupplierVO customerSupplier, ItemVO item)
         {
-            return GetSpecialPrice(customerSupplier, item, "PurchasePrice");
+            return GetSpecialPrice(customerSupplier, item);
         }
 
-        private decimal GetSpecialPrice(CustomerSupplierVO customerSupplier, ItemVO item, string column)
+        /// <summary>
+        /// The price kept for the item on the customer's or supplier's card, or 0.
+        /// </summary>
+        private decimal GetSpecialPrice(CustomerSupplierVO customerSupplier, ItemVO item)
         {
             object price = Session.CreateQuery(@"
-			SELECT prices." + column + @" FROM CustomerSupplierItemPricesVO as prices
+			SELECT prices.Price FROM CustomerSupplierItemPricesVO as prices
 			WHERE prices.CustomerSupplier.Id = :customerId AND prices.Item.Id = :itemId")
             .SetParameter("customerId", customerSupplier.Id)
             .SetParameter("itemId", item.Id)

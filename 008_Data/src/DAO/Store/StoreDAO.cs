@@ -127,7 +127,7 @@ namespace Data.DAO.Store
         public IList<StoreVO> GetByBranch(Guid branchId, StoreVO.Kinds kind)
         {
             return Session.CreateQuery(@"
-			FROM StoreVO as store
+			SELECT store FROM StoreVO as store
 			LEFT JOIN store.Branch as branch
 			WHERE store.Kind = :kind AND (branch.Id = :branchId OR branch IS NULL)
 			ORDER BY store.Code")
@@ -143,7 +143,7 @@ namespace Data.DAO.Store
         public StoreVO GetStoreFirstBy(BranchVO branch, StoreVO.Kinds kind)
         {
             return Session.CreateQuery(@"
-			FROM StoreVO as store
+			SELECT store FROM StoreVO as store
 			LEFT JOIN store.Branch as branch
 			WHERE store.Kind = :kind AND store.Type = :type AND (branch.Id = :branchId OR 1 = :allBranch)
 			ORDER BY store.Code")

@@ -91,17 +91,29 @@ namespace Data.VO.Accounts
         public virtual decimal DecemberDebit { get; set; }
         public virtual decimal DecemberCredit { get; set; }
 
-        /// <summary>
-        /// The twelve monthly debits added up.
-        /// </summary>
-        public virtual decimal MonthDebitTotal => JanuaryDebit + FebruaryDebit + MarchDebit + AprilDebit + MayDebit + JuneDebit
-            + JulyDebit + AugustDebit + SeptemberDebit + OctoberDebit + NovemberDebit + DecemberDebit;
+        private decimal _monthDebitTotal;
+        private decimal _monthCreditTotal;
 
         /// <summary>
-        /// The twelve monthly credits added up.
+        /// The twelve monthly debits added up. The total rows of the reports set it too, after
+        /// setting the months to the same sums; the setter's value is never read back.
         /// </summary>
-        public virtual decimal MonthCreditTotal => JanuaryCredit + FebruaryCredit + MarchCredit + AprilCredit + MayCredit + JuneCredit
-            + JulyCredit + AugustCredit + SeptemberCredit + OctoberCredit + NovemberCredit + DecemberCredit;
+        public virtual decimal MonthDebitTotal
+        {
+            get => JanuaryDebit + FebruaryDebit + MarchDebit + AprilDebit + MayDebit + JuneDebit
+                + JulyDebit + AugustDebit + SeptemberDebit + OctoberDebit + NovemberDebit + DecemberDebit;
+            set => _monthDebitTotal = value;
+        }
+
+        /// <summary>
+        /// The twelve monthly credits added up, set like MonthDebitTotal.
+        /// </summary>
+        public virtual decimal MonthCreditTotal
+        {
+            get => JanuaryCredit + FebruaryCredit + MarchCredit + AprilCredit + MayCredit + JuneCredit
+                + JulyCredit + AugustCredit + SeptemberCredit + OctoberCredit + NovemberCredit + DecemberCredit;
+            set => _monthCreditTotal = value;
+        }
 
         /// <summary>
         /// Monthly debits minus monthly credits.

@@ -11,8 +11,5 @@ namespace Data.VO.Commons
 
     public class ClientInfoMap : EntityWithNameMapping<ClientInfoVO>
     {
-        public ClientInfoMap()
-        {
-        }
     }
 }

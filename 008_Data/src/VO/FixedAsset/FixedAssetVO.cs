@@ -48,7 +48,7 @@ namespace Data.VO.FixedAsset
         public virtual Boolean IsDepreciate { get; set; }
         public virtual Boolean AutoCalculation { get; set; }
         public virtual bool IsSold { get; set; }
-        public virtual DateTime? SaleDate { get; set; }
+        public virtual DateTime SaleDate { get; set; }
         public virtual decimal SaleAmount { get; set; }
         public virtual string Note { get; set; }
         public virtual byte[] Photo { get; set; }

@@ -156,8 +156,8 @@ namespace Data.VO.Maintenance
     [Audited]
     public class MaintenanceJobStageVO : AppBaseEntity
     {
-        public virtual DateTime StartDate { get; set; } = DateTime.Now;
-        public virtual DateTime EndDate { get; set; } = DateTime.Now;
+        public virtual DateTime? StartDate { get; set; }
+        public virtual DateTime? EndDate { get; set; }
         public virtual string Note { get; set; }
         public virtual MaintenanceStageVO MaintenanceStage { get; set; }
         public virtual RepresentativeVO Representative { get; set; }

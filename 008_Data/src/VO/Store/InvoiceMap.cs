@@ -91,6 +91,7 @@ namespace Data.VO.Store
             References(x => x.MaintenanceJob, "MaintenanceJob").Cascade.None();
             References(x => x.UserHolding, "UserHolding").Cascade.None();
             References(x => x.Project, "Project").Cascade.None();
+            References(x => x.GoodsReceiptNoteInvoiceSource, "GoodsReceiptNoteInvoiceSource").Cascade.None();
             Map(e => e.Code).Index("InvoiceVO_Code");
             Map(e => e.Number).Index("InvoiceVO_Number");
             Map(e => e.Kind).Index("InvoiceVO_Kind");

@@ -7,7 +7,7 @@ using Data.VO.Accounts;
 
 namespace Data.VO.Store.StockTransfer
 {
-    public class StockTransferMap : EntityBaseMapping<StockTransferVO>
+    public class StockTransferMap : EntityWithUserEditedMapping<StockTransferVO>
     {
         public StockTransferMap()
         {

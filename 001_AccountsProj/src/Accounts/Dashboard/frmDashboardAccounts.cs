@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using AppServer.AppCode;
+using AppServer.BaseForm;
+using Data.VO.Accounts;
+using DevExpress.XtraGrid.Columns;
+using FDM.Accounts;
+
+namespace AccountsProj.Accounts.Dashboard
+{
+    /// <summary>
+    /// The accounts dashboard: the main accounts of the first tree level with their debit, credit
+    /// and balance from the start of the year to today, through the general trial balance.
+    /// </summary>
+    public partial class frmDashboardAccounts : AppFormBase
+    {
+        #region Fields
+
+        private IList<TrialBalanceVO> _list = new List<TrialBalanceVO>();
+        private readonly TeacherFDM _fdm = new TeacherFDM();
+
+        #endregion
+
+        #region Constructor
+
+        public frmDashboardAccounts()
+        {
+            InitializeComponent();
+        }
+
+        #endregion
+
+        #region Functions
+
+        /// <summary>
+        /// Any report kind other than the three comparison kinds is the general trial balance
+        /// (TeacherFDM.GetBy).
+        /// </summary>
+        private async void refreshDashboard()
+        {
+            try
+            {
+                TeacherFDM.Search search = new TeacherFDM.Search
+                {
+                    From = new DateTime(DateTime.Now.Year, 1, 1),
+                    To = DateTime.Now.Date,
+                    Type = (TrialBalanceVO.Types)(-1),
+                    ShowParent = true,
+                    TreeLevel = 1
+                };
+                _list = (await _fdm.GetBy(search)).Where(o => o.TreeLevel <= 1).ToList();
+                gcDashboard.DataSource = _list;
+                gvDashboard.RefreshData();
+            }
+            catch (Exception ex)
+            {
+                AppHelper.ShowException(this, ex);
+            }
+        }
+
+        private void createGrid()
+        {
+            byte visibleIndex = 0;
+            gvDashboard.Columns.Add(new GridColumn { VisibleIndex = visibleIndex++, Name = "Code", FieldName = "Code", Caption = AppHelper.RightToLeft ? "الكود" : "Code" });
+            gvDashboard.Columns.Add(new GridColumn { VisibleIndex = visibleIndex++, Name = "Name", FieldName = "Name", Caption = AppHelper.RightToLeft ? "الحساب" : "Account" });
+            gvDashboard.Columns.Add(new GridColumn { VisibleIndex = visibleIndex++, Name = "Debit", FieldName = "Debit", Caption = AppHelper.RightToLeft ? "مدين" : "Debit" });
+            gvDashboard.Columns.Add(new GridColumn { VisibleIndex = visibleIndex++, Name = "Credit", FieldName = "Credit", Caption = AppHelper.RightToLeft ? "دائن" : "Credit" });
+            gvDashboard.Columns.Add(new GridColumn { VisibleIndex = visibleIndex++, Name = "Balance", FieldName = "Balance", Caption = AppHelper.RightToLeft ? "الرصيد" : "Balance" });
+            gvDashboard.OptionsBehavior.Editable = false;
+        }
+
+        #endregion
+
+        #region EventHandlers
+
+        private void frmDashboardAccounts_Load(object sender, EventArgs e)
+        {
+            createGrid();
+            refreshDashboard();
+        }
+
+        private void btnRefresh_Click(object sender, EventArgs e)
+        {
+            refreshDashboard();
+        }
+
+        #endregion
+    }
+}
