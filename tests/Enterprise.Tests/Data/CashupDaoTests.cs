@@ -1,0 +1,41 @@
+using Data;
+using Data.DAO;
+using Data.DAO.Accounts.Cashup;
+using Data.VO.Accounts.Cashup;
+using Xunit;
+
+namespace Enterprise.Tests.Data
+{
+    /// <summary>
+    /// The till settings (cash-up properties) on MariaDB: IdNumber numbering, search by code and
+    /// names, and lookup by IdNumber.
+    /// </summary>
+    public class CashupDaoTests : IClassFixture<TestDatabase>
+    {
+        public CashupDaoTests(TestDatabase database)
+        {
+            Assert.Same(database.Connection, Connection.CurrentConnection);
+            AppBaseEntity.RightToLeft = false;
+        }
+
+        [Fact]
+        public void NumbersAndSearchesCashUpProperties()
+        {
+
+            var dao = new CashUpPropertyDAO();
+            Assert.Equal(1, dao.getLastIdNumber());
+            dao.Persist(new CashUpPropertyVO { Code = "T1", IdNumber = 1, LocalName = "الصندوق الرئيسي", EnglishName = "Main till", ShowInvoices = true });
+            dao.Persist(new CashUpPropertyVO { Code = "T2", IdNumber = 2, LocalName = "صندوق المعرض", EnglishName = "Showroom till" });
+            // getLastIdNumber raises the IdNumber of the entity it loads, so the session is cleared
+            // around it to keep the stored numbers.
+            RepositoryBase.SessionClear();
+            Assert.Equal(3, dao.getLastIdNumber());
+            RepositoryBase.SessionClear();
+
+            Assert.Equal("Main till", dao.GetCashupPropertiesBy("T1")[0].EnglishName);
+            Assert.Equal(2, dao.GetCashupPropertiesBy("till").Count);
+            Assert.Equal("T2", dao.GetCashupPropertiesBy("المعرض")[0].Code);
+            Assert.True(dao.GetByIdNumber(1).ShowInvoices);
+        }
+    }
+}
