@@ -12,7 +12,6 @@ using AppServer.BaseForm;
 using AppServer.AppCode;
 using DevExpress.XtraGrid.Views.Grid;
 using Data.VO.FixedAsset;
-using Data.VO.Hrsystem;
 using System.IO;
 using Data.VO.Accounts;
 using AppServer.Commons;

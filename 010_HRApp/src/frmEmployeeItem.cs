@@ -196,7 +196,7 @@ namespace HRApp
             _links.OwnerId = _employee.Id;
 
             // Each returned entry names a tab that this user must not see on this form.
-            List<UserFormTabVO> UserFormTabVOs = _fdm.GetUserFormTab(this.Name, AppHelper.CurrentUser.Id);
+            IList<UserFormTabVO> UserFormTabVOs = _fdm.GetUserFormTab(this.Name, AppHelper.CurrentUser.Id);
 
             foreach (UserFormTabVO userFormTab in UserFormTabVOs)
             {
@@ -950,17 +950,17 @@ namespace HRApp
 
         private void stbProfession_SelectClick(object sender, EventArgs e)
         {
-            _employee.Profession = WinControlExtention.ShowEntitySelect(sender as WinButtonEdit, frmServerSelect.Kinds.Public_Entity, HRDictionaryVO.EntityKinds.Professions) as HRDictionaryVO;
+            _employee.Profession = WinControlExtention.ShowEntitySelect(sender as WinButtonEdit, frmServerSelect.Kinds.HRDictionary, HRDictionaryVO.EntityKinds.Professions) as HRDictionaryVO;
         }
 
         private void stbDepartment_SelectClick(object sender, EventArgs e)
         {
-            _employee.Department = WinControlExtention.ShowEntitySelect(sender as WinButtonEdit, frmServerSelect.Kinds.Public_Entity, HRDictionaryVO.EntityKinds.Departments) as HRDictionaryVO;
+            _employee.Department = WinControlExtention.ShowEntitySelect(sender as WinButtonEdit, frmServerSelect.Kinds.HRDictionary, HRDictionaryVO.EntityKinds.Departments) as HRDictionaryVO;
         }
 
         private void stbNationality_SelectClick(object sender, EventArgs e)
         {
-            _employee.Nationality = WinControlExtention.ShowEntitySelect(sender as WinButtonEdit, frmServerSelect.Kinds.Nationalities) as NationalityVO;
+            _employee.Nationality = WinControlExtention.ShowEntitySelect(sender as WinButtonEdit, frmServerSelect.Kinds.Nationality) as NationalityVO;
         }
 
         private void pictureEdit_EditValueChanged(object sender, EventArgs e)
@@ -981,7 +981,7 @@ namespace HRApp
 
         private void btnAddSkills_Click(object sender, EventArgs e)
         {
-            frmServerSelect frm = new frmServerSelect(frmServerSelect.Kinds.Public_Entity, HRDictionaryVO.EntityKinds.Skills);
+            frmServerSelect frm = new frmServerSelect(frmServerSelect.Kinds.HRDictionary, HRDictionaryVO.EntityKinds.Skills);
             frmServerSelect.MultiSelect = true;
             frm.ShowDialog();
 
@@ -1133,7 +1133,7 @@ namespace HRApp
 
         private void stbBank_SelectClick(object sender, EventArgs e)
         {
-            _employee.Bank = WinControlExtention.ShowEntitySelect(sender as WinButtonEdit, frmServerSelect.Kinds.Banks) as BankVO;
+            _employee.Bank = WinControlExtention.ShowEntitySelect(sender as WinButtonEdit, frmServerSelect.Kinds.Bank) as BankVO;
         }
 
         private void stbAccruedSalaryAccount_SelectClick(object sender, EventArgs e)
@@ -1161,7 +1161,7 @@ namespace HRApp
 
         private void stbBranch_SelectClick(object sender, EventArgs e)
         {
-            _employee.Branch = WinControlExtention.ShowEntitySelect(sender as WinButtonEdit, frmServerSelect.Kinds.Branch) as BranchVO;
+            _employee.Branch = WinControlExtention.ShowEntitySelect(sender as WinButtonEdit, frmServerSelect.Kinds.branch) as BranchVO;
         }
 
         private void frmEmployeeItem_Shown(object sender, EventArgs e)

@@ -3,7 +3,6 @@ using AppServer.AppCode;
 using AppServer.BaseForm;
 using AppServer.Commons;
 using AppServer.Commons.Messages;
-using AppServer.DevTreeList;
 using AppServer.XtraGrid;
 using Data.CommonMethods;
 using Data.VO.HR;
@@ -14,13 +13,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraEditors;
 using DevExpress.Data;
 using DevExpress.Utils;
 using System.Linq;
-using AppServer.HR.Payroll;
 
 namespace HRApp
 {

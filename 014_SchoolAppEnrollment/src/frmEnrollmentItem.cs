@@ -3,11 +3,9 @@ using AccountsProj.Accounts;
 using AccountsProj.Common;
 using AppServer;
 using AppServer.AppCode;
-using AppServer.AppProperties;
 using AppServer.BaseForm;
 using AppServer.Commons;
 using AppServer.Commons.Controls;
-using AppServer.Commons.FDM;
 using AppServer.XtraGrid;
 using DevExpress.Utils;
 using DevExpress.Utils.Svg;
@@ -146,6 +144,13 @@ namespace SchoolApp.Enrollment {
         public void EnrollmentShow(Guid enrollmentId, bool isDialog = true) {
             _enrollmentId = enrollmentId;
             this.OpenForm(isDialog: isDialog);
+        }
+
+        /// <summary>
+        /// Opens the form for a new enrollment (the menu entry frmEnrollmentItem).
+        /// </summary>
+        public void EnrollmentShow() {
+            EnrollmentShow(Guid.Empty);
         }
 
         private void stbGuardian_SelectClick(object sender, EventArgs e) {

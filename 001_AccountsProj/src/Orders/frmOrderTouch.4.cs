@@ -1,16 +1,6 @@
 namespace AccountsProj.Orders
 {
-    using AccountsProj.Class;
-    using AccountsProj.Class.AppControl.ToolsForm;
-    using AccountsProj.Inventory;
-    using AccountsProj.ReportSetting;
-    using AccountsProj.ReportTemplate.Inventory.Bill;
-    using AccountsProj.Security;
-    using AccountsProj.Settings;
-    using AppCode;
-    using AppCode.Extention;
     using AppServer.BaseForm;
-    using AppServer.NavBar.Extentions;
     using DevExpress.Utils;
     using DevExpress.Utils.Behaviors;
     using DevExpress.XtraEditors;
@@ -18,10 +8,8 @@ namespace AccountsProj.Orders
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraGrid.Layout;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
-    using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraGrid.Views.Tile;
     using DevExpress.XtraLayout;
     using FDM;

@@ -6,9 +6,7 @@ using System.IO;
 using AppServer.AppCode;
 using Data.VO.Store;
 using Data;
-using Data.VO.Constants;
 using System.Drawing;
-using Data.VO.Models;
 using WinControls;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
@@ -19,11 +17,7 @@ using FDM.Store;
 using Data.VO.Accounts.Cashup;
 using AppServer.Commons;
 using Data.VO.Accounts;
-using Data.VO.Accounts.Receipts;
-using Data.VO.Accounts.Payments;
 using FDM.Accounts.Cashup;
-using FDM.Accounts.payment;
-using FDM.Accounts.Receipt;
 
 namespace AccountsProj.PointOfSale
 {

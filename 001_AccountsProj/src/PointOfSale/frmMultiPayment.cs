@@ -3,7 +3,6 @@ using AppServer.BaseForm;
 using Data;
 using Data.CommonMethods;
 using Data.DAO.Settings;
-using Data.DataBase;
 using Data.VO.Accounts;
 using Data.VO.Settings;
 using Data.VO.Store;
@@ -15,10 +14,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using WinControls;
-using Data.VO.Security;
 using FDM.Store;
 using System.IO;
-using DevExpress.XtraBars.Docking;
 
 namespace AccountsProj.PointOfSale
 {

@@ -1,26 +1,21 @@
 #region using
 
 using AccountsProj.Common;
-using AccountsProj.InventoryDocument;
 using AccountsProj.Properties;
 using AppServer;
 using AppServer.AppCode;
 using AppServer.BaseForm;
 using AppServer.Commons;
 using AppServer.Commons.Controls;
-using AppServer.Icons;
 using AppServer.XtraGrid;
 using Data;
 using Data.VO.Accounts;
-using Data.VO.Accounts.Book;
 using Data.VO.Commons;
-using Data.VO.Invoice;
 using Data.VO.Settings;
 using Data.VO.Store;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
@@ -34,7 +29,6 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static AppServer.BaseForm.AppFormHelper;
 
 #endregion using
 

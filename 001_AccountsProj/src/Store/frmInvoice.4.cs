@@ -33,7 +33,6 @@ using Data.CommonMethods;
 using Data.VO.Accounts;
 using Data.VO.Accounts.Representative;
 using Data.VO.Store;
-using Data.VO.Store.ProductionSystem;
 
 namespace AccountsProj.Store
 {

@@ -10,20 +10,9 @@ using Data.VO.Store;
 using FDM.Store;
 using Data.VO.Settings;
 using Data;
-using DevExpress.Printing.Core;
-using DevExpress.Charts.Model;
 using Data.VO.Accounts;
-using Data.CommonMethods.Security;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.Data.Access;
-using Data.VO.Hospital;
-using Data.VO.Payroll;
-using Data.VO.Email;
-using Data.VO.Schooling;
-using Data.VO.CustomWorkflow;
-using DevExpress.XtraEditors.Filtering;
 using static Data.VO.Store.InvoiceVO;
-using Data.VO.Common;
 using System.Security.Principal;
 using AccountsProj.Common;
 using DevExpress.XtraGrid.Columns;
@@ -32,7 +21,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using DevExpress.XtraTreeList.Columns;
-using Data.VO.CustomSecurity;
 using AppServer.Properties;
 
 namespace AccountsProj.Store

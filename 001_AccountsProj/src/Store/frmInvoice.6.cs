@@ -7,7 +7,6 @@ using Data.VO;
 using Data.VO.Accounts;
 using Data.VO.Commons;
 using Data.VO.Maintenance;
-using Data.VO.POS;
 using Data.VO.RealEstate;
 using Data.VO.Store;
 using DevExpress.Utils;
@@ -177,8 +176,8 @@ namespace AccountsProj.Store
 
             // The report reads the item from a static field, which must be set before the report
             // is shown.
-            Reports.frmItemMovement._item = item;
-            ShowReportIndex<Reports.frmItemMovement>();
+            frmItemMovement._item = item;
+            ShowReportIndex<frmItemMovement>();
         }
 
         private void menuShowItemCard_ItemClick(object sender, ItemClickEventArgs e)

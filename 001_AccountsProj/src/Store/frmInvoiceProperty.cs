@@ -13,13 +13,10 @@ using System.Windows.Forms;
 using WinControls;
 using System.Collections;
 using Data.VO.Store;
-using AppServer.Language;
 using Data;
 using AppServer.Commons;
 using AppServer.Commons.Controls;
-using Data.VO.MedicalInsurance;
 using DevExpress.XtraTab;
-using BaseFDM = FDM.BaseFDM;
 using Data.VO.Accounts;
 
 

@@ -8,7 +8,6 @@ using AppServer.Properties;
 using AppServer.XtraGrid;
 using Data;
 using Data.CommonMethods;
-using Data.VO.Common;
 using Data.VO.Store;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;

@@ -15,10 +15,6 @@ using Data.VO.Accounts;
 using Data.VO.RealEstate;
 using System.Data.Linq;
 using Data.VO.Maintenance;
-using Data.VO.Reports.Accounts;
-using AccountsProj.Maintenance;
-using AccountsProj.RealEstate;
-using Data.Logic;
 using WinControls;
 using DevExpress.XtraGrid.Columns;
 

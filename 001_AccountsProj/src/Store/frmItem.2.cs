@@ -15,7 +15,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using WinControls;
-using WinControls.Helper;
 using Data.VO.Accounts;
 using Data.VO.Commons;
 using Data.VO.Store;

@@ -1,7 +1,5 @@
 using AppServer.AppCode;
-using Data.EBMEntities;
 using Data.VO.Accounts;
-using Data.VO.Control;
 using Data.VO.Store;
 using FDM;
 using FDM.Store;

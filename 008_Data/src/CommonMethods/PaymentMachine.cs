@@ -6,6 +6,21 @@ namespace Data.CommonMethods
     /// </summary>
     public class PaymentMachine
     {
+        public enum TerminalTypes
+        {
+            Visa,
+            Ngenius
+        }
+
+        /// <summary>
+        /// Identifies the saved machine in the configuration.
+        /// </summary>
+        public string Id { get; set; }
+        public TerminalTypes TerminalType { get; set; }
+        /// <summary>
+        /// Host of a network terminal (N-Genius); PortName then holds its TCP port.
+        /// </summary>
+        public string server { get; set; }
         public bool IsDefault { get; set; }
         public string TerminalId { get; set; } = "YOUR_TERMINAL_ID";
         public string PortName { get; set; } = "COM9";

@@ -21,6 +21,11 @@ namespace Data.VO
         public virtual bool IsGridColumn { get; set; }
 
         public virtual bool IsShow { get; set; } = true;
+
+        /// <summary>
+        /// The control must be filled before the form saves.
+        /// </summary>
+        public virtual bool IsValidate { get; set; }
     }
 
     public class TranslationMap : EntityWithNameMapping<TranslationVO>
@@ -34,6 +39,7 @@ namespace Data.VO
             Map(e => e.ControlID);
             Map(e => e.IsGridColumn);
             Map(e => e.IsShow);
+            Map(e => e.IsValidate);
         }
     }
 }

@@ -353,7 +353,7 @@ namespace HRApp.Attendance
             {
                 // A cancelled selection sets the year to null, so the day rows are rebuilt only
                 // when a year was actually chosen.
-                _attendanceEmployeeYear.AttendanceYear = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.HRAttendanceYearSearch) as AttendanceYearVO;
+                _attendanceEmployeeYear.AttendanceYear = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.AttendanceYear) as AttendanceYearVO;
                 if (_attendanceEmployeeYear.AttendanceYear != null)
                 {
                     _fdm.CreateAttendanceEmployeeDay(ref _attendanceEmployeeYear);
@@ -372,7 +372,7 @@ namespace HRApp.Attendance
             // Same pattern for the department: a cancelled selection clears it and loads no
             // employees. Employees found for the department go through the same add path as manual
             // picks.
-            _attendanceEmployeeYear.Department = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.HRDictionarySearch) as HRDictionaryVO;
+            _attendanceEmployeeYear.Department = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.HRDictionary) as HRDictionaryVO;
             if (_attendanceEmployeeYear.Department != null)
             {
                 IList<EmployeeVO> employees = _fdm.GetEmployeeByDepartment(_attendanceEmployeeYear.Department.Id);
@@ -392,7 +392,7 @@ namespace HRApp.Attendance
 
         private void btnAddEmployee_Click(object sender, EventArgs e)
         {
-            frmServerSelect frmSearch = new frmServerSelect(frmServerSelect.Kinds.HREmployeeSearch);
+            frmServerSelect frmSearch = new frmServerSelect(frmServerSelect.Kinds.Employee);
             // MultiSelect is set on the class, not on the instance, before the dialog opens.
             frmServerSelect.MultiSelect = true;
             frmSearch.ShowDialog();

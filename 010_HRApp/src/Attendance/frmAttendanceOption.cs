@@ -8,7 +8,6 @@ using AppServer.AppCode;
 using FDM.HR.Attendance;
 using System.Reflection;
 using DevExpress.XtraGrid;
-using Data.TO;
 using Data.VO.HR.Attendance;
 
 namespace HRApp.Attendance

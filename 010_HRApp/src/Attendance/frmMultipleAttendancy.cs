@@ -4,7 +4,6 @@ using AppServer.BaseForm;
 using AppServer.Commons;
 using Data;
 using Data.CommonMethods;
-using Data.StaticParameters;
 using Data.VO.HR;
 using Data.VO.HR.Attendance;
 using DevExpress.Utils;
@@ -20,7 +19,6 @@ using System.Linq;
 using System.Windows.Forms;
 using WinControls;
 using WinControls.DevExpressControls;
-using Settings = Data.CommonMethods.Settings;
 
 namespace HRApp.Attendance
 {
@@ -153,7 +151,7 @@ namespace HRApp.Attendance
         {
             // The picker can return null when the selection is cancelled; _employee is overwritten
             // either way, so a cancel drops the previous employee.
-            _employee = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.EmployeeBrief) as EmployeeVO;
+            _employee = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Employee) as EmployeeVO;
             if (_employee != null)
             {
                 beginEdit();

@@ -272,7 +272,7 @@ namespace HRApp.Attendance
             // The picked employee replaces the current one; a non-EmployeeVO result sets it to
             // null.
             _timeSheetEmployee.Employee = (sender as WinControls.WinButtonEdit)
-                .ShowEntitySelect(AppServer.BaseForm.frmServerSelect.Kinds.frmServerSelectEmployee) as EmployeeVO ?? default;
+                .ShowEntitySelect(AppServer.BaseForm.frmServerSelect.Kinds.Employee) as EmployeeVO ?? default;
 
             // beginEdit rebuilds every field from the current object, so unsaved edits to code,
             // note or dates are overwritten after an employee is picked.
@@ -341,6 +341,23 @@ namespace HRApp.Attendance
             // them is cancelled.
             if (((IList<TimeSheetEmployeeLogVO>)gcTimeSheetEmployeeLog.DataSource)[gvTimeSheetEmployeeLog.FocusedRowHandle].SalaryOnceOff != null)
                 e.Cancel = true;
+        }
+
+        /// <summary>
+        /// The Hours footer: the sum of the rows' hours.
+        /// </summary>
+        private void gvTimeSheetEmployeeLog_CustomSummaryCalculate(object sender, DevExpress.Data.CustomSummaryEventArgs e)
+        {
+            switch (e.SummaryProcess)
+            {
+                case DevExpress.Data.CustomSummaryProcess.Start:
+                    e.TotalValue = TimeSpan.Zero;
+                    break;
+                case DevExpress.Data.CustomSummaryProcess.Calculate:
+                    if (e.FieldValue is TimeSpan hours)
+                        e.TotalValue = (TimeSpan)e.TotalValue + hours;
+                    break;
+            }
         }
     }
 }

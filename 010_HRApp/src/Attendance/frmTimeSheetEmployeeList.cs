@@ -198,7 +198,7 @@ namespace HRApp.Attendance
                     break;
                 case "btnImport":
                     new AppServer.Commons.frmImportFromExcel()
-                   .ShowImportForm(ImportKinds.VacationsTransactions, null, null, null, null, null);
+                   .ShowImportForm(ImportKinds.TimeSheet, null, null, null, null, null);
                     break;
                 case "AddMultipleAttendancy":
                     frmMultipleAttendancy frmMultipleAttendancy = new frmMultipleAttendancy();
@@ -271,7 +271,7 @@ namespace HRApp.Attendance
         {
             // A cancelled selection assigns null, so the branch filter is dropped until another
             // branch is picked.
-            _search.Branch = ((WinControls.WinButtonEdit)sender).ShowEntitySelect(AppServer.BaseForm.frmServerSelect.Kinds.Branch) as Data.VO.Commons.BranchVO;
+            _search.Branch = ((WinControls.WinButtonEdit)sender).ShowEntitySelect(AppServer.BaseForm.frmServerSelect.Kinds.branch) as Data.VO.Commons.BranchVO;
         }
         private void gvTimeSheetEmployeeList_DoubleClick(object sender, EventArgs e)
         {

@@ -2,17 +2,14 @@ using AppServer.AppCode;
 using AppServer.BaseForm;
 using AppServer.Commons;
 using AppServer.Commons.Documents;
-using AppServer.Commons.LookupEdits.Entity;
 using Data.CommonMethods;
 using Data.VO.Accounts;
-using Data.VO.Documents;
 using Data.VO.HR;
 using Data.VO.HR.HRCommon;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using FDM;
 using FDM.HR.HRCommon;
-using FDM.HR.HRCommon.HRCommonValidator;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -137,12 +134,12 @@ namespace HRApp.Common
 		private void stbEmployee_SelectClick(object sender, EventArgs e)
 		{
 			// If the selection is cancelled or is not an EmployeeVO, the filter becomes null.
-			_search.Employee = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.EmployeeSelect) as EmployeeVO;
+			_search.Employee = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Employee) as EmployeeVO;
 		}
 
         private void stbParent_SelectClick(object sender, EventArgs e)
         {
-            _search.Parent = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.DocumentSelect) as DocumentVO;
+            _search.Parent = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.DocumentMain) as DocumentVO;
         }
 
 		private void tsDocumentReport_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -355,7 +352,7 @@ namespace HRApp.Common
 
         private void stbDocumentType_SelectClick(object sender, EventArgs e)
         {
-            frmServerSelect frm = new frmServerSelect(frmServerSelect.Kinds.DocumentTypeSelect, HRDictionaryVO.EntityKinds.DocumentType);
+            frmServerSelect frm = new frmServerSelect(frmServerSelect.Kinds.HRDictionary, HRDictionaryVO.EntityKinds.DocumentType);
             frm.ShowDialog();
             // The dialog's result is read from AppHelper.Obj. If there is no HRDictionaryVO, for
             // example after a cancel, the previous type is kept.

@@ -1,6 +1,5 @@
 using AppServer.BaseForm;
 using DevExpress.XtraGrid.Columns;
-using FDM.AccountsOpretionSetting;
 using System;
 using System.Data;
 using System.Linq;
@@ -8,13 +7,9 @@ using System.Windows.Forms;
 using AppServer.AppCode;
 using Data.VO.HR;
 using Data.VO.HR.HRCommon;
-using FDM.AccountsMethodeBook;
-using FDM.AccountsPaymentReceipt;
-using FDM.CommonReport;
 using FDM.HR.HRCommon;
 using Data.CommonMethods;
 using Data.VO.Commons;
-using Data.Enums;
 using AppServer.Commons;
 using WinControls;
 
@@ -368,21 +363,21 @@ namespace HRApp.Common
         {
             // SelectClick opens the branch selector, and the chosen BranchVO becomes the filter.
             // Nothing is searched until Refresh or the next dgSearch.
-            _search.Branch = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.HR_BranchsVO, default(Guid)) as BranchVO;
+            _search.Branch = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.branch, default(Guid)) as BranchVO;
             if (_search.Branch == null)
                 _search.Branch = null;
         }
 
         private void stbDepartment_TextChanged(object sender, EventArgs e)
         {
-            _search.Department = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.HR_DictionaryVO, default(Guid)) as HRDictionaryVO;
+            _search.Department = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.HRDictionary, default(Guid)) as HRDictionaryVO;
             if (_search.Department == null)
                 _search.Department = null;
         }
 
         private void stbEmployee_TextChanged(object sender, EventArgs e)
         {
-            _search.Employee = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.HR_EmployeesVO, default(Guid)) as  EmployeeVO;
+            _search.Employee = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Employee, default(Guid)) as  EmployeeVO;
             if (_search.Employee == null)
                 _search.Employee = null;
         }

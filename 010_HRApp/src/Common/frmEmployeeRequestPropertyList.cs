@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using HRApp.BaseForm;
 using DevExpress.XtraGrid.Columns;
 using AppServer.AppCode;
 using Data.CommonMethods;

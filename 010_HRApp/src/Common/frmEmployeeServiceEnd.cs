@@ -6,7 +6,6 @@ using Data.VO.HR;
 using Data.VO.HR.HRCommon;
 using DevExpress.XtraTreeList.Nodes;
 using FDM.HR.HRCommon;
-using HRApp.Commons;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -248,7 +247,7 @@ namespace HRApp.Common
 
         private void stbStatus_SelectClick(object sender, EventArgs e)
         {
-            _employeeServiceEnd.StatusOnceOffCalculation = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.OnceOffCalculationSetting) as OnceOffCalculationSettingVO;
+            _employeeServiceEnd.StatusOnceOffCalculation = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.OnceOffCalculation_EndOfService) as OnceOffCalculationSettingVO;
             AmountCalaculate();
         }
 

@@ -7,7 +7,6 @@ using Data.VO.HR;
 using Data.VO.HR.HRCommon;
 using DevExpress.XtraGrid.Columns;
 using FDM.HR.HRCommon;
-using FDM.HR.HRCommon.TimeSheet;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,7 +6,7 @@ using FDM.HR.Salaray;
 using AppServer.AppCode;
 using AppServer.Commons;
 using Data.CommonMethods;
-using AppServer.BaseForm.frmServerSelect;
+using static AppServer.BaseForm.frmServerSelect;
 
 namespace HRApp.Salary
 {
@@ -331,7 +331,7 @@ namespace HRApp.Salary
         private void stbBranch_SelectClick(object sender, EventArgs e)
         {
             // A cancelled or empty selection yields null, which clears the branch filter.
-            _search.Branch = WinControlExtention.ShowEntitySelect(sender as WinControls.WinButtonEdit, Kinds.Branch) as Data.VO.Commons.BranchVO;
+            _search.Branch = WinControlExtention.ShowEntitySelect(sender as WinControls.WinButtonEdit, Kinds.branch) as Data.VO.Commons.BranchVO;
             if (_search.Branch == null)
             {
                 _search.Branch = null;

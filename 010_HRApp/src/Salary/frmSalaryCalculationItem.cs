@@ -2,7 +2,6 @@ using AccountsProj.Accounts;
 using AppServer.AppCode;
 using AppServer.BaseForm;
 using AppServer.Commons;
-using AppServer.CommonServices;
 using AppServer.Properties;
 using Data;
 using Data.CommonMethods;
@@ -400,7 +399,7 @@ namespace HRApp.Salary
         /// </summary>
         private void stbEmployee_SelectClick(object sender, EventArgs e)
         {
-            _salaryCalculation.Employee = stbEmployee.ShowEntitySelect(frmServerSelect.Kinds.EmployeeSelect) as EmployeeVO;
+            _salaryCalculation.Employee = stbEmployee.ShowEntitySelect(frmServerSelect.Kinds.Employee) as EmployeeVO;
             _salaryCalculation.Department = null;
             cbAllEmployee.Checked = _salaryCalculation.CalcAllEmployees = false;
             stbDepartment.Text = "";
@@ -408,7 +407,7 @@ namespace HRApp.Salary
 
         private void stbDepartment_SelectClick(object sender, EventArgs e)
         {
-            _salaryCalculation.Department = stbDepartment.ShowEntitySelect(frmServerSelect.Kinds.HRDictionarySelect) as HRDictionaryVO;
+            _salaryCalculation.Department = stbDepartment.ShowEntitySelect(frmServerSelect.Kinds.HRDictionary) as HRDictionaryVO;
             _salaryCalculation.Employee = null;
             cbAllEmployee.Checked = _salaryCalculation.CalcAllEmployees = false;
             stbEmployee.Text = "";
@@ -468,7 +467,7 @@ namespace HRApp.Salary
         /// </summary>
         private void btnAddEmployee_Click(object sender, EventArgs e)
         {
-            frmServerSelect f = new frmServerSelect(frmServerSelect.Kinds.EmployeeSelect);
+            frmServerSelect f = new frmServerSelect(frmServerSelect.Kinds.Employee);
             f.ShowDialog();
 
             EmployeeVO employee = AppHelper.Obj as EmployeeVO;
@@ -514,7 +513,7 @@ namespace HRApp.Salary
 
         private void stbBranch_SelectClick(object sender, EventArgs e)
         {
-            _salaryCalculation.Branch = stbBranch.ShowEntitySelect(frmServerSelect.Kinds.Branches) as BranchVO;
+            _salaryCalculation.Branch = stbBranch.ShowEntitySelect(frmServerSelect.Kinds.branch) as BranchVO;
         }
 
         /// <summary>

@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraNavBar;
 using Data.VO.Commons;
 using Data.VO.HR;
-using Data.VO.HR.HRDictionaryVO;
 using Data.VO.Store;
 using WinControls;
 using Data.VO.HR.Salary;
@@ -51,6 +50,7 @@ namespace HRApp.Salary
         IList<SalaryCalcEmployeeVO> _salaryCalcEmployeeList = new List<SalaryCalcEmployeeVO>();
         SalaryCalculationFDM _fdm = new SalaryCalculationFDM();
         SalaryCalculationFDM.Search _search = new SalaryCalculationFDM.Search();
+        string emailTo = "";
         /// <summary>
         /// This starts true because the grid starts with no detail rows open, so the first Show
         /// Status click expands.
@@ -508,7 +508,7 @@ namespace HRApp.Salary
         #region Picker
         private void stbBranch_SelectClick(object sender, EventArgs e)
         {
-            frmServerSelect frmServerSelect = new frmServerSelect(frmServerSelect.Kinds.Branch);
+            frmServerSelect frmServerSelect = new frmServerSelect(frmServerSelect.Kinds.branch);
             frmServerSelect.ShowDialog();
             // If the dialog leaves anything other than a BranchVO in AppHelper.Obj, the cast gives
             // null. This clears both the branch filter and the box text.

@@ -5,23 +5,19 @@ using System.Linq;
 using System.Windows.Forms;
 using Data.VO.HR;
 using FDM.HR.Salaray;
+using FDM.HR.Salary;
 using AppServer.AppCode;
 using Data.VO.HR.Salary;
-using Data.VO.HR.Documents;
 using Data.VO.Accounts;
-using FDM.FDMHelpers;
 using Data.VO.HR.HRCommon;
 using AppServer.BaseForm;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.Utils.Menu;
 using DevExpress.Data;
-using AppServer.Messages;
 using AppServer.Commons;
 using WinControls.DevExpressControls;
 using WinControls;
@@ -205,7 +201,7 @@ namespace HRApp.Salary
         }
         private void stbEmployee_SelectClick(object sender, EventArgs e)
         {
-            _salaryElement.Employee = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.EmployeeCommonInfo) as EmployeeVO;
+            _salaryElement.Employee = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Employee) as EmployeeVO;
             if (!_fdm.HasAnyActiveSalaryElement(_salaryElement.Employee))
             {
                 msg = !AppHelper.RightToLeft ? "there is an active Salalry elelemnts for this Employee" : "يوجد لهذا الموظف بدلات و حسومات فعالة";
@@ -421,11 +417,11 @@ namespace HRApp.Salary
             // deductions.
             if (((IList<SalaryElementItemVO>)gvSalaryElement.DataSource)[gvSalaryElement.FocusedRowHandle].ElementKind == SalaryElementItemVO.ElementKinds.Employee)
             {
-                frm = new frmServerSelect(frmServerSelect.Kinds.HrDictionary, HRDictionaryVO.EntityKinds.Allowance);
+                frm = new frmServerSelect(frmServerSelect.Kinds.HRDictionary, HRDictionaryVO.EntityKinds.Allowance);
             }
             else
             {
-                frm = new frmServerSelect(frmServerSelect.Kinds.HrDictionary, HRDictionaryVO.EntityKinds.Deduction);
+                frm = new frmServerSelect(frmServerSelect.Kinds.HRDictionary, HRDictionaryVO.EntityKinds.Deduction);
             }
             frm.ShowDialog();
             // frmServerSelect returns its choice through the shared AppHelper.Obj rather than a

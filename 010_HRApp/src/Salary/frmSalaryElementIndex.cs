@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using FDM.HR.Salaray;
+using FDM.HR.Salary;
 using Data.VO.HR;
 using Data.VO.HR.Salary;
 
@@ -150,7 +151,7 @@ namespace HRApp.Salary
 					{
 						using (AppServer.Commons.frmImportFromExcel ImportForm = new AppServer.Commons.frmImportFromExcel())
 						{
-							ImportForm.ShowImportForm(AppServer.Commons.frmImportFromExcel.ImportKinds.SalaryElementIndex);
+							ImportForm.ShowImportForm(AppServer.Commons.frmImportFromExcel.ImportKinds.SalaryElement);
 						}
 						dgSearch();
 					}
@@ -467,7 +468,7 @@ namespace HRApp.Salary
 		}
 		private void stbBranch_SelectClick(object sender, System.EventArgs e)
 		{
-			_search.Branch = (sender as WinButtonEdit).ShowEntitySelect(AppServer.BaseForm.frmServerSelect.Kinds.Branch) as Data.VO.Commons.BranchVO;
+			_search.Branch = (sender as WinButtonEdit).ShowEntitySelect(AppServer.BaseForm.frmServerSelect.Kinds.branch) as Data.VO.Commons.BranchVO;
 		}
 
 		private void stbProperty_SelectClick(object sender, System.EventArgs e)

@@ -13,7 +13,7 @@ using System.Windows.Forms;
 using static AppServer.BaseForm.frmServerSelect;
 using Data;
 using DevExpress.XtraEditors.Controls;
-using Data.VO.HR.HRDictionaryVO;
+using static Data.VO.HR.HRDictionaryVO;
 using DevExpress.XtraPivotGrid;
 using WinControls;
 using System.ComponentModel;
@@ -212,7 +212,7 @@ namespace HRApp.Salary
         }
         private void stbBranch_SelectClick(object sender, EventArgs e)
         {
-            frmServerSelect frm = new frmServerSelect(Kinds.Branch);
+            frmServerSelect frm = new frmServerSelect(Kinds.branch);
           frm.ShowDialog();
             // The dialog sets AppHelper.Obj; the as cast leaves the branch null when the dialog is
             // closed without a pick or returns another type, and the text box is then cleared to

@@ -14,6 +14,7 @@ using DevExpress.XtraEditors.Controls;
 using AppServer.XtraGrid;
 using Data.VO.HR.Salary;
 using FDM.HR.Salaray;
+using FDM.HR.Salary;
 using HelperName = Data.CommonMethods.HelperName;
 
 namespace HRApp.Salary
@@ -528,7 +529,7 @@ namespace HRApp.Salary
 
         private void stbBranch_SelectClick(object sender, EventArgs e)
         {
-            frmServerSelect frm = new frmServerSelect(frmServerSelect.Kinds.Branch);
+            frmServerSelect frm = new frmServerSelect(frmServerSelect.Kinds.branch);
             frm.ShowDialog();
 
             this._search.Branch = AppHelper.Obj as BranchVO;
@@ -536,7 +537,7 @@ namespace HRApp.Salary
         }
         private void stbProperty_SelectClick(object sender, EventArgs e)
         {
-            frmServerSelect frm = new frmServerSelect(frmServerSelect.Kinds.Property);
+            frmServerSelect frm = new frmServerSelect(frmServerSelect.Kinds.PropertyAll);
             frm.ShowDialog();
         }
         #endregion

@@ -2,8 +2,6 @@ using AppServer;
 using AppServer.AppCode;
 using AppServer.BaseForm;
 using AppServer.Commons;
-using AppServer.Identity;
-using AppServer.Identity.ProcessData;
 using Data;
 using Data.CommonMethods;
 using Data.DAO.Commons;
@@ -16,7 +14,7 @@ using DevExpress.XtraGrid.Columns;
 using FDM;
 using FDM.HR;
 using FDM.HR.Salaray;
-using HRApp.HR.Comm;
+using FDM.HR.Salary;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -332,12 +330,12 @@ namespace HRApp.Salary
 
         private void stbBranch_SelectClick(object sender, EventArgs e)
         {
-            _search.Branch = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Branch) as BranchVO;
+            _search.Branch = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.branch) as BranchVO;
         }
 
         private void stbProperty_SelectClick(object sender, EventArgs e)
         {
-            frmServerSelect frm = new frmServerSelect(frmServerSelect.Kinds.Propertie);
+            frmServerSelect frm = new frmServerSelect(frmServerSelect.Kinds.PropertyAll);
             frm.ShowDialog();
 
         }

@@ -15,6 +15,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using FDM;
 using FDM.HR.Salaray;
+using FDM.HR.Salary;
 using WinControls;
 
 namespace HRApp.Salary
@@ -194,7 +195,7 @@ namespace HRApp.Salary
 
         private void stbBranch_SelectClick_1(object sender, EventArgs e)
         {
-            _salaryOnceOff.Branch = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Branch) as Data.VO.Commons.BranchVO;
+            _salaryOnceOff.Branch = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.branch) as Data.VO.Commons.BranchVO;
         }
 
         private void tsSalaryElement_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -381,12 +382,12 @@ namespace HRApp.Salary
         {
             if (((IList<Data.VO.HR.Salary.SalaryOnceOffItemVO>)gvSalaryOnceOff.DataSource)[gvSalaryOnceOff.FocusedRowHandle].SalaryOnceOff.Kind == Data.VO.HR.Salary.SalaryOnceOffVO.Kinds.Addiction)
             {
-                new frmServerSelect(frmServerSelect.Kinds.DictionaryEntitySelect, Data.VO.HR.HRDictionaryVO.EntityKinds.AddictionElement, Data.VO.Accounts.AccountVO.NodeTypes.None, false, null).ShowDialog();
+                new frmServerSelect(frmServerSelect.Kinds.HRDictionary, Data.VO.HR.HRDictionaryVO.EntityKinds.AddictionElement, Data.VO.Accounts.AccountVO.NodeTypes.None, false, null).ShowDialog();
 
             }
             else
             {
-                new frmServerSelect(frmServerSelect.Kinds.DictionaryEntitySelect, Data.VO.HR.HRDictionaryVO.EntityKinds.DeductionElement, Data.VO.Accounts.AccountVO.NodeTypes.None, false, null).ShowDialog();
+                new frmServerSelect(frmServerSelect.Kinds.HRDictionary, Data.VO.HR.HRDictionaryVO.EntityKinds.DeductionElement, Data.VO.Accounts.AccountVO.NodeTypes.None, false, null).ShowDialog();
             }
 
             // The picker returns its choice through AppHelper.Obj. If the dialog yields anything
@@ -421,7 +422,7 @@ namespace HRApp.Salary
                            // AppHelper.Code.
                            AppHelper.Code = gvSalaryOnceOff.EditingValue.ToString();
                         }
-                        frmServerSelect frm = new frmServerSelect(frmServerSelect.Kinds.EmployeeMultiSelect);
+                        frmServerSelect frm = new frmServerSelect(frmServerSelect.Kinds.Employee);
                         frm.ShowDialog();
                         // If nothing is selected, AppHelper.Obj is null and the row keeps its
                         // current employee.
@@ -452,11 +453,11 @@ namespace HRApp.Salary
 
             if (((IList<Data.VO.HR.Salary.SalaryOnceOffItemVO>)gvSalaryOnceOff.DataSource)[gvSalaryOnceOff.FocusedRowHandle].Element.EntityKind == Data.VO.HR.HRDictionaryVO.EntityKinds.AddictionElement)
             {
-                new frmServerSelect(frmServerSelect.Kinds.OnceOffgCalculationAddiction).ShowDialog();
+                new frmServerSelect(frmServerSelect.Kinds.OnceOffCalculation_Allowance).ShowDialog();
             }
             else
             {
-                new frmServerSelect(frmServerSelect.Kinds.OnceOffgCalculationDeduction).ShowDialog();
+                new frmServerSelect(frmServerSelect.Kinds.OnceOffCalculation_Deduction).ShowDialog();
             }
 
             Data.VO.HR.HRCommon.OnceOffCalculationSettingVO onceoffCalculationVO = AppHelper.Obj as Data.VO.HR.HRCommon.OnceOffCalculationSettingVO;

@@ -14,13 +14,10 @@ using FDM.HR.Vacation;
 using Font = System.Drawing.Font;
 using DevExpress.Data;
 using DevExpress.Utils;
-using AppServer.BaseForm.Distribution;
-using FDM.Synchronization;
 using AppServer;
 using Data.CommonMethods;
 using System.Net.NetworkInformation;
 using WinControls;
-using WinControls.DevExpressGrid;
 
 namespace HRApp.Vacation
 {
@@ -206,7 +203,7 @@ namespace HRApp.Vacation
         #region Select Entities
         private void stbEmployee_SelectClick(object sender, EventArgs e)
         {
-            var obj = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.VwEmployee, default(Guid)) as EmployeeVO;
+            var obj = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Employee, default(Guid)) as EmployeeVO;
             _ReturnVacation.Employee = obj;
             if (_ReturnVacation.Employee != null)
             {
@@ -219,7 +216,7 @@ namespace HRApp.Vacation
 
         private void stbVacationOrder_SelectClick(object sender, EventArgs e)
         {
-            var obj = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.VwVacationOrder, _ReturnVacation.Employee.Id) as VacationOrderVO;
+            var obj = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.VacationOrder, _ReturnVacation.Employee.Id) as VacationOrderVO;
             _ReturnVacation.VacationOrder = obj;
             if (_ReturnVacation.VacationOrder != null)
             {

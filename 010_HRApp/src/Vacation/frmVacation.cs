@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using HRApp.DictionaryCls;
 using DevExpress.XtraEditors;
 using WinControls;
 using Data.VO.HR.Vacation;
@@ -244,7 +243,7 @@ namespace HRApp.Vacation
         private void stbOnceOffElement_SelectClick(object sender, EventArgs e)
         {
             // This selector is limited to HR dictionary entries of the Elements kind.
-            _vacation.OnceOffElement = (sender as WinButtonEdit).ShowEntitySelect(Kinds.BasicHRDictionary, HRDictionaryVO.EntityKinds.Elements) as HRDictionaryVO;
+            _vacation.OnceOffElement = (sender as WinButtonEdit).ShowEntitySelect(Kinds.HRDictionary, HRDictionaryVO.EntityKinds.Elements) as HRDictionaryVO;
         }
 
 

@@ -424,7 +424,7 @@ namespace HRApp.Vacation
         {
             // Cancelling the dialog, or picking something that is not a branch, sets the filter to
             // null.
-            this._search.Branch = this.stbBranch.ShowEntitySelect(frmServerSelect.Kinds.Branches) as BranchVO;
+            this._search.Branch = this.stbBranch.ShowEntitySelect(frmServerSelect.Kinds.branch) as BranchVO;
         }
 
         private void stbEmployee_SelectClick(object sender, EventArgs e)
@@ -432,7 +432,7 @@ namespace HRApp.Vacation
             // The old employee is cleared before the dialog opens, so cancelling it leaves no
             // employee filter.
             this._search.EmployeeIds.Clear();
-            var employee = this.stbEmployee.ShowEntitySelect(frmServerSelect.Kinds.Employees) as EmployeeVO;
+            var employee = this.stbEmployee.ShowEntitySelect(frmServerSelect.Kinds.Employee) as EmployeeVO;
 
             if (employee != null)
             {

@@ -331,7 +331,7 @@ namespace HRApp.Vacation
         {
             // Picking a department clears the all-employees flag and the employee box text, but
             // the Employee object itself stays set until the next calculation sees the empty box.
-            _vacationEmployee.Department = (sender as WinControls.WinButtonEdit).ShowEntitySelect(AppServer.BaseForm.frmServerSelect.Kinds.Department) as HRDictionaryVO;
+            _vacationEmployee.Department = (sender as WinControls.WinButtonEdit).ShowEntitySelect(AppServer.BaseForm.frmServerSelect.Kinds.HRDictionary) as HRDictionaryVO;
             cbAllEmployee.Checked = _vacationEmployee.CalcAllEmployees = false;
             stbEmployee.Text = "";
         }

@@ -217,7 +217,7 @@ namespace HRApp.Vacation
         #region Search
         private void stbBranch_SelectClick(object sender, EventArgs e)
         {
-            _search.Branch = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Branch,
+            _search.Branch = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.branch,
             Guid.Empty) as VO.Commons.BranchVO;
         }
 
@@ -226,7 +226,7 @@ namespace HRApp.Vacation
             // Cleared before the picker opens so that a cancelled selection leaves no employee id
             // behind.
             _search.EmployeeIds.Clear();
-            _search.Employee = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Employee_Single,
+            _search.Employee = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Employee,
             Guid.Empty) as VO.HR.EmployeeVO;
             if (_search.Employee != null)
             {

@@ -386,12 +386,12 @@ namespace HRApp.Vacation
 
         private void ShowVacationList()
         {
-            _vacationOrder.Vacation = stbVacation.ShowEntitySelect(frmServerSelect.Kinds.VacationList) as VacationVO;
+            _vacationOrder.Vacation = stbVacation.ShowEntitySelect(frmServerSelect.Kinds.Vacation) as VacationVO;
         }
 
         private void stbFromRequest_SelectClick(object sender, EventArgs e)
         {
-            object _request = stbFromRequest.ShowEntitySelect(frmServerSelect.Kinds.VacationRequestList, _vacationOrder.Employee != null ? _vacationOrder.Employee.Id : Guid.Empty);
+            object _request = stbFromRequest.ShowEntitySelect(frmServerSelect.Kinds.VacationRequest, _vacationOrder.Employee != null ? _vacationOrder.Employee.Id : Guid.Empty);
             if (_request != null)
             {
                 // Only a picked leave request fills the order; it copies leave type, employee,

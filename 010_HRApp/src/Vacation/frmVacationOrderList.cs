@@ -236,7 +236,7 @@ namespace HRApp.Vacation
         private void stbBranch_SelectClick(object sender, EventArgs e)
         {
             // Cancelling the picker leaves Branch null, which clears the branch filter.
-            _search.Branch = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Branch) as BranchVO;
+            _search.Branch = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.branch) as BranchVO;
         }
 
         /// <summary>

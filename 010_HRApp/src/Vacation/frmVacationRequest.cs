@@ -297,10 +297,10 @@ public class frmVacationRequest : AppFormBase
 
 	private void stbVacation_SelectClick(object sender, EventArgs e)
 	{
-		_VacationRequest.Vacation = (sender as WinButtonEdit).ShowEntitySelect(Kinds.VacationType) as VacationVO;
+		_VacationRequest.Vacation = (sender as WinButtonEdit).ShowEntitySelect(Kinds.Vacation) as VacationVO;
 		if (_VacationRequest.Vacation != null)
 		{
-			((Control)tbVacationBalance).Text = AppHelper.ConvertToString(_fdm.GetVacationBalance(_VacationRequest));
+			((Control)tbVacationBalance).Text = AppHelper.ConvertToString(_fdm.GetVacationBalance(_VacationRequest).Balance);
 			gvVacationOrderList_RefreshData();
 		}
 	}

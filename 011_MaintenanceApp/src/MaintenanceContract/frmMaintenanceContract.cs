@@ -20,7 +20,6 @@ using Data.VO.Store;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using AccountsProj.Orders;
-using static AppServer.AppCode.AppReportHelper;
 using Data.VO.Commons;
 using Data.VO.RealEstate;
 using static Data.VO.Store.OrderVO;
@@ -197,7 +196,7 @@ namespace MaintenanceApp.MaintenanceContract
             // later calls reuse it.
             if (_maintenanceContractProperty.RequestProperty == null)
             {
-                _maintenanceContractProperty.RequestProperty = _fdm.GetOrderProperty(OrderVO.Kinds.MaintenanceRequest, OrderVO.OrderTypes.Maintenance);
+                _maintenanceContractProperty.RequestProperty = _fdm.GetOrderProperty(OrderVO.Kinds.MaintenanceRequest, OrderVO.OrderTypes.Maintenance, true, false);
             }
 
             OrderHelper.CreateOrderGrid(gvRequest, _isTaxable, unitLookUp, taxLookUp

@@ -8,7 +8,6 @@ using AccountsProj.Common;
 using AppServer.AppCode;
 using AppServer.BaseForm;
 using Data;
-using Data.Controls;
 using Data.VO.Accounts;
 using Data.VO.RealEstate;
 using Data.VO.Settings;

@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Views.Base;
 using Data.VO.Settings;
 using FDM.RealEstate;
 using AccountsProj.Orders;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using Data.VO.HR;
 using Data.VO.Maintenance;
 using Data.VO.Store;

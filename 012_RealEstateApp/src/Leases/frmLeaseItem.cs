@@ -12,12 +12,10 @@ using Data.VO.Settings;
 using Data.VO.Store;
 using Data.VO.UserAccess;
 using DevExpress.Utils.Drawing;
-using DevExpress.XtraDataLayout;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPrinting;
 using FDM.RealEstate;
 using RealEstateApp.Leases;
-using RealEstateApp.Rpt;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -27,7 +25,6 @@ using System.Linq;
 using System.Windows.Forms;
 using WinControls;
 using static Data.VO.RealEstate.LeaseVO;
-using static Data.VO.UserAccess.RightsVO;
 
 namespace RealEstateApp.Leases
 {

@@ -20,7 +20,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using FDM;
-using FDM.Commands;
 using FDM.RealEstate;
 using System;
 using System.ComponentModel;
@@ -236,7 +235,7 @@ namespace RealEstateApp.RealEstateUnit
                         parentVO = (RealEstateVO)AppHelper.Obj;
 
                     }
-                    _realEstateUnit = _fdm.GetNewRealEstateUnit(parentVO: parentVO);
+                    _realEstateUnit = _fdm.GetNewRealEstateUnit(parentVO);
 
                 }
 

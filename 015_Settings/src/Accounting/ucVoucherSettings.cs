@@ -9,7 +9,6 @@ using FDM;
 using FDM.Settings;
 using WinControls;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using System;

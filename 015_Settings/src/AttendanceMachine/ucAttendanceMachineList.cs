@@ -10,7 +10,6 @@ using Data.VO.HR.Attendance;
 using AppServer.AppCode;
 using FDM.HR.Attendance;
 using WinControls;
-using Data.VO.General;
 using Data;
 using Data.CommonMethods;
 using AppServer.AttendanceMachine;

@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Data.CommonMethods;
-using Data.Parameters;
 using Data.VO;
 using Data.VO.HR;
 using Data.VO.HR.HRCommon;
@@ -14,8 +13,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using WinControls;
-using Data.VO.Common;
-using FDM.Common;
 using FDM.HR.HRCommon;
 
 #endregion

@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Data;
 using AppServer;
-using Data.DBEntities.Store;
 using Data.VO.Store;
 using AppServer.BaseForm;
 using AppServer.Commons;
-using Data.VO.Emp;
 using AppServer.AppCode;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPrinting;
 using System.Drawing.Drawing2D;
-using Data.VO.Account;
 using Data.CommonMethods;
 
 

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using FDM.Store;
-using DevExpress.XtraGrid.WinExplorer;
 namespace AccountsProj.Store.Imports
 {
     public partial class frmItemImport : AppServer.BaseForm.AppFormBase

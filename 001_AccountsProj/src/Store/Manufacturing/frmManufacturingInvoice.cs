@@ -28,6 +28,7 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using WinControls;
 using Data.VO.Accounts.Representative;
 
 namespace AccountsProj.Store.Manufacturing

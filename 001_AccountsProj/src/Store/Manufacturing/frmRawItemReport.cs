@@ -81,6 +81,18 @@ namespace AccountsProj.Store.Manufacturing
 
         }
 
+        /// <summary>
+        /// Opens the item card of the manufactured item whose raw-material row has focus, then
+        /// runs the search again so the changes show.
+        /// </summary>
+        private async void beginEdit()
+        {
+            var itemRaw = gvRawItemReport.GetRow(gvRawItemReport.FocusedRowHandle) as ItemRawVO;
+            if (itemRaw?.ItemParent == null) return;
+            ShowFormDialog<AccountsProj.Store.frmItem>(itemRaw.ItemParent.Id, false);
+            await dgSearch();
+        }
+
         private async void tsRawItemReport_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             switch (e.ClickedItem.Name)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Data.VO.Accounts;
 using Data.VO.Commons;
 
 namespace Data.DAO.Commons
@@ -47,6 +48,53 @@ namespace Data.DAO.Commons
 			OR template.EnglishName LIKE :code
 			Order BY template.Kind, template.Number
 			")
+            .SetParameter("code", "%" + str + "%")
+            .List<TemplateVO>();
+        }
+
+        /// <summary>
+        /// Templates of one kind under a parent template (every parent when the id is empty) whose
+        /// code or either name contains the text.
+        /// </summary>
+        public IList<TemplateVO> GetBy(Guid parentId, string str, TemplateVO.Kinds kind)
+        {
+            return Session.CreateQuery(@"
+			FROM TemplateVO as template
+			WHERE template.Kind = :kind
+			AND (template.Parent.Id = :parentId OR 1 = :anyParent)
+			AND
+			(
+			template.Code LIKE :code
+			OR template.LocalName LIKE :code
+			OR template.EnglishName LIKE :code
+			)
+			Order BY template.Number
+			")
+            .SetParameter("kind", kind)
+            .SetParameter("parentId", parentId)
+            .SetParameter("anyParent", parentId == Guid.Empty ? 1 : 0)
+            .SetParameter("code", "%" + str + "%")
+            .List<TemplateVO>();
+        }
+
+        /// <summary>
+        /// Templates of one node type (the parent templates) whose code or either name contains
+        /// the text.
+        /// </summary>
+        public IList<TemplateVO> GetBy(string str, AccountVO.NodeTypes nodeType)
+        {
+            return Session.CreateQuery(@"
+			FROM TemplateVO as template
+			WHERE template.NodeType = :nodeType
+			AND
+			(
+			template.Code LIKE :code
+			OR template.LocalName LIKE :code
+			OR template.EnglishName LIKE :code
+			)
+			Order BY template.Number
+			")
+            .SetParameter("nodeType", nodeType)
             .SetParameter("code", "%" + str + "%")
             .List<TemplateVO>();
         }

@@ -35,17 +35,17 @@ namespace Data.DAO.Store
         }
 
         /// <summary>
-        /// The invoice with its lines in ItemSequence order, or null.
+        /// The invoice with its lines in ItemSequence order (the fetch keeps the query's order),
+        /// or null.
         /// </summary>
         public InvoiceVO GetInvoiceById(Guid invoiceId)
         {
             InvoiceVO invoice = Session.CreateQuery(LeftJoinFetchInvoice() + @"
-			WHERE invoice.Id = :id")
+			WHERE invoice.Id = :id
+			ORDER BY invoiceItem.ItemSequence")
             .SetParameter("id", invoiceId)
             .SetResultTransformer(new DistinctRootEntityResultTransformer())
             .UniqueResult<InvoiceVO>();
-            if (invoice != null && invoice.InvoiceItems != null)
-                invoice.InvoiceItems = invoice.InvoiceItems.OrderBy(o => o.ItemSequence).ToList();
             return invoice;
         }
 

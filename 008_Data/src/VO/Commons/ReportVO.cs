@@ -33,6 +33,8 @@ namespace Data.VO.Commons
 
         public virtual bool ShowPreview { get; set; }
 
+        public virtual bool ShowDialog { get; set; }
+
         public virtual bool SaveReportServer { get; set; }
 
         public virtual bool TimesByQuantity { get; set; }
@@ -60,6 +62,7 @@ namespace Data.VO.Commons
             Map(e => e.CopiesNumber);
             Map(e => e.IsDefault);
             Map(e => e.ShowPreview);
+            Map(e => e.ShowDialog);
             Map(e => e.SaveReportServer);
             Map(e => e.TimesByQuantity);
             Map(e => e.EmailTo).Length(1000);

@@ -770,11 +770,6 @@ namespace Data.VO.Resources
             get { return ResourceManager.GetString("ItemVO_SalePricePolicy_LastEntryPrice", resourceCulture); }
         }
 
-        public static string ItemVO_SalePricePolicy_Price
-        {
-            get { return ResourceManager.GetString("ItemVO_SalePricePolicy_Price", resourceCulture); }
-        }
-
         public static string ItemVO_SalePricePolicy_PricePolicyFromInvoice
         {
             get { return ResourceManager.GetString("ItemVO_SalePricePolicy_PricePolicyFromInvoice", resourceCulture); }
@@ -783,6 +778,11 @@ namespace Data.VO.Resources
         public static string ItemVO_SalePricePolicy_PurchasePrice
         {
             get { return ResourceManager.GetString("ItemVO_SalePricePolicy_PurchasePrice", resourceCulture); }
+        }
+
+        public static string ItemVO_SalePricePolicy_SalePrice
+        {
+            get { return ResourceManager.GetString("ItemVO_SalePricePolicy_SalePrice", resourceCulture); }
         }
 
         public static string ItemVO_SalePricePolicy_SpecialPrice

@@ -96,8 +96,10 @@ namespace Data.VO.Store
             Map(e => e.Number).Index("InvoiceVO_Number");
             Map(e => e.Kind).Index("InvoiceVO_Kind");
             // Lines, payments and conditions own their key column (Inverse), so each must point
-            // at this invoice before saving.
-            HasMany(e => e.InvoiceItems).KeyColumn("Invoice").Inverse().Cascade.AllDeleteOrphan();
+            // at this invoice before saving. Lines are saved with the invoice but not deleted as
+            // orphans, because the invoice code replaces the list; removed lines are deleted by
+            // the invoice rules (InvoiceItemsDeleted).
+            HasMany(e => e.InvoiceItems).KeyColumn("Invoice").Inverse().Cascade.All();
             HasMany(e => e.InvoiceVouchers).KeyColumn("Invoice").Inverse().Cascade.None();
             HasMany(e => e.Followups).KeyColumn("Invoice").Inverse().Cascade.None();
             HasMany(e => e.Conditions).KeyColumn("Invoice").Inverse().Cascade.AllDeleteOrphan();

@@ -43,7 +43,8 @@ namespace Data.VO.Store
             Map(e => e.Number).Index("OrderVO_Number");
             Map(e => e.Kind).Index("OrderVO_Kind");
             // Lines own their key column (Inverse), so each must point at this order before saving.
-            HasMany(e => e.OrderItems).KeyColumn("OrderParent").Inverse().Cascade.AllDeleteOrphan();
+            // No orphan delete, because OrderDAO replaces the list with a sorted copy.
+            HasMany(e => e.OrderItems).KeyColumn("OrderParent").Inverse().Cascade.All();
         }
     }
 }

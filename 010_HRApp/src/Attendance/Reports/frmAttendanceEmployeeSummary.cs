@@ -2,7 +2,6 @@ using AppServer.AppCode;
 using AppServer.BaseForm;
 using AppServer.Commons;
 using DevExpress.Data;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
@@ -12,21 +11,15 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraNavBar;
 using Data;
-using Data.EL;
 using Data.CommonMethods;
-using Data.VO.Setting;
 using Data.VO.HR;
 using Data.VO.HR.Attendance;
-using Data.VO.HR.Settings;
 using Data.VO.Commons;
 using FDM.HR.Attendance;
 using FDM.HR;
-using FDM.Commons.Setting;
 using FDM.Commons;
-using FDM.Commons.Items;
 using HRApp.Salary;
 using System;
 using System.Collections;
@@ -458,7 +451,7 @@ namespace HRApp.Attendance.Reports
         private void stbBranch_SelectClick(object sender, EventArgs e)
         {
             AppHelper.Code = stbEmployee.Text;
-            var ent = stbBranch.ShowEntitySelect(frmServerSelect.Kinds.Branch) as BranchVO;
+            var ent = stbBranch.ShowEntitySelect(frmServerSelect.Kinds.branch) as BranchVO;
             if (ent != null && ent != default)
             {
                 _search.Branch = ent;

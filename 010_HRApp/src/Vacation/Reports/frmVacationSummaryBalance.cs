@@ -323,7 +323,7 @@ namespace HRApp.Vacation.Reports
             // The old employee is cleared before the picker opens, so cancelling leaves no
             // employee filter. Only one employee is ever held.
             _search.EmployeeIds.Clear();
-            EmployeeVO emp = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.EmployeeList) as EmployeeVO ?? null;
+            EmployeeVO emp = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Employee) as EmployeeVO ?? null;
             ;
             if ((emp != null))
             {
@@ -335,13 +335,13 @@ namespace HRApp.Vacation.Reports
         {
             // Cancelling the picker sets the branch to null, which removes the branch filter. The
             // vacation picker below behaves the same way.
-            _search.Branch = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.BranchList) as BranchVO ?? null;
+            _search.Branch = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.branch) as BranchVO ?? null;
             ;
         }
 
         private void stbVacation_SelectClick(object sender, EventArgs e)
         {
-            _search.Vacation = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.VacationList) as VacationVO ?? null;
+            _search.Vacation = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Vacation) as VacationVO ?? null;
             ;
         }
 

@@ -1,0 +1,90 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using AppServer.AppCode;
+using AppServer.BaseForm;
+using Data.VO.Store;
+using FDM.Accounts.Cashup;
+using Data.VO.Accounts.Cashup;
+
+namespace AccountsProj.PointOfSale
+{
+    /// <summary>
+    /// Cash ups of the period; a double click opens the cash up.
+    /// </summary>
+    public partial class frmCashUpIndex : AppFormBase
+    {
+        CashUpFDM _fdm = new CashUpFDM();
+        CashUpFDM.Search _search = new CashUpFDM.Search();
+        IList _list;
+
+        public frmCashUpIndex()
+        {
+            InitializeComponent();
+        }
+
+        private void frmCashUpIndex_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                dtFrom.DateTime = _search.From;
+                dtTo.DateTime = _search.To;
+                refreshGrid();
+            }
+            catch (Exception ex)
+            {
+                AppHelper.ShowException(this, ex);
+            }
+        }
+
+        private void refreshGrid()
+        {
+            try
+            {
+                _search.From = dtFrom.DateTime;
+                _search.To = dtTo.DateTime;
+                _list = (IList)(_fdm.GetCashupBy(_search));
+                gcReport.DataSource = _list;
+                gvReport.PopulateColumns();
+                gvReport.BestFitColumns();
+            }
+            catch (Exception ex)
+            {
+                AppHelper.ShowException(this, ex);
+            }
+        }
+
+        private void tsReport_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            switch (e.ClickedItem.Name)
+            {
+                case "btnExit":
+                    Close();
+                    break;
+                case "btnRefresh":
+                    refreshGrid();
+                    break;
+                case "btnPrint":
+                    // The rows on screen reach the print dialog through currentObj.
+                    AppFormBase.currentObj = _list;
+                    break;
+                case "btnPrintDefault":
+                    AppHelper.ShowPrintDefault(gcReport);
+                    break;
+                case "btnShowCustomization":
+                    AppHelper.ShowCustomizationGridForm(gvReport, this.Name);
+                    break;
+            }
+        }
+
+        private void gvReport_DoubleClick(object sender, EventArgs e)
+        {
+            CashUpVO cashUp = gvReport.GetRow(gvReport.FocusedRowHandle) as CashUpVO;
+            if (cashUp == null) return;
+            new frmCashUp().CashUpShow(_fdm.GetPropertyByCashUpId(cashUp.Id), cashUp.Id, true);
+            refreshGrid();
+        }
+    }
+}

@@ -1,0 +1,90 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using AppServer.AppCode;
+using AppServer.BaseForm;
+using Data.VO.Store;
+using FDM.Store;
+
+namespace AccountsProj.Store.Imports
+{
+    /// <summary>
+    /// Item price changes whose effect date falls in the period; a double click opens the change.
+    /// </summary>
+    public partial class frmItemPriceChanges : AppFormBase
+    {
+        ItemFDM _fdm = new ItemFDM();
+        InvoiceFDM.Search _search = new InvoiceFDM.Search();
+        IList _list;
+
+        public frmItemPriceChanges()
+        {
+            InitializeComponent();
+        }
+
+        private void frmItemPriceChanges_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                dtFrom.DateTime = _search.From;
+                dtTo.DateTime = _search.To;
+                refreshGrid();
+            }
+            catch (Exception ex)
+            {
+                AppHelper.ShowException(this, ex);
+            }
+        }
+
+        private void refreshGrid()
+        {
+            try
+            {
+                _search.From = dtFrom.DateTime;
+                _search.To = dtTo.DateTime;
+                _list = (IList)(new Data.DAO.Store.ItemPriceChangeDAO().GetItemPriceChangesByEffectDate(_search.From, _search.To, null));
+                gcReport.DataSource = _list;
+                gvReport.PopulateColumns();
+                gvReport.BestFitColumns();
+            }
+            catch (Exception ex)
+            {
+                AppHelper.ShowException(this, ex);
+            }
+        }
+
+        private void tsReport_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            switch (e.ClickedItem.Name)
+            {
+                case "btnExit":
+                    Close();
+                    break;
+                case "btnRefresh":
+                    refreshGrid();
+                    break;
+                case "btnPrint":
+                    // The rows on screen reach the print dialog through currentObj.
+                    AppFormBase.currentObj = _list;
+                    break;
+                case "btnPrintDefault":
+                    AppHelper.ShowPrintDefault(gcReport);
+                    break;
+                case "btnShowCustomization":
+                    AppHelper.ShowCustomizationGridForm(gvReport, this.Name);
+                    break;
+            }
+        }
+
+        private void gvReport_DoubleClick(object sender, EventArgs e)
+        {
+            // The rows are the columns of the query, the price change Id first.
+            object[] row = gvReport.GetRow(gvReport.FocusedRowHandle) as object[];
+            if (row == null || !(row[0] is Guid)) return;
+            new frmItemPriceChange().ItemPriceChangeShow((Guid)row[0], true);
+            refreshGrid();
+        }
+    }
+}
