@@ -1,5 +1,6 @@
 // Stand-in for the smaller DevExpress libraries the project names: XtraWizard (wizard on Panel with Back/Next/Finish/
-// Cancel buttons), XtraWaitForm (ProgressPanel on Panel), XtraMap (map on Panel, no tile service), XtraScheduler's
+// Cancel buttons), XtraWaitForm (ProgressPanel on Panel), XtraMap (map on Panel; no tile, search or
+// geocode service answers), XtraScheduler's
 // recurrence enums and DevExpress.Data.Extensions' FindIndex.
 using System;
 using System.Collections.Generic;
@@ -204,6 +205,73 @@ namespace DevExpress.XtraMap
     public abstract class LayerBase : Component { public string Name { get; set; } }
     public class ImageLayer : LayerBase { public MapDataProviderBase DataProvider { get; set; } }
     public class InformationLayer : LayerBase { public object DataProvider { get; set; } }
+
+    // Bing search and geocode services: no map service is reached here, so a request answers with no location.
+    public enum RequestResultCode { Success, BadRequest, ServerError, Timeout }
+    /// <summary>A generated map item (a pin of a search or geocode result).</summary>
+    public class MapItem { public string ToolTipPattern { get; set; } }
+    public abstract class AddressBase { public string FormattedAddress { get; set; } }
+    public class BingAddress : AddressBase
+    {
+        public string AddressLine { get; set; }
+        public string AdminDistrict { get; set; }
+        public string CountryRegion { get; set; }
+        public string District { get; set; }
+        public string Locality { get; set; }
+        public string PostalCode { get; set; }
+    }
+    public class LocationInformation
+    {
+        public LocationInformation(GeoPoint location, string entityType, string displayName, AddressBase address) { Location = location; EntityType = entityType; DisplayName = displayName; Address = address; }
+        public GeoPoint Location { get; private set; }
+        public string EntityType { get; private set; }
+        public string DisplayName { get; private set; }
+        public AddressBase Address { get; private set; }
+    }
+    public class GeocodeRequestResult
+    {
+        public GeocodeRequestResult(RequestResultCode resultCode, string faultReason, LocationInformation[] locations) { ResultCode = resultCode; FaultReason = faultReason; Locations = locations ?? new LocationInformation[0]; }
+        public RequestResultCode ResultCode { get; private set; }
+        public string FaultReason { get; private set; }
+        public LocationInformation[] Locations { get; private set; }
+    }
+    public class LocationInformationReceivedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
+    {
+        public LocationInformationReceivedEventArgs(GeocodeRequestResult result, Exception error, bool cancelled, object userState) : base(error, cancelled, userState) { Result = result; }
+        public GeocodeRequestResult Result { get; private set; }
+    }
+    public delegate void LocationInformationReceivedEventHandler(object sender, LocationInformationReceivedEventArgs e);
+    public class LayerItemsGeneratingEventArgs : EventArgs
+    {
+        public LayerItemsGeneratingEventArgs(MapItem[] items) { Items = items ?? new MapItem[0]; }
+        public MapItem[] Items { get; private set; }
+    }
+    public delegate void LayerItemsGeneratingEventHandler(object sender, LayerItemsGeneratingEventArgs e);
+    public abstract class InformationDataProviderBase : Component
+    {
+        public string BingKey { get; set; }
+        /// <summary>Items generated for the last answer (none: no service answers here).</summary>
+        public List<MapItem> Items { get; } = new List<MapItem>();
+        public event LayerItemsGeneratingEventHandler LayerItemsGenerating;
+    }
+    public class BingSearchOptions { public int ResultsCount { get; set; } = 10; }
+    public class BingSearchDataProvider : InformationDataProviderBase
+    {
+        public BingSearchOptions SearchOptions { get; } = new BingSearchOptions();
+        /// <summary>Empties the search results.</summary>
+        public void ClearSearchPanel() { Items.Clear(); }
+    }
+    public class BingGeocodeDataProvider : InformationDataProviderBase
+    {
+        public int MaxVisibleResultCount { get; set; }
+        public event LocationInformationReceivedEventHandler LocationInformationReceived;
+        /// <summary>Asks the geocode service about a point: with no service here the answer is a server error with no location.</summary>
+        public void RequestLocationInformation(GeoPoint location, object userState)
+        {
+            Items.Clear();
+            LocationInformationReceived?.Invoke(this, new LocationInformationReceivedEventArgs(new GeocodeRequestResult(RequestResultCode.ServerError, "No map service", null), null, false, userState));
+        }
+    }
     public class LayerCollection : Collection<LayerBase> { public void AddRange(LayerBase[] layers) { foreach (var l in layers) Add(l); } }
     /// <summary>A map: shows the center point and zoom as text (no tiles).</summary>
     public class MapControl : Panel, ISupportInitialize
@@ -211,14 +279,22 @@ namespace DevExpress.XtraMap
         readonly Label label = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
         GeoPoint center = new GeoPoint();
         double zoom = 1;
-        public MapControl() { Controls.Add(label); Show(); }
+        public MapControl() { Controls.Add(label); label.Click += (s, e) => OnClick(e); Show(); }
         public LayerCollection Layers { get; } = new LayerCollection();
         public GeoPoint CenterPoint { get { return center; } set { center = value ?? new GeoPoint(); Show(); } }
         public double ZoomLevel { get { return zoom; } set { zoom = value; Show(); } }
         public void ZoomToFit(IEnumerable<object> items) { ZoomLevel = 10; }
+        public void ZoomToFit(IEnumerable<MapItem> items, double paddingFactor) { ZoomLevel = 10; }
         public void Zoom(double zoomLevel) { ZoomLevel = zoomLevel; }
         public void ShowRibbonPrintPreview() { XtraPrinting.PrintPreviewStandIn.Show(Name, new List<string[]> { new[] { label.Text } }); }
         new void Show() { label.Text = "Map " + center + " (zoom " + zoom + ")"; }
+        /// <summary>A click asks the geocode providers of the information layers about the center point.</summary>
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            foreach (var layer in Layers.OfType<InformationLayer>())
+                (layer.DataProvider as BingGeocodeDataProvider)?.RequestLocationInformation(center, null);
+        }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }

@@ -16,6 +16,11 @@ namespace DevExpress.XtraEditors
     public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
     public enum ImageLocation { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
     public enum ScrollUIMode { Default, Desktop, Touch, Fluent }
+    /// <summary>Process-wide editor settings (kept; scroll bars stay the Windows Forms ones).</summary>
+    public static class WindowsFormsSettings
+    {
+        public static ScrollUIMode ScrollUIMode { get; set; }
+    }
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
 
     /// <summary>Image of a button: Image is shown; SVG images and sizes are kept only.</summary>

@@ -93,6 +93,8 @@ namespace DevExpress.XtraEditors.Controls
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public int Index { get { return Collection == null ? -1 : Collection.IndexOf(this); } }
         internal EditorButtonCollection Collection;
+        /// <summary>The button a repository item adds by itself; buttons given through AddRange take its place.</summary>
+        internal bool IsDefault;
         internal event EventHandler Changed;
         internal string DisplayText
         {
@@ -120,7 +122,12 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButtonCollection : Collection<EditorButton>
     {
         public event EventHandler CollectionChanged;
-        public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
+        /// <summary>Adds the buttons a designer lists; they replace the item's own default button.</summary>
+        public void AddRange(EditorButton[] buttons)
+        {
+            foreach (var b in this.Where(b => b.IsDefault).ToList()) Remove(b);
+            foreach (var b in buttons) Add(b);
+        }
         public EditorButton this[string caption] { get { return this.FirstOrDefault(b => b.Caption == caption); } }
         public int VisibleCount { get { return this.Count(b => b.Visible); } }
         protected override void InsertItem(int index, EditorButton item) { item.Collection = this; item.Changed += OnItemChanged; base.InsertItem(index, item); OnItemChanged(this, EventArgs.Empty); }
@@ -165,6 +172,7 @@ namespace DevExpress.XtraEditors.Controls
         public LookUpColumnInfo(string fieldName) { FieldName = fieldName; Caption = fieldName; }
         public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
         public LookUpColumnInfo(string fieldName, int width) : this(fieldName) { Width = width; }
+        public LookUpColumnInfo(string fieldName, int width, string caption) : this(fieldName, caption) { Width = width; }
         public LookUpColumnInfo(string fieldName, string caption, int width) : this(fieldName, caption) { Width = width; }
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment)
             : this(fieldName, caption, width) { FormatType = formatType; FormatString = formatString; Visible = visible; Alignment = alignment; }
@@ -213,7 +221,7 @@ namespace DevExpress.XtraEditors.Controls
         public void Add(object value, string description) { Add(new CheckedListBoxItem(value, description)); }
         public void Add(object value, string description, CheckState checkState, bool enabled) { Add(new CheckedListBoxItem(value, description, checkState, enabled)); }
         public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) Add(i); }
-        public CheckedListBoxItem this[object value] { get { return this.FirstOrDefault(i => DataHelper.ValuesEqual(i.Value, value)); } }
+        public CheckedListBoxItem this[object value] { get { return this.FirstOrDefault(i => DataSourceRows.ValuesEqual(i.Value, value)); } }
         public IEnumerable<CheckedListBoxItem> GetCheckedItems() { return this.Where(i => i.CheckState == CheckState.Checked); }
         public void BeginUpdate() { }
         public void EndUpdate() { ListChanged?.Invoke(this, EventArgs.Empty); }
@@ -309,7 +317,7 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>Text shown for a value (a grid cell, a closed editor).</summary>
         public virtual string GetDisplayText(object editValue)
         {
-            editValue = DataHelper.Null(editValue);
+            editValue = DataSourceRows.Null(editValue);
             if (editValue == null) return NullText ?? "";
             return DisplayFormat.GetDisplayText(editValue);
         }
@@ -341,7 +349,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
-        public RepositoryItemButtonEdit() { Buttons.Add(new EditorButton()); }
+        public RepositoryItemButtonEdit() { Buttons.Add(new EditorButton { IsDefault = true }); }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
@@ -353,7 +361,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
-        public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
+        public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo) { IsDefault = true }); }
         public ShowDropDown ShowDropDown { get; set; }
         public event CancelEventHandler QueryPopUp;
         public event EventHandler Popup;
@@ -379,25 +387,25 @@ namespace DevExpress.XtraEditors.Repository
         public PopupFilterMode PopupFilterMode { get; set; }
         public event EventHandler<ProcessNewValueEventArgs> ProcessNewValue;
 
-        internal IList Rows { get { return DataHelper.GetList(dataSource); } }
+        internal IList Rows { get { return DataSourceRows.GetList(dataSource); } }
         /// <summary>Field shown in the closed editor: DisplayMember, else the first visible column.</summary>
         internal virtual string DisplayField { get { return displayMember; } }
 
         public object GetDataSourceRowByKeyValue(object keyValue)
         {
             IList rows = Rows;
-            if (rows == null || DataHelper.Null(keyValue) == null) return null;
-            foreach (object row in rows) if (DataHelper.ValuesEqual(DataHelper.GetValue(row, valueMember), keyValue)) return row;
+            if (rows == null || DataSourceRows.Null(keyValue) == null) return null;
+            foreach (object row in rows) if (DataSourceRows.ValuesEqual(DataSourceRows.GetValue(row, valueMember), keyValue)) return row;
             return null;
         }
         internal string RowText(object row)
         {
-            object v = DataHelper.GetValue(row, DisplayField);
+            object v = DataSourceRows.GetValue(row, DisplayField);
             return v == null ? "" : Convert.ToString(v);
         }
         public override string GetDisplayText(object editValue)
         {
-            if (DataHelper.Null(editValue) == null) return NullText ?? "";
+            if (DataSourceRows.Null(editValue) == null) return NullText ?? "";
             object row = GetDataSourceRowByKeyValue(editValue);
             return row == null ? "" : RowText(row);
         }
@@ -460,19 +468,19 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>Rebuilds Items from DataSource (DisplayMember text, ValueMember value).</summary>
         internal void FillFromDataSource()
         {
-            IList rows = DataHelper.GetList(dataSource);
+            IList rows = DataSourceRows.GetList(dataSource);
             if (rows == null) return;
             Items.Clear();
-            foreach (object row in rows) Items.Add(new CheckedListBoxItem(DataHelper.GetValue(row, ValueMember), Convert.ToString(DataHelper.GetValue(row, DisplayMember))));
+            foreach (object row in rows) Items.Add(new CheckedListBoxItem(DataSourceRows.GetValue(row, ValueMember), Convert.ToString(DataSourceRows.GetValue(row, DisplayMember))));
         }
         public string GetCheckedItemsText(object editValue)
         {
             var values = SplitValues(editValue);
-            return string.Join(SeparatorChar + " ", Items.Where(i => values.Any(v => DataHelper.ValuesEqual(v, i.Value))).Select(i => i.ToString()));
+            return string.Join(SeparatorChar + " ", Items.Where(i => values.Any(v => DataSourceRows.ValuesEqual(v, i.Value))).Select(i => i.ToString()));
         }
         internal List<string> SplitValues(object editValue)
         {
-            string s = Convert.ToString(DataHelper.Null(editValue)) ?? "";
+            string s = Convert.ToString(DataSourceRows.Null(editValue)) ?? "";
             return s.Split(SeparatorChar).Select(p => p.Trim()).Where(p => p.Length > 0).ToList();
         }
         public override string GetDisplayText(object editValue) { return GetCheckedItemsText(editValue); }
@@ -488,7 +496,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowGrayed { get; set; }
         public event EventHandler CheckedChanged;
         internal void RaiseCheckedChanged(object editor) { CheckedChanged?.Invoke(editor, EventArgs.Empty); }
-        public override string GetDisplayText(object editValue) { return DataHelper.ValuesEqual(editValue, ValueChecked) ? "\u2611" : "\u2610"; }
+        public override string GetDisplayText(object editValue) { return DataSourceRows.ValuesEqual(editValue, ValueChecked) ? "\u2611" : "\u2610"; }
         public override BaseEdit CreateEditor() { return new CheckEdit(this); }
     }
 
@@ -497,7 +505,7 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new TimeEdit(this); }
         public override string GetDisplayText(object editValue)
         {
-            if (DataHelper.Null(editValue) == null) return NullText ?? "";
+            if (DataSourceRows.Null(editValue) == null) return NullText ?? "";
             if (DisplayFormat.FormatType != FormatType.None) return DisplayFormat.GetDisplayText(editValue);
             return editValue is DateTime d ? d.ToLongTimeString() : Convert.ToString(editValue);
         }
@@ -511,7 +519,7 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new TextEdit(this); }
         public override string GetDisplayText(object editValue)
         {
-            if (DataHelper.Null(editValue) == null) return NullText ?? "";
+            if (DataSourceRows.Null(editValue) == null) return NullText ?? "";
             if (!(editValue is TimeSpan t)) return Convert.ToString(editValue);
             if (!string.IsNullOrEmpty(EditMask))
                 foreach (string format in new[] { EditMask, EditMask.Replace(":", "\\:") })
@@ -533,7 +541,7 @@ namespace DevExpress.XtraEditors.Repository
         public VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
         public override string GetDisplayText(object editValue)
         {
-            editValue = DataHelper.Null(editValue);
+            editValue = DataSourceRows.Null(editValue);
             if (editValue == null || (editValue is DateTime n && n == NullDate)) return NullText ?? "";
             if (DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(DisplayFormat.FormatString)) return DisplayFormat.GetDisplayText(editValue);
             string mask = MaskSettings.MaskExpression ?? Mask.EditMask;

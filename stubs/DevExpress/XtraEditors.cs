@@ -61,7 +61,7 @@ namespace DevExpress.XtraEditors
             get { return editValue; }
             set
             {
-                if (DataHelper.ValuesEqual(editValue, value) && Equals(editValue?.GetType(), value?.GetType())) return;
+                if (DataSourceRows.ValuesEqual(editValue, value) && Equals(editValue?.GetType(), value?.GetType())) return;
                 if (!Settings.RaiseEditValueChanging(this, editValue, value)) return;
                 OldEditValue = editValue;
                 editValue = value;
@@ -77,7 +77,7 @@ namespace DevExpress.XtraEditors
         }
         protected virtual string DisplayTextOf(object value)
         {
-            value = Settings.RaiseFormatEditValue(this, DataHelper.Null(value));
+            value = Settings.RaiseFormatEditValue(this, DataSourceRows.Null(value));
             if (value == null) return "";
             if (value is string s) return s;
             return Settings.GetDisplayText(value);
@@ -92,7 +92,7 @@ namespace DevExpress.XtraEditors
             base.OnTextChanged(e);
             if (syncing) return;
             object newValue = Settings.RaiseParseEditValue(this, Text);
-            if (DataHelper.ValuesEqual(editValue, newValue) && !(editValue is string) && editValue != null) return;
+            if (DataSourceRows.ValuesEqual(editValue, newValue) && !(editValue is string) && editValue != null) return;
             if (!Settings.RaiseEditValueChanging(this, editValue, newValue)) return;
             OldEditValue = editValue;
             editValue = newValue;
@@ -118,7 +118,7 @@ namespace DevExpress.XtraEditors
     /// <summary>TextEdit with buttons (Properties.Buttons) shown as small buttons inside the box.</summary>
     public class ButtonEdit : TextEdit
     {
-        readonly List<Button> shownButtons = new List<Button>();
+        readonly List<EditorButtonView> shownButtons = new List<EditorButtonView>();
         public ButtonEdit() : this(null) { }
         internal ButtonEdit(RepositoryItem properties) : base(properties)
         {
@@ -146,14 +146,13 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton eb in Properties.Buttons)
             {
                 if (!eb.Visible) continue;
-                var b = new Button
+                var b = new EditorButtonView
                 {
                     Text = eb.DisplayText, Image = eb.ImageOptions.Image, Enabled = eb.Enabled, Tag = eb, TabStop = false,
                     Dock = eb.IsLeft ? DockStyle.Left : DockStyle.Right, Width = eb.Width > 0 ? eb.Width : 18, Cursor = Cursors.Default,
-                    FlatStyle = FlatStyle.Flat, Margin = Padding.Empty, Padding = Padding.Empty, Font = new Font(Font.FontFamily, 7f)
+                    Margin = Padding.Empty, Font = new Font(Font.FontFamily, 7f)
                 };
-                b.FlatAppearance.BorderSize = 0;
-                b.Click += (s, e) => PerformClick((EditorButton)((Button)s).Tag);
+                b.Click += (s, e) => PerformClick((EditorButton)((Control)s).Tag);
                 shownButtons.Add(b);
                 Controls.Add(b);
             }
@@ -166,6 +165,33 @@ namespace DevExpress.XtraEditors
             base.OnKeyDown(e);
             foreach (EditorButton b in Properties.Buttons)
                 if (b.Shortcut != null && b.Shortcut.IsExist && b.Shortcut.Key == e.KeyData) { PerformClick(b); e.Handled = true; return; }
+        }
+    }
+
+    /// <summary>A button drawn inside an editor: its glyph text or image centered on a raised face, no padding,
+    /// so that it shows within a one-line box (a WinForms Button's padding hides its text there under Mono).</summary>
+    internal class EditorButtonView : Control
+    {
+        bool pressed;
+        public Image Image { get; set; }
+        public EditorButtonView() { SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true); SetStyle(ControlStyles.Selectable, false); }
+        protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); pressed = e.Button == MouseButtons.Left; Invalidate(); }
+        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); pressed = false; Invalidate(); }
+        protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); Invalidate(); }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            var r = ClientRectangle;
+            ControlPaint.DrawButton(e.Graphics, r, pressed ? ButtonState.Pushed : Enabled ? ButtonState.Normal : ButtonState.Inactive);
+            if (Image != null)
+            {
+                var ir = new Rectangle(r.X + (r.Width - Math.Min(Image.Width, r.Width)) / 2, r.Y + (r.Height - Math.Min(Image.Height, r.Height)) / 2, Math.Min(Image.Width, r.Width), Math.Min(Image.Height, r.Height));
+                e.Graphics.DrawImage(Image, ir);
+            }
+            if (!string.IsNullOrEmpty(Text))
+                using (var format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center, FormatFlags = StringFormatFlags.NoWrap })
+                using (var brush = new SolidBrush(Enabled ? SystemColors.ControlText : SystemColors.GrayText))
+                    e.Graphics.DrawString(Text, Font, brush, r, format);
         }
     }
 
@@ -261,7 +287,7 @@ namespace DevExpress.XtraEditors
             get { return editValue; }
             set
             {
-                if (DataHelper.ValuesEqual(editValue, value)) { editValue = value; SelectEntry(); return; }
+                if (DataSourceRows.ValuesEqual(editValue, value)) { editValue = value; SelectEntry(); return; }
                 if (!properties.RaiseEditValueChanging(this, editValue, value)) { SelectEntry(); return; }
                 OldEditValue = editValue;
                 editValue = value;
@@ -294,7 +320,7 @@ namespace DevExpress.XtraEditors
                 IList rows = properties.Rows;
                 if (rows != null)
                     foreach (object row in rows)
-                        Items.Add(new Entry { Row = row, Value = DataHelper.GetValue(row, properties.ValueMember), Text = properties.RowText(row) });
+                        Items.Add(new Entry { Row = row, Value = DataSourceRows.GetValue(row, properties.ValueMember), Text = properties.RowText(row) });
                 EndUpdate();
             }
             finally { filling = false; }
@@ -306,10 +332,10 @@ namespace DevExpress.XtraEditors
             try
             {
                 Entry found = null;
-                if (DataHelper.Null(editValue) != null)
-                    foreach (Entry e in Items) if (DataHelper.ValuesEqual(e.Value, editValue)) { found = e; break; }
+                if (DataSourceRows.Null(editValue) != null)
+                    foreach (Entry e in Items) if (DataSourceRows.ValuesEqual(e.Value, editValue)) { found = e; break; }
                 SelectedItem = found;
-                if (found == null) { SelectedIndex = -1; Text = DataHelper.Null(editValue) == null ? "" : ""; }
+                if (found == null) { SelectedIndex = -1; Text = DataSourceRows.Null(editValue) == null ? "" : ""; }
             }
             finally { filling = false; }
         }
@@ -361,7 +387,7 @@ namespace DevExpress.XtraEditors
             get { return editValue; }
             set
             {
-                if (DataHelper.ValuesEqual(editValue, value)) return;
+                if (DataSourceRows.ValuesEqual(editValue, value)) return;
                 if (!properties.RaiseEditValueChanging(this, editValue, value)) return;
                 editValue = value;
                 Show();
@@ -374,9 +400,9 @@ namespace DevExpress.XtraEditors
             try
             {
                 int i = -1;
-                for (int k = 0; k < Items.Count; k++) if (DataHelper.ValuesEqual(Items[k], editValue)) { i = k; break; }
+                for (int k = 0; k < Items.Count; k++) if (DataSourceRows.ValuesEqual(Items[k], editValue)) { i = k; break; }
                 SelectedIndex = i;
-                if (i < 0) Text = Convert.ToString(DataHelper.Null(editValue)) ?? "";
+                if (i < 0) Text = Convert.ToString(DataSourceRows.Null(editValue)) ?? "";
             }
             finally { syncing = false; }
         }
@@ -429,11 +455,11 @@ namespace DevExpress.XtraEditors
             get { return editValue; }
             set
             {
-                if (DataHelper.ValuesEqual(editValue, value)) return;
+                if (DataSourceRows.ValuesEqual(editValue, value)) return;
                 editValue = value;
                 var values = properties.SplitValues(value);
                 foreach (var item in properties.Items)
-                    item.CheckState = values.Any(v => DataHelper.ValuesEqual(v, item.Value)) ? CheckState.Checked : CheckState.Unchecked;
+                    item.CheckState = values.Any(v => DataSourceRows.ValuesEqual(v, item.Value)) ? CheckState.Checked : CheckState.Unchecked;
                 ShowText();
                 properties.RaiseEditValueChanged(this);
             }
@@ -491,14 +517,18 @@ namespace DevExpress.XtraEditors
         RepositoryItem BaseEdit.Properties { get { return properties; } }
         public bool IsModified { get; set; }
         public object StyleController { get; set; }
+        /// <summary>A read-only date keeps its value (Properties.ReadOnly).</summary>
+        public bool ReadOnly { get { return properties.ReadOnly; } set { properties.ReadOnly = value; } }
+        /// <summary>Whether the editor shows its tool tips (kept; the picker shows none).</summary>
+        public bool ShowToolTips { get; set; } = true;
         public object EditValue
         {
             get { return editValue; }
             set
             {
-                value = DataHelper.Null(value);
+                value = DataSourceRows.Null(value);
                 if (value is string s) { DateTime d; value = DateTime.TryParse(s, out d) ? (object)d : null; }
-                if (DataHelper.ValuesEqual(editValue, value)) return;
+                if (DataSourceRows.ValuesEqual(editValue, value)) return;
                 if (!properties.RaiseEditValueChanging(this, editValue, value)) return;
                 editValue = value;
                 syncing = true;
@@ -552,7 +582,7 @@ namespace DevExpress.XtraEditors
             IsModified = true;
             CustomFormat = FormatString();
             DateTime v = base.Value;
-            if (DataHelper.ValuesEqual(editValue, v)) return;
+            if (DataSourceRows.ValuesEqual(editValue, v)) return;
             if (!properties.RaiseEditValueChanging(this, editValue, v)) return;
             editValue = v;
             properties.RaiseEditValueChanged(this);
@@ -606,8 +636,8 @@ namespace DevExpress.XtraEditors
                 syncing = true;
                 try
                 {
-                    if (DataHelper.ValuesEqual(value, properties.ValueChecked)) CheckState = CheckState.Checked;
-                    else if (properties.AllowGrayed && (DataHelper.Null(value) == null || DataHelper.ValuesEqual(value, properties.ValueGrayed))) CheckState = CheckState.Indeterminate;
+                    if (DataSourceRows.ValuesEqual(value, properties.ValueChecked)) CheckState = CheckState.Checked;
+                    else if (properties.AllowGrayed && (DataSourceRows.Null(value) == null || DataSourceRows.ValuesEqual(value, properties.ValueGrayed))) CheckState = CheckState.Indeterminate;
                     else CheckState = CheckState.Unchecked;
                 }
                 finally { syncing = false; }
@@ -651,7 +681,7 @@ namespace DevExpress.XtraEditors
             set
             {
                 if (ReferenceEquals(editValue, value)) return;
-                editValue = DataHelper.Null(value);
+                editValue = DataSourceRows.Null(value);
                 base.Image = ToImage(editValue);
                 ImageChanged?.Invoke(this, EventArgs.Empty);
                 properties.RaiseEditValueChanged(this);
@@ -716,7 +746,7 @@ namespace DevExpress.XtraEditors
             get { return Value; }
             set { Minimum = properties.Minimum; Maximum = properties.Maximum; Value = Math.Max(Minimum, Math.Min(Maximum, value)); properties.RaiseEditValueChanged(this); }
         }
-        public object EditValue { get { return Position; } set { Position = Convert.ToInt32(DataHelper.Null(value) ?? 0); } }
+        public object EditValue { get { return Position; } set { Position = Convert.ToInt32(DataSourceRows.Null(value) ?? 0); } }
         public void Increment(int value) { Position = Position + value; }
         public void SelectAll() { Focus(); }
         public event EventHandler EditValueChanged { add { properties.EditValueChanged += value; } remove { properties.EditValueChanged -= value; } }
@@ -737,7 +767,7 @@ namespace DevExpress.XtraEditors
         RepositoryItem BaseEdit.Properties { get { return properties; } }
         public bool IsModified { get; set; }
         public decimal Rating { get { return Value; } set { Value = (int)Math.Max(Minimum, Math.Min(Maximum, value)); } }
-        public object EditValue { get { return Rating; } set { Rating = Convert.ToDecimal(DataHelper.Null(value) ?? 0m); } }
+        public object EditValue { get { return Rating; } set { Rating = Convert.ToDecimal(DataSourceRows.Null(value) ?? 0m); } }
         protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); properties.RaiseEditValueChanged(this); }
         public void SelectAll() { Focus(); }
         public event EventHandler EditValueChanged { add { properties.EditValueChanged += value; } remove { properties.EditValueChanged -= value; } }

@@ -213,13 +213,23 @@ namespace DevExpress.XtraGrid
         protected override void InsertItem(int index, GridGroupSummaryItem item) { item.View = view; base.InsertItem(index, item); }
     }
 
-    /// <summary>Detail levels of a master-detail grid (kept; details are not shown).</summary>
+    /// <summary>Detail levels of a master-detail grid: the focused row's detail list is shown under the grid.</summary>
     public class GridLevelNode
     {
         public string RelationName { get; set; }
         public Views.Base.BaseView LevelTemplate { get; set; }
         public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
     }
-    public class GridLevelNodeCollection : Collection<GridLevelNode> { public void AddRange(GridLevelNode[] nodes) { foreach (var n in nodes) Add(n); } }
+    public class GridLevelNodeCollection : Collection<GridLevelNode>
+    {
+        public void AddRange(GridLevelNode[] nodes) { foreach (var n in nodes) Add(n); }
+        /// <summary>Registers the detail view of the child list that a row holds under relationName.</summary>
+        public GridLevelNode Add(string relationName, Views.Base.BaseView template)
+        {
+            var node = new GridLevelNode { RelationName = relationName, LevelTemplate = template };
+            Add(node);
+            return node;
+        }
+    }
     public class GridLevelTree : GridLevelNode { }
 }

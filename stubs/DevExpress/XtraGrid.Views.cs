@@ -77,7 +77,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event CustomMasterRowEventHandler MasterRowExpanded;
 
-        internal override void RaiseRowStyle(RowStyleEventArgs e) { RowStyle?.Invoke(this, e); }
+        internal override void RaiseRowStyle(Grid.RowStyleEventArgs e) { RowStyle?.Invoke(this, e); }
         /// <summary>The footer is a text line; CustomDrawFooterCell may still change a cell's DisplayText.</summary>
         internal override string FooterText(GridColumn column, object value, string text)
         {
@@ -383,7 +383,14 @@ namespace DevExpress.XtraGrid.Views.Tile
     {
         public TileViewItemCustomizeEventArgs(int rowHandle) { RowHandle = rowHandle; }
         public int RowHandle { get; private set; }
-        public object Item { get; set; }
+        public TileViewItem Item { get; set; }
+    }
+    /// <summary>The tile of a row as ItemCustomize sees it: the template's elements, its appearance and text.</summary>
+    public class TileViewItem
+    {
+        public TileViewItemElementCollection Elements { get; } = new TileViewItemElementCollection();
+        public TileItemElementAppearances AppearanceItem { get; } = new TileItemElementAppearances();
+        public string Text { get; set; }
     }
     public delegate void TileViewItemCustomizeEventHandler(object sender, TileViewItemCustomizeEventArgs e);
     /// <summary>Tiles of the rows; shown as the grid table, a row click raises ItemClick.</summary>
@@ -399,6 +406,17 @@ namespace DevExpress.XtraGrid.Views.Tile
         {
             ItemClick?.Invoke(this, new TileViewItemClickEventArgs(e.RowIndex));
             return false;
+        }
+        /// <summary>Each shown row is customized as its tile would be: the tile's normal colors color the row.</summary>
+        internal override void RaiseRowStyle(Grid.RowStyleEventArgs e)
+        {
+            base.RaiseRowStyle(e);
+            if (ItemCustomize == null) return;
+            var item = new TileViewItem();
+            foreach (var t in TileTemplate) item.Elements.Add(new TileViewItemElement { Column = t.Column, Text = t.Text });
+            ItemCustomize(this, new TileViewItemCustomizeEventArgs(e.RowHandle) { Item = item });
+            if (!item.AppearanceItem.Normal.BackColor.IsEmpty) e.Appearance.BackColor = item.AppearanceItem.Normal.BackColor;
+            if (!item.AppearanceItem.Normal.ForeColor.IsEmpty) e.Appearance.ForeColor = item.AppearanceItem.Normal.ForeColor;
         }
     }
 }

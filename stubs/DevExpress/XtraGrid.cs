@@ -35,6 +35,12 @@ namespace DevExpress.XtraGrid
         internal readonly DataGridView Grid;
         internal readonly Label Footer;
         internal readonly Panel FilterRow = new Panel { Dock = DockStyle.Top, Height = 22, Visible = false };
+        /// <summary>Rows of the focused row's detail level (LevelTree), shown under the grid.</summary>
+        readonly DataGridView DetailGrid = new DataGridView
+        {
+            Dock = DockStyle.Bottom, Height = 120, Visible = false, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+            AutoGenerateColumns = false, RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, BackgroundColor = SystemColors.Window
+        };
         object dataSource;
         IBindingList boundList;
         BaseView mainView;
@@ -52,6 +58,7 @@ namespace DevExpress.XtraGrid
             Controls.Add(Grid);
             Controls.Add(FilterRow);
             Controls.Add(Footer);
+            Controls.Add(DetailGrid);
             Grid.MouseDown += (s, e) => { var p = ToGrid(e); OnMouseDown(p); ColumnViewOf?.OnGridMouseDown(p); };
             Grid.MouseUp += (s, e) => OnMouseUp(ToGrid(e));
             Grid.MouseMove += (s, e) => { var p = ToGrid(e); OnMouseMove(p); ColumnViewOf?.RaiseMouseMove(p); };
@@ -87,7 +94,7 @@ namespace DevExpress.XtraGrid
                 if (boundList != null) boundList.ListChanged -= OnListChanged;
                 dataSource = value;
                 // a DataTable is watched through its DefaultView, a BindingSource or BindingList directly
-                boundList = DataHelper.GetList(value, DataMember) as IBindingList;
+                boundList = DataSourceRows.GetList(value, DataMember) as IBindingList;
                 if (boundList != null) boundList.ListChanged += OnListChanged;
                 if (initCount == 0) ColumnViewOf?.OnDataSourceChanged();
                 DataSourceChanged?.Invoke(this, EventArgs.Empty);
@@ -166,6 +173,22 @@ namespace DevExpress.XtraGrid
                 box.Visible = r.Width > 0;
                 box.SetBounds(r.X, 0, r.Width, FilterRow.Height);
             }
+        }
+        /// <summary>Master-detail: the focused row's child list under the first level's RelationName, shown through
+        /// the level view's visible columns.</summary>
+        internal void ShowDetail()
+        {
+            GridLevelNode level = LevelTree.Nodes.FirstOrDefault(n => n.LevelTemplate is ColumnView && !string.IsNullOrEmpty(n.RelationName));
+            DetailGrid.Visible = level != null;
+            if (level == null) return;
+            var view = (ColumnView)level.LevelTemplate;
+            var columns = view.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            DetailGrid.Rows.Clear();
+            DetailGrid.Columns.Clear();
+            foreach (var c in columns) DetailGrid.Columns.Add(c.FieldName, string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption);
+            IList rows = DataSourceRows.GetList(DataSourceRows.GetValue(ColumnViewOf?.GetFocusedRow(), level.RelationName));
+            if (rows == null || columns.Count == 0) return;
+            foreach (object row in rows) DetailGrid.Rows.Add(columns.Select(c => (object)c.DisplayFormat.GetDisplayText(DataSourceRows.GetValue(row, c.FieldName))).ToArray());
         }
         void ISupportInitialize.BeginInit() { initCount++; }
         void ISupportInitialize.EndInit() { if (--initCount == 0) ColumnViewOf?.OnDataSourceChanged(); }
@@ -439,17 +462,17 @@ namespace DevExpress.XtraGrid.Views.Base
             object row = GetRow(rowHandle);
             if (row == null || column == null) return null;
             if (column.IsUnbound) return GetUnboundValue(row, column);
-            return DataHelper.GetValue(row, column.FieldName);
+            return DataSourceRows.GetValue(row, column.FieldName);
         }
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
             GridColumn column = Columns.ColumnByFieldName(fieldName);
             if (column != null) return GetRowCellValue(rowHandle, column);
-            return DataHelper.GetValue(GetRow(rowHandle), fieldName);
+            return DataSourceRows.GetValue(GetRow(rowHandle), fieldName);
         }
         public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName)
         {
-            return list == null || listSourceRowIndex < 0 || listSourceRowIndex >= list.Count ? null : DataHelper.GetValue(list[listSourceRowIndex], fieldName);
+            return list == null || listSourceRowIndex < 0 || listSourceRowIndex >= list.Count ? null : DataSourceRows.GetValue(list[listSourceRowIndex], fieldName);
         }
         public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(focusedRowHandle, column); }
         public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(focusedRowHandle, fieldName); }
@@ -468,7 +491,7 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 if (column.IsUnbound) SetUnboundValue(row, column, value);
-                else DataHelper.SetValue(row, column.FieldName, value);
+                else DataSourceRows.SetValue(row, column.FieldName, value);
             }
             finally { InternalChange = false; }
             ShowRow(rowHandle);
@@ -482,7 +505,7 @@ namespace DevExpress.XtraGrid.Views.Base
             object row = GetRow(rowHandle);
             if (row == null) return;
             InternalChange = true;
-            try { DataHelper.SetValue(row, fieldName, value); } finally { InternalChange = false; }
+            try { DataSourceRows.SetValue(row, fieldName, value); } finally { InternalChange = false; }
             ShowRow(rowHandle);
         }
         public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(focusedRowHandle, column, value); }
@@ -521,7 +544,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 case UnboundColumnType.String: return typeof(string);
                 case UnboundColumnType.Object: return typeof(object);
             }
-            return DataHelper.GetFieldType(list, column.FieldName);
+            return DataSourceRows.GetFieldType(list, column.FieldName);
         }
 
         /// <summary>Adds a new row to the data source, focuses it and raises InitNewRow.</summary>
@@ -596,7 +619,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             finally { EndUpdate(); }
         }
-        public void PopulateColumns(object dataSource) { list = DataHelper.GetList(dataSource); PopulateColumns(); }
+        public void PopulateColumns(object dataSource) { list = DataSourceRows.GetList(dataSource); PopulateColumns(); }
         public List<GridColumn> VisibleColumns { get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ThenByDescending(c => c.Stamp).ToList(); } }
         public GridColumn FocusedColumn
         {
@@ -643,7 +666,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void OnDataSourceChanged()
         {
             unboundValues.Clear();
-            list = DataHelper.GetList(GridControl?.DataSource, GridControl?.DataMember);
+            list = DataSourceRows.GetList(GridControl?.DataSource, GridControl?.DataMember);
             if (list != null && Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
             RefreshData();
             DataSourceChanged?.Invoke(this, EventArgs.Empty);
@@ -652,7 +675,7 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Reads the rows again (filter, find text, sorting) and shows them.</summary>
         public override void RefreshData()
         {
-            if (GridControl != null) list = DataHelper.GetList(GridControl.DataSource, GridControl.DataMember);
+            if (GridControl != null) list = DataSourceRows.GetList(GridControl.DataSource, GridControl.DataMember);
             int oldCount = rows.Count;
             rows.Clear();
             if (list != null)
@@ -667,9 +690,9 @@ namespace DevExpress.XtraGrid.Views.Base
                     {
                         foreach (var c in sortColumns)
                         {
-                            object va = c.IsUnbound ? GetUnboundValue(a.row, c) : DataHelper.GetValue(a.row, c.FieldName);
-                            object vb = c.IsUnbound ? GetUnboundValue(b.row, c) : DataHelper.GetValue(b.row, c.FieldName);
-                            int r = DataHelper.Compare(va, vb);
+                            object va = c.IsUnbound ? GetUnboundValue(a.row, c) : DataSourceRows.GetValue(a.row, c.FieldName);
+                            object vb = c.IsUnbound ? GetUnboundValue(b.row, c) : DataSourceRows.GetValue(b.row, c.FieldName);
+                            int r = DataSourceRows.Compare(va, vb);
                             if (r != 0) return c.SortOrder == ColumnSortOrder.Descending ? -r : r;
                         }
                         return a.i.CompareTo(b.i);
@@ -700,15 +723,15 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (var filter in autoFilter)
             {
                 if (!visible || string.IsNullOrWhiteSpace(filter.Value) || filter.Key.View != this) continue;
-                object v = filter.Key.IsUnbound ? GetUnboundValue(row, filter.Key) : DataHelper.GetValue(row, filter.Key.FieldName);
-                string text = filter.Key.ColumnEdit != null ? filter.Key.ColumnEdit.GetDisplayText(v) : Convert.ToString(DataHelper.Null(v), CultureInfo.CurrentCulture);
+                object v = filter.Key.IsUnbound ? GetUnboundValue(row, filter.Key) : DataSourceRows.GetValue(row, filter.Key.FieldName);
+                string text = filter.Key.ColumnEdit != null ? filter.Key.ColumnEdit.GetDisplayText(v) : Convert.ToString(DataSourceRows.Null(v), CultureInfo.CurrentCulture);
                 visible = text != null && text.IndexOf(filter.Value.Trim(), StringComparison.CurrentCultureIgnoreCase) >= 0;
             }
             if (!string.IsNullOrEmpty(findFilterText))
             {
                 string text = findFilterText.Trim();
                 visible = Columns.Where(c => c.Visible).Any(c =>
-                    Convert.ToString(c.IsUnbound ? GetUnboundValue(row, c) : DataHelper.GetValue(row, c.FieldName))?.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0);
+                    Convert.ToString(c.IsUnbound ? GetUnboundValue(row, c) : DataSourceRows.GetValue(row, c.FieldName))?.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0);
             }
             if (CustomRowFilter != null)
             {
@@ -764,6 +787,7 @@ namespace DevExpress.XtraGrid.Views.Base
             finally { filling = false; layoutDirty = false; }
             SelectCurrentCell();
             UpdateFooter();
+            GridControl.ShowDetail();
         }
         void FillRow(DataGridView grid, int rowHandle)
         {
@@ -774,7 +798,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 object value = GetRowCellValue(rowHandle, column);
                 DataGridViewCell cell = r.Cells[dc.Index];
                 if (dc is DataGridViewCheckBoxColumn)
-                    cell.Value = column.ColumnEdit is RepositoryItemCheckEdit ce ? DataHelper.ValuesEqual(value, ce.ValueChecked) : value is bool b && b;
+                    cell.Value = column.ColumnEdit is RepositoryItemCheckEdit ce ? DataSourceRows.ValuesEqual(value, ce.ValueChecked) : value is bool b && b;
                 else if (dc is DataGridViewImageColumn) cell.Value = PictureEdit.ToImage(value);
                 else cell.Value = GetDisplayText(rowHandle, column, value);
                 var style = new RowCellStyleEventArgs(rowHandle, column, value);
@@ -810,7 +834,7 @@ namespace DevExpress.XtraGrid.Views.Base
             string text;
             if (column.DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(column.DisplayFormat.FormatString)) text = column.DisplayFormat.GetDisplayText(value);
             else if (item != null) text = item.GetDisplayText(value);
-            else text = value is DateTime d && d.TimeOfDay == TimeSpan.Zero ? d.ToShortDateString() : Convert.ToString(DataHelper.Null(value), CultureInfo.CurrentCulture) ?? "";
+            else text = value is DateTime d && d.TimeOfDay == TimeSpan.Zero ? d.ToShortDateString() : Convert.ToString(DataSourceRows.Null(value), CultureInfo.CurrentCulture) ?? "";
             if (CustomColumnDisplayText != null)
             {
                 var e = new CustomColumnDisplayTextEventArgs(column, GetDataSourceRowIndex(rowHandle), value, text);
@@ -845,12 +869,12 @@ namespace DevExpress.XtraGrid.Views.Base
             switch (item.SummaryType)
             {
                 case SummaryItemType.Count: return rows.Count;
-                case SummaryItemType.Sum: return Enumerable.Range(0, rows.Count).Select(value).Where(v => DataHelper.Null(v) != null).Sum(v => ToDecimal(v));
+                case SummaryItemType.Sum: return Enumerable.Range(0, rows.Count).Select(value).Where(v => DataSourceRows.Null(v) != null).Sum(v => ToDecimal(v));
                 case SummaryItemType.Average:
-                    var nums = Enumerable.Range(0, rows.Count).Select(value).Where(v => DataHelper.Null(v) != null).Select(ToDecimal).ToList();
+                    var nums = Enumerable.Range(0, rows.Count).Select(value).Where(v => DataSourceRows.Null(v) != null).Select(ToDecimal).ToList();
                     return nums.Count == 0 ? (object)null : nums.Average();
-                case SummaryItemType.Min: return Enumerable.Range(0, rows.Count).Select(value).Where(v => DataHelper.Null(v) != null).OrderBy(v => v, Comparer<object>.Create(DataHelper.Compare)).FirstOrDefault();
-                case SummaryItemType.Max: return Enumerable.Range(0, rows.Count).Select(value).Where(v => DataHelper.Null(v) != null).OrderByDescending(v => v, Comparer<object>.Create(DataHelper.Compare)).FirstOrDefault();
+                case SummaryItemType.Min: return Enumerable.Range(0, rows.Count).Select(value).Where(v => DataSourceRows.Null(v) != null).OrderBy(v => v, Comparer<object>.Create(DataSourceRows.Compare)).FirstOrDefault();
+                case SummaryItemType.Max: return Enumerable.Range(0, rows.Count).Select(value).Where(v => DataSourceRows.Null(v) != null).OrderByDescending(v => v, Comparer<object>.Create(DataSourceRows.Compare)).FirstOrDefault();
                 case SummaryItemType.Custom:
                     if (CustomSummaryCalculate == null) return null;
                     var e = new CustomSummaryEventArgs(item, true);
@@ -880,6 +904,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 focusedRowHandle = value;
                 SelectCurrentCell();
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, value));
+                if (GridControl != null && GridControl.MainView == this) GridControl.ShowDetail();
             }
         }
         public void MoveNext() { if (focusedRowHandle + 1 < rows.Count) FocusedRowHandle = focusedRowHandle + 1; }
@@ -887,12 +912,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MoveNextPage() { MoveBy(Grid == null ? 10 : Math.Max(1, Grid.DisplayedRowCount(false))); }
         public int LocateByValue(string fieldName, object value)
         {
-            for (int h = 0; h < rows.Count; h++) if (DataHelper.ValuesEqual(GetRowCellValue(h, fieldName), value)) return h;
+            for (int h = 0; h < rows.Count; h++) if (DataSourceRows.ValuesEqual(GetRowCellValue(h, fieldName), value)) return h;
             return GridControl.InvalidRowHandle;
         }
         public int LocateByValue(int startRowHandle, GridColumn column, object value)
         {
-            for (int h = Math.Max(0, startRowHandle); h < rows.Count; h++) if (DataHelper.ValuesEqual(GetRowCellValue(h, column), value)) return h;
+            for (int h = Math.Max(0, startRowHandle); h < rows.Count; h++) if (DataSourceRows.ValuesEqual(GetRowCellValue(h, column), value)) return h;
             return GridControl.InvalidRowHandle;
         }
 
@@ -1016,10 +1041,10 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (activeEditor == null) return true;
             object value = activeEditor.EditValue;
-            if (activeEditor.IsModified || !DataHelper.ValuesEqual(value, GetRowCellValue(editorRow, editorColumn)))
+            if (activeEditor.IsModified || !DataSourceRows.ValuesEqual(value, GetRowCellValue(editorRow, editorColumn)))
             {
                 Type type = GetColumnType(editorColumn);
-                object converted = type == typeof(object) ? value : DataHelper.ConvertTo(value, type);
+                object converted = type == typeof(object) ? value : DataSourceRows.ConvertTo(value, type);
                 activeEditor.IsModified = false;
                 SetRowCellValue(editorRow, editorColumn, converted);
             }
@@ -1036,7 +1061,7 @@ namespace DevExpress.XtraGrid.Views.Base
             control.Dispose();
             HiddenEditor?.Invoke(this, EventArgs.Empty);
         }
-        public void ShowEditorByMouse() { ShowEditor(); }
+        public void ShowEditorByMouse(DXMouseEventArgs e = null) { ShowEditor(); }
         #endregion
 
         #region Mouse and keys

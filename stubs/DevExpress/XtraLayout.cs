@@ -107,6 +107,15 @@ namespace DevExpress.XtraLayout
         public void BeginUpdate() { initCount++; }
         public void EndUpdate() { if (--initCount <= 0) { initCount = 0; Arrange(); } }
         public void BestFit() { Arrange(); }
+        /// <summary>Print preview stand-in: each shown item's caption beside its control's text.</summary>
+        public void ShowPrintPreview()
+        {
+            var table = new List<string[]> { new[] { "", "" } };
+            foreach (LayoutControlItem item in Root.AllItems().OfType<LayoutControlItem>())
+                if (item.Control != null && item.Control.Visible) table.Add(new[] { item.TextVisible ? item.Text ?? "" : "", item.Control.Text ?? "" });
+            XtraPrinting.PrintPreviewStandIn.Show(Name, table);
+        }
+        public void ShowRibbonPrintPreview() { ShowPrintPreview(); }
         /// <summary>Saves the items' Name, Location, Size and Visibility.</summary>
         public void SaveLayoutToXml(string xmlFile)
         {

@@ -74,8 +74,17 @@ namespace DevExpress.XtraPivotGrid
     {
         readonly object row;
         internal PivotDrillDownDataRow(object row) { this.row = row; }
-        public object this[string fieldName] { get { return DataHelper.GetValue(row, fieldName); } }
-        public object this[PivotGridField field] { get { return DataHelper.GetValue(row, field.FieldName); } }
+        public object this[string fieldName] { get { return DataSourceRows.GetValue(row, fieldName); } }
+        public object this[PivotGridField field] { get { return DataSourceRows.GetValue(row, field.FieldName); } }
+        /// <summary>Value of the data source's field at this index (its columns or properties in order).</summary>
+        public object this[int index]
+        {
+            get
+            {
+                PropertyDescriptorCollection fields = TypeDescriptor.GetProperties(row);
+                return index >= 0 && index < fields.Count ? DataSourceRows.Null(fields[index].GetValue(row)) : null;
+            }
+        }
         public object ListSourceRow { get { return row; } }
     }
     public class PivotGridCustomSummaryEventArgs : EventArgs
@@ -118,13 +127,13 @@ namespace DevExpress.XtraPivotGrid
         {
             grid.Rows.Clear();
             grid.Columns.Clear();
-            IList list = DataHelper.GetList(dataSource, DataMember);
+            IList list = DataSourceRows.GetList(dataSource, DataMember);
             if (list == null) return;
             var rowFields = Fields.Where(f => f.Visible && f.Area == PivotArea.RowArea).OrderBy(f => f.AreaIndex).ToList();
             var colFields = Fields.Where(f => f.Visible && f.Area == PivotArea.ColumnArea).OrderBy(f => f.AreaIndex).ToList();
             var dataFields = Fields.Where(f => f.Visible && f.Area == PivotArea.DataArea).OrderBy(f => f.AreaIndex).ToList();
             var rows = list.Cast<object>().ToList();
-            Func<object, List<PivotGridField>, string> key = (r, fs) => string.Join(" | ", fs.Select(f => f.ValueFormat.GetDisplayText(GroupValue(f, DataHelper.GetValue(r, f.FieldName)))));
+            Func<object, List<PivotGridField>, string> key = (r, fs) => string.Join(" | ", fs.Select(f => f.ValueFormat.GetDisplayText(GroupValue(f, DataSourceRows.GetValue(r, f.FieldName)))));
             var colKeys = rows.Select(r => key(r, colFields)).Distinct().OrderBy(k => k).ToList();
             foreach (var f in rowFields) grid.Columns.Add(f.Name ?? f.FieldName, f.DisplayCaption);
             foreach (var ck in colKeys) foreach (var d in dataFields) grid.Columns.Add(ck + d.FieldName, (colFields.Count > 0 ? ck + " - " : "") + d.DisplayCaption);
@@ -134,7 +143,7 @@ namespace DevExpress.XtraPivotGrid
             {
                 var values = new List<object>();
                 var first = group.First();
-                foreach (var f in rowFields) values.Add(f.ValueFormat.GetDisplayText(GroupValue(f, DataHelper.GetValue(first, f.FieldName))));
+                foreach (var f in rowFields) values.Add(f.ValueFormat.GetDisplayText(GroupValue(f, DataSourceRows.GetValue(first, f.FieldName))));
                 foreach (var ck in colKeys) foreach (var d in dataFields) values.Add(d.CellFormat.GetDisplayText(Summary(d, group.Where(r => key(r, colFields) == ck).ToList())));
                 foreach (var d in dataFields) if (colFields.Count > 0) values.Add(d.GrandTotalCellFormat.GetDisplayText(Summary(d, group.ToList())));
                 int index = grid.Rows.Add(values.ToArray());
@@ -169,7 +178,7 @@ namespace DevExpress.XtraPivotGrid
         object Summary(PivotGridField field, List<object> rows)
         {
             if (rows.Count == 0) return null;
-            var values = rows.Select(r => DataHelper.GetValue(r, field.FieldName)).Where(v => v != null).ToList();
+            var values = rows.Select(r => DataSourceRows.GetValue(r, field.FieldName)).Where(v => v != null).ToList();
             Func<object, decimal> num = v => { try { return Convert.ToDecimal(v); } catch (Exception) { return 0m; } };
             switch (field.SummaryType)
             {

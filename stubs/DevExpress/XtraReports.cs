@@ -70,7 +70,7 @@ namespace DevExpress.XtraPrinting
         public static List<string[]> FromData(object dataSource, string dataMember)
         {
             var table = new List<string[]>();
-            IList list = DataHelper.GetList(dataSource, dataMember);
+            IList list = DataSourceRows.GetList(dataSource, dataMember);
             if (list == null) return table;
             var props = ListBindingHelper.GetListItemProperties(list).Cast<PropertyDescriptor>().Where(p => !typeof(IList).IsAssignableFrom(p.PropertyType) || p.PropertyType == typeof(string)).ToList();
             table.Add(props.Select(p => p.DisplayName).ToArray());

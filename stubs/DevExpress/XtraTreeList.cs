@@ -96,12 +96,12 @@ namespace DevExpress.XtraTreeList.Nodes
         public object GetValue(int columnIndex) { var c = columnIndex >= 0 && columnIndex < TreeList.Columns.Count ? TreeList.Columns[columnIndex] : null; return GetValue(c); }
         object GetValue(string fieldName, int index)
         {
-            if (Record != null) return DataHelper.GetValue(Record, fieldName);
+            if (Record != null) return DataSourceRows.GetValue(Record, fieldName);
             return Values != null && index >= 0 && index < Values.Length ? Values[index] : null;
         }
         public void SetValue(TreeListColumn column, object value)
         {
-            if (Record != null) DataHelper.SetValue(Record, column.FieldName, value);
+            if (Record != null) DataSourceRows.SetValue(Record, column.FieldName, value);
             else if (Values != null && column.AbsoluteIndex >= 0)
             {
                 if (column.AbsoluteIndex >= Values.Length) Array.Resize(ref Values, column.AbsoluteIndex + 1);
@@ -315,7 +315,7 @@ namespace DevExpress.XtraTreeList
             {
                 if (filling) return;
                 var node = (TreeListNode)e.Node.Tag;
-                if (!string.IsNullOrEmpty(CheckBoxFieldName) && node.Record != null) DataHelper.SetValue(node.Record, CheckBoxFieldName, e.Node.Checked);
+                if (!string.IsNullOrEmpty(CheckBoxFieldName) && node.Record != null) DataSourceRows.SetValue(node.Record, CheckBoxFieldName, e.Node.Checked);
                 AfterCheckNode?.Invoke(this, new NodeEventArgs(node));
             };
             Tree.NodeMouseClick += (s, e) => { OnMouseClick(e); if (e.Button == MouseButtons.Right) ShowMenu(e.Location); };
@@ -394,7 +394,7 @@ namespace DevExpress.XtraTreeList
         /// <summary>Builds the nodes from the data source: a row whose parent value matches no key is a root.</summary>
         public void RefreshDataSource()
         {
-            IList list = DataHelper.GetList(dataSource, DataMember);
+            IList list = DataSourceRows.GetList(dataSource, DataMember);
             filling = true;
             try
             {
@@ -408,7 +408,7 @@ namespace DevExpress.XtraTreeList
                     var byKey = new Dictionary<string, TreeListNode>();
                     var pending = new List<object>();
                     foreach (object row in list) pending.Add(row);
-                    var keys = new HashSet<string>(pending.Select(r => Convert.ToString(DataHelper.GetValue(r, KeyFieldName))));
+                    var keys = new HashSet<string>(pending.Select(r => Convert.ToString(DataSourceRows.GetValue(r, KeyFieldName))));
                     // roots first, then children whose parent is placed, until nothing moves
                     bool moved = true;
                     while (pending.Count > 0 && moved)
@@ -416,13 +416,13 @@ namespace DevExpress.XtraTreeList
                         moved = false;
                         foreach (object row in pending.ToList())
                         {
-                            string parentKey = Convert.ToString(DataHelper.GetValue(row, ParentFieldName));
+                            string parentKey = Convert.ToString(DataSourceRows.GetValue(row, ParentFieldName));
                             TreeListNode parent = null;
                             bool isRoot = string.IsNullOrEmpty(parentKey) || !keys.Contains(parentKey) || parentKey == Convert.ToString(RootValue);
                             if (!isRoot && !byKey.TryGetValue(parentKey, out parent)) continue;
                             var node = new TreeListNode(this, parent, nextId++) { Record = row };
                             (parent == null ? Nodes : parent.Nodes).AddNode(node);
-                            byKey[Convert.ToString(DataHelper.GetValue(row, KeyFieldName))] = node;
+                            byKey[Convert.ToString(DataSourceRows.GetValue(row, KeyFieldName))] = node;
                             pending.Remove(row);
                             moved = true;
                         }
@@ -468,12 +468,22 @@ namespace DevExpress.XtraTreeList
         public void BeginUpdate() { Tree.BeginUpdate(); }
         public void EndUpdate() { Tree.EndUpdate(); RefreshNodesText(); }
         public void ForceInitialize() { RefreshDataSource(); }
+        /// <summary>Print preview stand-in: the visible columns of every node as a table, child nodes indented.</summary>
+        public void ShowPrintPreview()
+        {
+            var visible = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            var table = new List<string[]> { visible.Select(c => c.Caption ?? c.FieldName ?? "").ToArray() };
+            foreach (var node in AllNodes())
+                table.Add(visible.Select((c, i) => (i == 0 ? new string(' ', node.Level * 4) : "") + node.GetDisplayText(c)).ToArray());
+            XtraPrinting.PrintPreviewStandIn.Show(Name, table);
+        }
+        public void ShowRibbonPrintPreview() { ShowPrintPreview(); }
 
         internal void RefreshNodesText() { foreach (var n in AllNodes()) ShowText(n); Tree.CheckBoxes = OptionsView.ShowCheckBoxes; }
         /// <summary>The node's text: its visible columns' values, in VisibleIndex order.</summary>
         void ShowText(TreeListNode node)
         {
-            if (!string.IsNullOrEmpty(CheckBoxFieldName) && node.Record != null) { bool was = filling; filling = true; try { node.View.Checked = DataHelper.GetValue(node.Record, CheckBoxFieldName) is bool b && b; } finally { filling = was; } }
+            if (!string.IsNullOrEmpty(CheckBoxFieldName) && node.Record != null) { bool was = filling; filling = true; try { node.View.Checked = DataSourceRows.GetValue(node.Record, CheckBoxFieldName) is bool b && b; } finally { filling = was; } }
             var visible = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
             node.View.Text = string.Join("   ", visible.Select(c => VirtualTreeGetCellValue != null ? Convert.ToString(CellData(node, c)) : node.GetDisplayText(c)));
             if (GetStateImage != null) { var e = new GetStateImageEventArgs(node); GetStateImage(this, e); node.StateImageIndex = e.NodeImageIndex; node.View.StateImageIndex = e.NodeImageIndex; }

@@ -30,7 +30,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using AppServer.BaseForm;
 using FDM;
 using AppServer.AppCode;
-using static AppServer.AppCode.Modules;
 using WinControls;
 using DevExpress.XtraEditors.Controls;
 using Data.DAO.Commons;

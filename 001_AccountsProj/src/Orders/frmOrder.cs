@@ -31,6 +31,14 @@ namespace AccountsProj.Orders
         }
 
         /// <summary>
+        /// The order on screen; after the form closes it is the last order shown or saved.
+        /// </summary>
+        public OrderVO Order
+        {
+            get { return _order; }
+        }
+
+        /// <summary>
         /// Opens the order with the given Id, or a new order of the property when the Id is empty.
         /// A read-only order cannot be saved or deleted; a new order takes the floor plan (table)
         /// and the customer given.

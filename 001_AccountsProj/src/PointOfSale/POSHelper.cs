@@ -100,9 +100,9 @@ namespace AccountsProj.PointOfSale
             }
             using (var frm = new frmMultiPayment())
             {
-                frm.MultiPaymentShow(invoice.InvoiceTotalNet, CustomerId: CustomerId,
-                    IsAutoSettlement: invoice.InvoiceProperty.AutoSettlement,
-                    NoCredit: invoice.InvoiceProperty.NoCreditMultiWindows);
+                frm.MultiPaymentShow(invoice.InvoiceTotalNet, customerId: CustomerId,
+                    autoSettlement: invoice.InvoiceProperty.AutoSettlement,
+                    NoCreditMultiWindows: invoice.InvoiceProperty.NoCreditMultiWindows);
                 if (!frm.isPaid)
                 {
                     return frm.isPaid;

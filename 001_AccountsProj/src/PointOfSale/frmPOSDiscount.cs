@@ -28,6 +28,14 @@ namespace AccountsProj.PointOfSale
         bool _unauthorized = true;
         public string InvoiceDiscountOrginal;
         public decimal MaxDiscount;
+        /// <summary>
+        /// The discount picked from the discount list (Guid.Empty when typed in); the caller hands
+        /// it on with the action code and values to the invoice discount.
+        /// </summary>
+        public Guid InvoiceDiscountId;
+        public string ActionCode;
+        public decimal ActionValue;
+        public decimal ActionLimitValue;
 
         public frmPOSDiscount()
         {
@@ -181,6 +189,7 @@ namespace AccountsProj.PointOfSale
                     return;
                 else
                     this.Text = discountItem.Name;
+                InvoiceDiscountId = discountItem.Id;
                 // Discount holds the raw amount or percentage from the picked item. It is not
                 // converted here.
                 if (discountItem.DiscountType == DiscountVO.DiscountTypes.Amount)

@@ -506,7 +506,7 @@ namespace AccountsProj.Store
                 {
                     if ((InvoiceVO.InvoiceTypes)cbType.SelectedValue == InvoiceVO.InvoiceTypes.SalesOrder)
                     {
-                        new frmOrderSelect().OrderSelectShow(OrderVO.OrderTypes.Sales);
+                        new frmOrderSelect().OrderSelectShow(OrderVO.OrderTypes.Sales, OrderVO.Kinds.Order);
                         importOrders();
                         return;
                     }
@@ -515,7 +515,7 @@ namespace AccountsProj.Store
                 {
                     if ((InvoiceVO.InvoiceTypes)cbType.SelectedValue == InvoiceVO.InvoiceTypes.SalesOrder)
                     {
-                        new frmOrderSelect().OrderSelectShow(OrderVO.OrderTypes.Purchase);
+                        new frmOrderSelect().OrderSelectShow(OrderVO.OrderTypes.Purchase, OrderVO.Kinds.Order);
                         importOrders();
                         return;
                     }

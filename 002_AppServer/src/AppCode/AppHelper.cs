@@ -1376,7 +1376,7 @@ namespace AppServer.AppCode
             }
         }
 
-        public static bool GetResultDialogResultDelete(string entityName)
+        public static bool GetResultDialogResultDelete(string entityName = "")
         {
             string message = "Are you sure to DELETE THIS item " + entityName + "?";
             if (RightToLeft)

@@ -1609,6 +1609,47 @@ namespace AppServer.AppCode
         }
 
         /// <summary>
+        /// Lets the user move the control inside its parent with the left mouse button (enable
+        /// true), or stops that (enable false). The new place is the control's Location.
+        /// </summary>
+        public static void Draggable(this Control control, bool enable)
+        {
+            control.MouseDown -= draggable_MouseDown;
+            control.MouseMove -= draggable_MouseMove;
+            control.MouseUp -= draggable_MouseUp;
+            if (!enable)
+                return;
+            control.MouseDown += draggable_MouseDown;
+            control.MouseMove += draggable_MouseMove;
+            control.MouseUp += draggable_MouseUp;
+        }
+
+        // The control being dragged and the mouse point inside it where the drag started.
+        static Control _draggedControl;
+        static Point _dragStartPoint;
+
+        static void draggable_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left)
+                return;
+            _draggedControl = sender as Control;
+            _dragStartPoint = e.Location;
+        }
+
+        static void draggable_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (_draggedControl == null || _draggedControl != sender)
+                return;
+            _draggedControl.Left += e.X - _dragStartPoint.X;
+            _draggedControl.Top += e.Y - _dragStartPoint.Y;
+        }
+
+        static void draggable_MouseUp(object sender, MouseEventArgs e)
+        {
+            _draggedControl = null;
+        }
+
+        /// <summary>
         /// The items of list that the view shows after its filter, in the view's order.
         /// </summary>
         public static IList<T> GetFilteredDataSource<T>(this GridView gridView, IList<T> list)

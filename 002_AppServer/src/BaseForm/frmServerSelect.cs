@@ -55,6 +55,40 @@ namespace AppServer.BaseForm
             , Vacation , VacationOrder , VacationRequest ,OnceOffCalculation_Allowance , OnceOffCalculation_Deduction , OnceOffCalculation_EndOfService , OnceOffCalculation, FieldNames, CashUpProperty,Discount
             // Every property (invoice, voucher, order ...) that a menu entry can open.
             , ListProperties
+            // Customers and suppliers in one list; the parents of menu entries (pages and groups).
+            , CustomerSupplier, Form_MaintainMenu
+            // The screens' other names for the lists above, sharing their values.
+            , Account = Accounts, Account_Get = Accounts, AccountData_SELECT = Accounts, AccountReferance = Accounts, AccountSelect = Accounts, ByAccountId = Accounts
+            , AccountLikeSelect = Customer, AccountSelectForSupplier = Supplier, AccountAllocatorSelect = AccountAllocation, MainAccount = AccountsMain
+            , AccountsList = AccountsMainSub, TreeRoot = AccountsMainSub, CostCenterList = AccountsMainSub
+            , Branch = branch, BRANCH = branch, BranchAll = branch, BranchHome = branch, BranchSelect = branch
+            , CostCenter = CostCentersSub, COST_CENTER = CostCentersSub, ProjectSelect = ProjectSubs
+            , CUSTOMER = CustomerSupplier, CustomerSupplierSelect = CustomerSupplier, customerSupplier_Get = CustomerRoot
+            , Provider = Supplier, MaintenanceCompany = Supplier, HouseMaintenanceCompanySelect = Supplier
+            , SelectRepresentative = Representative, HouseRepresentativeSelect = Representative
+            , User = Users, user_Get = Users, FollowupUsers = Users
+            , Banks = Bank, Country = Nationality, DiscountDLG = Discount, SchoolBus = Bus
+            , FixedAsset = FixedAssetMain, Amortization = AmortizationMain
+            , Form_MaintainGroupWithoutPage = MenuGroup, Form_InvoiceProperties = ListProperties
+            , Template = InvoicesNote, TemplateReference = InvoicesNote, Condition = ContractConditionNote
+            , Item2 = ItemRaw, ItemLookUp = Item, ItemsAll = Item, ItemForMaintenanceRequest = Item, ItemAttribute = ItemSize, Color = ItemColor, Size = ItemSize
+            , ItemBrand = Classification_Brand_Sup, itemGroup = ItemGroup, storeGroup = StoreMain
+            , TaxPurchase_Get = PurchaseTax, TaxSales_Get = SaleTax, Taxes = PropertyTax
+            , VoucherPropertyPayment_Get = VoucherPropertyPayment, VoucherPropertyReceived_Get = VoucherPropertyReceipt
+            , invoiceSalesReturnProperty_GET = InvoicePropertyReturnSale, InvoicePurchaseReturnProperty_Get = InvoicePropertyReturnPurchase, StockTransferSTBProperty_Get = TransferProperty
+            , StoreInvoicePropertiesSale = InvoicePropertySaleOnly, SchoolInvoicePropertySale = InvoicePropertySaleOnly, StoreInvoicePropertiesPurchase = InvoicePropertyPurchaseOnly
+            , SaleInvoiceProperties = InvoicePropertySaleOnly_Manufacturing, PurchaseInvoiceProperties = InvoicePropertyPurchaseOnly_Manufacturing
+            , ReminderEntity = ReminderEntities, ServerSelect = HRDictionary, OneOffCalculationSettings = HRDictionary
+            , RealEstate = RealEstateSub, RealEstate_Template = RealEstateUnitType, Classification = LeaseUnits_Sub
+            , RealEstateUnit = RealEstateUnitSub, RealEstateUnitSelect = RealEstateUnitSub
+            // Maintenance catalogues: Group is the element tree, the others follow
+            // MaintenanceModuleVO.ModuleTypes (Type = kind, Piece = part, Section = defective).
+            , Group = MaintenanceElementMain, MaintenanceElement = MaintenanceElementSub, MaintenanceElementSelect = MaintenanceElementSub
+            , MaintenanceModel = MaintenanceModelSub, MaintenanceModelSelect = MaintenanceModelSub, Unit = MaintenanceModelSub
+            , MaintenanceType = MaintenanceKindSub, Type = MaintenanceKindSub, MaintenanceModule = MaintenanceKindSub
+            , MaintenancePiece = MaintenancePartSub, Piece = MaintenancePartSub
+            , Section = MaintenanceDefectiveSub, Subitem = MaintenanceDefectiveSub
+            , MaintenanceRequestPropertiesSelect = MaintenanceRequestProperty
         }
         /// <summary>
         /// _kind is static, so every open instance of this dialog shares it. Each constructor
@@ -165,7 +199,7 @@ namespace AppServer.BaseForm
         /// These values are read only by the HRDictionary search and are passed through unchanged
         /// to GetHRDictionary.
         /// </summary>
-        public frmServerSelect(Kinds hRDictionary, HRDictionaryVO.EntityKinds _entityKind, Data.VO.Accounts.AccountVO.NodeTypes nodeType,bool addFormulaQuantity = false , OnceOffCalculationSettingVO.Types? type = null)
+        public frmServerSelect(Kinds hRDictionary, HRDictionaryVO.EntityKinds _entityKind, Data.VO.Accounts.AccountVO.NodeTypes nodeType = Data.VO.Accounts.AccountVO.NodeTypes.None,bool addFormulaQuantity = false , OnceOffCalculationSettingVO.Types? type = null)
         {
             this.hRDictionary = hRDictionary;
             this._entityKind = _entityKind;
@@ -447,6 +481,12 @@ namespace AppServer.BaseForm
                     IList<Data.VO.Accounts.CustomerSupplierVO> customres = _fdm.GetCustomerSupplier(tbSearch.Text, Data.VO.Accounts.CustomerSupplierVO.Kinds.Customer, Data.VO.Accounts.CustomerSupplierVO.NodeTypes.Account, account, true);
                     gcSelect.DataSource = customres;
                     break;
+                case Kinds.CustomerSupplier:
+                    // Customers first, then suppliers, each the way the two cases above list them.
+                    List<Data.VO.Accounts.CustomerSupplierVO> customerSuppliers = _fdm.GetCustomerSupplier(tbSearch.Text, Data.VO.Accounts.CustomerSupplierVO.Kinds.Customer, Data.VO.Accounts.CustomerSupplierVO.NodeTypes.Account, account, true).ToList();
+                    customerSuppliers.AddRange(_fdm.GetCustomerSupplier(tbSearch.Text, Data.VO.Accounts.CustomerSupplierVO.Kinds.Supplier, Data.VO.Accounts.CustomerSupplierVO.NodeTypes.Account, account, true));
+                    gcSelect.DataSource = customerSuppliers;
+                    break;
                 case Kinds.CustomerRoot:
                     IList<Data.VO.Accounts.CustomerSupplierVO> customresRoots = _fdm.GetCustomerSupplier(tbSearch.Text, Data.VO.Accounts.CustomerSupplierVO.Kinds.Customer, Data.VO.Accounts.CustomerSupplierVO.NodeTypes.SubAccount);
                     // Roots are the records without a parent.
@@ -627,6 +667,13 @@ namespace AppServer.BaseForm
 
                     IList<Data.VO.UserAccess.MenuVO> MenuGroups = _fdm.GetMenu(tbSearch.Text,Data.VO.UserAccess.MenuVO.MenuTypes.Group);
                     gcSelect.DataSource = MenuGroups;
+                    break;
+
+                case Kinds.Form_MaintainMenu:
+                    // Pages and groups: the entries that can hold other menu entries.
+                    List<Data.VO.UserAccess.MenuVO> menuParents = _fdm.GetMenu(tbSearch.Text, Data.VO.UserAccess.MenuVO.MenuTypes.Page).ToList();
+                    menuParents.AddRange(_fdm.GetMenu(tbSearch.Text, Data.VO.UserAccess.MenuVO.MenuTypes.Group));
+                    gcSelect.DataSource = menuParents;
                     break;
 
                 case Kinds.FixedAssetMain:

@@ -281,7 +281,7 @@ namespace AppServer.Commons
             return AppHelper.ObjectList.Select(o => (T)o).ToList();
         }
 
-        public static AppBaseEntity ShowEntitySelect(this WinButtonEdit winButtonEdit, frmServerSelect.Kinds hRDictionary, HRDictionaryVO.EntityKinds _entityKind, AccountVO.NodeTypes nodeType, Guid objectId = default)
+        public static AppBaseEntity ShowEntitySelect(this WinButtonEdit winButtonEdit, frmServerSelect.Kinds hRDictionary, HRDictionaryVO.EntityKinds _entityKind, AccountVO.NodeTypes nodeType = AccountVO.NodeTypes.None, Guid objectId = default)
         {
             AppBaseEntity entity = null;
             AppHelper.Code = winButtonEdit.Text;

@@ -238,6 +238,13 @@ namespace AppServer.Commons
             Cheque,
             SalaryElement,
             ItemPricesImport,
+            // The screens' other names for the kinds above, sharing their values.
+            InvoiceItems = Invoice,
+            Units = ItemUnit,
+            ItemUnits = UnitsPrice,
+            ItemIngredients = RawItemsImport,
+            Cheques = Cheque,
+            ItemPrices = ItemPricesImport,
         }
 
         /// <summary>

@@ -73,7 +73,7 @@ namespace AppServer.ExcelSheet
         /// Only the first sheet of a workbook is returned. A .dat file is instead parsed as an
         /// attendance log with fixed Code, DateTime and LogType columns.
         /// </summary>
-        public DataTable OpenExcelFile(bool useHeaderRow)
+        public DataTable OpenExcelFile(bool useHeaderRow = true)
         {
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.ShowDialog();

@@ -98,7 +98,7 @@ namespace AppServer.XtraGrid
         /// <summary>
         /// The field names of the visible columns, in their visible order.
         /// </summary>
-        public static List<string> GetFieldNames(GridView gridView)
+        public static List<string> GetFieldNames(this GridView gridView)
         {
             return gridView.Columns.Cast<GridColumn>()
                 .Where(o => o.Visible && !string.IsNullOrEmpty(o.FieldName))
@@ -134,7 +134,7 @@ namespace AppServer.XtraGrid
         /// Lets the user drag a row to another place: the item moves in the grid's data source
         /// list.
         /// </summary>
-        public static void RowMovingByMouse(GridView gridView, IContainer components)
+        public static void RowMovingByMouse(this GridView gridView, IContainer components)
         {
             int downRowHandle = GridControl.InvalidRowHandle;
             gridView.MouseDown += (s, e) =>

@@ -29,8 +29,12 @@ namespace AccountsProj.Store.Reports
             try
             {
                 // The item index hands the focused item over through AppHelper.ObjectList.
-                if (AppHelper.ObjectList != null)
-                    _search.Item = AppHelper.ObjectList.OfType<ItemVO>().LastOrDefault();
+                var item = AppHelper.ObjectList?.OfType<ItemVO>().LastOrDefault();
+                if (item != null)
+                {
+                    _search.Item = item;
+                    _search.ItemIds = new List<Guid> { item.Id };
+                }
                 dtFrom.DateTime = _search.From;
                 dtTo.DateTime = _search.To;
                 refreshGrid();

@@ -217,6 +217,8 @@ namespace Data.VO.Accounts
     public enum ReportTypes
     {
         CostCenter,
-        Project
+        Project,
+        CostCenters = CostCenter,
+        Projects = Project
     }
 }

@@ -53,7 +53,13 @@ namespace Data.VO.Store
             Canceled,
 
             [DescriptionResourceKey("VoucherFollowupVO_Statuses_Completed")]
-            Completed
+            Completed,
+            Resurved = 4,
+            Cleaning = 5,
+            [DescriptionResourceKey("RealEstateUnitVO_Statuses_Available")]
+            Free = Available,
+            [DescriptionResourceKey("RealEstateUnitVO_Statuses_Booked")]
+            Occupied = Booked
         }
     }
 

@@ -59,6 +59,7 @@ namespace Data.VO.Store
             HasOne(x => x.ItemExpiryDateIn).PropertyRef(o => o.InvoiceItem).Cascade.All();
             HasOne(x => x.ItemExpiryDateOut).PropertyRef(o => o.InvoiceItem).Cascade.All();
             HasOne(x => x.InvoiceItemReturn).PropertyRef(o => o.InvoiceItem).Cascade.All();
+            HasMany(x => x.InvoiceItemSources).KeyColumn("InvoiceItem").Inverse().Cascade.AllDeleteOrphan();
             References(x => x.ItemBalance, "ItemBalance").Cascade.None();
             HasMany(e => e.ItemSerialNumbersIn).KeyColumn("InvoiceItemIn").Inverse().Cascade.AllDeleteOrphan();
             HasMany(e => e.ItemSerialNumbersOut).KeyColumn("InvoiceItemOut").Inverse().Cascade.None();

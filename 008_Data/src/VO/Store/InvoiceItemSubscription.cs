@@ -58,6 +58,21 @@ namespace Data.VO.Store
         }
         public virtual CustomerSupplierVO Subscriber { get; set; }
         public virtual InvoiceItemVO InvoiceItem { get; set; }
+        public virtual SubscriptionStatuses SubscriptionStatus { get; set; }
+        /// <summary>
+        /// The status as text, for the invoice grid's subscription status column.
+        /// </summary>
+        public virtual string SubscriptionStatusDescription { get { return Data.DAO.Commons.DataHelper.GetDescriptionResource(SubscriptionStatus); } }
+
+        /// <summary>
+        /// Active until the subscription is stopped or its period has ended.
+        /// </summary>
+        public enum SubscriptionStatuses
+        {
+            Active = 0,
+            Stopped = 1,
+            Ended = 2
+        }
 
         
 
@@ -98,6 +113,7 @@ namespace Data.VO.Store
             Cache.NonStrictReadWrite();
             Map(e => e.SubscriptionFromDate);
             Map(e => e.SubscriptionToDate);
+            Map(e => e.SubscriptionStatus);
             // The unique key allows each invoice line at most one subscription.
             References(x => x.InvoiceItem, "InvoiceItem").Not.Nullable().UniqueKey("InvoiceItemSubscription_InvoiceItem");
             References(x => x.Subscriber, "Subscriber").Not.LazyLoad().Not.Nullable();

@@ -41,6 +41,10 @@ namespace Data.VO.Store
         /// The code the line was entered with (a barcode or a unit code).
         /// </summary>
         public virtual string InputCode { get; set; }
+        /// <summary>
+        /// The item's code copied onto the row for pickers that show rows as tiles (not stored).
+        /// </summary>
+        public virtual string Code { get; set; }
         public virtual DateTime? ExpiryDate { get; set; }
         /// <summary>
         /// Expiry date of the batch chosen for an outgoing line while editing; not saved.
@@ -111,7 +115,7 @@ namespace Data.VO.Store
         /// Row value after discount and with tax.
         /// </summary>
         public virtual decimal TotalNet { get { return ItemPrice * Quantity + TaxAmount - DiscountedMoney; } set { } }
-        public virtual decimal ItemPriceIncludingTax { get { return Quantity != 0 ? ItemPrice + TaxAmount / Quantity : ItemPrice; } }
+        public virtual decimal ItemPriceIncludingTax { get { return Quantity != 0 ? ItemPrice + TaxAmount / Quantity : ItemPrice; } set { } }
         /// <summary>
         /// Profit of the row: value after discount less the cost of the quantity.
         /// </summary>
@@ -182,7 +186,10 @@ namespace Data.VO.Store
         #region Collection Objects
         public virtual IList<ItemSerialNumberVO> ItemSerialNumbersIn { get; set; } = new List<ItemSerialNumberVO>();
         public virtual IList<ItemSerialNumberVO> ItemSerialNumbersOut { get; set; } = new List<ItemSerialNumberVO>();
-        public virtual IList<InvoiceItemVO> InvoiceItemSources { get; set; }
+        /// <summary>
+        /// The received lines a sold line drew its cost from (perpetual stock policies).
+        /// </summary>
+        public virtual IList<InvoiceItemSourceVO> InvoiceItemSources { get; set; } = new List<InvoiceItemSourceVO>();
         #endregion
 
         #region Enum

@@ -49,6 +49,7 @@ namespace Data.VO.Store
             Map(e => e.PostAnyway);
             Map(e => e.IsDeleted);
             Map(e => e.IsImported);
+            Map(e => e.SettlementByRound);
             Map(e => e.CustomerCashTaken);
             Map(e => e.CustomerCashChange);
             Map(e => e.CashPaid);

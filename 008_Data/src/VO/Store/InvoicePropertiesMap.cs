@@ -106,6 +106,25 @@ namespace Data.VO.Store
             Map(e => e.OrderImportType);
             Map(e => e.ZeroQuantityForOrderImport);
             Map(e => e.CustomerFormType);
+            Map(e => e.IgnoreClientCreditValidation);
+            Map(e => e.PrintOnHold);
+            Map(e => e.ShowCustomerParentOnly);
+            Map(e => e.ShowFindPanel);
+            Map(e => e.IgnoreCalcCount);
+            Map(e => e.CreateDeliveryEntry);
+            Map(e => e.IsReturnOnly);
+            Map(e => e.SettlementByEntry);
+            Map(e => e.SettlementLessAmount);
+            References(x => x.SettlementAccount, "SettlementAccount").Cascade.None();
+            Map(e => e.VoucherAggregate);
+            Map(e => e.IsManufacturing);
+            Map(e => e.IsBranchMandatory);
+            Map(e => e.LockWithPost);
+            Map(e => e.AutoTransfer);
+            Map(e => e.TransferZeroBalanceOnly);
+            References(x => x.StoreTransferFrom, "StoreTransferFrom").Cascade.None();
+            References(x => x.StockTransferProperty, "StockTransferProperty").Cascade.None();
+            Map(e => e.TerminalId);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using NHibernate.Envers.Configuration.Attributes;
 using Data.VO.Accounts;
@@ -164,6 +165,54 @@ namespace Data.VO.Store
         /// </summary>
         public virtual bool ZeroQuantityForOrderImport { get; set; }
         public virtual CustomerFormTypes CustomerFormType { get; set; }
+        public virtual bool IgnoreClientCreditValidation { get; set; }
+        /// <summary>
+        /// Print the invoice when it is put on hold.
+        /// </summary>
+        public virtual bool PrintOnHold { get; set; }
+        public virtual bool ShowCustomerParentOnly { get; set; }
+        public virtual bool ShowFindPanel { get; set; }
+        public virtual bool IgnoreCalcCount { get; set; }
+        public virtual bool CreateDeliveryEntry { get; set; }
+        public virtual bool IsReturnOnly { get; set; }
+        /// <summary>
+        /// Settle the small remainder of an invoice (up to SettlementLessAmount) by an entry on
+        /// SettlementAccount.
+        /// </summary>
+        public virtual bool SettlementByEntry { get; set; }
+        public virtual decimal SettlementLessAmount { get; set; }
+        public virtual AccountVO SettlementAccount { get; set; }
+        public virtual bool VoucherAggregate { get; set; }
+        public virtual bool IsManufacturing { get; set; }
+        public virtual bool IsBranchMandatory { get; set; }
+        public virtual bool LockWithPost { get; set; }
+        /// <summary>
+        /// Transfer the missing quantity from StoreTransferFrom through StockTransferProperty.
+        /// </summary>
+        public virtual bool AutoTransfer { get; set; }
+        public virtual bool TransferZeroBalanceOnly { get; set; }
+        public virtual StoreVO StoreTransferFrom { get; set; }
+        public virtual StockTransfer.StockTransferPropertyVO StockTransferProperty { get; set; }
+        /// <summary>
+        /// The card machine terminal of the payment machines' configuration.
+        /// </summary>
+        public virtual string TerminalId { get; set; }
+        /// <summary>
+        /// The item groups as a plain list: reading gives the groups of InvoiceItemGroups, and
+        /// setting keeps the rows of the groups still listed, drops the others and adds new ones.
+        /// </summary>
+        public virtual IList<StoreVO> Groups
+        {
+            get { return InvoiceItemGroups.Select(o => o.ItemGroup).ToList(); }
+            set
+            {
+                List<Guid> ids = value.Select(o => o.Id).ToList();
+                foreach (InvoiceItemGroupVO row in InvoiceItemGroups.Where(o => !ids.Contains(o.ItemGroup.Id)).ToList())
+                    InvoiceItemGroups.Remove(row);
+                foreach (StoreVO group in value.Where(g => !InvoiceItemGroups.Any(o => o.ItemGroup.Id == g.Id)).ToList())
+                    InvoiceItemGroups.Add(new InvoiceItemGroupVO { ItemGroup = group, InvoiceProperty = this });
+            }
+        }
 
         /// <summary>
         /// How orders are imported: all their lines, only a reference to the orders without
@@ -199,7 +248,18 @@ namespace Data.VO.Store
             [DescriptionResourceKey("TriggerKinds_Delete")]
             Delete,
             [DescriptionResourceKey("InvoicePropertiesVO_RemoveRowKinds_Avoid")]
-            Avoid
+            Avoid,
+            /// <summary>
+            /// The row stays with a zero quantity and a deleted status.
+            /// </summary>
+            Mark = 2,
+            Marked = Mark,
+            [DescriptionResourceKey("TriggerKinds_Delete")]
+            Always = Delete,
+            [DescriptionResourceKey("TriggerKinds_Delete")]
+            Hard = Delete,
+            [DescriptionResourceKey("TriggerKinds_Delete")]
+            Bin = Delete
         }
 
         /// <summary>

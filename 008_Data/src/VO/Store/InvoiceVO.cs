@@ -39,6 +39,10 @@ namespace Data.VO.Store
         public virtual string Document { get; set; }
         public virtual bool InvoiceOnHold { get; set; }
         /// <summary>
+        /// The lines' tax amounts were settled by rounding to two decimals.
+        /// </summary>
+        public virtual bool SettlementByRound { get; set; }
+        /// <summary>
         /// The default is the date part of the clock at construction, while InvoiceTime and DueDate
         /// keep the full timestamp.
         /// </summary>
@@ -377,7 +381,29 @@ namespace Data.VO.Store
             [DescriptionResourceKey("InvoiceVO_PaymentStatuses_Partially")]
             Partially = 1,
             [DescriptionResourceKey("InvoiceVO_PaymentStatuses_Completely")]
-            Completely = 2
+            Completely = 2,
+            [DescriptionResourceKey("InvoiceVO_PaymentStatuses_Unpaid")]
+            UnPaid = Unpaid,
+            [DescriptionResourceKey("InvoiceVO_PaymentStatuses_Unpaid")]
+            NotPaid = Unpaid,
+            [DescriptionResourceKey("InvoiceVO_PaymentStatuses_Unpaid")]
+            NotPayed = Unpaid,
+            [DescriptionResourceKey("InvoiceVO_PaymentStatuses_Partially")]
+            PartiallyPaid = Partially,
+            [DescriptionResourceKey("InvoiceVO_PaymentStatuses_Partially")]
+            PartialPaid = Partially,
+            [DescriptionResourceKey("InvoiceVO_PaymentStatuses_Partially")]
+            PartPayed = Partially,
+            [DescriptionResourceKey("InvoiceVO_PaymentStatuses_Partially")]
+            SemiPaymented = Partially,
+            [DescriptionResourceKey("InvoiceVO_PaymentStatuses_Completely")]
+            Paid = Completely,
+            [DescriptionResourceKey("InvoiceVO_PaymentStatuses_Completely")]
+            FullPaid = Completely,
+            [DescriptionResourceKey("InvoiceVO_PaymentStatuses_Completely")]
+            FullPaymented = Completely,
+            [DescriptionResourceKey("InvoiceVO_PaymentStatuses_Completely")]
+            Payed = Completely
         }
         [DescriptionResourceClass(typeof(LocalResources))]
         public enum ConvertStatuses
@@ -430,7 +456,12 @@ namespace Data.VO.Store
             /// The numbers are explicit, so None stays 15 whatever members are added before it.
             /// </summary>
             [DescriptionResourceKey("OrderVO_Statuses_None")]
-            None = 15
+            None = 15,
+            /// <summary>
+            /// The default of an order opened from a sales invoice: no order category.
+            /// </summary>
+            [DescriptionResourceKey("OrderVO_Statuses_None")]
+            InvoiceSales = None
         }
         [DescriptionResourceClass(typeof(LocalResources))]
         public enum Kinds//أنواع الفواتير
@@ -459,6 +490,151 @@ namespace Data.VO.Store
             Purchase_ReturnPurchase = 10,
             [DescriptionResourceKey("Transfer")]
             Transfer = 11,
+            /// <summary>
+            /// Kinds the callers name beyond the first twelve; numbered after them so stored
+            /// values keep their meaning. They have no resource key yet, so the name is shown.
+            /// </summary>
+            PriceQuotation = 12,
+            PurchaseRequest = 13,
+            PurchaseOrder = 14,
+            SalesOrder = 15,
+            Contract = 16,
+            Travel = 17,
+            Transport = 18,
+            OtherDataChange = 19,
+            Loss = 20,
+            Gain = 21,
+            Demand = 22,
+            Specification = 23,
+            Manufacturing = 24,
+            DepreciationSchedule = 25,
+            Export = 26,
+            ExportImmediate = 27,
+            PurchaseImmediate = 28,
+            PatternSales = 29,
+            PatternPurchased = 30,
+            PatternRent = 31,
+            PatternRenewal = 32,
+            SellService = 33,
+            BuyService = 34,
+            ServiceBuyInvoiceFromPurchaseRequestWithoutBillOfQty = 35,
+            Receipt = 36,
+            Payment = 37,
+            DeliveryNoteReturn = 38,
+            Purchase_Order = PurchaseOrder,
+            Sale_Order = SalesOrder,
+            Order = SalesOrder,
+            /// <summary>
+            /// The other names the callers use for the values above.
+            /// </summary>
+            [DescriptionResourceKey("InvoiceVO_Kinds_Sale")]
+            Sales = Sale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Sale")]
+            SALE = Sale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Sale")]
+            SAL = Sale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Sale")]
+            SaleInvoice = Sale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Sale")]
+            SalesInvoice = Sale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Sale")]
+            SellingStore = Sale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Sale")]
+            Simple = Sale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Sale")]
+            BasicInvoice = Sale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Sale")]
+            Out = Sale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Sale")]
+            POS = Sale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Sale")]
+            PosInvoice = Sale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Sale")]
+            Position = Sale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Sale")]
+            RetailSales = Sale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Sale")]
+            SalesInvoiceByBarcode = Sale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Sale")]
+            BulkSales = Sale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Sale")]
+            AgriculturalSales = Sale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Sale")]
+            SellItem = Sale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Purchase")]
+            Purchases = Purchase,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Purchase")]
+            PURCHASE = Purchase,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Purchase")]
+            Buy = Purchase,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Purchase")]
+            PurchaseInvoice = Purchase,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Purchase")]
+            purchaseInvoice = Purchase,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Purchase")]
+            TotalPurchaseInvoice = Purchase,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Purchase")]
+            RetailPurchase = Purchase,
+            [DescriptionResourceKey("InvoiceVO_Kinds_Purchase")]
+            In = Purchase,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ReturnSale")]
+            SalesReturn = ReturnSale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ReturnSale")]
+            Sales_Returns = ReturnSale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ReturnSale")]
+            SaleReturn = ReturnSale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ReturnSale")]
+            SaleReturnInvoice = ReturnSale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ReturnSale")]
+            SALR = ReturnSale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ReturnSale")]
+            RetailSalesReturn = ReturnSale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ReturnSale")]
+            Down = ReturnSale,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ReturnPurchase")]
+            PurchaseReturn = ReturnPurchase,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ReturnPurchase")]
+            PurchasesReturn = ReturnPurchase,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ReturnPurchase")]
+            RETURN_PURCHASE = ReturnPurchase,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ReturnPurchase")]
+            Buy_Returns = ReturnPurchase,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ReturnPurchase")]
+            PurchaseReturnInvoice = ReturnPurchase,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ReturnPurchase")]
+            RetailPurchaseReturn = ReturnPurchase,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ReturnPurchase")]
+            Converted = ReturnPurchase,
+            [DescriptionResourceKey("InvoiceVO_Kinds_DeliveryNote")]
+            Delivery = DeliveryNote,
+            [DescriptionResourceKey("InvoiceVO_Kinds_DeliveryNote")]
+            DeliveryNotes = DeliveryNote,
+            [DescriptionResourceKey("InvoiceVO_Kinds_GoodsReceiptNote")]
+            StoreTransactionReceive = GoodsReceiptNote,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ItemOpeningBalance")]
+            OpeningBalance = ItemOpeningBalance,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ItemOpeningBalance")]
+            OpeningBalances = ItemOpeningBalance,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ItemOpeningBalance")]
+            OpeningItemsBalances = ItemOpeningBalance,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ItemConsumption")]
+            Consumption = ItemConsumption,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ItemConsumption")]
+            Issuance = ItemConsumption,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ItemConsumption")]
+            InventoryOut = ItemConsumption,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ItemConsumption")]
+            StockExit = ItemConsumption,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ItemConsumption")]
+            WithdrawalInvoiceFromStore = ItemConsumption,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ItemConsumption")]
+            StoreOutInvoice = ItemConsumption,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ReturnItemConsumption")]
+            StockEntry = ReturnItemConsumption,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ReturnItemConsumption")]
+            SupportInvoiceFromStore = ReturnItemConsumption,
+            [DescriptionResourceKey("InvoiceVO_Kinds_ReturnItemConsumption")]
+            InventoryAdjustin = ReturnItemConsumption
         }
         [DescriptionResourceClass(typeof(LocalResources))]
         public enum InvoiceTypes//أنواع الفواتير
@@ -478,7 +654,87 @@ namespace Data.VO.Store
             [DescriptionResourceKey("InvoiceVO_Kinds_GoodsReceiptNote")]
             GoodsReceiptNote = 6,
             [DescriptionResourceKey("InvoiceVO_InvoiceTypes_MultiPayment")]
-            MultiPayment = 7
+            MultiPayment = 7,
+            /// <summary>
+            /// Types the callers name beyond the first eight; numbered after them so stored
+            /// values keep their meaning. They have no resource key yet, so the name is shown.
+            /// </summary>
+            PriceQuotation = 8,
+            PurchaseRequest = 9,
+            PaymentReceipts = 10,
+            Auto = 11,
+            ForItem = 12,
+            Point_Of_Sale = 13,
+            Receivable_Vouchers = 14,
+            Right_Discount = 15,
+            Touristic_Fees = 16,
+            Return_Additional_Cost = 17,
+            ItemRequests = 18,
+            BillOfMaterial = 19,
+            BillOfMaterialWithoutMA = 20,
+            WarrantyReceiptInvoice = 21,
+            CreditPayment = 22,
+            CreditReceipt = 23,
+            CrossReceipt = 24,
+            ExchangePayment = 25,
+            Damage = 26,
+            ItemOpeningBalance = 27,
+            STOCK_ADJUSTMENT = 28,
+            OutWard = 29,
+            SchoolingImport = 30,
+            ClinicImport = 31,
+            MaintenanceContractSales = 32,
+            LeaseServices = 33,
+            ReturnSales = 34,
+            ReturnPurchase = 35,
+            Purchase = 36,
+            InvoiceTransfer = 37,
+            InvoiceRentSalesReturn = 38,
+            InvoiceDamaged = Damage,
+            OpeningBalanceInvoice = ItemOpeningBalance,
+            InvoiceSaleReturns = ReturnSales,
+            InvoicePurchased = Purchase,
+            /// <summary>
+            /// The other names the callers use for the first eight values.
+            /// </summary>
+            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_Cash")]
+            Normal = Cash,
+            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_Cash")]
+            CashInvoice = Cash,
+            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_Cash")]
+            CashSales = Cash,
+            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_Cash")]
+            CashIn = Cash,
+            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_Cash")]
+            CashOrder = Cash,
+            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_Cash")]
+            Retail = Cash,
+            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_Cash")]
+            Sale = Cash,
+            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_Cash")]
+            InvoiceSale = Cash,
+            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_Cash")]
+            Invoice = Cash,
+            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_Cash")]
+            Direct = Cash,
+            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_Credit")]
+            CreditInvoice = Credit,
+            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_Credit")]
+            CreditSales = Credit,
+            [DescriptionResourceKey("VoucherVO_VoucherTypes_VisaCard")]
+            Card = CreditCard,
+            [DescriptionResourceKey("VoucherVO_VoucherTypes_VisaCard")]
+            CardInvoice = CreditCard,
+            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_Orders")]
+            SalesOrder = Orders,
+            [DescriptionResourceKey("InvoiceVO_Kinds_DeliveryNote")]
+            Normal_Delivery = DeliveryNote,
+            [DescriptionResourceKey("InvoiceVO_Kinds_GoodsReceiptNote")]
+            Normal_Receipt = GoodsReceiptNote,
+            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_MultiPayment")]
+            Multi = MultiPayment,
+            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_MultiPayment")]
+            MultiCardCashInvoice = MultiPayment
         }
         /// <summary>
         /// Has no explicit numbers, so the values follow declaration order and inserting a member

@@ -24,6 +24,7 @@ namespace Data.VO.Store
             Map(x => x.Subscription);
             Map(x => x.SubscriptionDateTime);
             Map(x => x.SubscriptionDays);
+            Map(x => x.ConversionRate);
         }
     }
 }

@@ -19,6 +19,14 @@ namespace Data.VO.Store
         public virtual bool Subscription { get; set; }
         public virtual bool SubscriptionDateTime { get; set; }
         public virtual int SubscriptionDays { get; set; }
+        /// <summary>
+        /// How many main units one of this unit holds (1 for the main unit itself).
+        /// </summary>
+        public virtual decimal ConversionRate { get; set; } = 1;
+        /// <summary>
+        /// The barcode this unit was found by on the current invoice row (not stored).
+        /// </summary>
+        public virtual string BarCode { get; set; }
         public virtual SubscriptionEffectKinds SubscriptionEffectKind { get; set; }
         public virtual ItemPriceEffectKinds ItemPriceEffectKind { get; set; }
 

@@ -36,7 +36,14 @@ namespace Data.VO.Store
             [DescriptionResourceKey("CustomerSupplierVO_PricePolicies_None")]
             None,
             [DescriptionResourceKey("RealEstateVO_ManagementRevenueKinds_Amount")]
-            Amount
+            Amount,
+            /// <summary>
+            /// The gift row takes the item's own sale price.
+            /// </summary>
+            ItemPrice = 2,
+            SalePrice = ItemPrice,
+            [DescriptionResourceKey("RealEstateVO_ManagementRevenueKinds_Amount")]
+            OfferPrice = Amount
         }
     }
 }

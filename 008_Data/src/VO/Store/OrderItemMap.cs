@@ -37,6 +37,7 @@ namespace Data.VO.Store
             References(x => x.itemSpecialOfferParent, "itemSpecialOfferParent").Cascade.None();
             References(x => x.Item, "Item").Cascade.None();
             References(x => x.Unit, "Unit").Cascade.None();
+            References(x => x.AuthorisedUser, "AuthorisedUser").Cascade.None();
             References(x => x.MainUnit, "MainUnit").Cascade.None();
             References(x => x.Store, "Store").Cascade.None();
             References(x => x.CostCenter, "CostCenter").Cascade.None();

@@ -20,6 +20,10 @@ namespace Data.VO.Store
         /// الترتيب
         /// </summary>
         public virtual int ItemSequence { get; set; }
+        /// <summary>
+        /// The supervisor who approved voiding this line.
+        /// </summary>
+        public virtual UserVO AuthorisedUser { get; set; }
 
         /// <summary>
         /// عدد التحديثات
@@ -365,7 +369,9 @@ namespace Data.VO.Store
             /// <summary>
             /// حالة الاصناف بدون الملغاة
             /// </summary>
-            ExcludeVoid
+            ExcludeVoid,
+            OrderSummary = OrderItemStatus,
+            OrderItems = OrderItem
         }
     }
 }

@@ -291,7 +291,11 @@ namespace Data.VO.Store
             TransferRequest,
             Original = OrderRequest,
             request = OrderRequest,
-            RequestOrder = OrderRequest
+            RequestOrder = OrderRequest,
+            [DescriptionResourceKey("OrderRequest")]
+            Normal = OrderRequest,
+            [DescriptionResourceKey("OrderRequest")]
+            None = OrderRequest
         }
     }
 }

@@ -86,7 +86,8 @@ namespace Data.VO.Store
             MainCategory = Main,
             Account = Main,
             SubAccount = Sub,
-            childNode = Sub
+            childNode = Sub,
+            Leaf = Sub
         }
         #endregion
     }

@@ -19,7 +19,7 @@ namespace Data.VO.Accounts.Cashup
 
         public virtual byte[] ImageIco { get; set; }
 
-        public virtual bool IsDefault { get; set; }
+        public virtual int IsDefault { get; set; }
 
         public virtual bool PrintCashUpAfterSave { get; set; }
 

@@ -20,7 +20,7 @@ namespace Data.VO.HR.Vacation
         /// <summary>
         /// The day the employee was due back.
         /// </summary>
-        public virtual DateTime ExpectedDate { get; set; }
+        public virtual DateTime? ExpectedDate { get; set; }
         public virtual string Note { get; set; }
 
         public virtual EmployeeVO Employee { get; set; }

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.Data
 {
-    internal static class DataHelper
+    internal static class DataSourceRows
     {
         /// <summary>The rows of a data source: a DataTable gives its DefaultView, an IListSource its list.</summary>
         public static IList GetList(object dataSource, string dataMember = null)
