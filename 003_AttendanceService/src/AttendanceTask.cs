@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Data.VO.HR.Attendance;
 using AppServer.AttendanceMachine;
 using Business.HR.Attendance;
 using Data;
+using Data.DAO.HR.Attendance;
 
 namespace AttendanceService
 {
@@ -19,6 +21,11 @@ namespace AttendanceService
             Data.VO.HR.Attendance.AttendanceMachineVO attendanceMachineVO = new AttendanceMachineVO();
             attendanceMachineVO.Port = port;
             attendanceMachineVO.IpAddress = iPAddress;
+            // The timesheets read the machine's settings back by its Id, so the machine stored at
+            // this address is the one used.
+            attendanceMachineVO = new AttendanceMachineDAO().GetAttendanceMachines("").FirstOrDefault(o => o.IpAddress == iPAddress && o.Port == port) ?? attendanceMachineVO;
+            if (attendanceMachineVO.Id == Guid.Empty)
+                return $"No attendance machine at {iPAddress}:{port} in the database";
 
             //hard code
             DateTime fromDate = DateTime.Now.AddDays(-7),

@@ -876,7 +876,7 @@ namespace AppServer.AppCode
             ((IList<OrderItemVO>)gvOrder.DataSource)[gvOrder.FocusedRowHandle].ItemSize = itemSize;
         }
 
-        public static void ShownEditor(ref GridView gvOrder, FDMOrder fdm, OrderVO order, string stbBranch_Text)
+        public static void ShownEditor(ref GridView gvOrder, FDM.Store.OrderFDM fdm, OrderVO order, string stbBranch_Text)
         {
             LookUpEdit lookup;
             switch (gvOrder.FocusedColumn.FieldName)

@@ -9,16 +9,12 @@ using System.Drawing;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
-using DevExpress.XtraTreeList.Nodes.Operations;
-using DevExpress.XtraTreeList.DataHelpers;
-using DevExpress.XtraTreeList.Graphics;
 using DevExpress.XtraEditors;
 using AppServer.AppCode;
 using AppServer.BaseForm;
 using FDM;
 using FDM.UserAccess;
 using Data.VO.UserAccess;
-using DevExpress.XtraTreeList.Nodes.Iterators;
 
 namespace AppMain.Admin
 {

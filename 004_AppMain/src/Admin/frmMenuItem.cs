@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 
 using AppServer.AppCode;
-using AppServer.DataAccess;
 using AppServer.Commons;
 using AppServer.BaseForm;
 

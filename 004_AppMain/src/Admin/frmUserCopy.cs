@@ -5,7 +5,6 @@ using Data;
 using FDM;
 using DevExpress.XtraBars.Alerter;
 using AppServer.AppCode;
-using AppServer.Interface;
 using AppServer.Properties;
 using WinControls;
 

@@ -18,7 +18,6 @@ using AppServer.AppCode;
 using AppServer.Commons;
 using AppServer.UserCommon;
 using Data.VO.Commons;
-using Data.VO.Store.Setup;
 using DevExpress.XtraTreeList.Columns;
 using AppServer.Properties;
 using WinControls;

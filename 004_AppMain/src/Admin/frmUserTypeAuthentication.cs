@@ -4,7 +4,7 @@ using FDM.UserAccess;
 using System;
 using System.Windows.Forms;
 using Data.VO.UserAccess;
-using Data.UserVO;
+using static Data.UserVO;
 using WinControls;
 
 namespace AppMain.Admin

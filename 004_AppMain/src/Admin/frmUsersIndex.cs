@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Settings;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
-using AppServer.FormHelper;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using AppServer.Properties;
-using DevExpress.Skins;
 using DevExpress.LookAndFeel;
-using DevExpress.UserSkins;
 using DevExpress.XtraBars.Alerter;
 using AppServer.AppCode;
 using FDM;

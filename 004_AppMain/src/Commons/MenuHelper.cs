@@ -17,10 +17,8 @@ using Data.VO.Accounts;
 using Data.VO.Accounts.Cashup;
 using Data.DAO.Commons;
 using Data.VO.Commons;
-using Data.VO.Utilities;
 using Data.VO.HR.HRCommon;
 using Data.VO.Maintenance;
-using Data.Local.Accounts;
 using Data.DAO.UserAccess;
 using Data.VO.UserAccess;
 using Data.DAO.Store;
@@ -464,7 +462,7 @@ namespace AppMain.Commons
         /// </summary>
         public static void LoadMenuItems(ref RibbonControl ribbonControl, ref RibbonPageGroup personliseGroup)
         {
-            string imagesDirectory = Path.GetDirectoryName(Application.ExecutablePath) + "\\images\\";
+            string imagesDirectory = Path.GetDirectoryName(Application.ExecutablePath) + "/images/";
 
             if (personliseGroup is null)
                 personliseGroup = ribbonControl.GetGroupByName("ribbonPageGroup1");

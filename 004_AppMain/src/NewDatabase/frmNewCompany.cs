@@ -10,7 +10,6 @@ using FDM.Commons;
 using System.Threading.Tasks;
 using Data.VO.Settings;
 using AppMain.NewDatabase.Masters;
-using Data.VO.Notify;
 using System.IO;
 using System.Data;
 using System.Data.SqlClient;

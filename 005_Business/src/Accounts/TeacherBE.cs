@@ -135,7 +135,7 @@ namespace Business.Accounts
 				dateTime = new DateTime(dateTime.Year, dateTime.Month, dateTime.Day, 23, 59, 59);
 				// Each row holds debit at index 0, credit at index 1 and the account id at index
 				// 2.
-				foreach (object[] item2 in dao.GetPreviousBalance(code, accountIds, customerIds, costCenterIds, new DateTime(1999, 1, 1), dateTime, currency, fromCode, toCode, branch, voucherKind, isSecondaryCurrencyColumnsOrContextUsed: true))
+				foreach (object[] item2 in dao.GetPreviousBalance(code, accountIds, customerIds, costCenterIds, new DateTime(1999, 1, 1), dateTime, currency, fromCode, toCode, branch, voucherKind, true))
 				{
 					TeacherVO dr = new TeacherVO();
 					dr.Id = (Guid)item2[2];
@@ -430,7 +430,7 @@ namespace Business.Accounts
 			{
 				// Unlike the account ledger, this opening balance runs up to from itself, not to
 				// the end of the previous day.
-				foreach (object[] item3 in dao.GetPreviousBalance(code, accountIds, customerIds, costCenterIds, new DateTime(1999, 1, 1), from, currency, fromCode, toCode, branch, voucherKind, isSecondaryCurrencyColumnsOrContextUsed: false))
+				foreach (object[] item3 in dao.GetPreviousBalance(code, accountIds, customerIds, costCenterIds, new DateTime(1999, 1, 1), from, currency, fromCode, toCode, branch, voucherKind, false))
 				{
 					// The opening row is added only when every listed row belongs to this cost
 					// center.

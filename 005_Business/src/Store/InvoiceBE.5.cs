@@ -538,7 +538,7 @@ namespace Business.Store
             // invoice's currency, kind and date.
             invoice.Voucher.VoucherItems = invoice.Voucher.VoucherItems.Where(o => o.Id != Guid.Empty).ToList();
             invoice.Voucher.Currency = invoice.Currency;
-            invoice.Voucher.MovementType = invoice.Kind;
+            invoice.Voucher.MovementType = (MovementTypes)invoice.Kind;
             invoice.Voucher.VoucherDate = invoice.InvoiceDate;
             invoice.Voucher.Invoice = invoice;
         }

@@ -47,11 +47,12 @@ namespace WinControls
         }
 
         /// <summary>
-        /// Every value of an enum type, in declaration order.
+        /// Every value of an enum type, in declaration order; an alias (a second name for a value) is
+        /// listed once.
         /// </summary>
         public static BindingList<EnumListItem> ToBindingList(Type enumType)
         {
-            return new BindingList<EnumListItem>(Enum.GetValues(enumType).Cast<Enum>()
+            return new BindingList<EnumListItem>(Enum.GetValues(enumType).Cast<Enum>().Distinct()
                 .Select(v => new EnumListItem(DataHelper.GetDescriptionResource(v), v)).ToList());
         }
     }

@@ -526,9 +526,10 @@ namespace Data.DAO.Store
 
         #region Cash-up
         /// <summary>
-        /// Codes of the cashier's invoices on hold in the window.
+        /// Codes of the cashier's invoices on hold up to the cash-up time: with cashUpToDateTime up to
+        /// toDateTime itself, otherwise to the end of its day (as VoucherDAO.GetVouchersByCashier).
         /// </summary>
-        public IList IsAnyInvoiceOnHold(UserVO cashier, bool isCashedUp, DateTime fromDateTime, DateTime toDateTime, BranchVO branch)
+        public IList IsAnyInvoiceOnHold(UserVO cashier, bool isCashedUp, bool cashUpToDateTime, DateTime toDateTime, BranchVO branch)
         {
             return Session.CreateQuery(@"
 			SELECT invoice.Code FROM InvoiceVO as invoice
@@ -536,24 +537,23 @@ namespace Data.DAO.Store
 			AND invoice.IsCashedUp = :cashedUp
 			AND invoice.InvoiceOnHold = :onHold
 			AND invoice.IsDeleted = :deleted
-			AND (invoice.InvoiceTime BETWEEN :fromDate AND :toDate)
+			AND invoice.InvoiceTime <= :toDate
 			AND (invoice.Branch.Id = :branchId OR 1 = :allBranch)")
             .SetParameter("userId", cashier.Id)
             .SetParameter("cashedUp", isCashedUp)
             .SetParameter("onHold", true)
             .SetParameter("deleted", false)
-            .SetParameter("fromDate", fromDateTime)
-            .SetParameter("toDate", toDateTime)
+            .SetParameter("toDate", CashUpEnd(cashUpToDateTime, toDateTime))
             .SetParameter("branchId", branch != null ? branch.Id : Guid.Empty)
             .SetParameter("allBranch", branch != null ? 0 : 1)
             .List();
         }
 
         /// <summary>
-        /// The cashier's invoices of the kind in the window that are not yet cashed up; with
-        /// isPost only posted ones.
+        /// The cashier's invoices of the kind up to the cash-up time (see IsAnyInvoiceOnHold) that are
+        /// not yet cashed up; with isPost only posted ones.
         /// </summary>
-        public IList<InvoiceVO> GetInvoicesByCashier(UserVO cashier, bool isCashedUp, DateTime fromDateTime, DateTime toDateTime, BranchVO branch, InvoiceVO.Kinds kind, bool isPost)
+        public IList<InvoiceVO> GetInvoicesByCashier(UserVO cashier, bool isCashedUp, bool cashUpToDateTime, DateTime toDateTime, BranchVO branch, InvoiceVO.Kinds kind, bool isPost)
         {
             return Session.CreateQuery(@"
 			FROM InvoiceVO as invoice
@@ -563,7 +563,7 @@ namespace Data.DAO.Store
 			AND invoice.InvoiceOnHold = :onHold
 			AND invoice.IsDeleted = :deleted
 			AND (invoice.IsPost = :post OR 1 = :allPost)
-			AND (invoice.InvoiceTime BETWEEN :fromDate AND :toDate)
+			AND invoice.InvoiceTime <= :toDate
 			AND (invoice.Branch.Id = :branchId OR 1 = :allBranch)
 			ORDER BY invoice.InvoiceTime")
             .SetParameter("userId", cashier.Id)
@@ -573,11 +573,15 @@ namespace Data.DAO.Store
             .SetParameter("deleted", false)
             .SetParameter("post", true)
             .SetParameter("allPost", isPost ? 0 : 1)
-            .SetParameter("fromDate", fromDateTime)
-            .SetParameter("toDate", toDateTime)
+            .SetParameter("toDate", CashUpEnd(cashUpToDateTime, toDateTime))
             .SetParameter("branchId", branch != null ? branch.Id : Guid.Empty)
             .SetParameter("allBranch", branch != null ? 0 : 1)
             .List<InvoiceVO>();
+        }
+
+        private static DateTime CashUpEnd(bool cashUpToDateTime, DateTime toDateTime)
+        {
+            return cashUpToDateTime ? toDateTime : toDateTime.Date.AddDays(1).AddSeconds(-1);
         }
         #endregion
 

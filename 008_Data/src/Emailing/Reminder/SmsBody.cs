@@ -1,6 +1,7 @@
 using Data.VO.Accounts;
 using Data.VO.Commons.Reminder;
 using Data.VO.HR;
+using Data.VO.HR.HRCommon;
 using Data.VO.RealEstate;
 using Data.VO.Store;
 using System;
@@ -93,6 +94,11 @@ namespace Data.Emailing.Reminder
         {
             smsBodyContent = string.Format("{0},code {1},For:{2},Com {3}", triggerKind.ToString(), employee.Code,
                 employee.Name, Data.Connection.CurrentConnection.DataBaseName);
+        }
+        internal void GetDocumentSmsBody(DocumentVO document, ReminderVO.TriggerKinds triggerKind, ref String smsBodyContent)
+        {
+            smsBodyContent = string.Format("{0} document {1},code {2},expiry {3},For:{4},Com {5}", triggerKind.ToString(), document.Name,
+                document.Code, document.ExpiryDate.ToShortDateString(), document.Employee?.Name, Data.Connection.CurrentConnection.DataBaseName);
         }
     }
 }
