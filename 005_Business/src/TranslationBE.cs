@@ -11,7 +11,7 @@ namespace Business
         /// Every new entry in the batch gets the same number from a single GetLastNumber call; a
         /// null Code becomes that number as text.
         /// </summary>
-        public void Persist(IList<TranslationVO> translations)
+        public string Persist(IList<TranslationVO> translations)
         {
             TranslationDAO TranslationDAO = new TranslationDAO();
             int number = TranslationDAO.GetLastNumber();
@@ -28,7 +28,7 @@ namespace Business
                     translation.Code = number.ToString();
                 }
             }
-            TranslationDAO.PersistList(translations);
+            return TranslationDAO.PersistList(translations);
         }
 
         public string Delete(IList<TranslationVO> translations)

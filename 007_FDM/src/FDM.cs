@@ -281,7 +281,7 @@ namespace FDM
 
             return css;
         }
-        public IList<StoreVO> GetStoreBy(Guid branchId, StoreVO.Kinds kind)
+        public IList<StoreVO> GetStoreBy(Guid branchId, StoreVO.Kinds kind = StoreVO.Kinds.Store)
         {
             return new StoreDAO().GetByBranch(branchId, kind);
         }
@@ -316,6 +316,19 @@ namespace FDM
         public IList<MaintenanceModuleVO> GetMaintenanceModule(string text, MaintenanceModuleVO.ModuleTypes moduleType, AccountVO.NodeTypes? nodeType = null)
         {
             return new MaintenanceModuleDAO().GetBy(text, moduleType, nodeType);
+        }
+
+        /// <summary>
+        /// OwnRecordDefault reads the modules with the DAO's own default node type.
+        /// </summary>
+        public IList<MaintenanceModuleVO> GetMaintenanceModule(string text, MaintenanceModuleVO.ModuleTypes moduleType, FDM.Maintenance.TreeListKindOptions option)
+        {
+            return new MaintenanceModuleDAO().GetBy(text, moduleType, null);
+        }
+
+        public decimal SalePricePercentageCalculate(ItemVO item, OrderVO order)
+        {
+            return new InvoiceBE().SalePricePercentageCalculate(item, order);
         }
         
         public IList<MaintenanceContractVO> GetMaintenanceContract(string text)
@@ -450,6 +463,27 @@ namespace FDM
         public InvoiceVO GetInvoiceById(Guid invoiceId)
         {
             return new InvoiceDAO().GetBy(invoiceId);
+        }
+
+        /// <summary>
+        /// The invoice as opened from a maintenance contract or a lease: with no partner of its
+        /// own it takes the contract's customer or the lease's tenant.
+        /// </summary>
+        public InvoiceVO GetInvoiceById(Guid invoiceId, MaintenanceContractVO maintenanceContract, LeaseVO lease = null)
+        {
+            InvoiceVO invoice = new InvoiceDAO().GetInvoiceById(invoiceId);
+            if (invoice != null && invoice.CustomerSupplier == null)
+            {
+                if (maintenanceContract != null)
+                {
+                    invoice.CustomerSupplier = maintenanceContract.Customer;
+                }
+                else if (lease != null)
+                {
+                    invoice.CustomerSupplier = lease.Tenant;
+                }
+            }
+            return invoice;
         }
         public InvoiceVO GetByInvoiceId(Guid invoiceId)
         {
@@ -632,6 +666,20 @@ namespace FDM
             return new ItemDAO().GetItemByCode(code);
         }
 
+        /// <summary>
+        /// Filters.Code takes the item only when its code is the text itself (the plain lookup
+        /// also tries the number); the other filters take the plain lookup.
+        /// </summary>
+        public ItemVO GetItemByCode(string code, ItemVO.Filters filter)
+        {
+            ItemVO item = new ItemDAO().GetItemByCode(code);
+            if (item != null && filter == ItemVO.Filters.Code && item.Code != code)
+            {
+                return null;
+            }
+            return item;
+        }
+
         public ItemVO GetItemById(Guid ItemId)
         {
             return new ItemBE().GetItemById(ItemId);
@@ -710,7 +758,7 @@ namespace FDM
             return new OrderDAO().GetOrderBy(code, orderProperty);
         }
 
-        public OrderVO getOrderByCode(string code,OrderVO.OrderTypes orderType, OrderVO.Kinds kind, OrderVO.Statuses Notstatus)
+        public OrderVO getOrderByCode(string code,OrderVO.OrderTypes orderType, OrderVO.Kinds kind, OrderVO.Statuses Notstatus = OrderVO.Statuses.Completed)
         {
             return new OrderDAO().getOrderByCode(code, orderType,kind,Notstatus);
         }

@@ -22,11 +22,11 @@ namespace FDM
             return translationDAO.GetByFormID(formID, propertyID);
         }
 
-        public void Persist(IList<TranslationVO> translations)
+        public string Persist(IList<TranslationVO> translations)
         {
             TranslationBE translationBE = new TranslationBE();
 
-            translationBE.Persist(translations);
+            return translationBE.Persist(translations);
         }
 
         /// <summary>

@@ -45,7 +45,7 @@ namespace FDM
 
         }
 
-        public void Persist(UserVO user, IList<StoreVO> groups)
+        public void Persist(UserVO user, IList<StoreVO> groups = null)
         {
             new UserBE().Persist(user, groups);
 

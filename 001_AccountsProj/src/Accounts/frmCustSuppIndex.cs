@@ -525,7 +525,7 @@ namespace AccountsProj.Accounts
                         IList<CustomerSupplierVO> list = GridHelper.GetVisibleRows<CustomerSupplierVO>(gvCustSuppIndex);
 
                         frmWhatsAppMessage frm = new frmWhatsAppMessage();
-                        frm.ShowWhatsAppForm(cellPhone, "", false, list, fieldNames);
+                        frm.ShowWhatsAppForm(cellPhone, "", false, list, fieldNames.ToArray());
 
                         break;
                 }

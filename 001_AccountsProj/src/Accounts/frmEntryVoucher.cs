@@ -71,6 +71,8 @@ namespace AccountsProj.Accounts
                         return;
                     }
                     _voucher = _fdm.GetNew(VoucherVO.VoucherKinds.EntryVoucher, property);
+                    // A voucher type without a currency of its own books in the local currency.
+                    _voucher.Currency = _voucher.Currency ?? new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.Local);
                 }
                 fillLookups();
                 lkpVoucherProperty.Enabled = cbVoucherTypeEnabled && voucherId == Guid.Empty;

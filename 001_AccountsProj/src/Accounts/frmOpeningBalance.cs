@@ -61,6 +61,8 @@ namespace AccountsProj.Accounts
                     return;
                 }
                 _voucher = _fdm.GetNew(VoucherVO.VoucherKinds.OpeningBalance, property);
+                // A voucher type without a currency of its own books in the local currency.
+                _voucher.Currency = _voucher.Currency ?? new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.Local);
                 _voucher.FinancialYear = year;
                 _voucher.VoucherDate = year.FinancialYearStart;
             }

@@ -105,6 +105,8 @@ namespace AccountsProj.Accounts
                         return;
                     }
                     _voucher = _fdm.GetNew(voucherKind, voucherProperty);
+                    // A voucher type without a currency of its own books in the local currency.
+                    _voucher.Currency = _voucher.Currency ?? new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.Local);
                     _voucher.VoucherItems = new List<VoucherItemVO>();
                     _voucher.OppositeAccount = invoicePaymentAccountFrom ?? voucherProperty.AccountOpposite ?? AppHelper.Account;
                     _voucher.DiscountAccount = voucherProperty.AccountDiscount;

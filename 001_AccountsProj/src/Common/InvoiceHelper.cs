@@ -311,7 +311,7 @@ namespace AccountsProj.Common
                 column.AddDisplayFormat_HideZeroShowNegative(manufacturingSetting.QuantityFraction);
             else
                 column.AddDisplayFormat_HideZeroShowNegative();
-            column.AddFooterSummary(summaryType: DevExpress.Data.SummaryItemType.Sum,gVInvoice: ref gvItemRaw);
+            column.AddFooterSummary(summaryItemType: DevExpress.Data.SummaryItemType.Sum, gridView: ref gvItemRaw);
             gvItemRaw.Columns.Add(column);
 
             column = new GridColumn { VisibleIndex = visibleIndex++, Name = "Unit", FieldName = "Unit.Id", Caption = HelperName.UnitName };
@@ -332,7 +332,7 @@ namespace AccountsProj.Common
 
             column = new GridColumn { VisibleIndex = visibleIndex++, Name = "ConversionRate", FieldName = "ConversionRate", Caption = HelperName.ConversionRate };
             column.AddDisplayFormat_HideZeroShowNegative();
-            column.AddFooterSummary(summaryType: DevExpress.Data.SummaryItemType.Sum, gVInvoice: ref gvItemRaw);
+            column.AddFooterSummary(summaryItemType: DevExpress.Data.SummaryItemType.Sum, gridView: ref gvItemRaw);
             gvItemRaw.Columns.Add(column);
 
             column = new GridColumn { VisibleIndex = visibleIndex++, Name = "ItemPrice", FieldName = "ItemPrice", Caption = HelperName.PriceName };
@@ -340,7 +340,7 @@ namespace AccountsProj.Common
                 column.AddDisplayFormat_HideZeroShowNegative(manufacturingSetting.ItemPriceFraction);
             else
                 column.AddDisplayFormat_HideZeroShowNegative();
-            column.AddFooterSummary(summaryType: DevExpress.Data.SummaryItemType.Sum, gVInvoice: ref gvItemRaw);
+            column.AddFooterSummary(summaryItemType: DevExpress.Data.SummaryItemType.Sum, gridView: ref gvItemRaw);
             gvItemRaw.Columns.Add(column);
 
             //Store
@@ -375,7 +375,7 @@ namespace AccountsProj.Common
                 column.AddDisplayFormat_HideZeroShowNegative(manufacturingSetting.ItemPriceFraction);
             else
                 column.AddDisplayFormat_HideZeroShowNegative();
-            column.AddFooterSummary(summaryType: DevExpress.Data.SummaryItemType.Sum, gVInvoice: ref gvItemRaw);
+            column.AddFooterSummary(summaryItemType: DevExpress.Data.SummaryItemType.Sum, gridView: ref gvItemRaw);
             gvItemRaw.Columns.Add(column);
 
             //Stage
@@ -965,12 +965,12 @@ namespace AccountsProj.Common
 
             column = new GridColumn { VisibleIndex = visibleIndex++, Name = "CashPaid", FieldName = "CashPaid", Caption = HelperName.Cash };
             column.AddDisplayFormat_HideZeroShowNegative();
-            column.AddFooterSummary(summaryType: DevExpress.Data.SummaryItemType.Sum, gVInvoice: ref gridViewInvoices);
+            column.AddFooterSummary(summaryItemType: DevExpress.Data.SummaryItemType.Sum, gridView: ref gridViewInvoices);
             gridViewInvoices.Columns.Add(column);
 
             column = new GridColumn { VisibleIndex = visibleIndex++, Name = "AmountCardPaid", FieldName = "AmountCardPaid", Caption = HelperName.CardSum };
             column.AddDisplayFormat_HideZeroShowNegative();
-            column.AddFooterSummary(summaryType: DevExpress.Data.SummaryItemType.Sum, gVInvoice: ref gridViewInvoices);
+            column.AddFooterSummary(summaryItemType: DevExpress.Data.SummaryItemType.Sum, gridView: ref gridViewInvoices);
             gridViewInvoices.Columns.Add(column);
             gridViewInvoices.Columns.Add(new GridColumn { VisibleIndex = visibleIndex++, Name = "Branch.Name", FieldName = "Branch.Name", Caption = HelperName.Branch });
             gridViewInvoices.Columns.Add(new GridColumn { VisibleIndex = visibleIndex++, Name = "Representative", FieldName = "Representative.Name" });
@@ -1473,7 +1473,7 @@ namespace AccountsProj.Common
         {
             using (AccountsProj.Store.frmInvoiceSelect objForm = new AccountsProj.Store.frmInvoiceSelect())
             {
-                objForm.ShowInvoiceSelect(invoice.Kind, isMultiSelect: true, showProperty: false, invoices: null, onHold: true, returnInvoice: false, invoicePropertyId: invoice.InvoiceProperty.Id);
+                objForm.ShowInvoiceSelect(invoice.Kind, isMultiSelect: true, invoices: null, isInvoiceOnHold: true, invoicePropertyId: invoice.InvoiceProperty.Id);
                 if (objForm.invoiceSelect != null)
                 {
                     invoice = objForm.invoiceSelect;
@@ -1493,11 +1493,11 @@ namespace AccountsProj.Common
             {
                 if (invoice.Kind == InvoiceVO.Kinds.SalesReturn)
                 {
-                    objForm.ShowInvoiceSelect(InvoiceVO.Kinds.Sales, isMultiSelect: true, returnInvoice: true);
+                    objForm.ShowInvoiceSelect(InvoiceVO.Kinds.Sales, isMultiSelect: true);
                 }
                 else if (invoice.Kind == InvoiceVO.Kinds.PurchaseReturn)
                 {
-                    objForm.ShowInvoiceSelect(InvoiceVO.Kinds.Purchase, isMultiSelect: true, returnInvoice: true);
+                    objForm.ShowInvoiceSelect(InvoiceVO.Kinds.Purchase, isMultiSelect: true);
                 }
                 else
                 {
@@ -1505,11 +1505,11 @@ namespace AccountsProj.Common
                     {
                         IList<InvoiceVO> invoices = new List<InvoiceVO>();
                         invoices.Add(invoice);
-                        objForm.ShowInvoiceSelect(invoice.Kind, isMultiSelect: true, invoices: invoices, returnInvoice: true);
+                        objForm.ShowInvoiceSelect(invoice.Kind, isMultiSelect: true, invoices: invoices);
                     }
                     else if (invoice.Id == Guid.Empty && (invoice.Kind == InvoiceVO.Kinds.Sales || invoice.Kind == InvoiceVO.Kinds.Purchase))
                     {
-                        objForm.ShowInvoiceSelect(invoice.Kind, isMultiSelect: true, returnInvoice: true);
+                        objForm.ShowInvoiceSelect(invoice.Kind, isMultiSelect: true);
                         // For a new sale or purchase, an empty pick closes the form. Otherwise the
                         // invoice of the first picked line is taken as the source.
                         if (!objForm.invoiceItems.Any())

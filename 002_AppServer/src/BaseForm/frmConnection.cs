@@ -314,6 +314,9 @@ namespace AppServer.BaseForm
                 _config.Connections.Add(_connection);
 
                 AppServer.AppCode.Config.Save(_config);
+                // The MySQL panel has no "Update Database" box: its database is always brought up
+                // to the mappings, which also makes the first manager user.
+                runDataBaseUpdate();
             }
             catch (Exception ex)
             {

@@ -11,6 +11,7 @@ using FDM.FixedAsset;
 using FDM.HR.Attendance;
 using FDM.HR.HRCommon;
 using FDM.HR.Salaray;
+using FDM.HR.Salary;
 using FDM.Store;
 using Data.VO.HR.HRCommon;
 using FDM.HR;

@@ -322,9 +322,9 @@ namespace Business.Accounts
             return lstResult;
         }
 
-        public void ImportEntryVoucher(DataTable dataTable)
+        public void ImportEntryVoucher(DataTable dataTable, VoucherVO voucher = null)
         {
-            ImportEntryVoucherList(dataTable);
+            ImportEntryVoucherList(dataTable, voucher);
         }
 
         public String PersistVoucher(VoucherVO voucher)
@@ -880,11 +880,14 @@ namespace Business.Accounts
             }
         }
 
-        private void ImportEntryVoucherList(DataTable dataTable)
+        /// <summary>
+        /// The vouchers take the property of the given voucher, or the default entry property.
+        /// </summary>
+        private void ImportEntryVoucherList(DataTable dataTable, VoucherVO voucherFrom = null)
         {
             VoucherBE voucherBE = new VoucherBE();
 
-            VoucherPropertiesVO voucherProperty = _daoVoucherProperty.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Entry);
+            VoucherPropertiesVO voucherProperty = voucherFrom?.VoucherProperty ?? _daoVoucherProperty.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Entry);
             VoucherVO voucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.Entry, voucherProperty);
 
             // Rows are grouped by voucherCode, and each group becomes one voucher. Every row in a

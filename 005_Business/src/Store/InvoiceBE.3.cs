@@ -279,7 +279,7 @@ namespace Business.Store
             return invoiceItems;
         }
 
-        public decimal GetItemPrice(InvoiceVO invoice, ItemVO item, ItemAttributeVO secondaryUnit, bool isWholesalePrice, OrderVO order = null, Data.VO.Store.StockTransfer.StockTransferPropertyVO stockTransferProperty = null)
+        public decimal GetItemPrice(InvoiceVO invoice, ItemVO item, ItemAttributeVO secondaryUnit = null, bool isWholesalePrice = false, OrderVO order = null, Data.VO.Store.StockTransfer.StockTransferPropertyVO stockTransferProperty = null)
         {
             if (isWholesalePrice)
             {

@@ -266,7 +266,7 @@ namespace Business.Store
         /// <summary>
         ///  Imports full invoices from Excel and saves them
         /// </summary>        
-        public void ImportFullInvoice(DataTable dataTable, InvoiceVO invoice)
+        public string ImportFullInvoice(DataTable dataTable, InvoiceVO invoice)
         {
             // Rows whose every cell is DBNull or whitespace are dropped first. If every row is
             // empty, CopyToDataTable throws because it has no rows to copy.
@@ -330,6 +330,7 @@ namespace Business.Store
 
 
             Calculations calculations = new Calculations();
+            int counter = 0;
             // loop inovices and check each invoice itemshow to add it in the invoice
             foreach (var record in groupedRecords)
             {
@@ -464,8 +465,11 @@ namespace Business.Store
                     newInvoice.InvoiceTotal = newInvoice.InvoiceItems.Sum(o => o.Total);
                     newInvoice.DiscountedMoney = newInvoice.InvoiceItems.Sum(o => o.DiscountedMoney);
                     Persist(newInvoice, true);
+                    counter++;
                 }
             }
+            // The number of invoices saved.
+            return string.Format("{0}", counter);
         }
 
         /// <summary>

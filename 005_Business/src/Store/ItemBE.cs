@@ -17,6 +17,27 @@ namespace Business.Store
         private ItemDAO _dao = new ItemDAO();
 
         /// <summary>
+        /// The sale price from the item's formula, whose [Name] tokens stand for the item's own
+        /// numeric fields, e.g. "[CostPrice] + ([CostPrice]*0.15)". An empty formula leaves the
+        /// price as it is; a name the item does not have stops the calculation.
+        /// </summary>
+        public void SalePriceFormulaCalculate(ref ItemVO item)
+        {
+            if (string.IsNullOrWhiteSpace(item.SalePriceFormula))
+                return;
+
+            ItemVO source = item;
+            string formula = System.Text.RegularExpressions.Regex.Replace(item.SalePriceFormula, @"\[(\w+)\]", match =>
+            {
+                var property = typeof(ItemVO).GetProperty(match.Groups[1].Value);
+                if (property == null)
+                    throw new BEException(match.Value, "is not a field of the item");
+                return Convert.ToDecimal(property.GetValue(source) ?? 0m).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            });
+            item.SalePrice = Convert.ToDecimal(new Helpers.StringToFormula().Eval(formula));
+        }
+
+        /// <summary>
         /// A new item of the group, numbered after the group's last item; the group's first item
         /// takes the group code followed by "001".
         /// </summary>

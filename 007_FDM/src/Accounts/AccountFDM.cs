@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using Business.Accounts;
 using Business.Commons;
 using Business.Commons.Reminder;
@@ -155,10 +156,31 @@ namespace FDM.Accounts
         /// A null parentAccount is sent to the DAO as Guid.Empty, so callers may omit it; the
         /// nullable filters default to null.
         /// </summary>
-        public IList<CustomerSupplierVO> GetCustomerSupplier(string code, CustomerSupplierVO.Kinds kind, CustomerSupplierVO.NodeTypes nodeType,AccountVO parentAccount, bool? isActive = null, bool? isCompany = null, List<Guid> parentIds = null, Guid? representativeId = null)
+        public IList<CustomerSupplierVO> GetCustomerSupplier(string code, CustomerSupplierVO.Kinds kind, CustomerSupplierVO.NodeTypes nodeType,AccountVO parentAccount = null, bool? isActive = null, bool? isCompany = null, List<Guid> parentIds = null, Guid? representativeId = null)
         {
             var dao = new CustomerSupplierDAO();
             return dao.GetAllAsync(code, parentAccount == null ? Guid.Empty : parentAccount.Id, kind, nodeType, isActive, isCompany, parentIds, representativeId); ;
+        }
+
+        /// <summary>
+        /// The customers or suppliers under the given parents.
+        /// </summary>
+        public IList<CustomerSupplierVO> GetCustomerSupplier(string code, CustomerSupplierVO.Kinds kind, CustomerSupplierVO.NodeTypes nodeType, List<Guid> _parentIds)
+        {
+            return GetCustomerSupplier(code, kind, nodeType, null, null, null, _parentIds);
+        }
+
+        /// <summary>
+        /// As above, and with a parent customer only the ones under it (besides parentIds).
+        /// </summary>
+        public IList<CustomerSupplierVO> GetCustomerSupplier(string code, CustomerSupplierVO.Kinds kind, CustomerSupplierVO.NodeTypes nodeType, AccountVO parentAccount, bool? isActive, bool? isCompany, List<Guid> parentIds, Guid? representativeId, CustomerSupplierVO customerParent)
+        {
+            if (customerParent != null)
+            {
+                parentIds = parentIds == null ? new List<Guid>() : new List<Guid>(parentIds);
+                parentIds.Add(customerParent.Id);
+            }
+            return GetCustomerSupplier(code, kind, nodeType, parentAccount, isActive, isCompany, parentIds, representativeId);
         }
 
         public IList<AccountVO> GetBy(string code)
@@ -167,7 +189,7 @@ namespace FDM.Accounts
             return dao.GetBy(code);
         }
 
-        public IList<CostCenterVO> GetCostCenters(string code,CostCenterVO.NodeTypes type , CostCenterVO.ObjectKinds objectKind)
+        public IList<CostCenterVO> GetCostCenters(string code,CostCenterVO.NodeTypes type , CostCenterVO.ObjectKinds objectKind = CostCenterVO.ObjectKinds.Normal)
         {
             var dao = new CostCenterDAO();
             return dao.GetCostCenters(code,type, objectKind);
@@ -190,7 +212,20 @@ namespace FDM.Accounts
             return new TemplateDAO().GetBy(str, kind);
         }
 
-        public IList<BranchVO> GetBranchBy(string str, BranchVO.Types type)
+        /// <summary>
+        /// The templates of the kind under the given parent template.
+        /// </summary>
+        public IList<TemplateVO> GetTemplateBy(Guid parentId, string str, TemplateVO.Kinds kind)
+        {
+            return new TemplateDAO().GetBy(parentId, str, kind);
+        }
+
+        public IList<TemplateVO> GetTemplateBy(string str, AccountVO.NodeTypes nodeType)
+        {
+            return new TemplateDAO().GetBy(str, nodeType);
+        }
+
+        public IList<BranchVO> GetBranchBy(string str, BranchVO.Types type = BranchVO.Types.Branch)
         {
             return new BranchDAO().GetBy(str, type);
         }
@@ -213,6 +248,22 @@ namespace FDM.Accounts
         public IList<StoreVO> GetStoreBy(string code, StoreVO.Kinds kind, StoreVO.NodeTypes nodeType)
         {
             return new StoreDAO().GetStoreBy(code, kind, nodeType);
+        }
+
+        /// <summary>
+        /// Stores (kind Store) of the node type.
+        /// </summary>
+        public IList<StoreVO> GetStoreBy(string code, StoreVO.NodeTypes nodeType)
+        {
+            return new StoreDAO().GetStoreBy(code, StoreVO.Kinds.Store, nodeType);
+        }
+
+        /// <summary>
+        /// All nodes of the kind, main and sub.
+        /// </summary>
+        public IList<StoreVO> GetStoreBy(string code, StoreVO.Kinds kind)
+        {
+            return new StoreDAO().GetStoreListBy(kind, code);
         }
 
         public IList<ItemAttributeVO> GetItemAttributeBy(string code, ItemAttributeVO.Kinds kind, List<Guid> Ids = null)
@@ -238,6 +289,30 @@ namespace FDM.Accounts
             return dao.GetBy( groupId, code, false);
         }
 
+        /// <summary>
+        /// The same search, kept to the item groups of the invoice or order property when it
+        /// names any; Filters.Code keeps the items whose code holds the text.
+        /// </summary>
+        public IList<ItemVO> GetItemsByCode(string code, Guid groupId, ItemVO.Filters filter, IList<InvoiceItemGroupVO> invoiceItemGroups = null, IList<OrderItemGroupVO> orderItemGroups = null)
+        {
+            IEnumerable<ItemVO> items = GetItemsByCode(code, groupId);
+            if (filter == ItemVO.Filters.Code && !string.IsNullOrEmpty(code))
+            {
+                items = items.Where(o => o.Code != null && o.Code.Contains(code));
+            }
+            if (invoiceItemGroups != null && invoiceItemGroups.Count > 0)
+            {
+                List<Guid> groupIds = invoiceItemGroups.Where(o => o.ItemGroup != null).Select(o => o.ItemGroup.Id).ToList();
+                items = items.Where(o => o.ItemGroup != null && groupIds.Contains(o.ItemGroup.Id));
+            }
+            if (orderItemGroups != null && orderItemGroups.Count > 0)
+            {
+                List<Guid> groupIds = orderItemGroups.Where(o => o.ItemGroup != null).Select(o => o.ItemGroup.Id).ToList();
+                items = items.Where(o => o.ItemGroup != null && groupIds.Contains(o.ItemGroup.Id));
+            }
+            return items.ToList();
+        }
+
         public IList<BankVO> GetBanks(string code, string where = null)
         {
             var dao = new BankDAO();
@@ -248,6 +323,15 @@ namespace FDM.Accounts
         {
             var dao = new TaxDAO();
             return dao.GetTaxsBy(code, taxKind);
+        }
+
+        /// <summary>
+        /// The taxes of both kinds, the first kind's first.
+        /// </summary>
+        public IList<TaxVO> GetTaxsBy(string code, TaxVO.TaxKinds taxKind, TaxVO.TaxKinds otherTaxKind)
+        {
+            var dao = new TaxDAO();
+            return dao.GetTaxsBy(code, taxKind).Concat(dao.GetTaxsBy(code, otherTaxKind)).ToList();
         }
 
         public IList<MenuVO> GetMenu(string code, MenuVO.MenuTypes menuType)
@@ -274,9 +358,9 @@ namespace FDM.Accounts
         /// Unpacks the search into separate arguments; the ageing buckets come from CountPeriod and
         /// DaysPeriodAging.
         /// </summary>
-        public IList<AccountAgingVO> GetAccountAgingReportBy(Search search)
+        public System.Threading.Tasks.Task<IList<AccountAgingVO>> GetAccountAgingReportBy(Search search)
         {
-            return new AccountBE().GetAccountAgingReportBy(search.AccountType, search.From, search.To, search.CustomerSupplier, search.Currency, search.Branch, search.CostCenter, search.CountPeriod, search.DaysPeriodAging);           
+            return System.Threading.Tasks.Task.FromResult(new AccountBE().GetAccountAgingReportBy(search.AccountType, search.From, search.To, search.CustomerSupplier, search.Currency, search.Branch, search.CostCenter, search.CountPeriod, search.DaysPeriodAging));           
         }
 
         public IList<FixedAssetVO> GetFixedAsset(string text, FixedAssetVO.NodeTypes main)
@@ -297,6 +381,15 @@ namespace FDM.Accounts
         public IList<InvoicePropertiesVO> GetInvoicePropert(string text)
         {
             return new InvoicePropertiesDAO().GetBy(text);
+        }
+
+        /// <summary>
+        /// With isManufacturing only the manufacturing properties are taken.
+        /// </summary>
+        public IList<InvoicePropertiesVO> GetInvoicePropert(string text, bool isManufacturing)
+        {
+            IList<InvoicePropertiesVO> properties = GetInvoicePropert(text);
+            return isManufacturing ? properties.Where(o => o.IsManufacturing).ToList() : properties;
         }
 
         public IList<OrderPropertiesVO> GetOrderPropert(string text)
@@ -329,6 +422,22 @@ namespace FDM.Accounts
         public IList<HRDictionaryVO> GetHRDictionary(string code, HRDictionaryVO.EntityKinds entityKind, AccountVO.NodeTypes nodeType, bool addFormulaQuantity = false)
         {
             return new HRDictionaryBE().GetBy(code, entityKind, nodeType, addFormulaQuantity);
+        }
+
+        /// <summary>
+        /// With a type, only the elements that the once-off calculation settings of that type
+        /// post to are taken (and the formula quantity entry when it is asked for).
+        /// </summary>
+        public IList<HRDictionaryVO> GetHRDictionary(string code, HRDictionaryVO.EntityKinds entityKind, AccountVO.NodeTypes nodeType, bool addFormulaQuantity, OnceOffCalculationSettingVO.Types? type)
+        {
+            IList<HRDictionaryVO> result = GetHRDictionary(code, entityKind, nodeType, addFormulaQuantity);
+            if (!type.HasValue)
+            {
+                return result;
+            }
+            List<Guid> elementIds = new OnceOffCalculationSettingDAO().GetOnceOffCalculationBy(type.Value)
+                .Where(o => o.Element != null).Select(o => o.Element.Id).ToList();
+            return result.Where(o => elementIds.Contains(o.Id) || o.SalaryElementKind == HRDictionaryVO.SalaryElementKinds.FormulaQuantity).ToList();
         }
 
         public IList<EmployeeVO> GetEmployee(string code, IList<Guid> ids, bool isInVacation = false, bool isActive = false)

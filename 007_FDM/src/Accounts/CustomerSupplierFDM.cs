@@ -22,6 +22,10 @@ namespace FDM.Accounts
             public Guid ParentId { set; get; }
             public List<Guid> RepIds { set; get; }
             public CustomerSupplierVO.Kinds Kind { set; get; }
+            /// <summary>
+            /// When set, the list screen's search keeps that one record.
+            /// </summary>
+            public Guid CustomerId { set; get; }
         }
         #endregion
 
@@ -160,7 +164,20 @@ namespace FDM.Accounts
         /// </summary>
         public IList<CustomerSupplierVO> GetCustomerSupplyListBy(Search search)
         {
-            return GetBy(search);
+            IList<CustomerSupplierVO> list = GetBy(search);
+            if (search.CustomerId == Guid.Empty)
+            {
+                return list;
+            }
+            List<CustomerSupplierVO> result = new List<CustomerSupplierVO>();
+            foreach (CustomerSupplierVO customerSupplier in list)
+            {
+                if (customerSupplier.Id == search.CustomerId)
+                {
+                    result.Add(customerSupplier);
+                }
+            }
+            return result;
         }
 
         /// <summary>

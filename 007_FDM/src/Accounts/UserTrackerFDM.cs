@@ -16,6 +16,7 @@ namespace FDM.Accounts
             public int ToCode {get;set;}
             public UserVO User{get;set;}
             public Guid EntityId { get; set; }
+            public List<Guid> UserIds { get; set; } = new List<Guid>();
         }  
 
         #region
@@ -25,7 +26,13 @@ namespace FDM.Accounts
         /// </summary>
         public IList<UserTrackerVO> GetBy(FDM.Accounts.UserTrackerFDM.Search search)
         {
-            return new UserTrackerDAO().GetBy(search.Code, search.EntityId);
+            IList<UserTrackerVO> list = new UserTrackerDAO().GetBy(search.Code, search.EntityId);
+            // Users checked on the screen narrow the events to theirs (EntityId holds the user).
+            if (search.UserIds.Count > 0)
+            {
+                list = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(list, o => search.UserIds.Contains(o.EntityId)));
+            }
+            return list;
         }
         #endregion
     }

@@ -100,6 +100,26 @@ namespace FDM.Accounts
 			new VoucherBE().ImportEntryVoucher(dataTable);
 		}
 
+		/// <summary>
+		/// The imported vouchers take the property of the voucher given.
+		/// </summary>
+		public void ImportEntryVoucher(System.Data.DataTable dataTable, VoucherVO voucher)
+		{
+			new VoucherBE().ImportEntryVoucher(dataTable, voucher);
+		}
+
+		/// <summary>
+		/// Cheques come in as receipt vouchers of the default receipt property, in the rows of the
+		/// voucher import (cheque rows marked by VoucherOrCheque, the voucher type in Type).
+		/// Returns the number of vouchers saved.
+		/// </summary>
+		public string ImportCheque(DataTable dataTable)
+		{
+			VoucherBE voucherBE = new VoucherBE();
+			VoucherVO voucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.Receipt, GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt));
+			return voucherBE.ImportVoucher(dataTable, voucher);
+		}
+
 		public VoucherVO GetPreviousVoucher(int number, Guid propertyId)
 		{
 			return new VoucherDAO().GetPreviousVoucher(number, propertyId);
@@ -217,6 +237,14 @@ namespace FDM.Accounts
 		public string Persist(VoucherChequeVO voucherCheque, VoucherVO voucher)
 		{
 			return new VoucherChequeBE().Persist(voucherCheque, voucher);
+		}
+
+		/// <summary>
+		/// The cheque alone, with no settling voucher.
+		/// </summary>
+		public string Persist(VoucherChequeVO voucherCheque)
+		{
+			return new VoucherChequeBE().Persist(voucherCheque, null);
 		}
 
 		public VoucherVO GetVoucherById(Guid id)

@@ -22,6 +22,11 @@ namespace FDM.Commons
         {
             return new FileBE().Persist(list);
         }
+
+        public string Persist(Data.VO.Commons.FileVO file)
+        {
+            return new FileBE().Persist(file);
+        }
         /// <summary>
         /// Returns nothing, unlike Persist.
         /// </summary>

@@ -33,6 +33,14 @@ namespace FDM.HR
             return new EmployeeDAO().GetEmployeeBy(code, ids, false, false, status);
         }
 
+        /// <summary>
+        /// The employee list screen's search: the same filter as GetEmployeeBy.
+        /// </summary>
+        public IList<EmployeeVO> GetEmployeeListBy(string code, IList<Guid> ids, EmployeeVO.EmployeeStatuses status)
+        {
+            return GetEmployeeBy(code, ids, status);
+        }
+
         public EmployeeVO GetEmployeeBy(Guid EmployeeId)
         {
             return new EmployeeDAO().GetEmployeeBy(EmployeeId);

@@ -115,6 +115,12 @@ namespace FDM.RealEstate
         public string Persist(Data.VO.RealEstate.LeaseVO lease) {
             return new Business.RealEstate.LeaseBE().Persist(lease);
         }
+        /// <summary>
+        /// One of the lease's invoices to the recycle bin.
+        /// </summary>
+        public string RemoveInvoiceToRecycle(Data.VO.Store.InvoiceVO invoice) {
+            return new StoreBE.InvoiceBE().RemoveToRecycle(invoice);
+        }
         public Data.VO.RealEstate.LeaseVO GetLeaseBy(Guid leaseId) {
             return new Data.DAO.RealEstate.LeaseDAO().GetLeaseBy(leaseId);
         }

@@ -156,6 +156,21 @@ namespace FDM.Settings
             invoice.PostAnyway = true;
             return invoiceBE.Persist(invoice,true);
         }
+        /// <summary>
+        /// As above, handing the reloaded invoice back to the caller; a restore from the recycle
+        /// bin also drops the deletion and its reason.
+        /// </summary>
+        public string InvoicePost(Guid invoiceId, ref Data.VO.Store.InvoiceVO invoice, bool isRestore)
+        {
+            invoice = new Data.DAO.Store.InvoiceDAO().GetInvoiceById(invoiceId);
+            invoice.PostAnyway = true;
+            if (isRestore)
+            {
+                invoice.IsDeleted = false;
+                invoice.DeletedReason = null;
+            }
+            return new StoreBE.InvoiceBE().Persist(invoice, true);
+        }
         public string InvoiceDelete(Data.VO.Store.InvoiceVO invoice)
         {
             StoreBE.InvoiceBE invoiceBE = new StoreBE.InvoiceBE();

@@ -74,6 +74,20 @@ namespace FDM.Store
             public virtual ContactVO ShippingAddress { get; set; }
             public string ClientName { get; set; }
             public Guid RepresentativeId { get; set; }
+            /// <summary>
+            /// The chosen representative; setting it sets RepresentativeId, which the searches
+            /// pass on (Guid.Empty when cleared).
+            /// </summary>
+            public Data.VO.Accounts.Representative.RepresentativeVO Representative
+            {
+                get { return _representative; }
+                set
+                {
+                    _representative = value;
+                    RepresentativeId = value == null ? Guid.Empty : value.Id;
+                }
+            }
+            private Data.VO.Accounts.Representative.RepresentativeVO _representative;
             public string BankName { get; set; }
             public string Note { get; set; }
             public bool? IsStockEffect { get; set; }
@@ -188,9 +202,9 @@ namespace FDM.Store
                 search.Store, search.ItemGroup, search.ItemClass, search.Branch, search.ItemPrices, search.GroupIds);
         }
 
-        public void ImportFullInvoice(DataTable dataTable, InvoiceVO invoice)
+        public string ImportFullInvoice(DataTable dataTable, InvoiceVO invoice)
         {
-            new Business.Store.InvoiceBE().ImportFullInvoice(dataTable, invoice);
+            return new Business.Store.InvoiceBE().ImportFullInvoice(dataTable, invoice);
         }
 
         /// <summary>
@@ -352,6 +366,25 @@ namespace FDM.Store
         public void GetUserMenuPermission(string  formID,ref bool isAllowEdit , ref bool isAllowPrint)
         {
             new Data.DAO.UserAccess.UserMenuDAO().GetUserMenuPermission(formID, ref isAllowEdit, ref isAllowPrint);
+        }
+
+        /// <summary>
+        /// As above; browsing to other records follows the form's view right. An Admin, or a user
+        /// with no entry for the form, keeps the caller's values.
+        /// </summary>
+        public void GetUserMenuPermission(string formID, ref bool isAllowEdit, ref bool isAllowPrint, ref bool isAllowNavigation)
+        {
+            GetUserMenuPermission(formID, ref isAllowEdit, ref isAllowPrint);
+            if (Data.AppBaseEntity.UserCurrentStatic.UserType == Data.UserVO.UserTypes.Admin)
+                return;
+            foreach (UserMenuVO userMenu in new Data.DAO.UserAccess.UserMenuDAO().GetMenuItems(Data.AppBaseEntity.UserCurrentStatic, true))
+            {
+                if (userMenu.Menu.FormID == formID)
+                {
+                    isAllowNavigation = userMenu.AllowView;
+                    break;
+                }
+            }
         }
 
         public string Persist(InvoicePropertiesVO property)

@@ -149,6 +149,33 @@ namespace FDM.Store
         }
 
         /// <summary>
+        /// The full items of the given ids, in the order of the ids; ids no longer stored are
+        /// left out.
+        /// </summary>
+        public IList<ItemVO> GetItemsBy(List<Guid> itemIds)
+        {
+            ItemDAO dao = new ItemDAO();
+            List<ItemVO> items = new List<ItemVO>();
+            foreach (Guid id in itemIds)
+            {
+                ItemVO item = dao.GetBy(id);
+                if (item != null)
+                    items.Add(item);
+            }
+            return items;
+        }
+
+        public void SalePriceFormulaCalculate(ref ItemVO item)
+        {
+            new ItemBE().SalePriceFormulaCalculate(ref item);
+        }
+
+        public Data.VO.Settings.ManufacturingSettingVO GetManufacturingSetting()
+        {
+            return new Data.DAO.Settings.ManufacturingSettingDAO().GetManufacturingSetting();
+        }
+
+        /// <summary>
         /// Served by ItemAttributeBE rather than ItemBE, because units are kept as item attributes.
         /// </summary>
         public bool HasUnitTransactions_ForItem(ItemUnitVO itemUnit)
@@ -180,9 +207,9 @@ namespace FDM.Store
             return new ItemBE().ImportItemUnit_FromExcel(dataTable);
         }
 
-        public IList<ItemVO> GetItemListBy(IList<Guid> ids,string code)
+        public Task<IList<ItemVO>> GetItemListBy(IList<Guid> ids,string code)
         {
-            return new ItemDAO().GetItemListBy(ids, code);
+            return Task.FromResult(new ItemDAO().GetItemListBy(ids, code));
         }
 
         #region price change

@@ -220,12 +220,12 @@ namespace FDM.Store
         /// Kind and order type come from the parameters, not from search.Kind or search.OrderType;
         /// requestType defaults to None.
         /// </summary>
-        public IList<OrderVO> GetOrdersBy(OrderVO.OrderTypes orderType, OrderVO.Kinds kind,
+        public Task<IList<OrderVO>> GetOrdersBy(OrderVO.OrderTypes orderType, OrderVO.Kinds kind,
             OrderFDM.Search search, OrderPropertiesVO.RequestTypes requestType = OrderPropertiesVO.RequestTypes.None)
         {
-            return new OrderDAO().GetOrdersBy(orderType, kind, search.Code, search.From,
+            return Task.FromResult(new OrderDAO().GetOrdersBy(orderType, kind, search.Code, search.From,
                 search.To, search.CustomerSupplier, search.RepresentativeId, search.CostCenter, search.Branch,
-                requestType);
+                requestType));
         }
 
         /// <summary>
@@ -271,11 +271,6 @@ namespace FDM.Store
             return new OrderBE().GetOrderWorksheetBy(search.From, search.To, search.Branch,
                 search.CustomerSupplier, search.ItemIds, search.ItemGroup, search.Classification,
                 search.Store);
-        }
-
-        public decimal SalePricePercentageCalculate(ItemVO item, OrderVO order)
-        {
-            return new InvoiceBE().SalePricePercentageCalculate(item, order);
         }
     }
 }

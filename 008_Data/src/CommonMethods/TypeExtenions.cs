@@ -55,9 +55,9 @@ namespace Data.CommonMethods
         }
 
         /// <summary>
-        /// Forces each proxy to load, but the items themselves stay proxies.
+        /// Forces each proxy to load, but the items themselves stay proxies; returns the same list.
         /// </summary>
-        public static void UnproxyList<T>(this IList<T> source)
+        public static IList<T> UnproxyList<T>(this IList<T> source)
         {
             foreach (var item in source)
             {
@@ -66,6 +66,7 @@ namespace Data.CommonMethods
                     ((INHibernateProxy)item).HibernateLazyInitializer.GetImplementation();
                 }
             }
+            return source;
         }
     }
 }

@@ -158,6 +158,52 @@ namespace Business.HR.Attendance
         }
 
         /// <summary>
+        /// Each row is imported on its own. A row that fails goes into unProcessRecords (same
+        /// columns) with its reason in "Failure Reason"; when any failed, they are written to an
+        /// Excel file in the temp folder whose name comes back in unProcessRecordsFileName.
+        /// </summary>
+        public void ImportTimeSheetEmployeesFromFile(DataTable dataTable, ref DataTable unProcessRecords, ref string unProcessRecordsFileName)
+        {
+            foreach (DataRow dr in dataTable.Rows)
+            {
+                if (dr.ItemArray.All(field => field is System.DBNull || string.IsNullOrWhiteSpace(field as string)))
+                    continue;
+
+                DataTable oneRow = dataTable.Clone();
+                oneRow.ImportRow(dr);
+                try
+                {
+                    ImportTimeSheetEmployeesFromFile(oneRow);
+                }
+                catch (Exception ex)
+                {
+                    if (unProcessRecords == null)
+                        throw;
+
+                    DataRow failed = unProcessRecords.NewRow();
+                    foreach (DataColumn column in dataTable.Columns)
+                    {
+                        if (unProcessRecords.Columns.Contains(column.ColumnName))
+                            failed[column.ColumnName] = dr[column];
+                    }
+                    if (unProcessRecords.Columns.Contains("Failure Reason"))
+                        failed["Failure Reason"] = ex.Message;
+                    unProcessRecords.Rows.Add(failed);
+                }
+            }
+
+            if (unProcessRecords != null && unProcessRecords.Rows.Count > 0)
+            {
+                unProcessRecordsFileName = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "TimeSheetUnprocessed_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xlsx");
+                using (ClosedXML.Excel.XLWorkbook workbook = new ClosedXML.Excel.XLWorkbook())
+                {
+                    workbook.Worksheets.Add(unProcessRecords, "Unprocessed");
+                    workbook.SaveAs(unProcessRecordsFileName);
+                }
+            }
+        }
+
+        /// <summary>
         /// AttendanceDate still holds the row's time of day here. validate cuts it back to the date
         /// when the timesheet is saved.
         /// </summary>

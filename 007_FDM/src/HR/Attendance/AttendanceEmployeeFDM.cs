@@ -25,6 +25,10 @@ namespace FDM.HR.Attendance
             public string Note { get; set; }
             public List<Guid> EmployeeIds { get; set; } = new List<Guid>();
             /// <summary>
+            /// With details off, the summary keeps only the rows with a status (late, absent ...).
+            /// </summary>
+            public bool ShowDetails { get; set; } = true;
+            /// <summary>
             /// Virtual, so a derived search may override it; not passed to any query shown here.
             /// </summary>
             public virtual DateTime AttendanceDate { get; set; }
@@ -80,7 +84,20 @@ namespace FDM.HR.Attendance
         {
             // Only the date range, EmployeeIds and Branch filter the summary; Code, Note and
             // UserIds are not passed.
-            return new AttendanceEmployeeDAO().GetAttendanceEmployeeTimSummaryeBy(search.From,search.To,search.EmployeeIds,search.Branch);
+            IList<AttendanceEmployeeSummaryVO> rows = new AttendanceEmployeeDAO().GetAttendanceEmployeeTimSummaryeBy(search.From,search.To,search.EmployeeIds,search.Branch);
+            if (search.ShowDetails || rows == null)
+            {
+                return rows;
+            }
+            List<AttendanceEmployeeSummaryVO> result = new List<AttendanceEmployeeSummaryVO>();
+            foreach (AttendanceEmployeeSummaryVO row in rows)
+            {
+                if (row.Status != AttendanceEmployeeSummaryVO.Statuses.None)
+                {
+                    result.Add(row);
+                }
+            }
+            return result;
         }
 
         public void SetEmployeeAttendanceDays(ref AttendanceEmployeeYearVO attendanceEmployeeYear, IList<AttendanceDayVO> attendanceDays, DateTime fromDate, DateTime toDate)

@@ -32,6 +32,14 @@ namespace FDM.HR.Attendance
             return new TimeSheetEmployeeBE().Persist(timeSheetEmployee);
         }
 
+        /// <summary>
+        /// Saves each sheet on its own; the message lists the outcome of each.
+        /// </summary>
+        public string Persist(IList<TimeSheetEmployeeVO> timeSheetEmployees)
+        {
+            return new TimeSheetEmployeeBE().Persist(ref timeSheetEmployees);
+        }
+
         public string Delete(TimeSheetEmployeeVO timeSheetEmployee)
         {
             return new TimeSheetEmployeeBE().Delete(timeSheetEmployee);
@@ -62,6 +70,15 @@ namespace FDM.HR.Attendance
         public void ImportTimeSheetEmployees(DataTable dataTable)
         {
             new TimeSheetEmployeeBE().ImportTimeSheetEmployeesFromFile(dataTable);
+        }
+
+        /// <summary>
+        /// Rows that fail are handed back in unProcessRecords and saved to the Excel file named in
+        /// unProcessRecordsFileName.
+        /// </summary>
+        public void ImportTimeSheetEmployees(DataTable dataTable, ref DataTable unProcessRecords, ref string unProcessRecordsFileName)
+        {
+            new TimeSheetEmployeeBE().ImportTimeSheetEmployeesFromFile(dataTable, ref unProcessRecords, ref unProcessRecordsFileName);
         }
 
         public IList<TimeSheetEmployeeLogVO> GetTimeSheetEmployeeLogList(Search search)

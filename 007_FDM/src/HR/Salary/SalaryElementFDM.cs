@@ -30,6 +30,10 @@ namespace FDM.HR.Salary
             /// none is chosen.
             /// </summary>
             public SalaryElementVO.ElementStatus ElementStatus { get; set; }
+            /// <summary>
+            /// The employees' status the elements are listed for; All takes every employee.
+            /// </summary>
+            public EmployeeVO.EmployeeStatuses EmployeeStatus { get; set; }
         }
         public SalaryElementVO GetBy(Guid id)
         {
@@ -97,7 +101,27 @@ namespace FDM.HR.Salary
         /// </summary>
         public IList<SalaryElementVO> GetSalaryElementListBy(Search search)
         {
-            return GetBySearch(search);
+            IList<SalaryElementVO> elements = GetBySearch(search);
+            if (search.EmployeeStatus == EmployeeVO.EmployeeStatuses.All)
+            {
+                return elements;
+            }
+            // The rows carry the employee by code: kept are those of the employees in the status.
+            IList<EmployeeVO> employees = new EmployeeDAO().GetEmployeeBy("", new List<Guid>(), false, false, search.EmployeeStatus) ?? new List<EmployeeVO>();
+            HashSet<string> codes = new HashSet<string>();
+            foreach (EmployeeVO employee in employees)
+            {
+                codes.Add(employee.Code);
+            }
+            List<SalaryElementVO> result = new List<SalaryElementVO>();
+            foreach (SalaryElementVO element in elements)
+            {
+                if (element.Employee != null && codes.Contains(element.Employee.Code))
+                {
+                    result.Add(element);
+                }
+            }
+            return result;
         }
 
         public string ImportFromExcel(System.Data.DataTable dataTable)

@@ -102,7 +102,21 @@ namespace FDM.HR.Vacation
         /// </summary>
         public IList<VacationEmployeeDetailVO> GetVacationEmployeeDetailListBy(Search search)
         {
-            return GetBySearch(search);
+            IList<VacationEmployeeDetailVO> details = GetBySearch(search);
+            if (details == null || search.Vacation == null)
+            {
+                return details;
+            }
+            // The rows carry the vacation by its code.
+            List<VacationEmployeeDetailVO> result = new List<VacationEmployeeDetailVO>();
+            foreach (VacationEmployeeDetailVO detail in details)
+            {
+                if (detail.VacationEmployee?.Vacation != null && detail.VacationEmployee.Vacation.Code == search.Vacation.Code)
+                {
+                    result.Add(detail);
+                }
+            }
+            return result;
         }
         #endregion
 
@@ -125,6 +139,7 @@ namespace FDM.HR.Vacation
             public UserVO User { set; get; }
             public EmployeeVO Employee { set; get; }
             public String Note { set; get; }
+            public VacationVO Vacation { set; get; }
             /// <summary>
             /// The settlement list screen's number range: the same bounds as FromCode and ToCode.
             /// </summary>

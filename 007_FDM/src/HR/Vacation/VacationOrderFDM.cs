@@ -124,6 +124,10 @@ namespace FDM.HR.Vacation
             public int ToCode { set; get; }
             public VacationVO Vacation { set; get; }
             public String Note { set; get; }
+            /// <summary>
+            /// Which date of the order the From-To window applies to.
+            /// </summary>
+            public VacationOrderVO.VacationDateTypes DateTypes { set; get; } = VacationOrderVO.VacationDateTypes.OrderDate;
         }
 
         #region browse
@@ -155,7 +159,23 @@ namespace FDM.HR.Vacation
         /// </summary>
         public IList<VacationOrderVO> GetVacationOrderListBy(Search search)
         {
-            return GetBySearch(search);
+            if (search.DateTypes == VacationOrderVO.VacationDateTypes.OrderDate)
+            {
+                return GetBySearch(search);
+            }
+            // The window is on the vacation's first or last day: the orders of any order date are
+            // read and kept by that day.
+            IList<VacationOrderVO> orders = new VacationOrderDAO().GetBySearch(search.Code, new DateTime(1900, 1, 1), new DateTime(9999, 12, 31), search.FromCode, search.ToCode, search.UserIds, search.EmployeeIds, search.Branch, search.Vacation);
+            List<VacationOrderVO> result = new List<VacationOrderVO>();
+            foreach (VacationOrderVO order in orders)
+            {
+                DateTime date = search.DateTypes == VacationOrderVO.VacationDateTypes.FromDate ? order.FromDate : order.ToDate;
+                if (date >= search.From && date <= search.To)
+                {
+                    result.Add(order);
+                }
+            }
+            return result;
         }
         #endregion
     }

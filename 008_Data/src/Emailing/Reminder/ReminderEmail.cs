@@ -88,6 +88,10 @@ namespace Data.Emailing.Reminder
             if (emails.Count == 0)
                 return;
 
+            // The default templates are written beside Data.dll (as saving the company settings
+            // does) when this installation has none yet.
+            if (!System.IO.Directory.Exists(System.Reflection.Assembly.GetExecutingAssembly().Location.Replace("Data.dll", "") + "EntityEmailTemplate"))
+                new EntityEmailTemplate().CreateTemplate("");
             EntityEmailTemplate template = new EntityEmailTemplate().Deserialize(TemplateEntityName(entity), TemplateTriggerKind(triggerKind), entity);
             MailUtility mailUtility = new MailUtility(EmailSetting.Signature, EmailSetting.SmtpHost, EmailSetting.Port, EmailSetting.Email, EmailSetting.EmailPassword);
             mailUtility.Recipient = string.Join(",", emails);

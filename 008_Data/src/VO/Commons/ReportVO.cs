@@ -27,7 +27,7 @@ namespace Data.VO.Commons
 
         public virtual string PrinterName { get; set; }
 
-        public virtual int CopiesNumber { get; set; } = 1;
+        public virtual short CopiesNumber { get; set; } = 1;
 
         public virtual bool IsDefault { get; set; }
 

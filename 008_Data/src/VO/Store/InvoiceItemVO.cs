@@ -30,7 +30,7 @@ namespace Data.VO.Store
         public virtual decimal ItemCost { get; set; }
         public virtual string Discount { get; set; }
         public virtual decimal DiscountedMoney { get; set; }
-        public virtual decimal DiscountPercentage { get; set; }
+        public virtual string DiscountPercentage { get; set; }
         public virtual decimal PercentageTax { get; set; }
         public virtual string Note { get; set; }
         public virtual string Reference { get; set; }
