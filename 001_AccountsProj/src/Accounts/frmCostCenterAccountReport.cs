@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using AppServer.AppCode;
 using AppServer.BaseForm;
+using Data.DAO.Accounts;
 using Data.VO.Accounts;
 using Data.VO.Accounts.Representative;
 using DevExpress.XtraGrid.Columns;
@@ -60,6 +61,8 @@ namespace AccountsProj.Accounts
             try
             {
                 _search.From = dtFromDate.DateTime;
+                // Amounts are read in the local currency unless another one was given.
+                _search.Currency = _search.Currency ?? new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.Local);
                 _search.To = dtToDate.DateTime;
                 _search.PreviousBalance = chkPreviousBalance.Checked;
                 _search.accountIds = new List<Guid>();

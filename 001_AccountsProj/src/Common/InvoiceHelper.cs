@@ -42,6 +42,70 @@ namespace AccountsProj.Common
 {
     public class InvoiceHelper
     {
+        /// <summary>
+        /// Fills the invoice header from invoice: type and currency lists (currencies from slot 8
+        /// of invoiceObjectList), codes, dates, customer, accounts, branch, cost center,
+        /// representative, shipping address, store, last follow-up status and the footer totals.
+        /// cbTypeSkip is raised while the type is set, so the type handler does not react.
+        /// </summary>
+        public static void InvoiceHeaderBeginEdit(ref InvoiceVO invoice, ref WinComboBox cbCurrency, ref WinComboBox cbType,
+            ref WinSelectionTextbox stbCustomer, ref WinTextBox tbBookNumber, ref WinTextBox tbCurrencyEquivalent, ref WinTextBox tbDocument,
+            ref WinSelectionTextbox stbBranch, ref WinSelectionTextbox stbFollowUp, ref WinTextBox tbInvoiceCode, ref WinTextBox tbNote,
+            ref WinTextBox tbSpecialNumber, ref WinDateTime dtInvoiceDate, ref WinDateTime dtDueDate, ref WinSelectionTextbox stbShippingAddress,
+            ref WinTextBox tbInvoiceTotalGross, ref WinTextBox tbInvoiceDiscount, ref decimal totalDiscount,
+            ref WinTextBox tbInvoiceTotalNet, ref WinSelectionTextbox stbCostCenter,
+            ref WinSelectionTextbox stbAccountCredit, ref WinSelectionTextbox stbAccountDebit, ref WinSelectionTextbox stbDiscountAcc, ref WinSelectionTextbox stbRepresentative,
+            ref WinLookUpEdit cbStore, InvoiceFDM fdm, System.Collections.ArrayList invoiceObjectList, ref bool cbTypeSkip)
+        {
+            cbTypeSkip = true;
+            cbType.EnumDataSource = typeof(InvoiceVO.InvoiceTypes);
+            cbType.SelectedValue = invoice.Type;
+
+            cbCurrency.DisplayMember = "Name";
+            cbCurrency.ValueMember = "Id";
+            cbCurrency.DataSource = invoiceObjectList != null && invoiceObjectList.Count > 8 && invoiceObjectList[8] is IList<CurrencyVO>
+                ? ((IList<CurrencyVO>)invoiceObjectList[8]).ToList()
+                : fdm.GetCurrencies(true, false);
+            if (invoice.Currency != null)
+                cbCurrency.SelectedValue = invoice.Currency.Id;
+            tbCurrencyEquivalent.Text = invoice.CurrencyEquivalent.ToString();
+
+            tbInvoiceCode.Text = invoice.Code;
+            tbBookNumber.Text = invoice.BookNumber;
+            tbDocument.Text = invoice.Document;
+            tbNote.Text = invoice.Note;
+            tbSpecialNumber.Text = invoice.SpecialNumber;
+            dtInvoiceDate.Value = invoice.InvoiceDate;
+            dtDueDate.Value = invoice.DueDate;
+
+            stbCustomer.Text = invoice.CustomerSupplier != null ? invoice.CustomerSupplier.Name : invoice.ClientName;
+            stbShippingAddress.Text = invoice.ShippingAddress?.Name;
+            stbBranch.Text = invoice.Branch != null ? invoice.Branch.Code + " : " + invoice.Branch.Name : "";
+            stbCostCenter.Text = invoice.CostCenter != null ? invoice.CostCenter.Code + " : " + invoice.CostCenter.Name : "";
+            stbRepresentative.Text = invoice.Representative != null ? invoice.Representative.Code + " : " + invoice.Representative.Name : "";
+            stbAccountCredit.Text = invoice.AccountCredit != null ? invoice.AccountCredit.Code + " : " + invoice.AccountCredit.Name : "";
+            stbAccountDebit.Text = invoice.AccountDebit != null ? invoice.AccountDebit.Code + " : " + invoice.AccountDebit.Name : "";
+            stbDiscountAcc.Text = invoice.AccountDiscount != null ? invoice.AccountDiscount.Code + " : " + invoice.AccountDiscount.Name : "";
+            stbFollowUp.Text = invoice.Followups != null && invoice.Followups.Count > 0
+                ? invoice.Followups[invoice.Followups.Count - 1].Status.ToString() : "";
+
+            if (invoice.Store != null)
+                cbStore.EditValue = invoice.Store.Id;
+
+            totalDiscount = invoice.DiscountedMoney;
+            tbInvoiceDiscount.Text = string.IsNullOrEmpty(invoice.Discount) ? invoice.DiscountedMoney.ToString() : invoice.Discount;
+            tbInvoiceTotalGross.Text = invoice.TotalGross.ToString();
+            tbInvoiceTotalNet.Text = invoice.InvoiceTotalNet.ToString();
+        }
+
+        /// <summary>
+        /// Puts store on every item row of the invoice grid (AppInvoiceHelper does the work).
+        /// </summary>
+        public static void ApplayStoreOnInvoiceItem(ref GridView gridViewInvoice, StoreVO store)
+        {
+            AppInvoiceHelper.ApplayStoreOnInvoiceItem(ref gridViewInvoice, store);
+        }
+
         public static void CustomerInsert(ref GridView gridViewInvoice)
         {
             AppHelper.Code = Convert.ToString(gridViewInvoice.EditingValue);

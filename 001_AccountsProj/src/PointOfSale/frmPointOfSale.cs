@@ -968,7 +968,7 @@ namespace AccountsProj.PointOfSale
         {
             try
             {
-                InvoiceHelper.gridViewInvoice_CellValueChanged(e, ref _invoice, ref gvInvoice, _fdm, _invoiceSettings, _taxDefualt, _isTaxable, _mainStore);
+                InvoiceHelper.gridViewInvoice_CellValueChanged(e, ref _invoice, ref gvInvoice, _fdm, _invoiceSettings, _taxDefualt, _isTaxable, _mainStore, null);
                 FooterCalculation();
             }
             catch (Exception exp)

@@ -188,7 +188,7 @@ namespace AppServer.AppCode
             }
         }
 
-        public static void InvoiceDiscount(bool IsDiscountInclusiveTax, FDM.Store.InvoiceFDM fdm, ref DevExpress.XtraGrid.Views.Grid.GridView gridViewInvoice, ref decimal totalDiscount, ref bool isStillCalculating, string invoiceDiscount, decimal totalGross, decimal invoiceTotal, bool discountCalac = true, Data.VO.Commons.DiscountVO discountItem = null, string InvoiceDiscountOrginal = null, decimal maxDiscount = 0)
+        public static void InvoiceDiscount(bool IsDiscountInclusiveTax, FDM.Store.InvoiceFDM fdm, ref DevExpress.XtraGrid.Views.Grid.GridView gridViewInvoice, ref decimal totalDiscount, ref bool isStillCalculating, string invoiceDiscount, decimal totalGross, decimal invoiceTotal, bool discountCalac = true, Data.VO.Commons.DiscountVO discountItem = null, string InvoiceDiscountOrginal = null, decimal maxDiscount = 0, System.Guid invoiceDiscountId = default, string actionCode = null, decimal actionValue = 0, decimal actionLimitValue = 0)
         {
             if (discountCalac)
             {

@@ -1115,6 +1115,15 @@ namespace AppServer.AppCode
         }
 
         /// <summary>
+        /// The same as InvoiceItemVO.DisplayPrice_VFD, called on the display: shows the item line on
+        /// the display vfd when the display screen config is active.
+        /// </summary>
+        public static void DisplayPrice_VFD(this Vfd display, InvoiceItemVO invoiceItem, ConfigDisplayScreen configDisplayScreen, Vfd vfd)
+        {
+            invoiceItem.DisplayPrice_VFD(configDisplayScreen, vfd ?? display);
+        }
+
+        /// <summary>
         /// Does nothing unless the display screen config is active, and sends nothing unless the
         /// port connects. The port is opened and closed on every call.
         /// </summary>

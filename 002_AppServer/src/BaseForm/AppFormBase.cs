@@ -278,6 +278,16 @@ namespace AppServer.BaseForm
             }
         }
 
+        /// <summary>
+        /// Called after the automatic print that follows a save: the rows published for that print
+        /// are withdrawn, so the next Print click prints only what the form publishes then.
+        /// </summary>
+        public void PrintAfterSave(bool printAfterSave)
+        {
+            if (printAfterSave)
+                currentObj = null;
+        }
+
         static IEnumerable<ToolStrip> toolStrips(Control parent)
         {
             foreach (Control control in parent.Controls)

@@ -50,7 +50,7 @@ namespace AppServer.Commons
         {
             try
             {
-                    _branch = _fdm.GetById(AppHelper.Id);
+                    _branch = _fdm.GetById(AppHelper.Id) ?? _fdm.GetNew();
                     // A saved record's type is locked. Only a record with an empty Id can choose
                     // it.
                     if (_branch.Id!=Guid.Empty)

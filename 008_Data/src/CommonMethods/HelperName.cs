@@ -408,6 +408,8 @@ namespace Data.CommonMethods
 
         public static string RequestDate => Text("تاريخ الطلب", "Request Date");
 
+        public static string Requests => Text("الطلبات", "Requests");
+
         public static string RequestItemPrice => Text("سعر الصنف المطلوب", "Request Item Price");
 
         public static string ReturnDate => Text("تاريخ العودة", "Return Date");

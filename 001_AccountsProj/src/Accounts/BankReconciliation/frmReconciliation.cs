@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using AppServer.AppCode;
 using AppServer.BaseForm;
+using Data.DAO.Accounts;
 using Data.VO.Accounts;
 using Data.VO.BankReconciliation;
 using DevExpress.XtraGrid.Columns;
@@ -74,7 +75,7 @@ namespace AccountsProj.Accounts.BankReconciliation
                 {
                     return;
                 }
-                TeacherFDM.Search search = new TeacherFDM.Search { From = new DateTime(2000, 1, 1), To = dtReconciliationDate.DateTime };
+                TeacherFDM.Search search = new TeacherFDM.Search { From = new DateTime(2000, 1, 1), To = dtReconciliationDate.DateTime, Currency = new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.Local) };
                 search.accountIds.Add(account.Id);
                 IList<TeacherVO> teachers = await new TeacherFDM().GetGeneralLedgerBy(search);
                 foreach (TeacherVO teacher in teachers.Where(o => o.Id != Guid.Empty && o.Account != null && o.Account.Id == account.Id))

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using AppServer.AppCode;
 using AppServer.BaseForm;
+using Data.DAO.Accounts;
 using Data.VO.Accounts;
 using DevExpress.XtraGrid.Columns;
 using FDM.Accounts;
@@ -48,7 +49,8 @@ namespace AccountsProj.Accounts.Dashboard
                     To = DateTime.Now.Date,
                     Type = (TrialBalanceVO.Types)(-1),
                     ShowParent = true,
-                    TreeLevel = 1
+                    TreeLevel = 1,
+                    Currency = new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.Local)
                 };
                 _list = (await _fdm.GetBy(search)).Where(o => o.TreeLevel <= 1).ToList();
                 gcDashboard.DataSource = _list;

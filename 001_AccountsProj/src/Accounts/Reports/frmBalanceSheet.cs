@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using AppServer.AppCode;
 using AppServer.BaseForm;
+using Data.DAO.Accounts;
 using Data.VO.Accounts;
 using DevExpress.XtraGrid.Columns;
 using FDM.Accounts;
@@ -74,6 +75,8 @@ namespace AccountsProj.Accounts.Reports
             try
             {
                 _search.From = dtFromDate.DateTime;
+                // Amounts are read in the local currency unless another one was given.
+                _search.Currency = _search.Currency ?? new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.Local);
                 _search.To = dtToDate.DateTime;
                 _search.ShowZeroAccount = chkShowZeroAccount.Checked;
                 _search.ShowParent = chkShowParent.Checked;

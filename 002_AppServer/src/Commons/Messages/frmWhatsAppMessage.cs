@@ -187,6 +187,17 @@ namespace AppServer.Commons.Messages
       }
 
       /// <summary>
+      /// The form for one mobile number and the rows of a list screen: currentObj holds the
+      /// screen's visible rows (employees or leases), whose numbers the message goes to when
+      /// customers is null; fieldNames feeds the Insert picker.
+      /// </summary>
+      public void ShowWhatsAppForm(string mobileNumber, IList<CustomerSupplierVO> customers, IEnumerable<string> fieldNames, object currentObj, string message = "", bool isDialog = false)
+      {
+         ShowWhatsAppForm(mobileNumber, message, isDialog, customers, fieldNames?.ToArray(),
+            currentObj as IList<EmployeeVO>, currentObj as IList<LeaseVO>);
+      }
+
+      /// <summary>
       /// Skips entries with no cell phone, and employees or leases whose Contact or Tenant is null.
       /// </summary>
       private void loadNumbers(IList<CustomerSupplierVO> list, IList<EmployeeVO> employees, IList<LeaseVO> leases)
