@@ -104,28 +104,6 @@ namespace Enterprise.Tests.AppServer
             return driver.Closed;
         }
 
-        /// <summary>
-        /// Lets the message loop run (timer, handlers, forms opened without a dialog) until done
-        /// holds, for at most timeoutSeconds.
-        /// </summary>
-        public static void Pump(Func<bool> done, int timeoutSeconds = 60)
-        {
-            var until = DateTime.Now.AddSeconds(timeoutSeconds);
-            while (!done())
-            {
-                if (DateTime.Now > until)
-                    throw new TimeoutException("the awaited state did not come");
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
-        /// <summary>True while a form of type typeName is open.</summary>
-        public static bool IsOpen(string typeName)
-        {
-            return Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == typeName);
-        }
-
         /// <summary>The control named name anywhere on form.</summary>
         public static T Find<T>(Control form, string name) where T : Control
         {
