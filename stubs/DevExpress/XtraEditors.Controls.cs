@@ -325,7 +325,14 @@ namespace DevExpress.XtraEditors
         public event TileItemClickEventHandler ItemClick;
         internal void RaiseClick(TileControl owner) { var e = new TileItemEventArgs { Item = this }; ItemClick?.Invoke(this, e); owner?.RaiseItemClick(e); }
     }
-    public class TileItemCollection : Collection<TileItem> { public void AddRange(TileItem[] items) { foreach (var i in items) Add(i); } }
+    public class TileItemCollection : Collection<TileItem>
+    {
+        internal Action Changed;
+        public void AddRange(TileItem[] items) { foreach (var i in items) Add(i); }
+        protected override void InsertItem(int index, TileItem item) { base.InsertItem(index, item); Changed?.Invoke(); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
+        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
+    }
     public class TileGroup : Component
     {
         public string Name { get; set; }
@@ -333,12 +340,24 @@ namespace DevExpress.XtraEditors
         public bool Visible { get; set; } = true;
         public TileItemCollection Items { get; } = new TileItemCollection();
     }
-    public class TileGroupCollection : Collection<TileGroup> { public void AddRange(TileGroup[] g) { foreach (var x in g) Add(x); } }
+    public class TileGroupCollection : Collection<TileGroup>
+    {
+        internal TileControl Owner;
+        public void AddRange(TileGroup[] g) { foreach (var x in g) Add(x); }
+        protected override void InsertItem(int index, TileGroup group)
+        {
+            base.InsertItem(index, group);
+            group.Items.Changed = () => Owner?.TilesChanged();
+            Owner?.TilesChanged();
+        }
+    }
 
     /// <summary>Tiles shown as buttons in a flow layout; clicking one raises ItemClick.</summary>
     public class TileControl : FlowLayoutPanel
     {
-        public TileControl() { AutoScroll = true; }
+        public TileControl() { AutoScroll = true; Groups.Owner = this; }
+        /// <summary>Tiles added or removed after the control was shown are shown at once.</summary>
+        internal void TilesChanged() { if (Created) RefreshTiles(); }
         public TileGroupCollection Groups { get; } = new TileGroupCollection();
         public int MaxId { get; set; }
         public TileItem SelectedItem { get; set; }
