@@ -171,13 +171,20 @@ namespace DevExpress.Utils
         public void InsertGalleryImage(string name, string galleryName, Image image, int index)
         {
             Images.Insert(Math.Min(index, Images.Count), image ?? new Bitmap(ImageSize.Width, ImageSize.Height), name);
+            if (shown != null) fill(shown);
+        }
+        // The list handed to the controls follows the images inserted after it was handed over.
+        ImageList shown;
+        void fill(ImageList list)
+        {
+            list.Images.Clear();
+            for (int i = 0; i < Images.Count; i++) list.Images.Add(Images.Keys[i] ?? i.ToString(), Images[i]);
         }
         public static implicit operator ImageList(ImageCollection c)
         {
             if (c == null) return null;
-            var list = new ImageList { ImageSize = c.ImageSize };
-            for (int i = 0; i < c.Images.Count; i++) list.Images.Add(c.Images.Keys[i] ?? i.ToString(), c.Images[i]);
-            return list;
+            if (c.shown == null) { c.shown = new ImageList { ImageSize = c.ImageSize }; c.fill(c.shown); }
+            return c.shown;
         }
     }
 

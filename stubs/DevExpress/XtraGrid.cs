@@ -806,6 +806,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 ApplyAppearance(cell.Style, style.Appearance);
             }
             var rowStyle = new RowStyleEventArgs(rowHandle);
+            rowStyle.Appearance.Font = grid.Font; // as the real grid, the handler sees the row's font
             RaiseRowStyle(rowStyle);
             ApplyAppearance(r.DefaultCellStyle, rowStyle.Appearance);
             int height = RaiseCalcRowHeight(rowHandle, r.Height);
@@ -1029,6 +1030,9 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.Controls.Add(control);
             control.KeyDown += (s, e) =>
             {
+                // The view's KeyDown sees the editor's keys first, as DevExpress raises it.
+                RaiseKeyDown(e);
+                if (e.Handled || activeEditor != editor) return;
                 if (e.KeyCode == Keys.Enter) { CloseEditor(); Grid?.Focus(); e.Handled = true; }
                 else if (e.KeyCode == Keys.Escape) { HideEditor(); Grid?.Focus(); e.Handled = true; }
             };

@@ -494,7 +494,7 @@ namespace DevExpress.XtraTreeList
             }
             if (NodeCellStyle != null && visible.Count > 0)
             {
-                var e = new GetCustomNodeCellStyleEventArgs(visible[0], node); NodeCellStyle(this, e);
+                var e = new GetCustomNodeCellStyleEventArgs(visible[0], node); e.Appearance.Font = Font; NodeCellStyle(this, e);
                 if (!e.Appearance.BackColor.IsEmpty) node.View.BackColor = e.Appearance.BackColor;
                 if (!e.Appearance.ForeColor.IsEmpty) node.View.ForeColor = e.Appearance.ForeColor;
                 if (e.Appearance.Font != null) node.View.NodeFont = e.Appearance.Font;

@@ -98,6 +98,22 @@ namespace WinControls
             }
         }
 
+        /// <summary>
+        /// The value of the chosen entry; null chooses the empty entry, or none without one.
+        /// </summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new object SelectedValue
+        {
+            get { return base.SelectedValue; }
+            set
+            {
+                if (value == null)
+                    SelectedIndex = _showUnselectedItem && Items.Count > 0 ? 0 : -1;
+                else
+                    base.SelectedValue = value;
+            }
+        }
+
         private void BindEnumItems(IEnumerable<EnumListItem> items)
         {
             List<EnumListItem> list = new List<EnumListItem>();

@@ -75,6 +75,19 @@ namespace WinControls
             }
         }
 
+        /// <summary>
+        /// A date before MinDate (an unset DateTime) shows the box blank (IsNull) instead of failing.
+        /// </summary>
+        public new DateTime Value
+        {
+            get { return base.Value; }
+            set
+            {
+                if (value < MinDate) IsNull = true;
+                else base.Value = value;
+            }
+        }
+
         protected override void OnValueChanged(EventArgs eventargs)
         {
             if (!_settingNull)

@@ -32,8 +32,9 @@ namespace Data.VO.Accounts
 
         /// <summary>
         /// Local (0), Main (1) and Other (2) match the Local, Main and Other amounts of the voucher
-        /// rows. Default, LocalCurrency, Primary and Original name the local currency; Foreign
-        /// names Other. UNITED_STATES_TEST is the rate the report engine asks for, stored as Main.
+        /// rows. Default, LocalCurrency and Original name the local currency; Primary names
+        /// Main (the ledger reports tell Primary apart from Local); Foreign names Other.
+        /// UNITED_STATES_TEST is the rate the report engine asks for, stored as Main.
         /// </summary>
         public enum Types
         {
@@ -42,7 +43,7 @@ namespace Data.VO.Accounts
             Other,
             Default = Local,
             LocalCurrency = Local,
-            Primary = Local,
+            Primary = Main,
             Original = Local,
             original = Local,
             Foreign = Other,

@@ -49,8 +49,6 @@ namespace Data.VO.HR
             LeaseAdditionalFee = 14,
             [DescriptionResourceKey("DeductionFee")]
             DeductionFee = 15,
-            [DescriptionResourceKey("Salary")]
-            Salary = 16,
             [DescriptionResourceKey("Compensation")]
             Compensation = 17,
             [DescriptionResourceKey("Customer")]
@@ -61,6 +59,8 @@ namespace Data.VO.HR
             Departments = Department,
             Professions = Profession,
             Elements = Element,
+            // The basic salary and the other salary allowances (HRDictionaryBE) are allowances.
+            Salary = Allowance,
         }
 
         [DescriptionResourceClass(typeof(LocalResources))]

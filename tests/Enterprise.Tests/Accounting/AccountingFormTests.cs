@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountsProj.Accounts;
+using AppMain.Commons;
+using Data;
+using Data.VO.Accounts;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using Enterprise.Tests.AppServer;
+using FDM.Accounts;
+using WinControls;
+using Xunit;
+
+namespace Enterprise.Tests.Accounting
+{
+    /// <summary>
+    /// The accounting screens of 001_AccountsProj under Xvfb, each opened through AppMain's
+    /// dispatcher (frmRunForm) inside an MDI main window: the chart of accounts (frmAccountIndex
+    /// with frmAccountItem) adds, edits and deletes an account, and refuses an account without a
+    /// local name; a receipt entered and saved in frmVoucher shows in frmTrialBalance and
+    /// frmGeneralLedger with its sums.
+    /// </summary>
+    public class AccountingFormTests : IClassFixture<TestDatabase>
+    {
+        public AccountingFormTests(TestDatabase database)
+        {
+            Assert.Same(database.Connection, Connection.CurrentConnection);
+            AppBaseEntity.RightToLeft = false;
+            TestLogin.ManagerA();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Opens menu entry formName through frmRunForm in an MDI main window, runs steps on the opened form.</summary>
+        static void RunFromMenu<T>(string formName, FormDriver driver, Action<T> steps) where T : Form
+        {
+            using (var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
+                driver.Run(main, () =>
+                {
+                    new frmRunForm().ShowForm(formName, main);
+                    T form = Application.OpenForms.OfType<T>().Single();
+                    try { steps(form); }
+                    finally { form.Close(); main.Close(); }
+                });
+        }
+
+        static void FillAccount(Form item, string name, AccountVO.NodeTypes type)
+        {
+            Field<WinTextBox>(item, "tbLocalName").Text = name;
+            Field<WinTextBox>(item, "tbEnglishName").Text = name;
+            Field<WinComboBox>(item, "cbType").SelectedValue = type;
+        }
+
+        static List<AccountVO> Accounts(frmAccountIndex index)
+        {
+            return ((IEnumerable<AccountVO>)Field<TreeList>(index, "treeListAccounts").DataSource).ToList();
+        }
+
+        static void Focus(frmAccountIndex index, string englishName)
+        {
+            var tree = Field<TreeList>(index, "treeListAccounts");
+            tree.FocusedNode = tree.GetNodeList().Single(n => ((AccountVO)tree.GetDataRecordByNode(n)).EnglishName == englishName);
+        }
+
+        [Fact]
+        public void AccountAddedEditedDeletedThroughTheChartOfAccounts()
+        {
+            string stage = null;
+            var driver = new FormDriver().On("frmAccountItem", item =>
+            {
+                if (stage == "edit")
+                {
+                    Assert.Equal("Cash", Field<WinTextBox>(item, "tbEnglishName").Text);
+                    FillAccount(item, "Cash Box", AccountVO.NodeTypes.Sub);
+                    // Saving an existing account closes the item form.
+                    FormDriver.Click(item, "tsAccountItem", "btnSave");
+                    return;
+                }
+                FillAccount(item, stage, stage == "Assets" ? AccountVO.NodeTypes.Main : AccountVO.NodeTypes.Sub);
+                FormDriver.Click(item, "tsAccountItem", "btnSave");
+                FormDriver.Click(item, "tsAccountItem", "btnExit");
+            });
+            RunFromMenu<frmAccountIndex>("frmAccountIndex", driver, index =>
+            {
+                stage = "Assets";
+                FormDriver.Click(index, "tsAccountIndex", "btnAdd");
+                Focus(index, "Assets");
+                stage = "Cash";
+                FormDriver.Click(index, "tsAccountIndex", "btnAdd");
+                AccountVO cash = Accounts(index).Single(o => o.EnglishName == "Cash");
+                Assert.Equal(Accounts(index).Single(o => o.EnglishName == "Assets").Id, cash.Parent.Id);
+
+                stage = "edit";
+                Focus(index, "Cash");
+                FormDriver.Click(index, "tsAccountIndex", "btnEdit");
+                Assert.Equal("Cash Box", Accounts(index).Single(o => o.Id == cash.Id).EnglishName);
+
+                Focus(index, "Cash Box");
+                FormDriver.Click(index, "tsAccountIndex", "btnDelete");
+                Assert.DoesNotContain(Accounts(index), o => o.Id == cash.Id);
+            });
+        }
+
+        static AccountVO NewAccount(AccountVO parent, string name)
+        {
+            var fdm = new AccountFDM();
+            AccountVO account = fdm.GetNewAccount(parent);
+            account.LocalName = account.EnglishName = name;
+            account.Type = parent == null ? AccountVO.NodeTypes.Main : AccountVO.NodeTypes.Sub;
+            fdm.Persist(account);
+            return fdm.GetBy(account.Type, name).Single(o => o.EnglishName == name);
+        }
+
+        /// <summary>Lets the message loop run until done holds (an async refresh has filled the grid).</summary>
+        static void WaitFor(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done(), "the screen filled its grid");
+        }
+
+        static List<T> Rows<T>(Form form, string viewName)
+        {
+            var view = Field<GridView>(form, viewName);
+            return Enumerable.Range(0, view.RowCount).Select(i => (T)view.GetRow(i)).ToList();
+        }
+
+        [Fact]
+        public void ReceiptSavedInTheVoucherShowsInTrialBalanceAndGeneralLedger()
+        {
+            var currencyFDM = new CurrencyFDM();
+            CurrencyVO local = currencyFDM.GetNew();
+            local.LocalName = local.EnglishName = "Riyal";
+            local.Type = CurrencyVO.Types.Local;
+            local.Price = 1;
+            currencyFDM.Persist(local);
+            AccountVO root = NewAccount(null, "Ledger Root");
+            AccountVO cash = NewAccount(root, "Till");
+            AccountVO capital = NewAccount(root, "Owner Capital");
+            AccountVO profit = NewAccount(root, "Period Profit");
+            // The trial balance posts the period result to the default closing accounts, which
+            // the default accounts screen (frmAccountDefaultIndex) saves through AccountDefaultFDM.
+            var defaultFDM = new AccountDefaultFDM();
+            var defaults = defaultFDM.GetDefaultAccounts();
+            foreach (var d in defaults.Where(o => o.DefaultAccountType == AccountDefaultVO.DefaultAccountsTypes.ClosingProfitAccount
+                || o.DefaultAccountType == AccountDefaultVO.DefaultAccountsTypes.ClosingLossAccount))
+                d.Account = profit;
+            defaultFDM.Persist(defaults);
+
+            var date = new DateTime(2023, 1, 15);
+            var driver = new FormDriver().On("frmVoucher", voucher =>
+            {
+                Field<DateEdit>(voucher, "dtVoucherDate").DateTime = date;
+                Field<LookUpEdit>(voucher, "lkpOppositeAccount").EditValue = capital.Id;
+                Field<LookUpEdit>(voucher, "lkpAccount").EditValue = cash.Id;
+                Field<TextEdit>(voucher, "txtAmount").Text = "250";
+                Field<Button>(voucher, "btnAddRow").PerformClick();
+                FormDriver.Click(voucher, "tsVoucher", "btnSave");
+            });
+            using (var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
+                driver.Run(main, () =>
+                {
+                    // The voucher types list makes the default voucher types when it opens.
+                    new frmRunForm().ShowForm("frmVoucherPropertyIndex", main);
+                    Application.OpenForms.OfType<frmVoucherPropertyIndex>().Single().Close();
+                    new frmRunForm().ShowForm("frmVoucher", main);
+
+                    new frmRunForm().ShowForm("frmTrialBalance", main);
+                    var trial = Application.OpenForms.OfType<frmTrialBalance>().Single();
+                    Field<DateEdit>(trial, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
+                    Field<DateEdit>(trial, "dtToDate").DateTime = new DateTime(2023, 12, 31);
+                    FormDriver.Click(trial, "tsTrialBalance", "btnRefresh");
+                    WaitFor(() => Rows<TrialBalanceVO>(trial, "gvTrialBalance").Any(o => o.Id == cash.Id));
+                    var trialRows = Rows<TrialBalanceVO>(trial, "gvTrialBalance");
+                    Assert.Equal(250m, trialRows.Single(o => o.Id == cash.Id).Debit);
+                    Assert.Equal(250m, trialRows.Single(o => o.Id == capital.Id).Credit);
+                    trial.Close();
+
+                    new frmRunForm().ShowForm("frmGeneralLedger", main);
+                    var ledger = Application.OpenForms.OfType<frmGeneralLedger>().Single();
+                    Field<DateEdit>(ledger, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
+                    Field<DateEdit>(ledger, "dtToDate").DateTime = new DateTime(2023, 12, 31);
+                    Field<LookUpEdit>(ledger, "lkpAccount").EditValue = cash.Id;
+                    FormDriver.Click(ledger, "tsTeacher", "btnRefresh");
+                    WaitFor(() => Rows<TeacherVO>(ledger, "gvTeacher").Count > 0);
+                    var ledgerRows = Rows<TeacherVO>(ledger, "gvTeacher");
+                    Assert.Equal(new[] { 250m }, ledgerRows.Select(o => o.LocalDebit));
+                    Assert.Equal(0m, ledgerRows.Sum(o => o.LocalCredit));
+                    ledger.Close();
+                    main.Close();
+                });
+            Assert.DoesNotContain(driver.Closed, c => c.StartsWith("frmVoucher"));
+        }
+
+        [Fact]
+        public void AccountWithoutLocalNameIsRefused()
+        {
+            string error = null;
+            var driver = new FormDriver().On("frmAccountItem", item =>
+            {
+                Field<WinTextBox>(item, "tbEnglishName").Text = "Nameless";
+                FormDriver.Click(item, "tsAccountItem", "btnSave");
+                error = Field<ErrorProvider>(item, "errorProvider1").GetError(Field<WinTextBox>(item, "tbLocalName"));
+                item.Close();
+            });
+            RunFromMenu<frmAccountIndex>("frmAccountIndex", driver, index =>
+            {
+                FormDriver.Click(index, "tsAccountIndex", "btnAdd");
+                Assert.DoesNotContain(Accounts(index), o => o.EnglishName == "Nameless");
+            });
+            Assert.Equal("please write locale name", error);
+        }
+    }
+}

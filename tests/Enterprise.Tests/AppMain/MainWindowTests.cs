@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using global::AppMain;
+using global::AppMain.Admin;
+using global::AppMain.Commons;
+using global::Data;
+using global::Data.CommonMethods;
+using global::Data.VO.UserAccess;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraTreeList;
+using Enterprise.Tests.AppServer;
+using WinControls;
+using Xunit;
+
+namespace Enterprise.Tests.AppMain
+{
+    /// <summary>
+    /// The main window behind the licence check (frmDashBoard as Connect leaves it once the login
+    /// and the licence have passed: LoadMenu): the administrator's ribbon holds the built-in menu
+    /// (RibbonMenu, persisted by LoadMenuItems); every FormID frmRunForm switches on opens its
+    /// screen; a user added through frmUserTypeAuthentication and frmUserItem sees only the menu
+    /// entries its rights give.
+    /// </summary>
+    public class MainWindowTests : IClassFixture<TestDatabase>
+    {
+        public MainWindowTests(TestDatabase database)
+        {
+            AppBaseEntity.RightToLeft = false;
+            TestLogin.ManagerA();
+            // The program reads its images beside the executable, here the test runner.
+            string images = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "/images/";
+            System.IO.Directory.CreateDirectory(images);
+            foreach (string file in System.IO.Directory.GetFiles(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images")))
+                System.IO.File.Copy(file, images + System.IO.Path.GetFileName(file), true);
+        }
+
+        static RibbonControl Ribbon(frmDashBoard dash)
+        {
+            return FormDriver.Find<RibbonControl>(dash, "ribbonControl1");
+        }
+
+        /// <summary>The menu buttons of the ribbon (the drop-downs of types left out).</summary>
+        static List<BarItem> Buttons(frmDashBoard dash)
+        {
+            return Ribbon(dash).Pages.SelectMany(p => p.Groups).SelectMany(g => g.ItemLinks.Cast<BarItemLink>())
+                .Select(l => l.Item).Where(i => i is BarButtonItem && i.Name != null).ToList();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Clicks the ribbon button formId as the user would.</summary>
+        static void Click(frmDashBoard dash, string formId)
+        {
+            var shown = Ribbon(dash).SelectedPage;
+            Buttons(dash).Single(i => i.Name == formId).PerformClick();
+        }
+
+        /// <summary>Runs the main window, its menu loaded for the current user, through steps.</summary>
+        static void RunDashBoard(Action<frmDashBoard> steps, FormDriver driver = null)
+        {
+            var dash = new frmDashBoard();
+            (driver ?? new FormDriver()).Run(dash, () =>
+            {
+                try
+                {
+                    dash.LoadMenu();
+                    steps(dash);
+                }
+                finally
+                {
+                    dash.Close();
+                }
+            }, 900);
+        }
+
+        [Fact]
+        public void AdministratorRibbonHoldsBuiltInMenu()
+        {
+            IList<MenuVO> built = new RibbonMenu().createMenu();
+            List<string> pages = null, groups = null, buttons = null;
+            RunDashBoard(dash =>
+            {
+                pages = Ribbon(dash).Pages.Select(p => p.Name).ToList();
+                groups = Ribbon(dash).Pages.SelectMany(p => p.Groups).Select(g => g.Name).ToList();
+                buttons = Buttons(dash).Select(i => i.Name).ToList();
+            });
+
+            Assert.Equal(built.Where(m => m.MenuType == MenuVO.MenuTypes.QAT).Select(m => m.FormID), pages);
+            Assert.Equal(built.Where(m => m.MenuType == MenuVO.MenuTypes.Page).Select(m => m.FormID), groups);
+            Assert.Equal(built.Where(m => m.MenuType == MenuVO.MenuTypes.File).Select(m => m.FormID), buttons);
+            Assert.Equal(built.Count, new global::Data.DAO.UserAccess.MenuDAO().GetMenuForLogin().Count);
+        }
+
+        [Fact]
+        public void EveryDispatcherEntryOpensItsScreen()
+        {
+            var failures = new List<string>();
+            var driver = new FormDriver();
+            string current = null;
+            ThreadExceptionEventHandler onThread = (s, e) => failures.Add(current + ": " + e.Exception);
+            Application.ThreadException += onThread;
+            try
+            {
+                RunDashBoard(dash =>
+                {
+                    var entries = Buttons(dash).Select(i => i.Name).Where(n => n != "OnDisconnected").ToList();
+                    foreach (string formId in entries)
+                    {
+                        current = formId;
+                        int closed = driver.Closed.Count;
+                        try
+                        {
+                            using (var run = new frmRunForm())
+                                run.ShowForm(formId, dash);
+                        }
+                        catch (Exception ex)
+                        {
+                            failures.Add(formId + ": " + ex);
+                        }
+                        Application.DoEvents();
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != dash).Reverse().ToList())
+                        {
+                            if (f.Text == HelperName.AlertInfo || f.Text == "Error")
+                                failures.Add(formId + ": alert " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                            f.Close();
+                        }
+                        Application.DoEvents();
+                        failures.AddRange(driver.Closed.Skip(closed).Where(c => c.StartsWith("Form: " + HelperName.AlertInfo) || c.StartsWith("Form: Error") || c.Contains("Exception")).Select(c => formId + ": closed " + c));
+                    }
+                }, driver);
+            }
+            finally
+            {
+                Application.ThreadException -= onThread;
+            }
+            Assert.True(failures.Count == 0, string.Join(Environment.NewLine, failures));
+        }
+    
+        [Fact]
+        public void UserSeesOnlyTheEntriesItsRightsGive()
+        {
+            string userName = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var given = new[] { "Accounts_Page", "Accounts_PageGroup", "frmAccountIndex", "frmCurrencyIndex" };
+            var driver = new FormDriver().On("frmUserItem", item =>
+            {
+                FormDriver.Find<TextBox>(item, "tbCode").Text = userName;
+                FormDriver.Find<TextBox>(item, "tbUserName").Text = userName;
+                FormDriver.Find<TextBox>(item, "tbPassword").Text = "pw";
+                FormDriver.Find<TextBox>(item, "tbLocalName").Text = userName;
+                FormDriver.Find<TextBox>(item, "tbEnglishName").Text = userName;
+                Field<WinComboBox>(item, "cbUserType").SelectedValue = UserVO.UserTypes.User;
+                FormDriver.Click(item, "tsUserItem", "btnSave");
+            });
+            RunDashBoard(dash =>
+            {
+                // The rights of the user type: only the given entries are shown.
+                Click(dash, "frmUserTypeAuthentication");
+                var rights = dash.MdiChildren.OfType<frmUserTypeAuthentication>().Single();
+                Field<WinComboBox>(rights, "cbUserType").SelectedValue = UserVO.UserTypes.User;
+                foreach (var node in Field<TreeList>(rights, "treeListMenu").GetNodeList())
+                    node.SetValue("IsShow", given.Contains((string)node.GetValue("Menu.FormID")));
+                FormDriver.Click(rights, "tsUserTypeAuthentication", "btnSave");
+                rights.Close();
+                // A user of that type, added through the users' index.
+                Click(dash, "frmUsersIndex");
+                FormDriver.Click(dash.MdiChildren.OfType<frmUsersIndex>().Single(), "tsUsersIndex", "btnAdd");
+            }, driver);
+
+            List<string> seen = null;
+            try
+            {
+                Assert.NotNull(new global::FDM.UserFDM().GetUserBy(userName, "pw"));
+                RunDashBoard(dash => seen = Ribbon(dash).Pages.Select(p => p.Name)
+                    .Concat(Ribbon(dash).Pages.SelectMany(p => p.Groups).Select(g => g.Name))
+                    .Concat(Buttons(dash).Select(i => i.Name)).ToList());
+            }
+            finally
+            {
+                TestLogin.ManagerA();
+            }
+            Assert.Equal(given, seen);
+        }
+    }
+}

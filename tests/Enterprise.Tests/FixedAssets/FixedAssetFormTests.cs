@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AppMain.Commons;
+using Data;
+using Data.DAO.FixedAsset;
+using Data.VO.Accounts;
+using Data.VO.FixedAsset;
+using DevExpress.XtraGrid.Views.Grid;
+using Enterprise.Tests.AppServer;
+using FDM.Accounts;
+using FixedAssetApp;
+using FixedAssetApp.Depreciation;
+using WinControls;
+using Xunit;
+
+namespace Enterprise.Tests.FixedAssets
+{
+    /// <summary>
+    /// Fixed assets through their screens under Xvfb, opened as frmRunForm opens them: a group
+    /// (with its depreciation accounts picked in the select dialog) and two assets under it are
+    /// added through frmFixedAsset from frmFixedAssetIndex, which lists them; frmAssetsDepreciationCalc
+    /// depreciates the truck for 73 days and saves the depreciation with its voucher; the asset of
+    /// no cost is refused its depreciation in frmFixedAsset.
+    /// </summary>
+    public class FixedAssetFormTests : IClassFixture<TestDatabase>
+    {
+        readonly Queue<string> _picks = new Queue<string>();
+
+        public FixedAssetFormTests(TestDatabase database)
+        {
+            Assert.Same(database.Connection, Connection.CurrentConnection);
+            AppBaseEntity.RightToLeft = false;
+            UserVO manager = new UserVO { LocalName = "Manager", EnglishName = "Manager", UserName = "manager", Password = "1", UserType = UserVO.UserTypes.Admin };
+            new global::Data.DAO.UserDAO().Persist(manager);
+            AppBaseEntity.UserCurrentStatic = manager;
+        }
+
+        internal static T Field<T>(object owner, string name)
+        {
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null) return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>The user clicks the box's select button.</summary>
+        internal static void Select(WinButtonEdit box)
+        {
+            typeof(WinButtonEdit).GetMethod("OnSelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>The select dialog: the row named as the next pick is chosen with its Add button.</summary>
+        void Pick(Form select)
+        {
+            string name = _picks.Dequeue();
+            var grid = Field<GridView>(select, "gvSelect");
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(i => ((AppBaseEntity)grid.GetRow(i)).Name == name);
+            Field<Button>(select, "btnAdd").PerformClick();
+        }
+
+        static void Click(Control form, string strip, string button)
+        {
+            Field<ToolStrip>(form, strip).Items[button].PerformClick();
+        }
+
+        static IList<T> Rows<T>(GridView grid)
+        {
+            return Enumerable.Range(0, grid.RowCount).Select(i => (T)grid.GetRow(i)).ToList();
+        }
+
+        static AccountVO Account(AccountFDM fdm, AccountVO parent, string name)
+        {
+            AccountVO account = fdm.GetNewAccount(parent);
+            account.LocalName = account.EnglishName = name;
+            if (parent == null) account.Type = AccountVO.NodeTypes.Main;
+            fdm.Persist(account);
+            return fdm.GetBy(parent == null ? AccountVO.NodeTypes.Main : AccountVO.NodeTypes.Sub, name).First();
+        }
+
+        static Action<Form> Fill(string name, FixedAssetVO.NodeTypes type, string amount, string percentage, Action<Form> more = null)
+        {
+            return form =>
+            {
+                Field<WinTextBox>(form, "tbLocalName").Text = name;
+                Field<WinTextBox>(form, "tbEnglishName").Text = name;
+                Field<WinComboBox>(form, "cbType").SelectedValue = type;
+                Field<WinTextBox>(form, "tbAmount").Text = amount;
+                Field<WinTextBox>(form, "tbDepPercentage").Text = percentage;
+                Field<WinDateTime>(form, "dtPurchaseDate").Value = new DateTime(2022, 11, 19);
+                Field<WinDateTime>(form, "dtLastDepreciationDate").Value = new DateTime(2022, 11, 19);
+                more?.Invoke(form);
+                Click(form, "winToolStripItm1", "btnSave");
+            };
+        }
+
+        [Fact]
+        public void AssetsAddedListedDepreciatedAndTheOneOfNoCostRefused()
+        {
+            // The currency, the chart of accounts and the default vouchers, dated within this
+            // build's demo limit.
+            var currencies = new CurrencyFDM();
+            CurrencyVO currency = currencies.GetNew();
+            currency.LocalName = currency.EnglishName = "Riyal";
+            currency.Type = CurrencyVO.Types.Local;
+            currency.Price = 1;
+            currencies.Persist(currency);
+            var accounts = new AccountFDM();
+            AccountVO root = Account(accounts, null, "Expenses");
+            Account(accounts, root, "Depreciation expense");
+            Account(accounts, root, "Accumulated depreciation");
+            new VoucherPropertiesFDM().CreateDefualtVouchers();
+            var property = new VoucherFDM().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.FixedAsset);
+            property.VoucherDate = new DateTime(2023, 1, 31);
+            new global::Data.DAO.Accounts.VoucherPropertiesDAO().Persist(property);
+
+            var mdi = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
+            var driver = new FormDriver().On("frmServerSelect", Pick).KeepOpen("frmFixedAssetIndex").KeepOpen("frmAssetsDepreciationCalc");
+            AppDomain.CurrentDomain.FirstChanceException += (s, e) => { if (e.Exception.Message.Contains("Object reference")) System.IO.File.AppendAllText("/tmp/fa-fce.txt", e.Exception + "\n\n"); };
+            FixedAssetVO truck = null, desk = null;
+            driver.Run(mdi, () =>
+            {
+                new frmRunForm().ShowForm("frmFixedAssetIndex", mdi);
+                var index = Application.OpenForms.OfType<frmFixedAssetIndex>().Single();
+
+                _picks.Enqueue("Depreciation expense");
+                _picks.Enqueue("Accumulated depreciation");
+                driver.On("frmFixedAsset", Fill("Vehicles", FixedAssetVO.NodeTypes.Node, "0", "0", form =>
+                {
+                    Select(Field<WinButtonEdit>(form, "stbAccountDebit"));
+                    Select(Field<WinButtonEdit>(form, "stbAccountCredit"));
+                }));
+                Click(index, "tsFixedAsset", "btnAdd");
+
+                // Assets added under the group chosen in the list take its accounts.
+                _picks.Enqueue("Vehicles");
+                Select(Field<WinButtonEdit>(index, "stbParent"));
+                driver.On("frmFixedAsset", Fill("Truck", FixedAssetVO.NodeTypes.Leaf, "12000", "20"));
+                Click(index, "tsFixedAsset", "btnAdd");
+                driver.On("frmFixedAsset", Fill("Desk", FixedAssetVO.NodeTypes.Leaf, "0", "20"));
+                Click(index, "tsFixedAsset", "btnAdd");
+
+                var listed = Rows<FixedAssetVO>(Field<GridView>(index, "gvFixedAsset"));
+                Assert.Equal(new[] { "Truck", "Desk" }, listed.Select(o => o.Name));
+                truck = new FixedAssetDAO().GetById(listed[0].Id);
+                desk = new FixedAssetDAO().GetById(listed[1].Id);
+                Assert.Equal("Vehicles", truck.Parent.Name);
+                Assert.Equal("Depreciation expense", truck.AccountDebit.Name);
+
+                // The truck depreciated to 31 January 2023: 12000 * 20% / 365 * 73 days = 480.
+                new frmRunForm().ShowForm("frmAssetsDepreciationCalc", mdi);
+                var calc = Application.OpenForms.OfType<frmAssetsDepreciationCalc>().Single();
+                Field<WinDateTime>(calc, "dtFrom").Value = new DateTime(2022, 1, 1);
+                Field<WinDateTime>(calc, "dtTo").Value = new DateTime(2022, 12, 31);
+                Field<WinDateTime>(calc, "dtCalcTo").Value = new DateTime(2023, 1, 31);
+                _picks.Enqueue("Vehicles");
+                Select(Field<WinButtonEdit>(calc, "stbParent"));
+                var grid = Field<GridView>(calc, "gvDepreciation");
+                Assert.Equal(2, grid.RowCount);
+                grid.SetRowCellValue(Rows<FixedAssetVO>(grid).ToList().FindIndex(o => o.Name == "Truck"), "IsDepreciate", true);
+                Field<Button>(calc, "btnCalculate").PerformClick();
+                Assert.Equal(480m, Rows<FixedAssetVO>(grid).Single(o => o.Name == "Truck").CurrentDepreciationAmount);
+                Click(calc, "tsDepreciation", "btnSave");
+                calc.Close();
+
+                // The asset of no cost: a depreciation date chosen on its form is refused.
+                var indexGrid = Field<GridView>(index, "gvFixedAsset");
+                indexGrid.FocusedRowHandle = Rows<FixedAssetVO>(indexGrid).ToList().FindIndex(o => o.Name == "Desk");
+                driver.On("frmFixedAsset", form =>
+                {
+                    Field<WinDateTime>(form, "dtToDateDepreciation").Value = new DateTime(2023, 1, 31);
+                    Click(form, "winToolStripItm1", "btnExit");
+                });
+                Click(index, "tsFixedAsset", "btnEdit");
+                index.Close();
+                mdi.Close();
+            });
+
+            System.IO.File.WriteAllLines("/tmp/fa-closed.txt", driver.Closed);
+            var depreciation = new FixedAssetDAO().GetById(truck.Id).Depreciations.Single();
+            Assert.Equal(73, depreciation.DepreciationDaysNumber);
+            Assert.Equal(480m, Math.Round(depreciation.DepreciationAmount, 2));
+            Assert.Equal(11520m, Math.Round(depreciation.AssetNetAmount, 2));
+            var items = depreciation.Voucher.VoucherItems;
+            Assert.Equal(480m, Math.Round(items.Single(o => o.Account.Name == "Depreciation expense").InputDebit, 2));
+            Assert.Equal(480m, Math.Round(items.Single(o => o.Account.Name == "Accumulated depreciation").InputCredit, 2));
+
+            Assert.Empty(new FixedAssetDAO().GetById(desk.Id).Depreciations);
+            Assert.Contains(driver.Closed, o => o.Contains("Desk"));
+        }
+    }
+}

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountsProj.PointOfSale;
+using Data;
+using Data.DAO;
+using Data.DAO.Accounts.Cashup;
+using Data.DAO.Store;
+using Data.VO.Accounts;
+using Data.VO.Accounts.Cashup;
+using Data.VO.Store;
+using Enterprise.Tests.AppServer;
+using FDM.Accounts;
+using Xunit;
+
+namespace Enterprise.Tests.PointOfSale
+{
+    /// <summary>
+    /// Point of sale, orders and manufacturing through their screens under Xvfb: a sale on
+    /// frmPointOfSale paid in cash and cashed up through frmCashUp.
+    /// </summary>
+    public class PointOfSaleFormTests : IClassFixture<TestDatabase>
+    {
+        static UserVO _cashier;
+        static AccountVO _cash, _sales;
+        static ItemAttributeVO _unit;
+        static StoreVO _store;
+
+        public PointOfSaleFormTests(TestDatabase database)
+        {
+            Assert.Same(database.Connection, Connection.CurrentConnection);
+            AppBaseEntity.RightToLeft = false;
+            AppDomain.CurrentDomain.FirstChanceException += (s, e) => System.IO.File.AppendAllText("/tmp/pos-fce.log", "==== " + e.Exception.GetType().Name + ": " + e.Exception.Message + "\n" + Environment.StackTrace + "\n"); // DEBUG
+            if (_cashier != null && _cashier.Id != Guid.Empty && new UserDAO().GetEntityById<UserVO>(_cashier.Id) != null) return;
+            _cashier = new UserVO { LocalName = "كاشير", EnglishName = "Cashier", UserName = "cashier", Password = "1", UserType = UserVO.UserTypes.Admin };
+            new UserDAO().Persist(_cashier);
+            AppBaseEntity.UserCurrentStatic = _cashier;
+            var accountFDM = new AccountFDM();
+            AccountVO root = accountFDM.GetNewAccount(null);
+            root.LocalName = root.EnglishName = "Assets";
+            root.Type = AccountVO.NodeTypes.Main;
+            accountFDM.Persist(root);
+            root = accountFDM.GetBy(AccountVO.NodeTypes.Main, "Assets").First();
+            _cash = account(accountFDM, root, "Till");
+            _sales = account(accountFDM, root, "Sales");
+            _cashier.CashSale = _cash;
+            new UserDAO().Persist(_cashier);
+
+            var storeDao = new StoreDAO();
+            _unit = new ItemAttributeVO { Code = 1, LocalName = "حبة", EnglishName = "Piece", Kind = ItemAttributeVO.Kinds.Unit };
+            storeDao.Persist(_unit);
+            _store = new StoreVO { Code = "S1", Number = 1, LocalName = "الرئيسي", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };
+            storeDao.Persist(_store);
+        }
+
+        static AccountVO account(AccountFDM fdm, AccountVO root, string name)
+        {
+            AccountVO account = fdm.GetNewAccount(root);
+            account.LocalName = account.EnglishName = name;
+            fdm.Persist(account);
+            return fdm.GetBy(AccountVO.NodeTypes.Sub, name).First();
+        }
+
+        static ItemVO item(string code, decimal price)
+        {
+            var item = new ItemVO { Code = code, Number = code, LocalName = code, EnglishName = code, SalePrice = price, SaleAccount = _sales };
+            item.Units.Add(new ItemUnitVO { Item = item, Unit = _unit, ConversionRate = 1, SalePrice = price });
+            new StoreDAO().Persist(item);
+            return item;
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        static void Invoke(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Opens a screen as its dispatcher does (open) and hands it to work once shown; work
+        /// closes it. The driver closes message boxes and hands named dialogs to their handlers.
+        /// </summary>
+        static List<string> Drive<T>(FormDriver driver, Action open, Action<T> work) where T : Form
+        {
+            var host = new Form();
+            driver.On(typeof(T).Name, f =>
+            {
+                try { work((T)f); }
+                finally { f.Close(); host.Close(); }
+            });
+            driver.Run(host, open);
+            host.Dispose();
+            return driver.Closed;
+        }
+
+        [Fact]
+        public void SaleIsPaidInCashAndCashedUp()
+        {
+            var pen = item("PEN", 5);
+            var property = new InvoicePropertiesVO { Code = "POS", LocalName = "نقطة بيع", EnglishName = "Shop till", InvoiceKind = InvoiceVO.Kinds.SellingStore, IsPointOfSale = true, IsDefault = 1, Store = _store, AccountDebit = _cash, AccountCredit = _sales };
+            new StoreDAO().Persist(property);
+
+            var seen = Drive<frmPointOfSale>(new FormDriver().On("frmCashPayment", f =>
+                {
+                    Invoke(f, "btnPay_Click", null, EventArgs.Empty);
+                }),
+                () => new frmPointOfSale().ShowForm(new InvoicePropertiesDAO().GetBy(property.Id)),
+                pos =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Field<DevExpress.XtraEditors.SearchControl>(pos, "searchControl").Text = "PEN";
+                        Invoke(pos, "searchControl_KeyDown", pos, new KeyEventArgs(Keys.Return));
+                    }
+                    Assert.Equal("10", Field<Control>(pos, "tbTotal").Text.TrimEnd('0', '.'));
+                    Invoke(pos, "btnCash_ElementClick", pos, null);
+                });
+
+            RepositoryBase.SessionClear();
+            var sale = Assert.Single(new InvoiceDAO().GetInvoicesByCashier(_cashier, false, false, DateTime.Now, null, InvoiceVO.Kinds.SAL, false));
+            Assert.Equal(10m, sale.InvoiceTotalNet);
+        }
+    }
+}

@@ -1,0 +1,438 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AppMain.Commons;
+using Data;
+using Data.DAO;
+using Data.DAO.RealEstate;
+using Data.VO.Accounts;
+using Data.DAO.Maintenance;
+using Data.VO.Maintenance;
+using Data.VO.RealEstate;
+using Data.VO.Settings;
+using DevExpress.XtraGrid.Views.Grid;
+using Enterprise.Tests.AppServer;
+using FDM.Accounts;
+using RealEstateApp.Common;
+using RealEstateApp.Leases;
+using WinControls;
+using NHibernate.Linq;
+using Xunit;
+
+namespace Enterprise.Tests.RealEstate
+{
+    /// <summary>
+    /// Real estate and maintenance through their screens under Xvfb, each opened as frmRunForm
+    /// opens it: a unit type made on frmRealEstateTemplate is given to a unit added under a
+    /// property (frmRealEstateList, frmRealEstateItem, frmRealEstateUnitList, frmRealEstateUnit);
+    /// a unit is leased on frmLeaseItem with a payment voucher and its entry voucher, and a second
+    /// lease of the same unit is refused; a maintenance request becomes a job that moves through
+    /// its stages; a maintenance contract is made and cancelled.
+    /// </summary>
+    public partial class RealEstateFormTests : IClassFixture<TestDatabase>
+    {
+        static AccountVO _root;
+
+        public RealEstateFormTests(TestDatabase database)
+        {
+            Assert.Same(database.Connection, Connection.CurrentConnection);
+            AppBaseEntity.RightToLeft = false;
+            AppBaseEntity.UserCurrentStatic = new UserVO { UserType = UserVO.UserTypes.Admin };
+            if (_root != null && new AccountFDM().GetBy(AccountVO.NodeTypes.Main, "Assets").Any()) return;
+            var accountFDM = new AccountFDM();
+            AccountVO root = accountFDM.GetNewAccount(null);
+            root.LocalName = root.EnglishName = "Assets";
+            root.Type = AccountVO.NodeTypes.Main;
+            accountFDM.Persist(root);
+            _root = accountFDM.GetBy(AccountVO.NodeTypes.Main, "Assets").First();
+        }
+
+        static AccountVO account(string name, AccountVO.AccountTypes type = default)
+        {
+            var fdm = new AccountFDM();
+            AccountVO account = fdm.GetNewAccount(_root);
+            account.LocalName = account.EnglishName = name;
+            if (type != default) account.AccountType = type;
+            fdm.Persist(account);
+            return fdm.GetBy(AccountVO.NodeTypes.Sub, name).First();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        static void Invoke(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        static void Click(Form form, string strip, string button)
+        {
+            Field<ToolStrip>(form, strip).Items[button].PerformClick();
+        }
+
+        /// <summary>Presses the selection button of a WinButtonEdit.</summary>
+        static void Select(Form form, string box)
+        {
+            typeof(WinButtonEdit).GetMethod("OnSelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<WinButtonEdit>(form, box), new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Focuses the grid row whose object matches; false when none does.</summary>
+        static bool Focus(GridView grid, Func<object, bool> match)
+        {
+            for (int i = 0; i < grid.RowCount; i++)
+                if (match(grid.GetRow(i)))
+                {
+                    grid.FocusedRowHandle = i;
+                    return true;
+                }
+            return false;
+        }
+
+        /// <summary>A handler for frmServerSelect that picks the row whose name is name.</summary>
+        static Action<Form> Pick(string name)
+        {
+            return f =>
+            {
+                Assert.True(Focus(Field<GridView>(f, "gvSelect"), o => ((AppBaseEntity)o).Name == name), name + " is not offered");
+                Invoke(f, "SelectedItem");
+            };
+        }
+
+        /// <summary>
+        /// Opens a screen in an MDI main window (open: as frmRunForm or its caller does) and hands
+        /// the screen of type T to work; the driver closes message boxes and hands the named
+        /// dialogs to their handlers. Returns what the driver closed.
+        /// </summary>
+        static List<string> Run<T>(FormDriver driver, Action<Form> open, Action<T> work) where T : Form
+        {
+            var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
+            driver.KeepOpen(typeof(T).Name).Run(main, () =>
+            {
+                try
+                {
+                    open(main);
+                    work(Application.OpenForms.OfType<T>().Last());
+                }
+                finally
+                {
+                    foreach (var f in Application.OpenForms.OfType<T>().ToList()) f.Close();
+                    main.Close();
+                }
+            });
+            main.Dispose();
+            return driver.Closed;
+        }
+
+        static Action<Form> Menu(string entry)
+        {
+            return main => new frmRunForm().ShowForm(entry, main);
+        }
+
+        [Fact]
+        public void PropertyGetsAUnitOfATemplateType()
+        {
+            // The unit types: the menu opens the template index for unit features, the unit form
+            // picks among unit types, so the kind is set as the unit type screen would.
+            frmRealEstateTemplateIndex.kind = RealEstateTemplateVO.Kinds.UnitType;
+            var driver = new FormDriver().On("frmRealEstateTemplate", f =>
+            {
+                Field<TextBox>(f, "tbCode").Text = "FL2";
+                Field<TextBox>(f, "tbLocalName").Text = "شقة غرفتين";
+                Field<TextBox>(f, "tbEnglishName").Text = "Two-room flat";
+                Field<WinComboBox>(f, "cbTaxKind").SelectedValue = RealEstateTemplateVO.TaxKinds.Tax;
+                Click(f, "tsTemplate", "btnSave");
+            });
+            Run<frmRealEstateTemplateIndex>(driver, main => new frmRunForm { MdiParent = main }.ShowFormIndex<frmRealEstateTemplateIndex>(0, 0), index =>
+            {
+                Click(index, "tsTemplate", "btnAdd");
+                Assert.Equal(new[] { "Two-room flat" }, Field<DataGridView>(index, "dgTemplate").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["Name"].Value));
+            });
+
+            var seen = Run<RealEstateApp.RealEstates.frmRealEstateList>(new FormDriver().KeepOpen("frmRealEstateUnitList")
+                .On("frmRealEstateItem", f =>
+                {
+                    Field<TextBox>(f, "tbCode").Text = "TA";
+                    Field<TextBox>(f, "tbLocalName").Text = "برج أ";
+                    Field<TextBox>(f, "tbEnglishName").Text = "Tower A";
+                    Field<WinComboBox>(f, "cbNodeType").SelectedValue = RealEstateVO.NodeTypes.Registered;
+                    Click(f, "tsMain", "btnSave");
+                    f.Close();
+                })
+                .On("frmRealEstateUnit", f =>
+                {
+                    Field<TextBox>(f, "tbLocalName").Text = "شقة 1";
+                    Field<TextBox>(f, "tbEnglishName").Text = "Flat 1";
+                    Select(f, "stbUnitType");
+                    Click(f, "tsRealEstateUnit", "btnSave");
+                    f.Close();
+                })
+                .On("frmServerSelect", Pick("Two-room flat")),
+                Menu("frmRealEstateList"), list =>
+                {
+                    Click(list, "tsRealEstateIndex", "btnAdd");
+                    var grid = Field<GridView>(list, "gvRealEstate");
+                    Assert.True(Focus(grid, o => ((RealEstateVO)o).Name == "Tower A"));
+                    Invoke(list, "gcRealEstateIndex_DoubleClick", list, EventArgs.Empty);
+                    var units = Application.OpenForms.OfType<RealEstateApp.RealEstateUnit.frmRealEstateUnitList>().Single();
+                    Click(units, "tsMain", "btnAdd");
+                    var rows = Field<GridView>(units, "gvMain");
+                    Assert.Equal(1, rows.RowCount);
+                    var unit = (RealEstateUnitVO)rows.GetRow(0);
+                    Assert.Equal(new[] { "Flat 1", "Tower A", "Two-room flat" }, new[] { unit.Name, unit.RealEstate.Name, unit.UnitType.Name });
+                    units.Close();
+                });
+            var saved = RepositoryBase.Session.Query<RealEstateUnitVO>().ToList().Single();
+            Assert.True("Two-room flat" == saved.UnitType?.Name, string.Join(" | ", seen));
+        }
+    
+        static TemplateHolder _leaseData;
+
+        /// <summary>What the lease tests share: the accounts and the unit type.</summary>
+        class TemplateHolder
+        {
+            public AccountVO Cash, Revenue;
+            public RealEstateVO Property;
+            public RealEstateTemplateVO UnitType;
+        }
+
+        /// <summary>
+        /// The company data a lease rests on (made as the settings screens would): the local
+        /// currency, a contract and an entry voucher type, the real estate setting, a property
+        /// with its posting accounts, and a tenant under a group that holds the tenants' account.
+        /// </summary>
+        static TemplateHolder leaseData()
+        {
+            if (_leaseData != null) return _leaseData;
+            var dao = new RealEstateTemplateDAO();
+            var currencyFDM = new CurrencyFDM();
+            CurrencyVO currency = currencyFDM.GetNew();
+            currency.LocalName = currency.EnglishName = "Riyal";
+            currency.Type = CurrencyVO.Types.Local;
+            currency.Price = 1;
+            currencyFDM.Persist(currency);
+            currency = currencyFDM.GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
+            var properties = new Dictionary<VoucherVO.VoucherKinds, VoucherPropertiesVO>();
+            int n = 1;
+            foreach (var kind in new[] { VoucherVO.VoucherKinds.Contract, VoucherVO.VoucherKinds.Exchange })
+            {
+                properties[kind] = new VoucherPropertiesVO { Code = n.ToString(), Number = n, IdNumber = n++, SpecialNumber = 1, BookNumber = "A", VoucherKind = kind, LocalName = kind.ToString(), EnglishName = kind.ToString(), IsDefault = 1, IsPost = true, Currency = currency };
+                dao.Persist(properties[kind]);
+            }
+            dao.Persist(new RealEstateSettingVO { UnearnedRevenueKind = RealEstateSettingVO.UnearnedRevenueKinds.NoDistribution, VoucherProperty = properties[VoucherVO.VoucherKinds.Contract], EntryVoucherProperty = properties[VoucherVO.VoucherKinds.Exchange] });
+            new Business.RealEstate.LeaseBE().ResetLeaseSetting();
+
+            var data = new TemplateHolder { Cash = account("Cash"), Revenue = account("Rent revenue") };
+            var tenants = account("Tenants", AccountVO.AccountTypes.Recivable);
+            data.UnitType = new RealEstateTemplateVO { Code = "SH", Number = 90, LocalName = "محل", EnglishName = "Shop", Kind = RealEstateTemplateVO.Kinds.UnitType, TaxKind = RealEstateTemplateVO.TaxKinds.NoTax };
+            dao.Persist(data.UnitType);
+            data.Property = new RealEstateVO { Code = "ML", Number = 90, LocalName = "السوق", EnglishName = "Mall", NodeType = RealEstateVO.NodeTypes.Registered, Kind = RealEstateVO.Kinds.Investment,
+                PropertyRevenue = data.Revenue, PropertyOwner = account("Owner"), UnearnedRevenue = account("Unearned rent"), TenantInsurance = account("Deposits"), ManagementRevenue = account("Management"), OtherRevenue = account("Other fees") };
+            dao.Persist(data.Property);
+            var group = new CustomerSupplierVO { Code = "TG", Number = 1, LocalName = "المستأجرون", EnglishName = "Tenants", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Main, Account = tenants };
+            dao.Persist(group);
+            dao.Persist(new CustomerSupplierVO { Code = "T1", Number = 2, LocalName = "مستأجر", EnglishName = "Tenant One", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Parent = group });
+            return _leaseData = data;
+        }
+
+        static RealEstateUnitVO shop(string name)
+        {
+            var data = leaseData();
+            var unit = new RealEstateUnitVO { Code = name, Number = new RealEstateUnitDAO().GetLastNumber(), LocalName = name, EnglishName = name, RealEstate = data.Property, UnitType = data.UnitType };
+            unit.RentPrices.Add(new RentPriceVO { RentalKind = RentPriceVO.RentalKinds.Yearly, Price = 12000, RealEstateUnit = unit });
+            new RealEstateTemplateDAO().Persist(unit);
+            return unit;
+        }
+
+        static string _unitToPick;
+
+        /// <summary>The lease screen's dialogs: the unit, the tenant and the payment voucher.</summary>
+        static FormDriver leaseDriver()
+        {
+            return new FormDriver()
+                .On("frmLeaseSelect", f =>
+                {
+                    Assert.True(Focus(Field<GridView>(f, "gvMain"), o => ((RealEstateUnitVO)o).Name == _unitToPick), _unitToPick + " is not offered");
+                    Invoke(f, "selectFocused");
+                })
+                .On("frmAccountingShow", f =>
+                {
+                    Assert.True(Focus(Field<GridView>(f, "gvSelect"), o => ((AppBaseEntity)o).Name == "Tenant One"));
+                    Invoke(f, "SelectedItem");
+                })
+                .On("frmVoucher", f =>
+                {
+                    Field<DevExpress.XtraEditors.LookUpEdit>(f, "lkpAccount").EditValue = leaseData().Cash.Id;
+                    Field<Control>(f, "txtAmount").Text = "3000";
+                    Invoke(f, "addRow");
+                    Invoke(f, "save");
+                });
+        }
+
+        /// <summary>
+        /// Fills a new lease on frmLeaseItem: the unit through frmLeaseSelect, the tenant through
+        /// frmAccountingShow, a year from 1 January 2023 at the yearly rent, and a deposit.
+        /// </summary>
+        static void fillLease(Form lease, string unit)
+        {
+            _unitToPick = unit;
+            Select(lease, "stbRealEstateUnit");
+            Select(lease, "stbLeaseTenant1");
+            Field<DateTimePicker>(lease, "dtContractDate").Value = Field<DateTimePicker>(lease, "dtLeaseStartDate").Value = new DateTime(2023, 1, 1);
+            Field<DateTimePicker>(lease, "dtLeaseEndDate").Value = new DateTime(2023, 12, 31);
+            var rent = Field<TextBox>(lease, "tbLeaseTotalRentalFee");
+            rent.Focus();
+            rent.Text = "12000";
+            Field<TextBox>(lease, "tbInsurance").Text = "1000";
+            Console.WriteLine("DBG unit=" + Field<Control>(lease, "stbRealEstateUnit").Text + " en=" + Field<Control>(lease, "stbRealEstateUnit").Enabled + " tenant=" + Field<Control>(lease, "stbLeaseTenant1").Text + " visible=" + lease.Visible);
+        }
+
+        static IList<LeaseVO> leasesOf(string unit)
+        {
+            RepositoryBase.SessionClear();
+            return RepositoryBase.Session.Query<LeaseVO>().ToList().Where(o => o.RealEstateUnit.Name == unit).ToList();
+        }
+
+        [Fact]
+        public void UnitIsLeasedWithItsPaymentAndEntryVoucher()
+        {
+            shop("Shop 1");
+            var seen = Run<frmLeaseItem>(leaseDriver(), Menu("frmLeaseItem"), lease =>
+            {
+                fillLease(lease, "Shop 1");
+                // The payments tab's Add button.
+                Invoke(lease, "btnAddPayment_Click", lease, EventArgs.Empty);
+                Assert.Equal("3,000.00", Field<Control>(lease, "tbCashTotal").Text);
+                Click(lease, "tsLeaseItem", "btnLeaseCreate");
+            });
+
+            var saved = leasesOf("Shop 1");
+            Assert.True(saved.Count == 1, string.Join(" | ", seen));
+            LeaseVO leased = saved[0];
+            Assert.Equal(LeaseVO.Statuses.Current, leased.Status);
+            Assert.Equal(RealEstateUnitVO.Statuses.Rented, leased.RealEstateUnit.Status);
+            Assert.Equal(new[] { 3000m }, leased.Vouchers.Select(o => o.VoucherItems.Sum(i => i.InputDebit)));
+            var entry = leased.EntryVoucher.VoucherItems;
+            Assert.Equal(13000m, entry.Sum(o => o.InputDebit));
+            Assert.Equal(12000m, entry.Where(o => o.Account.Id == leaseData().Revenue.Id).Sum(o => o.InputCredit));
+            Assert.Equal(13000m, entry.Sum(o => o.InputCredit));
+        }
+
+        [Fact]
+        public void SecondLeaseOfAUnitIsRefused()
+        {
+            shop("Shop 2");
+            var seen = Run<frmLeaseItem>(leaseDriver(), Menu("frmLeaseItem"), first =>
+            {
+                fillLease(first, "Shop 2");
+                Menu("frmLeaseItem")(first.MdiParent);
+                var second = Application.OpenForms.OfType<frmLeaseItem>().Last();
+                Assert.NotSame(first, second);
+                fillLease(second, "Shop 2");
+                Click(first, "tsLeaseItem", "btnLeaseCreate");
+                Click(second, "tsLeaseItem", "btnLeaseCreate");
+            });
+
+            Assert.True(leasesOf("Shop 2").Count == 1, string.Join(" | ", seen));
+            Assert.Contains(seen, o => o.Contains("vailable"));
+        }
+
+        /// <summary>
+        /// frmServerSelect handed the rows to pick in turn, each by a match on the listed object.
+        /// </summary>
+        static FormDriver picking(params Func<object, bool>[] picks)
+        {
+            var queue = new Queue<Func<object, bool>>(picks);
+            return new FormDriver().On("frmServerSelect", f =>
+            {
+                Assert.True(Focus(Field<GridView>(f, "gvSelect"), queue.Dequeue()), "not offered");
+                Invoke(f, "SelectedItem");
+            });
+        }
+
+        static Func<object, bool> named(string name)
+        {
+            return o => ((AppBaseEntity)o).Name == name;
+        }
+
+        [Fact]
+        public void RequestBecomesAJobThatMovesThroughItsStages()
+        {
+            leaseData();
+            var dao = new MaintenanceRequestDAO();
+            var requestType = new MaintenanceRequestPropertyVO { Code = "R", Number = 1, IdNumber = 1, LocalName = "إصلاح", EnglishName = "Repairs" };
+            var jobType = new MaintenanceJobPropertyVO { Code = "J", Number = 1, IdNumber = 1, LocalName = "ورشة", EnglishName = "Workshop" };
+            dao.Persist(requestType);
+            dao.Persist(jobType);
+            int n = 1;
+            foreach (var stage in new[] { "Received", "Repaired" })
+                dao.Persist(new MaintenanceStageVO { Code = "S" + n, Number = n, IdNumber = n++, LocalName = stage, EnglishName = stage });
+            dao.Persist(new MaintenanceModuleVO { Code = "K1", Number = 1, LocalName = "شاشة", EnglishName = "Screen repair", ModuleType = MaintenanceModuleVO.ModuleTypes.MaintenanceKindModule, NodeType = AccountVO.NodeTypes.SubAccount });
+
+            var seen = Run<MaintenanceApp.MaintenanceRequest.frmMaintenanceRequest>(picking(named("Tenant One"), named("Screen repair")),
+                main => new frmRunForm().ShowForm("frmMaintenanceRequest", main, requestType.Id), request =>
+                {
+                    Select(request, "stbCustomer");
+                    Select(request, "stbMaintenanceKind");
+                    Click(request, "tsMain", "btnSave");
+                });
+            RepositoryBase.SessionClear();
+            var saved = RepositoryBase.Session.Query<MaintenanceRequestVO>().ToList();
+            Assert.True(saved.Count == 1, string.Join(" | ", seen));
+
+            seen = Run<MaintenanceApp.MaintenanceJob.frmMaintenanceJob>(picking(o => ((MaintenanceRequestVO)o).Id == saved[0].Id, named("Received"), named("Repaired")),
+                main => new frmRunForm().ShowForm("frmMaintenanceJob", main, jobType.Id), job =>
+                {
+                    Select(job, "stbMaintenanceRequest");
+                    Field<GridView>(job, "gvMain").FocusedRowHandle = 0;
+                    Select(job, "stbMaintenanceStage");
+                    Click(job, "tsMain", "btnSave");
+                    Select(job, "stbMaintenanceStage");
+                    Click(job, "tsMain", "btnSave");
+                });
+            RepositoryBase.SessionClear();
+            var jobs = RepositoryBase.Session.Query<MaintenanceJobVO>().ToList();
+            Assert.True(jobs.Count == 1, string.Join(" | ", seen));
+            Assert.Equal(saved[0].Id, jobs[0].MaintenanceRequest.Id);
+            Assert.Equal(MaintenanceJobVO.Statuses.InProgress, jobs[0].Status);
+            var detail = jobs[0].MaintenanceJobDetails.Single();
+            Assert.Equal(new[] { "Screen repair", "Repaired", "Tenant One" }, new[] { detail.MaintenanceKind.Name, detail.MaintenanceJobStage.MaintenanceStage.Name, jobs[0].Customer.Name });
+        }
+
+        [Fact]
+        public void ContractIsMadeAndCancelled()
+        {
+            leaseData();
+            var contractType = new MaintenanceContractPropertyVO { Code = "C", Number = 1, IdNumber = 1, LocalName = "سنوي", EnglishName = "Yearly care", IsDefault = 1, HideTabRequest = true, HideTabOrder = true, HideTabInvoice = true, HideTabVoucher = true };
+            new MaintenanceRequestDAO().Persist(contractType);
+            var seen = Run<MaintenanceApp.MaintenanceContract.frmMaintenanceContract>(picking(named("Tenant One")),
+                main => new frmRunForm().ShowForm("frmMaintenanceContract", main, contractType.Id), contract =>
+                {
+                    Select(contract, "stbCustomer");
+                    Click(contract, "tsMaintenanceContract", "btnSave");
+                });
+            RepositoryBase.SessionClear();
+            var contracts = RepositoryBase.Session.Query<MaintenanceContractVO>().ToList();
+            Assert.True(contracts.Count == 1, string.Join(" | ", seen));
+
+            var main2 = new Form { IsMdiContainer = true };
+            seen = picking(o => ((MaintenanceContractVO)o).Id == contracts[0].Id).On("frmContractCancel", f =>
+            {
+                Select(f, "stbMaintenanceContract");
+                Click(f, "tsMain", "btnSave");
+                f.Close();
+            }).Run(main2, () =>
+            {
+                new frmRunForm().ShowForm("frmContractCancel", main2);
+                main2.Close();
+            }).Closed;
+            main2.Dispose();
+            RepositoryBase.SessionClear();
+            Assert.True(RepositoryBase.Session.Query<ContractCancelVO>().Count() == 1, string.Join(" | ", seen));
+            Assert.Equal(MaintenanceContractVO.Statuses.Canceled, RepositoryBase.Session.Get<MaintenanceContractVO>(contracts[0].Id).Status);
+        }
+    }
+}

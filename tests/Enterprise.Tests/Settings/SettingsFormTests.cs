@@ -1,0 +1,299 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Data;
+using Data.DAO.Settings;
+using Data.VO.Accounts;
+using Data.VO.Settings;
+using Data.VO.Store;
+using Enterprise.Tests.AppServer;
+using FDM;
+using FDM.Accounts;
+using Settings;
+using Xunit;
+
+namespace Enterprise.Tests.Settings
+{
+    /// <summary>
+    /// The settings pages of frmSettings under Xvfb, each opened as frmSettings opens it (chosen in
+    /// its page list), changed through its own controls, saved with its own button and read back by
+    /// the code that uses it: the company's voucher numbering setting by VoucherFDM, the tax
+    /// settings by a new invoice and by voucher posting, a financial year by the lease code's
+    /// current year end, the SMS settings by the SMS reader, the Hijri year by its DAO, the
+    /// reminder service's and an attendance machine's registration by the config.xml their
+    /// services read, and the display screen by the point of sale's config reader.
+    /// </summary>
+    public class SettingsFormTests : IClassFixture<TestDatabase>
+    {
+        public SettingsFormTests(TestDatabase database)
+        {
+            Assert.Same(database.Connection, Connection.CurrentConnection);
+            AppBaseEntity.RightToLeft = false;
+            AppBaseEntity.UserCurrentStatic = new UserVO { UserType = UserVO.UserTypes.Admin };
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Opens frmSettings, chooses the page named page in its list and hands the page's control
+        /// to steps; the form closes after. Returns what the driver closed (messages, alerts).
+        /// </summary>
+        static List<string> OnPage(string page, Action<UserControl> steps, FormDriver driver = null)
+        {
+            var form = new frmSettings();
+            driver = driver ?? new FormDriver();
+            driver.Run(form, () =>
+            {
+                var list = FormDriver.Find<ListBox>(form, "lbPages");
+                list.SelectedIndex = list.Items.IndexOf(page);
+                Application.DoEvents();
+                steps(form.Controls.OfType<UserControl>().Single());
+                form.Close();
+            }, 60);
+            form.Dispose();
+            return driver.Closed;
+        }
+
+        static void Click(Control control, string button)
+        {
+            Field<Button>(control, button).PerformClick();
+        }
+
+        /// <summary>A local currency and two accounts, and a new entry voucher of 100 between them.</summary>
+        static VoucherVO NewVoucher(DateTime date)
+        {
+            var currencyFDM = new CurrencyFDM();
+            var currency = currencyFDM.GetBy(new CurrencyFDM.Search { Code = "Riyal" }).FirstOrDefault();
+            if (currency == null)
+            {
+                currency = currencyFDM.GetNew();
+                currency.LocalName = currency.EnglishName = "Riyal";
+                currency.Type = CurrencyVO.Types.Local;
+                currency.Price = 1;
+                currencyFDM.Persist(currency);
+                currency = currencyFDM.GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
+                var accountFDM = new AccountFDM();
+                AccountVO root = accountFDM.GetNewAccount(null);
+                root.LocalName = root.EnglishName = "Assets";
+                root.Type = AccountVO.NodeTypes.Main;
+                accountFDM.Persist(root);
+                root = accountFDM.GetBy(AccountVO.NodeTypes.Main, "Assets").First();
+                foreach (var name in new[] { "Cash", "Capital" })
+                {
+                    AccountVO account = accountFDM.GetNewAccount(root);
+                    account.LocalName = account.EnglishName = name;
+                    accountFDM.Persist(account);
+                }
+                new VoucherPropertiesFDM().CreateDefualtVouchers();
+            }
+            var fdm = new VoucherFDM();
+            var voucher = fdm.GetNew(VoucherVO.VoucherKinds.Entry, fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Entry));
+            voucher.Currency = currency;
+            voucher.CurrencyEquivalent = 1;
+            voucher.VoucherDate = date;
+            voucher.VoucherItems = new List<VoucherItemVO>
+            {
+                new VoucherItemVO { Account = new AccountFDM().GetBy(AccountVO.NodeTypes.Sub, "Cash").First(), InputDebit = 100, VoucherMain = voucher },
+                new VoucherItemVO { Account = new AccountFDM().GetBy(AccountVO.NodeTypes.Sub, "Capital").First(), InputCredit = 100, VoucherMain = voucher }
+            };
+            return voucher;
+        }
+
+        [Fact]
+        public void CompanyNewNumberSettingLetsAVoucherWithoutNumberTakeTheNext()
+        {
+            var voucher = NewVoucher(new DateTime(2023, 1, 15));
+            voucher.Code = 0;
+            Assert.ThrowsAny<Exception>(() => new VoucherFDM().Persist(voucher));
+
+            OnPage("Company", page =>
+            {
+                Field<CheckBox>(page, "cbNewGlNumberIfDoublicated").Checked = true;
+                Click(page, "btnSave");
+            });
+
+            Assert.True(new VoucherSettingsDAO().GetVoucherSettings().NewGlNumberIfDoublicated);
+            voucher = NewVoucher(new DateTime(2023, 1, 16));
+            voucher.Code = 0;
+            new VoucherFDM().Persist(voucher);
+            Assert.True(voucher.Code > 0);
+        }
+
+        [Fact]
+        public void TaxSettingsGiveNewInvoicesTheSalesTaxAndLockEarlierVouchers()
+        {
+            OnPage("Tax", page =>
+            {
+                Field<CheckBox>(page, "cbTaxEnable").Checked = true;
+                Field<TextBox>(page, "tbPercentageTax").Text = "15";
+                Field<TextBox>(page, "tbEnglishName").Text = Field<TextBox>(page, "tbLocalName").Text = "VAT";
+                Field<TextBox>(page, "tbPercentagePurchase").Text = "5";
+                Field<TextBox>(page, "tbEnglishNamePurchase").Text = Field<TextBox>(page, "tbLocalNamePurchase").Text = "Input VAT";
+                Field<WinControls.DevExpressControls.DevDateEdit>(page, "dtLockTransactions").DateTime = new DateTime(2023, 1, 10);
+                Click(page, "btnSave");
+            });
+
+            var property = new InvoicePropertiesVO { Code = "S1", LocalName = "مبيعات", EnglishName = "Sales", InvoiceKind = InvoiceVO.Kinds.Sales };
+            new global::Data.DAO.Store.InvoicePropertiesDAO().Persist(property);
+            InvoiceVO invoice = new FDM.Store.InvoiceFDM().GetNewInvoice(property);
+            Assert.Equal(15m, invoice.InvoiceItems[0].PercentageTax);
+            Assert.Equal(5m, new global::Data.DAO.Accounts.TaxDAO().GetDefaultTax(TaxVO.TaxKinds.Purchase).PercentageTax);
+
+            var voucher = NewVoucher(new DateTime(2023, 1, 5));
+            var error = Assert.ThrowsAny<Exception>(() => new VoucherFDM().Persist(voucher));
+            Assert.Contains(new DateTime(2023, 1, 10).ToShortDateString(), error.Message);
+        }
+
+        [Fact]
+        public void CurrentFinancialYearAddedOnItsPageIsTheYearTheLeasesEnd()
+        {
+            var driver = new FormDriver().On("frmFinancialYear", f =>
+            {
+                FormDriver.Find<TextBox>(f, "tbLocalName").Text = FormDriver.Find<TextBox>(f, "tbEnglishName").Text = "2024";
+                FormDriver.Find<DateTimePicker>(f, "dtStart").Value = new DateTime(2024, 1, 1);
+                FormDriver.Find<DateTimePicker>(f, "dtEnd").Value = new DateTime(2024, 12, 31);
+                FormDriver.Find<CheckBox>(f, "cbIsCurrent").Checked = true;
+                FormDriver.Click(f, "tsFinancialYear", "btnSave");
+            });
+            OnPage("Financial Years", page => FormDriver.Click(page, "tsFinancialYear", "btnAdd"), driver);
+
+            Assert.Equal(new DateTime(2024, 12, 31), new FinancialYearDAO().GetCurrentFinancialYearEnd());
+        }
+
+        [Fact]
+        public void SmsSettingsSavedOnTheirPageAreWhatTheSmsSenderReads()
+        {
+            OnPage("SMS", page =>
+            {
+                Field<TextBox>(page, "tbSmsUserName").Text = "sender";
+                Field<TextBox>(page, "tbSmsPassword").Text = "secret";
+                Field<TextBox>(page, "tbSmsSenderName").Text = "Shop";
+                Click(page, "btnSave");
+            });
+
+            CompanySettingVO sms = new CompanySettingDAO().getSmsSetting();
+            Assert.Equal(new[] { "sender", "secret", "Shop" }, new[] { sms.SmsUserName, sms.SmsPassword, sms.SmsSenderName });
+        }
+
+        [Fact]
+        public void HijriMonthLengthsSavedForTheirYear()
+        {
+            OnPage("Hijri Date", page =>
+            {
+                Field<NumericUpDown>(page, "nYears").Value = 1446;
+                Field<NumericUpDown>(page, "nRamadan").Value = 29;
+                Click(page, "btnSave");
+            });
+
+            Assert.Equal(29, new HijriYearDAO().GetHijriYearBy(1446).Ramadan9);
+        }
+
+        /// <summary>
+        /// The folder of a service's files laid beside the program (as its installer lays it), and
+        /// where a registration copies them (drive-less under MONO_IOMAP).
+        /// </summary>
+        static string LayService(string name)
+        {
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
+            Directory.CreateDirectory(folder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name + ".exe"), Path.Combine(folder, name + ".exe"), true);
+            return folder;
+        }
+
+        [Fact]
+        public void RegisteringTheReminderServiceWritesTheConfigItReads()
+        {
+            LayService("ReminderService");
+            string target = "/SampleSoftService/" + Connection.CurrentConnection.DataBaseName;
+            try
+            {
+                OnPage("Reminder Service", page =>
+                {
+                    Field<TextBox>(page, "tbIntervalMinute").Text = "15";
+                    Click(page, "btnSave");
+                });
+
+                Assert.True(File.Exists(target + "/ReminderService.exe"));
+                Assert.True(File.Exists(target + "/EntityEmailTemplate/Lease.html") || Directory.GetFiles(target + "/EntityEmailTemplate").Length > 0);
+                global::ReminderService.Settings.Config config;
+                using (var reader = new StreamReader(target + "/config.xml"))
+                    config = (global::ReminderService.Settings.Config)new XmlSerializer(typeof(global::ReminderService.Settings.Config)).Deserialize(reader);
+                Connection saved = config.Connections.Single();
+                Assert.Equal(Connection.CurrentConnection.DataBaseName, saved.DataBaseName);
+                Assert.Equal("15", saved.DefaultExpiration);
+            }
+            finally
+            {
+                if (Directory.Exists(target)) Directory.Delete(target, true);
+            }
+        }
+
+        [Fact]
+        public void AttendanceMachineAddedAndRegisteredWritesTheConfigItsServiceReads()
+        {
+            LayService("AttendanceService");
+            var driver = new FormDriver().On("frmAttendanceMachine", f =>
+            {
+                FormDriver.Find<TextBox>(f, "tbDeviceName").Text = "Gate";
+                FormDriver.Find<TextBox>(f, "tbIpAddress").Text = "127.0.0.1";
+                FormDriver.Find<TextBox>(f, "tbPort").Text = "4370";
+                FormDriver.Find<TextBox>(f, "tbIntervalMinute").Text = "5";
+                FormDriver.Click(f, "tsAttendanceMachine", "btnSave");
+            });
+            string target = "/ContosoService/AttendanceService/Gate";
+            try
+            {
+                OnPage("Attendance Machines", page =>
+                {
+                    FormDriver.Click(page, "tsAttendanceMachine", "btnAdd");
+                    var grid = FormDriver.Find<DevExpress.XtraGrid.GridControl>(page, "gcAttendanceMachine");
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                    Assert.Equal(1, view.RowCount);
+                    view.FocusedRowHandle = 0;
+                    FormDriver.Click(page, "tsAttendanceMachine", "btnRegister");
+                }, driver);
+
+                global::AppServer.AppCode.Config config;
+                using (var reader = new StreamReader(target + "/config.xml"))
+                    config = (global::AppServer.AppCode.Config)new XmlSerializer(typeof(global::AppServer.AppCode.Config)).Deserialize(reader);
+                Connection saved = config.Connections.Single();
+                Assert.Equal(new object[] { "127.0.0.1", 4370, "5" }, new object[] { saved.IPAddress, saved.MachinePort, saved.DefaultExpiration });
+                Assert.True(File.Exists(target + "/AttendanceService.exe"));
+            }
+            finally
+            {
+                if (Directory.Exists(target)) Directory.Delete(target, true);
+            }
+        }
+
+        [Fact]
+        public void DisplayScreenPortSavedIsWhatThePointOfSaleReads()
+        {
+            string file = Path.Combine(Application.StartupPath, "ConfigDisplayScreen.xml");
+            try
+            {
+                OnPage("Display Screen", page =>
+                {
+                    Field<ComboBox>(page, "cbPortName").Text = "/dev/ttyS7";
+                    Field<CheckBox>(page, "cbIsActive").Checked = true;
+                    Click(page, "btnSave");
+                });
+
+                var config = global::AppServer.DisplayScreen.ConfigDisplayScreen.GetConfigDisplayScreen();
+                Assert.Equal("/dev/ttyS7", config.PortName);
+                Assert.True(config.IsActive);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
