@@ -57,8 +57,8 @@ namespace HRApp
             {
                 createTreeList();
                 createGrid();
-                tvLoad();
                 tsItems();
+                tvLoad();
                 dgSearch();
             }
             catch (Exception ex)

@@ -221,6 +221,7 @@ namespace DevExpress.XtraEditors.Controls
         public void Add(object value, string description) { Add(new CheckedListBoxItem(value, description)); }
         public void Add(object value, string description, CheckState checkState, bool enabled) { Add(new CheckedListBoxItem(value, description, checkState, enabled)); }
         public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) Add(i); }
+        public new CheckedListBoxItem this[int index] { get { return base[index]; } set { base[index] = value; } }
         public CheckedListBoxItem this[object value] { get { return this.FirstOrDefault(i => DataSourceRows.ValuesEqual(i.Value, value)); } }
         public IEnumerable<CheckedListBoxItem> GetCheckedItems() { return this.Where(i => i.CheckState == CheckState.Checked); }
         public void BeginUpdate() { }

@@ -486,7 +486,7 @@ namespace DevExpress.XtraTreeList
             if (!string.IsNullOrEmpty(CheckBoxFieldName) && node.Record != null) { bool was = filling; filling = true; try { node.View.Checked = DataSourceRows.GetValue(node.Record, CheckBoxFieldName) is bool b && b; } finally { filling = was; } }
             var visible = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
             node.View.Text = string.Join("   ", visible.Select(c => VirtualTreeGetCellValue != null ? Convert.ToString(CellData(node, c)) : node.GetDisplayText(c)));
-            if (GetStateImage != null) { var e = new GetStateImageEventArgs(node); GetStateImage(this, e); node.StateImageIndex = e.NodeImageIndex; node.View.StateImageIndex = e.NodeImageIndex; }
+            if (GetStateImage != null) { var e = new GetStateImageEventArgs(node); GetStateImage(this, e); node.StateImageIndex = e.NodeImageIndex; node.View.StateImageIndex = e.NodeImageIndex < (Tree.StateImageList?.Images.Count ?? 0) ? e.NodeImageIndex : -1; }
             if (GetSelectImage != null)
             {
                 var e = new GetSelectImageEventArgs(node, node == focusedNode); GetSelectImage(this, e);

@@ -174,8 +174,9 @@ namespace AppServer.DashBoard
         }
         protected override void OnHandleDestroyed(EventArgs e)
         {
-            // Disposing here ties the panel's lifetime to its window handle.
-            this.Dispose();
+            // Disposing here ties the panel's lifetime to its window handle (once: under Mono a
+            // handle destroyed by Dispose itself would start Dispose over again).
+            if (!Disposing) this.Dispose();
             base.OnHandleDestroyed(e);
         }
         protected override void Dispose(bool disposing)

@@ -38,6 +38,8 @@ namespace AppMain.Admin
             _search.From = dtFrom.Value;
             _search.To = dtTo.Value;
             _search.Code = tsRecycleBin.Items["tbSearch"].Text;
+            // The deleted items are looked up in one currency: the local one, as the ledgers do.
+            _search.Currency = _search.Currency ?? new Data.DAO.Accounts.CurrencyDAO().GetCurrencyBy(Data.VO.Accounts.CurrencyVO.Types.Local)?.Id;
             ucRecycleBin1.refreshGrid(_search);
         }
 

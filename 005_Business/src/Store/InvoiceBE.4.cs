@@ -133,16 +133,16 @@ namespace Business.Store
             }
 
 
-            // Order kinds move stock in the direction opposite to their matching invoice kinds:
-            // Sale_Order decreases and Purchase_Order increases.
-            if (invoice.Kind == InvoiceVO.Kinds.Purchase ||
+            // Sales, purchase returns and stock issues take stock out; purchases, sales returns
+            // and stock returns bring it in. Order kinds follow their invoice kinds.
+            if (invoice.Kind == InvoiceVO.Kinds.Sales ||
                 invoice.Kind == InvoiceVO.Kinds.PurchaseReturn ||
                 invoice.Kind == InvoiceVO.Kinds.Sale_Order ||
                 invoice.Kind == InvoiceVO.Kinds.InventoryOut)
             {
                 ItemMovemenPost(ref invoice, InvoiceBE.ItemMovmentTypes.Decrease); // سحب انقاص
             }
-            if (invoice.Kind == InvoiceVO.Kinds.Sales ||
+            if (invoice.Kind == InvoiceVO.Kinds.Purchase ||
                 invoice.Kind == InvoiceVO.Kinds.SalesReturn ||
                 invoice.Kind == InvoiceVO.Kinds.Purchase_Order ||
                 invoice.Kind == InvoiceVO.Kinds.DeliveryNoteReturn ||

@@ -538,7 +538,10 @@ namespace Business.Store
             // invoice's currency, kind and date.
             invoice.Voucher.VoucherItems = invoice.Voucher.VoucherItems.Where(o => o.Id != Guid.Empty).ToList();
             invoice.Voucher.Currency = invoice.Currency;
-            invoice.Voucher.MovementType = (MovementTypes)invoice.Kind;
+            // The kinds up to the goods receipt note share their numbers with the movement types;
+            // the opening balance and the consumption have their own.
+            invoice.Voucher.MovementType = invoice.Kind == InvoiceVO.Kinds.ItemOpeningBalance ? MovementTypes.ItemOpeningBalance
+                : invoice.Kind == InvoiceVO.Kinds.ItemConsumption ? MovementTypes.ItemConsumption : (MovementTypes)invoice.Kind;
             invoice.Voucher.VoucherDate = invoice.InvoiceDate;
             invoice.Voucher.Invoice = invoice;
         }

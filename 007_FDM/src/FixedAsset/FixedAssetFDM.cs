@@ -69,8 +69,13 @@ namespace FDM.FixedAsset
         {
             return new FixedAssetBE().Persist(fixedAsset);
         }
+        /// <summary>
+        /// The session is cleared first: the calculation replaced the listed assets' depreciation
+        /// lists, which the voucher's save would otherwise flush (as FDM.Persist does for customers).
+        /// </summary>
         public string Persist(IList<Data.VO.FixedAsset.FixedAssetVO> fixedAssetList)
         {
+            Data.DAO.RepositoryBase.SessionClear();
             return new FixedAssetBE().Persist(fixedAssetList);
         }
         public Data.VO.FixedAsset.DepreciationVO DepreciaionCalculation(Data.VO.FixedAsset.DepreciationVO depreciation)

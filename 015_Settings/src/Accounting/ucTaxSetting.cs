@@ -114,6 +114,13 @@ public class ucTaxSetting : UserControl
       ((AppBaseEntity) this._taxPurchase).LocalName = this.tbLocalNamePurchase.Text;
       this._taxPurchase.IsDefault = true;
       this._taxPurchase.TaxKind = TaxVO.TaxKinds.PurchaseTaxOnInvoice;
+      // A new purchase tax took its number at load, before the new sales tax took the same one.
+      if (this._taxPurchase.Id == Guid.Empty)
+      {
+        TaxVO fresh = this._fdm.GetNewTax();
+        this._taxPurchase.Number = fresh.Number;
+        this._taxPurchase.Code = fresh.Code;
+      }
       TaxVO taxPurchase = this._taxPurchase;
       this.msg = this._fdm.Persist(taxPurchase);
       alertControl.Show(this.Parent as Form, "Notification", this.msg, ".......", (Image) AppServer.Properties.Resources.ApplyOk);

@@ -24,12 +24,12 @@ namespace Settings.AttendanceMachine
                 throw new Exception("Please indicate Interval in Minutes");
             }
             var folderName = "AttendanceService";
-            var serviceDirectory = @"C:\ContosoService\AttendanceService";
+            var serviceDirectory = @"C:/ContosoService/AttendanceService";
             if (!File.Exists(serviceDirectory))
                 Directory.CreateDirectory(serviceDirectory);
             // The per-device folder is named after the machine's Name. Registering the same
             // machine again reuses that folder and overwrites its files.
-            serviceDirectory = serviceDirectory + "\\" + attendanceMachine.Name;
+            serviceDirectory = serviceDirectory + "/" + attendanceMachine.Name;
             Directory.CreateDirectory(serviceDirectory);
             var sourcedDirectory = AppDomain.CurrentDomain.BaseDirectory + folderName;
             // The directory tree is created first so that every File.Copy below has an existing
@@ -49,7 +49,7 @@ namespace Settings.AttendanceMachine
             Connection.CurrentConnection.MachinePort = attendanceMachine.Port.ToInt();
             config.Connections.Add(Connection.CurrentConnection);
             var x = new XmlSerializer(typeof(Config));
-            using (var writer = new StreamWriter(serviceDirectory + "\\config.xml"))
+            using (var writer = new StreamWriter(serviceDirectory + "/config.xml"))
             {
                 x.Serialize(writer, config);
             }

@@ -39,7 +39,7 @@ namespace Settings.Reminder
         private WinControls.WinButtonEdit stbReminderPath;
         private AlertControl alert=new AlertControl();
 
-        private string DestinationPath= @"C:\SampleSoftService";
+        private string DestinationPath= @"C:/SampleSoftService";
 
         public ucReminderTaskRegister()
         {
@@ -88,16 +88,16 @@ namespace Settings.Reminder
       
                 // Reset on every call because the database name is appended below. Otherwise a
                 // second save would nest the name twice.
-                DestinationPath = @"C:\SampleSoftService";
+                DestinationPath = @"C:/SampleSoftService";
                 if (!System.IO.File.Exists(DestinationPath))
                 {
                     System.IO.Directory.CreateDirectory(DestinationPath);
                 }
                 // For example, database "Shop" gives C:\SampleSoftService\Shop.
-                DestinationPath = DestinationPath + "\\" + Connection.CurrentConnection.DataBaseName;
+                DestinationPath = DestinationPath + "/" + Connection.CurrentConnection.DataBaseName;
                 System.IO.Directory.CreateDirectory(DestinationPath);
-                System.IO.Directory.CreateDirectory(DestinationPath + @"\EntityEmailTemplate");
-                new EntityEmailTemplate().CreateTemplate(DestinationPath + @"\EntityEmailTemplate");
+                System.IO.Directory.CreateDirectory(DestinationPath + @"/EntityEmailTemplate");
+                new EntityEmailTemplate().CreateTemplate(DestinationPath + @"/EntityEmailTemplate");
                 tbTaskDefinition.Text = DestinationPath;
            
                 // Folders are created before files, so every copy below already has its target
@@ -124,7 +124,7 @@ namespace Settings.Reminder
                 Connection.CurrentConnection.DefaultExpiration = tbIntervalMinute.Text;
                 configRoot.Connections.Add(Connection.CurrentConnection);
                 var serializer = new XmlSerializer(typeof(Config));
-                using (var stream = new StreamWriter(DestinationPath + @"\config.xml"))
+                using (var stream = new StreamWriter(DestinationPath + @"/config.xml"))
                 {
                     serializer.Serialize(stream, configRoot);
                 }
@@ -178,10 +178,10 @@ namespace Settings.Reminder
                 ProcessStartInfo startInfo = new ProcessStartInfo();
                 startInfo.WindowStyle = ProcessWindowStyle.Maximized;
                 startInfo.FileName = "cmd.exe";
-                DestinationPath = @"C:\SampleSoftService";
+                DestinationPath = @"C:/SampleSoftService";
                 // Must match the folder built in PreRegestering, or the uninstall cannot find
                 // ReminderService.exe. Unlike the install, it is started without the runas verb.
-                startInfo.WorkingDirectory = DestinationPath + "\\" + Connection.CurrentConnection.DataBaseName;
+                startInfo.WorkingDirectory = DestinationPath + "/" + Connection.CurrentConnection.DataBaseName;
                 startInfo.Arguments = "/k ReminderService.exe uninstall";
                 process.StartInfo = startInfo;
 

@@ -43,8 +43,8 @@ namespace WinControls
         }
 
         /// <summary>
-        /// When true, lists of enum values get an empty first entry whose value is null, so index
-        /// 0 means "nothing chosen".
+        /// When true, lists of enum values get an empty first entry whose value is "All", so index
+        /// 0 means "nothing chosen" (the callers compare SelectedValue with "All").
         /// </summary>
         [Category("!CybeNias"), DefaultValue(false)]
         public bool ShowUnselectedItem
@@ -118,7 +118,7 @@ namespace WinControls
         {
             List<EnumListItem> list = new List<EnumListItem>();
             if (_showUnselectedItem)
-                list.Add(new EnumListItem(string.Empty, null));
+                list.Add(new EnumListItem(string.Empty, "All"));
             list.AddRange(items);
             DataSource = null;
             DisplayMember = nameof(EnumListItem.DisplayMember);

@@ -88,6 +88,20 @@ namespace WinControls
             }
         }
 
+        /// <summary>
+        /// Date text sets the value as on .NET (DateTime.Parse); Mono's picker only takes text in
+        /// its display format.
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (DateTime.TryParse(value, out DateTime date)) Value = date;
+                else base.Text = value;
+            }
+        }
+
         protected override void OnValueChanged(EventArgs eventargs)
         {
             if (!_settingNull)

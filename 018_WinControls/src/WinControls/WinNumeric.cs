@@ -20,6 +20,16 @@ namespace WinControls
             container?.Add(this);
         }
 
+        /// <summary>
+        /// A value outside Minimum..Maximum is brought to the nearest bound, as its callers expect
+        /// (ucHijriDate shows a year with no stored month lengths, all 0, in spinners of 29..30).
+        /// </summary>
+        public new decimal Value
+        {
+            get { return base.Value; }
+            set { base.Value = System.Math.Min(Maximum, System.Math.Max(Minimum, value)); }
+        }
+
         [Category("!CybeNias"), Description("Caption shown beside the box")]
         public string Label
         {

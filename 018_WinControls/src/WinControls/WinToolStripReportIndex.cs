@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace WinControls
 {
     /// <summary>
-    /// Tool strip of the report forms: Refresh, Print, Print Default, Customization and Exit,
+    /// Tool strip of the report forms: Refresh, Print, Print Default, Customization, the search box
+    /// tbSearch and Exit,
     /// also reachable as fields so that the forms can switch on nameof(strip.btnPrint).
     /// </summary>
     public class WinToolStripReportIndex : ToolStrip
@@ -26,7 +27,7 @@ namespace WinControls
             btnPrintDefault = WinToolStripBuilder.Button(nameof(btnPrintDefault), "Print Default", "طباعة افتراضية");
             btnShowCustomization = WinToolStripBuilder.Button(nameof(btnShowCustomization), "Customization", "التخصيص");
             btnExit = WinToolStripBuilder.ExitButton();
-            Items.AddRange(new ToolStripItem[] { btnRefresh, btnPrint, btnPrintDefault, btnShowCustomization, btnExit });
+            Items.AddRange(new ToolStripItem[] { btnRefresh, btnPrint, btnPrintDefault, btnShowCustomization, WinToolStripBuilder.SearchBox(), btnExit });
         }
 
         public WinToolStripReportIndex(IContainer container) : this()

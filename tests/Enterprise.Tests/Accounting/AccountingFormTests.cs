@@ -159,6 +159,7 @@ namespace Enterprise.Tests.Accounting
             defaultFDM.Persist(defaults);
 
             var date = new DateTime(2023, 1, 15);
+            string refused = null;
             var driver = new FormDriver().On("frmVoucher", voucher =>
             {
                 Field<DateEdit>(voucher, "dtVoucherDate").DateTime = date;
@@ -167,6 +168,12 @@ namespace Enterprise.Tests.Accounting
                 Field<TextEdit>(voucher, "txtAmount").Text = "250";
                 Field<Button>(voucher, "btnAddRow").PerformClick();
                 FormDriver.Click(voucher, "tsVoucher", "btnSave");
+                // A refused save leaves the voucher open with the reason in an alert.
+                if (!voucher.IsDisposed)
+                {
+                    refused = string.Join(" | ", Application.OpenForms.Cast<Form>().Where(f => f != voucher).SelectMany(f => f.Controls.OfType<Label>()).Select(l => l.Text));
+                    voucher.Close();
+                }
             });
             using (var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
                 driver.Run(main, () =>
@@ -175,6 +182,7 @@ namespace Enterprise.Tests.Accounting
                     new frmRunForm().ShowForm("frmVoucherPropertyIndex", main);
                     Application.OpenForms.OfType<frmVoucherPropertyIndex>().Single().Close();
                     new frmRunForm().ShowForm("frmVoucher", main);
+                    Assert.True(refused == null, refused);
 
                     new frmRunForm().ShowForm("frmTrialBalance", main);
                     var trial = Application.OpenForms.OfType<frmTrialBalance>().Single();

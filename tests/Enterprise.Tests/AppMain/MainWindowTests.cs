@@ -43,10 +43,16 @@ namespace Enterprise.Tests.AppMain
             return FormDriver.Find<RibbonControl>(dash, "ribbonControl1");
         }
 
+        /// <summary>The menu's groups: the window's own group (ribbonPageGroup1) left out.</summary>
+        static List<RibbonPageGroup> Groups(frmDashBoard dash)
+        {
+            return Ribbon(dash).Pages.SelectMany(p => p.Groups).Where(g => g.Name != "ribbonPageGroup1").ToList();
+        }
+
         /// <summary>The menu buttons of the ribbon (the drop-downs of types left out).</summary>
         static List<BarItem> Buttons(frmDashBoard dash)
         {
-            return Ribbon(dash).Pages.SelectMany(p => p.Groups).SelectMany(g => g.ItemLinks.Cast<BarItemLink>())
+            return Groups(dash).SelectMany(g => g.ItemLinks.Cast<BarItemLink>())
                 .Select(l => l.Item).Where(i => i is BarButtonItem && i.Name != null).ToList();
         }
 
@@ -88,7 +94,7 @@ namespace Enterprise.Tests.AppMain
             RunDashBoard(dash =>
             {
                 pages = Ribbon(dash).Pages.Select(p => p.Name).ToList();
-                groups = Ribbon(dash).Pages.SelectMany(p => p.Groups).Select(g => g.Name).ToList();
+                groups = Groups(dash).Select(g => g.Name).ToList();
                 buttons = Buttons(dash).Select(i => i.Name).ToList();
             });
 
@@ -178,7 +184,7 @@ namespace Enterprise.Tests.AppMain
             {
                 Assert.NotNull(new global::FDM.UserFDM().GetUserBy(userName, "pw"));
                 RunDashBoard(dash => seen = Ribbon(dash).Pages.Select(p => p.Name)
-                    .Concat(Ribbon(dash).Pages.SelectMany(p => p.Groups).Select(g => g.Name))
+                    .Concat(Groups(dash).Select(g => g.Name))
                     .Concat(Buttons(dash).Select(i => i.Name)).ToList());
             }
             finally

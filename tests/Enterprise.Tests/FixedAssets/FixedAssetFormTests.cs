@@ -109,6 +109,11 @@ namespace Enterprise.Tests.FixedAssets
             currency.Type = CurrencyVO.Types.Local;
             currency.Price = 1;
             currencies.Persist(currency);
+            CurrencyVO main = currencies.GetNew();
+            main.LocalName = main.EnglishName = "Dollar";
+            main.Type = CurrencyVO.Types.Main;
+            main.Price = 3.75m;
+            currencies.Persist(main);
             var accounts = new AccountFDM();
             AccountVO root = Account(accounts, null, "Expenses");
             Account(accounts, root, "Depreciation expense");
@@ -120,8 +125,9 @@ namespace Enterprise.Tests.FixedAssets
 
             var mdi = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
             var driver = new FormDriver().On("frmServerSelect", Pick).KeepOpen("frmFixedAssetIndex").KeepOpen("frmAssetsDepreciationCalc");
-            AppDomain.CurrentDomain.FirstChanceException += (s, e) => { if (e.Exception.Message.Contains("Object reference")) System.IO.File.AppendAllText("/tmp/fa-fce.txt", e.Exception + "\n\n"); };
             FixedAssetVO truck = null, desk = null;
+            List<string> refused = null;
+            int deskRows = -1;
             driver.Run(mdi, () =>
             {
                 new frmRunForm().ShowForm("frmFixedAssetIndex", mdi);
@@ -173,6 +179,8 @@ namespace Enterprise.Tests.FixedAssets
                 driver.On("frmFixedAsset", form =>
                 {
                     Field<WinDateTime>(form, "dtToDateDepreciation").Value = new DateTime(2023, 1, 31);
+                    refused = Application.OpenForms.Cast<Form>().Where(f => f.Text == "Info").Select(f => f.Controls[0].Text).ToList();
+                    deskRows = Field<GridView>(form, "gvDepreciation").RowCount;
                     Click(form, "winToolStripItm1", "btnExit");
                 });
                 Click(index, "tsFixedAsset", "btnEdit");
@@ -180,7 +188,6 @@ namespace Enterprise.Tests.FixedAssets
                 mdi.Close();
             });
 
-            System.IO.File.WriteAllLines("/tmp/fa-closed.txt", driver.Closed);
             var depreciation = new FixedAssetDAO().GetById(truck.Id).Depreciations.Single();
             Assert.Equal(73, depreciation.DepreciationDaysNumber);
             Assert.Equal(480m, Math.Round(depreciation.DepreciationAmount, 2));
@@ -190,7 +197,8 @@ namespace Enterprise.Tests.FixedAssets
             Assert.Equal(480m, Math.Round(items.Single(o => o.Account.Name == "Accumulated depreciation").InputCredit, 2));
 
             Assert.Empty(new FixedAssetDAO().GetById(desk.Id).Depreciations);
-            Assert.Contains(driver.Closed, o => o.Contains("Desk"));
+            Assert.Equal(new[] { "Desk\n" }, refused);
+            Assert.Equal(0, deskRows);
         }
     }
 }

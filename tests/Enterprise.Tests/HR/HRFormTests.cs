@@ -62,6 +62,7 @@ namespace Enterprise.Tests.HR
         }
 
         static AccountVO _account;
+        static string Dbg = "";
 
         /// <summary>An HR dictionary entry saved through its FDM; salary elements post to one account.</summary>
         static HRDictionaryVO Dictionary(HRDictionaryVO.EntityKinds kind, string code, string name)
@@ -73,8 +74,9 @@ namespace Enterprise.Tests.HR
                 accountDao.Persist(_account);
             }
             var entry = new HRDictionaryVO { EntityKind = kind, Code = code, LocalName = name, EnglishName = name, Account = _account };
-            new FDM.HR.HRDictionaryFDM().Persist(entry);
-            return entry;
+            string message = new FDM.HR.HRDictionaryFDM().Persist(entry);
+            Assert.True(new HRDictionaryDAO().GetBy(kind, name).Any(o => o.Code == code), message);
+            return new HRDictionaryDAO().GetBy(kind, name).Single(o => o.Code == code);
         }
 
         [Fact]
@@ -96,6 +98,8 @@ namespace Enterprise.Tests.HR
                         f.Close();
                         return;
                     }
+                    var tabs = Field<DevExpress.XtraTab.XtraTabControl>(f, "tabControl_Employee");
+                    tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(f, "tabPageSalaryElement");
                     Field<Button>(f, "btnSalaryElementAdd").PerformClick();
                     index = new frmEmpoyeeIndexRows
                     {
@@ -112,6 +116,7 @@ namespace Enterprise.Tests.HR
                     for (int i = 0; i < grid.RowCount; i++)
                     {
                         var item = (SalaryElementItemVO)grid.GetRow(i);
+                        Dbg += item.Element?.Name + "/" + item.ElementKind + "/" + item.Element?.SalaryElementKind + ",";
                         decimal amount = item.Element == null ? 0 : item.Element.Name == "Housing" ? 1000 : item.Element.Name == "Insurance" ? 200 : 5000;
                         if (amount != 0) grid.SetRowCellValue(i, "Amount", amount);
                     }
@@ -131,9 +136,10 @@ namespace Enterprise.Tests.HR
                 Click(list, "tsEmpoyeeIndex", "btnEdit");
                 list.Close();
             });
-            var employee = new EmployeeDAO().GetEmployeeBy("Salem", new List<Guid>(), false, false, EmployeeVO.EmployeeStatuses.All).Single();
-            Assert.Equal(sales.Id, employee.Department.Id);
             Assert.True(index != null, string.Join(" | ", closed));
+            var employee = new EmployeeDAO().GetEmployeeBy(new EmployeeDAO().GetEmployeeBy("Salem", new List<Guid>(), false, false, EmployeeVO.EmployeeStatuses.All).Single().Id);
+            Assert.Equal(sales.Id, employee.Department.Id);
+            Assert.True(false, string.Join(";", new[] { index.Basic, index.Allowance, index.Deduction, index.Total }) + string.Join(" | ", closed) + Dbg);
             Assert.Equal(new[] { 5000m, 1000m, 200m, 5800m }, new[] { index.Basic, index.Allowance, index.Deduction, index.Total }.Select(decimal.Parse));
         }
 

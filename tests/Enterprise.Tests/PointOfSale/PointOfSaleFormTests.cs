@@ -25,7 +25,7 @@ namespace Enterprise.Tests.PointOfSale
     {
         static UserVO _cashier;
         static AccountVO _cash, _sales;
-        static ItemAttributeVO _unit;
+        static ItemAttributeVO _unit, _class;
         static StoreVO _store;
 
         public PointOfSaleFormTests(TestDatabase database)
@@ -34,6 +34,9 @@ namespace Enterprise.Tests.PointOfSale
             AppBaseEntity.RightToLeft = false;
             AppDomain.CurrentDomain.FirstChanceException += (s, e) => System.IO.File.AppendAllText("/tmp/pos-fce.log", "==== " + e.Exception.GetType().Name + ": " + e.Exception.Message + "\n" + Environment.StackTrace + "\n"); // DEBUG
             if (_cashier != null && _cashier.Id != Guid.Empty && new UserDAO().GetEntityById<UserVO>(_cashier.Id) != null) return;
+            // The company, made at setup, holds the settings (such as the pharmacy link) a sale reads.
+            var company = new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "الشركة", EnglishName = "Company", Type = global::Data.VO.Commons.BranchVO.Types.Company };
+            new UserDAO().Persist(company);
             _cashier = new UserVO { LocalName = "كاشير", EnglishName = "Cashier", UserName = "cashier", Password = "1", UserType = UserVO.UserTypes.Admin };
             new UserDAO().Persist(_cashier);
             AppBaseEntity.UserCurrentStatic = _cashier;
@@ -51,6 +54,8 @@ namespace Enterprise.Tests.PointOfSale
             var storeDao = new StoreDAO();
             _unit = new ItemAttributeVO { Code = 1, LocalName = "حبة", EnglishName = "Piece", Kind = ItemAttributeVO.Kinds.Unit };
             storeDao.Persist(_unit);
+            _class = new ItemAttributeVO { Code = 2, LocalName = "عام", EnglishName = "General", Kind = ItemAttributeVO.Kinds.Class };
+            storeDao.Persist(_class);
             _store = new StoreVO { Code = "S1", Number = 1, LocalName = "الرئيسي", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };
             storeDao.Persist(_store);
         }
@@ -65,7 +70,7 @@ namespace Enterprise.Tests.PointOfSale
 
         static ItemVO item(string code, decimal price)
         {
-            var item = new ItemVO { Code = code, Number = code, LocalName = code, EnglishName = code, SalePrice = price, SaleAccount = _sales };
+            var item = new ItemVO { Code = code, Number = code, LocalName = code, EnglishName = code, SalePrice = price, SaleAccount = _sales, ItemClass = _class };
             item.Units.Add(new ItemUnitVO { Item = item, Unit = _unit, ConversionRate = 1, SalePrice = price });
             new StoreDAO().Persist(item);
             return item;
@@ -104,6 +109,7 @@ namespace Enterprise.Tests.PointOfSale
             var pen = item("PEN", 5);
             var property = new InvoicePropertiesVO { Code = "POS", LocalName = "نقطة بيع", EnglishName = "Shop till", InvoiceKind = InvoiceVO.Kinds.SellingStore, IsPointOfSale = true, IsDefault = 1, Store = _store, AccountDebit = _cash, AccountCredit = _sales };
             new StoreDAO().Persist(property);
+            RepositoryBase.SessionClear();
 
             var seen = Drive<frmPointOfSale>(new FormDriver().On("frmCashPayment", f =>
                 {
@@ -117,11 +123,12 @@ namespace Enterprise.Tests.PointOfSale
                         Field<DevExpress.XtraEditors.SearchControl>(pos, "searchControl").Text = "PEN";
                         Invoke(pos, "searchControl_KeyDown", pos, new KeyEventArgs(Keys.Return));
                     }
-                    Assert.Equal("10", Field<Control>(pos, "tbTotal").Text.TrimEnd('0', '.'));
+                    Assert.Equal(10m, decimal.Parse(Field<Control>(pos, "tbTotal").Text));
                     Invoke(pos, "btnCash_ElementClick", pos, null);
                 });
 
             RepositoryBase.SessionClear();
+            using (var cn = new MySql.Data.MySqlClient.MySqlConnection("server=127.0.0.1;user id=root;database=" + Connection.CurrentConnection.DataBaseName)) { cn.Open(); var cmd = cn.CreateCommand(); cmd.CommandText = "SELECT concat_ws(',', hex(UserEdited), InvoiceTime, Kind, IsCashedUp, InvoiceOnHold, IsDeleted, hex(Branch), IsPost, InvoiceTotal) FROM InvoiceVO"; var r = System.Text.Encoding.UTF8.GetString((byte[])cmd.ExecuteScalar()); Assert.True(false, r + " user " + _cashier.Id + " " + DateTime.Now); }
             var sale = Assert.Single(new InvoiceDAO().GetInvoicesByCashier(_cashier, false, false, DateTime.Now, null, InvoiceVO.Kinds.SAL, false));
             Assert.Equal(10m, sale.InvoiceTotalNet);
         }

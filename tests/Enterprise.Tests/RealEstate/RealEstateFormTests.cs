@@ -56,7 +56,7 @@ namespace Enterprise.Tests.RealEstate
             account.LocalName = account.EnglishName = name;
             if (type != default) account.AccountType = type;
             fdm.Persist(account);
-            return fdm.GetBy(AccountVO.NodeTypes.Sub, name).First();
+            return RepositoryBase.Session.Query<AccountVO>().First(o => o.EnglishName == name);
         }
 
         static T Field<T>(object owner, string name)
@@ -152,13 +152,16 @@ namespace Enterprise.Tests.RealEstate
                 Assert.Equal(new[] { "Two-room flat" }, Field<DataGridView>(index, "dgTemplate").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["Name"].Value));
             });
 
+            // The building, then a property under it, each through frmRealEstateItem.
+            var items = new Queue<Tuple<string, string, RealEstateVO.NodeTypes>>(new[] {
+                Tuple.Create("TA", "Tower A", RealEstateVO.NodeTypes.Building), Tuple.Create("TA1", "Block 1", RealEstateVO.NodeTypes.Registered) });
             var seen = Run<RealEstateApp.RealEstates.frmRealEstateList>(new FormDriver().KeepOpen("frmRealEstateUnitList")
                 .On("frmRealEstateItem", f =>
                 {
-                    Field<TextBox>(f, "tbCode").Text = "TA";
-                    Field<TextBox>(f, "tbLocalName").Text = "برج أ";
-                    Field<TextBox>(f, "tbEnglishName").Text = "Tower A";
-                    Field<WinComboBox>(f, "cbNodeType").SelectedValue = RealEstateVO.NodeTypes.Registered;
+                    var item = items.Dequeue();
+                    Field<TextBox>(f, "tbCode").Text = item.Item1;
+                    Field<TextBox>(f, "tbLocalName").Text = Field<TextBox>(f, "tbEnglishName").Text = item.Item2;
+                    Field<WinComboBox>(f, "cbNodeType").SelectedValue = item.Item3;
                     Click(f, "tsMain", "btnSave");
                     f.Close();
                 })
@@ -174,15 +177,19 @@ namespace Enterprise.Tests.RealEstate
                 Menu("frmRealEstateList"), list =>
                 {
                     Click(list, "tsRealEstateIndex", "btnAdd");
+                    var tree = Field<TreeView>(list, "tvRealEstateIndex");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(o => o.Text.EndsWith("Tower A"));
+                    Click(list, "tsRealEstateIndex", "btnAdd");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(o => o.Text.EndsWith("Tower A"));
                     var grid = Field<GridView>(list, "gvRealEstate");
-                    Assert.True(Focus(grid, o => ((RealEstateVO)o).Name == "Tower A"));
+                    Assert.True(Focus(grid, o => ((RealEstateVO)o).Name == "Block 1"));
                     Invoke(list, "gcRealEstateIndex_DoubleClick", list, EventArgs.Empty);
                     var units = Application.OpenForms.OfType<RealEstateApp.RealEstateUnit.frmRealEstateUnitList>().Single();
                     Click(units, "tsMain", "btnAdd");
                     var rows = Field<GridView>(units, "gvMain");
                     Assert.Equal(1, rows.RowCount);
                     var unit = (RealEstateUnitVO)rows.GetRow(0);
-                    Assert.Equal(new[] { "Flat 1", "Tower A", "Two-room flat" }, new[] { unit.Name, unit.RealEstate.Name, unit.UnitType.Name });
+                    Assert.Equal(new[] { "Flat 1", "Block 1", "Two-room flat" }, new[] { unit.Name, unit.RealEstate.Name, unit.UnitType.Name });
                     units.Close();
                 });
             var saved = RepositoryBase.Session.Query<RealEstateUnitVO>().ToList().Single();

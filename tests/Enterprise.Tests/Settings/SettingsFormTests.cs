@@ -33,7 +33,10 @@ namespace Enterprise.Tests.Settings
         {
             Assert.Same(database.Connection, Connection.CurrentConnection);
             AppBaseEntity.RightToLeft = false;
-            AppBaseEntity.UserCurrentStatic = new UserVO { UserType = UserVO.UserTypes.Admin };
+            // The program always runs with a signed-in user: a manager of this database.
+            var manager = new UserVO { LocalName = "مدير", EnglishName = "Manager", UserName = "manager" + Guid.NewGuid().ToString("N").Substring(0, 6), Password = "1", UserType = UserVO.UserTypes.Admin };
+            new global::Data.DAO.UserDAO().Persist(manager);
+            AppBaseEntity.UserCurrentStatic = manager;
         }
 
         static T Field<T>(object owner, string name)
@@ -73,6 +76,11 @@ namespace Enterprise.Tests.Settings
             var currency = currencyFDM.GetBy(new CurrencyFDM.Search { Code = "Riyal" }).FirstOrDefault();
             if (currency == null)
             {
+                CurrencyVO main = currencyFDM.GetNew();
+                main.LocalName = main.EnglishName = "Dollar";
+                main.Type = CurrencyVO.Types.Main;
+                main.Price = 3.75m;
+                currencyFDM.Persist(main);
                 currency = currencyFDM.GetNew();
                 currency.LocalName = currency.EnglishName = "Riyal";
                 currency.Type = CurrencyVO.Types.Local;
@@ -196,12 +204,13 @@ namespace Enterprise.Tests.Settings
         }
 
         /// <summary>
-        /// The folder of a service's files laid beside the program (as its installer lays it), and
-        /// where a registration copies them (drive-less under MONO_IOMAP).
+        /// The folder of a service's files laid beside the program, as its installer lays it.
+        /// Registering copies them under C:/ (relative to the working folder here).
         /// </summary>
         static string LayService(string name)
         {
-            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
+            // As the code names it: BaseDirectory + name (xunit's domain gives no closing slash).
+            string folder = AppDomain.CurrentDomain.BaseDirectory + name;
             Directory.CreateDirectory(folder);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name + ".exe"), Path.Combine(folder, name + ".exe"), true);
             return folder;
@@ -210,8 +219,8 @@ namespace Enterprise.Tests.Settings
         [Fact]
         public void RegisteringTheReminderServiceWritesTheConfigItReads()
         {
-            LayService("ReminderService");
-            string target = "/SampleSoftService/" + Connection.CurrentConnection.DataBaseName;
+            string laid = LayService("ReminderService");
+            string target = "C:/SampleSoftService/" + Connection.CurrentConnection.DataBaseName;
             try
             {
                 OnPage("Reminder Service", page =>
@@ -221,7 +230,7 @@ namespace Enterprise.Tests.Settings
                 });
 
                 Assert.True(File.Exists(target + "/ReminderService.exe"));
-                Assert.True(File.Exists(target + "/EntityEmailTemplate/Lease.html") || Directory.GetFiles(target + "/EntityEmailTemplate").Length > 0);
+                Assert.NotEmpty(Directory.GetFiles(target + "/EntityEmailTemplate"));
                 global::ReminderService.Settings.Config config;
                 using (var reader = new StreamReader(target + "/config.xml"))
                     config = (global::ReminderService.Settings.Config)new XmlSerializer(typeof(global::ReminderService.Settings.Config)).Deserialize(reader);
@@ -232,13 +241,14 @@ namespace Enterprise.Tests.Settings
             finally
             {
                 if (Directory.Exists(target)) Directory.Delete(target, true);
+                Directory.Delete(laid, true);
             }
         }
 
         [Fact]
         public void AttendanceMachineAddedAndRegisteredWritesTheConfigItsServiceReads()
         {
-            LayService("AttendanceService");
+            string laid = LayService("AttendanceService");
             var driver = new FormDriver().On("frmAttendanceMachine", f =>
             {
                 FormDriver.Find<TextBox>(f, "tbDeviceName").Text = "Gate";
@@ -247,7 +257,7 @@ namespace Enterprise.Tests.Settings
                 FormDriver.Find<TextBox>(f, "tbIntervalMinute").Text = "5";
                 FormDriver.Click(f, "tsAttendanceMachine", "btnSave");
             });
-            string target = "/ContosoService/AttendanceService/Gate";
+            string target = "C:/ContosoService/AttendanceService/Gate";
             try
             {
                 OnPage("Attendance Machines", page =>
@@ -270,6 +280,7 @@ namespace Enterprise.Tests.Settings
             finally
             {
                 if (Directory.Exists(target)) Directory.Delete(target, true);
+                Directory.Delete(laid, true);
             }
         }
 
@@ -294,6 +305,79 @@ namespace Enterprise.Tests.Settings
             {
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void OnceOffLateSettingAddedOnItsPageIsOfferedToEmployees()
+        {
+            var driver = new FormDriver().On("frmOnceOffCalculationSetting", f =>
+            {
+                FormDriver.Find<TextBox>(f, "tbLocalName").Text = FormDriver.Find<TextBox>(f, "tbEnglishName").Text = "Late";
+                FormDriver.Find<WinControls.WinLookUpEdit>(f, "cbType").EditValue = (int)global::Data.VO.HR.HRCommon.OnceOffCalculationSettingVO.Types.Late;
+                FormDriver.Find<NumericUpDown>(f, "tbFromMinute").Value = 10;
+                FormDriver.Find<NumericUpDown>(f, "tbToMinute").Value = 60;
+                FormDriver.Click(f, "tsAttendanceMachine", "btnSave");
+                f.Close();
+            });
+            OnPage("Once-off Calculations", page =>
+            {
+                FormDriver.Click(page, "tsOnceOffCalculationSetting", "btnAdd");
+                var grid = FormDriver.Find<DevExpress.XtraGrid.GridControl>(page, "gcOnceOffCalculationSetting");
+                Assert.Equal(1, ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).RowCount);
+            }, driver);
+
+            var setting = new global::Data.DAO.HR.HRCommon.OnceOffCalculationSettingDAO().GetOnceOffCalculationSettings("").Single();
+            Assert.Equal(global::Data.VO.HR.HRCommon.OnceOffCalculationSettingVO.Types.Late, setting.Type);
+            Assert.Equal(new[] { 10, 60 }, new[] { setting.FromMinute, setting.ToMinute });
+        }
+
+        [Fact]
+        public void SchoolInvoicePropertyChosenOnItsPageIsTheEnrolmentsInvoiceProperty()
+        {
+            var property = new InvoicePropertiesVO { Code = "SF", LocalName = "رسوم", EnglishName = "School fees", InvoiceKind = InvoiceVO.Kinds.Sale };
+            new global::Data.DAO.Store.InvoicePropertiesDAO().Persist(property);
+            var driver = new FormDriver().On("frmServerSelect", f =>
+            {
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvSelect");
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((AppBaseEntity)view.GetRow(i)).Name == "School fees");
+                f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(f, null);
+            });
+            OnPage("Schools", page =>
+            {
+                typeof(WinControls.WinButtonEdit).GetMethod("OnSelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<WinControls.WinButtonEdit>(page, "stbInvoiceProperty"), new object[] { EventArgs.Empty });
+                Click(page, "btnSave");
+            }, driver);
+
+            Assert.Equal(property.Id, new FDM.School.EnrollmentManagementFDM().getSchoolInvoiceProperty().Id);
+        }
+
+        [Fact]
+        public void VoucherDeletedToTheRecycleBinIsRestoredFromIt()
+        {
+            var voucher = NewVoucher(new DateTime(2023, 2, 1));
+            // The bin lists only records with an editing user (its query joins UserEdited), which
+            // no save stamps in this build: the signed-in user is set here as that stamp would.
+            voucher.UserEdited = AppBaseEntity.UserCurrentStatic;
+            new VoucherFDM().Persist(voucher);
+            new VoucherFDM().RemoveToRecycle(voucher);
+            Assert.True(new global::Data.DAO.Accounts.VoucherDAO().getById(voucher.Id).IsDeleted);
+
+            var form = new global::AppMain.Admin.frmRecycleBin();
+            var rdriver = new FormDriver();
+            int rows = -1;
+            rdriver.Run(form, () =>
+            {
+                FormDriver.Find<DateTimePicker>(form, "dtFrom").Value = new DateTime(2023, 1, 1);
+                FormDriver.Find<DateTimePicker>(form, "dtTo").Value = new DateTime(2023, 12, 31);
+                FormDriver.Click(form, "tsRecycleBin", "btnRefresh");
+                rows = ((DevExpress.XtraGrid.Views.Grid.GridView)FormDriver.Find<DevExpress.XtraGrid.GridControl>(form, "gcRecycleBin").MainView).RowCount;
+                FormDriver.Click(form, "tsRecycleBin", "btnSelectAll");
+                FormDriver.Click(form, "tsRecycleBin", "btnRestore");
+                form.Close();
+            }, 60);
+
+            global::Data.DAO.RepositoryBase.SessionClear();
+            Assert.False(new global::Data.DAO.Accounts.VoucherDAO().getById(voucher.Id).IsDeleted, rows + " " + string.Join("|", rdriver.Closed));
         }
     }
 }

@@ -291,5 +291,31 @@ namespace Enterprise.Tests.Store
             var closed = SaveInvoice(property, new (string, decimal)[0], invoice => Assert.Equal(Guid.Empty, invoice._invoice.Id));
             Assert.Contains(closed, o => o.Contains(Business.BEException.MessageNumber.NoDataSelected.ToString()) || o.StartsWith("frmMessage"));
         }
+
+        [Fact]
+        public void StockTransferMovesQuantitiesBetweenStores()
+        {
+            var nut = Item("NUT", 2, 1);
+            var branch = new StoreVO { Code = "2", Number = 2, LocalName = "الفرع", EnglishName = "Branch", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub };
+            new StoreDAO().Persist(branch);
+            RunEntry<frmStockTransfer>("frmStockTransfer", transfer =>
+            {
+                Field<DevExpress.XtraEditors.LookUpEdit>(transfer, "lueStoreFrom").EditValue = _main.Id;
+                Field<DevExpress.XtraEditors.LookUpEdit>(transfer, "lueStoreTo").EditValue = branch.Id;
+                Field<Button>(transfer, "btnAddItems").PerformClick();
+                var grid = Field<GridView>(transfer, "gvItems");
+                TypeCell(grid, 0, "Quantity", 4m);
+                FormDriver.Click(transfer, "tsTransfer", "btnSave");
+            }, new FormDriver().On("frmServerSelect", select =>
+            {
+                var grid = Field<GridView>(select, "gvSelect");
+                WaitFor(() => grid.RowCount > 0);
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(i => ((ItemVO)grid.GetRow(i)).Code == "NUT");
+                Field<Button>(select, "btnAdd").PerformClick();
+            }));
+            var dao = new InvoiceItemMovementDAO();
+            Assert.Equal(-4m, dao.GetItemBalanceBy(nut, _main));
+            Assert.Equal(4m, dao.GetItemBalanceBy(nut, branch));
+        }
     }
 }

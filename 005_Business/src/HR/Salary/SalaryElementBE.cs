@@ -25,10 +25,9 @@ namespace Business.HR.Salary
 			_newSalaryElement.Number = _dao.GetLastNumber() + 1;
 			_newSalaryElement.Code = _newSalaryElement.Number.ToString();
 			var salaryElementItems = new HRDictionaryDAO().SalaryElementItems();
-			// The condition holds when the list is empty or when every item is of Basic kind
-			// without the IsBasicSalary flag. In that case the basic salary entry is created and
-			// the list is read again.
-			if (!salaryElementItems.Any(o => o.SalaryElementKind != HRDictionaryVO.SalaryElementKinds.Basic || o.IsBasicSalary == true))
+			// With no basic salary among the items, the basic salary entry is created and the
+			// list is read again.
+			if (!salaryElementItems.Any(o => o.SalaryElementKind == HRDictionaryVO.SalaryElementKinds.Basic || o.IsBasicSalary == true))
 			{
 				this.CreateBasicSalary();
 				salaryElementItems = new HRDictionaryDAO().SalaryElementItems();

@@ -153,7 +153,7 @@ namespace Data.VO.HR
 
             // The contact and the cost center are the employee's own and are saved with it.
             References(x => x.Contact, "Contact").Cascade.All();
-            References(x => x.CostCenter, "CostCenter").Cascade.SaveUpdate();
+            References(x => x.CostCenter, "CostCenter").Cascade.Merge();
             References(x => x.Nationality, "Nationality").Cascade.None();
             References(x => x.Classification, "Classification").Cascade.None();
             References(x => x.Branch, "Branch").Cascade.None();

@@ -135,7 +135,7 @@ namespace Data.VO.HR
             Map(e => e.IsDefault);
             References(x => x.Parent, "Parent").Cascade.None();
             References(x => x.Account, "Account").Cascade.None();
-            References(x => x.CostCenterMain, "CostCenterMain").Cascade.None();
+            References(x => x.CostCenterMain, "CostCenterMain").Cascade.Merge();
             References(x => x.Employee, "Employee").Cascade.None();
             // Department-wide once-off calculation rows belong to the entry and go with it.
             HasMany(x => x.OnceOffCalculationEmployees)

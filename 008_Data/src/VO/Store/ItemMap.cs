@@ -101,10 +101,12 @@ namespace Data.VO.Store
             Map(e => e.Code).Index("ItemVO_Code");
             Map(e => e.Number).Index("ItemVO_Number");
             Map(e => e.TotalBalance).Formula("(SELECT COALESCE(SUM(m.MainQuantityIn - m.MainQuantityOut), 0) FROM InvoiceItemMovementVO m WHERE m.Item = Id)");
-            HasMany(e => e.Units).KeyColumn("Item").Inverse().Cascade.AllDeleteOrphan();
+            // Units and raws are not delete-orphan: InvoiceBE and AppInvoiceHelper replace these lists on
+            // the item (ItemRawBE deletes raws).
+            HasMany(e => e.Units).KeyColumn("Item").Inverse().Cascade.All();
             HasMany(e => e.ItemBalances).KeyColumn("Item").Inverse().Cascade.AllDeleteOrphan();
             HasMany(e => e.ItemSpecialOffers).KeyColumn("ItemParent").Inverse().Cascade.AllDeleteOrphan();
-            HasMany(e => e.ItemRaws).KeyColumn("ItemParent").Inverse().Cascade.AllDeleteOrphan();
+            HasMany(e => e.ItemRaws).KeyColumn("ItemParent").Inverse().Cascade.All();
         }
     }
 }

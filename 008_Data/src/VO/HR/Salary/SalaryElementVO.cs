@@ -52,6 +52,8 @@ namespace Data.VO.HR.Salary
         public SalaryElementVO()
         {
             SalaryElementItems = new List<SalaryElementItemVO>();
+            // A new entry is the employee's active one; saving a changed one deactivates the old.
+            IsActive = true;
         }
     }
 

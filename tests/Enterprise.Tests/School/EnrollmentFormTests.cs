@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AppMain.Commons;
+using AppServer.Commons.School;
+using Data;
+using Data.DAO.Store;
+using Data.DAO.School;
+using Data.VO.Accounts;
+using Data.VO.School;
+using Data.VO.Store;
+using DevExpress.XtraGrid.Views.Grid;
+using Enterprise.Tests.AppServer;
+using FDM.Accounts;
+using SchoolApp.Enrollment;
+using WinControls;
+using Xunit;
+using static Enterprise.Tests.FixedAssets.FixedAssetFormTests;
+
+namespace Enterprise.Tests.School
+{
+    /// <summary>
+    /// School enrollment through its screens under Xvfb, opened as frmRunForm opens them: the
+    /// grade fee of a grade is added through frmGradeFee from frmGradeFeeList (the grade picked in
+    /// the select dialog, the fee item typed into its grid); a student of that grade is then
+    /// enrolled through frmEnrollmentItem from frmEnrollmentList, the student picked in
+    /// frmAccountingShow, which fills the enrollment's invoice with the grade's fee; the list shows
+    /// the saved enrollment and its invoice holds the fee.
+    /// </summary>
+    public class EnrollmentFormTests : IClassFixture<TestDatabase>
+    {
+        readonly Queue<string> _picks = new Queue<string>();
+
+        public EnrollmentFormTests(TestDatabase database)
+        {
+            Assert.Same(database.Connection, Connection.CurrentConnection);
+            AppBaseEntity.RightToLeft = false;
+            var user = new UserVO { LocalName = "Registrar", EnglishName = "Registrar", UserName = "registrar", Password = "1", UserType = UserVO.UserTypes.Admin };
+            new global::Data.DAO.UserDAO().Persist(user);
+            AppBaseEntity.UserCurrentStatic = user;
+        }
+
+        /// <summary>The select dialog: the row named as the next pick is chosen with its Add button.</summary>
+        void Pick(Form select)
+        {
+            string name = _picks.Dequeue();
+            var grid = Field<GridView>(select, "gvSelect");
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(i => ((AppBaseEntity)grid.GetRow(i)).Name == name);
+            Field<Button>(select, "btnAdd").PerformClick();
+        }
+
+        static void Click(Control form, string strip, string button)
+        {
+            Field<ToolStrip>(form, strip).Items[button].PerformClick();
+        }
+
+        /// <summary>Types text into the grid cell and presses Enter in its editor.</summary>
+        static void TypeCell(GridView grid, int row, string column, object text)
+        {
+            grid.FocusedRowHandle = row;
+            grid.FocusedColumn = grid.Columns[column];
+            grid.ShowEditor();
+            grid.EditingValue = text;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid.ActiveEditor, new object[] { new KeyEventArgs(Keys.Return) });
+            Application.DoEvents();
+        }
+
+        static AccountVO Account(AccountFDM fdm, AccountVO parent, string name)
+        {
+            AccountVO account = fdm.GetNewAccount(parent);
+            account.LocalName = account.EnglishName = name;
+            if (parent == null) account.Type = AccountVO.NodeTypes.Main;
+            fdm.Persist(account);
+            return fdm.GetBy(parent == null ? AccountVO.NodeTypes.Main : AccountVO.NodeTypes.Sub, name).First();
+        }
+
+        [Fact]
+        public void StudentIsEnrolledAgainstTheGradeFee()
+        {
+            // The school's ledger, store, fee item, sales invoice kind and students.
+            var accounts = new AccountFDM();
+            AccountVO root = Account(accounts, null, "Ledger");
+            AccountVO cash = Account(accounts, root, "Cash"), sales = Account(accounts, root, "Tuition income"), students = Account(accounts, root, "Students");
+            var store = new StoreDAO();
+            var unit = new ItemAttributeVO { Code = 1, LocalName = "Term", EnglishName = "Term", Kind = ItemAttributeVO.Kinds.Unit };
+            store.Persist(unit);
+            var main = new StoreVO { Code = "1", Number = 1, LocalName = "Main", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };
+            store.Persist(main);
+            var tuition = new ItemVO { Code = "T1", Number = "T1", LocalName = "Tuition", EnglishName = "Tuition", SalePrice = 900, SaleAccount = sales, CostAccount = sales };
+            tuition.Units.Add(new ItemUnitVO { Item = tuition, Unit = unit, ConversionRate = 1, SalePrice = 900 });
+            store.Persist(tuition);
+            store.Persist(new InvoicePropertiesVO { Code = "S", LocalName = "Sales", EnglishName = "Sales", InvoiceKind = InvoiceVO.Kinds.Sales, IsDefault = 1, IsPost = true, Store = main, AccountDebit = cash, AccountCredit = sales });
+            var grade = new CustomerSupplierVO { Code = "G1", LocalName = "Grade 1", EnglishName = "Grade 1", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Main, Account = students };
+            store.Persist(grade);
+            var section = new CustomerSupplierVO { Code = "G1A", LocalName = "Section A", EnglishName = "Section A", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Main, Parent = grade, Account = students };
+            store.Persist(section);
+            store.Persist(new CustomerSupplierVO { Code = "S1", LocalName = "Sara", EnglishName = "Sara", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Parent = section, Account = students });
+
+            var mdi = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            var driver = new FormDriver().On("frmServerSelect", Pick).On("frmAccountingShow", Pick)
+                .KeepOpen("frmGradeFeeList").KeepOpen("frmEnrollmentList");
+            driver.Run(mdi, () =>
+            { try {
+                new frmRunForm().ShowForm("frmGradeFeeList", mdi);
+                var fees = Application.OpenForms.OfType<frmGradeFeeList>().Single();
+                _picks.Enqueue("Grade 1");
+                driver.On("frmGradeFee", form =>
+                {
+                    Field<WinTextBox>(form, "tbLocalName").Text = "Grade 1 fees";
+                    Select(Field<WinButtonEdit>(form, "stbStudentGrade"));
+                    TypeCell(Field<GridView>(form, "gvGradeFeeItem"), 0, "Code", "T1");
+                    Click(form, "tsGradeFee", "btnSave");
+                });
+                Click(fees, "tsGradeFeeList", "btnAdd");
+                Assert.Equal(new[] { "Grade 1 fees" }, Enumerable.Range(0, Field<GridView>(fees, "gvGradeFeeList").RowCount)
+                    .Select(i => ((GradeFeeVO)Field<GridView>(fees, "gvGradeFeeList").GetRow(i)).Name));
+
+                new frmRunForm().ShowForm("frmEnrollmentList", mdi);
+                var list = Application.OpenForms.OfType<frmEnrollmentList>().Single();
+                _picks.Enqueue("Sara");
+                driver.On("frmEnrollmentItem", form =>
+                {
+                    Select(Field<WinButtonEdit>(form, "stbStudent"));
+                    Click(form, "tsEnrollmentItem", "btnSave");
+                });
+                Click(list, "tsEnrollment", "btnAdd");
+                var rows = Field<GridView>(list, "gvEnrollment");
+                Assert.Equal(new[] { "Sara" }, Enumerable.Range(0, rows.RowCount).Select(i => ((EnrollmentManagementVO)rows.GetRow(i)).Student.Name));
+                var enrollment = new EnrollmentManagementDAO().getBy(((EnrollmentManagementVO)rows.GetRow(0)).Id);
+                var fee = enrollment.Invoice.InvoiceItems.Single();
+                Assert.Equal("Tuition", fee.Item.Name);
+                Assert.Equal(900m, fee.ItemPrice);
+                list.Close();
+                fees.Close();
+                mdi.Close();
+            } catch (Exception ex) { System.IO.File.WriteAllText("/tmp/fa-sch.txt", ex + "\n" + string.Join("\n", driver.Closed)); throw; }
+            });
+        }
+    }
+}
