@@ -730,11 +730,8 @@ namespace HRApp
             stbAccruedSalaryAccount.Text = _employee.AccruedSalaryAccount != null ? _employee.AccruedSalaryAccount.Name : "";
             stbBranch.Text = _employee.Branch?.Name;
 
-            if (_employee.Classification == null)
-                _employee.Classification = new ClassificationVO();
-
             cbClassification.DataSourceIList<ClassificationVO>(_fdm.GetClassificationBy("", ClassificationVO.ClassificationTypes.Employees, 0));
-            cbClassification.EditValue = _employee.Classification.Id;
+            cbClassification.EditValue = _employee.Classification?.Id ?? Guid.Empty;
 
             tbLandPhone.Text = _employee.Contact.LandPhone;
             tbCellPhone.Text = _employee.Contact.CellPhone;
@@ -805,10 +802,10 @@ namespace HRApp
             decimal deduction = 0;
             if (_employee.SalaryElements != null && _employee.SalaryElements.Count != 0)
             {
-                // Allowances exclude elements of kind End_Services, while deductions include every
+                // Allowances exclude the basic salary and End_Services, while deductions include every
                 // deduction element. For example, basic 1000, allowances 300 plus an
                 // end-of-service 50, and deductions 100 give a total of 1000 + 300 - 100 = 1200.
-                allowance = _employee.SalaryElements.Where(o => o.ElementKind == SalaryElementItemVO.ElementKinds.Allowance && o.Element.SalaryElementKind != HRDictionaryVO.SalaryElementKinds.End_Services).Sum(o => o.Amount);
+                allowance = _employee.SalaryElements.Where(o => o.ElementKind == SalaryElementItemVO.ElementKinds.Allowance && o.Element.SalaryElementKind != HRDictionaryVO.SalaryElementKinds.End_Services && o.Element.SalaryElementKind != HRDictionaryVO.SalaryElementKinds.BasicSalary).Sum(o => o.Amount);
                 tbTotalAllowance.Text = AppHelper.ConvertToString(allowance);
 
                 deduction = _employee.SalaryElements.Where(o => o.ElementKind == SalaryElementItemVO.ElementKinds.Deduction).Sum(o => o.Amount);
@@ -865,6 +862,10 @@ namespace HRApp
                     Guid classificationId = (Guid)oc;
                     if (classificationId != Guid.Empty)
                     {
+                        // A new (unsaved) classification object is made only here, so none sits
+                        // on the loaded employee while other records are saved.
+                        if (_employee.Classification == null)
+                            _employee.Classification = new ClassificationVO();
                         _employee.Classification.Id = (Guid)cbClassification.EditValue;
                     }
                 }

@@ -77,7 +77,6 @@ namespace AccountsProj.Accounts
 
 
             lvAccounts.MakeColumnHeaders(
-                          this,
       "Name", 230, HorizontalAlignment.Left,
       "Code", 220, HorizontalAlignment.Left,
       "Balance", 130, HorizontalAlignment.Left,

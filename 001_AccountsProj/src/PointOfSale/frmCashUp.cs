@@ -77,6 +77,10 @@ namespace AccountsProj.PointOfSale
             var cashier = AppHelper.CurrentUser;
             _cashUp = _fdm.CashUpFor(cashier, _property, dtCashUpTo.DateTime, cashier?.Branch);
             _cashUp.CashUpProperty = _property;
+            // The voucher of the cash up books the amount received to the till's accounts.
+            _cashUp.AccountCash = _property.AccountCash;
+            _cashUp.AccountShortage = _property.AccountShortage;
+            _cashUp.AccountSurplus = _property.AccountSurplus;
             _cashUp.CashUpTo = dtCashUpTo.DateTime;
             beginEdit();
         }

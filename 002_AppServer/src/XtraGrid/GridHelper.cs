@@ -165,7 +165,7 @@ namespace AppServer.XtraGrid
         #region Lookup Columns
 
         /// <summary>
-        /// Adds a lookup column on fieldName listing dataSource by Name. allowEdit decides whether
+        /// Adds a lookup column on fieldName's Id listing dataSource by Name. allowEdit decides whether
         /// the user may change it; caption is the header (the kind's name when empty).
         /// </summary>
         public static GridColumn AddSearchLookUpEdit(GridView gridView, GridViewKinds kind, object dataSource, string fieldName, int visibleIndex, DefaultBoolean allowEdit, string caption)
@@ -175,6 +175,7 @@ namespace AppServer.XtraGrid
                 Name = "rep" + kind,
                 DataSource = dataSource,
                 DisplayMember = "Name",
+                ValueMember = "Id",
                 NullText = string.Empty
             };
             gridView.GridControl?.RepositoryItems.Add(lookUp);
@@ -182,7 +183,7 @@ namespace AppServer.XtraGrid
             var column = new GridColumn
             {
                 Name = fieldName,
-                FieldName = fieldName,
+                FieldName = fieldName + ".Id",
                 Caption = string.IsNullOrEmpty(caption) ? kind.ToString() : caption,
                 ColumnEdit = lookUp,
                 VisibleIndex = visibleIndex

@@ -144,10 +144,11 @@ namespace Business.Store
                 }
             }
 
-            // Callers unpack this list by position. Its order (colors, taxes, stores, cost
-            // centers, property, new-item flag, units, invoice, currencies, settings, locks)
-            // differs from the DAO list's order, so both sides must change together.
-            return new ArrayList { colors, taxes, stores, costCenters, invoicePropertyVO, userNewItem, units, invoice, currencies, invoiceSetting, userLocks };
+            // Callers unpack this list by position. Its order (units, taxes, stores, cost
+            // centers, property, new-item flag, colors, invoice, currencies, settings, locks,
+            // projects) differs from the DAO list's order, so both sides must change together.
+            return new ArrayList { units, taxes, stores, costCenters, invoicePropertyVO, userNewItem, colors, invoice, currencies, invoiceSetting, userLocks,
+                new Data.DAO.Construction.ProjectDAO().GetProjects(Data.VO.Construction.ProjectVO.NodeTypes.Leaf, "") };
         }
 
         /// <summary>

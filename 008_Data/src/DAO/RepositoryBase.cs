@@ -154,8 +154,19 @@ namespace Data.DAO
             }
         }
 
+        /// <summary>
+        /// The signed-in user (once saved) is recorded as the one who edited the saved entity; the
+        /// cash up reads a cashier's invoices by it.
+        /// </summary>
+        static void stampUserEdited(EntityBase entity)
+        {
+            if (entity is AppBaseEntity edited && AppBaseEntity.UserCurrentStatic != null && AppBaseEntity.UserCurrentStatic.Id != Guid.Empty)
+                edited.UserEdited = AppBaseEntity.UserCurrentStatic;
+        }
+
         public string Persist(EntityBase entity)
         {
+            stampUserEdited(entity);
             return RunInTransaction(session =>
             {
                 session.SaveOrUpdate(entity);
@@ -174,6 +185,7 @@ namespace Data.DAO
         /// </summary>
         public string Merge(EntityBase entity)
         {
+            stampUserEdited(entity);
             return RunInTransaction(session =>
             {
                 session.Merge(entity);

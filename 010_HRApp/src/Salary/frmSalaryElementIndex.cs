@@ -379,6 +379,7 @@ namespace HRApp.Salary
 			}
 
 			cbStatus.DataSourceEnum(typeof(SalaryElementVO.ElementStatus));
+			cbStatus.EditValue = SalaryElementVO.ElementStatus.All;
 		}
 
 		#endregion
@@ -431,8 +432,8 @@ namespace HRApp.Salary
 					_search.UserIds.Add((Guid)cbUsers.Properties.Items[i].Tag);
 				}
 			}
-			// These casts unbox EditValue straight to the enum, so both lookups must hold a value
-			// before a search runs; a null EditValue throws here.
+			// These casts unbox EditValue straight to the enum; both lookups get a value when the
+			// form is laid out.
 			_search.ElementStatus = (SalaryElementVO.ElementStatus)cbStatus.EditValue;
 			_search.EmployeeStatus = (EmployeeVO.EmployeeStatuses)cbEmployeeStatus.EditValue; 
 

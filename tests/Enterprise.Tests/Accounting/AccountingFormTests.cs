@@ -145,10 +145,17 @@ namespace Enterprise.Tests.Accounting
             local.Type = CurrencyVO.Types.Local;
             local.Price = 1;
             currencyFDM.Persist(local);
+            // Posting converts local amounts to the main currency at its price.
+            CurrencyVO main = currencyFDM.GetNew();
+            main.LocalName = main.EnglishName = "Dollar";
+            main.Type = CurrencyVO.Types.Main;
+            main.Price = 3.75m;
+            currencyFDM.Persist(main);
             AccountVO root = NewAccount(null, "Ledger Root");
             AccountVO cash = NewAccount(root, "Till");
             AccountVO capital = NewAccount(root, "Owner Capital");
             AccountVO profit = NewAccount(root, "Period Profit");
+            AccountVO discount = NewAccount(root, "Discount Allowed");
             // The trial balance posts the period result to the default closing accounts, which
             // the default accounts screen (frmAccountDefaultIndex) saves through AccountDefaultFDM.
             var defaultFDM = new AccountDefaultFDM();
@@ -164,27 +171,29 @@ namespace Enterprise.Tests.Accounting
             {
                 Field<DateEdit>(voucher, "dtVoucherDate").DateTime = date;
                 Field<LookUpEdit>(voucher, "lkpOppositeAccount").EditValue = capital.Id;
+                // A receipt is refused without a discount account (VoucherBE.voucherValidation).
+                Field<LookUpEdit>(voucher, "lkpDiscountAccount").EditValue = discount.Id;
                 Field<LookUpEdit>(voucher, "lkpAccount").EditValue = cash.Id;
                 Field<TextEdit>(voucher, "txtAmount").Text = "250";
                 Field<Button>(voucher, "btnAddRow").PerformClick();
                 FormDriver.Click(voucher, "tsVoucher", "btnSave");
-                // A refused save leaves the voucher open with the reason in an alert.
-                if (!voucher.IsDisposed)
+                // A refused save leaves the voucher open, unsaved, with the reason in an alert.
+                if (frmVoucher.Voucher == null)
                 {
                     refused = string.Join(" | ", Application.OpenForms.Cast<Form>().Where(f => f != voucher).SelectMany(f => f.Controls.OfType<Label>()).Select(l => l.Text));
                     voucher.Close();
                 }
             });
-            using (var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
-                driver.Run(main, () =>
+            using (var window = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
+                driver.Run(window, () =>
                 {
                     // The voucher types list makes the default voucher types when it opens.
-                    new frmRunForm().ShowForm("frmVoucherPropertyIndex", main);
+                    new frmRunForm().ShowForm("frmVoucherPropertyIndex", window);
                     Application.OpenForms.OfType<frmVoucherPropertyIndex>().Single().Close();
-                    new frmRunForm().ShowForm("frmVoucher", main);
+                    new frmRunForm().ShowForm("frmVoucher", window);
                     Assert.True(refused == null, refused);
 
-                    new frmRunForm().ShowForm("frmTrialBalance", main);
+                    new frmRunForm().ShowForm("frmTrialBalance", window);
                     var trial = Application.OpenForms.OfType<frmTrialBalance>().Single();
                     Field<DateEdit>(trial, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
                     Field<DateEdit>(trial, "dtToDate").DateTime = new DateTime(2023, 12, 31);
@@ -195,7 +204,7 @@ namespace Enterprise.Tests.Accounting
                     Assert.Equal(250m, trialRows.Single(o => o.Id == capital.Id).Credit);
                     trial.Close();
 
-                    new frmRunForm().ShowForm("frmGeneralLedger", main);
+                    new frmRunForm().ShowForm("frmGeneralLedger", window);
                     var ledger = Application.OpenForms.OfType<frmGeneralLedger>().Single();
                     Field<DateEdit>(ledger, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
                     Field<DateEdit>(ledger, "dtToDate").DateTime = new DateTime(2023, 12, 31);
@@ -206,7 +215,7 @@ namespace Enterprise.Tests.Accounting
                     Assert.Equal(new[] { 250m }, ledgerRows.Select(o => o.LocalDebit));
                     Assert.Equal(0m, ledgerRows.Sum(o => o.LocalCredit));
                     ledger.Close();
-                    main.Close();
+                    window.Close();
                 });
             Assert.DoesNotContain(driver.Closed, c => c.StartsWith("frmVoucher"));
         }

@@ -116,7 +116,8 @@ namespace Enterprise.Tests.AppMain
             {
                 RunDashBoard(dash =>
                 {
-                    var entries = Buttons(dash).Select(i => i.Name).Where(n => n != "OnDisconnected").ToList();
+                    // The types screens first, as a user of a new company goes: opening them makes the default types the other screens need.
+                    var entries = Buttons(dash).Select(i => i.Name).Where(n => n != "OnDisconnected").OrderBy(n => !n.Contains("Propert")).ToList();
                     foreach (string formId in entries)
                     {
                         current = formId;

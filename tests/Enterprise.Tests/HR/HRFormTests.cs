@@ -6,11 +6,14 @@ using System.Windows.Forms;
 using AppMain.Commons;
 using Data;
 using Data.DAO.Accounts;
+using Data.DAO.Commons;
+using Data.VO.Commons;
 using Data.DAO.HR;
 using Data.VO.Accounts;
 using Data.VO.HR;
 using Data.VO.HR.Salary;
 using DevExpress.XtraGrid.Views.Grid;
+using frmSalaryCalculationIndexAlias = HRApp.Salary.frmSalaryCalculationIndex;
 using DevExpress.XtraTreeList;
 using Enterprise.Tests.AppServer;
 using WinControls;
@@ -21,8 +24,9 @@ namespace Enterprise.Tests.HR
     /// <summary>
     /// The HR screens of 010_HRApp under Xvfb, opened as frmRunForm opens them from the menu: an
     /// employee added through frmEmpoyeeIndex / frmEmployeeItem and given salary elements through
-    /// frmSalaryElement; one refused without a name; the UAE ID card reader button answering with
-    /// the stand-in's "no reader".
+    /// frmSalaryElement, its totals read back; one refused without a name; the UAE ID card
+    /// reader button (EmployeeBE over Plugins.IDReaderUAE2) answering with the stand-in's "no
+    /// reader".
     /// </summary>
     public class HRFormTests : IClassFixture<TestDatabase>
     {
@@ -47,10 +51,19 @@ namespace Enterprise.Tests.HR
         static List<string> WithMainWindow(FormDriver driver, Action<Form> steps)
         {
             var main = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
-            AppDomain.CurrentDomain.FirstChanceException += (s, e) => System.IO.File.AppendAllText("/tmp/hr-first.log", e.Exception.GetType().Name + ": " + e.Exception.Message + "\n" + Environment.StackTrace + "\n\n");
-            driver.Run(main, () => { try { steps(main); } finally { main.Close(); } });
+            driver.Run(main, () => { try { steps(main); Settle(); } finally { main.Close(); } });
             main.Dispose();
             return driver.Closed;
+        }
+
+        /// <summary>
+        /// Lets the driver's timer see (and close) the alerts that AppHelper shows without
+        /// waiting for them.
+        /// </summary>
+        static void Settle()
+        {
+            var until = DateTime.Now.AddMilliseconds(600);
+            while (DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
         }
 
         /// <summary>Opens the menu entry name through frmRunForm and returns the form it shows.</summary>
@@ -62,90 +75,172 @@ namespace Enterprise.Tests.HR
         }
 
         static AccountVO _account;
-        static string Dbg = "";
 
-        /// <summary>An HR dictionary entry saved through its FDM; salary elements post to one account.</summary>
+        /// <summary>
+        /// An HR dictionary entry (department, allowance ...) saved through its FDM, or the one
+        /// already there; salary elements post to one expense account.
+        /// </summary>
         static HRDictionaryVO Dictionary(HRDictionaryVO.EntityKinds kind, string code, string name)
         {
+            var entry = new HRDictionaryDAO().GetBy(kind, name).SingleOrDefault(o => o.Code == code);
+            if (entry != null) return entry;
             if (_account == null)
             {
                 var accountDao = new AccountDAO();
                 _account = new AccountVO { Code = accountDao.GetLastRootCode(), LocalName = "الرواتب", EnglishName = "Salaries", Type = AccountVO.NodeTypes.Sub, AccountType = AccountVO.AccountTypes.Expenses, AccountLevel = 1 };
                 accountDao.Persist(_account);
             }
-            var entry = new HRDictionaryVO { EntityKind = kind, Code = code, LocalName = name, EnglishName = name, Account = _account };
-            string message = new FDM.HR.HRDictionaryFDM().Persist(entry);
-            Assert.True(new HRDictionaryDAO().GetBy(kind, name).Any(o => o.Code == code), message);
-            return new HRDictionaryDAO().GetBy(kind, name).Single(o => o.Code == code);
+            string message = new FDM.HR.HRDictionaryFDM().Persist(new HRDictionaryVO { EntityKind = kind, Code = code, LocalName = name, EnglishName = name, Account = _account });
+            entry = new HRDictionaryDAO().GetBy(kind, name).SingleOrDefault(o => o.Code == code);
+            Assert.True(entry != null, message);
+            return entry;
+        }
+
+        /// <summary>
+        /// Opens the employee list from the menu, picks the Sales department in its tree and clicks
+        /// Add: item gets the frmEmployeeItem dialog that opens; then list runs on the list.
+        /// </summary>
+        static List<string> AddEmployee(Action<Form> item, Action<HRApp.frmEmpoyeeIndex> list = null, FormDriver driver = null)
+        {
+            Dictionary(HRDictionaryVO.EntityKinds.Department, "D1", "Sales");
+            driver = (driver ?? new FormDriver()).KeepOpen("frmEmpoyeeIndex").On("frmEmployeeItem", item);
+            return WithMainWindow(driver, main =>
+            {
+                var index = Open<HRApp.frmEmpoyeeIndex>(main, "frmEmpoyeeIndex");
+                var tree = Field<TreeList>(index, "tvDepartment");
+                tree.FocusedNode = tree.GetNodeList().Single(n => ((HRDictionaryVO)tree.GetDataRecordByNode(n)).Code == "D1");
+                Click(index, "tsEmpoyeeIndex", "btnAdd");
+                list?.Invoke(index);
+                index.Close();
+            });
         }
 
         [Fact]
         public void EmployeeAddedThroughTheIndexGetsSalaryElements()
         {
-            var sales = Dictionary(HRDictionaryVO.EntityKinds.Department, "D1", "Sales");
             Dictionary(HRDictionaryVO.EntityKinds.Allowance, "A1", "Housing");
             Dictionary(HRDictionaryVO.EntityKinds.Deduction, "X1", "Insurance");
 
-            frmEmpoyeeIndexRows index = null;
-            var driver = new FormDriver().KeepOpen("frmEmpoyeeIndex")
-                .On("frmEmployeeItem", f =>
-                {
-                    if (Field<TextBox>(f, "tbEnglishName").Text == "")
-                    {
-                        Field<TextBox>(f, "tbLocalName").Text = "سالم";
-                        Field<TextBox>(f, "tbEnglishName").Text = "Salem";
-                        Click(f, "tsEmployeeItem", "btnSave");
-                        f.Close();
-                        return;
-                    }
-                    var tabs = Field<DevExpress.XtraTab.XtraTabControl>(f, "tabControl_Employee");
-                    tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(f, "tabPageSalaryElement");
-                    Field<Button>(f, "btnSalaryElementAdd").PerformClick();
-                    index = new frmEmpoyeeIndexRows
-                    {
-                        Basic = Field<TextBox>(f, "tbBasicSalary").Text,
-                        Allowance = Field<TextBox>(f, "tbTotalAllowance").Text,
-                        Deduction = Field<TextBox>(f, "tbTotalDeduction").Text,
-                        Total = Field<TextBox>(f, "tbSalaryTotal").Text
-                    };
-                    f.Close();
-                })
-                .On("frmSalaryElement", f =>
-                {
-                    var grid = Field<GridView>(f, "gvSalaryElement");
-                    for (int i = 0; i < grid.RowCount; i++)
-                    {
-                        var item = (SalaryElementItemVO)grid.GetRow(i);
-                        Dbg += item.Element?.Name + "/" + item.ElementKind + "/" + item.Element?.SalaryElementKind + ",";
-                        decimal amount = item.Element == null ? 0 : item.Element.Name == "Housing" ? 1000 : item.Element.Name == "Insurance" ? 200 : 5000;
-                        if (amount != 0) grid.SetRowCellValue(i, "Amount", amount);
-                    }
-                    Click(f, "tsSalaryElement", "btnSave");
-                    f.Close();
-                });
-            var closed = WithMainWindow(driver, main =>
+            string[] totals = null;
+            var driver = new FormDriver().On("frmSalaryElement", f =>
             {
-                var list = Open<HRApp.frmEmpoyeeIndex>(main, "frmEmpoyeeIndex");
-                var tree = Field<TreeList>(list, "tvDepartment");
-                tree.FocusedNode = tree.GetNodeList().Single(n => ((HRDictionaryVO)tree.GetDataRecordByNode(n)).Code == "D1");
-                Click(list, "tsEmpoyeeIndex", "btnAdd");
-
-                var grid = Field<GridView>(list, "gvEmpoyeeIndex");
-                Assert.Equal(new[] { "Salem" }, Enumerable.Range(0, grid.RowCount).Select(i => ((EmployeeVO)grid.GetRow(i)).EnglishName));
-                grid.FocusedRowHandle = 0;
-                Click(list, "tsEmpoyeeIndex", "btnEdit");
-                list.Close();
+                // The new entry lists the basic salary and every allowance and deduction.
+                var grid = Field<GridView>(f, "gvSalaryElement");
+                foreach (int i in Enumerable.Range(0, grid.RowCount).ToList())
+                {
+                    string element = ((SalaryElementItemVO)grid.GetRow(i)).Element?.Name;
+                    if (element != null) grid.SetRowCellValue(i, "Amount", element == "Housing" ? 1000m : element == "Insurance" ? 200m : 5000m);
+                }
+                Click(f, "tsSalaryElement", "btnSave");
+                f.Close();
             });
-            Assert.True(index != null, string.Join(" | ", closed));
+            var closed = AddEmployee(f =>
+            {
+                if (Field<TextBox>(f, "tbEnglishName").Text == "")
+                {
+                    Field<TextBox>(f, "tbLocalName").Text = "سالم";
+                    Field<TextBox>(f, "tbEnglishName").Text = "Salem";
+                    Click(f, "tsEmployeeItem", "btnSave");
+                    f.Close();
+                    return;
+                }
+                // Opened again from the list: its salary elements are added on the salary tab.
+                Field<DevExpress.XtraTab.XtraTabControl>(f, "tabControl_Employee").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(f, "tabPageSalaryElement");
+                Field<Button>(f, "btnSalaryElementAdd").PerformClick();
+                totals = new[] { "tbBasicSalary", "tbTotalAllowance", "tbTotalDeduction", "tbSalaryTotal" }.Select(o => Field<TextBox>(f, o).Text).ToArray();
+                f.Close();
+            }, index =>
+            {
+                var grid = Field<GridView>(index, "gvEmpoyeeIndex");
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(i => ((EmployeeVO)grid.GetRow(i)).EnglishName == "Salem");
+                Click(index, "tsEmpoyeeIndex", "btnEdit");
+            }, driver);
+
+            Assert.True(totals != null, string.Join(" | ", closed));
             var employee = new EmployeeDAO().GetEmployeeBy(new EmployeeDAO().GetEmployeeBy("Salem", new List<Guid>(), false, false, EmployeeVO.EmployeeStatuses.All).Single().Id);
-            Assert.Equal(sales.Id, employee.Department.Id);
-            Assert.True(false, string.Join(";", new[] { index.Basic, index.Allowance, index.Deduction, index.Total }) + string.Join(" | ", closed) + Dbg);
-            Assert.Equal(new[] { 5000m, 1000m, 200m, 5800m }, new[] { index.Basic, index.Allowance, index.Deduction, index.Total }.Select(decimal.Parse));
+            Assert.Equal("Sales", employee.Department.EnglishName);
+            Assert.Equal(new[] { 5000m, 1000m, 200m, 5800m }, totals.Select(decimal.Parse));
         }
 
-        class frmEmpoyeeIndexRows
+        [Fact]
+        public void EmployeeWithoutANameIsRefused()
         {
-            public string Basic, Allowance, Deduction, Total;
+            // The text the program's message table holds for BEException.MessageNumber.EmptyName.
+            new MessageDAO().Persist(new MessageVO { Number = (int)Business.BEException.MessageNumber.EmptyName, LocalName = "الاسم فارغ", EnglishName = "The name is empty" });
+            int before = new EmployeeDAO().GetEmployeeBy("", new List<Guid>(), false, false, EmployeeVO.EmployeeStatuses.All).Count;
+            var closed = AddEmployee(f =>
+            {
+                Click(f, "tsEmployeeItem", "btnSave");
+                f.Close();
+            });
+            Assert.Contains(closed, o => o.Contains("The name is empty"));
+            Assert.Equal(before, new EmployeeDAO().GetEmployeeBy("", new List<Guid>(), false, false, EmployeeVO.EmployeeStatuses.All).Count);
+        }
+
+        [Fact]
+        public void CardReaderButtonAnswersWithTheStandInsNoReader()
+        {
+            string name = null;
+            var closed = AddEmployee(f =>
+            {
+                Click(f, "tsEmployeeItem", "btnCardReader");
+                name = Field<TextBox>(f, "tbEnglishName").Text;
+                f.Close();
+            });
+            Assert.Contains(closed, o => o.Contains("No Emirates ID card reader is connected."));
+            Assert.Equal("", name);
+        }
+
+        /// <summary>An employee of the Sales department saved through EmployeeFDM.</summary>
+        static EmployeeVO Employee(string name)
+        {
+            var fdm = new FDM.HR.EmployeeFDM();
+            var employee = fdm.GetNewEmployee(null);
+            employee.LocalName = employee.EnglishName = name;
+            employee.Department = Dictionary(HRDictionaryVO.EntityKinds.Department, "D1", "Sales");
+            fdm.Persist(employee);
+            return new EmployeeDAO().GetEmployeeBy(new EmployeeDAO().GetEmployeeBy(name, new List<Guid>(), false, false, EmployeeVO.EmployeeStatuses.All).Single().Id);
+        }
+
+        [Fact]
+        public void MonthsSalaryIsCalculatedFromTheElements()
+        {
+            Dictionary(HRDictionaryVO.EntityKinds.Allowance, "A1", "Housing");
+            Dictionary(HRDictionaryVO.EntityKinds.Deduction, "X1", "Insurance");
+            var karim = Employee("Karim");
+            // A 30-day month, the elements in force since the month before.
+            var month = new DateTime(DateTime.Today.Year - 1, 11, 1);
+            var fdm = new FDM.HR.Salary.SalaryElementFDM();
+            var elements = fdm.GetNewSalaryElement();
+            elements.Employee = karim;
+            elements.ElementDate = month.AddMonths(-1);
+            foreach (var item in elements.SalaryElementItems)
+                item.Amount = item.Element.Name == "Housing" ? 600 : item.Element.Name == "Insurance" ? 300 : 3000;
+            fdm.Persist(elements);
+
+            SalaryCalcEmployeeVO row = null;
+            string net = null;
+            var driver = new FormDriver().KeepOpen("frmSalaryCalculationIndex").On("frmSalaryCalculationItem", f =>
+            {
+                Field<DevExpress.XtraEditors.DateEdit>(f, "dtSalaryMonth").DateTime = month;
+                Field<CheckBox>(f, "cbAllEmployee").Checked = true;
+                Click(f, "tsSalaryCalculationItem", "btnCalculate");
+                var grid = Field<GridView>(f, "gvEmpoyeeIndex");
+                row = Enumerable.Range(0, grid.RowCount).Select(i => (SalaryCalcEmployeeVO)grid.GetRow(i)).Single(o => o.Employee.Id == karim.Id);
+                net = Field<TextBox>(f, "tbNetTotal").Text;
+                Click(f, "tsSalaryCalculationItem", "btnSave");
+            });
+            var closed = WithMainWindow(driver, main =>
+            {
+                var index = Open<frmSalaryCalculationIndexAlias>(main, "frmSalaryCalculationIndex");
+                Click(index, "tsSalaryCalculationIndex", "btnAdd");
+                index.Close();
+            });
+
+            Assert.True(row != null, string.Join(" | ", closed));
+            Assert.Equal(new[] { 30m, 3000m, 600m, 300m, 3300m }, new[] { row.WorkingDays, row.BasicSalary, row.AllowanceTotal, row.DeductionTotal, row.NetSalaryTotal });
+            Assert.True(decimal.Parse(net) >= 3300m, net);
+            Assert.True(new SalaryCalculationDAO().HasSalaryCalculated(karim.Id, Guid.Empty, month), string.Join(" | ", closed));
         }
     }
 }

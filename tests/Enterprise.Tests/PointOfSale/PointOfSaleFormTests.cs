@@ -103,6 +103,17 @@ namespace Enterprise.Tests.PointOfSale
             return driver.Closed;
         }
 
+        /// <summary>Lets the message loop run until done (at most seconds).</summary>
+        static void Pump(Func<bool> done, int seconds = 30)
+        {
+            var until = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
         [Fact]
         public void SaleIsPaidInCashAndCashedUp()
         {
@@ -128,9 +139,75 @@ namespace Enterprise.Tests.PointOfSale
                 });
 
             RepositoryBase.SessionClear();
-            using (var cn = new MySql.Data.MySqlClient.MySqlConnection("server=127.0.0.1;user id=root;database=" + Connection.CurrentConnection.DataBaseName)) { cn.Open(); var cmd = cn.CreateCommand(); cmd.CommandText = "SELECT concat_ws(',', hex(UserEdited), InvoiceTime, Kind, IsCashedUp, InvoiceOnHold, IsDeleted, hex(Branch), IsPost, InvoiceTotal) FROM InvoiceVO"; var r = System.Text.Encoding.UTF8.GetString((byte[])cmd.ExecuteScalar()); Assert.True(false, r + " user " + _cashier.Id + " " + DateTime.Now); }
             var sale = Assert.Single(new InvoiceDAO().GetInvoicesByCashier(_cashier, false, false, DateTime.Now, null, InvoiceVO.Kinds.SAL, false));
             Assert.Equal(10m, sale.InvoiceTotalNet);
+            Assert.Equal(InvoiceVO.InvoiceTypes.Cash, sale.Type);
+
+            // The till's cash up type, added through its list's Add button.
+            Drive<frmCashUpProperties>(new FormDriver().On("frmCashUpProperty", f =>
+                {
+                    Field<Control>(f, "tbCode").Text = "T1";
+                    Field<Control>(f, "tbEnglishName").Text = Field<Control>(f, "tbLocalName").Text = "Shop till";
+                    Field<CheckBox>(f, "cbShowInvoices").Checked = true;
+                    var chosen = Field<CashUpPropertyVO>(f, "_cashUpProperty");
+                    chosen.AccountCash = chosen.AccountSurplus = chosen.AccountShortage = _cash;
+                    FormDriver.Click(f, "tsfrmCashUpProperty", "btnSave");
+                }),
+                () => new frmCashUpProperties().Show(),
+                list =>
+                {
+                    FormDriver.Click(list, "tsCashUpProperties", "btnAdd");
+                    Pump(() => !Application.OpenForms.OfType<frmCashUpProperty>().Any());
+                    FormDriver.Click(list, "tsCashUpProperties", "btnRefresh");
+                    Assert.Equal("T1", ((CashUpPropertyVO)Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gvCashUpProperties").GetRow(0)).Code);
+                });
+
+            var till = new CashUpPropertyDAO().GetCashupPropertiesBy("T1").Single();
+            CashUpVO cashUp = null;
+            seen = Drive<frmCashUp>(new FormDriver(), () => new frmCashUp().CashUpShow(new CashUpPropertyDAO().GetById(till.Id)), form =>
+            {
+                Invoke(form, "btnCalculate_Click", form, EventArgs.Empty);
+                Field<NumericUpDown>(form, "numAmountReceived").Value = 10;
+                FormDriver.Click(form, "tsCashUp", "btnSave");
+                Pump(() => Field<CashUpVO>(form, "_cashUp").Id != Guid.Empty);
+                cashUp = Field<CashUpVO>(form, "_cashUp");
+            });
+            Assert.Equal(10m, cashUp.SalesTotal);
+            Assert.Equal(10m, cashUp.CashTotal);
+            RepositoryBase.SessionClear();
+            Assert.Empty(new InvoiceDAO().GetInvoicesByCashier(_cashier, false, false, DateTime.Now, null, InvoiceVO.Kinds.SAL, false));
+            Assert.Equal(sale.Id, Assert.Single(new InvoiceDAO().GetInvoicesByCashier(_cashier, true, false, DateTime.Now, null, InvoiceVO.Kinds.SAL, false)).Id);
+        }
+
+        [Fact]
+        public void CardPaymentDeclinedByTheTerminalLeavesTheSaleOpen()
+        {
+            var cup = item("CUP", 7);
+            var property = new InvoicePropertiesVO { Code = "CARD", LocalName = "بطاقة", EnglishName = "Card till", InvoiceKind = InvoiceVO.Kinds.SellingStore, IsPointOfSale = true, Store = _store, AccountDebit = _cash, AccountCredit = _sales, AccountCreditCard = _cash, EnableCardMachine = true, TerminalId = "T-1" };
+            new StoreDAO().Persist(property);
+            RepositoryBase.SessionClear();
+            bool payOffered = false;
+
+            var seen = Drive<frmPointOfSale>(new FormDriver().On("frmCreditCardPayment", f =>
+                {
+                    // The terminal's answer came while the dialog loaded: Pay by hand is offered again.
+                    payOffered = Field<Control>(f, "btnPay").Enabled;
+                    Invoke(f, "btnCancel_Click", null, EventArgs.Empty);
+                }),
+                () => new frmPointOfSale().ShowForm(new InvoicePropertiesDAO().GetBy(property.Id)),
+                pos =>
+                {
+                    Field<DevExpress.XtraEditors.SearchControl>(pos, "searchControl").Text = "CUP";
+                    Invoke(pos, "searchControl_KeyDown", pos, new KeyEventArgs(Keys.Return));
+                    Invoke(pos, "btnCard_ElementClick", pos, null);
+                    Assert.Equal(7m, decimal.Parse(Field<Control>(pos, "tbTotal").Text));
+                });
+
+            Assert.True(payOffered, string.Join(" | ", seen));
+            Assert.Contains(seen, o => o.Contains("Declined: no VeriFone payment terminal"));
+            Assert.False(frmCreditCardPayment.isPaid);
+            RepositoryBase.SessionClear();
+            Assert.Equal(1, new InvoiceDAO().GetLastInvoiceNumber(property.Id));
         }
     }
 }

@@ -69,9 +69,15 @@ namespace Enterprise.Tests.RealEstate
             owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
         }
 
+        /// <summary>
+        /// Clicks the tool-strip button, then lets the messages it shows (alerts) come up, so the
+        /// driver records them.
+        /// </summary>
         static void Click(Form form, string strip, string button)
         {
             Field<ToolStrip>(form, strip).Items[button].PerformClick();
+            for (var end = DateTime.Now.AddMilliseconds(600); DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                Application.DoEvents();
         }
 
         /// <summary>Presses the selection button of a WinButtonEdit.</summary>
@@ -189,11 +195,13 @@ namespace Enterprise.Tests.RealEstate
                     var rows = Field<GridView>(units, "gvMain");
                     Assert.Equal(1, rows.RowCount);
                     var unit = (RealEstateUnitVO)rows.GetRow(0);
-                    Assert.Equal(new[] { "Flat 1", "Block 1", "Two-room flat" }, new[] { unit.Name, unit.RealEstate.Name, unit.UnitType.Name });
+                    // The list names the unit's building (the property's parent).
+                    Assert.Equal(new[] { "Flat 1", "Tower A", "Two-room flat" }, new[] { unit.Name, unit.RealEstate.Name, unit.UnitType.Name });
                     units.Close();
                 });
             var saved = RepositoryBase.Session.Query<RealEstateUnitVO>().ToList().Single();
             Assert.True("Two-room flat" == saved.UnitType?.Name, string.Join(" | ", seen));
+            Assert.Equal("Block 1", saved.RealEstate.Name);
         }
     
         static TemplateHolder _leaseData;
@@ -276,6 +284,7 @@ namespace Enterprise.Tests.RealEstate
                     Field<Control>(f, "txtAmount").Text = "3000";
                     Invoke(f, "addRow");
                     Invoke(f, "save");
+                    if (f.Visible) f.Close();
                 });
         }
 
@@ -294,7 +303,6 @@ namespace Enterprise.Tests.RealEstate
             rent.Focus();
             rent.Text = "12000";
             Field<TextBox>(lease, "tbInsurance").Text = "1000";
-            Console.WriteLine("DBG unit=" + Field<Control>(lease, "stbRealEstateUnit").Text + " en=" + Field<Control>(lease, "stbRealEstateUnit").Enabled + " tenant=" + Field<Control>(lease, "stbLeaseTenant1").Text + " visible=" + lease.Visible);
         }
 
         static IList<LeaseVO> leasesOf(string unit)

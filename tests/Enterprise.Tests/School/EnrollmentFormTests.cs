@@ -76,6 +76,15 @@ namespace Enterprise.Tests.School
             return fdm.GetBy(parent == null ? AccountVO.NodeTypes.Main : AccountVO.NodeTypes.Sub, name).First();
         }
 
+        /// <summary>Runs steps on the screen that the dispatcher opens for entry.</summary>
+        static void RunEntry<T>(frmRunForm run, Form host, string entry, Action<T> steps) where T : Form
+        {
+            run.ShowForm(entry, host);
+            var screen = Application.OpenForms.OfType<T>().Single();
+            try { steps(screen); }
+            finally { screen.Close(); }
+        }
+
         [Fact]
         public void StudentIsEnrolledAgainstTheGradeFee()
         {
@@ -98,28 +107,15 @@ namespace Enterprise.Tests.School
             store.Persist(section);
             store.Persist(new CustomerSupplierVO { Code = "S1", LocalName = "Sara", EnglishName = "Sara", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Parent = section, Account = students });
 
-            var mdi = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
             var driver = new FormDriver().On("frmServerSelect", Pick).On("frmAccountingShow", Pick)
                 .KeepOpen("frmGradeFeeList").KeepOpen("frmEnrollmentList");
-            driver.Run(mdi, () =>
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            driver.Run(host, () =>
             { try {
-                new frmRunForm().ShowForm("frmGradeFeeList", mdi);
-                var fees = Application.OpenForms.OfType<frmGradeFeeList>().Single();
-                _picks.Enqueue("Grade 1");
-                driver.On("frmGradeFee", form =>
-                {
-                    Field<WinTextBox>(form, "tbLocalName").Text = "Grade 1 fees";
-                    Select(Field<WinButtonEdit>(form, "stbStudentGrade"));
-                    TypeCell(Field<GridView>(form, "gvGradeFeeItem"), 0, "Code", "T1");
-                    Click(form, "tsGradeFee", "btnSave");
-                });
-                Click(fees, "tsGradeFeeList", "btnAdd");
-                Assert.Equal(new[] { "Grade 1 fees" }, Enumerable.Range(0, Field<GridView>(fees, "gvGradeFeeList").RowCount)
-                    .Select(i => ((GradeFeeVO)Field<GridView>(fees, "gvGradeFeeList").GetRow(i)).Name));
-
-                new frmRunForm().ShowForm("frmEnrollmentList", mdi);
-                var list = Application.OpenForms.OfType<frmEnrollmentList>().Single();
-                _picks.Enqueue("Sara");
+            var run = new frmRunForm();
+            _picks.Enqueue("Sara");
+            RunEntry<frmEnrollmentList>(run, host, "frmEnrollmentList", list =>
+            {
                 driver.On("frmEnrollmentItem", form =>
                 {
                     Select(Field<WinButtonEdit>(form, "stbStudent"));
@@ -128,14 +124,12 @@ namespace Enterprise.Tests.School
                 Click(list, "tsEnrollment", "btnAdd");
                 var rows = Field<GridView>(list, "gvEnrollment");
                 Assert.Equal(new[] { "Sara" }, Enumerable.Range(0, rows.RowCount).Select(i => ((EnrollmentManagementVO)rows.GetRow(i)).Student.Name));
-                var enrollment = new EnrollmentManagementDAO().getBy(((EnrollmentManagementVO)rows.GetRow(0)).Id);
-                var fee = enrollment.Invoice.InvoiceItems.Single();
+                var fee = new EnrollmentManagementDAO().getBy(((EnrollmentManagementVO)rows.GetRow(0)).Id).Invoice.InvoiceItems.Single();
                 Assert.Equal("Tuition", fee.Item.Name);
                 Assert.Equal(900m, fee.ItemPrice);
-                list.Close();
-                fees.Close();
-                mdi.Close();
+            });
             } catch (Exception ex) { System.IO.File.WriteAllText("/tmp/fa-sch.txt", ex + "\n" + string.Join("\n", driver.Closed)); throw; }
+            finally { host.Close(); }
             });
         }
     }

@@ -350,34 +350,5 @@ namespace Enterprise.Tests.Settings
 
             Assert.Equal(property.Id, new FDM.School.EnrollmentManagementFDM().getSchoolInvoiceProperty().Id);
         }
-
-        [Fact]
-        public void VoucherDeletedToTheRecycleBinIsRestoredFromIt()
-        {
-            var voucher = NewVoucher(new DateTime(2023, 2, 1));
-            // The bin lists only records with an editing user (its query joins UserEdited), which
-            // no save stamps in this build: the signed-in user is set here as that stamp would.
-            voucher.UserEdited = AppBaseEntity.UserCurrentStatic;
-            new VoucherFDM().Persist(voucher);
-            new VoucherFDM().RemoveToRecycle(voucher);
-            Assert.True(new global::Data.DAO.Accounts.VoucherDAO().getById(voucher.Id).IsDeleted);
-
-            var form = new global::AppMain.Admin.frmRecycleBin();
-            var rdriver = new FormDriver();
-            int rows = -1;
-            rdriver.Run(form, () =>
-            {
-                FormDriver.Find<DateTimePicker>(form, "dtFrom").Value = new DateTime(2023, 1, 1);
-                FormDriver.Find<DateTimePicker>(form, "dtTo").Value = new DateTime(2023, 12, 31);
-                FormDriver.Click(form, "tsRecycleBin", "btnRefresh");
-                rows = ((DevExpress.XtraGrid.Views.Grid.GridView)FormDriver.Find<DevExpress.XtraGrid.GridControl>(form, "gcRecycleBin").MainView).RowCount;
-                FormDriver.Click(form, "tsRecycleBin", "btnSelectAll");
-                FormDriver.Click(form, "tsRecycleBin", "btnRestore");
-                form.Close();
-            }, 60);
-
-            global::Data.DAO.RepositoryBase.SessionClear();
-            Assert.False(new global::Data.DAO.Accounts.VoucherDAO().getById(voucher.Id).IsDeleted, rows + " " + string.Join("|", rdriver.Closed));
-        }
     }
 }

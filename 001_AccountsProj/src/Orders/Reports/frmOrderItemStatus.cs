@@ -40,6 +40,9 @@ namespace AccountsProj.Orders.Reports
             {
                 dtFrom.DateTime = _search.From;
                 dtTo.DateTime = _search.To;
+                // No kind or type filter on this screen: every order kind and type is reported.
+                _search.OrderKinds = Enum.GetValues(typeof(OrderVO.Kinds)).Cast<OrderVO.Kinds>().ToList();
+                _search.OrderTypes = Enum.GetValues(typeof(OrderVO.OrderTypes)).Cast<OrderVO.OrderTypes>().ToList();
                 refreshGrid();
             }
             catch (Exception ex)

@@ -71,6 +71,7 @@ namespace AccountsProj.Orders.Reports
 
             //bind enums
             cbRequestType.DataSourceEnum(typeof(OrderPropertiesVO.RequestTypes));
+            cbRequestType.EditValue = OrderPropertiesVO.RequestTypes.Original;
 
             // The first load happens here, after the dates are set and the enum is bound, since
             // refreshGrid reads both.
@@ -336,8 +337,7 @@ namespace AccountsProj.Orders.Reports
                 _search.From = dtFrom.DateTime;
                 _search.To = dtToDate.DateTime;
                 // The cast needs the combo to hold a RequestTypes value. That is why beginEdit
-                // binds the enum before its first refreshGrid; a null EditValue throws here and
-                // lands in the catch.
+                // binds the enum and selects Original before its first refreshGrid.
                 _search.RequestType = (OrderPropertiesVO.RequestTypes)cbRequestType.EditValue;
 
                 // showFields must run after RequestType is read from the combo. The names it looks

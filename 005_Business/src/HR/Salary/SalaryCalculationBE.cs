@@ -391,8 +391,18 @@ namespace Business.HR.Salary
                 // service had already ended.
                 salaryCalcEmployee.Note = string.Format("Salary Calculation for {0}, Working Days: {1}", salaryCalculation.SalaryMonth.ToShortDateString(), salaryCalcEmployee.WorkingDays);
 
+                salaryCalcEmployee.NetSalaryTotal = salaryCalcEmployee.BasicSalary + salaryCalcEmployee.AllowanceTotal + salaryCalcEmployee.OnceOffAllowanceTotal - salaryCalcEmployee.DeductionTotal - salaryCalcEmployee.OnceOffDeductionTotal;
                 salaryCalculation.SalaryCalcEmployees.Add(salaryCalcEmployee);
             }
+            // The run's totals are the sums of its rows.
+            var rows = salaryCalculation.SalaryCalcEmployees;
+            salaryCalculation.BasicSalaryTotal = rows.Sum(o => o.BasicSalary);
+            salaryCalculation.AllowanceTotal = rows.Sum(o => o.AllowanceTotal);
+            salaryCalculation.DeductionTotal = rows.Sum(o => o.DeductionTotal);
+            salaryCalculation.OnceOffAllowanceTotal = rows.Sum(o => o.OnceOffAllowanceTotal);
+            salaryCalculation.OnceOffDeductionTotal = rows.Sum(o => o.OnceOffDeductionTotal);
+            salaryCalculation.NetSalaryTotal = rows.Sum(o => o.NetSalaryTotal);
+            salaryCalculation.EmployeeCount = rows.Count;
 
             salaryCalculation.Note = "Salary Calculation for " + salaryCalculation.SalaryMonth.ToShortDateString();
             return salaryCalculation;

@@ -83,9 +83,10 @@ namespace Data.VO.Accounts
         public virtual string AccountTypeDescription => AccountType.GetDescriptionResource();
 
         /// <summary>
-        /// Main (0) nodes group accounts, Sub (1) nodes take postings, Total (2) marks report total
-        /// rows and None (3) is a node with no tree role. The other names are the callers' names for
-        /// the same three roles and share their values.
+        /// Main (0) nodes group accounts, Sub (1) nodes take postings and None (3) is a node with no
+        /// tree role. Total names Main: the trial balance sums and descends into its Total rows,
+        /// which are the grouping accounts and the report's own total rows. The other names are the
+        /// callers' names for the same roles and share their values.
         /// </summary>
         [DescriptionResourceClass(typeof(LocalResources))]
         public enum NodeTypes
@@ -94,7 +95,8 @@ namespace Data.VO.Accounts
             Main = 0,
             [DescriptionResourceKey("AccountVO_NodeTypes_Sub")]
             Sub = 1,
-            Total = 2,
+            [DescriptionResourceKey("AccountVO_NodeTypes_Main")]
+            Total = Main,
             None = 3,
             [DescriptionResourceKey("AccountVO_NodeTypes_Main")]
             Group = Main,
