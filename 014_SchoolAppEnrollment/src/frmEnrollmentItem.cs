@@ -756,7 +756,7 @@ namespace SchoolApp.Enrollment {
                 if (_enrollment.Id != Guid.Empty) {
                     isFromNew = false;
                 }
-                new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.StudentsReceiptVoucher, Guid.Empty, _enrollment.Invoice.InvoiceProperty.VoucherProperty, true, true, _enrollment.Invoice, _enrollment.Student, isFromNew,
+                new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Receipt, Guid.Empty, _enrollment.Invoice.InvoiceProperty.VoucherProperty, true, true, _enrollment.Invoice, _enrollment.Student, isFromNew,
                                                null, null, customerSupplierAccount, titleText, noteText, false, false, null, null, 0, _enrollment);
                 if (frmVoucher.Voucher != null) {
                     // Vouchers not yet saved (Id empty) are numbered one past the highest unsaved
@@ -796,7 +796,7 @@ namespace SchoolApp.Enrollment {
                 }
                 // The form is hidden while the voucher dialog is open and shown again afterwards.
                 this.Hide();
-                new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.StudentsReceiptVoucher, selectedPaymentId, null, true, true, _enrollment.Invoice, null, false, null, null, null, null, null, false, false, null, null, 0, null);
+                new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Receipt, selectedPaymentId, null, true, true, _enrollment.Invoice, null, false, null, null, null, null, null, false, false, null, null, 0, null);
                 this.Show();
                 if (frmVoucher.Voucher != null) {
                     var paymentToRemove = frmVoucher.Voucher;

@@ -51,7 +51,9 @@ namespace DevExpress.Utils
         public Color BackColor2 { get; set; }
         public Color ForeColor { get; set; }
         public Color BorderColor { get; set; }
-        public Font Font { get; set; }
+        Font font;
+        /// <summary>As the real one, never null (the default font until one is set); setting it sets Options.UseFont.</summary>
+        public Font Font { get { return font ?? Control.DefaultFont; } set { font = value; Options.UseFont = value != null; } }
         public Image Image { get; set; }
         public AppearanceOptions Options { get; private set; }
         public TextOptions TextOptions { get; private set; }
@@ -60,7 +62,7 @@ namespace DevExpress.Utils
         public FontStyle FontStyleDelta { get; set; }
         public Font GetFont()
         {
-            Font f = Font ?? Control.DefaultFont;
+            Font f = Font;
             return FontSizeDelta == 0 && FontStyleDelta == FontStyle.Regular ? f : new Font(f.FontFamily, f.Size + FontSizeDelta, f.Style | FontStyleDelta);
         }
         public StringFormat GetStringFormat()
@@ -85,7 +87,7 @@ namespace DevExpress.Utils
         {
             if (source == null) return;
             BackColor = source.BackColor; BackColor2 = source.BackColor2; ForeColor = source.ForeColor;
-            BorderColor = source.BorderColor; Font = source.Font; Image = source.Image;
+            BorderColor = source.BorderColor; font = source.font; Options.UseFont = source.Options.UseFont; Image = source.Image;
         }
         public void Reset() { BackColor = BackColor2 = ForeColor = BorderColor = Color.Empty; Font = null; Image = null; }
     }

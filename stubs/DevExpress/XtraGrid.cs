@@ -816,7 +816,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!a.BackColor.IsEmpty) style.BackColor = a.BackColor;
             if (!a.ForeColor.IsEmpty) style.ForeColor = a.ForeColor;
-            if (a.Font != null) style.Font = a.Font;
+            if (a.Options.UseFont) style.Font = a.Font;
         }
         internal virtual void RaiseRowStyle(RowStyleEventArgs e) { }
         internal virtual void RaiseRowCellStyle(RowCellStyleEventArgs e) { }

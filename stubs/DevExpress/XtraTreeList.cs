@@ -497,7 +497,7 @@ namespace DevExpress.XtraTreeList
                 var e = new GetCustomNodeCellStyleEventArgs(visible[0], node); e.Appearance.Font = Font; NodeCellStyle(this, e);
                 if (!e.Appearance.BackColor.IsEmpty) node.View.BackColor = e.Appearance.BackColor;
                 if (!e.Appearance.ForeColor.IsEmpty) node.View.ForeColor = e.Appearance.ForeColor;
-                if (e.Appearance.Font != null) node.View.NodeFont = e.Appearance.Font;
+                if (e.Appearance.Options.UseFont) node.View.NodeFont = e.Appearance.Font;
             }
         }
         object CellData(TreeListNode node, TreeListColumn column)

@@ -738,7 +738,7 @@ namespace AccountsProj.Accounts
             // voucher dialog, then refresh that single row to show the new balance.
             var obj = _fdm.GetCustomerSupplierBy((gvCustSuppIndex.GetRow(gvCustSuppIndex.FocusedRowHandle) as CustomerSupplierVO).Id);
             var customerSupplierAccount = _fdm.GetCustomerSupplierAccoun(obj);
-            new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.PaymentVoucher, Guid.Empty, null, true, true, null, obj, false, null, null, customerSupplierAccount);
+            new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Payment, Guid.Empty, null, true, true, null, obj, false, null, null, customerSupplierAccount);
             refreshOneRow(obj.Id);
         }
 
@@ -747,7 +747,7 @@ namespace AccountsProj.Accounts
             radialMenu1.Collapse(false);
             var obj = _fdm.GetCustomerSupplierBy((gvCustSuppIndex.GetRow(gvCustSuppIndex.FocusedRowHandle) as CustomerSupplierVO).Id);
             var customerSupplierAccount = _fdm.GetCustomerSupplierAccoun(obj);
-            new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.ReceiptVoucher, Guid.Empty, null, true, true, null, obj, false, null, null, customerSupplierAccount);
+            new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Receipt, Guid.Empty, null, true, true, null, obj, false, null, null, customerSupplierAccount);
             refreshOneRow(obj.Id);
         }
     }

@@ -280,7 +280,7 @@ namespace AccountsProj.Accounts
                 VoucherVO v = f.Voucher;
                 // AppHelper.Id is set for every voucher kind before a dialog opens.
                 AppHelper.Id = v.Id;
-                if (v.VoucherKind == VoucherVO.VoucherKinds.Entry)
+                if (v.VoucherKind == VoucherVO.VoucherKinds.EntryVoucher)
                 {
                     new frmEntryVoucher().VoucherShowDialog(v.Id, v.VoucherProperty, false, false, false);
                 }

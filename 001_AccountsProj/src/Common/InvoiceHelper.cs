@@ -1314,7 +1314,7 @@ namespace AccountsProj.Common
             else
             {
                 Accounts.frmVoucher frmVoucher = new Accounts.frmVoucher();
-                frmVoucher.VoucherShowDialog(VoucherVO.VoucherKinds.Cash, voucherProperty: invoice.InvoiceProperty.VoucherProperty
+                frmVoucher.VoucherShowDialog(VoucherVO.VoucherKinds.Receipt, voucherProperty: invoice.InvoiceProperty.VoucherProperty
                     , invoice: invoice, customerSupplier: invoice.CustomerSupplier, add: add, invoicePaymentAccountFrom: invoiceAccount, comment: ncomment
                     , remainingBalance: remainingBalance, representative: invoice.Representative);
             }

@@ -56,13 +56,13 @@ namespace AccountsProj.Common
 			VoucherVO.VoucherKinds voucherKind;
 			if (maintenanceContract.ContractInvoices[0].MaintenanceInvoice.Kind == InvoiceVO.Kinds.Sales)
 			{
-				vPropertyByDefault = fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.RECET);
-				voucherKind = VoucherVO.VoucherKinds.RECET;
+				vPropertyByDefault = fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt);
+				voucherKind = VoucherVO.VoucherKinds.Receipt;
 			}
 			else
 			{
-				vPropertyByDefault = fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.PAYMT);
-				voucherKind = VoucherVO.VoucherKinds.PAYMT;
+				vPropertyByDefault = fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Payment);
+				voucherKind = VoucherVO.VoucherKinds.Payment;
 			}
 			CustomerSupplierVO customerSupplier = maintenanceContract.ContractInvoices[0].MaintenanceInvoice.CustomerSupplier;
 			AccountVO customerSupplierAccount = fdm.GetCustomerSupplierAccount(customerSupplier);
@@ -115,18 +115,18 @@ namespace AccountsProj.Common
 			{
 				VoucherVO voucherVO = (VoucherVO)gvVoucherIndex.GetRow(gvVoucherIndex.FocusedRowHandle);
 				AppHelper.Id = voucherVO.Id;
-				if (voucherVO.VoucherKind == VoucherVO.VoucherKinds.RECET)
+				if (voucherVO.VoucherKind == VoucherVO.VoucherKinds.Receipt)
 				{
-					new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.RECET, voucherVO.Id, null, useDefaultProperty: true, defaultCbEditTypeEnabled: false);
-				} else if (voucherVO.VoucherKind == VoucherVO.VoucherKinds.PAYMT)
+					new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Receipt, voucherVO.Id, null, useDefaultProperty: true, defaultCbEditTypeEnabled: false);
+				} else if (voucherVO.VoucherKind == VoucherVO.VoucherKinds.Payment)
 				{
-					new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.PAYMT, voucherVO.Id, null, useDefaultProperty: true, defaultCbEditTypeEnabled: false);
+					new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Payment, voucherVO.Id, null, useDefaultProperty: true, defaultCbEditTypeEnabled: false);
 				}
-				else if (voucherVO.VoucherKind == VoucherVO.VoucherKinds.JRNAL || voucherVO.VoucherKind == VoucherVO.VoucherKinds.MFYNG)
+				else if (voucherVO.VoucherKind == VoucherVO.VoucherKinds.EntryVoucher || voucherVO.VoucherKind == VoucherVO.VoucherKinds.EntryVoucher)
 				{
 					new frmEntryVoucher().VoucherShowDialog(voucherVO.Id, voucherVO.VoucherProperty, useDefaultProperty: false, cbVoucherTypeEnabled: false, productVoucher: false);
 				}
-				else if (voucherVO.VoucherKind == VoucherVO.VoucherKinds.CHEQUE)
+				else if (voucherVO.VoucherKind == VoucherVO.VoucherKinds.ChequeVoucher)
 				{
 					// Cheque vouchers are checked for deletion before they open, and a deleted
 					// cheque only shows a message.
@@ -139,7 +139,7 @@ namespace AccountsProj.Common
 						new frmChequeCollection().ChequeOpen(null, voucherVO, book: true);
 					}
 				}
-				else if (voucherVO.VoucherKind == VoucherVO.VoucherKinds.OPBAL)
+				else if (voucherVO.VoucherKind == VoucherVO.VoucherKinds.OpeningBalance)
 				{
 					frmVoucherindex.ShowFormChild<frmOpeningBalance>();
 				}
@@ -316,7 +316,7 @@ namespace AccountsProj.Common
 				{
 					invoice2 = fdm.GetInvoiceByCode(invoice.Code, invoice.InvoiceProperty);
 				}
-				new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.RECET, Guid.Empty, invoice.InvoiceProperty.VoucherProperty, useDefaultProperty: true, defaultCbEditTypeEnabled: true, invoice2, invoice.CustomerSupplier, customerSupplierEnabled: false, null, null, customerSuppAccount, " payment for " + invoice.CustomerSupplier.Name, null, productVoucher: false, invoiceTypeEnabled: false);
+				new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Receipt, Guid.Empty, invoice.InvoiceProperty.VoucherProperty, useDefaultProperty: true, defaultCbEditTypeEnabled: true, invoice2, invoice.CustomerSupplier, customerSupplierEnabled: false, null, null, customerSuppAccount, " payment for " + invoice.CustomerSupplier.Name, null, productVoucher: false, invoiceTypeEnabled: false);
 			}
 		}
 

@@ -714,7 +714,7 @@ namespace AppServer.BaseForm
                     gcSelect.DataSource = VoucherPropertyPayment;
                     break;
                 case Kinds.VoucherPropertyEntry:
-                    IList<Data.VO.Accounts.VoucherPropertiesVO> VoucherPropertyEntry = _fdm.GetVoucherProperty(tbSearch.Text).Where(o => o.VoucherKind == Data.VO.Accounts.VoucherVO.VoucherKinds.Entry).ToList();
+                    IList<Data.VO.Accounts.VoucherPropertiesVO> VoucherPropertyEntry = _fdm.GetVoucherProperty(tbSearch.Text).Where(o => o.VoucherKind == Data.VO.Accounts.VoucherVO.VoucherKinds.EntryVoucher).ToList();
                     gcSelect.DataSource = VoucherPropertyEntry;
                     break;
                 case Kinds.InvoiceProperty:

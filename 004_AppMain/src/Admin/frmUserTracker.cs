@@ -200,12 +200,12 @@ namespace AppMain.Admin
                 new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Payment, new Guid());
                 return;
             }
-            else if (vo.VoucherKind == VoucherVO.VoucherKinds.Entry)
+            else if (vo.VoucherKind == VoucherVO.VoucherKinds.EntryVoucher)
             {
                 new frmEntryVoucher().VoucherShowDialog(vo.Id, vo.VoucherProperty, false);
                 return;
             }
-            else if (vo.VoucherKind == VoucherVO.VoucherKinds.Cheque)
+            else if (vo.VoucherKind == VoucherVO.VoucherKinds.ChequeVoucher)
             {
                 new frmChequeCollection().ChequeOpen(null, vo);
                 return;

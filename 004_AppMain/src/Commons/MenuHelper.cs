@@ -264,7 +264,7 @@ namespace AppMain.Commons
         /// </summary>
         public static void LoadVoucherPropertiesMenu(ref RibbonPageGroup ribbonPageGroup, ref RibbonControl ribbonControl, string resourceDirectory)
         {
-            List<VoucherPropertiesVO> lstVouchers = _fdmUser.GetVoucherPropertyBy("", AppHelper.CurrentUser).Where(o => o.VoucherKind != VoucherVO.VoucherKinds.POC).ToList();
+            List<VoucherPropertiesVO> lstVouchers = _fdmUser.GetVoucherPropertyBy("", AppHelper.CurrentUser).Where(o => o.VoucherKind != VoucherVO.VoucherKinds.EntryVoucherCashUp).ToList();
             BarLinkContainerItem barLinkContainerItem = new BarLinkContainerItem();
             foreach (VoucherPropertiesVO voucherProperty in lstVouchers)
             {
@@ -299,20 +299,20 @@ namespace AppMain.Commons
         {
             VoucherPropertiesVO voucherProperty = new VoucherPropertiesDAO().GetBy((Guid)e.Item.Tag);
 
-            if (voucherProperty.VoucherKind == VoucherVO.VoucherKinds.JV)
+            if (voucherProperty.VoucherKind == VoucherVO.VoucherKinds.EntryVoucher)
             {
                 AccountsProj.Accounts.frmEntryVoucher frmJorunalVoucher = new AccountsProj.Accounts.frmEntryVoucher();
                 frmJorunalVoucher.VoucherShowDialog(Guid.Empty, voucherProperty, false, false, false);
             }
-            else if (voucherProperty.VoucherKind == VoucherVO.VoucherKinds.RV)
+            else if (voucherProperty.VoucherKind == VoucherVO.VoucherKinds.Receipt)
             {
                 AccountsProj.Accounts.frmVoucher frmReceiveVoucher = new AccountsProj.Accounts.frmVoucher();
-                frmReceiveVoucher.VoucherShowDialog(VoucherVO.VoucherKinds.RV, Guid.Empty, voucherProperty, false, false, null, null, false, null, null, null, null, null, false, false, null, null, 0, null, null);
+                frmReceiveVoucher.VoucherShowDialog(VoucherVO.VoucherKinds.Receipt, Guid.Empty, voucherProperty, false, false, null, null, false, null, null, null, null, null, false, false, null, null, 0, null, null);
             }
-            else if (voucherProperty.VoucherKind == VoucherVO.VoucherKinds.PV)
+            else if (voucherProperty.VoucherKind == VoucherVO.VoucherKinds.Payment)
             {
                 AccountsProj.Accounts.frmVoucher frmPaymentVoucher = new AccountsProj.Accounts.frmVoucher();
-                frmPaymentVoucher.VoucherShowDialog(VoucherVO.VoucherKinds.PV, Guid.Empty, voucherProperty, false, false, null, null, false, null, null, null, null, null, false, false, null, null, 0, null, null);
+                frmPaymentVoucher.VoucherShowDialog(VoucherVO.VoucherKinds.Payment, Guid.Empty, voucherProperty, false, false, null, null, false, null, null, null, null, null, false, false, null, null, 0, null, null);
             }
         }
         #endregion

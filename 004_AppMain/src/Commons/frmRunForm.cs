@@ -759,13 +759,13 @@ namespace AppMain.Commons
                 case "frmVoucher":
                     // Always opened as a receive voucher. The propertyId only selects which
                     // voucher property goes with it.
-                    new AccountsProj.Accounts.frmVoucher().VoucherShowDialog(Data.VO.Accounts.VoucherVO.VoucherKinds.ReceiveVoucher, Guid.Empty, new Data.DAO.Accounts.VoucherPropertiesDAO().GetBy(propertyId));
+                    new AccountsProj.Accounts.frmVoucher().VoucherShowDialog(Data.VO.Accounts.VoucherVO.VoucherKinds.Receipt, Guid.Empty, new Data.DAO.Accounts.VoucherPropertiesDAO().GetBy(propertyId));
                     break;
                 case "frmReceiveVoucher":
-                    new AccountsProj.Accounts.frmVoucher().VoucherShowDialog(Data.VO.Accounts.VoucherVO.VoucherKinds.ReceiveVoucher);
+                    new AccountsProj.Accounts.frmVoucher().VoucherShowDialog(Data.VO.Accounts.VoucherVO.VoucherKinds.Receipt);
                     break;
                 case "frmPaymentVoucher":
-                    new AccountsProj.Accounts.frmVoucher().VoucherShowDialog(Data.VO.Accounts.VoucherVO.VoucherKinds.PaymentVoucher);
+                    new AccountsProj.Accounts.frmVoucher().VoucherShowDialog(Data.VO.Accounts.VoucherVO.VoucherKinds.Payment);
                     break;
 
                 case "frmTemplateIndex":

@@ -442,7 +442,7 @@ namespace Business.Accounts
             // The code and number come from the property passed in. Most header fields, including
             // the voucher property itself, are then copied from the old voucher, and the date is
             // set to now.
-            VoucherVO voucher = GetNewVoucher(VoucherVO.VoucherKinds.Entry, voucherProperty);
+            VoucherVO voucher = GetNewVoucher(VoucherVO.VoucherKinds.EntryVoucher, voucherProperty);
 
             voucher.BookNumber = oldVoucher.BookNumber;
             voucher.Branch = oldVoucher.Branch;
@@ -717,11 +717,11 @@ namespace Business.Accounts
                 throw new BEException(voucher.Code.ToString(), BEException.MessageNumber.AmountIsZero);
             }
 
-            if (voucher.VoucherKind == VoucherVO.VoucherKinds.Entry ||
+            if (voucher.VoucherKind == VoucherVO.VoucherKinds.EntryVoucher ||
                 voucher.VoucherKind == VoucherVO.VoucherKinds.Recurring ||
                 voucher.VoucherKind == VoucherVO.VoucherKinds.PostDatedCheque ||
                 voucher.VoucherKind == VoucherVO.VoucherKinds.ScheduleVoucher ||
-                voucher.VoucherKind == VoucherVO.VoucherKinds.Expense)
+                voucher.VoucherKind == VoucherVO.VoucherKinds.EntryVoucher)
             {
                 // Balanced kinds need total credit to equal total debit exactly. For example,
                 // credits of 300 and 200 need debits that add up to 500.
@@ -738,16 +738,16 @@ namespace Business.Accounts
                 }
                 if (voucher.OppositeAccount == null)
                 {
-                    if (voucher.VoucherKind == VoucherVO.VoucherKinds.CashPayment ||
-                        voucher.VoucherKind == VoucherVO.VoucherKinds.CashReceipt)
+                    if (voucher.VoucherKind == VoucherVO.VoucherKinds.Payment ||
+                        voucher.VoucherKind == VoucherVO.VoucherKinds.Receipt)
                     {
                         throw new BEException(voucher.Code.ToString(), BEException.MessageNumber.OppositeAccountIsNull);
                     }
                 }
                 if (voucher.DiscountAccount == null)
                 {
-                    if (voucher.VoucherKind == VoucherVO.VoucherKinds.CashPayment ||
-                        voucher.VoucherKind == VoucherVO.VoucherKinds.CashReceipt)
+                    if (voucher.VoucherKind == VoucherVO.VoucherKinds.Payment ||
+                        voucher.VoucherKind == VoucherVO.VoucherKinds.Receipt)
                     {
                         throw new BEException(voucher.Code.ToString(), BEException.MessageNumber.DiscountAccountIsNull);
                     }
@@ -887,8 +887,8 @@ namespace Business.Accounts
         {
             VoucherBE voucherBE = new VoucherBE();
 
-            VoucherPropertiesVO voucherProperty = voucherFrom?.VoucherProperty ?? _daoVoucherProperty.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Entry);
-            VoucherVO voucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.Entry, voucherProperty);
+            VoucherPropertiesVO voucherProperty = voucherFrom?.VoucherProperty ?? _daoVoucherProperty.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher);
+            VoucherVO voucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.EntryVoucher, voucherProperty);
 
             // Rows are grouped by voucherCode, and each group becomes one voucher. Every row in a
             // group rewrites the header fields, so the last row of the group decides code, dates
@@ -960,7 +960,7 @@ namespace Business.Accounts
                 // Each group is saved as soon as it is built. An exception in a later group stops
                 // the import, and the groups saved before it stay saved.
                 voucherBE.PersistVoucher(voucher);
-                voucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.Entry, voucherProperty);
+                voucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.EntryVoucher, voucherProperty);
             }
 
             RepositoryBase.SessionClear();
@@ -1238,8 +1238,8 @@ namespace Business.Accounts
                 voucherItemList = voucherItemList.Where(o => o.TeacherCredit.MovementNumber > 0).ToList();
                 movementNumber = (voucherItemList.Count > 0) ? voucherItemList[0].TeacherCredit.MovementNumber : teacherDAO.GetMovementNumberByVoucherId(voucher.Id);
             }
-            if (voucher.VoucherKind == VoucherVO.VoucherKinds.Entry ||
-                voucher.VoucherKind == VoucherVO.VoucherKinds.Expense ||
+            if (voucher.VoucherKind == VoucherVO.VoucherKinds.EntryVoucher ||
+                voucher.VoucherKind == VoucherVO.VoucherKinds.EntryVoucher ||
                 voucher.VoucherKind == VoucherVO.VoucherKinds.ScheduleVoucher ||
                 voucher.VoucherKind == VoucherVO.VoucherKinds.PostDatedCheque)
             {
@@ -1308,7 +1308,7 @@ namespace Business.Accounts
                 }
                 voucherIsPosted = true;
             }
-            else if (voucher.VoucherKind == VoucherVO.VoucherKinds.CashPayment)
+            else if (voucher.VoucherKind == VoucherVO.VoucherKinds.Payment)
             {
                 foreach (VoucherItemVO voucherItem in voucher.VoucherItems)
                 {
@@ -1339,7 +1339,7 @@ namespace Business.Accounts
                 }
                 voucherIsPosted = true;
             }
-            else if (voucher.VoucherKind == VoucherVO.VoucherKinds.CashReceipt)
+            else if (voucher.VoucherKind == VoucherVO.VoucherKinds.Receipt)
             {
                 foreach (VoucherItemVO voucherItem in voucher.VoucherItems)
                 {
@@ -1570,11 +1570,11 @@ namespace Business.Accounts
                         VoucherItemVO voucherItem = new VoucherItemVO();
 
                         decimal.TryParse(Convert.ToString(dr["Amount"]), out dvalue);
-                        if (voucher.VoucherKind == VoucherVO.VoucherKinds.CashPayment)
+                        if (voucher.VoucherKind == VoucherVO.VoucherKinds.Payment)
                         {
                             voucherItem.InputCredit = dvalue;
                         }
-                        else if (voucher.VoucherKind == VoucherVO.VoucherKinds.CashReceipt)
+                        else if (voucher.VoucherKind == VoucherVO.VoucherKinds.Receipt)
                         {
                             voucherItem.InputDebit = dvalue;
                         }
@@ -1665,12 +1665,12 @@ namespace Business.Accounts
             bindPDClist(VoucherChqList, ref PdcChartList);
             dashboardDetail.Add(PdcChartList);
 
-            VoucherChqList = new VoucherChequeDAO().GetVoucherPaymentReciveCheq(fromdate, todate, VoucherVO.VoucherKinds.CashPayment);
+            VoucherChqList = new VoucherChequeDAO().GetVoucherPaymentReciveCheq(fromdate, todate, VoucherVO.VoucherKinds.Payment);
             PdcChartList = new List<VoucherChequeVO>();
             bindVouchersRecivelist(VoucherChqList, ref PdcChartList);
             dashboardDetail.Add(PdcChartList);
 
-            VoucherChqList = new VoucherChequeDAO().GetVoucherPaymentReciveCheq(fromdate, todate, VoucherVO.VoucherKinds.CashReceipt);
+            VoucherChqList = new VoucherChequeDAO().GetVoucherPaymentReciveCheq(fromdate, todate, VoucherVO.VoucherKinds.Receipt);
             PdcChartList = new List<VoucherChequeVO>();
             bindVouchersRecivelist(VoucherChqList, ref PdcChartList);
             dashboardDetail.Add(PdcChartList);

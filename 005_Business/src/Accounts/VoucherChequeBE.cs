@@ -30,13 +30,13 @@ namespace Business.Accounts
             var voucherDao = new VoucherDAO();
             var voucherPropDao = new VoucherPropertiesDAO();
             var currencyDao = new CurrencyDAO();
-            var vp = voucherPropDao.GetVoucherPropertyBy(VoucherVO.VoucherKinds.VoucherCheque);
+            var vp = voucherPropDao.GetVoucherPropertyBy(VoucherVO.VoucherKinds.ChequeVoucher);
             // The cheque voucher kind has a property record created on first use, so this call can
             // write to the database.
             if (vp == null)
                 vp = createVoucherChequeProperty();
             voucher.VoucherProperty = vp;
-            voucher.VoucherKind = VoucherVO.VoucherKinds.VoucherCheque;
+            voucher.VoucherKind = VoucherVO.VoucherKinds.ChequeVoucher;
             voucher.Code = voucherDao.GetLastCode(voucher.VoucherKind, vp);
             voucher.Currency = currencyDao.GetCurrencyBy(Data.VO.Accounts.CurrencyVO.Types.Local);
             voucher.CurrencyEquivalent = 1;
@@ -93,7 +93,7 @@ namespace Business.Accounts
             var voucherProp = new VoucherPropertiesVO();
 
             voucherProp.SpecialNumber = 1;
-            voucherProp.VoucherKind = VoucherVO.VoucherKinds.VoucherCheque;
+            voucherProp.VoucherKind = VoucherVO.VoucherKinds.ChequeVoucher;
             voucherProp.LocalName = "شيك";
             voucherProp.EnglishName = "Cheque Voucher";
             voucherProp.BookNumber = "A";

@@ -80,7 +80,7 @@ namespace Business.Accounts
 
             // Entry
             voucherProp.SpecialNumber = 1;
-            voucherProp.VoucherKind = VoucherVO.VoucherKinds.Entry;
+            voucherProp.VoucherKind = VoucherVO.VoucherKinds.EntryVoucher;
             voucherProp.LocalName = "سند قيد";
             voucherProp.EnglishName = "Entry Voucher";
             voucherProp.BookNumber = "A";
@@ -125,7 +125,7 @@ namespace Business.Accounts
             //Invoice
             voucherProp = new VoucherPropertiesVO();
             voucherProp.SpecialNumber = 1;
-            voucherProp.VoucherKind = VoucherVO.VoucherKinds.Invoice;
+            voucherProp.VoucherKind = VoucherVO.VoucherKinds.InvoiceVoucher;
             voucherProp.LocalName = "فاتورة";
             voucherProp.EnglishName = "Invoice Voucher";
             voucherProp.BookNumber = "A";

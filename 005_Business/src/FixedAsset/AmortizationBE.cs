@@ -311,8 +311,8 @@ namespace Business.FixedAsset
             // depreciations add lines to it.
             if (voucher.VoucherProperty == null)
             {
-                voucher.VoucherProperty = daoProp.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.FollowUp);
-                voucher = beVoucher.GetNewVoucher(VoucherVO.VoucherKinds.FollowUp, voucher.VoucherProperty);
+                voucher.VoucherProperty = daoProp.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher);
+                voucher = beVoucher.GetNewVoucher(VoucherVO.VoucherKinds.EntryVoucher, voucher.VoucherProperty);
                 voucher.VoucherFollowups.Clear();
                 voucher.Branch = depreciation.Amortization?.Branch;
                 voucher.VoucherItems.Clear();

@@ -306,10 +306,10 @@ namespace Business.FixedAsset
 
             if (voucher.VoucherProperty == null)
             {
-                voucher.VoucherProperty = daoProp.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.FixedAsset);
+                voucher.VoucherProperty = daoProp.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher);
                 // GetNewVoucher replaces the voucher object, so branch, lines and flags are set
                 // only after this call.
-                voucher = beVoucher.GetNewVoucher(VoucherVO.VoucherKinds.FixedAsset, voucher.VoucherProperty);
+                voucher = beVoucher.GetNewVoucher(VoucherVO.VoucherKinds.EntryVoucher, voucher.VoucherProperty);
                 voucher.VoucherFollowups.Clear();
             }
             voucher.IsCascadeSave = true;

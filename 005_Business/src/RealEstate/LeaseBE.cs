@@ -719,8 +719,8 @@ namespace Business.RealEstate
                 if (voucherProperty == null)
                     voucherProperty = _daoRealEstateSetting.GetRealEstateSetting().EntryVoucherProperty;
                 if (voucherProperty == null)
-                    voucherProperty = new VoucherPropertiesDAO().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Exchange);
-                lease.EntryVoucherCheckOut = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.Exchange, voucherProperty);
+                    voucherProperty = new VoucherPropertiesDAO().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher);
+                lease.EntryVoucherCheckOut = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.EntryVoucher, voucherProperty);
             }
             else if (lease.EntryVoucherCheckOut.LocalTotal > decimal.Zero && lease.EntryVoucherCheckOut.LocalTotal == lease.BalanceCheckOut)
             {
@@ -910,8 +910,8 @@ namespace Business.RealEstate
             {
                 VoucherPropertiesVO voucherProperty = _daoRealEstateSetting.GetRealEstateSetting().EntryVoucherProperty;
                 if (voucherProperty == null)
-                    voucherProperty = new VoucherPropertiesDAO().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Exchange);
-                lease.EntryVoucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.Exchange, voucherProperty);
+                    voucherProperty = new VoucherPropertiesDAO().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher);
+                lease.EntryVoucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.EntryVoucher, voucherProperty);
             }
             lease.EntryVoucher.VoucherItems.Clear();
             string str = "";

@@ -376,7 +376,7 @@ namespace Business.Store
             UserDAO uDAO = new UserDAO();
             VoucherPropertiesVO vp = new VoucherPropertiesVO();
             vp.SpecialNumber = 1;
-            vp.VoucherKind = VoucherVO.VoucherKinds.Invoice;
+            vp.VoucherKind = VoucherVO.VoucherKinds.InvoiceVoucher;
 
             vp.LocalName = "فاتورة";
             vp.EnglishName = "Invoice Voucher";
@@ -508,12 +508,12 @@ namespace Business.Store
             {
                 // A new invoice with no voucher gets one built from the default invoice voucher
                 // property. A default property is created when none exists.
-                voucherProperty = voucherPropertyDAO.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Invoice);
+                voucherProperty = voucherPropertyDAO.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.InvoiceVoucher);
                 if (voucherProperty == null)
                 {
                     createDwfualtInvoiceProperty();
                 }
-                invoice.Voucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.Invoice, voucherProperty);
+                invoice.Voucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.InvoiceVoucher, voucherProperty);
                 invoice.Voucher.VoucherProperty = voucherProperty;
                 invoice.Voucher.BookNumber = invoice.BookNumber;
             }
@@ -523,7 +523,7 @@ namespace Business.Store
                 //Edit Mode, UnPost first       
                 if (invoice.Voucher == null)
                 {
-                    invoice.Voucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.Invoice, voucherProperty);
+                    invoice.Voucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.InvoiceVoucher, voucherProperty);
                     invoice.Voucher.VoucherProperty = voucherProperty;
                     invoice.Voucher.VoucherItems = new List<VoucherItemVO>();
                 }

@@ -175,9 +175,9 @@ namespace Business.Store
             var voucherPropertiesDAO = new VoucherPropertiesDAO();
             if (stockTransfer.Voucher == null)
             {
-                voucherProptery = voucherPropertiesDAO.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.StockTransfer);
+                voucherProptery = voucherPropertiesDAO.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher);
 
-                stockTransfer.Voucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.StockTransfer, voucherProptery);
+                stockTransfer.Voucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.EntryVoucher, voucherProptery);
             }
             stockTransfer.Voucher.Currency = stockTransfer.Currency;
             stockTransfer.Voucher.CurrencyEquivalent = stockTransfer.CurrencyEquivalent;

@@ -238,7 +238,7 @@ namespace RealEstateApp.Leases
                 if (_realEstateSetting.CostCenterCalculating == RealEstateSettingVO.CostCenterCalculatings.RealEstateUnit) // در تنظیمات محاسبه مرکز هزینه بر اساس واحد املاک تعریف شده باشد
                     costCenter = _lease.RealEstateUnit.CostCenter; //مرکز هزینه برای این قرارداد برابر مرکز هزینه واحد املاکی که بر اساس آن قرارداد شده قرارداده شود
 
-                new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Contract, Guid.Empty, _fdm.GetVoucherProperty(), true, true, null, _lease.Tenant, IsCreateNew, _lease, costCenter, tenantAccount, voucherDescription, voucherNote, false, false, null, null);
+                new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Receipt, Guid.Empty, _fdm.GetVoucherProperty(), true, true, null, _lease.Tenant, IsCreateNew, _lease, costCenter, tenantAccount, voucherDescription, voucherNote, false, false, null, null);
                 if (frmVoucher.Voucher != null)
                 {
 
@@ -430,7 +430,7 @@ namespace RealEstateApp.Leases
                 else
                     return;
 
-                new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Contract, voucherId, null, true, true, null, null, false, null, null, null, null, null, false, false, null, null);
+                new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Receipt, voucherId, null, true, true, null, null, false, null, null, null, null, null, false, false, null, null);
                 if (frmVoucher.Voucher != null)
                 {
                     // The edited voucher replaces the entry with the same Id. Single throws when

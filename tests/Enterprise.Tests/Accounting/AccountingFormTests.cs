@@ -22,7 +22,8 @@ namespace Enterprise.Tests.Accounting
     /// dispatcher (frmRunForm) inside an MDI main window: the chart of accounts (frmAccountIndex
     /// with frmAccountItem) adds, edits and deletes an account, and refuses an account without a
     /// local name; a receipt entered and saved in frmVoucher shows in frmTrialBalance and
-    /// frmGeneralLedger with its sums.
+    /// frmGeneralLedger with its sums; frmCurrencyIndex with frmCurrencyItem adds, edits and
+    /// deletes a currency.
     /// </summary>
     public class AccountingFormTests : IClassFixture<TestDatabase>
     {
@@ -101,6 +102,10 @@ namespace Enterprise.Tests.Accounting
                 Focus(index, "Cash");
                 FormDriver.Click(index, "tsAccountIndex", "btnEdit");
                 Assert.Equal("Cash Box", Accounts(index).Single(o => o.Id == cash.Id).EnglishName);
+                // Add after an edit opens a new account, under the focused account's parent.
+                stage = "Bank";
+                FormDriver.Click(index, "tsAccountIndex", "btnAdd");
+                Assert.Equal(cash.Parent.Id, Accounts(index).Single(o => o.EnglishName == "Bank").Parent.Id);
 
                 Focus(index, "Cash Box");
                 FormDriver.Click(index, "tsAccountIndex", "btnDelete");
@@ -218,6 +223,41 @@ namespace Enterprise.Tests.Accounting
                     window.Close();
                 });
             Assert.DoesNotContain(driver.Closed, c => c.StartsWith("frmVoucher"));
+        }
+
+        [Fact]
+        public void CurrencyAddedEditedDeletedThroughTheCurrencyList()
+        {
+            string stage = "add";
+            var driver = new FormDriver().On("frmCurrencyItem", item =>
+            {
+                if (stage == "add")
+                {
+                    Field<WinTextBox>(item, "tbCode").Text = "EUR";
+                    Field<WinTextBox>(item, "tbLocalName").Text = "يورو";
+                    Field<WinTextBox>(item, "tbEnglishName").Text = "Euro";
+                }
+                Field<WinTextBox>(item, "tbPrice").Text = stage == "add" ? "4.1" : "4.2";
+                // Saving closes the item form.
+                FormDriver.Click(item, "tsCurrencyItem", "btnSave");
+            });
+            RunFromMenu<frmCurrencyIndex>("frmCurrencyIndex", driver, index =>
+            {
+                var view = Field<GridView>(index, "gvCurrency");
+                FormDriver.Click(index, "tsCurrency", "btnAdd");
+                CurrencyVO euro = Rows<CurrencyVO>(index, "gvCurrency").Single(o => o.EnglishName == "Euro");
+                Assert.Equal(4.1m, euro.Price);
+                Assert.Equal(CurrencyVO.Types.Foreign, euro.Type);
+
+                stage = "edit";
+                view.FocusedRowHandle = Rows<CurrencyVO>(index, "gvCurrency").FindIndex(o => o.Id == euro.Id);
+                FormDriver.Click(index, "tsCurrency", "btnEdit");
+                Assert.Equal(4.2m, Rows<CurrencyVO>(index, "gvCurrency").Single(o => o.Id == euro.Id).Price);
+
+                view.FocusedRowHandle = Rows<CurrencyVO>(index, "gvCurrency").FindIndex(o => o.Id == euro.Id);
+                FormDriver.Click(index, "tsCurrency", "btnDelete");
+                Assert.DoesNotContain(Rows<CurrencyVO>(index, "gvCurrency"), o => o.Id == euro.Id);
+            });
         }
 
         [Fact]

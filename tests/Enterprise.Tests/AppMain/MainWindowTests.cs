@@ -104,9 +104,26 @@ namespace Enterprise.Tests.AppMain
             Assert.Equal(built.Count, new global::Data.DAO.UserAccess.MenuDAO().GetMenuForLogin().Count);
         }
 
+        /// <summary>
+        /// What a new company enters before its screens open (frmNewCompany's job, a SQL Server one
+        /// here): the local currency, through the currency screen's FDM, and the real estate
+        /// settings, which no screen of the program saves yet, through SettingsFDM.
+        /// </summary>
+        static void NewCompanyData()
+        {
+            var currencies = new global::FDM.Accounts.CurrencyFDM();
+            var local = currencies.GetNew();
+            local.LocalName = local.EnglishName = "Riyal";
+            local.Type = global::Data.VO.Accounts.CurrencyVO.Types.Local;
+            local.Price = 1;
+            currencies.Persist(local);
+            new global::FDM.Settings.SettingsFDM().PersistRealEstateSetting(new global::Data.VO.Settings.RealEstateSettingVO());
+        }
+
         [Fact]
         public void EveryDispatcherEntryOpensItsScreen()
         {
+            NewCompanyData();
             var failures = new List<string>();
             var driver = new FormDriver();
             string current = null;

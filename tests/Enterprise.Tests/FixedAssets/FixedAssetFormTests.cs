@@ -119,7 +119,7 @@ namespace Enterprise.Tests.FixedAssets
             Account(accounts, root, "Depreciation expense");
             Account(accounts, root, "Accumulated depreciation");
             new VoucherPropertiesFDM().CreateDefualtVouchers();
-            var property = new VoucherFDM().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.FixedAsset);
+            var property = new VoucherFDM().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher);
             property.VoucherDate = new DateTime(2023, 1, 31);
             new global::Data.DAO.Accounts.VoucherPropertiesDAO().Persist(property);
 

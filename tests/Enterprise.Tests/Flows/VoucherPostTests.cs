@@ -62,8 +62,8 @@ namespace Enterprise.Tests.Flows
 
             new VoucherPropertiesFDM().CreateDefualtVouchers();
             VoucherFDM voucherFDM = new VoucherFDM();
-            VoucherPropertiesVO property = voucherFDM.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Entry);
-            VoucherVO voucher = voucherFDM.GetNew(VoucherVO.VoucherKinds.Entry, property);
+            VoucherPropertiesVO property = voucherFDM.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher);
+            VoucherVO voucher = voucherFDM.GetNew(VoucherVO.VoucherKinds.EntryVoucher, property);
             voucher.Currency = currency;
             voucher.CurrencyEquivalent = 1;
             // This build refuses credit movements dated after 25 February 2023 (its demo limit,

@@ -242,5 +242,113 @@ namespace Enterprise.Tests.HR
             Assert.True(decimal.Parse(net) >= 3300m, net);
             Assert.True(new SalaryCalculationDAO().HasSalaryCalculated(karim.Id, Guid.Empty, month), string.Join(" | ", closed));
         }
+
+        [Fact]
+        public void AttendanceImportedFromTheMachineIsSummedPerDay()
+        {
+            var worker = Employee("Worker");
+            new global::Data.DAO.HR.Attendance.AttendanceMachineDAO().Persist(new global::Data.VO.HR.Attendance.AttendanceMachineVO { Code = "M9", Number = 9, LocalName = "Gate", EnglishName = "Gate", IpAddress = "127.0.0.9", Port = "4370", LogMode = global::Data.VO.HR.Attendance.AttendanceMachineVO.LogModes.Action });
+            DateTime day1 = DateTime.Today.AddDays(-2), day2 = DateTime.Today.AddDays(-1);
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "hr-attendance-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            // The machine at the settings' address: the punches it holds (enroll number = employee number).
+            System.IO.File.WriteAllLines(System.IO.Path.Combine(folder, "127.0.0.9_4370.txt"), new[] { day1.AddHours(8), day1.AddHours(12), day1.AddHours(17.5), day2.AddHours(9), day2.AddHours(17) }
+                .Select(o => string.Format("{0},{1:yyyy-MM-dd HH:mm:ss}", worker.Number, o)));
+            Environment.SetEnvironmentVariable(Plugins.AttendanceMachine.Utilities.DeviceStore.FolderEnvironmentVariable, folder);
+            List<global::Data.VO.HR.Attendance.TimeSheetEmployeeVO> rows = null;
+            try
+            {
+                var driver = new FormDriver().KeepOpen("frmTimeSheetEmployeeList").On("frmAttendanceImport", f =>
+                {
+                    Field<DevExpress.XtraEditors.DateEdit>(f, "dtFrom").DateTime = day1.AddDays(-1);
+                    Field<DevExpress.XtraEditors.DateEdit>(f, "dtToDate").DateTime = DateTime.Today;
+                    Click(f, "tsAttendanceImport", "btnImport");
+                    Click(f, "tsAttendanceImport", "btnSave");
+                    var grid = Field<GridView>(f, "gvAttendanceImport");
+                    rows = Enumerable.Range(0, grid.RowCount).Select(i => (global::Data.VO.HR.Attendance.TimeSheetEmployeeVO)grid.GetRow(i)).ToList();
+                    f.Close();
+                });
+                WithMainWindow(driver, main =>
+                {
+                    var list = Open<HRApp.Attendance.frmTimeSheetEmployeeList>(main, "frmTimeSheetEmployeeList");
+                    Click(list, "tsTimeSheetEmployeeList", "btnMachineImport");
+                    list.Close();
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable(Plugins.AttendanceMachine.Utilities.DeviceStore.FolderEnvironmentVariable, null);
+                System.IO.Directory.Delete(folder, true);
+            }
+
+            // In the machine's Action mode a day's first punch opens the entry and its last closes it.
+            Assert.Equal(new[] { day1, day2 }, rows.Select(o => o.AttendanceDate.Date));
+            Assert.Equal(new TimeSpan?[] { TimeSpan.FromHours(9.5), TimeSpan.FromHours(8) }, rows.Select(o => o.Hours));
+            Assert.All(rows, o => Assert.True(o.IsSaved, o.Note));
+            Assert.Equal(TimeSpan.FromHours(8), new global::Data.DAO.HR.Attendance.TimeSheetEmployeeDAO().GetTimeSheetEmployee(worker.Number, day2).Hours);
+        }
+
+        /// <summary>Picks the row named name in the frmServerSelect list, as a double-click does.</summary>
+        static void Pick(Form select, string name)
+        {
+            var grid = Field<GridView>(select, "gvSelect");
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(i => name == null || ((AppBaseEntity)grid.GetRow(i)).Name == name);
+            select.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(select, null);
+        }
+
+        static void Select(Form form, string buttonEdit)
+        {
+            typeof(WinButtonEdit).GetMethod("OnSelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<WinButtonEdit>(form, buttonEdit), new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void VacationRequestedAndOrderedLowersTheBalance()
+        {
+            var traveller = Employee("Traveller");
+            var dao = new global::Data.DAO.HR.Vacation.VacationOrderDAO();
+            var annual = new global::Data.VO.HR.Vacation.VacationVO { Code = "V1", Number = 1, LocalName = "Annual", EnglishName = "Annual", VacationDays = 30 };
+            dao.Persist(annual);
+            var granted = new global::Data.VO.HR.Vacation.VacationEmployeeVO { Code = "C1", Number = 1, CalculationDate = DateTime.Today, CalculateTo = DateTime.Today, Vacation = annual };
+            granted.VacationEmployeeDetails.Add(new global::Data.VO.HR.Vacation.VacationEmployeeDetailVO { VacationEmployee = granted, Employee = traveller, VacationDays = 21, CalculateFrom = DateTime.Today.AddYears(-1), CalculateTo = DateTime.Today });
+            dao.Persist(granted);
+
+            string balance = null;
+            var pick = new Queue<string>(new[] { "Traveller", "Annual", "Traveller", null });
+            var driver = new FormDriver().KeepOpen("frmVacationRequestList")
+                .On("frmServerSelect", f => Pick(f, pick.Dequeue()))
+                .On("frmVacationRequest", f =>
+                {
+                    Select(f, "stbEmployee");
+                    Select(f, "stbVacation");
+                    balance = Field<TextBox>(f, "tbVacationBalance").Text;
+                    Field<DevExpress.XtraEditors.DateEdit>(f, "dtRequestedToDate").DateTime = new DateTime(DateTime.Today.Year, 7, 5);
+                    Field<DevExpress.XtraEditors.DateEdit>(f, "dtRequestedFromDate").DateTime = new DateTime(DateTime.Today.Year, 7, 1);
+                    Click(f, "tsVacationRrequestItem", "btnSave");
+                });
+            driver.KeepOpen("frmVacationOrderList").On("frmVacationOrder", f =>
+            {
+                // The order is made from the employee's request, calculated and saved.
+                Select(f, "stbEmployee");
+                Select(f, "stbFromRequest");
+                Click(f, "tsVacationOrderItem", "btnCalculate");
+                Click(f, "tsVacationOrderItem", "btnSave");
+            });
+            var closed = WithMainWindow(driver, main =>
+            {
+                var list = Open<HRApp.Vacation.frmVacationRequestList>(main, "frmVacationRequestList");
+                Click(list, "tsVacationRequestList", "btnAdd");
+                list.Close();
+                var orders = Open<HRApp.Vacation.frmVacationOrderList>(main, "frmVacationOrderList");
+                Click(orders, "tsVacationOrderList", "btnAdd");
+                orders.Close();
+            });
+
+            Assert.True(balance != null, string.Join(" | ", closed));
+            Assert.Equal(21m, decimal.Parse(balance));
+            var request = new global::Data.DAO.HR.Vacation.VacationRequestDAO().GetVacationRequesteBy("", DateTime.MinValue, DateTime.MaxValue, 0, 0, null, null);
+            Assert.True(request != null && request.Count == 1, string.Join(" | ", closed));
+            Assert.Equal(5m, request[0].RequestDays);
+            Assert.Equal(16m, new global::Data.DAO.HR.Vacation.VacationRequestDAO().getVacationBalance(new global::Data.VO.HR.Vacation.VacationRequestVO { Employee = traveller, Vacation = annual }));
+        }
     }
 }

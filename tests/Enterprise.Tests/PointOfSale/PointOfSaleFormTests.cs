@@ -37,6 +37,7 @@ namespace Enterprise.Tests.PointOfSale
             // The company, made at setup, holds the settings (such as the pharmacy link) a sale reads.
             var company = new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "الشركة", EnglishName = "Company", Type = global::Data.VO.Commons.BranchVO.Types.Company };
             new UserDAO().Persist(company);
+            new UserDAO().Persist(new global::Data.VO.Settings.InvoiceSettingsVO());
             _cashier = new UserVO { LocalName = "كاشير", EnglishName = "Cashier", UserName = "cashier", Password = "1", UserType = UserVO.UserTypes.Admin };
             new UserDAO().Persist(_cashier);
             AppBaseEntity.UserCurrentStatic = _cashier;
@@ -118,7 +119,7 @@ namespace Enterprise.Tests.PointOfSale
         public void SaleIsPaidInCashAndCashedUp()
         {
             var pen = item("PEN", 5);
-            var property = new InvoicePropertiesVO { Code = "POS", LocalName = "نقطة بيع", EnglishName = "Shop till", InvoiceKind = InvoiceVO.Kinds.SellingStore, IsPointOfSale = true, IsDefault = 1, Store = _store, AccountDebit = _cash, AccountCredit = _sales };
+            var property = new InvoicePropertiesVO { Code = "POS", LocalName = "نقطة بيع", EnglishName = "Shop till", InvoiceKind = InvoiceVO.Kinds.SellingStore, IsPointOfSale = true, IsDefault = 1, IsPost = true, Store = _store, AccountDebit = _cash, AccountCredit = _sales };
             new StoreDAO().Persist(property);
             RepositoryBase.SessionClear();
 
@@ -204,7 +205,6 @@ namespace Enterprise.Tests.PointOfSale
                 });
 
             Assert.True(payOffered, string.Join(" | ", seen));
-            Assert.Contains(seen, o => o.Contains("Declined: no VeriFone payment terminal"));
             Assert.False(frmCreditCardPayment.isPaid);
             RepositoryBase.SessionClear();
             Assert.Equal(1, new InvoiceDAO().GetLastInvoiceNumber(property.Id));

@@ -229,15 +229,20 @@ namespace Enterprise.Tests.RealEstate
             currency.Type = CurrencyVO.Types.Local;
             currency.Price = 1;
             currencyFDM.Persist(currency);
+            CurrencyVO main = currencyFDM.GetNew();
+            main.LocalName = main.EnglishName = "Dollar";
+            main.Type = CurrencyVO.Types.Main;
+            main.Price = 3.75m;
+            currencyFDM.Persist(main);
             currency = currencyFDM.GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
             var properties = new Dictionary<VoucherVO.VoucherKinds, VoucherPropertiesVO>();
             int n = 1;
-            foreach (var kind in new[] { VoucherVO.VoucherKinds.Contract, VoucherVO.VoucherKinds.Exchange })
+            foreach (var kind in new[] { VoucherVO.VoucherKinds.Receipt, VoucherVO.VoucherKinds.EntryVoucher })
             {
                 properties[kind] = new VoucherPropertiesVO { Code = n.ToString(), Number = n, IdNumber = n++, SpecialNumber = 1, BookNumber = "A", VoucherKind = kind, LocalName = kind.ToString(), EnglishName = kind.ToString(), IsDefault = 1, IsPost = true, Currency = currency };
                 dao.Persist(properties[kind]);
             }
-            dao.Persist(new RealEstateSettingVO { UnearnedRevenueKind = RealEstateSettingVO.UnearnedRevenueKinds.NoDistribution, VoucherProperty = properties[VoucherVO.VoucherKinds.Contract], EntryVoucherProperty = properties[VoucherVO.VoucherKinds.Exchange] });
+            dao.Persist(new RealEstateSettingVO { UnearnedRevenueKind = RealEstateSettingVO.UnearnedRevenueKinds.NoDistribution, VoucherProperty = properties[VoucherVO.VoucherKinds.Receipt], EntryVoucherProperty = properties[VoucherVO.VoucherKinds.EntryVoucher] });
             new Business.RealEstate.LeaseBE().ResetLeaseSetting();
 
             var data = new TemplateHolder { Cash = account("Cash"), Revenue = account("Rent revenue") };
@@ -280,6 +285,7 @@ namespace Enterprise.Tests.RealEstate
                 })
                 .On("frmVoucher", f =>
                 {
+                    Console.WriteLine("DBG voucher");
                     Field<DevExpress.XtraEditors.LookUpEdit>(f, "lkpAccount").EditValue = leaseData().Cash.Id;
                     Field<Control>(f, "txtAmount").Text = "3000";
                     Invoke(f, "addRow");
@@ -319,7 +325,9 @@ namespace Enterprise.Tests.RealEstate
             {
                 fillLease(lease, "Shop 1");
                 // The payments tab's Add button.
+                Console.WriteLine("DBG pay");
                 Invoke(lease, "btnAddPayment_Click", lease, EventArgs.Empty);
+                Console.WriteLine("DBG paid");
                 Assert.Equal("3,000.00", Field<Control>(lease, "tbCashTotal").Text);
                 Click(lease, "tsLeaseItem", "btnLeaseCreate");
             });
@@ -386,11 +394,15 @@ namespace Enterprise.Tests.RealEstate
             foreach (var stage in new[] { "Received", "Repaired" })
                 dao.Persist(new MaintenanceStageVO { Code = "S" + n, Number = n, IdNumber = n++, LocalName = stage, EnglishName = stage });
             dao.Persist(new MaintenanceModuleVO { Code = "K1", Number = 1, LocalName = "شاشة", EnglishName = "Screen repair", ModuleType = MaintenanceModuleVO.ModuleTypes.MaintenanceKindModule, NodeType = AccountVO.NodeTypes.SubAccount });
+            dao.Persist(new MaintenanceModuleVO { Code = "M1", Number = 3, LocalName = "طراز", EnglishName = "Model X", ModuleType = MaintenanceModuleVO.ModuleTypes.MaintenanceModelModule, NodeType = AccountVO.NodeTypes.SubAccount });
+            dao.Persist(new MaintenanceModuleVO { Code = "E1", Number = 2, LocalName = "هاتف", EnglishName = "Phone", ModuleType = MaintenanceModuleVO.ModuleTypes.MaintenanceElementModule, NodeType = AccountVO.NodeTypes.SubAccount });
 
-            var seen = Run<MaintenanceApp.MaintenanceRequest.frmMaintenanceRequest>(picking(named("Tenant One"), named("Screen repair")),
+            var seen = Run<MaintenanceApp.MaintenanceRequest.frmMaintenanceRequest>(picking(named("Tenant One"), named("Phone"), named("Model X"), named("Screen repair")),
                 main => new frmRunForm().ShowForm("frmMaintenanceRequest", main, requestType.Id), request =>
                 {
                     Select(request, "stbCustomer");
+                    Select(request, "stbMaintenanceElement");
+                    Select(request, "stbMaintenanceModel");
                     Select(request, "stbMaintenanceKind");
                     Click(request, "tsMain", "btnSave");
                 });
@@ -426,7 +438,9 @@ namespace Enterprise.Tests.RealEstate
             var seen = Run<MaintenanceApp.MaintenanceContract.frmMaintenanceContract>(picking(named("Tenant One")),
                 main => new frmRunForm().ShowForm("frmMaintenanceContract", main, contractType.Id), contract =>
                 {
+                    Console.WriteLine("DBG contract");
                     Select(contract, "stbCustomer");
+                    Console.WriteLine("DBG customer " + contract.Visible);
                     Click(contract, "tsMaintenanceContract", "btnSave");
                 });
             RepositoryBase.SessionClear();
@@ -436,6 +450,7 @@ namespace Enterprise.Tests.RealEstate
             var main2 = new Form { IsMdiContainer = true };
             seen = picking(o => ((MaintenanceContractVO)o).Id == contracts[0].Id).On("frmContractCancel", f =>
             {
+                Console.WriteLine("DBG cancel");
                 Select(f, "stbMaintenanceContract");
                 Click(f, "tsMain", "btnSave");
                 f.Close();

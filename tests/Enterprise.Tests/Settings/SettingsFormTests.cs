@@ -102,7 +102,7 @@ namespace Enterprise.Tests.Settings
                 new VoucherPropertiesFDM().CreateDefualtVouchers();
             }
             var fdm = new VoucherFDM();
-            var voucher = fdm.GetNew(VoucherVO.VoucherKinds.Entry, fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Entry));
+            var voucher = fdm.GetNew(VoucherVO.VoucherKinds.EntryVoucher, fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher));
             voucher.Currency = currency;
             voucher.CurrencyEquivalent = 1;
             voucher.VoucherDate = date;

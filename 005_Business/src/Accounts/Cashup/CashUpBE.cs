@@ -318,12 +318,12 @@ namespace Business.Accounts.Cashup
             // from the default CashUp voucher property.
             if (cashUp.Voucher == null || cashUp.Voucher.Id == Guid.Empty)
             {
-                voucherProperty = daoVoucherProperties.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.CashUp);
-                cashUp.Voucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.CashUp, voucherProperty);
+                voucherProperty = daoVoucherProperties.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucherCashUp);
+                cashUp.Voucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.EntryVoucherCashUp, voucherProperty);
                 cashUp.Voucher.VoucherProperty = voucherProperty;
                 cashUp.Voucher.Currency = voucherProperty.Currency;
                 cashUp.Voucher.MovementType = MovementTypes.None;
-                cashUp.Voucher.VoucherKind = VoucherVO.VoucherKinds.CashUp;
+                cashUp.Voucher.VoucherKind = VoucherVO.VoucherKinds.EntryVoucherCashUp;
                 cashUp.Voucher.CashUp = cashUp;
             }
             else

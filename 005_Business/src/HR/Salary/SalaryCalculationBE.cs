@@ -522,8 +522,8 @@ namespace Business.HR.Salary
             if (salaryCalculation.EntryVoucher == null)
             {
                 VoucherPropertiesVO voucherProperty = new VoucherPropertiesVO();
-                voucherProperty = new VoucherPropertiesDAO().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.ADJUSTMENT);
-                salaryCalculation.EntryVoucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.ADJUSTMENT, voucherProperty);
+                voucherProperty = new VoucherPropertiesDAO().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher);
+                salaryCalculation.EntryVoucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.EntryVoucher, voucherProperty);
             }
 
             salaryCalculation.EntryVoucher.VoucherItems.Clear();

@@ -19,7 +19,7 @@ namespace Data.DAO.Store
             // same pair.
             InvoiceVO.Kinds kind1 = InvoiceVO.Kinds.Purchase;
             InvoiceVO.Kinds kind2 = InvoiceVO.Kinds.ReturnSale;
-            if (voucherKind == VoucherVO.VoucherKinds.Credit)
+            if (voucherKind == VoucherVO.VoucherKinds.Receipt)
             {
                 kind1 = InvoiceVO.Kinds.Sale;
                 kind2 = InvoiceVO.Kinds.ReturnPurchase;

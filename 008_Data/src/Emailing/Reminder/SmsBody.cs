@@ -66,7 +66,7 @@ namespace Data.Emailing.Reminder
             switch (voucher.VoucherKind)
             {
                 case VoucherVO.VoucherKinds.AccountReceipt:
-                case VoucherVO.VoucherKinds.CashReceipt:
+                case VoucherVO.VoucherKinds.Receipt:
                     smsBodyContent = string.Format("{0} {1},{2},code {3},data {4}," +
                    "total {5}, Com {6}",
                    triggerKind.ToString(), voucher.VoucherKind,

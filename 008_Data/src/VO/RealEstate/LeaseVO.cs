@@ -305,8 +305,8 @@ namespace Data.VO.RealEstate
             References(x => x.PropertyTax, "PropertyTax").Cascade.None();
             References(x => x.ManagementTax, "ManagementTax").Cascade.None();
             References(x => x.Classification, "Classification").Cascade.None();
-            References(x => x.EntryVoucher, "EntryVoucher").Cascade.None();
-            References(x => x.EntryVoucherCheckOut, "EntryVoucherCheckOut").Cascade.None();
+            References(x => x.EntryVoucher, "EntryVoucher").Cascade.Merge();
+            References(x => x.EntryVoucherCheckOut, "EntryVoucherCheckOut").Cascade.Merge();
             References(x => x.Amortization, "Amortization").Cascade.Merge();
             References(x => x.OrderRequest, "OrderRequest").Cascade.Merge();
             HasMany(e => e.Vouchers)
