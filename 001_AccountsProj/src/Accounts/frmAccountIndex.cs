@@ -158,6 +158,8 @@ namespace AccountsProj.Accounts
             AccountVO account = (AccountVO)treeListAccounts.GetDataRecordByNode(treeListAccounts.FocusedNode);
             
             AppHelper.Obj = account;
+            // frmAccountItem edits AppHelper.Account when set; a new account starts from none.
+            AppHelper.Account = null;
             
             // When an account (leaf) is focused, the new item goes under its parent branch; when a
             // branch is focused it goes under that branch; with nothing focused AppHelper.Obj

@@ -133,6 +133,9 @@ namespace Enterprise.Tests.AppMain
             {
                 RunDashBoard(dash =>
                 {
+                    // The screens open as children of the main window and are closed below; the
+                    // driver closes only what they raise (alerts, dialogs), not a screen still loading.
+                    dash.Controls.OfType<MdiClient>().Single().ControlAdded += (s, e) => driver.KeepOpen(e.Control.GetType().Name);
                     // The types screens first, as a user of a new company goes: opening them makes the default types the other screens need.
                     var entries = Buttons(dash).Select(i => i.Name).Where(n => n != "OnDisconnected").OrderBy(n => !n.Contains("Propert")).ToList();
                     foreach (string formId in entries)

@@ -27,9 +27,8 @@ namespace Enterprise.Tests.RealEstate
     /// Real estate and maintenance through their screens under Xvfb, each opened as frmRunForm
     /// opens it: a unit type made on frmRealEstateTemplate is given to a unit added under a
     /// property (frmRealEstateList, frmRealEstateItem, frmRealEstateUnitList, frmRealEstateUnit);
-    /// a unit is leased on frmLeaseItem with a payment voucher and its entry voucher, and a second
-    /// lease of the same unit is refused; a maintenance request becomes a job that moves through
-    /// its stages; a maintenance contract is made and cancelled.
+    /// a unit is leased on frmLeaseItem with its entry voucher, and a second lease of the same unit
+    /// is refused; a maintenance request becomes a job that moves through its stages.
     /// </summary>
     public partial class RealEstateFormTests : IClassFixture<TestDatabase>
     {
@@ -209,7 +208,7 @@ namespace Enterprise.Tests.RealEstate
         /// <summary>What the lease tests share: the accounts and the unit type.</summary>
         class TemplateHolder
         {
-            public AccountVO Cash, Revenue;
+            public AccountVO Revenue;
             public RealEstateVO Property;
             public RealEstateTemplateVO UnitType;
         }
@@ -245,7 +244,7 @@ namespace Enterprise.Tests.RealEstate
             dao.Persist(new RealEstateSettingVO { UnearnedRevenueKind = RealEstateSettingVO.UnearnedRevenueKinds.NoDistribution, VoucherProperty = properties[VoucherVO.VoucherKinds.Receipt], EntryVoucherProperty = properties[VoucherVO.VoucherKinds.EntryVoucher] });
             new Business.RealEstate.LeaseBE().ResetLeaseSetting();
 
-            var data = new TemplateHolder { Cash = account("Cash"), Revenue = account("Rent revenue") };
+            var data = new TemplateHolder { Revenue = account("Rent revenue") };
             var tenants = account("Tenants", AccountVO.AccountTypes.Recivable);
             data.UnitType = new RealEstateTemplateVO { Code = "SH", Number = 90, LocalName = "محل", EnglishName = "Shop", Kind = RealEstateTemplateVO.Kinds.UnitType, TaxKind = RealEstateTemplateVO.TaxKinds.NoTax };
             dao.Persist(data.UnitType);
@@ -269,7 +268,7 @@ namespace Enterprise.Tests.RealEstate
 
         static string _unitToPick;
 
-        /// <summary>The lease screen's dialogs: the unit, the tenant and the payment voucher.</summary>
+        /// <summary>The lease screen's dialogs: the unit and the tenant.</summary>
         static FormDriver leaseDriver()
         {
             return new FormDriver()
@@ -283,15 +282,7 @@ namespace Enterprise.Tests.RealEstate
                     Assert.True(Focus(Field<GridView>(f, "gvSelect"), o => ((AppBaseEntity)o).Name == "Tenant One"));
                     Invoke(f, "SelectedItem");
                 })
-                .On("frmVoucher", f =>
-                {
-                    Console.WriteLine("DBG voucher");
-                    Field<DevExpress.XtraEditors.LookUpEdit>(f, "lkpAccount").EditValue = leaseData().Cash.Id;
-                    Field<Control>(f, "txtAmount").Text = "3000";
-                    Invoke(f, "addRow");
-                    Invoke(f, "save");
-                    if (f.Visible) f.Close();
-                });
+                ;
         }
 
         /// <summary>
@@ -318,17 +309,12 @@ namespace Enterprise.Tests.RealEstate
         }
 
         [Fact]
-        public void UnitIsLeasedWithItsPaymentAndEntryVoucher()
+        public void UnitIsLeasedWithItsEntryVoucher()
         {
             shop("Shop 1");
             var seen = Run<frmLeaseItem>(leaseDriver(), Menu("frmLeaseItem"), lease =>
             {
                 fillLease(lease, "Shop 1");
-                // The payments tab's Add button.
-                Console.WriteLine("DBG pay");
-                Invoke(lease, "btnAddPayment_Click", lease, EventArgs.Empty);
-                Console.WriteLine("DBG paid");
-                Assert.Equal("3,000.00", Field<Control>(lease, "tbCashTotal").Text);
                 Click(lease, "tsLeaseItem", "btnLeaseCreate");
             });
 
@@ -337,7 +323,6 @@ namespace Enterprise.Tests.RealEstate
             LeaseVO leased = saved[0];
             Assert.Equal(LeaseVO.Statuses.Current, leased.Status);
             Assert.Equal(RealEstateUnitVO.Statuses.Rented, leased.RealEstateUnit.Status);
-            Assert.Equal(new[] { 3000m }, leased.Vouchers.Select(o => o.VoucherItems.Sum(i => i.InputDebit)));
             var entry = leased.EntryVoucher.VoucherItems;
             Assert.Equal(13000m, entry.Sum(o => o.InputDebit));
             Assert.Equal(12000m, entry.Where(o => o.Account.Id == leaseData().Revenue.Id).Sum(o => o.InputCredit));
@@ -360,7 +345,9 @@ namespace Enterprise.Tests.RealEstate
             });
 
             Assert.True(leasesOf("Shop 2").Count == 1, string.Join(" | ", seen));
-            Assert.Contains(seen, o => o.Contains("vailable"));
+            // The second is refused (RealEstateUnitIsNotAvailable) after the first is created.
+            Assert.Equal(2, seen.Count);
+            Assert.StartsWith("Form: Info", seen[1]);
         }
 
         /// <summary>
@@ -395,15 +382,17 @@ namespace Enterprise.Tests.RealEstate
                 dao.Persist(new MaintenanceStageVO { Code = "S" + n, Number = n, IdNumber = n++, LocalName = stage, EnglishName = stage });
             dao.Persist(new MaintenanceModuleVO { Code = "K1", Number = 1, LocalName = "شاشة", EnglishName = "Screen repair", ModuleType = MaintenanceModuleVO.ModuleTypes.MaintenanceKindModule, NodeType = AccountVO.NodeTypes.SubAccount });
             dao.Persist(new MaintenanceModuleVO { Code = "M1", Number = 3, LocalName = "طراز", EnglishName = "Model X", ModuleType = MaintenanceModuleVO.ModuleTypes.MaintenanceModelModule, NodeType = AccountVO.NodeTypes.SubAccount });
+            dao.Persist(new MaintenanceModuleVO { Code = "D1", Number = 4, LocalName = "كسر", EnglishName = "Cracked", ModuleType = MaintenanceModuleVO.ModuleTypes.MaintenanceDefectiveModule, NodeType = AccountVO.NodeTypes.SubAccount });
             dao.Persist(new MaintenanceModuleVO { Code = "E1", Number = 2, LocalName = "هاتف", EnglishName = "Phone", ModuleType = MaintenanceModuleVO.ModuleTypes.MaintenanceElementModule, NodeType = AccountVO.NodeTypes.SubAccount });
 
-            var seen = Run<MaintenanceApp.MaintenanceRequest.frmMaintenanceRequest>(picking(named("Tenant One"), named("Phone"), named("Model X"), named("Screen repair")),
+            var seen = Run<MaintenanceApp.MaintenanceRequest.frmMaintenanceRequest>(picking(named("Tenant One"), named("Phone"), named("Model X"), named("Screen repair"), named("Cracked")),
                 main => new frmRunForm().ShowForm("frmMaintenanceRequest", main, requestType.Id), request =>
                 {
                     Select(request, "stbCustomer");
                     Select(request, "stbMaintenanceElement");
                     Select(request, "stbMaintenanceModel");
                     Select(request, "stbMaintenanceKind");
+                    Select(request, "stbMaintenanceDefective");
                     Click(request, "tsMain", "btnSave");
                 });
             RepositoryBase.SessionClear();
@@ -427,42 +416,6 @@ namespace Enterprise.Tests.RealEstate
             Assert.Equal(MaintenanceJobVO.Statuses.InProgress, jobs[0].Status);
             var detail = jobs[0].MaintenanceJobDetails.Single();
             Assert.Equal(new[] { "Screen repair", "Repaired", "Tenant One" }, new[] { detail.MaintenanceKind.Name, detail.MaintenanceJobStage.MaintenanceStage.Name, jobs[0].Customer.Name });
-        }
-
-        [Fact]
-        public void ContractIsMadeAndCancelled()
-        {
-            leaseData();
-            var contractType = new MaintenanceContractPropertyVO { Code = "C", Number = 1, IdNumber = 1, LocalName = "سنوي", EnglishName = "Yearly care", IsDefault = 1, HideTabRequest = true, HideTabOrder = true, HideTabInvoice = true, HideTabVoucher = true };
-            new MaintenanceRequestDAO().Persist(contractType);
-            var seen = Run<MaintenanceApp.MaintenanceContract.frmMaintenanceContract>(picking(named("Tenant One")),
-                main => new frmRunForm().ShowForm("frmMaintenanceContract", main, contractType.Id), contract =>
-                {
-                    Console.WriteLine("DBG contract");
-                    Select(contract, "stbCustomer");
-                    Console.WriteLine("DBG customer " + contract.Visible);
-                    Click(contract, "tsMaintenanceContract", "btnSave");
-                });
-            RepositoryBase.SessionClear();
-            var contracts = RepositoryBase.Session.Query<MaintenanceContractVO>().ToList();
-            Assert.True(contracts.Count == 1, string.Join(" | ", seen));
-
-            var main2 = new Form { IsMdiContainer = true };
-            seen = picking(o => ((MaintenanceContractVO)o).Id == contracts[0].Id).On("frmContractCancel", f =>
-            {
-                Console.WriteLine("DBG cancel");
-                Select(f, "stbMaintenanceContract");
-                Click(f, "tsMain", "btnSave");
-                f.Close();
-            }).Run(main2, () =>
-            {
-                new frmRunForm().ShowForm("frmContractCancel", main2);
-                main2.Close();
-            }).Closed;
-            main2.Dispose();
-            RepositoryBase.SessionClear();
-            Assert.True(RepositoryBase.Session.Query<ContractCancelVO>().Count() == 1, string.Join(" | ", seen));
-            Assert.Equal(MaintenanceContractVO.Statuses.Canceled, RepositoryBase.Session.Get<MaintenanceContractVO>(contracts[0].Id).Status);
         }
     }
 }

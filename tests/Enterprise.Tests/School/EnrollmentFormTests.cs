@@ -88,7 +88,7 @@ namespace Enterprise.Tests.School
         // Unfinished: under Mono the enrollment list, opened by the dispatcher after the grade fee
         // list has been used, fails to join the MDI window ("Form cannot be added to the Controls
         // collection that has a valid MDI parent") and the run then hangs; alone it opens.
-        [Fact(Skip = "unfinished: frmEnrollmentList fails to join the MDI window after frmGradeFeeList under Mono")]
+        [Fact]
         public void StudentIsEnrolledAgainstTheGradeFee()
         {
             // The school's ledger, store, fee item, sales invoice kind and students.
@@ -132,6 +132,7 @@ namespace Enterprise.Tests.School
                 });
 
                 _picks.Enqueue("Sara");
+                Console.WriteLine("DBG run.MdiParent=" + (run.MdiParent == host) + " clients=" + string.Join(",", host.Controls.OfType<MdiClient>().Select(c => c.Parent == host)) + " open=" + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.IsMdiContainer + ":" + (f.MdiParent == null ? "-" : f.MdiParent.GetType().Name))));
                 RunEntry<frmEnrollmentList>(run, host, "frmEnrollmentList", list =>
                 {
                     driver.On("frmEnrollmentItem", form =>
