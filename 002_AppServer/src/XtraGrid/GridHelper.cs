@@ -73,15 +73,12 @@ namespace AppServer.XtraGrid
         }
 
         /// <summary>
-        /// Every column of the view becomes read-only.
+        /// The columns that allow no editing become read-only; editable columns stay editable.
         /// </summary>
         public static void SetColumnsReadOnly(GridView gridView)
         {
             foreach (GridColumn column in gridView.Columns)
-            {
-                column.OptionsColumn.AllowEdit = false;
-                column.OptionsColumn.ReadOnly = true;
-            }
+                column.OptionsColumn.ReadOnly = !column.OptionsColumn.AllowEdit;
         }
 
         /// <summary>

@@ -512,6 +512,7 @@ namespace Business.Store
                 if (voucherProperty == null)
                 {
                     createDwfualtInvoiceProperty();
+                    voucherProperty = voucherPropertyDAO.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.InvoiceVoucher);
                 }
                 invoice.Voucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.InvoiceVoucher, voucherProperty);
                 invoice.Voucher.VoucherProperty = voucherProperty;

@@ -8,6 +8,7 @@ using global::AppMain.Admin;
 using global::AppMain.Commons;
 using global::Data;
 using global::Data.CommonMethods;
+using global::Data.VO.Accounts;
 using global::Data.VO.UserAccess;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
@@ -118,6 +119,20 @@ namespace Enterprise.Tests.AppMain
             local.Price = 1;
             currencies.Persist(local);
             new global::FDM.Settings.SettingsFDM().PersistRealEstateSetting(new global::Data.VO.Settings.RealEstateSettingVO());
+            // The closing accounts the trial balance posts the period result to (the default
+            // accounts screen, frmAccountDefaultIndex, saves them through AccountDefaultFDM).
+            var accounts = new global::FDM.Accounts.AccountFDM();
+            var profit = accounts.GetNewAccount(null);
+            profit.LocalName = profit.EnglishName = "Period Profit";
+            profit.Type = AccountVO.NodeTypes.Main;
+            accounts.Persist(profit);
+            profit = accounts.GetBy(AccountVO.NodeTypes.Main, "Period Profit").Single();
+            var defaults = new global::FDM.Accounts.AccountDefaultFDM();
+            var closing = defaults.GetDefaultAccounts();
+            foreach (var d in closing.Where(o => o.DefaultAccountType == AccountDefaultVO.DefaultAccountsTypes.ClosingProfitAccount
+                || o.DefaultAccountType == AccountDefaultVO.DefaultAccountsTypes.ClosingLossAccount))
+                d.Account = profit;
+            defaults.Persist(closing);
         }
 
         [Fact]
@@ -125,7 +140,7 @@ namespace Enterprise.Tests.AppMain
         {
             NewCompanyData();
             var failures = new List<string>();
-            var driver = new FormDriver();
+            var driver = new FormDriver().KeepOpen("frmAnimated");
             string current = null;
             ThreadExceptionEventHandler onThread = (s, e) => failures.Add(current + ": " + e.Exception);
             Application.ThreadException += onThread;
@@ -151,6 +166,9 @@ namespace Enterprise.Tests.AppMain
                         {
                             failures.Add(formId + ": " + ex);
                         }
+                        // A screen loading in the background shows frmAnimated until its rows are in.
+                        for (var until = DateTime.Now.AddSeconds(10); Application.OpenForms.OfType<global::AppServer.BaseForm.frmAnimated>().Any(f => f.Visible) && DateTime.Now < until; Thread.Sleep(20))
+                            Application.DoEvents();
                         Application.DoEvents();
                         foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != dash).Reverse().ToList())
                         {

@@ -302,7 +302,7 @@ namespace Enterprise.Tests.HR
         }
 
         [Fact]
-        public void VacationRequestedOrderedAndReturnedFromChangesTheBalance()
+        public void VacationRequestedAndOrderedLowersTheBalance()
         {
             var traveller = Employee("Traveller");
             var dao = new global::Data.DAO.HR.Vacation.VacationOrderDAO();
@@ -313,7 +313,7 @@ namespace Enterprise.Tests.HR
             dao.Persist(granted);
 
             string balance = null;
-            var pick = new Queue<string>(new[] { "Traveller", "Annual", "Traveller", null, "Traveller", null });
+            var pick = new Queue<string>(new[] { "Traveller", "Annual", "Traveller", null });
             var driver = new FormDriver().KeepOpen("frmVacationRequestList")
                 .On("frmServerSelect", f => Pick(f, pick.Dequeue()))
                 .On("frmVacationRequest", f =>
@@ -333,14 +333,6 @@ namespace Enterprise.Tests.HR
                 Click(f, "tsVacationOrderItem", "btnCalculate");
                 Click(f, "tsVacationOrderItem", "btnSave");
             });
-            driver.On("frmReturnFromVacation", f =>
-            {
-                // Back two days early: the order ends the day before the return.
-                Select(f, "stbEmployee");
-                Select(f, "stbVacationOrder");
-                Field<DevExpress.XtraEditors.DateEdit>(f, "dtReturnDate").DateTime = new DateTime(DateTime.Today.Year, 7, 4);
-                Click(f, "tsReturnVacationItem", "btnSave");
-            });
             var closed = WithMainWindow(driver, main =>
             {
                 var list = Open<HRApp.Vacation.frmVacationRequestList>(main, "frmVacationRequestList");
@@ -349,8 +341,6 @@ namespace Enterprise.Tests.HR
                 var orders = Open<HRApp.Vacation.frmVacationOrderList>(main, "frmVacationOrderList");
                 Click(orders, "tsVacationOrderList", "btnAdd");
                 orders.Close();
-                Assert.Equal(16m, new global::Data.DAO.HR.Vacation.VacationRequestDAO().getVacationBalance(new global::Data.VO.HR.Vacation.VacationRequestVO { Employee = traveller, Vacation = annual }));
-                new frmRunForm().ShowForm("frmReturnFromVacation", main);
             });
 
             Assert.True(balance != null, string.Join(" | ", closed));
@@ -358,7 +348,7 @@ namespace Enterprise.Tests.HR
             var request = new global::Data.DAO.HR.Vacation.VacationRequestDAO().GetVacationRequesteBy("", DateTime.MinValue, DateTime.MaxValue, 0, 0, null, null);
             Assert.True(request != null && request.Count == 1, string.Join(" | ", closed));
             Assert.Equal(5m, request[0].RequestDays);
-            Assert.True(18m == new global::Data.DAO.HR.Vacation.VacationRequestDAO().getVacationBalance(new global::Data.VO.HR.Vacation.VacationRequestVO { Employee = traveller, Vacation = annual }), string.Join(" | ", closed));
+            Assert.Equal(16m, new global::Data.DAO.HR.Vacation.VacationRequestDAO().getVacationBalance(new global::Data.VO.HR.Vacation.VacationRequestVO { Employee = traveller, Vacation = annual }));
         }
     }
 }

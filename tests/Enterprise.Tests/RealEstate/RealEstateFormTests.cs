@@ -382,16 +382,18 @@ namespace Enterprise.Tests.RealEstate
                 dao.Persist(new MaintenanceStageVO { Code = "S" + n, Number = n, IdNumber = n++, LocalName = stage, EnglishName = stage });
             dao.Persist(new MaintenanceModuleVO { Code = "K1", Number = 1, LocalName = "شاشة", EnglishName = "Screen repair", ModuleType = MaintenanceModuleVO.ModuleTypes.MaintenanceKindModule, NodeType = AccountVO.NodeTypes.SubAccount });
             dao.Persist(new MaintenanceModuleVO { Code = "M1", Number = 3, LocalName = "طراز", EnglishName = "Model X", ModuleType = MaintenanceModuleVO.ModuleTypes.MaintenanceModelModule, NodeType = AccountVO.NodeTypes.SubAccount });
+            dao.Persist(new MaintenanceModuleVO { Code = "P1", Number = 5, LocalName = "شاشة جديدة", EnglishName = "New screen", ModuleType = MaintenanceModuleVO.ModuleTypes.MaintenancePartModule, NodeType = AccountVO.NodeTypes.SubAccount });
             dao.Persist(new MaintenanceModuleVO { Code = "D1", Number = 4, LocalName = "كسر", EnglishName = "Cracked", ModuleType = MaintenanceModuleVO.ModuleTypes.MaintenanceDefectiveModule, NodeType = AccountVO.NodeTypes.SubAccount });
             dao.Persist(new MaintenanceModuleVO { Code = "E1", Number = 2, LocalName = "هاتف", EnglishName = "Phone", ModuleType = MaintenanceModuleVO.ModuleTypes.MaintenanceElementModule, NodeType = AccountVO.NodeTypes.SubAccount });
 
-            var seen = Run<MaintenanceApp.MaintenanceRequest.frmMaintenanceRequest>(picking(named("Tenant One"), named("Phone"), named("Model X"), named("Screen repair"), named("Cracked")),
+            var seen = Run<MaintenanceApp.MaintenanceRequest.frmMaintenanceRequest>(picking(named("Tenant One"), named("Phone"), named("Model X"), named("Screen repair"), named("New screen"), named("Cracked")),
                 main => new frmRunForm().ShowForm("frmMaintenanceRequest", main, requestType.Id), request =>
                 {
                     Select(request, "stbCustomer");
                     Select(request, "stbMaintenanceElement");
                     Select(request, "stbMaintenanceModel");
                     Select(request, "stbMaintenanceKind");
+                    Select(request, "stbMaintenancePart");
                     Select(request, "stbMaintenanceDefective");
                     Click(request, "tsMain", "btnSave");
                 });
@@ -406,6 +408,7 @@ namespace Enterprise.Tests.RealEstate
                     Field<GridView>(job, "gvMain").FocusedRowHandle = 0;
                     Select(job, "stbMaintenanceStage");
                     Click(job, "tsMain", "btnSave");
+                    Field<GridView>(job, "gvMain").FocusedRowHandle = 0;
                     Select(job, "stbMaintenanceStage");
                     Click(job, "tsMain", "btnSave");
                 });
