@@ -18,8 +18,10 @@ using Xunit;
 namespace Enterprise.Tests.PointOfSale
 {
     /// <summary>
-    /// Point of sale, orders and manufacturing through their screens under Xvfb: a sale on
-    /// frmPointOfSale paid in cash and cashed up through frmCashUp.
+    /// The point of sale through its screens under Xvfb, opened as frmRunForm opens them: a sale on
+    /// frmPointOfSale paid in cash (frmCashPayment), the till's cash up type added through
+    /// frmCashUpProperties / frmCashUpProperty and the sale cashed up through frmCashUp; a card
+    /// payment (frmCreditCardPayment) that the VeriFone stand-in declines leaves the sale unsaved.
     /// </summary>
     public class PointOfSaleFormTests : IClassFixture<TestDatabase>
     {
@@ -32,7 +34,6 @@ namespace Enterprise.Tests.PointOfSale
         {
             Assert.Same(database.Connection, Connection.CurrentConnection);
             AppBaseEntity.RightToLeft = false;
-            AppDomain.CurrentDomain.FirstChanceException += (s, e) => System.IO.File.AppendAllText("/tmp/pos-fce.log", "==== " + e.Exception.GetType().Name + ": " + e.Exception.Message + "\n" + Environment.StackTrace + "\n"); // DEBUG
             if (_cashier != null && _cashier.Id != Guid.Empty && new UserDAO().GetEntityById<UserVO>(_cashier.Id) != null) return;
             // The company, made at setup, holds the settings (such as the pharmacy link) a sale reads.
             var company = new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "الشركة", EnglishName = "Company", Type = global::Data.VO.Commons.BranchVO.Types.Company };
@@ -41,6 +42,16 @@ namespace Enterprise.Tests.PointOfSale
             _cashier = new UserVO { LocalName = "كاشير", EnglishName = "Cashier", UserName = "cashier", Password = "1", UserType = UserVO.UserTypes.Admin };
             new UserDAO().Persist(_cashier);
             AppBaseEntity.UserCurrentStatic = _cashier;
+            // The local currency that vouchers are written in.
+            var currencyFDM = new CurrencyFDM();
+            foreach (var type in new[] { CurrencyVO.Types.Local, CurrencyVO.Types.Main })
+            {
+                CurrencyVO currency = currencyFDM.GetNew();
+                currency.LocalName = currency.EnglishName = type.ToString();
+                currency.Type = type;
+                currency.Price = 1;
+                currencyFDM.Persist(currency);
+            }
             var accountFDM = new AccountFDM();
             AccountVO root = accountFDM.GetNewAccount(null);
             root.LocalName = root.EnglishName = "Assets";

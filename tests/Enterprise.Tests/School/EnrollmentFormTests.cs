@@ -132,6 +132,7 @@ namespace Enterprise.Tests.School
                 });
 
                 _picks.Enqueue("Sara");
+                Console.WriteLine("DBG closed=" + string.Join(" | ", driver.Closed) + " err=" + typeof(FormDriver).GetField("_error", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(driver));
                 Console.WriteLine("DBG run.MdiParent=" + (run.MdiParent == host) + " clients=" + string.Join(",", host.Controls.OfType<MdiClient>().Select(c => c.Parent == host)) + " open=" + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.IsMdiContainer + ":" + (f.MdiParent == null ? "-" : f.MdiParent.GetType().Name))));
                 RunEntry<frmEnrollmentList>(run, host, "frmEnrollmentList", list =>
                 {
