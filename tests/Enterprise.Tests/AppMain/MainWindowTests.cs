@@ -122,11 +122,15 @@ namespace Enterprise.Tests.AppMain
             // The closing accounts the trial balance posts the period result to (the default
             // accounts screen, frmAccountDefaultIndex, saves them through AccountDefaultFDM).
             var accounts = new global::FDM.Accounts.AccountFDM();
-            var profit = accounts.GetNewAccount(null);
-            profit.LocalName = profit.EnglishName = "Period Profit";
-            profit.Type = AccountVO.NodeTypes.Main;
-            accounts.Persist(profit);
-            profit = accounts.GetBy(AccountVO.NodeTypes.Main, "Period Profit").Single();
+            AccountVO profit = null;
+            foreach (var name in new[] { "Equity", "Period Profit" })
+            {
+                var account = accounts.GetNewAccount(profit);
+                account.LocalName = account.EnglishName = name;
+                account.Type = profit == null ? AccountVO.NodeTypes.Main : AccountVO.NodeTypes.Sub;
+                accounts.Persist(account);
+                profit = accounts.GetBy(account.Type, name).Single();
+            }
             var defaults = new global::FDM.Accounts.AccountDefaultFDM();
             var closing = defaults.GetDefaultAccounts();
             foreach (var d in closing.Where(o => o.DefaultAccountType == AccountDefaultVO.DefaultAccountsTypes.ClosingProfitAccount
