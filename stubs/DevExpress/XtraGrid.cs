@@ -1028,17 +1028,18 @@ namespace DevExpress.XtraGrid.Views.Base
             editorRow = rowHandle;
             control.Bounds = grid.GetCellDisplayRectangle(dc.Index, rowHandle, false);
             grid.Controls.Add(control);
+            // The view's KeyDown sees the editor's keys first, as DevExpress raises it.
+            control.KeyDown += (s, e) => RaiseKeyDown(e);
+            control.Leave += (s, e) => { if (activeEditor == s) control.BeginInvoke((Action)(() => { if (activeEditor == s) CloseEditor(); })); };
+            control.Focus();
+            ShownEditor?.Invoke(this, EventArgs.Empty);
+            // The grid acts on Enter/Escape after the editor's own KeyDown handlers (added in ShownEditor).
             control.KeyDown += (s, e) =>
             {
-                // The view's KeyDown sees the editor's keys first, as DevExpress raises it.
-                RaiseKeyDown(e);
                 if (e.Handled || activeEditor != editor) return;
                 if (e.KeyCode == Keys.Enter) { CloseEditor(); Grid?.Focus(); e.Handled = true; }
                 else if (e.KeyCode == Keys.Escape) { HideEditor(); Grid?.Focus(); e.Handled = true; }
             };
-            control.Leave += (s, e) => { if (activeEditor == s) control.BeginInvoke((Action)(() => { if (activeEditor == s) CloseEditor(); })); };
-            control.Focus();
-            ShownEditor?.Invoke(this, EventArgs.Empty);
         }
         /// <summary>Writes the editor's value into the cell (CellValueChanged) when it changed.</summary>
         public bool PostEditor()

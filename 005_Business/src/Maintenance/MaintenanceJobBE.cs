@@ -73,6 +73,8 @@ namespace Business.Maintenance
             }
             // One extra blank detail row is added after loading for new input.
             maintenanceJob.MaintenanceJobDetails.Add(new MaintenanceJobDetailsVO());
+            // The padded job is edited apart from the session and saved by merge.
+            MaintenanceJobDAO.Evict(maintenanceJob);
             return maintenanceJob;
         }
         public string Delete(MaintenanceJobVO maintenanceJob)

@@ -545,6 +545,8 @@ namespace Business.Store
                 : invoice.Kind == InvoiceVO.Kinds.ItemConsumption ? MovementTypes.ItemConsumption : (MovementTypes)invoice.Kind;
             invoice.Voucher.VoucherDate = invoice.InvoiceDate;
             invoice.Voucher.Invoice = invoice;
+            // The voucher refers to the invoice, so it is saved with it (the invoice merge cascades).
+            invoice.Voucher.IsCascadeSave = true;
         }
 
         private decimal GetitemPriceFromItemCard(InvoiceVO.Kinds kind, ItemVO item, ItemAttributeVO secondaryUnit)

@@ -244,6 +244,8 @@ namespace MaintenanceApp.MaintenanceJob
                     case "btnSave":
                         endEdit();
                         AppHelper.ShowMessage(this, _fdm.Persist(_maintenanceJob));
+                        // The save stores a copy: the form goes on with the stored job of this number.
+                        show(_fdm.getNext(_maintenanceJob.Number - 1, propertyId));
                         break;
                     case "btnDelete":
                         if (_maintenanceJob.Id == Guid.Empty) return;

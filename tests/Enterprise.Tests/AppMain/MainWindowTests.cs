@@ -32,6 +32,11 @@ namespace Enterprise.Tests.AppMain
         {
             AppBaseEntity.RightToLeft = false;
             TestLogin.ManagerA();
+            if (!companyMade)
+            {
+                companyMade = true;
+                NewCompanyData();
+            }
             // The program reads its images beside the executable, here the test runner.
             string images = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "/images/";
             System.IO.Directory.CreateDirectory(images);
@@ -139,10 +144,19 @@ namespace Enterprise.Tests.AppMain
             defaults.Persist(closing);
         }
 
+        /// <summary>Made once, by the first test of the class, before any screen caches a query.</summary>
+        static bool companyMade;
+
+        static bool PoolBusy()
+        {
+            ThreadPool.GetAvailableThreads(out int free, out int io);
+            ThreadPool.GetMaxThreads(out int max, out int maxIo);
+            return free < max;
+        }
+
         [Fact]
         public void EveryDispatcherEntryOpensItsScreen()
         {
-            NewCompanyData();
             var failures = new List<string>();
             var driver = new FormDriver().KeepOpen("frmAnimated");
             string current = null;
@@ -170,9 +184,11 @@ namespace Enterprise.Tests.AppMain
                         {
                             failures.Add(formId + ": " + ex);
                         }
-                        // A screen loading in the background shows frmAnimated until its rows are in.
-                        for (var until = DateTime.Now.AddSeconds(10); Application.OpenForms.OfType<global::AppServer.BaseForm.frmAnimated>().Any(f => f.Visible) && DateTime.Now < until; Thread.Sleep(20))
+                        // A screen loading in the background (frmAnimated shown, a query on the pool)
+                        // is let finish before it is closed, as a user waits for its rows.
+                        for (var until = DateTime.Now.AddSeconds(10); DateTime.Now < until && (Application.OpenForms.OfType<global::AppServer.BaseForm.frmAnimated>().Any(f => f.Visible) || PoolBusy()); Thread.Sleep(20))
                             Application.DoEvents();
+                        Thread.Sleep(50);
                         Application.DoEvents();
                         foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != dash).Reverse().ToList())
                         {

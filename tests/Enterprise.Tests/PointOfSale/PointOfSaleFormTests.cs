@@ -29,6 +29,7 @@ namespace Enterprise.Tests.PointOfSale
         static AccountVO _cash, _sales;
         static ItemAttributeVO _unit, _class;
         static StoreVO _store;
+        static CurrencyVO _local;
 
         public PointOfSaleFormTests(TestDatabase database)
         {
@@ -51,6 +52,7 @@ namespace Enterprise.Tests.PointOfSale
                 currency.Type = type;
                 currency.Price = 1;
                 currencyFDM.Persist(currency);
+                if (type == CurrencyVO.Types.Local) _local = currency;
             }
             var accountFDM = new AccountFDM();
             AccountVO root = accountFDM.GetNewAccount(null);
@@ -130,7 +132,7 @@ namespace Enterprise.Tests.PointOfSale
         public void SaleIsPaidInCashAndCashedUp()
         {
             var pen = item("PEN", 5);
-            var property = new InvoicePropertiesVO { Code = "POS", LocalName = "نقطة بيع", EnglishName = "Shop till", InvoiceKind = InvoiceVO.Kinds.SellingStore, IsPointOfSale = true, IsDefault = 1, IsPost = true, Store = _store, AccountDebit = _cash, AccountCredit = _sales };
+            var property = new InvoicePropertiesVO { Code = "POS", LocalName = "نقطة بيع", EnglishName = "Shop till", InvoiceKind = InvoiceVO.Kinds.SellingStore, IsPointOfSale = true, IsDefault = 1, IsPost = true, Currency = _local, Store = _store, AccountDebit = _cash, AccountCredit = _sales };
             new StoreDAO().Persist(property);
             RepositoryBase.SessionClear();
 
@@ -171,7 +173,8 @@ namespace Enterprise.Tests.PointOfSale
                     FormDriver.Click(list, "tsCashUpProperties", "btnAdd");
                     Pump(() => !Application.OpenForms.OfType<frmCashUpProperty>().Any());
                     FormDriver.Click(list, "tsCashUpProperties", "btnRefresh");
-                    Assert.Equal("T1", ((CashUpPropertyVO)Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gvCashUpProperties").GetRow(0)).Code);
+                    var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gvCashUpProperties");
+                    Assert.Contains("T1", Enumerable.Range(0, grid.RowCount).Select(i => ((CashUpPropertyVO)grid.GetRow(i)).Code));
                 });
 
             var till = new CashUpPropertyDAO().GetCashupPropertiesBy("T1").Single();

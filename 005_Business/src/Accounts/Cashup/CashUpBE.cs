@@ -325,6 +325,7 @@ namespace Business.Accounts.Cashup
                 cashUp.Voucher.MovementType = MovementTypes.None;
                 cashUp.Voucher.VoucherKind = VoucherVO.VoucherKinds.EntryVoucherCashUp;
                 cashUp.Voucher.CashUp = cashUp;
+                cashUp.Voucher.IsCascadeSave = true;
             }
             else
             {

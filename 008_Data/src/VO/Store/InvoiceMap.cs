@@ -80,7 +80,7 @@ namespace Data.VO.Store
             References(x => x.Branch, "Branch").Cascade.None();
             References(x => x.CustomerSupplier, "CustomerSupplier").Cascade.None();
             References(x => x.CostCenter, "CostCenter").Cascade.None();
-            References(x => x.Voucher, "Voucher").Cascade.None();
+            References(x => x.Voucher, "Voucher").Cascade.Merge();
             References(x => x.LoyaltyPoint, "LoyaltyPoint").Cascade.None();
             References(x => x.Invoice, "Invoice").Cascade.None();
             References(x => x.ShippingAddress, "ShippingAddress").Cascade.None();

@@ -18,6 +18,8 @@ namespace Data.VO.Store
     {
         #region Properties
         public virtual string Code { get; set; }
+        /// <summary>The code as the invoice, order and price grids show it.</summary>
+        public virtual string CodeDisplay { get { return Code; } }
         public virtual string Number { get; set; }
         public virtual string Description { get; set; }
         public virtual string Note { get; set; }

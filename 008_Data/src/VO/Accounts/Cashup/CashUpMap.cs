@@ -52,13 +52,13 @@ namespace Data.VO.Accounts.Cashup
             References(x => x.AccountSurplus, "AccountSurplus").Cascade.None();
             References(x => x.Branch, "Branch").Cascade.None();
             References(x => x.CashUpProperty, "CashUpProperty").Cascade.None();
-            // The entry voucher is saved by VoucherBE; the cash-up only points at it.
-            References(x => x.Voucher, "Voucher").Cascade.None();
-            // The invoices and vouchers hold the link (CashUp, ReturnSaleCashUp, VoucherCashUp),
-            // so these lists only read it.
-            HasMany(e => e.Invoices).KeyColumn("CashUp").Inverse().Cascade.None();
-            HasMany(e => e.ReturnSaleInvoices).KeyColumn("ReturnSaleCashUp").Inverse().Cascade.None();
-            HasMany(e => e.Vouchers).KeyColumn("VoucherCashUp").Inverse().Cascade.None();
+            // The entry voucher refers back to the cash-up, so it is saved with it.
+            References(x => x.Voucher, "Voucher").Cascade.Merge();
+            // The invoices and vouchers hold the link (CashUp, ReturnSaleCashUp, VoucherCashUp);
+            // CashUpBE stamps them and saves them through the cash-up's merge.
+            HasMany(e => e.Invoices).KeyColumn("CashUp").Inverse().Cascade.Merge();
+            HasMany(e => e.ReturnSaleInvoices).KeyColumn("ReturnSaleCashUp").Inverse().Cascade.Merge();
+            HasMany(e => e.Vouchers).KeyColumn("VoucherCashUp").Inverse().Cascade.Merge();
         }
     }
 }
