@@ -863,7 +863,7 @@ namespace Data.DAO.Store
 
         /// <summary>
         /// The lookup lists an invoice screen opens with, in the order GetInvoiceObjectLoadList
-        /// reads them: 0 colors, 1 taxes, 2 stores, 3 cost centers, 4 new-item flag, 5 units,
+        /// reads them: 0 colors, 1 taxes, 2 stores, 3 cost centers, 4 tax switch, 5 units,
         /// 6 currencies, 7 invoice properties, 8 settings, and last the current user's locks.
         /// </summary>
         public IList GetObjectsList(InvoiceVO.Kinds kind, bool isPointOfSale, ItemAttributeVO.Kinds unit, StoreVO.Kinds store, InvoiceVO invoice, Guid invoiceId, InvoicePropertiesVO invoiceProperty, bool isTouchScreen)
@@ -888,8 +888,8 @@ namespace Data.DAO.Store
 			SELECT costCenter.Id, costCenter.LocalName, costCenter.EnglishName, costCenter.Code
 			FROM CostCenterVO as costCenter
 			ORDER BY costCenter.Code").List());
-            // The new-item flag has no stored source; the list stays empty so the flag is false.
-            result.Add(new ArrayList());
+            // The tax switch (slot [5] of the form's list) is the Enable Tax setting.
+            result.Add(Session.CreateQuery("SELECT tax.TaxEnable FROM TaxSettingVO as tax").List());
             result.Add(Session.CreateQuery(attributes).SetParameter("kind", unit).List());
             result.Add(Session.CreateQuery("FROM CurrencyVO as currency").List());
             result.Add(Session.CreateQuery(@"
