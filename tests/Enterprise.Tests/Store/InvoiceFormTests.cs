@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountsProj.Store;
+using AppMain.Commons;
+using Data;
+using Data.DAO;
+using Data.DAO.Store;
+using Data.VO.Accounts;
+using Data.VO.Store;
+using FDM.Accounts;
+using DevExpress.XtraGrid.Views.Grid;
+using Enterprise.Tests.AppServer;
+using WinControls;
+using Xunit;
+
+namespace Enterprise.Tests.Store
+{
+    /// <summary>
+    /// A purchase invoice typed into frmInvoice, opened through frmRunForm for its invoice type as the
+    /// invoice-type menu does, saved with its Save button through InvoiceFDM / InvoiceBE; its totals
+    /// and tax read off the form and the item balance read back from the stock movements.
+    /// </summary>
+    public class InvoiceFormTests : IClassFixture<TestDatabase>
+    {
+        static ItemAttributeVO _unit, _class;
+        static StoreVO _main;
+        static AccountVO _cash, _purchases;
+        static TaxVO _vat;
+        static CurrencyVO _local;
+
+        public InvoiceFormTests(TestDatabase database)
+        {
+            Assert.Same(database.Connection, Connection.CurrentConnection);
+            AppBaseEntity.RightToLeft = false;
+            var user = new UserVO { LocalName = "أمين", EnglishName = "Keeper", UserName = "keeper", Password = "1", UserType = UserVO.UserTypes.Admin };
+            new UserDAO().Persist(user);
+            AppBaseEntity.UserCurrentStatic = user;
+            new UserDAO().Persist(new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "الشركة", EnglishName = "Company", Type = global::Data.VO.Commons.BranchVO.Types.Company });
+            new UserDAO().Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
+            new UserDAO().Persist(new global::Data.VO.Settings.TaxSettingVO { TaxEnable = true, LockTransactions = new DateTime(2000, 1, 1) });
+            var currencyFDM = new CurrencyFDM();
+            foreach (var type in new[] { CurrencyVO.Types.Local, CurrencyVO.Types.Main })
+            {
+                CurrencyVO currency = currencyFDM.GetNew();
+                currency.LocalName = currency.EnglishName = type.ToString();
+                currency.Type = type;
+                currency.Price = 1;
+                currencyFDM.Persist(currency);
+                if (type == CurrencyVO.Types.Local) _local = currency;
+            }
+            var accountFDM = new AccountFDM();
+            AccountVO root = accountFDM.GetNewAccount(null);
+            root.LocalName = root.EnglishName = "Ledger";
+            root.Type = AccountVO.NodeTypes.Main;
+            accountFDM.Persist(root);
+            root = accountFDM.GetBy(AccountVO.NodeTypes.Main, "Ledger").First();
+            _cash = account(accountFDM, root, "Cash");
+            _purchases = account(accountFDM, root, "Purchases");
+            var storeDao = new StoreDAO();
+            _unit = new ItemAttributeVO { Code = 1, LocalName = "حبة", EnglishName = "Piece", Kind = ItemAttributeVO.Kinds.Unit };
+            storeDao.Persist(_unit);
+            _class = new ItemAttributeVO { Code = 2, LocalName = "بضاعة", EnglishName = "Goods", Kind = ItemAttributeVO.Kinds.Class };
+            storeDao.Persist(_class);
+            _main = new StoreVO { Code = "1", Number = 1, LocalName = "الرئيسي", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };
+            storeDao.Persist(_main);
+            _vat = new TaxVO { Code = "VAT", LocalName = "ضريبة", EnglishName = "VAT", TaxKind = TaxVO.TaxKinds.Sale, PercentageTax = 15, AccountTax = account(accountFDM, root, "VAT") };
+            storeDao.Persist(_vat);
+        }
+
+        static AccountVO account(AccountFDM fdm, AccountVO root, string name)
+        {
+            AccountVO account = fdm.GetNewAccount(root);
+            account.LocalName = account.EnglishName = name;
+            fdm.Persist(account);
+            return fdm.GetBy(AccountVO.NodeTypes.Sub, name).First();
+        }
+
+        static void TypeCell(GridView grid, int row, string column, object text)
+        {
+            grid.FocusedRowHandle = row;
+            grid.FocusedColumn = grid.Columns[column];
+            grid.ShowEditor();
+            grid.EditingValue = text;
+            var editor = (Control)grid.ActiveEditor;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { new KeyEventArgs(Keys.Return) });
+            grid.CloseEditor();
+            Application.DoEvents();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.True(done(), "timed out");
+        }
+
+        static decimal Number(frmInvoice invoice, string box)
+        {
+            return Convert.ToDecimal(Field<WinTextBox>(invoice, box).Text);
+        }
+
+        [Fact]
+        public void PurchaseInvoiceSavedThroughTheFormRaisesTheItemBalance()
+        {
+            var box = new ItemVO { Code = "BOX", Number = "BOX", LocalName = "BOX", EnglishName = "BOX", SalePrice = 9, PurchasePrice = 4, ItemClass = _class, SaleAccount = _purchases, CostAccount = _purchases };
+            box.Units.Add(new ItemUnitVO { Item = box, Unit = _unit, ConversionRate = 1, SalePrice = 9, PurchasePrice = 4 });
+            new StoreDAO().Persist(box);
+            var property = new InvoicePropertiesVO { Code = "PUR", LocalName = "PUR", EnglishName = "PUR", InvoiceKind = InvoiceVO.Kinds.Purchase, IsDefault = 1, IsPost = true, Currency = _local, Store = _main, DefaultTax = _vat, AccountDebit = _purchases, AccountCredit = _cash };
+            new StoreDAO().Persist(property);
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            var driver = new FormDriver().KeepOpen("frmInvoice");
+            driver.Run(host, () =>
+            {
+                new frmRunForm().ShowForm("frmInvoice", host, property.Id);
+                var invoice = Application.OpenForms.OfType<frmInvoice>().Last();
+                try
+                {
+                    var grid = Field<GridView>(invoice, "gridViewInvoice");
+                    WaitFor(() => invoice._invoice != null && grid.RowCount > 0 && !Field<bool>(invoice, "cbTypeSkip"));
+                    TypeCell(grid, 0, "Code", "BOX");
+                    TypeCell(grid, 0, "Quantity", 5m);
+                    Assert.Equal(20m, Number(invoice, "tbInvoiceTotalGross"));
+                    Assert.Equal(3m, Number(invoice, "tbInvoiceTaxTotal"));
+                    Assert.Equal(23m, Number(invoice, "tbInvoiceTotalNet"));
+                    Field<ToolStrip>(invoice, "tsInvoice").Items["btnSave"].PerformClick();
+                    WaitFor(() => !Field<bool>(invoice, "_requestIsSent"));
+                }
+                finally { invoice.Close(); host.Close(); }
+            });
+            host.Dispose();
+            Assert.Contains(driver.Closed, o => o.Contains("Saved successfully"));
+            Assert.Equal(5m, new InvoiceItemMovementDAO().GetItemBalance(new List<Guid> { box.Id }).FirstOrDefault(o => o.Key == box.Id).Value);
+        }
+    }
+}
+
