@@ -1131,7 +1131,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 new XAttribute("Name", c.Name ?? ""), new XAttribute("FieldName", c.FieldName), new XAttribute("VisibleIndex", c.VisibleIndex),
                 new XAttribute("Width", c.Width), new XAttribute("SortOrder", c.SortOrder)))).Save(stream);
         }
-        public void RestoreLayoutFromXml(string xmlFile) { using (var s = File.OpenRead(xmlFile)) RestoreLayoutFromStream(s); }
+        public void RestoreLayoutFromXml(string xmlFile) { if (!File.Exists(xmlFile)) return; using (var s = File.OpenRead(xmlFile)) RestoreLayoutFromStream(s); }
         public void RestoreLayoutFromXml(string xmlFile, OptionsLayoutBase options) { RestoreLayoutFromXml(xmlFile); }
         public void RestoreLayoutFromStream(Stream stream)
         {

@@ -20,6 +20,9 @@ namespace Enterprise.Tests
 
         public TestDatabase()
         {
+            // No one is signed in to a new database (a user of an earlier class's database would
+            // be stamped on the records as their editor).
+            global::Data.AppBaseEntity.UserCurrentStatic = null;
             Connection = new global::Data.Connection
             {
                 DataBaseKind = global::Data.Connection.DataBaseKinds.MySQL,
