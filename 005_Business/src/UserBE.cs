@@ -200,7 +200,10 @@ namespace Business
             if (this.dao.IsPasswordIsExist(user.PasswordEncrypt, user.Id) == true)
                 throw new BEException("", BEException.MessageNumber.PasswordIsExist);
 
-            user.UserFormTabs = user.UserFormTabs.Distinct().ToList();
+            // In place: the mapped collection (delete-orphan) may not be replaced on a loaded user.
+            var formTabs = user.UserFormTabs.Distinct().ToList();
+            user.UserFormTabs.Clear();
+            foreach (var formTab in formTabs) user.UserFormTabs.Add(formTab);
 
             foreach (UserAccountVO userAccount in user.HiddenAccounts)
             {

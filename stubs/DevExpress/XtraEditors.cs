@@ -216,7 +216,7 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
         public event EventHandler ColorChanged;
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); BackColor = Color.IsEmpty ? SystemColors.Window : Color; ColorChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); BackColor = Color.IsEmpty || Color.A < 255 ? SystemColors.Window : Color; ColorChanged?.Invoke(this, EventArgs.Empty); }
         protected override string DisplayTextOf(object value) { return value is Color c ? c.Name : base.DisplayTextOf(value); }
         protected override void OnClickButton(EditorButton button)
         {

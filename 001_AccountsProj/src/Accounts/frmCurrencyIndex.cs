@@ -59,7 +59,8 @@ namespace AccountsProj.Accounts
                     break;
                 case "btnAdd":
                     // Add and edit open the same item form modally, so the grid is refreshed only
-                    // after the dialog closes.
+                    // after the dialog closes. A new currency starts from no Id (an edit leaves its Id set).
+                    AppHelper.Id = Guid.Empty;
                     ShowFormDialog<frmCurrencyItem>();
                     refreshGrid();
                     break;

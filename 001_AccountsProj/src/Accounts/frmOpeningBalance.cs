@@ -53,7 +53,7 @@ namespace AccountsProj.Accounts
             _voucher = _fdm.GetOpeningBalance(year.Id);
             if (_voucher == null)
             {
-                VoucherPropertiesVO property = new VoucherPropertiesDAO().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.OpeningBalance)
+                VoucherPropertiesVO property = _fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.OpeningBalance)
                     ?? new VoucherPropertiesDAO().GetVoucherPropertyBy(VoucherVO.VoucherKinds.OpeningBalance);
                 if (property == null)
                 {

@@ -78,6 +78,8 @@ namespace AccountsProj.Orders
         {
             _order = _fdm.GetNewOrder(_property);
             _property = _order.OrderProperty ?? _property;
+            _order.Currency = _property?.Currency;
+            _order.AccountClient = _property?.AccountClient;
             if (_floorPlan != null) _order.FloorPlan = _floorPlan;
             if (_customerSupplier != null)
             {

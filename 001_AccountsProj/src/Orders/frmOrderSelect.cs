@@ -223,7 +223,7 @@ namespace AccountsProj.Orders
                 // Every picked order must share the AccountClient of the first one. On a mismatch
                 // all checkboxes, collected lines and AppHelper.Orders are cleared so the caller
                 // never receives a mixed selection.
-                if (AppHelper.Orders.Any(o => o.AccountClient.Id != AppHelper.Orders[0].AccountClient.Id))
+                if (AppHelper.Orders.Any(o => o.AccountClient?.Id != AppHelper.Orders[0].AccountClient?.Id))
                 {
                     this.gvOrderUncheckAll();
                     _orderItems.Clear();

@@ -259,6 +259,9 @@ namespace AppServer.BaseForm
         {
             if (e.ClickedItem.Name == "btnPrint" && _currentObjVersion != _printVersion)
                 btnPrintClcik(this);
+            // Translation edits this form's captions (frmTranslat, keyed by its Name and Tag).
+            if (e.ClickedItem.Name == Data.CommonMethods.NameKeys.Translation && !(this is frmTranslat))
+                using (var translat = new frmTranslat(this)) translat.ShowDialog();
             _printVersion = _currentObjVersion;
         }
 

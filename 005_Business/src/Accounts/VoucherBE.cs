@@ -416,7 +416,7 @@ namespace Business.Accounts
 
             // Keeps only saved rows. Unposting zeroes the ledger rows of those, and the blank
             // placeholder rows have none.
-            voucher.VoucherItems = voucher.VoucherItems.Where(o => o.Id != Guid.Empty).ToList();
+            foreach (var unsaved in voucher.VoucherItems.Where(o => o.Id == Guid.Empty).ToList()) voucher.VoucherItems.Remove(unsaved);
             voucherUnpost(voucher);
             voucherChequesRemoveToRecycle(voucher);
 
@@ -1193,7 +1193,7 @@ namespace Business.Accounts
         /// </summary>
         private void voucherChequesRemoveToRecycle(VoucherVO voucher)
         {
-            voucher.VoucherCheques = voucher.VoucherCheques.Where(o => o.LocalAmount > 0).ToList();
+            foreach (var empty in voucher.VoucherCheques.Where(o => o.LocalAmount <= 0).ToList()) voucher.VoucherCheques.Remove(empty);
             foreach (VoucherChequeVO voucherCheque in voucher.VoucherCheques)
             {
                 foreach (VoucherVO v in voucherCheque?.Vouchers)
@@ -1239,7 +1239,7 @@ namespace Business.Accounts
                 movementNumber = (voucherItemList.Count > 0) ? voucherItemList[0].TeacherCredit.MovementNumber : teacherDAO.GetMovementNumberByVoucherId(voucher.Id);
             }
             if (voucher.VoucherKind == VoucherVO.VoucherKinds.EntryVoucher ||
-                voucher.VoucherKind == VoucherVO.VoucherKinds.EntryVoucher ||
+                voucher.VoucherKind == VoucherVO.VoucherKinds.OpeningBalance ||
                 voucher.VoucherKind == VoucherVO.VoucherKinds.ScheduleVoucher ||
                 voucher.VoucherKind == VoucherVO.VoucherKinds.PostDatedCheque)
             {

@@ -240,7 +240,8 @@ namespace FDM.Accounts
 		}
 
 		/// <summary>
-		/// The cheque alone, with no settling voucher.
+		/// The cheque alone, with no settling voucher, keeping the status chosen in frmStatusChange
+		/// (VoucherChequeBE.Persist would derive it again from the collection vouchers).
 		/// </summary>
 		public string Persist(VoucherChequeVO voucherCheque)
 		{

@@ -5,8 +5,8 @@ namespace WinControls
 {
     /// <summary>
     /// Tool strip of the list (index) forms: Add, Edit, Delete, Refresh, Print, Print Default,
-    /// the search box tbSearch and Exit. A click raises ItemClicked with the item (btnAdd,
-    /// btnEdit, btnDelete, btnRefresh, btnPrint, btnPrintDefault, btnExit); Return in the search
+    /// Translation, the search box tbSearch and Exit. A click raises ItemClicked with the item (btnAdd,
+    /// btnEdit, btnDelete, btnRefresh, btnPrint, btnPrintDefault, btnTranslation, btnExit); Return in the search
     /// box clicks Refresh.
     /// </summary>
     public class WinToolStripIndex : ToolStrip
@@ -36,6 +36,7 @@ namespace WinControls
                 btnRefresh,
                 WinToolStripBuilder.Button("btnPrint", "Print", "طباعة"),
                 WinToolStripBuilder.Button("btnPrintDefault", "Print Default", "طباعة افتراضية"),
+                WinToolStripBuilder.Button("btnTranslation", "Translation", "ترجمة"),
                 _tbSearch,
                 WinToolStripBuilder.ExitButton()
             });

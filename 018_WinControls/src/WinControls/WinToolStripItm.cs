@@ -4,10 +4,10 @@ using System.Windows.Forms;
 namespace WinControls
 {
     /// <summary>
-    /// Tool strip of the item (edit) forms: Save, Delete, Refresh, Print, Print Default, the
+    /// Tool strip of the item (edit) forms: Save, Delete, Refresh, Print, Print Default, Translation, the
     /// record navigation (First, Previous, Next, Last; shown while ShowNavigation), the search
     /// box tbSearch and Exit. A click raises ItemClicked with the item (btnSave, btnDelete,
-    /// btnRefresh, btnPrint, btnPrintDefault, btnFirst, btnPrevious, btnNext, btnLast, btnExit);
+    /// btnRefresh, btnPrint, btnPrintDefault, btnTranslation, btnFirst, btnPrevious, btnNext, btnLast, btnExit);
     /// Return in the search box raises ItemClicked with tbSearch.
     /// </summary>
     public class WinToolStripItm : ToolStrip
@@ -36,7 +36,8 @@ namespace WinControls
                 WinToolStripBuilder.Button("btnDelete", "Delete", "حذف"),
                 WinToolStripBuilder.Button("btnRefresh", "Refresh", "تحديث"),
                 WinToolStripBuilder.Button("btnPrint", "Print", "طباعة"),
-                WinToolStripBuilder.Button("btnPrintDefault", "Print Default", "طباعة افتراضية")
+                WinToolStripBuilder.Button("btnPrintDefault", "Print Default", "طباعة افتراضية"),
+                WinToolStripBuilder.Button("btnTranslation", "Translation", "ترجمة")
             });
             Items.AddRange(_navigation);
             Items.Add(_tbSearch);

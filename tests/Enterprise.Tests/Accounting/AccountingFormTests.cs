@@ -4,9 +4,13 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AccountsProj.Accounts;
+using AccountsProj.Accounts.cheques;
 using AppMain.Commons;
 using Data;
+using Data.DAO.Accounts;
+using Data.DAO.Settings;
 using Data.VO.Accounts;
+using Data.VO.Settings;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
@@ -141,9 +145,13 @@ namespace Enterprise.Tests.Accounting
             return Enumerable.Range(0, view.RowCount).Select(i => (T)view.GetRow(i)).ToList();
         }
 
-        [Fact]
-        public void ReceiptSavedInTheVoucherShowsInTrialBalanceAndGeneralLedger()
+        static AccountVO _ledgerRoot;
+
+        /// <summary>Once per database: the local and main currencies, and the default closing accounts the trial balance posts to.</summary>
+        static AccountVO LedgerRoot()
         {
+            if (_ledgerRoot != null)
+                return _ledgerRoot;
             var currencyFDM = new CurrencyFDM();
             CurrencyVO local = currencyFDM.GetNew();
             local.LocalName = local.EnglishName = "Riyal";
@@ -157,10 +165,7 @@ namespace Enterprise.Tests.Accounting
             main.Price = 3.75m;
             currencyFDM.Persist(main);
             AccountVO root = NewAccount(null, "Ledger Root");
-            AccountVO cash = NewAccount(root, "Till");
-            AccountVO capital = NewAccount(root, "Owner Capital");
             AccountVO profit = NewAccount(root, "Period Profit");
-            AccountVO discount = NewAccount(root, "Discount Allowed");
             // The trial balance posts the period result to the default closing accounts, which
             // the default accounts screen (frmAccountDefaultIndex) saves through AccountDefaultFDM.
             var defaultFDM = new AccountDefaultFDM();
@@ -169,7 +174,30 @@ namespace Enterprise.Tests.Accounting
                 || o.DefaultAccountType == AccountDefaultVO.DefaultAccountsTypes.ClosingLossAccount))
                 d.Account = profit;
             defaultFDM.Persist(defaults);
+            return _ledgerRoot = root;
+        }
 
+        /// <summary>Opens the trial balance of 2023 through frmRunForm and returns its rows.</summary>
+        static List<TrialBalanceVO> TrialBalance(Form window, Guid waitFor)
+        {
+            new frmRunForm().ShowForm("frmTrialBalance", window);
+            var trial = Application.OpenForms.OfType<frmTrialBalance>().Single();
+            Field<DateEdit>(trial, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
+            Field<DateEdit>(trial, "dtToDate").DateTime = new DateTime(2023, 12, 31);
+            FormDriver.Click(trial, "tsTrialBalance", "btnRefresh");
+            WaitFor(() => Rows<TrialBalanceVO>(trial, "gvTrialBalance").Any(o => o.Id == waitFor));
+            var rows = Rows<TrialBalanceVO>(trial, "gvTrialBalance");
+            trial.Close();
+            return rows;
+        }
+
+        [Fact]
+        public void ReceiptSavedInTheVoucherShowsInTrialBalanceAndGeneralLedger()
+        {
+            AccountVO root = LedgerRoot();
+            AccountVO cash = NewAccount(root, "Till");
+            AccountVO capital = NewAccount(root, "Owner Capital");
+            AccountVO discount = NewAccount(root, "Discount Allowed");
             var date = new DateTime(2023, 1, 15);
             string refused = null;
             var driver = new FormDriver().On("frmVoucher", voucher =>
@@ -198,16 +226,9 @@ namespace Enterprise.Tests.Accounting
                     new frmRunForm().ShowForm("frmVoucher", window);
                     Assert.True(refused == null, refused);
 
-                    new frmRunForm().ShowForm("frmTrialBalance", window);
-                    var trial = Application.OpenForms.OfType<frmTrialBalance>().Single();
-                    Field<DateEdit>(trial, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
-                    Field<DateEdit>(trial, "dtToDate").DateTime = new DateTime(2023, 12, 31);
-                    FormDriver.Click(trial, "tsTrialBalance", "btnRefresh");
-                    WaitFor(() => Rows<TrialBalanceVO>(trial, "gvTrialBalance").Any(o => o.Id == cash.Id));
-                    var trialRows = Rows<TrialBalanceVO>(trial, "gvTrialBalance");
+                    var trialRows = TrialBalance(window, cash.Id);
                     Assert.Equal(250m, trialRows.Single(o => o.Id == cash.Id).Debit);
                     Assert.Equal(250m, trialRows.Single(o => o.Id == capital.Id).Credit);
-                    trial.Close();
 
                     new frmRunForm().ShowForm("frmGeneralLedger", window);
                     var ledger = Application.OpenForms.OfType<frmGeneralLedger>().Single();
@@ -226,16 +247,97 @@ namespace Enterprise.Tests.Accounting
         }
 
         [Fact]
+        public void OpeningBalanceSavedForTheCurrentYearPostsToTheTrialBalance()
+        {
+            AccountVO root = LedgerRoot();
+            AccountVO bank = NewAccount(root, "Opening Bank");
+            AccountVO equity = NewAccount(root, "Opening Equity");
+            new FinancialYearDAO().Persist(new FinancialYearVO { Code = "FY2023", Number = 1, Kind = FinancialYearVO.Kinds.FinancialYear,
+                FinancialYearStart = new DateTime(2023, 1, 1), FinancialYearEnd = new DateTime(2023, 12, 31), IsCurrent = true });
+            var driver = new FormDriver();
+            RunFromMenu<frmOpeningBalance>("frmOpeningBalance", driver, form =>
+            {
+                // The form opens on the current year, with a new voucher of the default opening balance type.
+                Assert.Equal(new DateTime(2023, 1, 1), Field<DateEdit>(form, "dtVoucherDate").DateTime.Date);
+                foreach (var row in new[] { (bank, "1000", ""), (equity, "", "1000") })
+                {
+                    Field<LookUpEdit>(form, "lkpAccount").EditValue = row.Item1.Id;
+                    Field<TextEdit>(form, "txtDebit").Text = row.Item2;
+                    Field<TextEdit>(form, "txtCredit").Text = row.Item3;
+                    Field<SimpleButton>(form, "btnAddRow").PerformClick();
+                }
+                FormDriver.Click(form, "tsVoucher", "btnSave");
+                var trialRows = TrialBalance(form.MdiParent, bank.Id);
+                Assert.Equal(1000m, trialRows.Single(o => o.Id == bank.Id).Debit);
+                Assert.Equal(1000m, trialRows.Single(o => o.Id == equity.Id).Credit);
+            });
+        }
+
+        [Fact]
+        public void BankAddedAndReceivedChequeStatusChangedThroughTheChequeList()
+        {
+            AccountVO root = LedgerRoot();
+            AccountVO bankAccount = NewAccount(root, "Bank Current");
+            AccountVO customer = NewAccount(root, "Cheque Customer");
+            var bankDriver = new FormDriver().On("frmBankItem", item =>
+            {
+                Field<TextEdit>(item, "txtCode").Text = "NB";
+                Field<TextEdit>(item, "txtName").Text = Field<TextEdit>(item, "txtEnglishName").Text = "National Bank";
+                Field<LookUpEdit>(item, "lkpAccount").EditValue = bankAccount.Id;
+                FormDriver.Click(item, "tsItem", "btnSave");
+            });
+            BankVO bank = null;
+            RunFromMenu<frmBankIndex>("frmBankIndex", bankDriver, index =>
+            {
+                FormDriver.Click(index, "tsBankIndex", "btnAdd");
+                bank = Rows<BankVO>(index, "gvBankIndex").Single(o => o.LocalName == "National Bank");
+            });
+            Assert.Equal(bankAccount.Id, bank.Account.Id);
+
+            // A received cheque of 300 on the new bank, as the cheque voucher saves it.
+            if (new VoucherPropertiesDAO().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt) == null)
+                new VoucherPropertiesFDM().CreateDefualtVouchers();
+            var fdm = new VoucherFDM();
+            VoucherVO voucher = fdm.GetNew(VoucherVO.VoucherKinds.Receipt, new VoucherPropertiesDAO().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt));
+            voucher.VoucherDate = new DateTime(2023, 1, 20);
+            voucher.VoucherType = VoucherVO.VoucherTypes.Cheque;
+            voucher.OppositeAccount = customer;
+            voucher.DiscountAccount = customer;
+            voucher.VoucherItems = new List<VoucherItemVO> { new VoucherItemVO { Account = bankAccount, InputDebit = 300 } };
+            voucher.VoucherCheques.Add(new VoucherChequeVO { Bank = bank, ChequeNumber = "7001", ChequeDate = new DateTime(2023, 2, 1), LocalAmount = 300, VoucherMain = voucher });
+            fdm.Persist(voucher);
+
+            var driver = new FormDriver().On("frmStatusChange", change =>
+            {
+                Field<WinComboBox>(change, "cbchequeStatus").SelectedValue = VoucherChequeVO.ChequeStatuses.Collected;
+                Field<SimpleButton>(change, "btnSave").PerformClick();
+            });
+            RunFromMenu<frmChequesIndex>("frmChequesIndex", driver, index =>
+            {
+                Field<DateEdit>(index, "dtFrom").DateTime = new DateTime(2023, 1, 1);
+                Field<DateEdit>(index, "dtToDate").DateTime = new DateTime(2023, 12, 31);
+                FormDriver.Click(index, "tsChequesIndex", "btnRefresh");
+                VoucherChequeVO cheque = Rows<VoucherChequeVO>(index, "gvChequesIndex").Single(o => o.ChequeNumber == "7001");
+                Assert.Equal(VoucherChequeVO.ChequeStatuses.Ready, cheque.chequeStatus);
+                Field<GridView>(index, "gvChequesIndex").FocusedRowHandle = 0;
+                FormDriver.Click(index, "tsChequesIndex", "btnStatusChange");
+                Assert.Equal(VoucherChequeVO.ChequeStatuses.Collected, Rows<VoucherChequeVO>(index, "gvChequesIndex").Single(o => o.ChequeNumber == "7001").chequeStatus);
+            });
+            Assert.DoesNotContain(driver.Closed, c => c.StartsWith("frmStatusChange"));
+        }
+
+        [Fact]
         public void CurrencyAddedEditedDeletedThroughTheCurrencyList()
         {
-            string stage = "add";
+            string stage = "add", name = "Euro";
             var driver = new FormDriver().On("frmCurrencyItem", item =>
             {
                 if (stage == "add")
                 {
-                    Field<WinTextBox>(item, "tbCode").Text = "EUR";
-                    Field<WinTextBox>(item, "tbLocalName").Text = "يورو";
-                    Field<WinTextBox>(item, "tbEnglishName").Text = "Euro";
+                    Assert.Equal("", Field<WinTextBox>(item, "tbEnglishName").Text);
+                    Field<WinTextBox>(item, "tbCode").Text = name.Substring(0, 3);
+                    Field<WinTextBox>(item, "tbLocalName").Text = name;
+                    Field<WinTextBox>(item, "tbEnglishName").Text = name;
                 }
                 Field<WinTextBox>(item, "tbPrice").Text = stage == "add" ? "4.1" : "4.2";
                 // Saving closes the item form.
@@ -253,6 +355,13 @@ namespace Enterprise.Tests.Accounting
                 view.FocusedRowHandle = Rows<CurrencyVO>(index, "gvCurrency").FindIndex(o => o.Id == euro.Id);
                 FormDriver.Click(index, "tsCurrency", "btnEdit");
                 Assert.Equal(4.2m, Rows<CurrencyVO>(index, "gvCurrency").Single(o => o.Id == euro.Id).Price);
+                // Add after an edit opens an empty currency, not the one just edited.
+                stage = "add";
+                name = "Pound";
+                FormDriver.Click(index, "tsCurrency", "btnAdd");
+                Assert.Single(Rows<CurrencyVO>(index, "gvCurrency"), o => o.EnglishName == "Pound" && o.Id != euro.Id);
+                Assert.Equal("Euro", Rows<CurrencyVO>(index, "gvCurrency").Single(o => o.Id == euro.Id).EnglishName);
+                stage = "edit";
 
                 view.FocusedRowHandle = Rows<CurrencyVO>(index, "gvCurrency").FindIndex(o => o.Id == euro.Id);
                 FormDriver.Click(index, "tsCurrency", "btnDelete");

@@ -26,7 +26,8 @@ namespace Enterprise.Tests.HR
     /// employee added through frmEmpoyeeIndex / frmEmployeeItem and given salary elements through
     /// frmSalaryElement, its totals read back; one refused without a name; the UAE ID card
     /// reader button (EmployeeBE over Plugins.IDReaderUAE2) answering with the stand-in's "no
-    /// reader".
+    /// reader"; a vacation requested and ordered, and the return from it (frmReturnFromVacation)
+    /// shortening the order and giving back the days not taken.
     /// </summary>
     public class HRFormTests : IClassFixture<TestDatabase>
     {
@@ -301,19 +302,21 @@ namespace Enterprise.Tests.HR
             typeof(WinButtonEdit).GetMethod("OnSelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<WinButtonEdit>(form, buttonEdit), new object[] { EventArgs.Empty });
         }
 
-        [Fact]
-        public void VacationRequestedAndOrderedLowersTheBalance()
+        /// <summary>
+        /// Grants employee 21 days of a new vacation kind, then requests and orders 1-5 July of it
+        /// through frmVacationRequestList / frmVacationOrderList; returns the balance the request
+        /// showed.
+        /// </summary>
+        static string OrderVacation(EmployeeVO employee, global::Data.VO.HR.Vacation.VacationVO vacation, out List<string> closed)
         {
-            var traveller = Employee("Traveller");
             var dao = new global::Data.DAO.HR.Vacation.VacationOrderDAO();
-            var annual = new global::Data.VO.HR.Vacation.VacationVO { Code = "V1", Number = 1, LocalName = "Annual", EnglishName = "Annual", VacationDays = 30 };
-            dao.Persist(annual);
-            var granted = new global::Data.VO.HR.Vacation.VacationEmployeeVO { Code = "C1", Number = 1, CalculationDate = DateTime.Today, CalculateTo = DateTime.Today, Vacation = annual };
-            granted.VacationEmployeeDetails.Add(new global::Data.VO.HR.Vacation.VacationEmployeeDetailVO { VacationEmployee = granted, Employee = traveller, VacationDays = 21, CalculateFrom = DateTime.Today.AddYears(-1), CalculateTo = DateTime.Today });
+            dao.Persist(vacation);
+            var granted = new global::Data.VO.HR.Vacation.VacationEmployeeVO { Code = vacation.Code, Number = vacation.Number, CalculationDate = DateTime.Today, CalculateTo = DateTime.Today, Vacation = vacation };
+            granted.VacationEmployeeDetails.Add(new global::Data.VO.HR.Vacation.VacationEmployeeDetailVO { VacationEmployee = granted, Employee = employee, VacationDays = 21, CalculateFrom = DateTime.Today.AddYears(-1), CalculateTo = DateTime.Today });
             dao.Persist(granted);
 
             string balance = null;
-            var pick = new Queue<string>(new[] { "Traveller", "Annual", "Traveller", null });
+            var pick = new Queue<string>(new[] { employee.Name, vacation.Name, employee.Name, null });
             var driver = new FormDriver().KeepOpen("frmVacationRequestList")
                 .On("frmServerSelect", f => Pick(f, pick.Dequeue()))
                 .On("frmVacationRequest", f =>
@@ -333,7 +336,7 @@ namespace Enterprise.Tests.HR
                 Click(f, "tsVacationOrderItem", "btnCalculate");
                 Click(f, "tsVacationOrderItem", "btnSave");
             });
-            var closed = WithMainWindow(driver, main =>
+            closed = WithMainWindow(driver, main =>
             {
                 var list = Open<HRApp.Vacation.frmVacationRequestList>(main, "frmVacationRequestList");
                 Click(list, "tsVacationRequestList", "btnAdd");
@@ -342,13 +345,55 @@ namespace Enterprise.Tests.HR
                 Click(orders, "tsVacationOrderList", "btnAdd");
                 orders.Close();
             });
+            return balance;
+        }
+
+        static decimal Balance(EmployeeVO employee, global::Data.VO.HR.Vacation.VacationVO vacation)
+        {
+            return new global::Data.DAO.HR.Vacation.VacationRequestDAO().getVacationBalance(new global::Data.VO.HR.Vacation.VacationRequestVO { Employee = employee, Vacation = vacation });
+        }
+
+        [Fact]
+        public void VacationRequestedAndOrderedLowersTheBalance()
+        {
+            var traveller = Employee("Traveller");
+            var annual = new global::Data.VO.HR.Vacation.VacationVO { Code = "V1", Number = 1, LocalName = "Annual", EnglishName = "Annual", VacationDays = 30 };
+            string balance = OrderVacation(traveller, annual, out var closed);
 
             Assert.True(balance != null, string.Join(" | ", closed));
             Assert.Equal(21m, decimal.Parse(balance));
-            var request = new global::Data.DAO.HR.Vacation.VacationRequestDAO().GetVacationRequesteBy("", DateTime.MinValue, DateTime.MaxValue, 0, 0, null, null);
+            var request = new global::Data.DAO.HR.Vacation.VacationRequestDAO().GetVacationRequesteBy("", DateTime.MinValue, DateTime.MaxValue, 0, 0, traveller, null);
             Assert.True(request != null && request.Count == 1, string.Join(" | ", closed));
             Assert.Equal(5m, request[0].RequestDays);
-            Assert.Equal(16m, new global::Data.DAO.HR.Vacation.VacationRequestDAO().getVacationBalance(new global::Data.VO.HR.Vacation.VacationRequestVO { Employee = traveller, Vacation = annual }));
+            Assert.Equal(16m, Balance(traveller, annual));
+        }
+
+        [Fact]
+        public void ReturnBeforeTheOrdersEndGivesBackTheDaysNotTaken()
+        {
+            var returner = Employee("Returner");
+            var leave = new global::Data.VO.HR.Vacation.VacationVO { Code = "V2", Number = 2, LocalName = "Leave", EnglishName = "Leave", VacationDays = 30, VacationKind = global::Data.VO.HR.Vacation.VacationVO.VacationKinds.Paid };
+            OrderVacation(returner, leave, out var closed);
+            Assert.True(Balance(returner, leave) == 16m, string.Join(" | ", closed));
+
+            // Back on 4 July: the order then ends on the 3rd, 3 days instead of 5.
+            var pick = new Queue<string>(new[] { "Returner", null });
+            var driver = new FormDriver().On("frmServerSelect", f => Pick(f, pick.Dequeue())).On("frmReturnFromVacation", f =>
+            {
+                Select(f, "stbEmployee");
+                Select(f, "stbVacationOrder");
+                Field<DevExpress.XtraEditors.DateEdit>(f, "dtReturnDate").DateTime = new DateTime(DateTime.Today.Year, 7, 4);
+                Click(f, "tsReturnVacationItem", "btnSave");
+            });
+            closed = WithMainWindow(driver, main => new frmRunForm().ShowForm("frmReturnFromVacation", main));
+
+            global::Data.DAO.RepositoryBase.SessionClear();
+            var dao = new global::Data.DAO.HR.Vacation.VacationOrderDAO();
+            var order = dao.GetById(dao.GetVacationOrdersByEmployee(returner.Id).Single().Id);
+            Assert.True(order.ReturnDate != null, string.Join(" | ", closed));
+            Assert.Equal(new DateTime(DateTime.Today.Year, 7, 3), order.ToDate);
+            Assert.Equal(3, order.VacationOrderDetails.Count);
+            Assert.Equal(18m, Balance(returner, leave));
         }
     }
 }

@@ -420,5 +420,41 @@ namespace Enterprise.Tests.RealEstate
             var detail = jobs[0].MaintenanceJobDetails.Single();
             Assert.Equal(new[] { "Screen repair", "Repaired", "Tenant One" }, new[] { detail.MaintenanceKind.Name, detail.MaintenanceJobStage.MaintenanceStage.Name, jobs[0].Customer.Name });
         }
+
+        [Fact]
+        public void ContractIsMadeForACustomerThenCancelled()
+        {
+            leaseData();
+            var property = new MaintenanceContractPropertyVO { Code = "C", Number = 1, IdNumber = 1, IsDefault = 1, LocalName = "صيانة", EnglishName = "Service" };
+            new MaintenanceRequestDAO().Persist(property);
+            Form window = null;
+            var driver = picking(o => { Console.WriteLine("DBG pick " + o); return ((AppBaseEntity)o).Name == "Tenant One"; }, o => ((MaintenanceContractVO)o).Customer?.Name == "Tenant One")
+                .On("frmServerSelect", f => { Console.WriteLine("DBG select " + global::AppServer.BaseForm.frmServerSelect.Kind + " rows " + Field<GridView>(f, "gvSelect").RowCount + " search '" + Field<Control>(f, "tbSearch").Text + "' acc " + ((global::AppServer.BaseForm.frmServerSelect)f).account?.Name + " combo " + Field<ComboBox>(f, "winComboBox1").SelectedValue + " br " + AppBaseEntity.UserCurrentStatic?.Branch?.Id + " n " + new AccountFDM().GetCustomerSupplier("", CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Account, null, true).Count + " all " + RepositoryBase.Session.Query<CustomerSupplierVO>().ToList().Count); f.Close(); })
+                .On("frmContractCancel", f =>
+                {
+                    Console.WriteLine("DBG cancel");
+                    Select(f, "stbMaintenanceContract");
+                    Field<DateTimePicker>(f, "dtCanceledDate").Value = new DateTime(2023, 1, 20);
+                    Click(f, "tsMain", "btnSave");
+                    f.Close();
+                });
+            var seen = Run<MaintenanceApp.MaintenanceContract.frmMaintenanceContract>(driver, main => new frmRunForm().ShowForm("frmMaintenanceContract", window = main, property.Id), contract =>
+            {
+                Console.WriteLine("DBG work " + contract.Text);
+                Select(contract, "stbCustomer");
+                Console.WriteLine("DBG selected " + Field<WinButtonEdit>(contract, "stbCustomer").Text);
+                Click(contract, "tsMaintenanceContract", "btnSave");
+                Console.WriteLine("DBG saved " + string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.Name + f.Visible)));
+                // The cancellation is a dialog of the menu (frmRunForm.ShowFormDialog).
+                Menu("frmContractCancel")(window);
+            });
+            RepositoryBase.SessionClear();
+            var saved = RepositoryBase.Session.Query<MaintenanceContractVO>().ToList();
+            Assert.True(saved.Count == 1, string.Join(" | ", seen));
+            Assert.Equal("Tenant One", saved[0].Customer.Name);
+            Assert.Equal(MaintenanceContractVO.Statuses.Canceled, saved[0].Status);
+            Assert.Equal(new DateTime(2023, 1, 20), saved[0].CanceledDate);
+            Assert.Equal(saved[0].Id, RepositoryBase.Session.Query<ContractCancelVO>().Single().MaintenanceContract.Id);
+        }
     }
 }

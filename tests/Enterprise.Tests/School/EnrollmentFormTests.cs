@@ -15,6 +15,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Enterprise.Tests.AppServer;
 using FDM.Accounts;
 using WinControls;
+using NHibernate.Linq;
 using Xunit;
 using static Enterprise.Tests.FixedAssets.FixedAssetFormTests;
 
@@ -23,7 +24,9 @@ namespace Enterprise.Tests.School
     /// <summary>
     /// School enrollment through its screens under Xvfb, opened as frmRunForm opens them: the
     /// grade fee of a grade is added through frmGradeFee from frmGradeFeeList (the grade picked in
-    /// the select dialog, the fee item typed into its grid) and the list shows it.
+    /// the select dialog, the fee item typed into its grid) and the list shows it; a student is
+    /// enrolled through frmEnrollmentItem (picked in its select dialog, the grade fee filling its
+    /// fee grid) and saved with its Save button through InvoiceBE, read back with its invoice.
     /// </summary>
     public class EnrollmentFormTests : IClassFixture<TestDatabase>
     {
@@ -36,6 +39,46 @@ namespace Enterprise.Tests.School
             var user = new UserVO { LocalName = "Registrar", EnglishName = "Registrar", UserName = "registrar", Password = "1", UserType = UserVO.UserTypes.Admin };
             new global::Data.DAO.UserDAO().Persist(user);
             AppBaseEntity.UserCurrentStatic = user;
+            if (_grade == null)
+                School();
+        }
+
+        static CustomerSupplierVO _grade;
+        static AccountVO _students;
+        static ItemVO _tuition;
+
+        /// <summary>The school's ledger, store, fee item, sales invoice kind, grade and section.</summary>
+        static void School()
+        {
+            var accounts = new AccountFDM();
+            AccountVO root = Account(accounts, null, "Ledger");
+            AccountVO cash = Account(accounts, root, "Cash"), sales = Account(accounts, root, "Tuition income"), students = Account(accounts, root, "Students");
+            var store = new StoreDAO();
+            var unit = new ItemAttributeVO { Code = 1, LocalName = "Term", EnglishName = "Term", Kind = ItemAttributeVO.Kinds.Unit };
+            store.Persist(unit);
+            new global::Data.DAO.UserDAO().Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
+            var kind = new ItemAttributeVO { Code = 2, LocalName = "Fees", EnglishName = "Fees", Kind = ItemAttributeVO.Kinds.Class };
+            store.Persist(kind);
+            var main = new StoreVO { Code = "1", Number = 1, LocalName = "Main", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };
+            store.Persist(main);
+            _tuition = new ItemVO { Code = "T1", Number = "T1", LocalName = "Tuition", EnglishName = "Tuition", SalePrice = 900, ItemClass = kind, SaleAccount = sales, CostAccount = sales };
+            _tuition.Units.Add(new ItemUnitVO { Item = _tuition, Unit = unit, ConversionRate = 1, SalePrice = 900 });
+            store.Persist(_tuition);
+            _grade = new CustomerSupplierVO { Code = "G1", LocalName = "Grade 1", EnglishName = "Grade 1", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Account = students };
+            store.Persist(_grade);
+            var section = new CustomerSupplierVO { Code = "G1A", LocalName = "Section A", EnglishName = "Section A", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Parent = _grade, Account = students };
+            store.Persist(section);
+            // What the enrollment's sales invoice (InvoiceBE) needs: the company, a currency and a tax.
+            store.Persist(new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "School", EnglishName = "School", Type = global::Data.VO.Commons.BranchVO.Types.Company });
+            var currency = new CurrencyFDM().GetNew();
+            currency.LocalName = currency.EnglishName = "Local";
+            currency.Type = CurrencyVO.Types.Local;
+            currency.Price = 1;
+            new CurrencyFDM().Persist(currency);
+            var vat = new TaxVO { Code = "VAT", LocalName = "VAT", EnglishName = "VAT", TaxKind = TaxVO.TaxKinds.Sale, PercentageTax = 15, AccountTax = Account(accounts, root, "VAT") };
+            store.Persist(vat);
+            store.Persist(new InvoicePropertiesVO { Code = "S", LocalName = "Sales", EnglishName = "Sales", InvoiceKind = InvoiceVO.Kinds.Sale, IsDefault = 1, IsPost = true, Store = main, Currency = currency, DefaultTax = vat, AccountDebit = cash, AccountCredit = sales });
+            _students = students;
         }
 
         /// <summary>The select dialog: the row named as the next pick is chosen with its Add button.</summary>
@@ -81,32 +124,9 @@ namespace Enterprise.Tests.School
             finally { screen.Close(); }
         }
 
-        // The enrollment itself (frmEnrollmentItem saving through InvoiceBE.Persist) is not yet
-        // seen to save here; this test stops at the grade fee that it is enrolled against.
         [Fact]
         public void GradeFeeAddedThroughItsListIsListed()
         {
-            // The school's ledger, store, fee item, sales invoice kind and students.
-            var accounts = new AccountFDM();
-            AccountVO root = Account(accounts, null, "Ledger");
-            AccountVO cash = Account(accounts, root, "Cash"), sales = Account(accounts, root, "Tuition income"), students = Account(accounts, root, "Students");
-            var store = new StoreDAO();
-            var unit = new ItemAttributeVO { Code = 1, LocalName = "Term", EnglishName = "Term", Kind = ItemAttributeVO.Kinds.Unit };
-            store.Persist(unit);
-            new global::Data.DAO.UserDAO().Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
-            var kind = new ItemAttributeVO { Code = 2, LocalName = "Fees", EnglishName = "Fees", Kind = ItemAttributeVO.Kinds.Class };
-            store.Persist(kind);
-            var main = new StoreVO { Code = "1", Number = 1, LocalName = "Main", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };
-            store.Persist(main);
-            var tuition = new ItemVO { Code = "T1", Number = "T1", LocalName = "Tuition", EnglishName = "Tuition", SalePrice = 900, ItemClass = kind, SaleAccount = sales, CostAccount = sales };
-            tuition.Units.Add(new ItemUnitVO { Item = tuition, Unit = unit, ConversionRate = 1, SalePrice = 900 });
-            store.Persist(tuition);
-            store.Persist(new InvoicePropertiesVO { Code = "S", LocalName = "Sales", EnglishName = "Sales", InvoiceKind = InvoiceVO.Kinds.Sales, IsDefault = 1, IsPost = true, Store = main, AccountDebit = cash, AccountCredit = sales });
-            var grade = new CustomerSupplierVO { Code = "G1", LocalName = "Grade 1", EnglishName = "Grade 1", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Account = students };
-            store.Persist(grade);
-            var section = new CustomerSupplierVO { Code = "G1A", LocalName = "Section A", EnglishName = "Section A", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Parent = grade, Account = students };
-            store.Persist(section);
-
             var driver = new FormDriver().On("frmServerSelect", Pick).On("frmAccountingShow", Pick)
                 .KeepOpen("frmGradeFeeList").KeepOpen("frmEnrollmentList");
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
@@ -125,11 +145,53 @@ namespace Enterprise.Tests.School
                     });
                     Click(fees, "tsGradeFeeList", "btnAdd");
                     var rows = Field<GridView>(fees, "gvGradeFeeList");
-                    Assert.Equal(new[] { "Grade 1 fees" }, Enumerable.Range(0, rows.RowCount).Select(i => ((GradeFeeVO)rows.GetRow(i)).Name));
+                    Assert.Contains("Grade 1 fees", Enumerable.Range(0, rows.RowCount).Select(i => ((GradeFeeVO)rows.GetRow(i)).Name));
                 });
 
                 host.Close();
             });
+        }
+
+        [Fact]
+        public void StudentEnrolledAgainstTheGradeFeeIsSavedWithItsInvoice()
+        {
+            // Grade 2, its section and a student in it; the grade's class fee is the tuition.
+            var store = new StoreDAO();
+            var grade = new CustomerSupplierVO { Code = "G2", LocalName = "Grade 2", EnglishName = "Grade 2", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Account = _students };
+            store.Persist(grade);
+            var section = new CustomerSupplierVO { Code = "G2A", LocalName = "Section 2A", EnglishName = "Section 2A", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Parent = grade, Account = _students };
+            store.Persist(section);
+            var student = new CustomerSupplierVO { Code = "S1", LocalName = "Student 1", EnglishName = "Student 1", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Parent = section, Account = _students };
+            store.Persist(student);
+            var fee = new GradeFeeVO { Code = "902", Number = 902, LocalName = "Grade 2 fees", EnglishName = "Grade 2 fees", Kind = GradeFeeVO.Kinds.Class, Grade = grade };
+            fee.GradeFeeItems.Add(new GradeFeeItemVO { GradeFee = fee, Item = _tuition, Quantity = 1, ItemPrice = 900 });
+            new FDM.School.GradeFeeFDM().Persist(fee);
+
+            var driver = new FormDriver().On("frmAccountingShow", Pick).On("frmEnrollmentItem", form =>
+            {
+                try
+                {
+                    _picks.Enqueue("Student 1");
+                    Select(Field<WinButtonEdit>(form, "stbStudent"));
+                    var fees = Field<GridView>(form, "gvEnrollmentFee");
+                    Assert.Contains(Enumerable.Range(0, fees.RowCount).Select(i => (InvoiceItemVO)fees.GetRow(i)), o => o.Item != null && o.Item.Id == _tuition.Id && o.ItemPrice == 900);
+                    Click(form, "tsEnrollmentItem", "btnSave");
+                }
+                finally { if (!form.IsDisposed) form.Close(); }
+            });
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            driver.Run(host, () =>
+            {
+                new frmRunForm().ShowForm("frmEnrollmentItem", host);
+                host.Close();
+            });
+            host.Dispose();
+
+            Assert.True(driver.Closed.Any(o => o.Contains("Saved successfully")), string.Join(" | ", driver.Closed));
+            global::Data.DAO.RepositoryBase.SessionClear();
+            var enrollment = global::Data.DAO.RepositoryBase.Session.Query<EnrollmentManagementVO>().Where(o => o.Student.Id == student.Id).ToList().Single();
+            Assert.Equal(900m, enrollment.Invoice.InvoiceItems.Single().ItemPrice);
+            Assert.Equal(student.Id, enrollment.Invoice.CustomerSupplier.Id);
         }
     }
 }

@@ -285,11 +285,13 @@ namespace Enterprise.Tests.Settings
         }
 
         [Fact]
-        public void DisplayScreenPortSavedIsWhatThePointOfSaleReads()
+        public void DisplayScreenSavedOnItsPageIsTriedByThePointOfSaleSale()
         {
             string file = Path.Combine(Application.StartupPath, "ConfigDisplayScreen.xml");
             try
             {
+                // No pole display is on this port: Mono's serial port can't open a pseudo-terminal
+                // either (its RTS ioctl fails), so the sale meets the display's no-device path.
                 OnPage("Display Screen", page =>
                 {
                     Field<ComboBox>(page, "cbPortName").Text = "/dev/ttyS7";
@@ -297,14 +299,77 @@ namespace Enterprise.Tests.Settings
                     Click(page, "btnSave");
                 });
 
-                var config = global::AppServer.DisplayScreen.ConfigDisplayScreen.GetConfigDisplayScreen();
-                Assert.Equal("/dev/ttyS7", config.PortName);
-                Assert.True(config.IsActive);
+                // A point of sale till selling one item of 5.
+                NewVoucher(DateTime.Today);
+                var dao = new global::Data.DAO.Store.StoreDAO();
+                var unit = new ItemAttributeVO { Code = 1, LocalName = "حبة", EnglishName = "Piece", Kind = ItemAttributeVO.Kinds.Unit };
+                dao.Persist(unit);
+                var store = new StoreVO { Code = "S1", Number = 1, LocalName = "الرئيسي", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };
+                dao.Persist(store);
+                var cash = new AccountFDM().GetBy(AccountVO.NodeTypes.Sub, "Cash").First();
+                var pen = new ItemVO { Code = "PEN", Number = "PEN", LocalName = "PEN", EnglishName = "PEN", SalePrice = 5, SaleAccount = cash };
+                pen.Units.Add(new ItemUnitVO { Item = pen, Unit = unit, ConversionRate = 1, SalePrice = 5 });
+                dao.Persist(pen);
+                var property = new InvoicePropertiesVO { Code = "POS", LocalName = "نقطة بيع", EnglishName = "Shop till", InvoiceKind = InvoiceVO.Kinds.SellingStore, IsPointOfSale = true, Store = store, Currency = new FDM.Accounts.CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First(), AccountDebit = cash, AccountCredit = cash };
+                dao.Persist(property);
+
+                global::AppServer.DisplayScreen.Vfd display = null;
+                string total = null;
+                var host = new Form();
+                var closed = new FormDriver().On("frmPointOfSale", f =>
+                {
+                    Field<DevExpress.XtraEditors.SearchControl>(f, "searchControl").Text = "PEN";
+                    f.GetType().GetMethod("searchControl_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, new KeyEventArgs(Keys.Return) });
+                    total = Field<Control>(f, "tbTotal").Text;
+                    display = Field<global::AppServer.DisplayScreen.Vfd>(f, "vfd");
+                    f.Close();
+                    host.Close();
+                }).Run(host, () => new AccountsProj.PointOfSale.frmPointOfSale().ShowForm(new global::Data.DAO.Store.InvoicePropertiesDAO().GetBy(property.Id))).Closed;
+
+                Assert.True(total != null && decimal.Parse(total) > 0, string.Join(" | ", closed));
+                Assert.Equal("/dev/ttyS7", display.PortName);
+                Assert.False(display.IsConnected);
             }
             finally
             {
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void DeletedVoucherIsListedInTheRecycleBinAndRestored()
+        {
+            var voucher = NewVoucher(new DateTime(2023, 1, 20));
+            new VoucherFDM().Persist(voucher);
+            // Deleted as the voucher list deletes it.
+            Assert.DoesNotContain("cascade", new VoucherFDM().RemoveToRecycle(new VoucherFDM().GetVoucherById(voucher.Id)));
+
+            // The recycle bin as the menu opens it, searched from the voucher's month.
+            List<string> listed = null, left = null;
+            var main = new Form { IsMdiContainer = true };
+            var closed = new FormDriver().Run(main, () =>
+            {
+                new global::AppMain.Commons.frmRunForm().ShowForm("frmRecycleBin", main);
+                var bin = main.MdiChildren.OfType<global::AppMain.Admin.frmRecycleBin>().Single();
+                var view = FormDriver.Find<DevExpress.XtraGrid.GridControl>(bin, "gcRecycleBin").MainView as DevExpress.XtraGrid.Views.Grid.GridView;
+                Func<List<string>> codes = () => Enumerable.Range(0, view.RowCount).Select(i => ((TransactionVO)view.GetRow(i)).Code).ToList();
+                FormDriver.Find<DateTimePicker>(bin, "dtFrom").Value = new DateTime(2023, 1, 1);
+                FormDriver.Click(bin, "tsRecycleBin", "btnRefresh");
+                listed = codes();
+                FormDriver.Click(bin, "tsRecycleBin", "btnSelectAll");
+                FormDriver.Click(bin, "tsRecycleBin", "btnRestore");
+                left = codes();
+                for (int i = 0; i < 30; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                main.Close();
+            }).Closed;
+
+            Assert.True(listed != null, string.Join(" | ", closed));
+            Assert.Equal(new[] { voucher.Code.ToString() }, listed);
+            Assert.True(left.Count == 0, string.Join(" | ", closed));
+            global::Data.DAO.RepositoryBase.SessionClear();
+            var restored = new global::Data.DAO.Accounts.VoucherDAO().getById(voucher.Id);
+            Assert.False(restored.IsDeleted);
+            Assert.True(restored.IsPost);
         }
 
         [Fact]

@@ -86,7 +86,7 @@ namespace AppServer.Commons.CommForms
                 this.Text = _classification.Name;
             }
             cbType.DataSourceEnum(typeof(Data.VO.Accounts.AccountVO.NodeTypes));
-            _classification.NodeType = (Data.VO.Accounts.AccountVO.NodeTypes)cbType.EditValue;
+            cbType.EditValue = _classification.NodeType;
             if (_classification.Id != System.Guid.Empty)
             {
                 // The node type can be chosen only for a record that has no Id yet, and is locked

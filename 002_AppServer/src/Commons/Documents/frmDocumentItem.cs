@@ -93,12 +93,12 @@ namespace AppServer.Commons.Documents
             // and its Parent becomes the parent of the new document.
             if (IsRenew)
             {
-                _document = _fdm.GetNewDocument(_employee, _document.Parent, AccountVO.NodeTypes.None, _document, _customerSupplier); 
+                _document = _fdm.GetNewDocument(_employee, _document.Parent, AccountVO.NodeTypes.Sub, _document, _customerSupplier); 
                 tbNumber.ReadOnly = false;
             }
             else if (_documentId == Guid.Empty)
             {
-                _document = _fdm.GetNewDocument(_employee, DocumentParent, AccountVO.NodeTypes.None, null, _customerSupplier);
+                _document = _fdm.GetNewDocument(_employee, DocumentParent, AccountVO.NodeTypes.Sub, null, _customerSupplier);
                 tbNumber.ReadOnly = false;
             }
             else

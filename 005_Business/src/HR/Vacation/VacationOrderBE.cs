@@ -89,7 +89,7 @@ namespace Business.HR.Vacation
 
             validateOrderCalculataion(ref vacationOrder);
 
-            vacationOrder.VacationOrderDetails = new System.Collections.Generic.List<VacationOrderDetailVO>();
+            vacationOrder.VacationOrderDetails.Clear();
             if (vacationOrder.Vacation.VacationKind == VacationVO.VacationKinds.Paid)
             {
                 // Paid leave gets one detail row per calendar day, starting at FromDate. Any other

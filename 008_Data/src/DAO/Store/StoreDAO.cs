@@ -99,11 +99,12 @@ namespace Data.DAO.Store
         }
 
         /// <summary>
-        /// Group nodes (Main) of the kind matched on code or names.
+        /// The whole tree of the kind (group and leaf nodes, as the store trees and the store
+        /// index list them) matched on code or names.
         /// </summary>
         public IList<StoreVO> GetMainBy(string code, StoreVO.Kinds kind)
         {
-            return GetStoreBy(code, kind, StoreVO.NodeTypes.Main);
+            return GetStoreListBy(kind, code);
         }
 
         /// <summary>

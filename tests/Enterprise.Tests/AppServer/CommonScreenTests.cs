@@ -1,0 +1,164 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using global::AppServer.AppCode;
+using global::AppServer.BaseForm;
+using global::AppServer.Commons.CommForms;
+using global::AppServer.Commons.Documents;
+using global::Data.VO.HR.HRCommon;
+using global::Data.VO.Commons;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace Enterprise.Tests.AppServer
+{
+    /// <summary>
+    /// The shared screens of 002_AppServer, each opened as its caller opens it and driven through
+    /// its own buttons: classifications (frmClassificationList / frmClassification), documents
+    /// (frmDocumentList, frmDocumentItemMain, frmDocumentItem), appointments (frmAppointmentList),
+    /// recurring tasks (frmScheduleRecurring / frmRecurringTask), templates (frmTemplateIndex /
+    /// frmTemplateItem) and the print dialog.
+    /// </summary>
+    public class CommonScreenTests : IClassFixture<TestDatabase>
+    {
+        public CommonScreenTests(TestDatabase db)
+        {
+            TestLogin.ManagerA();
+            AppDomain.CurrentDomain.FirstChanceException += (s, e) => { if (e.Exception is NullReferenceException) Console.WriteLine("DBG FC " + e.Exception + "\n" + Environment.StackTrace); };
+        }
+
+        /// <summary>Runs steps on a host form while the screens named stay open.</summary>
+        private static FormDriver run(Action<AppFormBase> steps, params string[] keepOpen) => run(new FormDriver(), steps, keepOpen);
+
+        private static FormDriver run(FormDriver driver, Action<AppFormBase> steps, params string[] keepOpen)
+        {
+            var host = new AppFormBase();
+            foreach (var name in keepOpen) driver.KeepOpen(name);
+            driver.Run(host, () => { try { steps(host); } finally { host.Close(); } }, 120);
+            host.Dispose();
+            return driver;
+        }
+
+        private static T open<T>() where T : Form => Application.OpenForms.OfType<T>().Last();
+
+        private static int rowOf(GridView view, Func<object, bool> match) =>
+            Enumerable.Range(0, view.RowCount).Where(i => match(view.GetRow(i))).DefaultIfEmpty(-1).First();
+
+        [Fact]
+        public void ClassificationAddEditDelete()
+        {
+            string name = "Sea view " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string edited = null;
+            int afterDelete = 0;
+            var driver = run(host =>
+            {
+                // As frmRunForm opens "frmClassificationList_UnitFeature".
+                new frmClassificationList().ClassificationListShow(ClassificationVO.ClassificationTypes.UNIT_FEATURE, false);
+                var list = open<frmClassificationList>();
+                var view = (GridView)FormDriver.Find<DevExpress.XtraGrid.GridControl>(list, "gcClassification").MainView;
+                Func<int> row = () => rowOf(view, o => ((ClassificationVO)o).Code == "C1");
+
+                FormDriver.Click(list, "tsClassification", "btnAdd");
+                var item = open<frmClassification>();
+                FormDriver.Find<Control>(item, "tbCode").Text = "C1";
+                FormDriver.Find<Control>(item, "tbLocalName").Text = name;
+                FormDriver.Find<Control>(item, "tbEnglishName").Text = name;
+                FormDriver.Click(item, "tsClassification", "btnSave");
+                Console.WriteLine("DBG " + string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text + ":" + string.Join(",", f.Controls.Cast<Control>().Select(c => c.Text)))));
+                Assert.True(item.IsDisposed, "the item closes after its save");
+                Assert.True(row() >= 0, "the new classification is listed");
+
+                view.FocusedRowHandle = row();
+                FormDriver.Click(list, "tsClassification", "btnEdit");
+                item = open<frmClassification>();
+                FormDriver.Find<Control>(item, "tbEnglishName").Text = "Garden view";
+                FormDriver.Click(item, "tsClassification", "btnSave");
+                edited = ((ClassificationVO)view.GetRow(row())).EnglishName;
+
+                view.FocusedRowHandle = row();
+                FormDriver.Click(list, "tsClassification", "btnDelete");
+                afterDelete = row();
+                list.Close();
+            }, "frmClassificationList", "frmClassification");
+
+            Assert.True(edited == "Garden view", string.Join(" | ", driver.Closed));
+            Assert.Equal(-1, afterDelete);
+        }
+    
+        [Fact]
+        public void DocumentFolderAndDocumentWithFile()
+        {
+            // The user's files folder (set on the user form) and a scan to attach.
+            AppHelper.CurrentUser.FilesPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "appa-files-" + Guid.NewGuid().ToString("N"))).FullName;
+            string scan = Path.Combine(Path.GetTempPath(), "scan" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".pdf");
+            File.WriteAllText(scan, "scanned page");
+            string stage = "add";
+            string listed = null;
+            int afterDelete = 0;
+            var driver = new FormDriver()
+                .On("frmDocumentItemMain", f =>
+                {
+                    FormDriver.Find<Control>(f, "tbLocalName").Text = "Contracts";
+                    FormDriver.Find<Control>(f, "tbEnglishName").Text = "Contracts";
+                    FormDriver.Click(f, "tsEmployeeDocument", "btnSave");
+                })
+                .On("DialogForm", f =>
+                {
+                    // Mono's OpenFileDialog: the file name typed into its name box, then Open.
+                    var all = descendants(f).ToList();
+                    all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = scan;
+                    all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                })
+                .On("frmDocumentItem", f =>
+                {
+                    if (stage == "add")
+                    {
+                        FormDriver.Find<Control>(f, "tbLocalName").Text = "Lease contract";
+                        FormDriver.Find<Control>(f, "tbEnglishName").Text = "Lease contract";
+                        FormDriver.Find<Button>(f, "btnAdd").PerformClick();
+                        Console.WriteLine("DBG links " + ((GridView)FormDriver.Find<DevExpress.XtraGrid.GridControl>(f, "gcLinks").MainView).RowCount + " " + string.Join(",", Application.OpenForms.Cast<Form>().Select(o => o.GetType().Name)));
+                        FormDriver.Click(f, "tsEmployeeDocument", "btnSave");
+                        // A new document saved leaves the form blank for the next one.
+                        FormDriver.Click(f, "tsEmployeeDocument", "btnExit");
+                    }
+                    else
+                    {
+                        FormDriver.Find<Control>(f, "tbEnglishName").Text = "Shop lease";
+                        FormDriver.Click(f, "tsEmployeeDocument", "btnSave");
+                    }
+                });
+            run(driver, host =>
+            {
+                // As frmRunForm opens "frmDocumentList".
+                var list = (frmDocumentList)host.ShowReportIndex<frmDocumentList>();
+                var tree = FormDriver.Find<DevExpress.XtraTreeList.TreeList>(list, "tvDocument");
+                var view = (GridView)FormDriver.Find<DevExpress.XtraGrid.GridControl>(list, "gcDocumentList").MainView;
+                FormDriver.Find<Button>(list, "btnAddMain").PerformClick();
+                tree.FocusedNode = tree.GetNodeList().Single(n => ((DocumentVO)tree.GetDataRecordByNode(n)).LocalName == "Contracts");
+
+                FormDriver.Click(list, "tsDocumentList", "btnAdd");
+                Assert.Equal(1, view.RowCount);
+                var saved = new global::FDM.HR.HRCommon.DocumentFDM().GetEmployeeDocumentBy(((DocumentVO)view.GetRow(0)).Id);
+                listed = saved.Parent?.LocalName + "|" + saved.Files.Count + "|" + File.ReadAllText(saved.Files[0].Path);
+
+                stage = "edit";
+                view.FocusedRowHandle = 0;
+                FormDriver.Click(list, "tsDocumentList", "btnEdit");
+                Assert.Equal("Shop lease", ((DocumentVO)view.GetRow(0)).EnglishName);
+
+                FormDriver.Click(list, "tsDocumentList", "btnDelete");
+                afterDelete = view.RowCount;
+                Console.WriteLine("DBG " + string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text + ":" + string.Join(",", f.Controls.Cast<Control>().Select(c => c.Text)))));
+                list.Close();
+            }, "frmDocumentList");
+
+            Assert.True(listed != null, string.Join(" | ", driver.Closed));
+            Assert.Equal("Contracts|1|scanned page", listed);
+            Assert.True(afterDelete == 0, string.Join(" | ", driver.Closed));
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> descendants(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(o => new[] { o }.Concat(descendants(o)));
+    }
+}

@@ -1,0 +1,227 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountsProj.Orders;
+using AccountsProj.Store;
+using AppMain.Commons;
+using Data;
+using Data.DAO;
+using Data.DAO.Store;
+using Data.VO.Accounts;
+using Data.VO.Store;
+using FDM.Accounts;
+using DevExpress.XtraGrid.Views.Grid;
+using Enterprise.Tests.AppServer;
+using Xunit;
+
+namespace Enterprise.Tests.Store
+{
+    /// <summary>
+    /// Orders and manufacturing: an order type added through frmOrderPropertyIndex, an order taken in
+    /// frmOrder as frmRunForm opens it for that type (items picked through frmServerSelect) and
+    /// converted into a sales invoice through frmInvoice's "sales order" type and frmOrderSelect;
+    /// the invoice's lines, the stock and the order's delivered quantity read back through the DAOs.
+    /// </summary>
+    public class OrderFormTests : IClassFixture<TestDatabase>
+    {
+        static ItemAttributeVO _unit, _class;
+        static StoreVO _main;
+        static AccountVO _cash, _sales;
+        static TaxVO _vat;
+        static CurrencyVO _local;
+        static UserVO _user;
+
+        public OrderFormTests(TestDatabase database)
+        {
+            Assert.Same(database.Connection, Connection.CurrentConnection);
+            AppBaseEntity.RightToLeft = false;
+            if (_local != null) { AppBaseEntity.UserCurrentStatic = _user; return; }
+            _user = new UserVO { LocalName = "أمين", EnglishName = "Keeper", UserName = "keeper", Password = "1", UserType = UserVO.UserTypes.Admin };
+            new UserDAO().Persist(_user);
+            AppBaseEntity.UserCurrentStatic = _user;
+            new UserDAO().Persist(new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "الشركة", EnglishName = "Company", Type = global::Data.VO.Commons.BranchVO.Types.Company });
+            new UserDAO().Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
+            new UserDAO().Persist(new global::Data.VO.Settings.TaxSettingVO { TaxEnable = true, LockTransactions = new DateTime(2000, 1, 1) });
+            var currencyFDM = new CurrencyFDM();
+            foreach (var type in new[] { CurrencyVO.Types.Local, CurrencyVO.Types.Main })
+            {
+                CurrencyVO currency = currencyFDM.GetNew();
+                currency.LocalName = currency.EnglishName = type.ToString();
+                currency.Type = type;
+                currency.Price = 1;
+                currencyFDM.Persist(currency);
+                if (type == CurrencyVO.Types.Local) _local = currency;
+            }
+            var accountFDM = new AccountFDM();
+            AccountVO root = accountFDM.GetNewAccount(null);
+            root.LocalName = root.EnglishName = "Ledger";
+            root.Type = AccountVO.NodeTypes.Main;
+            accountFDM.Persist(root);
+            root = accountFDM.GetBy(AccountVO.NodeTypes.Main, "Ledger").First();
+            _cash = account(accountFDM, root, "Cash");
+            _sales = account(accountFDM, root, "Sales");
+            var storeDao = new StoreDAO();
+            _unit = new ItemAttributeVO { Code = 1, LocalName = "حبة", EnglishName = "Piece", Kind = ItemAttributeVO.Kinds.Unit };
+            storeDao.Persist(_unit);
+            _class = new ItemAttributeVO { Code = 2, LocalName = "بضاعة", EnglishName = "Goods", Kind = ItemAttributeVO.Kinds.Class };
+            storeDao.Persist(_class);
+            _main = new StoreVO { Code = "1", Number = 1, LocalName = "الرئيسي", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };
+            storeDao.Persist(_main);
+            _vat = new TaxVO { Code = "VAT", LocalName = "ضريبة", EnglishName = "VAT", TaxKind = TaxVO.TaxKinds.Sale, PercentageTax = 15, AccountTax = account(accountFDM, root, "VAT") };
+            storeDao.Persist(_vat);
+        }
+
+        static AccountVO account(AccountFDM fdm, AccountVO root, string name)
+        {
+            AccountVO account = fdm.GetNewAccount(root);
+            account.LocalName = account.EnglishName = name;
+            fdm.Persist(account);
+            return fdm.GetBy(AccountVO.NodeTypes.Sub, name).First();
+        }
+
+        static ItemVO item(string code, decimal price)
+        {
+            var item = new ItemVO { Code = code, Number = code, LocalName = code, EnglishName = code, SalePrice = price, PurchasePrice = price, ItemClass = _class, SaleAccount = _sales, CostAccount = _sales };
+            item.Units.Add(new ItemUnitVO { Item = item, Unit = _unit, ConversionRate = 1, SalePrice = price, PurchasePrice = price });
+            new StoreDAO().Persist(item);
+            return item;
+        }
+
+        static InvoicePropertiesVO invoiceProperty(string code, InvoiceVO.Kinds kind)
+        {
+            var property = new InvoicePropertiesVO { Code = code, LocalName = code, EnglishName = code, InvoiceKind = kind, IsDefault = 1, IsPost = true, Currency = _local, Store = _main, DefaultTax = _vat, AccountDebit = _cash, AccountCredit = _sales };
+            new StoreDAO().Persist(property);
+            return property;
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.True(done(), "timed out");
+        }
+
+        static decimal Balance(ItemVO item)
+        {
+            return new InvoiceItemMovementDAO().GetItemBalance(new List<Guid> { item.Id }).FirstOrDefault(o => o.Key == item.Id).Value;
+        }
+
+        /// <summary>The item select dialog: the row of code picked as the user picks it.</summary>
+        static Action<Form> pick(string code)
+        {
+            return f =>
+            {
+                Console.Error.WriteLine("SEL"); var grid = Field<GridView>(f, "gvSelect");
+                WaitFor(() => grid.RowCount > 0);
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(i => ((ItemVO)grid.GetRow(i)).Code == code);
+                Call(f, "SelectedItem");
+            };
+        }
+
+        [Fact]
+        public void OrderTakenInFrmOrderIsConvertedIntoASalesInvoice()
+        {
+            var pen = item("PEN", 10);
+            var invoiceType = invoiceProperty("SAL", InvoiceVO.Kinds.Sale);
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            var driver = new FormDriver().KeepOpen("frmOrderPropertyIndex").KeepOpen("frmOrder").KeepOpen("frmInvoice")
+                .On("frmOrderProperty", f =>
+                {
+                    Console.Error.WriteLine("PROP"); FormDriver.Find<TextBox>(f, "tbCode").Text = "SO";
+                    FormDriver.Find<TextBox>(f, "tbEnglishName").Text = FormDriver.Find<TextBox>(f, "tbLocalName").Text = "Sales Order";
+                    FormDriver.Find<ComboBox>(f, "cbOrderType").SelectedItem = OrderVO.OrderTypes.Sale;
+                    FormDriver.Find<ComboBox>(f, "cbOrderKind").SelectedItem = OrderVO.Kinds.Order;
+                    FormDriver.Click(f, "tsProperty", "btnSave");
+                    f.Close();
+                })
+                .On("frmServerSelect", pick("PEN"))
+                .On("frmOrderSelect", f =>
+                {
+                    var orders = (IList<OrderVO>)Field<GridView>(f, "gvOrder").DataSource;
+                    orders.Single().IsSelected = true;
+                    Call(f, "btnSelect_Click", null, EventArgs.Empty);
+                });
+            OrderVO order = null;
+            driver.Run(host, () =>
+            {
+                try
+                {
+                    new frmRunForm().ShowForm("frmOrderPropertyIndex", host);
+Console.Error.WriteLine("STEP 1");
+                    var index = Application.OpenForms.OfType<frmOrderPropertyIndex>().Last();
+Console.Error.WriteLine("STEP 2");
+                    FormDriver.Click(index, "tsOrderPropertyIndex", "btnAdd");
+Console.Error.WriteLine("STEP 3");
+                    var property = ((IList<OrderPropertiesVO>)Field<DevExpress.XtraGrid.GridControl>(index, "gcOrderPropertyIndex").DataSource).Single(o => o.Code == "SO");
+Console.Error.WriteLine("STEP 4");
+                    index.Close();
+Console.Error.WriteLine("STEP 5");
+
+                    new frmRunForm().ShowForm("frmOrder", host, property.Id);
+Console.Error.WriteLine("STEP 6");
+                    var form = Application.OpenForms.OfType<frmOrder>().Last();
+Console.Error.WriteLine("STEP 7");
+                    WaitFor(() => form.Order != null);
+Console.Error.WriteLine("STEP 8");
+                    FormDriver.Find<TextBox>(form, "tbClientName").Text = "Walk-in";
+Console.Error.WriteLine("STEP 9");
+                    FormDriver.Find<Button>(form, "btnAddItems").PerformClick();
+Console.Error.WriteLine("STEP 10");
+                    Field<GridView>(form, "gvItems").SetRowCellValue(0, "Quantity", 3m);
+Console.Error.WriteLine("STEP 11");
+                    FormDriver.Click(form, "tsOrder", "btnSave");
+Console.Error.WriteLine("STEP 12");
+                    order = form.Order;
+Console.Error.WriteLine("STEP 13");
+                    form.Close();
+Console.Error.WriteLine("STEP 14");
+
+                    new frmRunForm().ShowForm("frmInvoice", host, invoiceType.Id);
+Console.Error.WriteLine("STEP 15");
+                    var invoice = Application.OpenForms.OfType<frmInvoice>().Last();
+Console.Error.WriteLine("STEP 16");
+                    var grid = Field<GridView>(invoice, "gridViewInvoice");
+Console.Error.WriteLine("STEP 17");
+                    WaitFor(() => invoice._invoice != null && grid.RowCount > 0 && !Field<bool>(invoice, "cbTypeSkip"));
+Console.Error.WriteLine("STEP 18");
+                    var type = Field<ComboBox>(invoice, "cbType");
+Console.Error.WriteLine("STEP 19");
+                    invoice.Activate();
+Console.Error.WriteLine("STEP 20");
+                    type.Focus();
+Console.Error.WriteLine("STEP 21");
+                    type.SelectedValue = InvoiceVO.InvoiceTypes.SalesOrder;
+Console.Error.WriteLine("STEP 22");
+                    WaitFor(() => invoice._invoice.InvoiceItems.Any(o => o.Item != null));
+Console.Error.WriteLine("STEP 23");
+                    Field<ToolStrip>(invoice, "tsInvoice").Items["btnSave"].PerformClick();
+Console.Error.WriteLine("STEP 24");
+                    WaitFor(() => !Field<bool>(invoice, "_requestIsSent"));
+Console.Error.WriteLine("STEP 25");
+                    invoice.Close();
+Console.Error.WriteLine("STEP 26");
+                }
+                catch (Exception ex) { Console.Error.WriteLine(ex); throw; }
+                finally { host.Close(); }
+            });
+            host.Dispose();
+            Assert.Contains(driver.Closed, o => o.Contains("Saved successfully"));
+            var saved = new OrderDAO().GetOrderById(order.Id);
+            Assert.Equal("Walk-in", saved.ClientName);
+            Assert.Equal(0m, saved.OrderItems.Single().QuantityLeft);
+            Assert.Equal(-3m, Balance(pen));
+        }
+    }
+}

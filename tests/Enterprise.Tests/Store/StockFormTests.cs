@@ -1,0 +1,300 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountsProj.Store;
+using AppMain.Commons;
+using Data;
+using Data.DAO;
+using Data.DAO.Store;
+using Data.VO.Accounts;
+using Data.VO.Store;
+using Data.VO.Store.StockTransfer;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Enterprise.Tests.AppServer;
+using FDM.Accounts;
+using FDM.Store;
+using Xunit;
+
+namespace Enterprise.Tests.Store
+{
+    /// <summary>
+    /// The item, store and stock transfer screens as frmRunForm opens them: an item added and
+    /// edited through frmItemIndex / frmItem, a store through frmStoreIndex / frmStoreItem, and a
+    /// transfer of a type listed by frmStockTransferPropertyIndex typed into frmStockTransfer
+    /// after a purchase (InvoiceFDM) put the stock in; the balance per store read back from the
+    /// movements and the transfer from frmStockTransferIndex. Then the rules they rest on.
+    /// </summary>
+    public class StockFormTests : IClassFixture<TestDatabase>
+    {
+        static StoreVO _main, _shop, _group;
+        static ItemAttributeVO _unit, _class;
+        static AccountVO _cash, _purchases;
+        static CurrencyVO _local;
+        static TaxVO _vat;
+
+        public StockFormTests(TestDatabase database)
+        {
+            Assert.Same(database.Connection, Connection.CurrentConnection);
+            if (_main != null && new StoreDAO().GetBy(_main.Id) != null) return;
+            AppBaseEntity.RightToLeft = false;
+            var user = new UserVO { LocalName = "أمين", EnglishName = "Keeper", UserName = "keeper", Password = "1", UserType = UserVO.UserTypes.Admin };
+            new UserDAO().Persist(user);
+            AppBaseEntity.UserCurrentStatic = user;
+            new UserDAO().Persist(new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "الشركة", EnglishName = "Company", Type = global::Data.VO.Commons.BranchVO.Types.Company });
+            new UserDAO().Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
+            new UserDAO().Persist(new global::Data.VO.Settings.TaxSettingVO { TaxEnable = true, LockTransactions = new DateTime(2000, 1, 1) });
+            var currencyFDM = new CurrencyFDM();
+            foreach (var type in new[] { CurrencyVO.Types.Local, CurrencyVO.Types.Main })
+            {
+                CurrencyVO currency = currencyFDM.GetNew();
+                currency.LocalName = currency.EnglishName = type.ToString();
+                currency.Type = type;
+                currency.Price = 1;
+                currencyFDM.Persist(currency);
+                if (type == CurrencyVO.Types.Local) _local = currency;
+            }
+            var accountFDM = new AccountFDM();
+            AccountVO root = accountFDM.GetNewAccount(null);
+            root.LocalName = root.EnglishName = "Ledger";
+            root.Type = AccountVO.NodeTypes.Main;
+            accountFDM.Persist(root);
+            root = accountFDM.GetBy(AccountVO.NodeTypes.Main, "Ledger").First();
+            _cash = account(accountFDM, root, "Cash");
+            _purchases = account(accountFDM, root, "Purchases");
+            var storeDao = new StoreDAO();
+            _unit = new ItemAttributeVO { Code = 1, LocalName = "حبة", EnglishName = "Piece", Kind = ItemAttributeVO.Kinds.Unit };
+            storeDao.Persist(_unit);
+            _class = new ItemAttributeVO { Code = 2, LocalName = "بضاعة", EnglishName = "Goods", Kind = ItemAttributeVO.Kinds.Class };
+            storeDao.Persist(_class);
+            _main = new StoreVO { Code = "1", Number = 1, LocalName = "الرئيسي", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };
+            storeDao.Persist(_main);
+            _shop = new StoreVO { Code = "2", Number = 2, LocalName = "المعرض", EnglishName = "Shop", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub };
+            storeDao.Persist(_shop);
+            _group = new StoreVO { Code = "7", Number = 7, LocalName = "مواد", EnglishName = "Goods", Kind = StoreVO.Kinds.Group, Type = StoreVO.NodeTypes.Sub };
+            storeDao.Persist(_group);
+            _vat = new TaxVO { Code = "VAT", LocalName = "ضريبة", EnglishName = "VAT", TaxKind = TaxVO.TaxKinds.Sale, PercentageTax = 15, AccountTax = account(accountFDM, root, "VAT") };
+            storeDao.Persist(_vat);
+        }
+
+        static AccountVO account(AccountFDM fdm, AccountVO root, string name)
+        {
+            AccountVO account = fdm.GetNewAccount(root);
+            account.LocalName = account.EnglishName = name;
+            fdm.Persist(account);
+            return fdm.GetBy(AccountVO.NodeTypes.Sub, name).First();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        static void Wait(int ms = 300)
+        {
+            for (var end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                Application.DoEvents();
+        }
+
+        static void Click(Form form, string strip, string button)
+        {
+            Field<ToolStrip>(form, strip).Items[button].PerformClick();
+            Wait();
+        }
+
+        static bool Focus(GridView grid, Func<object, bool> match)
+        {
+            for (int i = 0; i < grid.RowCount; i++)
+                if (match(grid.GetRow(i)))
+                {
+                    grid.FocusedRowHandle = i;
+                    return true;
+                }
+            return false;
+        }
+
+        static IEnumerable<TreeListNode> nodes(IEnumerable<TreeListNode> level)
+        {
+            return level.SelectMany(n => new[] { n }.Concat(nodes(n.Nodes)));
+        }
+
+        /// <summary>
+        /// Opens formName through frmRunForm in an MDI main window and hands the screen of type T
+        /// to work; returns what the driver closed (message boxes).
+        /// </summary>
+        static List<string> Run<T>(FormDriver driver, string formName, Action<T> work, Guid propertyId = new Guid()) where T : Form
+        {
+            var main = new Form { IsMdiContainer = true, Width = 1100, Height = 750 };
+            driver.KeepOpen(typeof(T).Name).Run(main, () =>
+            {
+                try
+                {
+                    new frmRunForm().ShowForm(formName, main, propertyId);
+                    work(Application.OpenForms.OfType<T>().Last());
+                }
+                finally
+                {
+                    foreach (Form f in Application.OpenForms.OfType<T>().ToList()) f.Close();
+                    main.Close();
+                }
+            });
+            main.Dispose();
+            return driver.Closed;
+        }
+
+        static ItemVO stockItem(string code)
+        {
+            var item = new ItemVO { Code = code, Number = code, LocalName = code, EnglishName = code, SalePrice = 9, PurchasePrice = 4, ItemGroup = _group, ItemClass = _class, SaleAccount = _purchases, CostAccount = _purchases };
+            item.Units.Add(new ItemUnitVO { Item = item, Unit = _unit, ConversionRate = 1, SalePrice = 9, PurchasePrice = 4 });
+            new StoreDAO().Persist(item);
+            return item;
+        }
+
+        /// <summary>A posted purchase of quantity of item into the main store, saved through InvoiceFDM.</summary>
+        static void purchase(ItemVO item, decimal quantity)
+        {
+            var property = new InvoicePropertiesVO { Code = "PUR" + item.Code, LocalName = "PUR" + item.Code, EnglishName = "PUR" + item.Code, InvoiceKind = InvoiceVO.Kinds.Purchase, IsPost = true, Currency = _local, Store = _main, DefaultTax = _vat, AccountDebit = _purchases, AccountCredit = _cash };
+            new StoreDAO().Persist(property);
+            var fdm = new InvoiceFDM();
+            InvoiceVO invoice = fdm.GetNewInvoice(property);
+            var line = invoice.InvoiceItems[0];
+            line.Item = item;
+            line.Unit = _unit;
+            line.Store = _main;
+            line.Quantity = quantity;
+            line.ItemPrice = 4;
+            fdm.Persist(invoice);
+        }
+
+        static decimal balance(ItemVO item, StoreVO store)
+        {
+            return new InvoiceItemMovementDAO().GetItemBalanceBy(item, store);
+        }
+
+        [Fact]
+        public void ItemAddedAndEditedThroughItsIndex()
+        {
+            var driver = new FormDriver();
+            var work = new Queue<Action<Form>>();
+            driver.On("frmItem", f => work.Dequeue()(f));
+            work.Enqueue(f =>
+            {
+                FormDriver.Find<TextBox>(f, "tbLocalName").Text = "قلم";
+                FormDriver.Find<TextBox>(f, "tbEnglishName").Text = "Pen";
+                FormDriver.Find<TextBox>(f, "tbSalePrice").Text = "12";
+                Click(f, "tsItem", "btnSave");
+                f.Close();
+            });
+            work.Enqueue(f =>
+            {
+                Assert.Equal("Pen", FormDriver.Find<TextBox>(f, "tbEnglishName").Text);
+                FormDriver.Find<TextBox>(f, "tbEnglishName").Text = "Blue pen";
+                FormDriver.Find<TextBox>(f, "tbSalePrice").Text = "15";
+                Click(f, "tsItem", "btnSave");
+                f.Close();
+            });
+            var closed = Run<frmItemIndex>(driver, "frmItemIndex", index =>
+            {
+                var tree = Field<TreeList>(index, "tvItemList");
+                tree.FocusedNode = nodes(tree.Nodes).Single(n => (tree.GetDataRecordByNode(n) as StoreVO)?.Id == _group.Id);
+                Click(index, "tsItemIndex", "btnAdd");
+                var grid = Field<GridView>(index, "gvItems");
+                Assert.True(Focus(grid, o => ((ItemVO)o).LocalName == "قلم"), "the new item is not listed");
+                Click(index, "tsItemIndex", "btnEdit");
+            });
+            Assert.Contains(closed, o => o.Contains("Saved successfully"));
+            Assert.Empty(work);
+            ItemVO pen = new ItemDAO().GetItemByCode(new ItemDAO().GetBy(_group.Id, "قلم").Single().Code);
+            Assert.Equal("Blue pen", pen.EnglishName);
+            Assert.Equal(15m, pen.SalePrice);
+            Assert.Equal(_group.Id, pen.ItemGroup.Id);
+        }
+
+        [Fact]
+        public void StoreAddedAndEditedThroughItsIndex()
+        {
+            var driver = new FormDriver();
+            var work = new Queue<Action<Form>>();
+            driver.On("frmStoreItem", f => work.Dequeue()(f));
+            work.Enqueue(f =>
+            {
+                FormDriver.Find<TextBox>(f, "tbLocalName").Text = "المستودع";
+                FormDriver.Find<TextBox>(f, "tbEnglishName").Text = "Warehouse";
+                FormDriver.Find<ComboBox>(f, "cbType").SelectedValue = StoreVO.NodeTypes.Sub;
+                Click(f, "tsStore", "btnSave");
+                f.Close();
+            });
+            work.Enqueue(f =>
+            {
+                Assert.Equal("Warehouse", FormDriver.Find<TextBox>(f, "tbEnglishName").Text);
+                FormDriver.Find<TextBox>(f, "tbEnglishName").Text = "Back warehouse";
+                Click(f, "tsStore", "btnSave");
+                f.Close();
+            });
+            var closed = Run<frmStoreIndex>(driver, "frmStoreIndex", index =>
+            {
+                var grid = Field<GridView>(index, "gvIndex");
+                Focus(grid, o => ((StoreVO)o).Id == _main.Id);
+                Click(index, "tsIndex", "btnAdd");
+                Assert.True(Focus(grid, o => ((StoreVO)o).LocalName == "المستودع"), "the new store is not listed");
+                Click(index, "tsIndex", "btnEdit");
+            });
+            Assert.Contains(closed, o => o.Contains("Saved successfully"));
+            Assert.Empty(work);
+            StoreVO store = new StoreDAO().GetStoreBy("", StoreVO.Kinds.Store, StoreVO.NodeTypes.Sub).Single(o => o.LocalName == "المستودع");
+            Assert.Equal("Back warehouse", store.EnglishName);
+            Assert.Equal(StoreVO.Kinds.Store, store.Kind);
+        }
+
+        [Fact]
+        public void TransferMovesTheQuantityBetweenTheTwoStores()
+        {
+            Console.WriteLine("T0 " + DateTime.Now);
+            ItemVO box = stockItem("BOX");
+            purchase(box, 10);
+            Console.WriteLine("T1 " + DateTime.Now);
+            Assert.Equal(10m, balance(box, _main));
+
+            StockTransferPropertyVO property = null;
+            Run<frmStockTransferPropertyIndex>(new FormDriver(), "frmStockTransferPropertyIndex", index =>
+            {
+                var grid = Field<GridView>(index, "gvOrderPropertyIndex");
+                Assert.True(grid.RowCount > 0, "no transfer type is listed");
+                property = (StockTransferPropertyVO)grid.GetRow(0);
+            });
+
+            var driver = new FormDriver().On("frmServerSelect", f =>
+            {
+                Assert.True(Focus(Field<GridView>(f, "gvSelect"), o => ((ItemVO)o).Code == "BOX"), "BOX is not offered");
+                f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+            });
+            var closed = Run<frmStockTransfer>(driver, "frmStockTransfer", transfer =>
+            {
+                Wait();
+                Field<DevExpress.XtraEditors.LookUpEdit>(transfer, "lueStoreFrom").EditValue = _main.Id;
+                Field<DevExpress.XtraEditors.LookUpEdit>(transfer, "lueStoreTo").EditValue = _shop.Id;
+                Field<Button>(transfer, "btnAddItems").PerformClick();
+                var grid = Field<GridView>(transfer, "gvItems");
+                Assert.Equal(1, grid.RowCount);
+                grid.FocusedRowHandle = 0;
+                grid.FocusedColumn = grid.Columns["Quantity"];
+                grid.ShowEditor();
+                grid.EditingValue = 3m;
+                grid.CloseEditor();
+                Click(transfer, "tsTransfer", "btnSave");
+            }, property.Id);
+            Assert.Contains(closed, o => o.Contains("Saved successfully"));
+            Assert.Equal(7m, balance(box, _main));
+            Assert.Equal(3m, balance(box, _shop));
+
+            Run<frmStockTransferIndex>(new FormDriver(), "frmStockTransferIndex", index =>
+            {
+                var grid = Field<GridView>(index, "gvReport");
+                Assert.True(Focus(grid, o => ((StockTransferVO)o).StockTransferProperty.Id == property.Id), "the transfer is not listed");
+            });
+        }
+    }
+}
