@@ -411,6 +411,7 @@ namespace SchoolApp.Enrollment {
                 return true;
             }
             catch (Exception ex) {
+                Console.WriteLine("DEBUGSALES " + ex);
                 ex.ShowException();
                 return false;
             }

@@ -37,7 +37,7 @@ namespace AccountsProj.Accounts
 
         private void refreshGrid()
         {
-            _list = _fdm.GetBy(tsCostCenter.Items["tbSearch"].Text, CostCenterVO.ObjectKinds.None);
+            _list = _fdm.GetBy(tsCostCenter.Items["tbSearch"].Text, CostCenterVO.ObjectKinds.Normal);
             gcCostCenter.DataSource = _list;
             gvCostCenter.RefreshData();
             lkpParent.Properties.DataSource = _list.Where(o => o.Type == CostCenterVO.NodeTypes.Main).ToList();

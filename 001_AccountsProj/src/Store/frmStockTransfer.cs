@@ -100,6 +100,8 @@ namespace AccountsProj.Store
             _stockTransfer.StoreFrom = selectedStore(lueStoreFrom);
             _stockTransfer.StoreTo = selectedStore(lueStoreTo);
             _stockTransfer.Note = tbNote.Text;
+            // Stored as text (as the invoice screens do): the transfer list matches Document LIKE.
+            _stockTransfer.Document = _stockTransfer.Document ?? "";
             foreach (var line in _stockTransfer.TransferItems)
             {
                 line.StockTransfer = _stockTransfer;

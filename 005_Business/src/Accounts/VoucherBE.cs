@@ -663,7 +663,7 @@ namespace Business.Accounts
 
             // Rows whose InputCredit plus InputDebit is 0 are dropped here. This removes the 50
             // blank grid rows that GetNewVoucher adds.
-            voucher.VoucherItems = voucher.VoucherItems.Where(o => o.InputCredit + o.InputDebit > 0).ToList<VoucherItemVO>();
+            foreach (var blank in voucher.VoucherItems.Where(o => o.InputCredit + o.InputDebit <= 0).ToList()) voucher.VoucherItems.Remove(blank);
 
             if (!String.IsNullOrEmpty(voucher.Note) && voucher.Note.Length > 255)
             {

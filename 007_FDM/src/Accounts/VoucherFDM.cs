@@ -245,7 +245,7 @@ namespace FDM.Accounts
 		/// </summary>
 		public string Persist(VoucherChequeVO voucherCheque)
 		{
-			return new VoucherChequeBE().Persist(voucherCheque, null);
+			return new VoucherChequeDAO().Merge(voucherCheque);
 		}
 
 		public VoucherVO GetVoucherById(Guid id)

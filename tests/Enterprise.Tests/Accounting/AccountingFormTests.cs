@@ -273,6 +273,62 @@ namespace Enterprise.Tests.Accounting
             });
         }
 
+        /// <summary>A new receipt of 20 Jan 2023 with one row, on the default receipt type.</summary>
+        static VoucherVO NewReceipt(VoucherItemVO row, AccountVO opposite)
+        {
+            var properties = new VoucherPropertiesDAO();
+            if (properties.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt) == null)
+                new VoucherPropertiesFDM().CreateDefualtVouchers();
+            VoucherVO voucher = new VoucherFDM().GetNew(VoucherVO.VoucherKinds.Receipt, properties.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt));
+            voucher.VoucherDate = new DateTime(2023, 1, 20);
+            voucher.OppositeAccount = voucher.DiscountAccount = opposite;
+            voucher.VoucherItems = new List<VoucherItemVO> { row };
+            return voucher;
+        }
+
+        [Fact]
+        public void CostCenterAddedAndItsVoucherLineShowsInTheCostCenterReports()
+        {
+            AccountVO root = LedgerRoot();
+            AccountVO expense = NewAccount(root, "Site Expense");
+            AccountVO payer = NewAccount(root, "Site Payer");
+            var driver = new FormDriver();
+            CostCenterVO site = null;
+            RunFromMenu<frmCostCenterIndex>("frmCostCenterIndex", driver, index =>
+            {
+                FormDriver.Click(index, "tsCostCenter", "btnAdd");
+                Field<TextEdit>(index, "txtCode").Text = "CC1";
+                Field<TextEdit>(index, "txtName").Text = "Site A";
+                Field<SimpleButton>(index, "btnSave").PerformClick();
+                site = Rows<CostCenterVO>(index, "gvCostCenter").Single(o => o.Code == "CC1");
+            });
+            new VoucherFDM().Persist(NewReceipt(new VoucherItemVO { Account = expense, InputDebit = 400, CostCenter = site }, payer));
+
+            using (var window = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
+                driver.Run(window, () =>
+                {
+                    new frmRunForm().ShowForm("frmCostCenterTrialBalance", window);
+                    var trial = Application.OpenForms.OfType<AccountsProj.Accounts.Reports.frmCostCenterTrialBalance>().Single();
+                    Field<DateEdit>(trial, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
+                    Field<DateEdit>(trial, "dtToDate").DateTime = new DateTime(2023, 12, 31);
+                    FormDriver.Click(trial, "tsReport", "btnRefresh");
+                    WaitFor(() => Rows<TrialBalanceVO>(trial, "gvReport").Any(o => o.Id == site.Id && o.Debit != 0));
+                    Assert.Equal(400m, Rows<TrialBalanceVO>(trial, "gvReport").Single(o => o.Id == site.Id).Debit);
+                    trial.Close();
+
+                    new frmRunForm().ShowForm("frmCostCenterReport", window);
+                    var report = Application.OpenForms.OfType<frmCostCenterReport>().Single();
+                    Field<DateEdit>(report, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
+                    Field<DateEdit>(report, "dtToDate").DateTime = new DateTime(2023, 12, 31);
+                    Field<LookUpEdit>(report, "lkpCostCenter").EditValue = site.Id;
+                    FormDriver.Click(report, "tsTeacher", "btnRefresh");
+                    WaitFor(() => Rows<TeacherVO>(report, "gvTeacher").Count > 0);
+                    Assert.Equal(new[] { 400m }, Rows<TeacherVO>(report, "gvTeacher").Select(o => o.LocalDebit));
+                    report.Close();
+                    window.Close();
+                });
+        }
+
         [Fact]
         public void BankAddedAndReceivedChequeStatusChangedThroughTheChequeList()
         {
@@ -295,17 +351,10 @@ namespace Enterprise.Tests.Accounting
             Assert.Equal(bankAccount.Id, bank.Account.Id);
 
             // A received cheque of 300 on the new bank, as the cheque voucher saves it.
-            if (new VoucherPropertiesDAO().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt) == null)
-                new VoucherPropertiesFDM().CreateDefualtVouchers();
-            var fdm = new VoucherFDM();
-            VoucherVO voucher = fdm.GetNew(VoucherVO.VoucherKinds.Receipt, new VoucherPropertiesDAO().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt));
-            voucher.VoucherDate = new DateTime(2023, 1, 20);
+            VoucherVO voucher = NewReceipt(new VoucherItemVO { Account = bankAccount, InputDebit = 300 }, customer);
             voucher.VoucherType = VoucherVO.VoucherTypes.Cheque;
-            voucher.OppositeAccount = customer;
-            voucher.DiscountAccount = customer;
-            voucher.VoucherItems = new List<VoucherItemVO> { new VoucherItemVO { Account = bankAccount, InputDebit = 300 } };
             voucher.VoucherCheques.Add(new VoucherChequeVO { Bank = bank, ChequeNumber = "7001", ChequeDate = new DateTime(2023, 2, 1), LocalAmount = 300, VoucherMain = voucher });
-            fdm.Persist(voucher);
+            new VoucherFDM().Persist(voucher);
 
             var driver = new FormDriver().On("frmStatusChange", change =>
             {

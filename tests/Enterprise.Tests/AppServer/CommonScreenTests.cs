@@ -8,6 +8,8 @@ using global::AppServer.Commons.CommForms;
 using global::AppServer.Commons.Documents;
 using global::Data.VO.HR.HRCommon;
 using global::Data.VO.Commons;
+using global::Data.VO.HR;
+using global::Data.VO.Schedular;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
@@ -16,16 +18,14 @@ namespace Enterprise.Tests.AppServer
     /// <summary>
     /// The shared screens of 002_AppServer, each opened as its caller opens it and driven through
     /// its own buttons: classifications (frmClassificationList / frmClassification), documents
-    /// (frmDocumentList, frmDocumentItemMain, frmDocumentItem), appointments (frmAppointmentList),
-    /// recurring tasks (frmScheduleRecurring / frmRecurringTask), templates (frmTemplateIndex /
-    /// frmTemplateItem) and the print dialog.
+    /// (frmDocumentList, frmDocumentItemMain, frmDocumentItem, a file attached
+    /// through the open-file dialog) and appointments (frmAppointmentList).
     /// </summary>
     public class CommonScreenTests : IClassFixture<TestDatabase>
     {
         public CommonScreenTests(TestDatabase db)
         {
             TestLogin.ManagerA();
-            AppDomain.CurrentDomain.FirstChanceException += (s, e) => { if (e.Exception is NullReferenceException) Console.WriteLine("DBG FC " + e.Exception + "\n" + Environment.StackTrace); };
         }
 
         /// <summary>Runs steps on a host form while the screens named stay open.</summary>
@@ -65,7 +65,6 @@ namespace Enterprise.Tests.AppServer
                 FormDriver.Find<Control>(item, "tbLocalName").Text = name;
                 FormDriver.Find<Control>(item, "tbEnglishName").Text = name;
                 FormDriver.Click(item, "tsClassification", "btnSave");
-                Console.WriteLine("DBG " + string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text + ":" + string.Join(",", f.Controls.Cast<Control>().Select(c => c.Text)))));
                 Assert.True(item.IsDisposed, "the item closes after its save");
                 Assert.True(row() >= 0, "the new classification is listed");
 
@@ -117,7 +116,6 @@ namespace Enterprise.Tests.AppServer
                         FormDriver.Find<Control>(f, "tbLocalName").Text = "Lease contract";
                         FormDriver.Find<Control>(f, "tbEnglishName").Text = "Lease contract";
                         FormDriver.Find<Button>(f, "btnAdd").PerformClick();
-                        Console.WriteLine("DBG links " + ((GridView)FormDriver.Find<DevExpress.XtraGrid.GridControl>(f, "gcLinks").MainView).RowCount + " " + string.Join(",", Application.OpenForms.Cast<Form>().Select(o => o.GetType().Name)));
                         FormDriver.Click(f, "tsEmployeeDocument", "btnSave");
                         // A new document saved leaves the form blank for the next one.
                         FormDriver.Click(f, "tsEmployeeDocument", "btnExit");
@@ -149,13 +147,59 @@ namespace Enterprise.Tests.AppServer
 
                 FormDriver.Click(list, "tsDocumentList", "btnDelete");
                 afterDelete = view.RowCount;
-                Console.WriteLine("DBG " + string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text + ":" + string.Join(",", f.Controls.Cast<Control>().Select(c => c.Text)))));
                 list.Close();
             }, "frmDocumentList");
 
             Assert.True(listed != null, string.Join(" | ", driver.Closed));
             Assert.Equal("Contracts|1|scanned page", listed);
             Assert.True(afterDelete == 0, string.Join(" | ", driver.Closed));
+            File.Delete(scan);
+            Directory.Delete(AppHelper.CurrentUser.FilesPath, true);
+        }
+
+        [Fact]
+        public void AppointmentAddEditDelete()
+        {
+            // An employee of a department (with its account), as the HR screens save one.
+            var account = new global::Data.VO.Accounts.AccountVO { Code = new global::Data.DAO.Accounts.AccountDAO().GetLastRootCode(), LocalName = "Salaries", EnglishName = "Salaries", Type = global::Data.VO.Accounts.AccountVO.NodeTypes.Sub, AccountType = global::Data.VO.Accounts.AccountVO.AccountTypes.Expenses, AccountLevel = 1 };
+            new global::Data.DAO.Accounts.AccountDAO().Persist(account);
+            new global::FDM.HR.HRDictionaryFDM().Persist(new HRDictionaryVO { EntityKind = HRDictionaryVO.EntityKinds.Department, Code = "D1", LocalName = "Sales", EnglishName = "Sales", Account = account });
+            var employeeFdm = new global::FDM.HR.EmployeeFDM();
+            var employee = employeeFdm.GetNewEmployee(null);
+            employee.LocalName = employee.EnglishName = "Karim";
+            employee.Department = new global::Data.DAO.HR.HRDictionaryDAO().GetBy(HRDictionaryVO.EntityKinds.Department, "Sales").Single();
+            employeeFdm.Persist(employee);
+
+            string subject = "Dentist " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string location = null;
+            int afterDelete = 0;
+            var driver = run(host =>
+            {
+                // As frmRunForm opens "frmAppointmentList"; cells are typed or picked in the grid.
+                var list = (global::AppServer.Commons.Appointment.frmAppointmentList)host.ShowReportIndex<global::AppServer.Commons.Appointment.frmAppointmentList>();
+                var view = (GridView)FormDriver.Find<DevExpress.XtraGrid.GridControl>(list, "gcAppointment").MainView;
+                Func<string, Func<object, bool>, object> pick = (column, match) => ((System.Collections.IEnumerable)((DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit)view.Columns[column].ColumnEdit).DataSource).Cast<object>().Single(match);
+                Func<int> row = () => rowOf(view, o => ((AppointmentVO)o).Subject == subject);
+                FormDriver.Click(list, "tsAppointment", "btnAdd");
+                int added = view.FocusedRowHandle;
+                view.SetRowCellValue(added, "Subject", subject);
+                view.SetRowCellValue(added, "Employee", pick("Employee", o => ((EmployeeVO)o).LocalName == "Karim"));
+                view.SetRowCellValue(added, "UserSelected", pick("UserSelected", o => ((global::Data.UserVO)o).Name == "a"));
+                FormDriver.Click(list, "tsAppointment", "btnRefresh");
+                Assert.True(row() >= 0, "the new appointment is listed after a refresh");
+
+                view.SetRowCellValue(row(), "Location", "Clinic");
+                FormDriver.Click(list, "tsAppointment", "btnRefresh");
+                location = ((AppointmentVO)view.GetRow(row())).Location;
+
+                view.FocusedRowHandle = row();
+                FormDriver.Click(list, "tsAppointment", "btnDelete");
+                afterDelete = row();
+                list.Close();
+            }, "frmAppointmentList");
+
+            Assert.True(location == "Clinic", string.Join(" | ", driver.Closed));
+            Assert.Equal(-1, afterDelete);
         }
 
         private static System.Collections.Generic.IEnumerable<Control> descendants(Control c) =>

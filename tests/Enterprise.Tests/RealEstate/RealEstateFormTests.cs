@@ -422,6 +422,21 @@ namespace Enterprise.Tests.RealEstate
         }
 
         [Fact]
+        public void DbgSelect()
+        {
+            leaseData();
+            var property = new MaintenanceContractPropertyVO { Code = "C", Number = 1, IdNumber = 1, IsDefault = 1, LocalName = "صيانة", EnglishName = "Service" };
+            new MaintenanceRequestDAO().Persist(property);
+            Run<MaintenanceApp.MaintenanceContract.frmMaintenanceContract>(new FormDriver(), main => new frmRunForm().ShowForm("frmMaintenanceContract", main, property.Id), contract =>
+            {
+            Console.WriteLine("DBG persist " + new global::Data.DAO.Settings.CustomerSupplierSettingDAO().Persist(new CustomerSupplierSettingVO()) + " tx " + RepositoryBase.Session.Transaction?.IsActive + " q " + new global::Data.DAO.Settings.CustomerSupplierSettingDAO().GetCustomerSupplierSetting() + " all " + RepositoryBase.Session.Query<CustomerSupplierSettingVO>().ToList().Count);
+            var f = new global::AppServer.BaseForm.frmServerSelect(global::AppServer.BaseForm.frmServerSelect.Kinds.Customer);
+            foreach (var m in new[] { "setLayout", "createGrid", "search" })
+                try { Invoke(f, m); Console.WriteLine("DBG ok " + m + " " + Field<GridView>(f, "gvSelect").RowCount); } catch (Exception ex) { Console.WriteLine("DBG " + m + " " + (ex.InnerException ?? ex)); }
+            });
+        }
+
+        [Fact]
         public void ContractIsMadeForACustomerThenCancelled()
         {
             leaseData();
@@ -429,7 +444,7 @@ namespace Enterprise.Tests.RealEstate
             new MaintenanceRequestDAO().Persist(property);
             Form window = null;
             var driver = picking(o => { Console.WriteLine("DBG pick " + o); return ((AppBaseEntity)o).Name == "Tenant One"; }, o => ((MaintenanceContractVO)o).Customer?.Name == "Tenant One")
-                .On("frmServerSelect", f => { Console.WriteLine("DBG select " + global::AppServer.BaseForm.frmServerSelect.Kind + " rows " + Field<GridView>(f, "gvSelect").RowCount + " search '" + Field<Control>(f, "tbSearch").Text + "' acc " + ((global::AppServer.BaseForm.frmServerSelect)f).account?.Name + " combo " + Field<ComboBox>(f, "winComboBox1").SelectedValue + " br " + AppBaseEntity.UserCurrentStatic?.Branch?.Id + " n " + new AccountFDM().GetCustomerSupplier("", CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Account, null, true).Count + " all " + RepositoryBase.Session.Query<CustomerSupplierVO>().ToList().Count); f.Close(); })
+                .On("frmServerSelect", f => { Console.WriteLine("DBG select " + global::AppServer.BaseForm.frmServerSelect.Kind + " rows " + Field<GridView>(f, "gvSelect").RowCount + " search '" + Field<Control>(f, "tbSearch").Text + "' acc " + ((global::AppServer.BaseForm.frmServerSelect)f).account?.Name + " combo " + Field<ComboBox>(f, "winComboBox1").SelectedValue + " br " + AppBaseEntity.UserCurrentStatic?.Branch?.Id + " n " + new AccountFDM().GetCustomerSupplier("", CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Account, null, true).Count + " all " + RepositoryBase.Session.Query<CustomerSupplierVO>().ToList().Count); try { Invoke(f, "search"); Console.WriteLine("DBG after " + Field<GridView>(f, "gvSelect").RowCount); } catch (Exception ex) { Console.WriteLine("DBG " + ex.InnerException); } f.Close(); })
                 .On("frmContractCancel", f =>
                 {
                     Console.WriteLine("DBG cancel");

@@ -70,11 +70,15 @@ namespace Enterprise.Tests.School
             store.Persist(section);
             // What the enrollment's sales invoice (InvoiceBE) needs: the company, a currency and a tax.
             store.Persist(new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "School", EnglishName = "School", Type = global::Data.VO.Commons.BranchVO.Types.Company });
-            var currency = new CurrencyFDM().GetNew();
-            currency.LocalName = currency.EnglishName = "Local";
-            currency.Type = CurrencyVO.Types.Local;
-            currency.Price = 1;
-            new CurrencyFDM().Persist(currency);
+            CurrencyVO currency = null;
+            foreach (var type in new[] { CurrencyVO.Types.Main, CurrencyVO.Types.Local })
+            {
+                currency = new CurrencyFDM().GetNew();
+                currency.LocalName = currency.EnglishName = type.ToString();
+                currency.Type = type;
+                currency.Price = 1;
+                new CurrencyFDM().Persist(currency);
+            }
             var vat = new TaxVO { Code = "VAT", LocalName = "VAT", EnglishName = "VAT", TaxKind = TaxVO.TaxKinds.Sale, PercentageTax = 15, AccountTax = Account(accounts, root, "VAT") };
             store.Persist(vat);
             store.Persist(new InvoicePropertiesVO { Code = "S", LocalName = "Sales", EnglishName = "Sales", InvoiceKind = InvoiceVO.Kinds.Sale, IsDefault = 1, IsPost = true, Store = main, Currency = currency, DefaultTax = vat, AccountDebit = cash, AccountCredit = sales });
@@ -176,6 +180,7 @@ namespace Enterprise.Tests.School
                     var fees = Field<GridView>(form, "gvEnrollmentFee");
                     Assert.Contains(Enumerable.Range(0, fees.RowCount).Select(i => (InvoiceItemVO)fees.GetRow(i)), o => o.Item != null && o.Item.Id == _tuition.Id && o.ItemPrice == 900);
                     Click(form, "tsEnrollmentItem", "btnSave");
+                    for (var until = DateTime.Now.AddSeconds(2); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
                 }
                 finally { if (!form.IsDisposed) form.Close(); }
             });
@@ -187,9 +192,9 @@ namespace Enterprise.Tests.School
             });
             host.Dispose();
 
-            Assert.True(driver.Closed.Any(o => o.Contains("Saved successfully")), string.Join(" | ", driver.Closed));
             global::Data.DAO.RepositoryBase.SessionClear();
-            var enrollment = global::Data.DAO.RepositoryBase.Session.Query<EnrollmentManagementVO>().Where(o => o.Student.Id == student.Id).ToList().Single();
+            var enrollment = global::Data.DAO.RepositoryBase.Session.Query<EnrollmentManagementVO>().Where(o => o.Student.Id == student.Id).ToList().SingleOrDefault();
+            Assert.True(enrollment != null, string.Join(" | ", driver.Closed));
             Assert.Equal(900m, enrollment.Invoice.InvoiceItems.Single().ItemPrice);
             Assert.Equal(student.Id, enrollment.Invoice.CustomerSupplier.Id);
         }

@@ -25,7 +25,8 @@ namespace Enterprise.Tests.Settings
     /// settings by a new invoice and by voucher posting, a financial year by the lease code's
     /// current year end, the SMS settings by the SMS reader, the Hijri year by its DAO, the
     /// reminder service's and an attendance machine's registration by the config.xml their
-    /// services read, and the display screen by the point of sale's config reader.
+    /// services read, and the display screen by a point of sale sale, which finds no pole display
+    /// on the port; a deleted voucher listed in the menu's recycle bin (frmRecycleBin) and restored.
     /// </summary>
     public class SettingsFormTests : IClassFixture<TestDatabase>
     {
@@ -347,7 +348,7 @@ namespace Enterprise.Tests.Settings
             // The recycle bin as the menu opens it, searched from the voucher's month.
             List<string> listed = null, left = null;
             var main = new Form { IsMdiContainer = true };
-            var closed = new FormDriver().Run(main, () =>
+            var closed = new FormDriver().KeepOpen("frmRecycleBin").Run(main, () =>
             {
                 new global::AppMain.Commons.frmRunForm().ShowForm("frmRecycleBin", main);
                 var bin = main.MdiChildren.OfType<global::AppMain.Admin.frmRecycleBin>().Single();
@@ -359,7 +360,6 @@ namespace Enterprise.Tests.Settings
                 FormDriver.Click(bin, "tsRecycleBin", "btnSelectAll");
                 FormDriver.Click(bin, "tsRecycleBin", "btnRestore");
                 left = codes();
-                for (int i = 0; i < 30; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
                 main.Close();
             }).Closed;
 

@@ -143,7 +143,7 @@ namespace Enterprise.Tests.Store
                     FormDriver.Find<TextBox>(f, "tbEnglishName").Text = FormDriver.Find<TextBox>(f, "tbLocalName").Text = "Sales Order";
                     FormDriver.Find<ComboBox>(f, "cbOrderType").SelectedItem = OrderVO.OrderTypes.Sale;
                     FormDriver.Find<ComboBox>(f, "cbOrderKind").SelectedItem = OrderVO.Kinds.Order;
-                    FormDriver.Click(f, "tsProperty", "btnSave");
+                    Field<ToolStrip>(f, "tsProperty").Items["btnSave"].PerformClick();
                     f.Close();
                 })
                 .On("frmServerSelect", pick("PEN"))
@@ -162,7 +162,7 @@ namespace Enterprise.Tests.Store
 Console.Error.WriteLine("STEP 1");
                     var index = Application.OpenForms.OfType<frmOrderPropertyIndex>().Last();
 Console.Error.WriteLine("STEP 2");
-                    FormDriver.Click(index, "tsOrderPropertyIndex", "btnAdd");
+                    Field<ToolStrip>(index, "tsOrderPropertyIndex").Items["btnAdd"].PerformClick();
 Console.Error.WriteLine("STEP 3");
                     var property = ((IList<OrderPropertiesVO>)Field<DevExpress.XtraGrid.GridControl>(index, "gcOrderPropertyIndex").DataSource).Single(o => o.Code == "SO");
 Console.Error.WriteLine("STEP 4");
@@ -181,7 +181,8 @@ Console.Error.WriteLine("STEP 9");
 Console.Error.WriteLine("STEP 10");
                     Field<GridView>(form, "gvItems").SetRowCellValue(0, "Quantity", 3m);
 Console.Error.WriteLine("STEP 11");
-                    FormDriver.Click(form, "tsOrder", "btnSave");
+                    Console.Error.WriteLine("DBG " + form.IsDisposed + " " + (Field<ToolStrip>(form, "tsOrder") == null) + " " + string.Join(",", Field<ToolStrip>(form, "tsOrder")?.Items.Cast<ToolStripItem>().Select(o => o.Name) ?? new string[0]));
+                    Field<ToolStrip>(form, "tsOrder").Items["btnSave"].PerformClick();
 Console.Error.WriteLine("STEP 12");
                     order = form.Order;
 Console.Error.WriteLine("STEP 13");

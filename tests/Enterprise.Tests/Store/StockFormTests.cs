@@ -169,6 +169,35 @@ namespace Enterprise.Tests.Store
             fdm.Persist(invoice);
         }
 
+        /// <summary>
+        /// A new transfer of property typed into frmStockTransfer as the transfer-type menu opens
+        /// it: the stores chosen, the item picked through its item selection, the quantity typed
+        /// into the line, then saved. Returns what the driver closed.
+        /// </summary>
+        static List<string> transfer(StockTransferPropertyVO property, ItemVO item, StoreVO from, StoreVO to, decimal quantity)
+        {
+            var driver = new FormDriver().On("frmServerSelect", f =>
+            {
+                Assert.True(Focus(Field<GridView>(f, "gvSelect"), o => ((ItemVO)o).Code == item.Code), item.Code + " is not offered");
+                f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+            });
+            return Run<frmStockTransfer>(driver, "frmStockTransfer", form =>
+            {
+                Wait();
+                Field<DevExpress.XtraEditors.LookUpEdit>(form, "lueStoreFrom").EditValue = from.Id;
+                Field<DevExpress.XtraEditors.LookUpEdit>(form, "lueStoreTo").EditValue = to.Id;
+                Field<Button>(form, "btnAddItems").PerformClick();
+                var grid = Field<GridView>(form, "gvItems");
+                Assert.Equal(1, grid.RowCount);
+                grid.FocusedRowHandle = 0;
+                grid.FocusedColumn = grid.Columns["Quantity"];
+                grid.ShowEditor();
+                grid.EditingValue = quantity;
+                grid.CloseEditor();
+                Click(form, "tsTransfer", "btnSave");
+            }, property.Id);
+        }
+
         static decimal balance(ItemVO item, StoreVO store)
         {
             return new InvoiceItemMovementDAO().GetItemBalanceBy(item, store);
@@ -252,10 +281,8 @@ namespace Enterprise.Tests.Store
         [Fact]
         public void TransferMovesTheQuantityBetweenTheTwoStores()
         {
-            Console.WriteLine("T0 " + DateTime.Now);
             ItemVO box = stockItem("BOX");
             purchase(box, 10);
-            Console.WriteLine("T1 " + DateTime.Now);
             Assert.Equal(10m, balance(box, _main));
 
             StockTransferPropertyVO property = null;
@@ -266,26 +293,7 @@ namespace Enterprise.Tests.Store
                 property = (StockTransferPropertyVO)grid.GetRow(0);
             });
 
-            var driver = new FormDriver().On("frmServerSelect", f =>
-            {
-                Assert.True(Focus(Field<GridView>(f, "gvSelect"), o => ((ItemVO)o).Code == "BOX"), "BOX is not offered");
-                f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
-            });
-            var closed = Run<frmStockTransfer>(driver, "frmStockTransfer", transfer =>
-            {
-                Wait();
-                Field<DevExpress.XtraEditors.LookUpEdit>(transfer, "lueStoreFrom").EditValue = _main.Id;
-                Field<DevExpress.XtraEditors.LookUpEdit>(transfer, "lueStoreTo").EditValue = _shop.Id;
-                Field<Button>(transfer, "btnAddItems").PerformClick();
-                var grid = Field<GridView>(transfer, "gvItems");
-                Assert.Equal(1, grid.RowCount);
-                grid.FocusedRowHandle = 0;
-                grid.FocusedColumn = grid.Columns["Quantity"];
-                grid.ShowEditor();
-                grid.EditingValue = 3m;
-                grid.CloseEditor();
-                Click(transfer, "tsTransfer", "btnSave");
-            }, property.Id);
+            var closed = transfer(property, box, _main, _shop, 3m);
             Assert.Contains(closed, o => o.Contains("Saved successfully"));
             Assert.Equal(7m, balance(box, _main));
             Assert.Equal(3m, balance(box, _shop));
@@ -293,8 +301,59 @@ namespace Enterprise.Tests.Store
             Run<frmStockTransferIndex>(new FormDriver(), "frmStockTransferIndex", index =>
             {
                 var grid = Field<GridView>(index, "gvReport");
-                Assert.True(Focus(grid, o => ((StockTransferVO)o).StockTransferProperty.Id == property.Id), "the transfer is not listed");
+                Assert.True(Focus(grid, o => ((StockTransferVO)o).StoreTo.Id == _shop.Id && ((StockTransferVO)o).StockTransferProperty.EnglishName == property.EnglishName), "the transfer is not listed");
+                index.GetType().GetMethod("gvReport_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(index, new object[] { grid, EventArgs.Empty });
+                var opened = Application.OpenForms.OfType<frmStockTransfer>().Single();
+                var line = (StockTransferItemVO)Field<GridView>(opened, "gvItems").GetRow(0);
+                Assert.Equal(new[] { "BOX" }, new[] { line.Item.Code });
+                Assert.Equal(3m, line.Quantity);
+                var lines = Field<GridView>(opened, "gvItems");
+                lines.FocusedRowHandle = 0;
+                lines.FocusedColumn = lines.Columns["Quantity"];
+                lines.ShowEditor();
+                lines.EditingValue = 4m;
+                lines.CloseEditor();
+                Click(opened, "tsTransfer", "btnSave");
+                opened.Close();
             });
+            Assert.Equal(6m, balance(box, _main));
+            Assert.Equal(4m, balance(box, _shop));
+        }
+    
+        [Fact]
+        public void TransferWithinOneStoreIsRefused()
+        {
+            ItemVO cup = stockItem("CUP");
+            var property = new StockTransferFDM().GetProbertyBy("")[0];
+            var closed = transfer(property, cup, _main, _main, 2m);
+            Assert.DoesNotContain(closed, o => o.Contains("Saved successfully"));
+            Assert.NotEmpty(closed);
+            Assert.Empty(new StockTransferFDM().GetBySearch(new InvoiceFDM.Search { ItemIds = new List<Guid> { cup.Id } }));
+        }
+
+        [Fact]
+        public void ItemWithoutLocalNameOrWithATakenCodeIsRefused()
+        {
+            stockItem("TAKEN");
+            var driver = new FormDriver().On("frmItem", f =>
+            {
+                FormDriver.Find<TextBox>(f, "tbEnglishName").Text = "Nameless";
+                Click(f, "tsItem", "btnSave");
+                FormDriver.Find<TextBox>(f, "tbLocalName").Text = "مكرر";
+                FormDriver.Find<TextBox>(f, "tbCode").Text = "TAKEN";
+                Click(f, "tsItem", "btnSave");
+                f.Close();
+            });
+            var closed = Run<frmItemIndex>(driver, "frmItemIndex", index =>
+            {
+                var tree = Field<TreeList>(index, "tvItemList");
+                tree.FocusedNode = nodes(tree.Nodes).Single(n => (tree.GetDataRecordByNode(n) as StoreVO)?.Id == _group.Id);
+                Click(index, "tsItemIndex", "btnAdd");
+            });
+            Assert.DoesNotContain(closed, o => o.Contains("Saved successfully"));
+            Assert.Equal(2, closed.Count);
+            Assert.Empty(new ItemDAO().GetBy(_group.Id, "Nameless"));
+            Assert.Empty(new ItemDAO().GetBy(_group.Id, "مكرر"));
         }
     }
 }

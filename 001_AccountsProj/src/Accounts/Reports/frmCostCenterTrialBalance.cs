@@ -51,6 +51,8 @@ namespace AccountsProj.Accounts.Reports
                 _search.To = dtToDate.DateTime;
                 _search.ShowZeroAccount = chkShowZeroAccount.Checked;
                 _search.ShowParent = chkShowParent.Checked;
+                // Every level of the tree: the BE keeps rows up to TreeLevel, 100 and over meaning all.
+                _search.TreeLevel = 100;
                 _search.Type = cmbType.SelectedIndex <= 0 ? (TrialBalanceVO.Types)(-1) : (TrialBalanceVO.Types)(cmbType.SelectedIndex - 1);
                 _list = _fdm.GetCostCenterTrialBalanceBy(_search);
                 gcReport.DataSource = _list;

@@ -2,6 +2,7 @@ using AppServer.AppCode;
 using AppServer.BaseForm;
 using Data.CommonMethods;
 using Data.VO.Schedular;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using FDM.Schedular;
@@ -56,6 +57,11 @@ namespace AppServer.Commons.Appointment
             gvAppointment.Columns.Add(new GridColumn { Name = "EndTime", FieldName = "EndTime", Caption = AppHelper.RightToLeft ? "النهاية" : "End", VisibleIndex = i++ });
             gvAppointment.Columns.Add(new GridColumn { Name = "Location", FieldName = "Location", Caption = AppHelper.RightToLeft ? "المكان" : "Location", VisibleIndex = i++ });
             gvAppointment.Columns.Add(new GridColumn { Name = "Description", FieldName = "Description", Caption = HelperName.Note, VisibleIndex = i++ });
+            // An appointment is saved for an employee and a user (AppointmentBE refuses one without them).
+            gvAppointment.Columns.Add(new GridColumn { Name = "Employee", FieldName = "Employee", Caption = AppHelper.RightToLeft ? "الموظف" : "Employee", VisibleIndex = i++,
+                ColumnEdit = new RepositoryItemLookUpEdit { DataSource = new FDM.HR.EmployeeFDM().GetEmployeeBy("", new List<Guid>(), Data.VO.HR.EmployeeVO.EmployeeStatuses.All), DisplayMember = "Name" } });
+            gvAppointment.Columns.Add(new GridColumn { Name = "UserSelected", FieldName = "UserSelected", Caption = AppHelper.RightToLeft ? "المستخدم" : "User", VisibleIndex = i++,
+                ColumnEdit = new RepositoryItemLookUpEdit { DataSource = new FDM.FDMBase().GetAllUsersForSearch(), DisplayMember = "Name" } });
             gvAppointment.OptionsBehavior.Editable = true;
             gvAppointment.OptionsView.ShowGroupPanel = false;
             gvAppointment.OptionsView.ShowAutoFilterRow = true;

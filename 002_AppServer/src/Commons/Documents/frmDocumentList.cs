@@ -402,7 +402,8 @@ namespace AppServer.Commons.Documents
                         {
                             return;
                         }
-                        msg = _fdm.Delete((DocumentVO)gvDocumentList.GetRow(gvDocumentList.FocusedRowHandle));
+                        // The grid's rows are partial copies: the document itself is loaded for the delete.
+                        msg = _fdm.Delete(_fdm.GetEmployeeDocumentBy(((DocumentVO)gvDocumentList.GetRow(gvDocumentList.FocusedRowHandle)).Id));
                         dgSearch();
                         this.ShowMessage(msg);
 

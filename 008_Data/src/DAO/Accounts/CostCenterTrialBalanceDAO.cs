@@ -41,6 +41,8 @@ namespace Data.DAO.Accounts
         item.TreeLevel = o[6] != null ? (int)o[6] : 0;
         item.ParentId = o[7] != null ? (Guid)o[7] : Guid.Empty;
         item.ParentTreeLevel = o[8] != null ? (int)o[8] : 0;
+        // Movements are posted to sub (leaf) centers; the BE sums parents from their leaves.
+        item.NodeType = AccountVO.NodeTypes.leaf;
 
 
         items.Add(item);
