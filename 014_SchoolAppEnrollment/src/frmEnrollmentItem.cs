@@ -411,7 +411,6 @@ namespace SchoolApp.Enrollment {
                 return true;
             }
             catch (Exception ex) {
-                Console.WriteLine("DEBUGSALES " + ex);
                 ex.ShowException();
                 return false;
             }

@@ -34,7 +34,6 @@ namespace Settings
             InitializeComponent();
             addPage("Company", "الشركة", () => new Base.ucCompany());
             addPage("Accounts", "الحسابات", () => new Base.ucAccountSelect());
-            addPage("Recycle Bin", "سلة المحذوفات", () => new Base.ucRecycleBin());
             addPage("Customers and Suppliers", "العملاء والموردين", () => new Accounting.ucCustomerSupplier());
             addPage("Tax", "الضريبة", () => new Accounting.ucTaxSetting());
             addPage("Vouchers", "السندات", () => new Accounting.ucVoucherSettings());

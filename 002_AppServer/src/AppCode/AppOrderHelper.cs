@@ -833,9 +833,9 @@ namespace AppServer.AppCode
             string fieldId = "";
             try
             {
-                // A null OrderProperty throws here and lands in the catch. The grid then keeps its
-                // current layout.
-                order.OrderProperty.OrderPropertyGrids = order.OrderProperty.OrderPropertyGrids.OrderBy(o => o.SequenceOrder).ToList();
+                // A null OrderProperty leaves the grid's current layout. The property's grid rows
+                // stay the mapped collection: a sorted copy put in its place made the session's
+                // next flush fail (all-delete-orphan collection no longer referenced).
                 if ((order.OrderProperty != null) && (order.OrderProperty.OrderPropertyGrids.Count > 0))
                 {
                     for (int i = 0; i < gvOrder.Columns.Count; i++)

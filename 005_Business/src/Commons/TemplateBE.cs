@@ -23,7 +23,7 @@ namespace Business.Commons
 
         public IList<TemplateVO> GetBy(string str, TemplateVO.Kinds kind, Boolean isEditable)
         {
-            IList<TemplateVO> templates = dao.GetByKind(str, kind);
+            IList<TemplateVO> templates = dao.GetBy(str, kind);
             // With no templates of this kind, one named after the kind is saved and the list is
             // loaded again.
             if (templates.Count == 0)
@@ -32,7 +32,7 @@ namespace Business.Commons
                 template.Kind = kind;
                 template.LocalName = kind.ToString();
                 Persist(template);
-                templates = dao.GetByKind(str, kind);
+                templates = dao.GetBy(str, kind);
             }
             if (isEditable)
             {

@@ -60,8 +60,10 @@ namespace MaintenanceApp.MaintenanceContract
         private void stbMaintenanceContract_SelectClick(object sender, EventArgs e)
         {
             MaintenanceContractVO maintenanceContract = stbMaintenanceContract.ShowEntitySelect<MaintenanceContractVO>(frmServerSelect.Kinds.MaintenanceContract);
+            // The picker's rows hold a few columns only; the contract is loaded whole, since the
+            // cancellation's merge cascades onto it.
             if (maintenanceContract != null)
-                _contractCancel.MaintenanceContract = maintenanceContract;
+                _contractCancel.MaintenanceContract = _fdm.GetMaintenanceContractById(maintenanceContract.Id);
             stbMaintenanceContract.Text = _contractCancel.MaintenanceContract?.Code;
         }
 

@@ -323,7 +323,9 @@ namespace Enterprise.Tests.Accounting
                     Field<LookUpEdit>(report, "lkpCostCenter").EditValue = site.Id;
                     FormDriver.Click(report, "tsTeacher", "btnRefresh");
                     WaitFor(() => Rows<TeacherVO>(report, "gvTeacher").Count > 0);
-                    Assert.Equal(new[] { 400m }, Rows<TeacherVO>(report, "gvTeacher").Select(o => o.LocalDebit));
+                    // The movement with its running balance, then the cost center's total row.
+                    Assert.Equal(new[] { 400m, 400m }, Rows<TeacherVO>(report, "gvTeacher").Select(o => o.Balance));
+                    Assert.Equal(400m, Rows<TeacherVO>(report, "gvTeacher")[0].LocalDebit);
                     report.Close();
                     window.Close();
                 });
@@ -373,6 +375,38 @@ namespace Enterprise.Tests.Accounting
                 Assert.Equal(VoucherChequeVO.ChequeStatuses.Collected, Rows<VoucherChequeVO>(index, "gvChequesIndex").Single(o => o.ChequeNumber == "7001").chequeStatus);
             });
             Assert.DoesNotContain(driver.Closed, c => c.StartsWith("frmStatusChange"));
+        }
+
+        [Fact]
+        public void TaxAddedEditedDeletedThroughTheTaxList()
+        {
+            string percentage = "15";
+            var driver = new FormDriver().On("frmTaxItem", item =>
+            {
+                if (percentage == "15")
+                {
+                    FormDriver.Find<Control>(item, "tbCode").Text = "VAT";
+                    FormDriver.Find<Control>(item, "tbLocalName").Text = FormDriver.Find<Control>(item, "tbEnglishName").Text = "Value Added Tax";
+                }
+                FormDriver.Find<Control>(item, "tbPercentageTax").Text = percentage;
+                FormDriver.Click(item, "tsTaxItem", "btnSave");
+            });
+            RunFromMenu<AccountsProj.Accounts.taxs.frmTaxIndex>("frmTaxIndex", driver, index =>
+            {
+                var view = Field<GridView>(index, "gvTaxIndex");
+                FormDriver.Click(index, "tsTaxIndex", "btnAdd");
+                TaxVO vat = Rows<TaxVO>(index, "gvTaxIndex").Single(o => o.EnglishName == "Value Added Tax");
+                Assert.Equal(15m, vat.PercentageTax);
+
+                percentage = "5";
+                view.FocusedRowHandle = Rows<TaxVO>(index, "gvTaxIndex").FindIndex(o => o.Id == vat.Id);
+                FormDriver.Click(index, "tsTaxIndex", "btnEdit");
+                Assert.Equal(5m, Rows<TaxVO>(index, "gvTaxIndex").Single(o => o.Id == vat.Id).PercentageTax);
+
+                view.FocusedRowHandle = Rows<TaxVO>(index, "gvTaxIndex").FindIndex(o => o.Id == vat.Id);
+                FormDriver.Click(index, "tsTaxIndex", "btnDelete");
+                Assert.DoesNotContain(Rows<TaxVO>(index, "gvTaxIndex"), o => o.Id == vat.Id);
+            });
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using global::AppServer.AppCode;
 using global::AppServer.BaseForm;
+using global::AppServer.Commons;
 using global::AppServer.Commons.CommForms;
 using global::AppServer.Commons.Documents;
 using global::Data.VO.HR.HRCommon;
@@ -19,7 +20,9 @@ namespace Enterprise.Tests.AppServer
     /// The shared screens of 002_AppServer, each opened as its caller opens it and driven through
     /// its own buttons: classifications (frmClassificationList / frmClassification), documents
     /// (frmDocumentList, frmDocumentItemMain, frmDocumentItem, a file attached
-    /// through the open-file dialog) and appointments (frmAppointmentList).
+    /// through the open-file dialog), appointments (frmAppointmentList) and a recurring schedule
+    /// with an added task (frmScheduleRecurring / frmRecurringTask, as frmFixedAsset opens them), templates
+    /// (frmTemplateIndex / frmTemplateItem) and the print dialog that a list's Print opens.
     /// </summary>
     public class CommonScreenTests : IClassFixture<TestDatabase>
     {
@@ -200,6 +203,108 @@ namespace Enterprise.Tests.AppServer
 
             Assert.True(location == "Clinic", string.Join(" | ", driver.Closed));
             Assert.Equal(-1, afterDelete);
+        }
+
+        [Fact]
+        public void RecurringScheduleAndAddedTask()
+        {
+            var asset = new global::Data.VO.FixedAsset.FixedAssetVO();
+            int scheduled = -1;
+            Func<Form, GridView> tasks = f => (GridView)FormDriver.Find<DevExpress.XtraGrid.GridControl>(f, "gcRecurringTasks").MainView;
+            var driver = new FormDriver()
+                .On("frmScheduleRecurring", f =>
+                {
+                    ((WinControls.WinComboBox)FormDriver.Find<Control>(f, "cbKinds")).SelectedValue = ScheduleRecurringVO.Kinds.Monthly;
+                    FormDriver.Find<Control>(f, "tbEvery").Text = "1";
+                    FormDriver.Find<Control>(f, "tbOccurrenceNumber").Text = "3";
+                    scheduled = tasks(f).RowCount;
+                    FormDriver.Find<Button>(f, "btnAddRecurringTask").PerformClick();
+                })
+                .On("frmRecurringTask", f =>
+                {
+                    FormDriver.Find<DateTimePicker>(f, "dtTaskDate").Value = DateTime.Today.AddYears(2);
+                    FormDriver.Find<Button>(f, "btnAddRecurringTask").PerformClick();
+                });
+            run(driver, host =>
+            {
+                // frmFixedAsset's auto calculation box, then its add-task button.
+                AppHelper.ScheduleRecurring = asset.ScheduleRecurring;
+                host.ShowFormDialog<frmScheduleRecurring>(asset, true);
+                asset.ScheduleRecurring = AppHelper.ScheduleRecurring;
+                AppHelper.Obj = null;
+                host.ShowFormDialog<frmRecurringTask>(asset, true);
+            });
+            AppHelper.ScheduleRecurring = null;
+
+            Assert.True(scheduled == 3, scheduled + " " + string.Join(" | ", driver.Closed));
+            // The asset's schedule lists the three made and the one added, numbered on.
+            Assert.Equal(new[] { 1, 2, 3, 4 }, asset.ScheduleRecurring.RecurringTasks.Select(o => o.TaskNumber));
+            Assert.Equal(DateTime.Today.AddYears(2), asset.ScheduleRecurring.RecurringTasks.Last().TaskDate.Date);
+            Assert.Same(asset, asset.ScheduleRecurring.FixedAsset);
+        }
+
+        [Fact]
+        public void TemplateAddEditDelete()
+        {
+            string name = "Rent terms " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string stage = "add", edited = null;
+            int afterDelete = 0;
+            var driver = new FormDriver().On("frmTemplateItem", f =>
+            {
+                if (stage == "add")
+                {
+                    ((WinControls.WinComboBox)FormDriver.Find<Control>(f, "cbKind")).SelectedValue = TemplateVO.Kinds.ContractCondition;
+                    FormDriver.Find<Control>(f, "tbLocalName").Text = name;
+                    FormDriver.Find<Control>(f, "tbEnglishName").Text = name;
+                }
+                else
+                    FormDriver.Find<Control>(f, "tbEnglishName").Text = "Lease terms";
+                FormDriver.Click(f, "tsTemplate", "btnSave");
+            });
+            run(driver, host =>
+            {
+                // As frmRunForm opens "frmTemplateIndex".
+                var index = (frmTemplateIndex)host.ShowFormIndex<frmTemplateIndex>(0, 0);
+                var view = (GridView)FormDriver.Find<DevExpress.XtraGrid.GridControl>(index, "gcTemplate").MainView;
+                Func<int> row = () => rowOf(view, o => ((TemplateVO)o).LocalName == name);
+                FormDriver.Click(index, "tsTemplate", "btnAdd");
+                Assert.True(row() >= 0, "the new template is listed");
+
+                stage = "edit";
+                view.FocusedRowHandle = row();
+                FormDriver.Click(index, "tsTemplate", "btnEdit");
+                edited = ((TemplateVO)view.GetRow(row())).EnglishName;
+
+                view.FocusedRowHandle = row();
+                FormDriver.Click(index, "tsTemplate", "btnDelete");
+                afterDelete = row();
+                index.Close();
+            }, "frmTemplateIndex");
+
+            Assert.True(edited == "Lease terms", string.Join(" | ", driver.Closed));
+            Assert.Equal(-1, afterDelete);
+        }
+
+        [Fact]
+        public void PrintDialogListsTheFormsReports()
+        {
+            new global::Data.DAO.Commons.ReportDAO().Persist(new ReportVO { FormID = "frmTemplateIndex", Number = 1, LocalName = "Template list", EnglishName = "Template list" });
+            string[] listed = null;
+            var driver = new FormDriver().On("frmPrintDialog", f =>
+            {
+                var view = (GridView)FormDriver.Find<DevExpress.XtraGrid.GridControl>(f, "gcPrintDialog").MainView;
+                listed = Enumerable.Range(0, view.RowCount).Select(i => ((ReportVO)view.GetRow(i)).FormID + ":" + ((ReportVO)view.GetRow(i)).LocalName).ToArray();
+                f.Close();
+            });
+            run(driver, host =>
+            {
+                var index = host.ShowFormIndex<frmTemplateIndex>(0, 0);
+                FormDriver.Click(index, "tsTemplate", "btnPrint");
+                index.Close();
+            }, "frmTemplateIndex");
+
+            // The form's saved report, then the blank row for a new layout.
+            Assert.Equal(new[] { "frmTemplateIndex:Template list", "frmTemplateIndex:" }, listed);
         }
 
         private static System.Collections.Generic.IEnumerable<Control> descendants(Control c) =>

@@ -329,6 +329,45 @@ namespace Enterprise.Tests.RealEstate
             Assert.Equal(13000m, entry.Sum(o => o.InputCredit));
         }
 
+        /// <summary>
+        /// Under the CurrentMonth setting the lease's rent is split as LeaseBE computes it: a daily
+        /// fee of 12000 / 365 = 32.88, the start month's 30 days (its end less the start) earned
+        /// and the other 335 days unearned; the entry voucher posts the two parts.
+        /// </summary>
+        [Fact]
+        public void LeaseRentIsSplitIntoEarnedAndUnearnedParts()
+        {
+            shop("Shop 3");
+            var dao = new RealEstateTemplateDAO();
+            var setting = RepositoryBase.Session.Query<RealEstateSettingVO>().Single();
+            setting.UnearnedRevenueKind = RealEstateSettingVO.UnearnedRevenueKinds.CurrentMonth;
+            dao.Persist(setting);
+            new Business.RealEstate.LeaseBE().ResetLeaseSetting();
+            List<string> seen;
+            try
+            {
+                seen = Run<frmLeaseItem>(leaseDriver(), Menu("frmLeaseItem"), lease =>
+                {
+                    fillLease(lease, "Shop 3");
+                    Click(lease, "tsLeaseItem", "btnLeaseCreate");
+                });
+            }
+            finally
+            {
+                setting = RepositoryBase.Session.Query<RealEstateSettingVO>().Single();
+                setting.UnearnedRevenueKind = RealEstateSettingVO.UnearnedRevenueKinds.NoDistribution;
+                dao.Persist(setting);
+                new Business.RealEstate.LeaseBE().ResetLeaseSetting();
+            }
+            var saved = leasesOf("Shop 3");
+            Assert.True(saved.Count == 1, string.Join(" | ", seen));
+            Assert.Equal(new[] { 32.88m, 11014.80m, 985.20m }, new[] { saved[0].DailyRentalFee, saved[0].UnearnedRevenueAmount, saved[0].EarnedRevenueAmount });
+            var entry = saved[0].EntryVoucher.VoucherItems;
+            Assert.Equal(985.20m, entry.Where(o => o.Account.Id == leaseData().Revenue.Id).Sum(o => o.InputCredit));
+            Assert.Equal(11014.80m, entry.Where(o => o.Account.Name == "Unearned rent").Sum(o => o.InputCredit));
+            Assert.Equal(13000m, entry.Sum(o => o.InputDebit));
+        }
+
         [Fact]
         public void SecondLeaseOfAUnitIsRefused()
         {
@@ -422,32 +461,16 @@ namespace Enterprise.Tests.RealEstate
         }
 
         [Fact]
-        public void DbgSelect()
-        {
-            leaseData();
-            var property = new MaintenanceContractPropertyVO { Code = "C", Number = 1, IdNumber = 1, IsDefault = 1, LocalName = "صيانة", EnglishName = "Service" };
-            new MaintenanceRequestDAO().Persist(property);
-            Run<MaintenanceApp.MaintenanceContract.frmMaintenanceContract>(new FormDriver(), main => new frmRunForm().ShowForm("frmMaintenanceContract", main, property.Id), contract =>
-            {
-            Console.WriteLine("DBG persist " + new global::Data.DAO.Settings.CustomerSupplierSettingDAO().Persist(new CustomerSupplierSettingVO()) + " tx " + RepositoryBase.Session.Transaction?.IsActive + " q " + new global::Data.DAO.Settings.CustomerSupplierSettingDAO().GetCustomerSupplierSetting() + " all " + RepositoryBase.Session.Query<CustomerSupplierSettingVO>().ToList().Count);
-            var f = new global::AppServer.BaseForm.frmServerSelect(global::AppServer.BaseForm.frmServerSelect.Kinds.Customer);
-            foreach (var m in new[] { "setLayout", "createGrid", "search" })
-                try { Invoke(f, m); Console.WriteLine("DBG ok " + m + " " + Field<GridView>(f, "gvSelect").RowCount); } catch (Exception ex) { Console.WriteLine("DBG " + m + " " + (ex.InnerException ?? ex)); }
-            });
-        }
-
-        [Fact]
         public void ContractIsMadeForACustomerThenCancelled()
         {
             leaseData();
             var property = new MaintenanceContractPropertyVO { Code = "C", Number = 1, IdNumber = 1, IsDefault = 1, LocalName = "صيانة", EnglishName = "Service" };
             new MaintenanceRequestDAO().Persist(property);
             Form window = null;
-            var driver = picking(o => { Console.WriteLine("DBG pick " + o); return ((AppBaseEntity)o).Name == "Tenant One"; }, o => ((MaintenanceContractVO)o).Customer?.Name == "Tenant One")
-                .On("frmServerSelect", f => { Console.WriteLine("DBG select " + global::AppServer.BaseForm.frmServerSelect.Kind + " rows " + Field<GridView>(f, "gvSelect").RowCount + " search '" + Field<Control>(f, "tbSearch").Text + "' acc " + ((global::AppServer.BaseForm.frmServerSelect)f).account?.Name + " combo " + Field<ComboBox>(f, "winComboBox1").SelectedValue + " br " + AppBaseEntity.UserCurrentStatic?.Branch?.Id + " n " + new AccountFDM().GetCustomerSupplier("", CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Account, null, true).Count + " all " + RepositoryBase.Session.Query<CustomerSupplierVO>().ToList().Count); try { Invoke(f, "search"); Console.WriteLine("DBG after " + Field<GridView>(f, "gvSelect").RowCount); } catch (Exception ex) { Console.WriteLine("DBG " + ex.InnerException); } f.Close(); })
+            string code = null;
+            var driver = picking(named("Tenant One"), o => ((MaintenanceContractVO)o).Code == code)
                 .On("frmContractCancel", f =>
                 {
-                    Console.WriteLine("DBG cancel");
                     Select(f, "stbMaintenanceContract");
                     Field<DateTimePicker>(f, "dtCanceledDate").Value = new DateTime(2023, 1, 20);
                     Click(f, "tsMain", "btnSave");
@@ -455,11 +478,9 @@ namespace Enterprise.Tests.RealEstate
                 });
             var seen = Run<MaintenanceApp.MaintenanceContract.frmMaintenanceContract>(driver, main => new frmRunForm().ShowForm("frmMaintenanceContract", window = main, property.Id), contract =>
             {
-                Console.WriteLine("DBG work " + contract.Text);
                 Select(contract, "stbCustomer");
-                Console.WriteLine("DBG selected " + Field<WinButtonEdit>(contract, "stbCustomer").Text);
+                code = Field<TextBox>(contract, "tbCode").Text;
                 Click(contract, "tsMaintenanceContract", "btnSave");
-                Console.WriteLine("DBG saved " + string.Join(" | ", Application.OpenForms.Cast<Form>().Select(f => f.Name + f.Visible)));
                 // The cancellation is a dialog of the menu (frmRunForm.ShowFormDialog).
                 Menu("frmContractCancel")(window);
             });

@@ -175,10 +175,12 @@ Console.Error.WriteLine("STEP 6");
 Console.Error.WriteLine("STEP 7");
                     WaitFor(() => form.Order != null);
 Console.Error.WriteLine("STEP 8");
+                    Console.Error.WriteLine("DBG0 " + form.IsDisposed + " " + Application.OpenForms.OfType<frmOrder>().Count());
                     FormDriver.Find<TextBox>(form, "tbClientName").Text = "Walk-in";
 Console.Error.WriteLine("STEP 9");
                     FormDriver.Find<Button>(form, "btnAddItems").PerformClick();
 Console.Error.WriteLine("STEP 10");
+                    Console.Error.WriteLine("DBG1 " + form.IsDisposed + " " + Application.OpenForms.OfType<frmOrder>().Count() + " " + form.Order.OrderItems.Count);
                     Field<GridView>(form, "gvItems").SetRowCellValue(0, "Quantity", 3m);
 Console.Error.WriteLine("STEP 11");
                     Console.Error.WriteLine("DBG " + form.IsDisposed + " " + (Field<ToolStrip>(form, "tsOrder") == null) + " " + string.Join(",", Field<ToolStrip>(form, "tsOrder")?.Items.Cast<ToolStripItem>().Select(o => o.Name) ?? new string[0]));
@@ -214,7 +216,7 @@ Console.Error.WriteLine("STEP 25");
                     invoice.Close();
 Console.Error.WriteLine("STEP 26");
                 }
-                catch (Exception ex) { Console.Error.WriteLine(ex); throw; }
+                catch (Exception ex) { Console.Error.WriteLine(ex + string.Join(" | ", driver.Closed)); throw; }
                 finally { host.Close(); }
             });
             host.Dispose();

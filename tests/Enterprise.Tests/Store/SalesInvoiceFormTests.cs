@@ -159,8 +159,7 @@ namespace Enterprise.Tests.Store
                     if (footer != null)
                         Assert.Equal(footer, new[] { Number(invoice, "tbInvoiceTotalGross"), Number(invoice, "tbInvoiceTaxTotal"), Number(invoice, "tbInvoiceTotalNet") });
                     Field<ToolStrip>(invoice, "tsInvoice").Items["btnSave"].PerformClick();
-                    WaitFor(() => !Field<bool>(invoice, "_requestIsSent"));
-                    Application.DoEvents();
+                    WaitFor(() => !Field<bool>(invoice, "_requestIsSent") && driver.Closed.Count > 0);
                 }
                 finally { invoice.Close(); host.Close(); }
             });

@@ -298,7 +298,7 @@ namespace Enterprise.Tests.Store
             Assert.Equal(7m, balance(box, _main));
             Assert.Equal(3m, balance(box, _shop));
 
-            Run<frmStockTransferIndex>(new FormDriver(), "frmStockTransferIndex", index =>
+            var seen = Run<frmStockTransferIndex>(new FormDriver().KeepOpen("frmStockTransfer"), "frmStockTransferIndex", index =>
             {
                 var grid = Field<GridView>(index, "gvReport");
                 Assert.True(Focus(grid, o => ((StockTransferVO)o).StoreTo.Id == _shop.Id && ((StockTransferVO)o).StockTransferProperty.EnglishName == property.EnglishName), "the transfer is not listed");
@@ -316,6 +316,7 @@ namespace Enterprise.Tests.Store
                 Click(opened, "tsTransfer", "btnSave");
                 opened.Close();
             });
+            Assert.Contains(seen, o => o.Contains("Saved successfully"));
             Assert.Equal(6m, balance(box, _main));
             Assert.Equal(4m, balance(box, _shop));
         }
@@ -354,6 +355,46 @@ namespace Enterprise.Tests.Store
             Assert.Equal(2, closed.Count);
             Assert.Empty(new ItemDAO().GetBy(_group.Id, "Nameless"));
             Assert.Empty(new ItemDAO().GetBy(_group.Id, "مكرر"));
+        }
+    
+        [Fact]
+        public void ItemsImportedFromAnExcelSheetThroughTheItemList()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "items-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var book = new ClosedXML.Excel.XLWorkbook())
+            {
+                var sheet = book.AddWorksheet("Items");
+                var cells = new object[] { "Code", "LocalName", "EnglishName", "GroupCode", "SalePrice", "IMP1", "مستورد", "Imported", "7", 20 };
+                for (int i = 0; i < cells.Length; i++) sheet.Cell(i / 5 + 1, i % 5 + 1).Value = cells[i];
+                book.SaveAs(file);
+            }
+            var driver = new FormDriver().KeepOpen("frmItemImport").On("DialogForm", picker =>
+            {
+                all(picker).OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                all(picker).OfType<Button>().First(b => b.Visible && b.Text.Replace("&", "") == "Open").PerformClick();
+            });
+            var closed = Run<frmItemIndex>(driver, "frmItemIndex", index =>
+            {
+                var imports = (ToolStripDropDownButton)Field<ToolStrip>(index, "tsItemIndex").Items["btnImports"];
+                imports.DropDownItems[0].PerformClick();
+                var import = Application.OpenForms.OfType<AccountsProj.Store.Imports.frmItemImport>().Single();
+                all(import).OfType<Button>().Single(b => b.Text == "Open Excel").PerformClick();
+                Wait();
+                all(import).OfType<Button>().Single(b => b.Text == "Import").PerformClick();
+                for (var end = DateTime.Now.AddSeconds(30); DateTime.Now < end && !driver.Closed.Any(o => o.Contains("imported")); ) Wait(100);
+                import.Close();
+            });
+            System.IO.File.Delete(file);
+            Assert.Contains(closed, o => o.Contains("1 have been imported"));
+            ItemVO item = new ItemDAO().GetItemByCode("IMP1");
+            Assert.Equal("Imported", item.EnglishName);
+            Assert.Equal(_group.Id, item.ItemGroup.Id);
+            Assert.Equal(20m, item.SalePrice);
+        }
+
+        static IEnumerable<Control> all(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));
         }
     }
 }

@@ -577,7 +577,7 @@ namespace Data.DAO.Accounts
                     {
                         Code = item[24].ToString(),
                         LocalName = item[25].ToString(),
-                        EnglishName = item[26].ToString(),
+                        EnglishName = item[26]?.ToString(),
                         ApproximateCost = (decimal)item[27],
                         Id = (System.Guid)item[28]
                     };

@@ -67,7 +67,7 @@ namespace Data.VO.School
             References(x => x.Student, "Student").Cascade.None().Not.LazyLoad();
             References(x => x.Guardian, "Guardian").Cascade.None().Not.LazyLoad();
             References(x => x.Bus, "Bus").Cascade.None().Not.LazyLoad();
-            References(x => x.Invoice, "Invoice").Cascade.None().Not.LazyLoad();
+            References(x => x.Invoice, "Invoice").Cascade.Merge().Not.LazyLoad();
             HasMany(e => e.Conditions)
                 .KeyColumn("EnrollmentManagement")
                 .Cascade.AllDeleteOrphan()
