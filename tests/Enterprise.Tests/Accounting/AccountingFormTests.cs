@@ -26,8 +26,12 @@ namespace Enterprise.Tests.Accounting
     /// dispatcher (frmRunForm) inside an MDI main window: the chart of accounts (frmAccountIndex
     /// with frmAccountItem) adds, edits and deletes an account, and refuses an account without a
     /// local name; a receipt entered and saved in frmVoucher shows in frmTrialBalance and
-    /// frmGeneralLedger with its sums; frmCurrencyIndex with frmCurrencyItem adds, edits and
-    /// deletes a currency.
+    /// frmGeneralLedger with its sums; frmCurrencyIndex with frmCurrencyItem adds, edits, adds
+    /// again after the edit and deletes a currency; frmOpeningBalance saves the current year's
+    /// opening balance, posted into frmTrialBalance; frmBankIndex adds a bank and frmChequesIndex
+    /// changes a received cheque's status through frmStatusChange; frmCostCenterIndex adds a cost
+    /// center whose voucher line shows in frmCostCenterTrialBalance and frmCostCenterReport;
+    /// frmTaxIndex with frmTaxItem adds, edits and deletes a tax.
     /// </summary>
     public class AccountingFormTests : IClassFixture<TestDatabase>
     {

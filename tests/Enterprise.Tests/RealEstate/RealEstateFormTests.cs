@@ -28,7 +28,9 @@ namespace Enterprise.Tests.RealEstate
     /// opens it: a unit type made on frmRealEstateTemplate is given to a unit added under a
     /// property (frmRealEstateList, frmRealEstateItem, frmRealEstateUnitList, frmRealEstateUnit);
     /// a unit is leased on frmLeaseItem with its entry voucher, and a second lease of the same unit
-    /// is refused; a maintenance request becomes a job that moves through its stages.
+    /// is refused, and under the CurrentMonth setting its rent is split into earned and unearned
+    /// parts; a maintenance request becomes a job that moves through its stages; a maintenance
+    /// contract made on frmMaintenanceContract is cancelled on the menu's frmContractCancel dialog.
     /// </summary>
     public partial class RealEstateFormTests : IClassFixture<TestDatabase>
     {
@@ -154,7 +156,8 @@ namespace Enterprise.Tests.RealEstate
             Run<frmRealEstateTemplateIndex>(driver, main => new frmRunForm { MdiParent = main }.ShowFormIndex<frmRealEstateTemplateIndex>(0, 0), index =>
             {
                 Click(index, "tsTemplate", "btnAdd");
-                Assert.Equal(new[] { "Two-room flat" }, Field<DataGridView>(index, "dgTemplate").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["Name"].Value));
+                // Other tests of the class may have made unit types (leaseData's "Shop") before.
+                Assert.Contains("Two-room flat", Field<DataGridView>(index, "dgTemplate").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["Name"].Value));
             });
 
             // The building, then a property under it, each through frmRealEstateItem.
@@ -198,7 +201,7 @@ namespace Enterprise.Tests.RealEstate
                     Assert.Equal(new[] { "Flat 1", "Tower A", "Two-room flat" }, new[] { unit.Name, unit.RealEstate.Name, unit.UnitType.Name });
                     units.Close();
                 });
-            var saved = RepositoryBase.Session.Query<RealEstateUnitVO>().ToList().Single();
+            var saved = RepositoryBase.Session.Query<RealEstateUnitVO>().ToList().Single(o => o.Name == "Flat 1");
             Assert.True("Two-room flat" == saved.UnitType?.Name, string.Join(" | ", seen));
             Assert.Equal("Block 1", saved.RealEstate.Name);
         }

@@ -26,7 +26,9 @@ namespace Enterprise.Tests.Store
     /// edited through frmItemIndex / frmItem, a store through frmStoreIndex / frmStoreItem, and a
     /// transfer of a type listed by frmStockTransferPropertyIndex typed into frmStockTransfer
     /// after a purchase (InvoiceFDM) put the stock in; the balance per store read back from the
-    /// movements and the transfer from frmStockTransferIndex. Then the rules they rest on.
+    /// movements, the transfer reopened from frmStockTransferIndex and edited; items imported
+    /// from a ClosedXML sheet through frmItemImport from the item list. Then the rules they rest
+    /// on: a transfer within one store, an item without a local name or with a taken code.
     /// </summary>
     public class StockFormTests : IClassFixture<TestDatabase>
     {
