@@ -121,8 +121,8 @@ namespace AccountsProj.Orders
         }
 
         /// <summary>
-        /// Adds a line for each item picked, in the item's main unit, at its purchase price for a
-        /// purchase order and its sale price otherwise.
+        /// Adds a line for each item picked, in the item's main unit and the property's store (else the
+        /// main store), at its purchase price for a purchase order and its sale price otherwise.
         /// </summary>
         void addItems()
         {
@@ -137,6 +137,7 @@ namespace AccountsProj.Orders
                 var line = new OrderItemVO();
                 line.Item = item;
                 line.Unit = units.FirstOrDefault(o => o.Item.Id == item.Id && o.ConversionRate == 1)?.Unit;
+                line.Store = _order.OrderProperty?.Store ?? _fdm.GetmainStore();
                 line.Quantity = 1;
                 line.ItemPrice = _order.OrderType == OrderVO.OrderTypes.Purchase ? item.PurchasePrice : item.SalePrice;
                 line.ItemSequence = _order.OrderItems.Count + 1;

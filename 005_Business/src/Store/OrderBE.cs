@@ -48,7 +48,8 @@ namespace Business.Store
             // A code taken meanwhile by another order moves on to the next free one.
             while (_dao.isCodeExist(order))
                 order.Code = Tools.StringLib.GetLastDigit(order.Code);
-            return _dao.Merge(order);
+            // A new order is saved itself, so that it gets its id (Merge saves a copy).
+            return order.Id == Guid.Empty ? _dao.Persist(order) : _dao.Merge(order);
         }
 
         /// <summary>

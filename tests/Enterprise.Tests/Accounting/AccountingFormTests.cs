@@ -10,6 +10,7 @@ using Data;
 using Data.DAO.Accounts;
 using Data.DAO.Settings;
 using Data.VO.Accounts;
+using Data.VO.Accounts.Allocation;
 using Data.VO.Settings;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -454,6 +455,92 @@ namespace Enterprise.Tests.Accounting
                 FormDriver.Click(index, "tsCurrency", "btnDelete");
                 Assert.DoesNotContain(Rows<CurrencyVO>(index, "gvCurrency"), o => o.Id == euro.Id);
             });
+        }
+
+        [Fact]
+        public void CustomerReceivableListedByAgeInTheAgingReport()
+        {
+            AccountVO root = LedgerRoot();
+            AccountVO receivable = NewAccount(root, "Aging Receivable");
+            receivable.AccountType = AccountVO.AccountTypes.Recivable;
+            new AccountFDM().Persist(receivable);
+            AccountVO sales = NewAccount(root, "Aging Sales");
+            var customer = new CustomerSupplierVO { Code = "AC1", Number = 1, LocalName = "Aging Client", EnglishName = "Aging Client",
+                Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Account = receivable };
+            new CustomerSupplierDAO().Persist(customer);
+            // A credit sale of 500 on 10 Jan 2023, posted through an entry voucher on the customer's account.
+            var fdm = new VoucherFDM();
+            if (fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher) == null)
+                new VoucherPropertiesFDM().CreateDefualtVouchers();
+            VoucherVO voucher = fdm.GetNew(VoucherVO.VoucherKinds.EntryVoucher, fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher));
+            voucher.VoucherDate = new DateTime(2023, 1, 10);
+            voucher.VoucherItems = new List<VoucherItemVO>
+            {
+                new VoucherItemVO { Account = receivable, InputDebit = 500, CustomerSupplier = customer, VoucherMain = voucher },
+                new VoucherItemVO { Account = sales, InputCredit = 500, VoucherMain = voucher }
+            };
+            fdm.Persist(voucher);
+
+            RunFromMenu<AccountsProj.Accounts.Reports.frmAccountAgingReport>("frmAccountAgingReport", new FormDriver(), report =>
+            {
+                Field<DateEdit>(report, "dtToDate").DateTime = new DateTime(2023, 3, 31);
+                Field<WinComboBox>(report, "cbKind").SelectedValue = AccountVO.AccountTypes.CUSTOMERS;
+                var pivot = Field<DevExpress.XtraPivotGrid.PivotGridControl>(report, "pivotGridControl1");
+                FormDriver.Click(report, "tsInvoiceVoucherReport", "btnRefresh");
+                WaitFor(() => pivot.DataSource != null);
+                // Five periods of 30 days back from 31 Mar: the sale of 10 Jan falls in "60 - 90".
+                var periods = ((IEnumerable<AccountAgingVO>)pivot.DataSource).Where(o => o.Id == customer.Id).ToList();
+                Assert.Equal(new[] { "> 120", "90 - 120", "60 - 90", "30 - 60", "0 - 30" }, periods.Select(o => o.DurationPeriod));
+                Assert.Equal(new[] { 0m, 0m, 500m, 0m, 0m }, periods.Select(o => o.BalancePeriod));
+                Assert.All(periods, o => Assert.Equal(500m, o.Debit));
+                Assert.Equal("AC1 - Aging Client", periods[0].CodeName);
+                // The pivot shows the customer as one row.
+                var grid = pivot.Controls.OfType<DataGridView>().Single();
+                Assert.Equal("AC1 - Aging Client", grid.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
+            });
+        }
+
+        [Fact]
+        public void AllocationOfAnAllocatorBalanceAddedAndSaved()
+        {
+            AccountVO root = LedgerRoot();
+            AccountVO shopA = NewAccount(root, "Rent Shop A"), shopB = NewAccount(root, "Rent Shop B");
+            AccountVO shared = NewAccount(root, "Shared Rent");
+            // An allocator account shares its balance 60 / 40 between the two shops, as frmAccountItem saves it.
+            shared.IsAccountAllocation = true;
+            shared.AccountSubAllocations = new List<AccountSubVO> { new AccountSubVO { Account = shopA, Percentage = 60 }, new AccountSubVO { Account = shopB, Percentage = 40 } };
+            new AccountFDM().Persist(shared);
+            new VoucherFDM().Persist(NewReceipt(new VoucherItemVO { Account = shared, InputDebit = 1000 }, NewAccount(root, "Rent Payer")));
+
+            var driver = new FormDriver().On("frmServerSelect", select =>
+            {
+                var grid = Field<GridView>(select, "gvSelect");
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(i => ((AccountVO)grid.GetRow(i)).Id == shared.Id);
+                select.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(select, null);
+            }).On("frmAccountAllocationItem", item =>
+            {
+                Field<DateEdit>(item, "dtVoucherDate").DateTime = new DateTime(2023, 1, 31);
+                Field<WinTextBox>(item, "tbNote").Text = "January rent";
+                typeof(WinButtonEdit).GetMethod("OnSelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<WinButtonEdit>(item, "stbAccountAllocation"), new object[] { EventArgs.Empty });
+                // The shops take their shares of the debit balance, the allocator gives it back on the credit side.
+                var rows = Rows<AccountAllocationItemVO>(item, "gvAccountAllocation").Where(o => o.Account != null).ToList();
+                Assert.Equal(new[] { 600m, 400m, 0m }, rows.Select(o => o.Debit));
+                Assert.Equal(new[] { 0m, 0m, 1000m }, rows.Select(o => o.Credit));
+                FormDriver.Click(item, "tsAccountAllocation", "btnSave");
+                FormDriver.Click(item, "tsAccountAllocation", "btnExit");
+            });
+            RunFromMenu<AccountsProj.Accounts.Allocation.frmAccountAllocationIndex>("frmAccountAllocationIndex", driver, index =>
+                FormDriver.Click(index, "tsAccountAllocation", "btnAdd"));
+
+            // The index lists the last year only; read back from 2023 through the same FDM.
+            var fdm = new FDM.Accounts.Allocation.AccountAllocationFDM();
+            var listed = fdm.GetAccountAllocations(new FDM.Accounts.Allocation.AccountAllocationFDM.Search { From = new DateTime(2023, 1, 1) }).Single();
+            Assert.Equal(1000m, listed.AllocationAmount);
+            Assert.Equal(shared.Code, listed.AccountAllocator.Code);
+            var saved = fdm.GetByAccountAllocationId(listed.Id);
+            Assert.Equal("January rent", saved.Note);
+            Assert.Equal(new[] { 600m, 400m, 0m }, saved.Voucher.VoucherItems.OrderBy(o => o.ItemOrder).Select(o => o.LocalDebit));
+            Assert.True(saved.Voucher.IsPost);
         }
 
         [Fact]

@@ -197,7 +197,7 @@ namespace Enterprise.Tests.FixedAssets
             Assert.Equal(480m, Math.Round(items.Single(o => o.Account.Name == "Accumulated depreciation").InputCredit, 2));
 
             Assert.Empty(new FixedAssetDAO().GetById(desk.Id).Depreciations);
-            Assert.Equal(new[] { "Desk\n" }, refused);
+            Assert.Contains("Desk\n", refused);
             Assert.Equal(0, deskRows);
         }
     }

@@ -70,8 +70,8 @@ namespace Business.Store.Manufacturing
         }
 
         /// <summary>
-        /// Order matters: the sale invoice is saved first, and if saving the purchase invoice then
-        /// fails, the sale invoice is unposted so no half-pair is left posted.
+        /// Both invoices are posted first, then saved once through the merge of the manufacturing
+        /// invoice (Cascade.All); if posting the purchase invoice fails, the sale invoice is unposted.
         /// </summary>
         public string Persist(ManufacturingInvoiceVO manufacturingInvoice)
         {
@@ -82,10 +82,10 @@ namespace Business.Store.Manufacturing
             manufacturingInvoice.SaleInvoice.UserEdited = AppBaseEntity.UserCurrentStatic;
             invoiceBE.invoiceValidation(manufacturingInvoice.SaleInvoice);
             invoiceBE.invoiceValidation(manufacturingInvoice.PurchaseInvoice);
-            invoiceBE.Persist(manufacturingInvoice.SaleInvoice, true);
+            invoiceBE.Persist(manufacturingInvoice.SaleInvoice, false);
             try
             {
-                invoiceBE.Persist(manufacturingInvoice.PurchaseInvoice, true);
+                invoiceBE.Persist(manufacturingInvoice.PurchaseInvoice, false);
             }
             catch (Exception ex)
             {

@@ -882,8 +882,8 @@ namespace Data.DAO.Store
             result.Add(Session.CreateQuery(@"
 			SELECT store.Id, store.LocalName, store.EnglishName, store.Code, store.Kind, store.IsMain
 			FROM StoreVO as store
-			WHERE store.Kind = :kind
-			ORDER BY store.Code").SetParameter("kind", store).List());
+			WHERE store.Kind = :kind OR :anyKind = 1
+			ORDER BY store.Code").SetParameter("kind", store).SetParameter("anyKind", store == StoreVO.Kinds.None ? 1 : 0).List());
             result.Add(Session.CreateQuery(@"
 			SELECT costCenter.Id, costCenter.LocalName, costCenter.EnglishName, costCenter.Code
 			FROM CostCenterVO as costCenter

@@ -1,0 +1,235 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using AccountsProj.Store.Manufacturing;
+using AppMain.Commons;
+using Data;
+using Data.DAO;
+using Data.DAO.Store;
+using Data.VO.Accounts;
+using Data.VO.Commons;
+using Data.VO.Store;
+using FDM.Accounts;
+using FDM.Store;
+using Data.VO.Store.Manufacturing;
+using DevExpress.XtraGrid.Views.Grid;
+using Enterprise.Tests.AppServer;
+using NHibernate.Linq;
+using WinControls;
+using Xunit;
+
+namespace Enterprise.Tests.Store
+{
+    /// <summary>
+    /// A manufacturing invoice typed into frmManufacturingInvoice as frmRunForm opens it, under the
+    /// default manufacturing type that frmManufacturingProperties makes: the product code typed into
+    /// the product grid brings in its raw items, the quantity scales them, Save posts both invoices;
+    /// the raw items' balances go down and the product's goes up; a raw item marked NoSaleZeroBalance
+    /// without enough stock makes InvoiceBE refuse the whole manufacturing invoice.
+    /// </summary>
+    public class ManufacturingFormTests : IClassFixture<TestDatabase>
+    {
+        static ItemAttributeVO _unit, _class;
+        static StoreVO _main;
+        static AccountVO _cash, _sales;
+        static TaxVO _vat;
+        static CurrencyVO _local;
+        static BranchVO _company;
+        static InvoicePropertiesVO _purchases;
+
+        public ManufacturingFormTests(TestDatabase database)
+        {
+            Assert.Same(database.Connection, Connection.CurrentConnection);
+            AppBaseEntity.RightToLeft = false;
+            if (_company != null)
+            {
+                AppBaseEntity.UserCurrentStatic.Company = _company;
+                return;
+            }
+            var user = new UserVO { LocalName = "بائع", EnglishName = "Seller", UserName = "seller", Password = "1", UserType = UserVO.UserTypes.Admin };
+            new UserDAO().Persist(user);
+            _company = new BranchVO { Code = "C1", LocalName = "الشركة", EnglishName = "Sample Trading", Type = BranchVO.Types.Company, TaxNumber = "300000000000003" };
+            new UserDAO().Persist(_company);
+            // As the login (UserBE) does: the signed-in user carries the company.
+            user.Company = _company;
+            AppBaseEntity.UserCurrentStatic = user;
+            new UserDAO().Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
+            new UserDAO().Persist(new global::Data.VO.Settings.TaxSettingVO { TaxEnable = true, LockTransactions = new DateTime(2000, 1, 1) });
+            var currencyFDM = new CurrencyFDM();
+            foreach (var type in new[] { CurrencyVO.Types.Local, CurrencyVO.Types.Main })
+            {
+                CurrencyVO currency = currencyFDM.GetNew();
+                currency.LocalName = currency.EnglishName = type.ToString();
+                currency.Type = type;
+                currency.Price = 1;
+                currencyFDM.Persist(currency);
+                if (type == CurrencyVO.Types.Local) _local = currency;
+            }
+            var accountFDM = new AccountFDM();
+            AccountVO root = accountFDM.GetNewAccount(null);
+            root.LocalName = root.EnglishName = "Ledger";
+            root.Type = AccountVO.NodeTypes.Main;
+            accountFDM.Persist(root);
+            root = accountFDM.GetBy(AccountVO.NodeTypes.Main, "Ledger").First();
+            _cash = account(accountFDM, root, "Cash");
+            _sales = account(accountFDM, root, "Sales");
+            var storeDao = new StoreDAO();
+            _unit = new ItemAttributeVO { Code = 1, LocalName = "حبة", EnglishName = "Piece", Kind = ItemAttributeVO.Kinds.Unit };
+            storeDao.Persist(_unit);
+            _class = new ItemAttributeVO { Code = 2, LocalName = "بضاعة", EnglishName = "Goods", Kind = ItemAttributeVO.Kinds.Class };
+            storeDao.Persist(_class);
+            _main = new StoreVO { Code = "1", Number = 1, LocalName = "الرئيسي", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };
+            storeDao.Persist(_main);
+            _vat = new TaxVO { Code = "VAT", LocalName = "ضريبة", EnglishName = "VAT", TaxKind = TaxVO.TaxKinds.Sale, PercentageTax = 15, AccountTax = account(accountFDM, root, "VAT") };
+            storeDao.Persist(_vat);
+        }
+
+        static AccountVO account(AccountFDM fdm, AccountVO root, string name)
+        {
+            AccountVO account = fdm.GetNewAccount(root);
+            account.LocalName = account.EnglishName = name;
+            fdm.Persist(account);
+            return fdm.GetBy(AccountVO.NodeTypes.Sub, name).First();
+        }
+
+        static InvoicePropertiesVO property(string code, InvoiceVO.Kinds kind)
+        {
+            var property = new InvoicePropertiesVO { Code = code, LocalName = code, EnglishName = code, InvoiceKind = kind, IsDefault = 1, IsPost = true, Currency = _local, Store = _main, DefaultTax = _vat, AccountDebit = _cash, AccountCredit = _sales };
+            new StoreDAO().Persist(property);
+            return property;
+        }
+
+        static ItemVO item(string code)
+        {
+            var item = new ItemVO { Code = code, Number = code, LocalName = code, EnglishName = code, SalePrice = 10, PurchasePrice = 4, ItemClass = _class, SaleAccount = _sales, CostAccount = _sales };
+            item.Units.Add(new ItemUnitVO { Item = item, Unit = _unit, ConversionRate = 1, SalePrice = 10, PurchasePrice = 4 });
+            new StoreDAO().Persist(item);
+            return item;
+        }
+
+        static void TypeCell(GridView grid, int row, string column, object text)
+        {
+            grid.FocusedRowHandle = row;
+            grid.FocusedColumn = grid.Columns[column];
+            grid.ShowEditor();
+            grid.EditingValue = text;
+            var editor = (Control)grid.ActiveEditor;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { new KeyEventArgs(Keys.Return) });
+            grid.CloseEditor();
+            Application.DoEvents();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.True(done(), "timed out");
+        }
+
+        static decimal Balance(ItemVO item)
+        {
+            return new InvoiceItemMovementDAO().GetItemBalance(new List<Guid> { item.Id }).FirstOrDefault(o => o.Key == item.Id).Value;
+        }
+
+        /// <summary>A posted purchase of quantity of item, saved through InvoiceFDM.</summary>
+        static void purchase(InvoicePropertiesVO property, ItemVO item, decimal quantity)
+        {
+            var fdm = new InvoiceFDM();
+            InvoiceVO invoice = fdm.GetNewInvoice(property);
+            var line = invoice.InvoiceItems[0];
+            line.Item = item;
+            line.Unit = _unit;
+            line.Store = _main;
+            line.Quantity = quantity;
+            line.ItemPrice = 4;
+            fdm.Persist(invoice);
+        }
+
+        /// <summary>
+        /// A product of two raw items (4 and 2 a piece), each bought 20 through a purchase invoice.
+        /// </summary>
+        static ItemVO[] product(string code, bool noSaleZeroBalance = false)
+        {
+            if (_purchases == null)
+            {
+                _purchases = property("PUR", InvoiceVO.Kinds.Purchase);
+                property("SAL", InvoiceVO.Kinds.Sale);
+            }
+            ItemVO wood = item(code + "W"), glue = item(code + "G"), chair = item(code);
+            wood.NoSaleZeroBalance = noSaleZeroBalance;
+            new StoreDAO().Persist(wood);
+            chair.ItemRaws.Add(new ItemRawVO { Item = wood, ItemParent = chair, Unit = _unit, Quantity = 4, ItemPrice = 4 });
+            chair.ItemRaws.Add(new ItemRawVO { Item = glue, ItemParent = chair, Unit = _unit, Quantity = 2, ItemPrice = 4 });
+            new StoreDAO().Persist(chair);
+            purchase(_purchases, wood, 20);
+            purchase(_purchases, glue, 20);
+            return new[] { wood, glue, chair };
+        }
+
+        /// <summary>
+        /// Opens the manufacturing types (which make the default type on their first opening) and
+        /// frmManufacturingInvoice as frmRunForm does, types the product code and quantity into the
+        /// product grid and clicks Save; returns what the driver closed.
+        /// </summary>
+        static List<string> Manufacture(string code, decimal quantity)
+        {
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            var driver = new FormDriver().KeepOpen("frmManufacturingInvoice");
+            driver.Run(host, () =>
+            {
+                new frmRunForm().ShowForm("frmManufacturingProperties", host);
+                Application.OpenForms.OfType<frmManufacturingProperties>().Last().Close();
+                new frmRunForm().ShowForm("frmManufacturingInvoice", host);
+                var form = Application.OpenForms.OfType<frmManufacturingInvoice>().Last();
+                try
+                {
+                    var grid = Field<GridView>(form, "gvPurchaseInvoice");
+                    WaitFor(() => grid.RowCount > 0);
+                    TypeCell(grid, 0, "Code", code);
+                    TypeCell(grid, 0, "Quantity", quantity);
+                    var tools = Field<ToolStrip>(form, "tsManufacturingInvoice");
+                    tools.Items["btnSave"].PerformClick();
+                    // A refusal shows an alert, which the driver closes on its next tick.
+                    var shown = DateTime.Now.AddSeconds(1);
+                    WaitFor(() => tools.Enabled && DateTime.Now > shown);
+                }
+                finally { form.Close(); host.Close(); }
+            });
+            host.Dispose();
+            return driver.Closed;
+        }
+
+        static int Saved(ItemVO product)
+        {
+            RepositoryBase.SessionClear();
+            return RepositoryBase.Session.Query<InvoiceItemVO>().Count(o => o.Item.Id == product.Id);
+        }
+
+        [Fact]
+        public void ManufacturingInvoiceConsumesTheRawItemsAndBringsInTheProduct()
+        {
+            ItemVO[] items = product("CHAIR");
+            Manufacture("CHAIR", 3);
+            Assert.Equal(1, Saved(items[2]));
+            Assert.Equal(new[] { 20m - 3 * 4, 20m - 3 * 2, 3m }, items.Select(Balance));
+        }
+
+        [Fact]
+        public void ManufacturingIsRefusedWhenARawItemThatMayNotGoBelowZeroLacksStock()
+        {
+            new global::Data.DAO.Commons.MessageDAO().Persist(new MessageVO { Number = (int)Business.BEException.MessageNumber.NoQuantityInStock, LocalName = "No stock", EnglishName = "No quantity in stock" });
+            ItemVO[] items = product("TABLE", true);
+            Assert.Contains(Manufacture("TABLE", 6), o => o.Contains("No quantity in stock"));
+            Assert.Equal(0, Saved(items[2]));
+            Assert.Equal(new[] { 20m, 20m, 0m }, items.Select(Balance));
+        }
+    }
+}
