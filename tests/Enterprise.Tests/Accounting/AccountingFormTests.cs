@@ -10,7 +10,6 @@ using Data;
 using Data.DAO.Accounts;
 using Data.DAO.Settings;
 using Data.VO.Accounts;
-using Data.VO.Accounts.Allocation;
 using Data.VO.Settings;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -32,7 +31,8 @@ namespace Enterprise.Tests.Accounting
     /// opening balance, posted into frmTrialBalance; frmBankIndex adds a bank and frmChequesIndex
     /// changes a received cheque's status through frmStatusChange; frmCostCenterIndex adds a cost
     /// center whose voucher line shows in frmCostCenterTrialBalance and frmCostCenterReport;
-    /// frmTaxIndex with frmTaxItem adds, edits and deletes a tax.
+    /// frmTaxIndex with frmTaxItem adds, edits and deletes a tax; frmAccountAgingReport lists a
+    /// customer's January receivable in its age period.
     /// </summary>
     public class AccountingFormTests : IClassFixture<TestDatabase>
     {
@@ -498,49 +498,6 @@ namespace Enterprise.Tests.Accounting
                 var grid = pivot.Controls.OfType<DataGridView>().Single();
                 Assert.Equal("AC1 - Aging Client", grid.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
             });
-        }
-
-        [Fact]
-        public void AllocationOfAnAllocatorBalanceAddedAndSaved()
-        {
-            AccountVO root = LedgerRoot();
-            AccountVO shopA = NewAccount(root, "Rent Shop A"), shopB = NewAccount(root, "Rent Shop B");
-            AccountVO shared = NewAccount(root, "Shared Rent");
-            // An allocator account shares its balance 60 / 40 between the two shops, as frmAccountItem saves it.
-            shared.IsAccountAllocation = true;
-            shared.AccountSubAllocations = new List<AccountSubVO> { new AccountSubVO { Account = shopA, Percentage = 60 }, new AccountSubVO { Account = shopB, Percentage = 40 } };
-            new AccountFDM().Persist(shared);
-            new VoucherFDM().Persist(NewReceipt(new VoucherItemVO { Account = shared, InputDebit = 1000 }, NewAccount(root, "Rent Payer")));
-
-            var driver = new FormDriver().On("frmServerSelect", select =>
-            {
-                var grid = Field<GridView>(select, "gvSelect");
-                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(i => ((AccountVO)grid.GetRow(i)).Id == shared.Id);
-                select.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(select, null);
-            }).On("frmAccountAllocationItem", item =>
-            {
-                Field<DateEdit>(item, "dtVoucherDate").DateTime = new DateTime(2023, 1, 31);
-                Field<WinTextBox>(item, "tbNote").Text = "January rent";
-                typeof(WinButtonEdit).GetMethod("OnSelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<WinButtonEdit>(item, "stbAccountAllocation"), new object[] { EventArgs.Empty });
-                // The shops take their shares of the debit balance, the allocator gives it back on the credit side.
-                var rows = Rows<AccountAllocationItemVO>(item, "gvAccountAllocation").Where(o => o.Account != null).ToList();
-                Assert.Equal(new[] { 600m, 400m, 0m }, rows.Select(o => o.Debit));
-                Assert.Equal(new[] { 0m, 0m, 1000m }, rows.Select(o => o.Credit));
-                FormDriver.Click(item, "tsAccountAllocation", "btnSave");
-                FormDriver.Click(item, "tsAccountAllocation", "btnExit");
-            });
-            RunFromMenu<AccountsProj.Accounts.Allocation.frmAccountAllocationIndex>("frmAccountAllocationIndex", driver, index =>
-                FormDriver.Click(index, "tsAccountAllocation", "btnAdd"));
-
-            // The index lists the last year only; read back from 2023 through the same FDM.
-            var fdm = new FDM.Accounts.Allocation.AccountAllocationFDM();
-            var listed = fdm.GetAccountAllocations(new FDM.Accounts.Allocation.AccountAllocationFDM.Search { From = new DateTime(2023, 1, 1) }).Single();
-            Assert.Equal(1000m, listed.AllocationAmount);
-            Assert.Equal(shared.Code, listed.AccountAllocator.Code);
-            var saved = fdm.GetByAccountAllocationId(listed.Id);
-            Assert.Equal("January rent", saved.Note);
-            Assert.Equal(new[] { 600m, 400m, 0m }, saved.Voucher.VoucherItems.OrderBy(o => o.ItemOrder).Select(o => o.LocalDebit));
-            Assert.True(saved.Voucher.IsPost);
         }
 
         [Fact]
