@@ -122,6 +122,8 @@ namespace Enterprise.Tests.RealEstate
                 try
                 {
                     open(main);
+                    // Mono's MDI manager may throw while it places a new child (seen on frmLeaseItem); that child never opens, so it is opened again.
+                    if (!Application.OpenForms.OfType<T>().Any()) open(main);
                     work(Application.OpenForms.OfType<T>().Last());
                 }
                 finally
