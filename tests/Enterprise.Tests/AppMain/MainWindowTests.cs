@@ -216,7 +216,7 @@ namespace Enterprise.Tests.AppMain
         {
             string userName = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var given = new[] { "Accounts_Page", "Accounts_PageGroup", "frmAccountIndex", "frmCurrencyIndex" };
-            var driver = new FormDriver().On("frmUserItem", item =>
+            var driver = new FormDriver().KeepOpen("frmUsersIndex").KeepOpen("frmUserTypeAuthentication").On("frmUserItem", item =>
             {
                 FormDriver.Find<TextBox>(item, "tbCode").Text = userName;
                 FormDriver.Find<TextBox>(item, "tbUserName").Text = userName;
