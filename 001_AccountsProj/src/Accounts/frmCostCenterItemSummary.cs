@@ -13,8 +13,8 @@ using FDM.Accounts;
 namespace AccountsProj.Accounts
 {
     /// <summary>
-    /// The cost center summary: the movements of the chosen account by cost center in a period,
-    /// through TeacherFDM.GetCostCenterBy.
+    /// The cost center summary: the movements of the chosen cost center (all when none is chosen)
+    /// in a period, through TeacherFDM.GetCostCenterBy.
     /// </summary>
     public partial class frmCostCenterItemSummary : AppFormBase
     {
@@ -53,8 +53,8 @@ namespace AccountsProj.Accounts
         }
 
         /// <summary>
-        /// The chosen account, cost center and customer narrow the movements; an empty choice
-        /// leaves that filter out.
+        /// The chosen cost center (the id GetCostCenterBy reads as AccountId) narrows the
+        /// movements; an empty choice leaves that filter out.
         /// </summary>
         private async void refreshGrid()
         {
@@ -83,7 +83,7 @@ namespace AccountsProj.Accounts
                 {
                     _search.CustomerIds.Add(customerSupplier.Id);
                 }
-                _search.AccountId = account == null ? Guid.Empty : account.Id;
+                _search.AccountId = costCenter == null ? Guid.Empty : costCenter.Id;
                 _list = _fdm.GetCostCenterBy(_search);
                 gcTeacher.DataSource = _list;
                 gvTeacher.RefreshData();

@@ -576,12 +576,6 @@ namespace AccountsProj.Accounts
                 if (customerSupplierId != Guid.Empty)
                 {
                     account = _fdm.GetCustomerSupplierBy(customerSupplierId);
-                    // New records are never placed directly under a root node; the parent is
-                    // cleared and the add form receives none.
-                    if (account.NodeType == CustomerSupplierVO.NodeTypes.RootNode)
-                    {
-                        account = null;
-                    }
                 }
             }
             else if (gvCustSuppIndex.FocusedRowHandle > 0)

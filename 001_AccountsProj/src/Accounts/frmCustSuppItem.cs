@@ -75,7 +75,7 @@ namespace AccountsProj.Accounts
             txtCode.Text = _entity.Code;
             txtName.Text = _entity.LocalName;
             txtEnglishName.Text = _entity.EnglishName;
-            cmbKind.SelectedIndex = Array.IndexOf(Enum.GetValues(typeof(CustomerSupplierVO.Kinds)), _entity.Kind);
+            cmbKind.SelectedItem = _entity.Kind.ToString();
             txtCellPhone.Text = _entity.CellPhone;
             txtEmail.Text = _entity.Email;
             txtTaxNumber.Text = _entity.TaxNumber;
@@ -105,7 +105,7 @@ namespace AccountsProj.Accounts
             _entity.CreditDays = txtCreditDaysValue;
             _entity.IsActive = chkIsActive.Checked;
             _entity.Note = txtNote.Text;
-            AppHelper.ShowMessage(this, _fdm.Persist(_entity, _entity.Id == Guid.Empty));
+            AppHelper.ShowMessage(this, _fdm.Persist(_entity, _entity.AddAcountByDefault));
             Close();
         }
 

@@ -196,9 +196,8 @@ namespace AccountsProj.Accounts
                 tbTaxNumber.Text = _custSupp.TaxNumber;
                 dtDateOfBirth.DateTime = _custSupp.DateOfBirth;
                 stbDiscount.Text = _custSupp.Discount?.Name;
-                // Reads .Value directly, so a record whose expiry date has no value throws here
-                // and the catch below shows the exception instead of loading the rest.
-                dtDiscountCardExpiryDate.Value = _custSupp.DiscountCardExpiryDate.Value;
+                // A record with no card expiry date keeps the picker's date.
+                dtDiscountCardExpiryDate.Value = _custSupp.DiscountCardExpiryDate ?? dtDiscountCardExpiryDate.Value;
                 tbDiscountCardNumber.Text = _custSupp.DiscountCardNumber;
                 tbWorkAdrees.Text = _custSupp.WorkAdrees;
 

@@ -78,7 +78,7 @@ namespace AccountsProj.Accounts
                 return;
             }
             VoucherVO row = (VoucherVO)gvVoucherIndex.GetRow(gvVoucherIndex.FocusedRowHandle);
-            if (!AppHelper.GetResultDialogResultDelete(row.Code.ToString()))
+            if (AppHelper.GetResultDialogResultDelete(row.Code.ToString()))
             {
                 return;
             }

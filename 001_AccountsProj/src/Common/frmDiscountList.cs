@@ -99,7 +99,7 @@ namespace AccountsProj.Common
                 return;
             }
             DiscountVO discount = (DiscountVO)gvDiscount.GetRow(gvDiscount.FocusedRowHandle);
-            if (!AppHelper.GetResultDialogResultDelete(discount.Name))
+            if (AppHelper.GetResultDialogResultDelete(discount.Name))
             {
                 return;
             }

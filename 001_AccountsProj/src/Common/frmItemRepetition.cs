@@ -65,11 +65,11 @@ namespace AccountsProj.Common
         }
         private void stbCostCenter_SelectClick(object sender, EventArgs e)
         {
-            var tempCostCenter = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.Customer) as CostCenterVO; if (tempCostCenter != null) repetition.CostCenter = tempCostCenter;
+            var tempCostCenter = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.CostCenter) as CostCenterVO; if (tempCostCenter != null) repetition.CostCenter = tempCostCenter;
         }
         private void stbItem_SelectClick(object sender, EventArgs e)
         {
-            var tempItem = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.Customer) as ItemVO; if (tempItem != null) repetition.Item = tempItem;
+            var tempItem = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.Item) as ItemVO; if (tempItem != null) repetition.Item = tempItem;
         }
         private void tsItemRepetition_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {

@@ -1240,6 +1240,7 @@ namespace Business.Accounts
             }
             if (voucher.VoucherKind == VoucherVO.VoucherKinds.EntryVoucher ||
                 voucher.VoucherKind == VoucherVO.VoucherKinds.OpeningBalance ||
+                voucher.VoucherKind == VoucherVO.VoucherKinds.ChequeVoucher ||
                 voucher.VoucherKind == VoucherVO.VoucherKinds.ScheduleVoucher ||
                 voucher.VoucherKind == VoucherVO.VoucherKinds.PostDatedCheque)
             {

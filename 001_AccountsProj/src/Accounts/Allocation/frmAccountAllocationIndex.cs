@@ -124,6 +124,8 @@ namespace AccountsProj.Accounts.Allocation
                     Close();
                     break;
                 case "btnAdd":
+                    // A new allocation starts from no Id (an edit leaves its Id set).
+                    AppHelper.Id = Guid.Empty;
                     ShowFormDialog<frmAccountAllocationItem>();
                     // The grid is reloaded after the dialog returns so an added or edited row
                     // appears. A cancelled dialog still causes a reload.
@@ -172,8 +174,7 @@ namespace AccountsProj.Accounts.Allocation
             var selected = gvAccountAllocation.GetRow(gvAccountAllocation.FocusedRowHandle) as AccountAllocationVO;
             if (selected == null)
                 return;
-            // The selected Id is handed to the item dialog through AppHelper.Id. The Add path
-            // never sets it here.
+            // The selected Id is handed to the item dialog through AppHelper.Id.
             AppHelper.Id = selected.Id;
             ShowFormDialog<frmAccountAllocationItem>();
         }

@@ -63,10 +63,10 @@ namespace AccountsProj.Accounts.BankReconciliation
         }
 
         /// <summary>
-        /// Adds the chosen account's movements up to the reconciliation date that this
-        /// reconciliation does not hold yet, unmarked.
+        /// Adds the chosen account's movements up to the reconciliation date that no reconciliation
+        /// has reconciled and this one does not hold yet, unmarked.
         /// </summary>
-        private async void loadMovements()
+        private void loadMovements()
         {
             try
             {
@@ -75,9 +75,8 @@ namespace AccountsProj.Accounts.BankReconciliation
                 {
                     return;
                 }
-                TeacherFDM.Search search = new TeacherFDM.Search { From = new DateTime(2000, 1, 1), To = dtReconciliationDate.DateTime, Currency = new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.Local) };
-                search.accountIds.Add(account.Id);
-                IList<TeacherVO> teachers = await new TeacherFDM().GetGeneralLedgerBy(search);
+                // Movements already reconciled in a saved reconciliation are left out (ReconciliationDAO.GetTeacherBy).
+                IList<TeacherVO> teachers = new Data.DAO.BankReconciliation.ReconciliationDAO().GetTeacherBy("", new List<Guid> { account.Id }, new List<Guid>(), new List<Guid>(), new DateTime(2000, 1, 1), dtReconciliationDate.DateTime, null, null);
                 foreach (TeacherVO teacher in teachers.Where(o => o.Id != Guid.Empty && o.Account != null && o.Account.Id == account.Id))
                 {
                     if (!_lines.Any(o => o.Teacher != null && o.Teacher.Id == teacher.Id))
@@ -112,7 +111,7 @@ namespace AccountsProj.Accounts.BankReconciliation
 
         private void delete()
         {
-            if (_reconciliation.Id == Guid.Empty || !AppHelper.GetResultDialogResultDelete(_reconciliation.Code))
+            if (_reconciliation.Id == Guid.Empty || AppHelper.GetResultDialogResultDelete(_reconciliation.Code))
             {
                 return;
             }

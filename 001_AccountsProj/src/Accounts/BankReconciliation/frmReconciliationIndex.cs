@@ -37,7 +37,7 @@ namespace AccountsProj.Accounts.BankReconciliation
 
         private void refreshGrid()
         {
-            _search.Code = tsReconciliation.Items["tbSearch"].Text;
+            _search.Note = tsReconciliation.Items["tbSearch"].Text;
             _search.From = dtFromDate.DateTime;
             _search.To = dtToDate.DateTime;
             _list = _fdm.GetReconciliationBy(_search);
@@ -70,7 +70,7 @@ namespace AccountsProj.Accounts.BankReconciliation
                 return;
             }
             ReconciliationVO reconciliation = (ReconciliationVO)gvReconciliation.GetRow(gvReconciliation.FocusedRowHandle);
-            if (!AppHelper.GetResultDialogResultDelete(reconciliation.Code))
+            if (AppHelper.GetResultDialogResultDelete(reconciliation.Code))
             {
                 return;
             }

@@ -80,6 +80,7 @@ namespace AccountsProj.Accounts.Reports
                 _search.To = dtToDate.DateTime;
                 _search.ShowZeroAccount = chkShowZeroAccount.Checked;
                 _search.ShowParent = chkShowParent.Checked;
+                _search.TreeLevel = 100;
                 _search.AccountTypeReport = cmbType.SelectedIndex < 0 ? 0 : cmbType.SelectedIndex;
                 _list = _fdm.GetBalanceSheet(_search);
                 gcReport.DataSource = _list;

@@ -59,6 +59,7 @@ namespace AccountsProj.Accounts.Reports
             }
             catch (Exception ex)
             {
+                Console.WriteLine("DEBUGX " + ex);
                 AppHelper.ShowException(this, ex);
             }
         }

@@ -82,6 +82,8 @@ namespace AccountsProj.Accounts.Representative
             _entity.IdNumber = txtIdNumber.Text;
             _entity.Parent = lkpParent.GetSelectedDataRow() as RepresentativeVO;
             _entity.CustomerSupplier = lkpCustomerSupplier.GetSelectedDataRow() as CustomerSupplierVO;
+            // One without a group is a group itself (the list's tree); one in a group is listed in its grid.
+            _entity.NodeType = _entity.Parent == null ? AccountVO.NodeTypes.Main : AccountVO.NodeTypes.Sub;
             _entity.Note = txtNote.Text;
             AppHelper.ShowMessage(this, _fdm.Persist(_entity));
             Close();

@@ -469,7 +469,7 @@ namespace Data.DAO.Accounts
                 .SetParameter("branch", branch != null ? branch.Id : System.Guid.NewGuid())
                 .SetParameter("AllBranches", branch != null ? 0 : 1)
                 .SetParameter("fromDate", fromDate)
-                .SetParameterList("accTypes", accountTypes == null ? new List<int>() { 1 } : accountTypes)
+                .SetParameterList("accTypes", (accountTypes ?? new List<int>() { 1 }).Select(o => (AccountVO.AccountTypes)o).ToList(), new NHibernate.Type.EnumStringType<AccountVO.AccountTypes>())
                 .SetParameter("AllAccountType", accountTypes != null ? 0 : 1)
                 .SetParameterList("costCenterIds", costCenterIds.Count == 0 ? new List<System.Guid> { System.Guid.Empty } : costCenterIds)
                 .SetParameter("AllcostCenter", costCenterIds.Count == 0 ? 1 : 0)
@@ -502,7 +502,7 @@ namespace Data.DAO.Accounts
                 .SetParameter("branch", branch != null ? branch.Id : System.Guid.NewGuid())
                 .SetParameter("AllBranches", branch != null ? 0 : 1)
                 .SetParameter("fromDate", fromDate)
-                .SetParameterList("accTypes", accountTypesIncomeStatment == null ? new List<int>() { 999 } : accountTypesIncomeStatment)
+                .SetParameterList("accTypes", (accountTypesIncomeStatment ?? new List<int>() { 999 }).Select(o => (AccountVO.AccountTypes)o).ToList(), new NHibernate.Type.EnumStringType<AccountVO.AccountTypes>())
                 .SetParameterList("costCenterIds", costCenterIds.Count == 0 ? new List<System.Guid> { System.Guid.Empty } : costCenterIds)
                 .SetParameter("AllcostCenter", costCenterIds.Count == 0 ? 1 : 0)
                 .SetParameter("toDate", toDate)
@@ -591,7 +591,7 @@ namespace Data.DAO.Accounts
 			")
                 .SetParameter("branch", branch != null ? branch.Id : System.Guid.NewGuid())
                 .SetParameter("toDate", toDate)
-                .SetParameterList("accTypes", Data.VO.Accounts.AccountTypes_Report.getAccountTypesBalanceSheet())
+                .SetParameterList("accTypes", Data.VO.Accounts.AccountTypes_Report.getAccountTypesBalanceSheet().Select(o => (AccountVO.AccountTypes)o).ToList(), new NHibernate.Type.EnumStringType<AccountVO.AccountTypes>())
                 .SetReadOnly(true);
             multw.Add(query1);
             var list = await multw.ListAsync();

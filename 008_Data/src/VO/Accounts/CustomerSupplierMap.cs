@@ -52,7 +52,7 @@ namespace Data.VO.Accounts
             References(x => x.Parent, "Parent").Cascade.None();
             References(x => x.Classification, "Classification").Cascade.None();
             // A new customer's own account is saved with it (CustomerSupplierBE creates it).
-            References(x => x.Account, "Account").Cascade.SaveUpdate();
+            References(x => x.Account, "Account").Cascade.Merge();
             References(x => x.Bank, "Bank").Cascade.None();
             References(x => x.Nationality, "Nationality").Cascade.None();
             References(x => x.Branch, "Branch").Cascade.None();

@@ -65,7 +65,7 @@ namespace Data.DAO.Accounts.Reports
 			.SetParameter("branch", branch != null ? branch.Id : Guid.NewGuid())
 			.SetParameter("AllBranches", branch != null ? 0 : 1)
 			.SetParameter("fromDate", fromDate)
-			.SetParameterList("accTypes", accountTypes == null ? new List<int>() { 999 } : accountTypes)
+			.SetParameterList("accTypes", new List<int>(accountTypes).ConvertAll(o => (AccountVO.AccountTypes)o), new NHibernate.Type.EnumStringType<AccountVO.AccountTypes>())
 			.SetParameter("toDate", toDate)
 			.SetReadOnly(true);
 

@@ -93,8 +93,8 @@ namespace Data.VO.Accounts.Allocation
             Map(e => e.Kind);
             References(x => x.AccountAllocator, "AccountAllocator").Cascade.None().Not.LazyLoad();
             References(x => x.Branch, "Branch").Cascade.None();
-            // The voucher is saved by VoucherBE before the allocation is merged.
-            References(x => x.Voucher, "Voucher").Cascade.None();
+            // VoucherBE leaves a cascade-save voucher to the allocation's merge.
+            References(x => x.Voucher, "Voucher").Cascade.Merge();
             HasMany(e => e.AccountAllocationItems).KeyColumn("AccountAllocationParent").Inverse().Cascade.AllDeleteOrphan().Not.LazyLoad();
         }
     }

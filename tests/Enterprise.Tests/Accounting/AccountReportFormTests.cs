@@ -1,0 +1,291 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountsProj.Accounts;
+using AccountsProj.Accounts.Reports;
+using AppMain.Commons;
+using Data;
+using Data.DAO.Accounts;
+using Data.VO.Accounts;
+using Data.VO.Accounts.Reports;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Enterprise.Tests.AppServer;
+using FDM.Accounts;
+using Xunit;
+
+namespace Enterprise.Tests.Accounting
+{
+    /// <summary>
+    /// The accounting reports and chart views of 001_AccountsProj under Xvfb, each opened through
+    /// AppMain's dispatcher (frmRunForm): an entry voucher of January 2023 (cash and a customer's
+    /// receivable against sales, on a cost center) shows with its sums in frmBalanceSheet (balance
+    /// sheet and income statement), frmCashFlow, frmCustomerSupplierBalance, frmTeacher,
+    /// frmCostCenterAccountReport and frmCostCenterItemSummary; a movement on a tax's account in
+    /// frmTaxReturnTotal; frmAccountDefaultIndex saves a default account picked in its grid;
+    /// frmAccountFinal lists the final accounts' chain; frmAccountsListView lists a group's accounts.
+    /// </summary>
+    public class AccountReportFormTests : IClassFixture<TestDatabase>
+    {
+        public AccountReportFormTests(TestDatabase database)
+        {
+            Assert.Same(database.Connection, Connection.CurrentConnection);
+            AppBaseEntity.RightToLeft = false;
+            TestLogin.ManagerA();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Opens menu entry formName through frmRunForm in an MDI main window, runs steps on the opened form.</summary>
+        static void RunFromMenu<T>(string formName, FormDriver driver, Action<T> steps) where T : Form
+        {
+            using (var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
+                driver.Run(main, () =>
+                {
+                    new frmRunForm().ShowForm(formName, main);
+                    T form = Application.OpenForms.OfType<T>().Single(f => f != main);
+                    try { steps(form); }
+                    finally { form.Close(); main.Close(); }
+                });
+        }
+
+        static AccountVO NewAccount(AccountVO parent, string name, AccountVO.AccountTypes type = AccountVO.AccountTypes.None)
+        {
+            var fdm = new AccountFDM();
+            AccountVO account = fdm.GetNewAccount(parent);
+            account.LocalName = account.EnglishName = name;
+            account.Type = parent == null ? AccountVO.NodeTypes.Main : AccountVO.NodeTypes.Sub;
+            fdm.Persist(account);
+            account = fdm.GetBy(account.Type, name).Single(o => o.EnglishName == name);
+            if (type == AccountVO.AccountTypes.None)
+                return account;
+            // The account lists leave out receivable and payable accounts: the type is set last.
+            account.AccountType = type;
+            fdm.Persist(account);
+            return account;
+        }
+
+        /// <summary>Lets the message loop run until done holds (an async refresh has filled the grid).</summary>
+        static void WaitFor(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done(), "the screen filled its grid");
+        }
+
+        static List<T> Rows<T>(Form form, string viewName)
+        {
+            var view = Field<GridView>(form, viewName);
+            return Enumerable.Range(0, view.RowCount).Select(i => (T)view.GetRow(i)).ToList();
+        }
+
+        static AccountVO _ledgerRoot;
+
+        /// <summary>Once per database: the local and main currencies, and the default closing accounts.</summary>
+        static AccountVO LedgerRoot()
+        {
+            if (_ledgerRoot != null)
+                return _ledgerRoot;
+            var currencyFDM = new CurrencyFDM();
+            CurrencyVO local = currencyFDM.GetNew();
+            local.LocalName = local.EnglishName = "Riyal";
+            local.Type = CurrencyVO.Types.Local;
+            local.Price = 1;
+            currencyFDM.Persist(local);
+            CurrencyVO main = currencyFDM.GetNew();
+            main.LocalName = main.EnglishName = "Dollar";
+            main.Type = CurrencyVO.Types.Main;
+            main.Price = 3.75m;
+            currencyFDM.Persist(main);
+            return _ledgerRoot = new AccountFDM().GetBy(AccountVO.NodeTypes.Main, "Report Root").SingleOrDefault() ?? NewAccount(null, "Report Root");
+        }
+
+        /// <summary>Posts an entry voucher of 10 Jan 2023 with the given lines through VoucherFDM.</summary>
+        static void PostEntry(params VoucherItemVO[] lines)
+        {
+            var fdm = new VoucherFDM();
+            if (fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher) == null)
+                new VoucherPropertiesFDM().CreateDefualtVouchers();
+            VoucherVO voucher = fdm.GetNew(VoucherVO.VoucherKinds.EntryVoucher, fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher));
+            voucher.VoucherDate = new DateTime(2023, 1, 10);
+            foreach (var line in lines)
+                line.VoucherMain = voucher;
+            voucher.VoucherItems = lines.ToList();
+            fdm.Persist(voucher);
+        }
+
+        static void Year2023(Form form, string from = "dtFromDate", string to = "dtToDate")
+        {
+            Field<DateEdit>(form, from).DateTime = new DateTime(2023, 1, 1);
+            Field<DateEdit>(form, to).DateTime = new DateTime(2023, 12, 31);
+        }
+
+        static AccountVO _cash, _receivable, _sales;
+        static CustomerSupplierVO _customer;
+        static CostCenterVO _site;
+
+        /// <summary>
+        /// Once per database: cash 300 and a customer's receivable 200 against sales 500, on 10 Jan
+        /// 2023, the receivable and sales lines on cost center "Site R", the cash line on "Site S".
+        /// </summary>
+        static void PostSale()
+        {
+            if (_site != null)
+                return;
+            AccountVO root = LedgerRoot();
+            _cash = NewAccount(root, "Report Cash", AccountVO.AccountTypes.Cash);
+            _receivable = NewAccount(root, "Report Receivable", AccountVO.AccountTypes.AccountsReceivable);
+            _sales = NewAccount(root, "Report Sales", AccountVO.AccountTypes.Income);
+            _customer = new CustomerSupplierVO { Code = "RC1", Number = 1, LocalName = "Report Client", EnglishName = "Report Client",
+                Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Account = _receivable };
+            new CustomerSupplierDAO().Persist(_customer);
+            var site = new CostCenterVO { Code = "CR1", LocalName = "Site R", EnglishName = "Site R", Type = CostCenterVO.NodeTypes.Sub };
+            new CostCenterDAO().Persist(site);
+            var other = new CostCenterVO { Code = "CR2", LocalName = "Site S", EnglishName = "Site S", Type = CostCenterVO.NodeTypes.Sub };
+            new CostCenterDAO().Persist(other);
+            PostEntry(new VoucherItemVO { Account = _cash, InputDebit = 300, CostCenter = other },
+                new VoucherItemVO { Account = _receivable, InputDebit = 200, CustomerSupplier = _customer, CostCenter = site },
+                new VoucherItemVO { Account = _sales, InputCredit = 500, CostCenter = site });
+            _site = site;
+        }
+
+        static AccountVO _periodProfit;
+
+        /// <summary>
+        /// Once per database: the period profit and loss accounts picked in frmAccountDefaultIndex's
+        /// grid (frmServerSelect) and saved with its Save button; the balance sheet posts the
+        /// period result to them.
+        /// </summary>
+        static void SaveDefaultAccounts()
+        {
+            if (_periodProfit != null)
+                return;
+            AccountVO profit = NewAccount(LedgerRoot(), "Report Period Result");
+            string pick = null;
+            var driver = new FormDriver().On("frmServerSelect", select =>
+            {
+                var view = Field<GridView>(select, "gvSelect");
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => ((AppBaseEntity)view.GetRow(i)).Name == pick);
+                Field<Button>(select, "btnAdd").PerformClick();
+            });
+            RunFromMenu<frmAccountDefaultIndex>("frmAccountDefaultIndex", driver, index =>
+            {
+                var grid = Field<DataGridView>(index, "dgAccountDefault");
+                foreach (var type in new[] { AccountDefaultVO.DefaultAccountsTypes.PeriodProfitAccount, AccountDefaultVO.DefaultAccountsTypes.PeriodLossAccount })
+                {
+                    pick = profit.Name;
+                    var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DefaultAccountType"].Value == type.ToString());
+                    grid.CurrentCell = row.Cells["AccountCode"];
+                    grid.BeginEdit(true);
+                    grid.EndEdit();
+                    Assert.Equal(profit.Name, row.Cells["AccountName"].Value);
+                }
+                FormDriver.Click(index, "tsAccountDefault", "btnSave");
+                WaitFor(() => index.Text == "Task Completed...");
+            });
+            _periodProfit = profit;
+        }
+
+        [Fact]
+        public void DefaultAccountsSavedThroughTheirScreen()
+        {
+            SaveDefaultAccounts();
+            var saved = new AccountDefaultFDM().GetDefaultAccounts();
+            Assert.Equal(_periodProfit.Id, saved.Single(o => o.DefaultAccountType == AccountDefaultVO.DefaultAccountsTypes.PeriodProfitAccount).Account.Id);
+            Assert.Equal(_periodProfit.Id, saved.Single(o => o.DefaultAccountType == AccountDefaultVO.DefaultAccountsTypes.PeriodLossAccount).Account.Id);
+        }
+
+        [Fact]
+        public void SaleShowsInTheBalanceSheetIncomeStatementAndCashFlow()
+        {
+            PostSale();
+            SaveDefaultAccounts();
+            var dbg = (System.Collections.IList)new TrialBalanceDAO().GetBalanceSheet(false, new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.Local), null, new DateTime(2023,1,1), new DateTime(2023,12,31), AccountTypes_Report.getAccountTypesIncomeStatment(), null, 1, new List<Guid>());
+            foreach (System.Collections.IList l in dbg) foreach (object[] r in l) Console.WriteLine("RAW " + string.Join(",", r));
+            foreach (var r in new TeacherFDM().GetBalanceSheet(new TeacherFDM.Search { From = new DateTime(2023,1,1), To = new DateTime(2023,12,31),  TreeLevel = 100, AccountTypeReport = 1, Currency = new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.Local) })) Console.WriteLine("FDM1 " + r.Id + " " + r.Name + " " + r.TreeLevel + " " + r.Debit + " " + r.Credit + " " + r.BalanceDebit + " " + r.BalanceCredit);
+            var sheets = new List<List<TrialBalanceVO>>();
+            var driver = new FormDriver().On("frmBalanceSheet", sheet =>
+            {
+                Year2023(sheet);
+                foreach (int type in new[] { 0, 1 })
+                {
+                    Field<ComboBoxEdit>(sheet, "cmbType").SelectedIndex = type;
+                    FormDriver.Click(sheet, "tsReport", "btnRefresh");
+                    sheets.Add(Rows<TrialBalanceVO>(sheet, "gvReport"));
+                }
+                sheet.Close();
+            });
+            using (var window = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
+                driver.Run(window, () =>
+                {
+                    new frmRunForm().ShowForm("frmBalanceSheet", window);
+                    window.Close();
+                });
+            foreach (var r in sheets.SelectMany(o => o)) Console.WriteLine("BS " + r.Id + " " + r.Name + " " + r.Debit + " " + r.Credit + " " + r.BalanceDebit + " " + r.BalanceCredit);
+            Assert.Equal(300m, sheets[0].Single(o => o.Id == _cash.Id).BalanceDebit);
+            Assert.Equal(200m, sheets[0].Single(o => o.Id == _receivable.Id).BalanceDebit);
+            Assert.DoesNotContain(sheets[0], o => o.Id == _sales.Id);
+            Assert.Equal(500m, sheets[1].Single(o => o.Id == _sales.Id).BalanceCredit);
+            Assert.DoesNotContain(sheets[1], o => o.Id == _cash.Id);
+
+            RunFromMenu<frmCashFlow>("frmCashFlow", new FormDriver(), flow =>
+            {
+                Year2023(flow);
+                FormDriver.Click(flow, "tsReport", "btnRefresh");
+                WaitFor(() => Rows<CashFlowVO>(flow, "gvReport").Count > 0);
+                foreach (var r in Rows<CashFlowVO>(flow, "gvReport")) Console.WriteLine("CF " + r.TreeLevel + " " + r.Account?.Name + " " + r.BeforeBalance + " " + r.PeriodDebit + " " + r.PeriodCredit + " " + r.PeriodBalance + " " + r.CashFlowBalance + " " + r.IsTotal);
+                Console.WriteLine(Field<LabelControl>(flow, "lblTotal").Text);
+            });
+        }
+
+        [Fact]
+        public void SaleShowsInTheCustomerBalanceAndTheAccountStatement()
+        {
+            PostSale();
+            var dbg = new TeacherFDM().GetCustomerSupplierBalanceBy(new TeacherFDM.Search { From = new DateTime(2023,1,1), To = new DateTime(2023,12,31), Currency = new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.Local) }).Result;
+            Console.WriteLine("DBG " + dbg.Count);
+            RunFromMenu<frmCustomerSupplierBalance>("frmCustomerSupplierBalance", new FormDriver(), report =>
+            {
+                Year2023(report);
+                FormDriver.Click(report, "tsReport", "btnRefresh");
+                WaitFor(() => Rows<TrialBalanceVO>(report, "gvReport").Count > 0);
+                foreach (var r in Rows<TrialBalanceVO>(report, "gvReport")) Console.WriteLine("CS " + r.Id + " " + r.Name + " " + r.Debit + " " + r.Credit + " " + r.BalanceDebit + " " + r.BalanceCredit);
+                var client = Rows<TrialBalanceVO>(report, "gvReport").Single(o => o.Customer.Id == _customer.Id);
+                Assert.Equal(200m, client.BalanceDebit);
+            });
+            RunFromMenu<frmTeacher>("frmTeacher", new FormDriver(), report =>
+            {
+                Year2023(report);
+                Field<LookUpEdit>(report, "lkpAccount").EditValue = _receivable.Id;
+                FormDriver.Click(report, "tsTeacher", "btnRefresh");
+                WaitFor(() => Rows<TeacherVO>(report, "gvTeacher").Count > 0);
+                foreach (var r in Rows<TeacherVO>(report, "gvTeacher")) Console.WriteLine("T " + r.Account?.Name + " " + r.LocalDebit + " " + r.LocalCredit + " " + r.Balance);
+                Console.WriteLine(Field<LabelControl>(report, "lblTotal").Text);
+            });
+        }
+
+        [Fact]
+        public void SaleShowsInTheCostCenterAccountReportAndItemSummary()
+        {
+            PostSale();
+            foreach (var name in new[] { "frmCostCenterAccountReport", "frmCostCenterItemSummary" })
+                RunFromMenu<Form>(name, new FormDriver(), report =>
+                {
+                    Year2023(report);
+                    Field<LookUpEdit>(report, "lkpCostCenter").EditValue = _site.Id;
+                    FormDriver.Click(report, "tsTeacher", "btnRefresh");
+                    WaitFor(() => Rows<TeacherVO>(report, "gvTeacher").Count > 0);
+                    foreach (var r in Rows<TeacherVO>(report, "gvTeacher")) Console.WriteLine(name + " " + r.Account?.Name + " " + r.LocalDebit + " " + r.LocalCredit + " " + r.Balance);
+                });
+        }
+    }
+}

@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountsProj.Accounts.Allocation;
+using AppMain.Commons;
+using Data;
+using Data.DAO.Accounts;
+using Data.VO.Accounts;
+using Data.VO.Accounts.Allocation;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Enterprise.Tests.AppServer;
+using FDM.Accounts;
+using FDM.Accounts.Allocation;
+using WinControls;
+using Xunit;
+
+namespace Enterprise.Tests.Accounting
+{
+    /// <summary>
+    /// The account allocation of 001_AccountsProj under Xvfb: frmAccountAllocationIndex opened
+    /// through AppMain's dispatcher (frmRunForm); its Add opens frmAccountAllocationItem, where
+    /// an allocator account (60 / 40 sub-allocations, as frmAccountItem saves them) with a posted
+    /// debit balance is picked through frmServerSelect, its balance shared between the two
+    /// accounts and saved with a posted entry voucher; the allocation is then opened again from
+    /// the index, Add after that edit opens a new allocation, and the index deletes it.
+    /// </summary>
+    public class AllocationFormTests : IClassFixture<TestDatabase>
+    {
+        public AllocationFormTests(TestDatabase database)
+        {
+            Assert.Same(database.Connection, Connection.CurrentConnection);
+            AppBaseEntity.RightToLeft = false;
+            TestLogin.ManagerA();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        static List<T> Rows<T>(Form form, string viewName)
+        {
+            var view = Field<GridView>(form, viewName);
+            return Enumerable.Range(0, view.RowCount).Select(i => (T)view.GetRow(i)).ToList();
+        }
+
+        static AccountVO NewAccount(AccountVO parent, string name)
+        {
+            var fdm = new AccountFDM();
+            AccountVO account = fdm.GetNewAccount(parent);
+            account.LocalName = account.EnglishName = name;
+            account.Type = parent == null ? AccountVO.NodeTypes.Main : AccountVO.NodeTypes.Sub;
+            fdm.Persist(account);
+            return fdm.GetBy(account.Type, name).Single(o => o.EnglishName == name);
+        }
+
+        /// <summary>The local and main currencies, and a January receipt debiting account with amount.</summary>
+        static void PostReceipt(AccountVO account, AccountVO opposite, decimal amount)
+        {
+            var currencyFDM = new CurrencyFDM();
+            foreach (var type in new[] { CurrencyVO.Types.Local, CurrencyVO.Types.Main })
+            {
+                CurrencyVO currency = currencyFDM.GetNew();
+                currency.LocalName = currency.EnglishName = type.ToString();
+                currency.Type = type;
+                currency.Price = type == CurrencyVO.Types.Local ? 1 : 3.75m;
+                currencyFDM.Persist(currency);
+            }
+            var properties = new VoucherPropertiesDAO();
+            new VoucherPropertiesFDM().CreateDefualtVouchers();
+            VoucherVO voucher = new VoucherFDM().GetNew(VoucherVO.VoucherKinds.Receipt, properties.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt));
+            voucher.VoucherDate = new DateTime(2023, 1, 20);
+            voucher.OppositeAccount = voucher.DiscountAccount = opposite;
+            voucher.VoucherItems = new List<VoucherItemVO> { new VoucherItemVO { Account = account, InputDebit = amount } };
+            new VoucherFDM().Persist(voucher);
+        }
+
+        /// <summary>The allocations of 2023, as the index's own search lists them for that year.</summary>
+        static IList<AccountAllocationVO> Allocations2023()
+        {
+            return new AccountAllocationFDM().GetAccountAllocations(new AccountAllocationFDM.Search { From = new DateTime(2023, 1, 1), To = new DateTime(2023, 12, 31) });
+        }
+
+        [Fact]
+        public void AllocationSharesTheAllocatorsBalanceBetweenItsAccounts()
+        {
+            AccountVO root = NewAccount(null, "Ledger Root");
+            AccountVO shopA = NewAccount(root, "Rent Shop A"), shopB = NewAccount(root, "Rent Shop B");
+            AccountVO shared = NewAccount(root, "Shared Rent");
+            // The allocator shares its balance 60 / 40 between the two shops, as frmAccountItem saves it.
+            shared.IsAccountAllocation = true;
+            shared.AccountSubAllocations.Add(new AccountSubVO { Account = shopA, Percentage = 60 });
+            shared.AccountSubAllocations.Add(new AccountSubVO { Account = shopB, Percentage = 40 });
+            new AccountFDM().Persist(shared);
+            PostReceipt(shared, NewAccount(root, "Rent Payer"), 1000);
+
+            string stage = "add", note = null;
+            List<AccountAllocationItemVO> rows = null;
+            var driver = new FormDriver().KeepOpen("frmAccountAllocationIndex").On("frmServerSelect", select =>
+            {
+                var grid = Field<GridView>(select, "gvSelect");
+                grid.FocusedRowHandle = Rows<AccountVO>(select, "gvSelect").FindIndex(o => o.Id == shared.Id);
+                Assert.True(grid.FocusedRowHandle >= 0, "the allocator is offered");
+                select.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(select, null);
+            }).On("frmAccountAllocationItem", item =>
+            {
+                try
+                {
+                    if (stage == "add")
+                    {
+                        Field<DateEdit>(item, "dtVoucherDate").DateTime = new DateTime(2023, 1, 31);
+                        Field<WinTextBox>(item, "tbNote").Text = "January rent";
+                        typeof(WinButtonEdit).GetMethod("OnSelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<WinButtonEdit>(item, "stbAccountAllocation"), new object[] { EventArgs.Empty });
+                    }
+                    note = Field<WinTextBox>(item, "tbNote").Text;
+                    rows = Rows<AccountAllocationItemVO>(item, "gvAccountAllocation").Where(o => o.Account != null).ToList();
+                    if (stage == "add")
+                        FormDriver.Click(item, "tsAccountAllocation", "btnSave");
+                }
+                finally { item.Close(); }
+            });
+            using (var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
+                driver.Run(main, () =>
+                {
+                    new frmRunForm().ShowForm("frmAccountAllocationIndex", main);
+                    var index = Application.OpenForms.OfType<frmAccountAllocationIndex>().Single();
+                    try
+                    {
+                        FormDriver.Click(index, "tsAccountAllocation", "btnAdd");
+                        // The shops take their shares of the debit balance, the allocator gives it back as credit.
+                        Assert.Equal(new[] { 600m, 400m, 0m }, rows.Select(o => o.Debit));
+                        Assert.Equal(new[] { 0m, 0m, 1000m }, rows.Select(o => o.Credit));
+                        AccountAllocationVO listed = Allocations2023().Single();
+                        Assert.Equal(1000m, listed.AllocationAmount);
+                        Assert.Equal(shared.Code, listed.AccountAllocator.Code);
+                        VoucherVO voucher = new AccountAllocationFDM().GetByAccountAllocationId(listed.Id).Voucher;
+                        Assert.True(voucher.IsPost);
+                        Assert.Equal(new[] { 600m, 400m, 0m }, voucher.VoucherItems.OrderBy(o => o.LocalDebit == 0).Select(o => o.LocalDebit));
+
+                        // The index lists the last year by the clock; the test's January 2023 (before
+                        // the credit expiry check) is given to its grid through the same search.
+                        Field<DevExpress.XtraGrid.GridControl>(index, "gcAccountAllocation").DataSource = Allocations2023();
+                        stage = "edit";
+                        FormDriver.Click(index, "tsAccountAllocation", "btnEdit");
+                        Assert.Equal("January rent", note);
+                        Assert.Equal(new[] { 400m, 600m, 1000m }, rows.Select(o => o.Debit + o.Credit).OrderBy(o => o));
+                        // Add after an edit opens a new allocation, not the edited one.
+                        stage = "new";
+                        FormDriver.Click(index, "tsAccountAllocation", "btnAdd");
+                        Assert.Empty(rows);
+
+                        Field<DevExpress.XtraGrid.GridControl>(index, "gcAccountAllocation").DataSource = Allocations2023();
+                        FormDriver.Click(index, "tsAccountAllocation", "btnDelete");
+                        Assert.Empty(Allocations2023());
+                        Assert.True(new VoucherDAO().getById(voucher.Id).IsDeleted);
+                    }
+                    finally { index.Close(); main.Close(); }
+                });
+        }
+    }
+}

@@ -1,0 +1,338 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountsProj.Accounts;
+using AccountsProj.Accounts.Representative;
+using AppMain.Commons;
+using Data;
+using Data.VO.Accounts;
+using Data.VO.Accounts.Representative;
+using Data.VO.Commons;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Enterprise.Tests.AppServer;
+using FDM.Accounts;
+using Xunit;
+
+namespace Enterprise.Tests.Accounting
+{
+    /// <summary>
+    /// The customer / supplier screens of 001_AccountsProj under Xvfb, opened through AppMain's
+    /// dispatcher (frmRunForm): frmCustSuppIndex with frmCustSuppItem adds, edits and deletes a
+    /// customer of a customer group.
+    /// </summary>
+    public class CustomerFormTests : IClassFixture<TestDatabase>
+    {
+        public CustomerFormTests(TestDatabase database)
+        {
+            Assert.Same(database.Connection, Connection.CurrentConnection);
+            AppBaseEntity.RightToLeft = false;
+            TestLogin.ManagerA();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Opens menu entry formName through frmRunForm in an MDI main window, runs steps on the opened form.</summary>
+        static void RunFromMenu<T>(string formName, FormDriver driver, Action<T> steps) where T : Form
+        {
+            using (var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
+                driver.KeepOpen(typeof(T).Name).Run(main, () =>
+                {
+                    new frmRunForm().ShowForm(formName, main);
+                    T form = Application.OpenForms.OfType<T>().Single();
+                    try { steps(form); }
+                    finally { form.Close(); main.Close(); }
+                });
+        }
+
+        /// <summary>Lets the message loop run until done holds (an async refresh has filled the grid).</summary>
+        static void WaitFor(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done(), "the screen filled its grid");
+        }
+
+        static List<T> Rows<T>(Form form, string viewName)
+        {
+            var view = Field<GridView>(form, viewName);
+            return Enumerable.Range(0, view.RowCount).Select(i => (T)view.GetRow(i)).ToList();
+        }
+
+        static void FocusRow<T>(Form form, string viewName, Func<T, bool> which)
+        {
+            var rows = Rows<T>(form, viewName);
+            var view = Field<GridView>(form, viewName);
+            view.FocusedRowHandle = rows.IndexOf(rows.Single(which));
+            // As a click on the row: the grid becomes the active control.
+            form.ActiveControl = view.GridControl;
+        }
+
+        static CustomerSupplierVO _group;
+
+        /// <summary>Once per database: the customer settings row (as the settings screen saves it) and a customer group.</summary>
+        static CustomerSupplierVO CustomerGroup()
+        {
+            if (_group != null)
+                return _group;
+            new FDM.Settings.SettingsFDM().PersistCustomerSupplierSetting(new global::Data.VO.Settings.CustomerSupplierSettingVO());
+            var fdm = new CustomerSupplierFDM();
+            var group = fdm.GetNewCustSupp(null, CustomerSupplierVO.Kinds.Customer);
+            group.LocalName = group.EnglishName = "Retail";
+            group.NodeType = CustomerSupplierVO.NodeTypes.Group;
+            fdm.Persist(group, false);
+            return _group = fdm.GetAll(CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Group).Single(o => o.EnglishName == "Retail");
+        }
+
+        [Fact]
+        public void CustomerAddedEditedDeletedThroughTheIndex()
+        {
+            CustomerGroup();
+            string stage = null;
+            var driver = new FormDriver().On("frmCustSuppItem", item =>
+            {
+                if (stage == "edit")
+                    Assert.Equal("Ali", Field<TextEdit>(item, "txtEnglishName").Text);
+                Field<TextEdit>(item, "txtName").Text = stage;
+                Field<TextEdit>(item, "txtEnglishName").Text = stage == "edit" ? "Ali Hasan" : "Ali";
+                Field<TextEdit>(item, "txtCellPhone").Text = "0500000001";
+                FormDriver.Click(item, "tsItem", "btnSave");
+            });
+            RunFromMenu<frmCustSuppIndex>("CustSuppIndex", driver, index =>
+            {
+                stage = "add";
+                FormDriver.Click(index, "tsCustSuppIndex", "btnAdd");
+                WaitFor(() => Rows<CustomerSupplierVO>(index, "gvCustSuppIndex").Any(o => o.EnglishName == "Ali"));
+                var ali = Rows<CustomerSupplierVO>(index, "gvCustSuppIndex").Single(o => o.EnglishName == "Ali");
+                Assert.Equal("0500000001", ali.CellPhone);
+
+                stage = "edit";
+                FocusRow<CustomerSupplierVO>(index, "gvCustSuppIndex", o => o.Id == ali.Id);
+                FormDriver.Click(index, "tsCustSuppIndex", "btnEdit");
+                WaitFor(() => Rows<CustomerSupplierVO>(index, "gvCustSuppIndex").Any(o => o.EnglishName == "Ali Hasan"));
+
+                FocusRow<CustomerSupplierVO>(index, "gvCustSuppIndex", o => o.Id == ali.Id);
+                FormDriver.Click(index, "tsCustSuppIndex", "btnDelete");
+                WaitFor(() => !Rows<CustomerSupplierVO>(index, "gvCustSuppIndex").Any(o => o.Id == ali.Id));
+                Assert.Null(new CustomerSupplierFDM().GetCustomerSupplierBy(ali.Id));
+            });
+        }
+        static void FocusNode(frmRepresentativeList list, string englishName)
+        {
+            var tree = Field<DevExpress.XtraTreeList.TreeList>(list, "tvRepresentative");
+            tree.FocusedNode = tree.GetNodeList().Single(n => ((RepresentativeVO)tree.GetDataRecordByNode(n)).EnglishName == englishName);
+            // A click on the tree loads the focused group's representatives into the grid.
+            list.GetType().GetMethod("tvRepresentative_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { tree, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void RepresentativeAddedEditedDeletedThroughTheList()
+        {
+            string stage = null;
+            Guid parentShown = Guid.Empty;
+            var driver = new FormDriver().On("frmRepresentativeItem", item =>
+            {
+                parentShown = (Guid?)Field<LookUpEdit>(item, "lkpParent").EditValue ?? Guid.Empty;
+                Field<TextEdit>(item, "txtName").Text = stage;
+                Field<TextEdit>(item, "txtEnglishName").Text = stage;
+                FormDriver.Click(item, "tsItem", "btnSave");
+            });
+            RunFromMenu<frmRepresentativeList>("frmRepresentativeList", driver, list =>
+            {
+                // Added with "All" focused: a group of the tree.
+                stage = "North";
+                FormDriver.Click(list, "tsRepresentative", "btnAdd");
+                FocusNode(list, "North");
+                Guid north = ((RepresentativeVO)Field<DevExpress.XtraTreeList.TreeList>(list, "tvRepresentative").GetDataRecordByNode(
+                    Field<DevExpress.XtraTreeList.TreeList>(list, "tvRepresentative").FocusedNode)).Id;
+                // Added with the group focused: a representative of it, in the grid.
+                stage = "Sami";
+                FormDriver.Click(list, "tsRepresentative", "btnAdd");
+                Assert.Equal(north, parentShown);
+                FocusNode(list, "North");
+                var sami = Rows<RepresentativeVO>(list, "gvRepresentative").Single();
+                Assert.Equal("Sami", sami.EnglishName);
+
+                stage = "Sami Omar";
+                FocusRow<RepresentativeVO>(list, "gvRepresentative", o => o.Id == sami.Id);
+                FormDriver.Click(list, "tsRepresentative", "btnEdit");
+                FocusNode(list, "North");
+                Assert.Equal("Sami Omar", Rows<RepresentativeVO>(list, "gvRepresentative").Single().EnglishName);
+                Assert.Equal(north, new FDM.Accounts.Representative.RepresentativeFDM().GetRepresentativeBy(sami.Id).Parent.Id);
+
+                FocusRow<RepresentativeVO>(list, "gvRepresentative", o => o.Id == sami.Id);
+                FormDriver.Click(list, "tsRepresentative", "btnDelete");
+                FocusNode(list, "North");
+                Assert.Empty(Rows<RepresentativeVO>(list, "gvRepresentative"));
+            });
+        }
+        /// <summary>A customer of group saved as the customer screen saves it, with one contact (an address).</summary>
+        static CustomerSupplierVO NewCustomer(CustomerSupplierVO group, string name, string contact)
+        {
+            var fdm = new CustomerSupplierFDM();
+            var customer = fdm.GetNewCustSupp(fdm.GetCustomerSupplierBy(group.Id), CustomerSupplierVO.Kinds.Customer);
+            customer.LocalName = customer.EnglishName = name;
+            // Own numbers: a group emptied by a transfer numbers its next member as its first again.
+            customer.Number = 300000 + name.Length * 100 + name[0];
+            customer.Code = customer.Number.ToString();
+            customer.ContactList = new List<ContactVO>
+            {
+                new ContactVO { LocalName = contact, EnglishName = contact, CellPhone = "0551234567", CustomerSupplier = customer }
+            };
+            fdm.Persist(customer, false);
+            return fdm.GetAll(CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Sub).Single(o => o.EnglishName == name);
+        }
+
+        static void WaitForRow(frmCustSuppIndex index, Guid id)
+        {
+            WaitFor(() => Rows<CustomerSupplierVO>(index, "gvCustSuppIndex").Any(o => o.Id == id));
+            FocusRow<CustomerSupplierVO>(index, "gvCustSuppIndex", o => o.Id == id);
+        }
+
+        [Fact]
+        public void ContactReportListsTheFocusedCustomersContacts()
+        {
+            CustomerSupplierVO customer = NewCustomer(CustomerGroup(), "Omar", "Omar Warehouse");
+            NewCustomer(CustomerGroup(), "Huda", "Huda Office");
+            RunFromMenu<frmCustSuppIndex>("CustSuppIndex", new FormDriver().KeepOpen("frmContactReport"), index =>
+            {
+                WaitForRow(index, customer.Id);
+                FormDriver.Click(index, "tsCustSuppIndex", "btnContactReport");
+                var report = Application.OpenForms.OfType<frmContactReport>().Single();
+                try
+                {
+                    var contact = Rows<ContactVO>(report, "gvContactReport").Single();
+                    Assert.Equal("Omar Warehouse", contact.EnglishName);
+                    Assert.Equal("0551234567", contact.CellPhone);
+                    Assert.Equal("Omar", contact.CustomerSupplier.EnglishName);
+                }
+                finally { report.Close(); }
+            });
+        }
+
+        [Fact]
+        public void CustomerTransferredToAnotherGroup()
+        {
+            CustomerSupplierVO retail = CustomerGroup();
+            var fdm = new CustomerSupplierFDM();
+            var wholesale = fdm.GetNewCustSupp(null, CustomerSupplierVO.Kinds.Customer);
+            wholesale.LocalName = wholesale.EnglishName = "Wholesale";
+            wholesale.Number = 20001;
+            wholesale.Code = "20001";
+            wholesale.NodeType = CustomerSupplierVO.NodeTypes.Group;
+            fdm.Persist(wholesale, false);
+            wholesale = fdm.GetAll(CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Group).Single(o => o.EnglishName == "Wholesale");
+            CustomerSupplierVO customer = NewCustomer(retail, "Nasser", "Nasser Shop");
+            var driver = new FormDriver().On("frmCustomerSupplierTransfer", transfer =>
+            {
+                // The focused customer comes ticked, from its own group.
+                Assert.Equal(retail.Id, Field<LookUpEdit>(transfer, "lkpFromCategory").EditValue);
+                Assert.True(Rows<CustomerSupplierVO>(transfer, "gvCustomerSupplier").Single(o => o.Id == customer.Id).IsToTransfer);
+                Field<LookUpEdit>(transfer, "lkpToCategory").EditValue = wholesale.Id;
+                Field<Button>(transfer, "btnTransfer").PerformClick();
+                Assert.DoesNotContain(Rows<CustomerSupplierVO>(transfer, "gvCustomerSupplier"), o => o.Id == customer.Id);
+                transfer.Close();
+            });
+            RunFromMenu<frmCustSuppIndex>("CustSuppIndex", driver, index =>
+            {
+                WaitForRow(index, customer.Id);
+                FormDriver.Click(index, "tsCustSuppIndex", "btnTransfer");
+            });
+            Assert.Equal(wholesale.Id, fdm.GetCustomerSupplierBy(customer.Id).Parent.Id);
+        }
+        [Fact]
+        public void CustomerAddedInTheSimpleFormFromTheInvoicesCustomerPicker()
+        {
+            CustomerSupplierVO group = CustomerGroup();
+            CustomerSupplierVO customer = NewCustomer(group, "Fahad", "Fahad Home");
+            // frmInvoice's customer box opens this picker with the invoice type's properties.
+            var picker = new AccountsProj.Common.frmAccountingShow(AccountsProj.Common.frmAccountingShow.Kinds.Customer, null,
+                new global::Data.VO.Store.InvoicePropertiesVO { CustomerFormType = global::Data.VO.Store.InvoicePropertiesVO.CustomerFormTypes.Simple });
+            var driver = new FormDriver().On("frmCustomerSimple", simple =>
+            {
+                Field<Control>(simple, "tbLocalName").Text = "Karim";
+                Field<Control>(simple, "tbCellPhone").Text = "0509876543";
+                FormDriver.Click(simple, "tsCustSupp", "btnSave");
+                simple.Close();
+            });
+            driver.Run(picker, () =>
+            {
+                WaitFor(() => Rows<CustomerSupplierVO>(picker, "gvSelect").Any(o => o.Id == customer.Id));
+                FocusRow<CustomerSupplierVO>(picker, "gvSelect", o => o.Id == customer.Id);
+                picker.GetType().GetMethod("btnNew_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picker, new object[] { picker, EventArgs.Empty });
+                WaitFor(() => Rows<CustomerSupplierVO>(picker, "gvSelect").Any(o => o.LocalName == "Karim"));
+                picker.Close();
+            });
+            // A new customer has no discount card expiry date: the form opened it without an error.
+            Assert.DoesNotContain(driver.Closed, o => o.Contains("Nullable object"));
+            // Saved in the focused customer's group.
+            var karim = new CustomerSupplierFDM().GetAll(CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Sub).Single(o => o.LocalName == "Karim");
+            Assert.Equal(group.Id, karim.Parent.Id);
+            Assert.Equal("0509876543", karim.CellPhone);
+        }
+        static void Invoke(Form form, string method)
+        {
+            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void ShippingAddressPickedFromTheInvoiceCustomersContacts()
+        {
+            CustomerSupplierVO customer = NewCustomer(CustomerGroup(), "Salem", "Salem Depot");
+            // A sales invoice type, as InvoiceFormTests sets one up: company branch, invoice settings, currency, store, tax.
+            var dao = new global::Data.DAO.Settings.CustomerSupplierSettingDAO();
+            dao.Persist(new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "Company", EnglishName = "Company", Type = global::Data.VO.Commons.BranchVO.Types.Company });
+            dao.Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
+            var currencyFDM = new CurrencyFDM();
+            CurrencyVO local = currencyFDM.GetNew();
+            local.LocalName = local.EnglishName = "Riyal";
+            local.Type = CurrencyVO.Types.Local;
+            local.Price = 1;
+            currencyFDM.Persist(local);
+            var store = new global::Data.VO.Store.StoreVO { Code = "1", Number = 1, LocalName = "Main", EnglishName = "Main", Kind = global::Data.VO.Store.StoreVO.Kinds.Store, Type = global::Data.VO.Store.StoreVO.NodeTypes.Sub, IsMain = true };
+            dao.Persist(store);
+            var tax = new global::Data.VO.Accounts.TaxVO { Code = "VAT", LocalName = "VAT", EnglishName = "VAT", TaxKind = global::Data.VO.Accounts.TaxVO.TaxKinds.Sale, PercentageTax = 15 };
+            dao.Persist(tax);
+            var property = new global::Data.VO.Store.InvoicePropertiesVO { Code = "SAL", LocalName = "SAL", EnglishName = "SAL", InvoiceKind = global::Data.VO.Store.InvoiceVO.Kinds.Sales, IsDefault = 1, Currency = local, Store = store, DefaultTax = tax };
+            dao.Persist(property);
+
+            var driver = new FormDriver().KeepOpen("frmInvoice")
+                .On("frmAccountingShow", picker =>
+                {
+                    WaitFor(() => Rows<CustomerSupplierVO>(picker, "gvSelect").Any(o => o.Id == customer.Id));
+                    FocusRow<CustomerSupplierVO>(picker, "gvSelect", o => o.Id == customer.Id);
+                    Invoke(picker, "gvSelect_DoubleClick");
+                })
+                .On("frmContactSelect", select =>
+                {
+                    FocusRow<ContactVO>(select, "gvContact", o => o.EnglishName == "Salem Depot");
+                    FormDriver.Click(select, "tsContact", "btnSelect");
+                });
+            using (var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 })
+                driver.Run(host, () =>
+                {
+                    new frmRunForm().ShowForm("frmInvoice", host, property.Id);
+                    var invoice = Application.OpenForms.OfType<AccountsProj.Store.frmInvoice>().Last();
+                    try
+                    {
+                        WaitFor(() => invoice._invoice != null && !Field<bool>(invoice, "cbTypeSkip"));
+                        Invoke(invoice, "stbCustomer_SelectClick");
+                        Assert.Equal(customer.Id, invoice._invoice.CustomerSupplier.Id);
+                        Invoke(invoice, "stbShippingAddress_SelectClick");
+                        Assert.Equal("Salem Depot", invoice._invoice.ShippingAddress.EnglishName);
+                        Assert.Equal("Salem Depot", Field<Control>(invoice, "stbShippingAddress").Text);
+                    }
+                    finally { invoice.Close(); host.Close(); }
+                });
+        }
+    }
+}

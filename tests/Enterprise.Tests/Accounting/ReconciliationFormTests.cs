@@ -1,0 +1,261 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountsProj.Accounts;
+using AccountsProj.Accounts.BankReconciliation;
+using AccountsProj.Common;
+using AppMain.Commons;
+using Data;
+using Data.DAO.Accounts;
+using Data.VO.Accounts;
+using Data.VO.BankReconciliation;
+using Data.VO.Commons;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Enterprise.Tests.AppServer;
+using FDM.Accounts;
+using FDM.BankReconciliation;
+using Xunit;
+
+namespace Enterprise.Tests.Accounting
+{
+    /// <summary>
+    /// Bank reconciliation, voucher search and discounts of 001_AccountsProj under Xvfb, each opened
+    /// through AppMain's dispatcher (frmRunForm): frmReconciliationIndex adds a reconciliation in
+    /// frmReconciliation (a bank account's January 2023 movements loaded, one marked reconciled,
+    /// saved with its ending balance), lists it, opens it again and deletes it only when the
+    /// confirmation is answered Yes; frmSearch finds a receipt by its document and opens it in
+    /// frmVoucher; frmDiscountList adds, edits and deletes a discount.
+    /// </summary>
+    public class ReconciliationFormTests : IClassFixture<TestDatabase>
+    {
+        public ReconciliationFormTests(TestDatabase database)
+        {
+            Assert.Same(database.Connection, Connection.CurrentConnection);
+            AppBaseEntity.RightToLeft = false;
+            TestLogin.ManagerA();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Opens menu entry formName through frmRunForm in an MDI main window, runs steps on the opened form.</summary>
+        static void RunFromMenu<T>(string formName, FormDriver driver, Action<T> steps) where T : Form
+        {
+            using (var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
+                driver.Run(main, () =>
+                {
+                    new frmRunForm().ShowForm(formName, main);
+                    T form = Application.OpenForms.OfType<T>().Single();
+                    try { steps(form); }
+                    finally { form.Close(); main.Close(); }
+                });
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done(), "the screen filled its grid");
+        }
+
+        static List<T> Rows<T>(Form form, string viewName)
+        {
+            var view = Field<GridView>(form, viewName);
+            return Enumerable.Range(0, view.RowCount).Select(i => (T)view.GetRow(i)).ToList();
+        }
+
+        static void FocusRow<T>(Form form, string viewName, Func<T, bool> which)
+        {
+            Field<GridView>(form, viewName).FocusedRowHandle = Rows<T>(form, viewName).FindIndex(o => which(o));
+        }
+
+        /// <summary>Answers a Yes/No message box with answer; other boxes are closed.</summary>
+        static FormDriver Answering(Func<string> answer)
+        {
+            return new FormDriver().On("MessageBoxForm", box =>
+            {
+                var button = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer());
+                if (button != null) button.PerformClick(); else box.Close();
+            });
+        }
+
+        static AccountVO NewAccount(AccountVO parent, string name)
+        {
+            var fdm = new AccountFDM();
+            AccountVO account = fdm.GetNewAccount(parent);
+            account.LocalName = account.EnglishName = name;
+            account.Type = parent == null ? AccountVO.NodeTypes.Main : AccountVO.NodeTypes.Sub;
+            fdm.Persist(account);
+            return fdm.GetBy(account.Type, name).Single(o => o.EnglishName == name);
+        }
+
+        static AccountVO _root;
+
+        /// <summary>Once per database: the local and main currencies and a main account.</summary>
+        static AccountVO Root()
+        {
+            if (_root != null)
+                return _root;
+            var currencyFDM = new CurrencyFDM();
+            foreach (var c in new[] { ("Riyal", CurrencyVO.Types.Local, 1m), ("Dollar", CurrencyVO.Types.Main, 3.75m) })
+            {
+                CurrencyVO currency = currencyFDM.GetNew();
+                currency.LocalName = currency.EnglishName = c.Item1;
+                currency.Type = c.Item2;
+                currency.Price = c.Item3;
+                currencyFDM.Persist(currency);
+            }
+            return _root = NewAccount(null, "Ledger Root");
+        }
+
+        /// <summary>Posts a receipt of 20 Jan 2023 debiting account by amount against opposite.</summary>
+        static VoucherVO PostReceipt(AccountVO account, decimal amount, AccountVO opposite, string document = null)
+        {
+            var properties = new VoucherPropertiesDAO();
+            if (properties.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt) == null)
+                new VoucherPropertiesFDM().CreateDefualtVouchers();
+            VoucherVO voucher = new VoucherFDM().GetNew(VoucherVO.VoucherKinds.Receipt, properties.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt));
+            voucher.VoucherDate = new DateTime(2023, 1, 20);
+            voucher.Document = document;
+            voucher.OppositeAccount = voucher.DiscountAccount = opposite;
+            voucher.VoucherItems = new List<VoucherItemVO> { new VoucherItemVO { Account = account, InputDebit = amount } };
+            new VoucherFDM().Persist(voucher);
+            return voucher;
+        }
+
+        [Fact]
+        public void BankMovementsReconciledSavedListedReopenedAndDeleted()
+        {
+            AccountVO bank = NewAccount(Root(), "Statement Bank");
+            AccountVO payer = NewAccount(Root(), "Bank Payer");
+            PostReceipt(bank, 300, payer);
+            PostReceipt(bank, 200, payer);
+            List<ReconciliationTeacherVO> reopened = null, next = null;
+            string answer = "No", stage = "add";
+            var driver = Answering(() => answer).KeepOpen("frmReconciliationIndex").On("frmReconciliation", form =>
+            {
+                if (stage == "edit")
+                    reopened = Rows<ReconciliationTeacherVO>(form, "gvReconciliation");
+                else
+                {
+                    // Choosing the account starts a new reconciliation of it, dated today, from its last ending balance.
+                    Field<LookUpEdit>(form, "lkpAccount").EditValue = bank.Id;
+                    Field<DateEdit>(form, "dtReconciliationDate").DateTime = new DateTime(2023, 1, 31);
+                    if (stage == "add")
+                        Field<TextEdit>(form, "txtBeginningBalance").Text = "1000";
+                    Field<TextEdit>(form, "txtNote").Text = "January statement";
+                    Field<SimpleButton>(form, "btnLoadMovements").PerformClick();
+                    WaitFor(() => Rows<ReconciliationTeacherVO>(form, "gvReconciliation").Count > 0);
+                    next = Rows<ReconciliationTeacherVO>(form, "gvReconciliation");
+                }
+                if (stage == "add")
+                {
+                    Assert.Equal(2, next.Count);
+                    FocusRow<ReconciliationTeacherVO>(form, "gvReconciliation", o => o.Teacher.LocalDebit == 300);
+                    Field<SimpleButton>(form, "btnMark").PerformClick();
+                    FormDriver.Click(form, "tsReconciliation", "btnSave");
+                    Assert.Equal(1300m, decimal.Parse(Field<TextEdit>(form, "txtEndingBalance").Text));
+                }
+                else if (stage == "next")
+                    Assert.Equal(1300m, decimal.Parse(Field<TextEdit>(form, "txtBeginningBalance").Text));
+                form.Close();
+            });
+            RunFromMenu<frmReconciliationIndex>("frmReconciliationIndex", driver, index =>
+            {
+                Field<DateEdit>(index, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
+                FormDriver.Click(index, "tsReconciliation", "btnAdd");
+                ReconciliationVO listed = Rows<ReconciliationVO>(index, "gvReconciliation").Single();
+                Assert.Equal(new[] { 1000m, 1300m, 300m }, new[] { listed.BeginningBalance, listed.EndingBalance, listed.DebitSum });
+                // The list's search box filters by note.
+                foreach (string note in new[] { "February", "January" })
+                {
+                    Field<ToolStrip>(index, "tsReconciliation").Items["tbSearch"].Text = note;
+                    FormDriver.Click(index, "tsReconciliation", "btnRefresh");
+                    Assert.Equal(note == "January", Rows<ReconciliationVO>(index, "gvReconciliation").Any());
+                }
+
+                FocusRow<ReconciliationVO>(index, "gvReconciliation", o => o.Id == listed.Id);
+                stage = "edit";
+                FormDriver.Click(index, "tsReconciliation", "btnEdit");
+                Assert.Equal(new[] { 300m }, reopened.Where(o => o.IsReconciled).Select(o => o.Teacher.LocalDebit));
+                Assert.Equal(2, reopened.Count);
+                // The next reconciliation of the account lists only the movement not yet reconciled.
+                stage = "next";
+                FormDriver.Click(index, "tsReconciliation", "btnAdd");
+                Assert.Equal(new[] { 200m }, next.Select(o => o.Teacher.LocalDebit));
+
+                // The delete confirmation answered No keeps it; Yes deletes it.
+                foreach (string a in new[] { "No", "Yes" })
+                {
+                    answer = a;
+                    FocusRow<ReconciliationVO>(index, "gvReconciliation", o => o.Id == listed.Id);
+                    FormDriver.Click(index, "tsReconciliation", "btnDelete");
+                    Assert.Equal(a == "No", new ReconciliationFDM().GetReconciliationBy(listed.Id) != null);
+                }
+                Assert.Empty(Rows<ReconciliationVO>(index, "gvReconciliation"));
+            });
+        }
+
+        [Fact]
+        public void SearchFindsAReceiptByItsDocumentAndOpensIt()
+        {
+            AccountVO till = NewAccount(Root(), "Search Till");
+            VoucherVO receipt = PostReceipt(till, 75, NewAccount(Root(), "Search Payer"), "DOC-7731");
+            Guid? shown = null;
+            var driver = new FormDriver().KeepOpen("frmSearch").On("frmVoucher", voucher =>
+            {
+                shown = Field<VoucherVO>(voucher, "_voucher")?.Id;
+                voucher.Close();
+            });
+            RunFromMenu<frmSearch>("frmSearch", driver, search =>
+            {
+                Field<DateEdit>(search, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
+                Field<TextEdit>(search, "txtSearch").Text = "DOC-7731";
+                Field<SimpleButton>(search, "btnSearch").PerformClick();
+                VoucherVO found = Rows<VoucherVO>(search, "gvSearch").Single();
+                Assert.Equal(75m, found.LocalTotal);
+                FocusRow<VoucherVO>(search, "gvSearch", o => o.Id == found.Id);
+                search.GetType().GetMethod("gvSearch_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(search, new object[] { null, EventArgs.Empty });
+            });
+            Assert.True(receipt.Id == shown, string.Join(" | ", driver.Closed));
+        }
+
+        [Fact]
+        public void DiscountAddedEditedDeletedThroughTheDiscountList()
+        {
+            var driver = Answering(() => "Yes").KeepOpen("frmDiscountList");
+            RunFromMenu<frmDiscountList>("frmDiscountList", driver, list =>
+            {
+                FormDriver.Click(list, "tsDiscount", "btnAdd");
+                Field<TextEdit>(list, "txtName").Text = "Staff";
+                Field<CheckEdit>(list, "chkPercentage").Checked = true;
+                Field<TextEdit>(list, "txtValue").Text = "10";
+                Field<SimpleButton>(list, "btnSave").PerformClick();
+                DiscountVO staff = Rows<DiscountVO>(list, "gvDiscount").Single();
+                Assert.Equal(("Staff", DiscountVO.DiscountTypes.Percentage, 10m), (staff.Name, staff.DiscountType, staff.Percentage));
+
+                FocusRow<DiscountVO>(list, "gvDiscount", o => o.Id == staff.Id);
+                FormDriver.Click(list, "tsDiscount", "btnEdit");
+                Assert.Equal("Staff", Field<TextEdit>(list, "txtName").Text);
+                Field<CheckEdit>(list, "chkPercentage").Checked = false;
+                Field<TextEdit>(list, "txtValue").Text = "25";
+                Field<SimpleButton>(list, "btnSave").PerformClick();
+                DiscountVO edited = Rows<DiscountVO>(list, "gvDiscount").Single();
+                Assert.Equal((staff.Id, DiscountVO.DiscountTypes.Amount, 25m), (edited.Id, edited.DiscountType, edited.Amount));
+
+                FocusRow<DiscountVO>(list, "gvDiscount", o => o.Id == staff.Id);
+                FormDriver.Click(list, "tsDiscount", "btnDelete");
+                Assert.Empty(Rows<DiscountVO>(list, "gvDiscount"));
+            });
+        }
+    }
+}

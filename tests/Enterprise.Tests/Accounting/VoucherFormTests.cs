@@ -1,0 +1,403 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountsProj.Accounts;
+using AccountsProj.Common;
+using AppMain.Commons;
+using AppServer.AppCode;
+using AppServer.BaseForm;
+using Data;
+using Data.VO.Accounts;
+using Data.VO.Store;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Enterprise.Tests.AppServer;
+using FDM.Accounts;
+using Xunit;
+
+namespace Enterprise.Tests.Accounting
+{
+    /// <summary>
+    /// The voucher screens of 001_AccountsProj under Xvfb, opened through AppMain's dispatcher
+    /// (frmRunForm) or their caller: frmVoucherPropertyIndex with frmVoucherPropertyItem adds, edits
+    /// and deletes a voucher type; an entry voucher of an unposted type saved in frmEntryVoucher is
+    /// posted through frmPostIndex and its ledger lines shown in frmVoucherShow; frmVoucherindex
+    /// finds a January voucher, opens it in frmEntryVoucher and deletes it (the user answering Yes);
+    /// a cheque collected in frmChequesIndex through frmChequeCollection lists there and opens again;
+    /// frmItemRepetition, as InvoiceHelper.Repetition opens it, repeats an invoice row every 7 days;
+    /// a follow-up recorded for a voucher in frmVoucherFollowupItem shows in frmVoucherFollowupReport;
+    /// frmVoucherFollowup adds a follow-up to a new invoice, sent to a user picked in frmServerSelect.
+    /// </summary>
+    public class VoucherFormTests : IClassFixture<TestDatabase>
+    {
+        public VoucherFormTests(TestDatabase database)
+        {
+            Assert.Same(database.Connection, Connection.CurrentConnection);
+            AppBaseEntity.RightToLeft = false;
+            TestLogin.ManagerA();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        static void RunFromMenu<T>(string formName, FormDriver driver, Action<T> steps) where T : Form
+        {
+            using (var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
+                driver.Run(main, () =>
+                {
+                    new frmRunForm().ShowForm(formName, main);
+                    T form = Application.OpenForms.OfType<T>().Single();
+                    try { steps(form); }
+                    finally { form.Close(); main.Close(); }
+                });
+        }
+
+        static List<T> Rows<T>(Form form, string viewName)
+        {
+            var view = Field<GridView>(form, viewName);
+            return Enumerable.Range(0, view.RowCount).Select(i => (T)view.GetRow(i)).ToList();
+        }
+
+        static void Focus<T>(Form form, string viewName, Func<T, bool> row)
+        {
+            Field<GridView>(form, viewName).FocusedRowHandle = Rows<T>(form, viewName).FindIndex(o => row(o));
+        }
+
+        /// <summary>Answers Yes on the message box that asks before a delete.</summary>
+        static void AnswerYes(Form box)
+        {
+            var yes = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+            if (yes != null) yes.PerformClick(); else box.Close();
+        }
+
+        static AccountVO[] _accounts;
+
+        /// <summary>Once per database: the currencies, the default voucher types and two accounts.</summary>
+        static AccountVO[] Accounts()
+        {
+            if (_accounts != null)
+                return _accounts;
+            var currencyFDM = new CurrencyFDM();
+            foreach (var c in new[] { ("Riyal", CurrencyVO.Types.Local, 1m), ("Dollar", CurrencyVO.Types.Main, 3.75m) })
+            {
+                CurrencyVO currency = currencyFDM.GetNew();
+                currency.LocalName = currency.EnglishName = c.Item1;
+                currency.Type = c.Item2;
+                currency.Price = c.Item3;
+                currencyFDM.Persist(currency);
+            }
+            if (new VoucherFDM().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher) == null)
+                new VoucherPropertiesFDM().CreateDefualtVouchers();
+            var fdm = new AccountFDM();
+            AccountVO root = fdm.GetNewAccount(null);
+            root.LocalName = root.EnglishName = "Voucher Root";
+            root.Type = AccountVO.NodeTypes.Main;
+            fdm.Persist(root);
+            root = fdm.GetBy(AccountVO.NodeTypes.Main, "Voucher Root").Single();
+            _accounts = new[] { "Office Rent", "Petty Cash" }.Select(name =>
+            {
+                AccountVO account = fdm.GetNewAccount(root);
+                account.LocalName = account.EnglishName = name;
+                account.Type = AccountVO.NodeTypes.Sub;
+                fdm.Persist(account);
+                return fdm.GetBy(AccountVO.NodeTypes.Sub, name).Single(o => o.EnglishName == name);
+            }).ToArray();
+            return _accounts;
+        }
+
+        /// <summary>A voucher type of entry vouchers that are saved unposted.</summary>
+        static VoucherPropertiesVO UnpostedEntryType(string name)
+        {
+            Accounts();
+            var fdm = new VoucherPropertiesFDM();
+            VoucherPropertiesVO type = fdm.GetNew();
+            type.LocalName = type.EnglishName = name;
+            type.VoucherKind = VoucherVO.VoucherKinds.EntryVoucher;
+            type.BookNumber = "B";
+            fdm.Persist(type);
+            return fdm.GetBy(new VoucherPropertiesFDM.Search { Code = name }).Single();
+        }
+
+        static VoucherVO EntryVoucher(VoucherPropertiesVO type, decimal amount, string note)
+        {
+            AccountVO[] accounts = Accounts();
+            var fdm = new VoucherFDM();
+            VoucherVO voucher = fdm.GetNew(VoucherVO.VoucherKinds.EntryVoucher, type);
+            voucher.VoucherDate = new DateTime(2023, 1, 12);
+            voucher.Note = note;
+            voucher.VoucherItems = new List<VoucherItemVO>
+            {
+                new VoucherItemVO { Account = accounts[0], InputDebit = amount, VoucherMain = voucher },
+                new VoucherItemVO { Account = accounts[1], InputCredit = amount, VoucherMain = voucher }
+            };
+            fdm.Persist(voucher);
+            return fdm.GetBy(new VoucherFDM.Search { From = new DateTime(2023, 1, 1), To = new DateTime(2023, 1, 31) }).Single(o => o.Note == note);
+        }
+
+        [Fact]
+        public void VoucherTypeAddedEditedDeletedThroughTheVoucherTypeList()
+        {
+            Accounts();
+            string name = "Site Receipts";
+            var driver = new FormDriver().On("frmVoucherPropertyItem", item =>
+            {
+                if (name == "Site Receipts")
+                {
+                    Field<TextEdit>(item, "txtCode").Text = "SR";
+                    Field<ComboBoxEdit>(item, "cmbVoucherKind").SelectedIndex = Array.IndexOf(Enum.GetValues(typeof(VoucherVO.VoucherKinds)), VoucherVO.VoucherKinds.Receipt);
+                }
+                else
+                    Assert.Equal("Site Receipts", Field<TextEdit>(item, "txtEnglishName").Text);
+                Field<TextEdit>(item, "txtName").Text = Field<TextEdit>(item, "txtEnglishName").Text = name;
+                FormDriver.Click(item, "tsItem", "btnSave");
+            });
+            RunFromMenu<frmVoucherPropertyIndex>("frmVoucherPropertyIndex", driver, index =>
+            {
+                FormDriver.Click(index, "tsVoucherPropertyIndex", "btnAdd");
+                VoucherPropertiesVO type = Rows<VoucherPropertiesVO>(index, "gvVoucherPropertyIndex").Single(o => o.EnglishName == "Site Receipts");
+                Assert.Equal(VoucherVO.VoucherKinds.Receipt, type.VoucherKind);
+
+                name = "Site Collections";
+                Focus<VoucherPropertiesVO>(index, "gvVoucherPropertyIndex", o => o.Id == type.Id);
+                FormDriver.Click(index, "tsVoucherPropertyIndex", "btnEdit");
+                Assert.Equal("Site Collections", Rows<VoucherPropertiesVO>(index, "gvVoucherPropertyIndex").Single(o => o.Id == type.Id).EnglishName);
+
+                Focus<VoucherPropertiesVO>(index, "gvVoucherPropertyIndex", o => o.Id == type.Id);
+                FormDriver.Click(index, "tsVoucherPropertyIndex", "btnDelete");
+                Assert.DoesNotContain(Rows<VoucherPropertiesVO>(index, "gvVoucherPropertyIndex"), o => o.Id == type.Id);
+            });
+        }
+
+        [Fact]
+        public void EntryVoucherOfAnUnpostedTypeSavedThenPostedThroughThePostingList()
+        {
+            AccountVO[] accounts = Accounts();
+            VoucherPropertiesVO type = UnpostedEntryType("Unposted Journal");
+            var driver = new FormDriver().On("frmEntryVoucher", form =>
+            {
+                Field<DateEdit>(form, "dtVoucherDate").DateTime = new DateTime(2023, 1, 18);
+                Field<LookUpEdit>(form, "lkpVoucherProperty").EditValue = type.Id;
+                Field<TextEdit>(form, "txtNote").Text = "January rent";
+                foreach (var row in new[] { (accounts[0], "120", ""), (accounts[1], "", "120") })
+                {
+                    Field<LookUpEdit>(form, "lkpAccount").EditValue = row.Item1.Id;
+                    Field<TextEdit>(form, "txtDebit").Text = row.Item2;
+                    Field<TextEdit>(form, "txtCredit").Text = row.Item3;
+                    Field<SimpleButton>(form, "btnAddRow").PerformClick();
+                }
+                FormDriver.Click(form, "tsVoucher", "btnSave");
+            });
+            RunFromMenu<frmPostIndex>("frmPostIndex", driver, post =>
+            {
+                new frmRunForm().ShowForm("frmEntryVoucher", post.MdiParent);
+                Field<DateEdit>(post, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
+                Field<DateEdit>(post, "dtToDate").DateTime = new DateTime(2023, 1, 31);
+                FormDriver.Click(post, "tsPost", "btnRefresh");
+                VoucherVO voucher = Rows<VoucherVO>(post, "gvPost").Single(o => o.Note == "January rent");
+                Assert.Equal(type.Id, voucher.VoucherProperty.Id);
+                Assert.False(voucher.IsPost);
+
+                Focus<VoucherVO>(post, "gvPost", o => o.Id == voucher.Id);
+                Field<SimpleButton>(post, "btnPost").PerformClick();
+                Assert.DoesNotContain(Rows<VoucherVO>(post, "gvPost"), o => o.Id == voucher.Id);
+                Assert.True(new VoucherFDM().GetVoucherById(voucher.Id).IsPost);
+
+                // The posted ledger lines, as the invoice screens show them.
+                var show = (frmVoucherShow)new AppFormBase().ShowFormDialog<frmVoucherShow>(voucher.Id);
+                var lines = Rows<TeacherVO>(show, "gvVoucherShow");
+                Assert.Equal(120m, lines.Single(o => o.Account.Id == accounts[0].Id).LocalDebit);
+                Assert.Equal(120m, lines.Single(o => o.Account.Id == accounts[1].Id).LocalCredit);
+            });
+        }
+
+        [Fact]
+        public void VoucherFoundOpenedAndDeletedInTheVoucherList()
+        {
+            VoucherVO voucher = EntryVoucher(UnpostedEntryType("Listed Journal"), 75, "Stationery");
+            int shownRows = 0;
+            var driver = new FormDriver()
+                .On("frmEntryVoucher", form =>
+                {
+                    shownRows = Rows<VoucherItemVO>(form, "gvVoucherItems").Count;
+                    FormDriver.Click(form, "tsVoucher", "btnExit");
+                })
+                .On("MessageBoxForm", AnswerYes);
+            RunFromMenu<frmVoucherindex>("frmVoucherIndex", driver, index =>
+            {
+                Field<DateEdit>(index, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
+                Field<DateEdit>(index, "dtToDate").DateTime = new DateTime(2023, 1, 31);
+                Field<ComboBoxEdit>(index, "cmbKind").SelectedIndex = 3;
+                FormDriver.Click(index, "tsVoucherIndex", "btnRefresh");
+                Assert.Equal(75m, Rows<VoucherVO>(index, "gvVoucherIndex").Single(o => o.Id == voucher.Id).LocalTotal);
+
+                Focus<VoucherVO>(index, "gvVoucherIndex", o => o.Id == voucher.Id);
+                FormDriver.Click(index, "tsVoucherIndex", "btnEdit");
+                Assert.Equal(2, shownRows);
+
+                Focus<VoucherVO>(index, "gvVoucherIndex", o => o.Id == voucher.Id);
+                FormDriver.Click(index, "tsVoucherIndex", "btnDelete");
+                Assert.DoesNotContain(Rows<VoucherVO>(index, "gvVoucherIndex"), o => o.Id == voucher.Id);
+            });
+        }
+
+        [Fact]
+        public void FollowupRecordedForAVoucherShowsInTheFollowupReport()
+        {
+            VoucherVO voucher = EntryVoucher(UnpostedEntryType("Followed Journal"), 40, "Courier");
+            var driver = new FormDriver().On("frmVoucherFollowupItem", item =>
+            {
+                FormDriver.Find<Control>(item, "tbNote").Text = "Check the courier invoice";
+                FormDriver.Click(item, "tsFollowItem", "btnSave");
+            });
+            using (var host = new Form())
+                driver.Run(host, () =>
+                {
+                    // Sent to the current user, as the order list sends one.
+                    using (var item = new frmVoucherFollowupItem())
+                        item.FollowupShowDialog(Guid.Empty, true, AppHelper.CurrentUser, voucher);
+                    host.Close();
+                });
+            RunFromMenu<frmVoucherFollowupReport>("frmVoucherFollowupReport", driver, report =>
+            {
+                FormDriver.Click(report, "tsTrialBalance", "btnRefresh");
+                FollowupVO followup = Rows<FollowupVO>(report, "gvVoucherFollowup").Single(o => o.Voucher != null && o.Voucher.Id == voucher.Id);
+                Assert.Equal("Check the courier invoice", followup.Note);
+            });
+        }
+        [Fact]
+        public void ChequeCollectedInTheChequeListOpensFromTheVoucherList()
+        {
+            AccountVO[] accounts = Accounts();
+            var bankFDM = new BankFDM();
+            BankVO bank = bankFDM.getNewBank();
+            bank.LocalName = bank.EnglishName = "Gulf Bank";
+            bank.Account = accounts[1];
+            bankFDM.Persist(bank);
+            bank = bankFDM.GetBanks("").Single(o => o.EnglishName == "Gulf Bank");
+            // A received cheque of 300 as the cheque voucher saves it.
+            var fdm = new VoucherFDM();
+            VoucherVO receipt = fdm.GetNew(VoucherVO.VoucherKinds.Receipt, fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt));
+            receipt.VoucherDate = new DateTime(2023, 1, 20);
+            receipt.OppositeAccount = receipt.DiscountAccount = accounts[0];
+            receipt.VoucherType = VoucherVO.VoucherTypes.Cheque;
+            receipt.VoucherItems = new List<VoucherItemVO> { new VoucherItemVO { Account = accounts[1], InputDebit = 300, VoucherMain = receipt } };
+            receipt.VoucherCheques.Add(new VoucherChequeVO { Bank = bank, ChequeNumber = "8802", ChequeDate = new DateTime(2023, 1, 25), LocalAmount = 300, VoucherMain = receipt });
+            fdm.Persist(receipt);
+
+            string shown = null;
+            var driver = new FormDriver().On("frmChequeCollection", form =>
+            {
+                if (shown == null)
+                {
+                    Field<DateEdit>(form, "dtVoucherDate").DateTime = new DateTime(2023, 1, 26);
+                    FormDriver.Click(form, "tsChequeCollection", "btnSave");
+                    shown = "";
+                    return;
+                }
+                shown = Field<TextEdit>(form, "txtChequeNumber").Text + " " + Field<TextEdit>(form, "txtAmount").Text;
+                FormDriver.Click(form, "tsChequeCollection", "btnExit");
+            });
+            RunFromMenu<AccountsProj.Accounts.cheques.frmChequesIndex>("frmChequesIndex", driver, index =>
+            {
+                Field<DateEdit>(index, "dtFrom").DateTime = new DateTime(2023, 1, 1);
+                Field<DateEdit>(index, "dtToDate").DateTime = new DateTime(2023, 12, 31);
+                FormDriver.Click(index, "tsChequesIndex", "btnRefresh");
+                Focus<VoucherChequeVO>(index, "gvChequesIndex", o => o.ChequeNumber == "8802");
+                FormDriver.Click(index, "tsChequesIndex", "btnCollect");
+                Assert.Equal(VoucherChequeVO.ChequeStatuses.FullyPaid, Rows<VoucherChequeVO>(index, "gvChequesIndex").Single(o => o.ChequeNumber == "8802").chequeStatus);
+            });
+            Assert.Equal("", shown);
+            RunFromMenu<frmVoucherindex>("frmVoucherIndex", driver, index =>
+            {
+                Field<DateEdit>(index, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
+                Field<DateEdit>(index, "dtToDate").DateTime = new DateTime(2023, 1, 31);
+                Field<ComboBoxEdit>(index, "cmbKind").SelectedIndex = 5;
+                FormDriver.Click(index, "tsVoucherIndex", "btnRefresh");
+                VoucherVO collection = Rows<VoucherVO>(index, "gvVoucherIndex").Single();
+                Assert.Equal(300m, collection.LocalTotal);
+                Focus<VoucherVO>(index, "gvVoucherIndex", o => o.Id == collection.Id);
+                FormDriver.Click(index, "tsVoucherIndex", "btnEdit");
+            });
+            Assert.Equal("8802 300", shown);
+        }
+        [Fact]
+        public void InvoiceRowRepeatedEverySevenDaysThroughTheRepetitionDialog()
+        {
+            // The invoice grid as frmInvoice hands it to InvoiceHelper.Repetition: one subscription row and a blank row.
+            var row = new InvoiceItemVO { Item = new ItemVO { LocalName = "Gym", EnglishName = "Gym" }, ItemPrice = 90, Invoice = new InvoiceVO() };
+            var rows = new List<InvoiceItemVO> { row, new InvoiceItemVO() };
+            var grid = new DevExpress.XtraGrid.GridControl();
+            var view = new GridView(grid);
+            grid.MainView = view;
+            grid.DataSource = rows;
+            view.FocusedRowHandle = 0;
+            var driver = new FormDriver().On("frmItemRepetition", form =>
+            {
+                Field<DateTimePicker>(form, "dtFrom").Value = new DateTime(2023, 1, 1);
+                Field<DateTimePicker>(form, "dtToDate").Value = new DateTime(2023, 1, 15);
+                Field<TextBox>(form, "tbEveryDay").Text = "7";
+                Field<TextBox>(form, "tbRecurrence").Text = "2";
+                FormDriver.Click(form, "tsItemRepetition", "btnSelect");
+            });
+            using (var host = new Form())
+                driver.Run(host, () =>
+                {
+                    InvoiceHelper.Repetition(ref view, new FDM.Store.InvoiceFDM());
+                    host.Close();
+                });
+            Assert.Equal(new DateTime?[] { new DateTime(2023, 1, 1), new DateTime(2023, 1, 8) }, rows.Skip(1).Take(2).Select(o => o.InvoiceItemSubscription.SubscriptionFromDate));
+            Assert.Equal(new DateTime?[] { new DateTime(2023, 1, 8), new DateTime(2023, 1, 15) }, rows.Skip(1).Take(2).Select(o => o.InvoiceItemSubscription.SubscriptionToDate));
+            Assert.All(rows.Skip(1).Take(2), o => Assert.Equal(90m, o.ItemPrice));
+        }
+        [Fact]
+        public void FollowupAddedToANewInvoiceJoinsItsFollowupList()
+        {
+            var invoice = new InvoiceVO();
+            AppHelper.VoucherFollowupList = new List<FollowupVO>();
+            List<FollowupVO> listed = null;
+            var driver = new FormDriver()
+                .On("frmVoucherFollowup", form =>
+                {
+                    System.IO.File.AppendAllText("/tmp/vdbg.txt", "DBG list " + (Field<InvoiceVO>(form, "_invoice") != null) + "\n");
+                    FormDriver.Click(form, "tsFollowup", "btnAdd");
+                    listed = Rows<FollowupVO>(form, "gvFollowup");
+                    form.Close();
+                })
+                .On("frmVoucherFollowupItem", item =>
+                {
+                    System.IO.File.AppendAllText("/tmp/vdbg.txt", "DBG item" + "\n");
+                    FormDriver.Find<Control>(item, "tbNote").Text = "Call the customer";
+                    // The recipient comes from the user picker behind the To User box.
+                    item.GetType().GetMethod("stbToUser_SelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null, EventArgs.Empty });
+                    System.IO.File.AppendAllText("/tmp/vdbg.txt", "DBG touser " + (item as frmVoucherFollowupItem)._followup.ToUser + "\n");
+                    FormDriver.Click(item, "tsFollowItem", "btnSave");
+                    System.IO.File.AppendAllText("/tmp/vdbg.txt", "DBG saved " + AppHelper.VoucherFollowupList.Count + "\n");
+                })
+                .On("frmServerSelect", select =>
+                {
+                    var users = Field<GridView>(select, "gvSelect");
+                    System.IO.File.AppendAllText("/tmp/vdbg.txt", "DBG select " + users.RowCount + "\n");
+                    users.FocusedRowHandle = Enumerable.Range(0, users.RowCount).First(i => ((UserVO)users.GetRow(i)).Id == AppHelper.CurrentUser.Id);
+                    select.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(select, null);
+                });
+            using (var host = new Form())
+                driver.Run(host, () =>
+                {
+                    // As the invoice's follow-up box opens it.
+                    new AppFormBase().ShowFormDialog<frmVoucherFollowup>(invoice);
+                    host.Close();
+                });
+            // The invoice is not saved yet: the follow-up waits in the list the invoice saves with it.
+            Assert.True(listed.Count == 1, string.Join(" | ", driver.Closed) + AppHelper.VoucherFollowupList.Count + " " + invoice.Followups?.Count);
+            FollowupVO followup = Assert.Single(listed);
+            Assert.Equal("Call the customer", followup.Note);
+            Assert.Same(invoice, followup.Invoice);
+            Assert.Equal(AppHelper.CurrentUser.Id, followup.ToUser.Id);
+            Assert.Contains(followup, AppHelper.VoucherFollowupList);
+        }
+    }
+}
