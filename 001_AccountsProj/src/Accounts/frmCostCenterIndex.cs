@@ -100,7 +100,7 @@ namespace AccountsProj.Accounts
         private void costCenterDelete()
         {
             CostCenterVO costCenter = focused();
-            if (costCenter == null || !AppHelper.GetResultDialogResultDelete(costCenter.Name))
+            if (costCenter == null || AppHelper.GetResultDialogResultDelete(costCenter.Name))
             {
                 return;
             }

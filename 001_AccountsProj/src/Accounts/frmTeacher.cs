@@ -122,9 +122,11 @@ namespace AccountsProj.Accounts
                 _list = await _fdm.GetTeacherBy(_search);
                 gcTeacher.DataSource = _list;
                 gvTeacher.RefreshData();
-                lblTotal.Text = (AppHelper.RightToLeft ? "مدين = " : "Debit = ") + _list.Sum(o => o.LocalDebit).ToString("N2")
-                    + (AppHelper.RightToLeft ? "   دائن = " : "   Credit = ") + _list.Sum(o => o.LocalCredit).ToString("N2")
-                    + (AppHelper.RightToLeft ? "   الرصيد = " : "   Balance = ") + (_list.Sum(o => o.LocalDebit) - _list.Sum(o => o.LocalCredit)).ToString("N2");
+                // Each account ends with its closing row (its sums again): the totals leave them out.
+                var rows = _list.Where(o => o.MovementType != MovementTypes.Teacher_Start_First_Time_Debit && o.MovementType != MovementTypes.Teacher_Start_First_Time_Credit).ToList();
+                lblTotal.Text = (AppHelper.RightToLeft ? "مدين = " : "Debit = ") + rows.Sum(o => o.LocalDebit).ToString("N2")
+                    + (AppHelper.RightToLeft ? "   دائن = " : "   Credit = ") + rows.Sum(o => o.LocalCredit).ToString("N2")
+                    + (AppHelper.RightToLeft ? "   الرصيد = " : "   Balance = ") + (rows.Sum(o => o.LocalDebit) - rows.Sum(o => o.LocalCredit)).ToString("N2");
             }
             catch (Exception ex)
             {

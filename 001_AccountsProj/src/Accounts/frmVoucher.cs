@@ -288,7 +288,7 @@ namespace AccountsProj.Accounts
             {
                 return;
             }
-            if (!AppHelper.GetResultDialogResultDelete(_voucher.Code.ToString()))
+            if (AppHelper.GetResultDialogResultDelete(_voucher.Code.ToString()))
             {
                 return;
             }

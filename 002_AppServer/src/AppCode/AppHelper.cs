@@ -235,7 +235,6 @@ namespace AppServer.AppCode
 
         public static void ShowException(Form frm, Exception ex)
         {
-            System.IO.File.AppendAllText("/tmp/vdbg.txt", "EXC " + ex + "\n");
             StringBuilder sb = new StringBuilder();
             sb.Append(ex.Message);
             HTML_Alert.HtmlTemplate.Assign(HTML_Alert.HtmlTemplates[1]);

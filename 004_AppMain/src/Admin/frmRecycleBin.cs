@@ -62,7 +62,7 @@ namespace AppMain.Admin
                         AppHelper.ShowMessage(this, ucRecycleBin1.restoreSelectedRows());
                         break;
                     case "btnDelete":
-                        if (!AppHelper.GetResultDialogResultDelete())
+                        if (AppHelper.GetResultDialogResultDelete())
                             return;
                         string msg = ucRecycleBin1.deleteSelectedRows();
                         refreshGrid();

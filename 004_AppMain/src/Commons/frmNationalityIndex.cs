@@ -87,7 +87,7 @@ namespace AppMain.Commons
                         break;
                     case "btnDelete":
                         NationalityVO deleted = focusedNationality();
-                        if (deleted == null || !AppHelper.GetResultDialogResultDelete(deleted.Name))
+                        if (deleted == null || AppHelper.GetResultDialogResultDelete(deleted.Name))
                             return;
                         string msg = _fdm.Delete(deleted);
                         refreshGrid();

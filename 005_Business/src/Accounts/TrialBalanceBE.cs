@@ -328,8 +328,9 @@ namespace Business.Accounts
 
             if (!showZeroAccount)
             {
-                // The ref parameter lets the filtered list reach the caller.
-                trialBalances = trialBalances.Where(o => o.MonthlyBalance != 0).ToList();
+                // The ref parameter lets the filtered list reach the caller. A customer's balance is
+                // its movements before and during the period (the rows carry no monthly figures).
+                trialBalances = trialBalances.Where(o => o.BeforeSelectedPeriodDebit + o.DuringSelectedPeriodDebit != o.BeforeSelectedPeriodCredit + o.DuringSelectedPeriodCredit).ToList();
             }
         }
 
@@ -524,8 +525,8 @@ namespace Business.Accounts
                 ParentTreeLevel = account.Parent.AccountLevel,
                 Debit = debitSum,
                 Credit = creditSum,
-                BalanceDebit = 1,
-                BalanceCredit = 2,
+                BalanceDebit = Math.Max(debitSum - creditSum, 0),
+                BalanceCredit = Math.Max(creditSum - debitSum, 0),
                 AccountType = account.AccountType
             });
         }

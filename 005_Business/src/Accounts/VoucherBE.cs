@@ -1069,7 +1069,7 @@ namespace Business.Accounts
 
             // Cheques with no positive amount are dropped. New cheques are numbered upward from
             // the DAO's last number, and cheques flagged as deleted are queued for removal.
-            voucher.VoucherCheques = voucher.VoucherCheques.Where(o => o.LocalAmount > 0).ToList();
+            foreach (var empty in voucher.VoucherCheques.Where(o => o.LocalAmount <= 0).ToList()) voucher.VoucherCheques.Remove(empty);
 
             if (voucher.VoucherCheques.Count == 0) return;
 

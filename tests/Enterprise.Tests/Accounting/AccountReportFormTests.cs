@@ -25,7 +25,8 @@ namespace Enterprise.Tests.Accounting
     /// sheet and income statement), frmCashFlow, frmCustomerSupplierBalance, frmTeacher,
     /// frmCostCenterAccountReport and frmCostCenterItemSummary; a movement on a tax's account in
     /// frmTaxReturnTotal; frmAccountDefaultIndex saves a default account picked in its grid;
-    /// frmAccountFinal lists the final accounts' chain; frmAccountsListView lists a group's accounts.
+    /// frmAccountFinal lists the final accounts' chain; frmAccountsListView lists a group's accounts
+    /// and edits one through frmAccountItem.
     /// </summary>
     public class AccountReportFormTests : IClassFixture<TestDatabase>
     {
@@ -48,7 +49,7 @@ namespace Enterprise.Tests.Accounting
                 driver.Run(main, () =>
                 {
                     new frmRunForm().ShowForm(formName, main);
-                    T form = Application.OpenForms.OfType<T>().Single(f => f != main);
+                    T form = Application.OpenForms.OfType<T>().Single(f => f.MdiParent == main);
                     try { steps(form); }
                     finally { form.Close(); main.Close(); }
                 });
@@ -209,9 +210,6 @@ namespace Enterprise.Tests.Accounting
         {
             PostSale();
             SaveDefaultAccounts();
-            var dbg = (System.Collections.IList)new TrialBalanceDAO().GetBalanceSheet(false, new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.Local), null, new DateTime(2023,1,1), new DateTime(2023,12,31), AccountTypes_Report.getAccountTypesIncomeStatment(), null, 1, new List<Guid>());
-            foreach (System.Collections.IList l in dbg) foreach (object[] r in l) Console.WriteLine("RAW " + string.Join(",", r));
-            foreach (var r in new TeacherFDM().GetBalanceSheet(new TeacherFDM.Search { From = new DateTime(2023,1,1), To = new DateTime(2023,12,31),  TreeLevel = 100, AccountTypeReport = 1, Currency = new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.Local) })) Console.WriteLine("FDM1 " + r.Id + " " + r.Name + " " + r.TreeLevel + " " + r.Debit + " " + r.Credit + " " + r.BalanceDebit + " " + r.BalanceCredit);
             var sheets = new List<List<TrialBalanceVO>>();
             var driver = new FormDriver().On("frmBalanceSheet", sheet =>
             {
@@ -230,20 +228,22 @@ namespace Enterprise.Tests.Accounting
                     new frmRunForm().ShowForm("frmBalanceSheet", window);
                     window.Close();
                 });
-            foreach (var r in sheets.SelectMany(o => o)) Console.WriteLine("BS " + r.Id + " " + r.Name + " " + r.Debit + " " + r.Credit + " " + r.BalanceDebit + " " + r.BalanceCredit);
+            // The balance sheet: the assets, and the period's profit posted to the default account.
             Assert.Equal(300m, sheets[0].Single(o => o.Id == _cash.Id).BalanceDebit);
             Assert.Equal(200m, sheets[0].Single(o => o.Id == _receivable.Id).BalanceDebit);
+            Assert.Equal(500m, sheets[0].Single(o => o.Id == _periodProfit.Id).BalanceCredit);
             Assert.DoesNotContain(sheets[0], o => o.Id == _sales.Id);
+            // The income statement: the sales only.
             Assert.Equal(500m, sheets[1].Single(o => o.Id == _sales.Id).BalanceCredit);
-            Assert.DoesNotContain(sheets[1], o => o.Id == _cash.Id);
+            Assert.DoesNotContain(sheets[1], o => o.Id == _cash.Id || o.Id == _periodProfit.Id);
 
             RunFromMenu<frmCashFlow>("frmCashFlow", new FormDriver(), flow =>
             {
                 Year2023(flow);
                 FormDriver.Click(flow, "tsReport", "btnRefresh");
                 WaitFor(() => Rows<CashFlowVO>(flow, "gvReport").Count > 0);
-                foreach (var r in Rows<CashFlowVO>(flow, "gvReport")) Console.WriteLine("CF " + r.TreeLevel + " " + r.Account?.Name + " " + r.BeforeBalance + " " + r.PeriodDebit + " " + r.PeriodCredit + " " + r.PeriodBalance + " " + r.CashFlowBalance + " " + r.IsTotal);
-                Console.WriteLine(Field<LabelControl>(flow, "lblTotal").Text);
+                // The period's net income opens the operating activities.
+                Assert.Equal(500m, Rows<CashFlowVO>(flow, "gvReport").Single(o => o.TreeLevel == CashFlowVO.ParentIndexs.NetIncome).CashFlowBalance);
             });
         }
 
@@ -251,25 +251,30 @@ namespace Enterprise.Tests.Accounting
         public void SaleShowsInTheCustomerBalanceAndTheAccountStatement()
         {
             PostSale();
-            var dbg = new TeacherFDM().GetCustomerSupplierBalanceBy(new TeacherFDM.Search { From = new DateTime(2023,1,1), To = new DateTime(2023,12,31), Currency = new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.Local) }).Result;
-            Console.WriteLine("DBG " + dbg.Count);
             RunFromMenu<frmCustomerSupplierBalance>("frmCustomerSupplierBalance", new FormDriver(), report =>
             {
                 Year2023(report);
-                FormDriver.Click(report, "tsReport", "btnRefresh");
+                // Suppliers, then customers again: each refresh starts from the screen's own choices.
+                foreach (int kind in new[] { 1, 0 })
+                {
+                    Field<ComboBoxEdit>(report, "cmbType").SelectedIndex = kind;
+                    FormDriver.Click(report, "tsReport", "btnRefresh");
+                }
                 WaitFor(() => Rows<TrialBalanceVO>(report, "gvReport").Count > 0);
-                foreach (var r in Rows<TrialBalanceVO>(report, "gvReport")) Console.WriteLine("CS " + r.Id + " " + r.Name + " " + r.Debit + " " + r.Credit + " " + r.BalanceDebit + " " + r.BalanceCredit);
                 var client = Rows<TrialBalanceVO>(report, "gvReport").Single(o => o.Customer.Id == _customer.Id);
-                Assert.Equal(200m, client.BalanceDebit);
+                Assert.Equal(new[] { 200m, 0m }, new[] { client.DuringSelectedPeriodDebit, client.DuringSelectedPeriodCredit });
+                Assert.Equal(_receivable.Id, client.Id);
             });
             RunFromMenu<frmTeacher>("frmTeacher", new FormDriver(), report =>
             {
                 Year2023(report);
-                Field<LookUpEdit>(report, "lkpAccount").EditValue = _receivable.Id;
+                Field<LookUpEdit>(report, "lkpAccount").EditValue = _cash.Id;
                 FormDriver.Click(report, "tsTeacher", "btnRefresh");
                 WaitFor(() => Rows<TeacherVO>(report, "gvTeacher").Count > 0);
-                foreach (var r in Rows<TeacherVO>(report, "gvTeacher")) Console.WriteLine("T " + r.Account?.Name + " " + r.LocalDebit + " " + r.LocalCredit + " " + r.Balance);
-                Console.WriteLine(Field<LabelControl>(report, "lblTotal").Text);
+                // The movement with its running balance, then the account's closing row.
+                Assert.Equal(new[] { 300m, 300m }, Rows<TeacherVO>(report, "gvTeacher").Select(o => o.Balance));
+                Assert.Equal(MovementTypes.Teacher_Start_First_Time_Debit, Rows<TeacherVO>(report, "gvTeacher")[1].MovementType);
+                Assert.Equal("Debit = 300.00   Credit = 0.00   Balance = 300.00", Field<LabelControl>(report, "lblTotal").Text);
             });
         }
 
@@ -284,8 +289,73 @@ namespace Enterprise.Tests.Accounting
                     Field<LookUpEdit>(report, "lkpCostCenter").EditValue = _site.Id;
                     FormDriver.Click(report, "tsTeacher", "btnRefresh");
                     WaitFor(() => Rows<TeacherVO>(report, "gvTeacher").Count > 0);
-                    foreach (var r in Rows<TeacherVO>(report, "gvTeacher")) Console.WriteLine(name + " " + r.Account?.Name + " " + r.LocalDebit + " " + r.LocalCredit + " " + r.Balance);
+                    // Site R's lines only: the cash line is on Site S.
+                    var rows = Rows<TeacherVO>(report, "gvTeacher").Where(o => o.Account.Id != Guid.Empty).ToList();
+                    Assert.Equal(new[] { _receivable.Id, _sales.Id }, rows.Select(o => o.Account.Id).OrderBy(o => o == _sales.Id));
+                    Assert.Equal(200m, rows.Sum(o => o.LocalDebit));
+                    Assert.Equal(500m, rows.Sum(o => o.LocalCredit));
                 });
+        }
+
+        [Fact]
+        public void TaxAccountMovementShowsInTheTaxReturn()
+        {
+            AccountVO root = LedgerRoot();
+            AccountVO vat = NewAccount(root, "Report VAT Due");
+            AccountVO payer = NewAccount(root, "Report VAT Payer");
+            new TaxDAO().Persist(new TaxVO { Code = "RV", LocalName = "Report VAT", EnglishName = "Report VAT", PercentageTax = 15, AccountTax = vat });
+            PostEntry(new VoucherItemVO { Account = payer, InputDebit = 75 }, new VoucherItemVO { Account = vat, InputCredit = 75 });
+            RunFromMenu<AccountsProj.Accounts.taxs.TaxReports.frmTaxReturnTotal>("frmTaxReturnTotal", new FormDriver(), report =>
+            {
+                Year2023(report, "dtFrom");
+                Field<ComboBox>(report, "cbCurrency").SelectedIndex = 0;
+                FormDriver.Click(report, "tsTaxReturnTotal", "btnRefresh");
+                var rows = Rows<TrialBalanceVO>(report, "gvTaxReturnTotal");
+                Assert.Equal(75m, rows.Single(o => o.Id == vat.Id).BalanceCredit);
+                Assert.DoesNotContain(rows, o => o.Id == payer.Id);
+            });
+        }
+
+        [Fact]
+        public void FinalAccountsListedAsTheirChain()
+        {
+            RunFromMenu<frmAccountFinal>("frmAccountFinalIndex", new FormDriver(), final =>
+            {
+                // The first opening makes the three final accounts, each under the one before.
+                var tree = Field<TreeView>(final, "tvAccountFinal");
+                var names = new List<string>();
+                for (var nodes = tree.Nodes; nodes.Count > 0; nodes = nodes[0].Nodes)
+                {
+                    Assert.Single(nodes.Cast<TreeNode>());
+                    names.Add(nodes[0].Text);
+                }
+                Assert.Equal(new[] { "Balance Sheet", "Income Statement / Profit&Loss", "Operation" }, names);
+            });
+        }
+
+        [Fact]
+        public void AccountsListViewListsAndEditsTheGroupsAccounts()
+        {
+            AccountVO group = NewAccount(null, "List Group");
+            AccountVO child = NewAccount(group, "List Child");
+            var driver = new FormDriver().On("frmAccountItem", item =>
+            {
+                Assert.Equal("List Child", Field<WinControls.WinTextBox>(item, "tbEnglishName").Text);
+                Field<WinControls.WinTextBox>(item, "tbEnglishName").Text = "List Child Renamed";
+                FormDriver.Click(item, "tsAccountItem", "btnSave");
+            });
+            RunFromMenu<frmAccountsListView>("frmAccountsListView", driver, list =>
+            {
+                var tree = Field<TreeView>(list, "tvMain");
+                tree.SelectedNode = tree.Nodes.Find(group.Id.ToString(), true).Single();
+                var view = Field<ListView>(list, "lvAccounts");
+                Assert.Equal(child.Id, ((AccountVO)view.Items.Cast<ListViewItem>().Single().Tag).Id);
+                // Edit opens the account selected in the list, and the list shows it saved.
+                view.Items[0].Selected = true;
+                list.ActiveControl = view;
+                FormDriver.Click(list, "tsAccountIndex", "btnEdit");
+                Assert.Equal("List Child Renamed", ((AccountVO)view.Items.Cast<ListViewItem>().Single().Tag).EnglishName);
+            });
         }
     }
 }

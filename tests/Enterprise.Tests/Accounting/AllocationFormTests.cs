@@ -25,7 +25,8 @@ namespace Enterprise.Tests.Accounting
     /// an allocator account (60 / 40 sub-allocations, as frmAccountItem saves them) with a posted
     /// debit balance is picked through frmServerSelect, its balance shared between the two
     /// accounts and saved with a posted entry voucher; the allocation is then opened again from
-    /// the index, Add after that edit opens a new allocation, and the index deletes it.
+    /// the index and saved again, Add after that edit opens a new allocation, and the index
+    /// deletes it.
     /// </summary>
     public class AllocationFormTests : IClassFixture<TestDatabase>
     {
@@ -117,7 +118,9 @@ namespace Enterprise.Tests.Accounting
                     }
                     note = Field<WinTextBox>(item, "tbNote").Text;
                     rows = Rows<AccountAllocationItemVO>(item, "gvAccountAllocation").Where(o => o.Account != null).ToList();
-                    if (stage == "add")
+                    if (stage == "edit")
+                        Field<WinTextBox>(item, "tbNote").Text = "Rent shared again";
+                    if (stage != "new")
                         FormDriver.Click(item, "tsAccountAllocation", "btnSave");
                 }
                 finally { item.Close(); }
@@ -139,6 +142,8 @@ namespace Enterprise.Tests.Accounting
                         VoucherVO voucher = new AccountAllocationFDM().GetByAccountAllocationId(listed.Id).Voucher;
                         Assert.True(voucher.IsPost);
                         Assert.Equal(new[] { 600m, 400m, 0m }, voucher.VoucherItems.OrderBy(o => o.LocalDebit == 0).Select(o => o.LocalDebit));
+                        // Posted: the shop carries its share, the allocator is cleared.
+                        Assert.Equal(new[] { 600m, 0m }, new[] { shopA, shared }.Select(o => new AccountAllocationFDM().GetAccountBalance(o).LocalBalanceDebit));
 
                         // The index lists the last year by the clock; the test's January 2023 (before
                         // the credit expiry check) is given to its grid through the same search.
@@ -147,6 +152,10 @@ namespace Enterprise.Tests.Accounting
                         FormDriver.Click(index, "tsAccountAllocation", "btnEdit");
                         Assert.Equal("January rent", note);
                         Assert.Equal(new[] { 400m, 600m, 1000m }, rows.Select(o => o.Debit + o.Credit).OrderBy(o => o));
+                        // Saved again: the same voucher posts its lines once more, not twice.
+                        AccountAllocationVO resaved = new AccountAllocationFDM().GetByAccountAllocationId(listed.Id);
+                        Assert.Equal(new object[] { "Rent shared again", voucher.Id, 3 }, new object[] { resaved.Note, resaved.Voucher.Id, resaved.Voucher.VoucherItems.Count });
+                        Assert.Equal(600m, new AccountAllocationFDM().GetAccountBalance(shopA).LocalBalanceDebit);
                         // Add after an edit opens a new allocation, not the edited one.
                         stage = "new";
                         FormDriver.Click(index, "tsAccountAllocation", "btnAdd");
@@ -156,6 +165,7 @@ namespace Enterprise.Tests.Accounting
                         FormDriver.Click(index, "tsAccountAllocation", "btnDelete");
                         Assert.Empty(Allocations2023());
                         Assert.True(new VoucherDAO().getById(voucher.Id).IsDeleted);
+                        Assert.Equal(1000m, new AccountAllocationFDM().GetAccountBalance(shared).LocalBalanceDebit);
                     }
                     finally { index.Close(); main.Close(); }
                 });

@@ -314,8 +314,10 @@ namespace Enterprise.Tests.Accounting
                 })
                 .On("frmContactSelect", select =>
                 {
+                    Console.WriteLine("DBG start"); try {
                     FocusRow<ContactVO>(select, "gvContact", o => o.EnglishName == "Salem Depot");
-                    FormDriver.Click(select, "tsContact", "btnSelect");
+                    FormDriver.Click(select, "tsContact", "btnSelect"); Console.WriteLine("DBG clicked " + select.Visible + " " + select.DialogResult);
+                    } catch (Exception ex) { Console.WriteLine("DBG " + ex); throw; }
                 });
             using (var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 })
                 driver.Run(host, () =>

@@ -25,9 +25,12 @@ namespace Enterprise.Tests.Accounting
     /// Bank reconciliation, voucher search and discounts of 001_AccountsProj under Xvfb, each opened
     /// through AppMain's dispatcher (frmRunForm): frmReconciliationIndex adds a reconciliation in
     /// frmReconciliation (a bank account's January 2023 movements loaded, one marked reconciled,
-    /// saved with its ending balance), lists it, opens it again and deletes it only when the
-    /// confirmation is answered Yes; frmSearch finds a receipt by its document and opens it in
-    /// frmVoucher; frmDiscountList adds, edits and deletes a discount.
+    /// saved with its ending balance), lists and filters it by note, opens it again, starts the
+    /// account's next reconciliation from that ending balance with only the movement not yet
+    /// reconciled, and deletes it only when the confirmation is answered Yes; frmSearch finds a
+    /// receipt by its document and opens it in frmVoucher; frmDiscountList adds, edits and deletes
+    /// a discount. The dashboards (today's year / last 30 days) are not driven here: the demo
+    /// expiry check refuses every posting after 25 Feb 2023, so their window holds none.
     /// </summary>
     public class ReconciliationFormTests : IClassFixture<TestDatabase>
     {

@@ -268,6 +268,7 @@ namespace Enterprise.Tests.Accounting
                 Assert.Equal("Check the courier invoice", followup.Note);
             });
         }
+
         [Fact]
         public void ChequeCollectedInTheChequeListOpensFromTheVoucherList()
         {
@@ -324,6 +325,7 @@ namespace Enterprise.Tests.Accounting
             });
             Assert.Equal("8802 300", shown);
         }
+
         [Fact]
         public void InvoiceRowRepeatedEverySevenDaysThroughTheRepetitionDialog()
         {
@@ -353,6 +355,7 @@ namespace Enterprise.Tests.Accounting
             Assert.Equal(new DateTime?[] { new DateTime(2023, 1, 8), new DateTime(2023, 1, 15) }, rows.Skip(1).Take(2).Select(o => o.InvoiceItemSubscription.SubscriptionToDate));
             Assert.All(rows.Skip(1).Take(2), o => Assert.Equal(90m, o.ItemPrice));
         }
+
         [Fact]
         public void FollowupAddedToANewInvoiceJoinsItsFollowupList()
         {
@@ -362,25 +365,22 @@ namespace Enterprise.Tests.Accounting
             var driver = new FormDriver()
                 .On("frmVoucherFollowup", form =>
                 {
-                    System.IO.File.AppendAllText("/tmp/vdbg.txt", "DBG list " + (Field<InvoiceVO>(form, "_invoice") != null) + "\n");
-                    FormDriver.Click(form, "tsFollowup", "btnAdd");
+                    // A plain tool strip: under Mono PerformClick raises no ItemClicked, so the click is handed on as the strip would.
+                    var add = Field<ToolStrip>(form, "tsFollowup").Items["btnAdd"];
+                    form.GetType().GetMethod("tsFollowup_ItemClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, new ToolStripItemClickedEventArgs(add) });
                     listed = Rows<FollowupVO>(form, "gvFollowup");
                     form.Close();
                 })
                 .On("frmVoucherFollowupItem", item =>
                 {
-                    System.IO.File.AppendAllText("/tmp/vdbg.txt", "DBG item" + "\n");
                     FormDriver.Find<Control>(item, "tbNote").Text = "Call the customer";
                     // The recipient comes from the user picker behind the To User box.
                     item.GetType().GetMethod("stbToUser_SelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null, EventArgs.Empty });
-                    System.IO.File.AppendAllText("/tmp/vdbg.txt", "DBG touser " + (item as frmVoucherFollowupItem)._followup.ToUser + "\n");
                     FormDriver.Click(item, "tsFollowItem", "btnSave");
-                    System.IO.File.AppendAllText("/tmp/vdbg.txt", "DBG saved " + AppHelper.VoucherFollowupList.Count + "\n");
                 })
                 .On("frmServerSelect", select =>
                 {
                     var users = Field<GridView>(select, "gvSelect");
-                    System.IO.File.AppendAllText("/tmp/vdbg.txt", "DBG select " + users.RowCount + "\n");
                     users.FocusedRowHandle = Enumerable.Range(0, users.RowCount).First(i => ((UserVO)users.GetRow(i)).Id == AppHelper.CurrentUser.Id);
                     select.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(select, null);
                 });
@@ -392,7 +392,6 @@ namespace Enterprise.Tests.Accounting
                     host.Close();
                 });
             // The invoice is not saved yet: the follow-up waits in the list the invoice saves with it.
-            Assert.True(listed.Count == 1, string.Join(" | ", driver.Closed) + AppHelper.VoucherFollowupList.Count + " " + invoice.Followups?.Count);
             FollowupVO followup = Assert.Single(listed);
             Assert.Equal("Call the customer", followup.Note);
             Assert.Same(invoice, followup.Invoice);

@@ -51,6 +51,8 @@ namespace AccountsProj.Accounts.Reports
                 _search.ShowZeroAccount = chkShowZeroAccount.Checked;
                 _search.ShowParent = chkShowParent.Checked;
                 _search.ClientKind = cmbType.SelectedIndex == 1 ? CustomerSupplierVO.Kinds.Supplier : CustomerSupplierVO.Kinds.Customer;
+                // The query adds its own ids to these lists: each refresh starts them empty.
+                _search.CustomerIds = new List<Guid>(); _search.accountIds = new List<Guid>(); _search.ParentIds = new List<Guid>();
                 _list = await _fdm.GetCustomerSupplierBalanceBy(_search);
                 gcReport.DataSource = _list;
                 gvReport.RefreshData();
@@ -59,7 +61,6 @@ namespace AccountsProj.Accounts.Reports
             }
             catch (Exception ex)
             {
-                Console.WriteLine("DEBUGX " + ex);
                 AppHelper.ShowException(this, ex);
             }
         }

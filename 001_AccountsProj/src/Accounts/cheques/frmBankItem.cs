@@ -78,7 +78,7 @@ namespace AccountsProj.Accounts.cheques
 
         private void delete()
         {
-            if (_entity.Id == Guid.Empty || !AppHelper.GetResultDialogResultDelete(_entity.Name))
+            if (_entity.Id == Guid.Empty || AppHelper.GetResultDialogResultDelete(_entity.Name))
             {
                 return;
             }

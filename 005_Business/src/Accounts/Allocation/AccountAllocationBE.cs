@@ -135,7 +135,7 @@ namespace Business.Accounts.Allocation
                 }
             }
             // Keeps only items that already have an Id; after the clear above, this list is empty.
-            accountAllocation.Voucher.VoucherItems = accountAllocation.Voucher.VoucherItems.Where(o => o.Id != Guid.Empty).ToList();
+            foreach (var unsaved in accountAllocation.Voucher.VoucherItems.Where(o => o.Id == Guid.Empty).ToList()) accountAllocation.Voucher.VoucherItems.Remove(unsaved);
             accountAllocation.Voucher.MovementType = MovementTypes.Entry;
             accountAllocation.Voucher.VoucherDate = accountAllocation.AllocationDate;
             accountAllocation.Voucher.IsCascadeSave = true;
@@ -145,7 +145,7 @@ namespace Business.Accounts.Allocation
         {
             // Items whose Credit + Debit is zero or less are dropped; if none remain, exAmount is
             // thrown.
-            accountAllocation.AccountAllocationItems = accountAllocation.AccountAllocationItems.Where(o => o.Credit + o.Debit > decimal.Zero).ToList();
+            foreach (var empty in accountAllocation.AccountAllocationItems.Where(o => o.Credit + o.Debit <= decimal.Zero).ToList()) accountAllocation.AccountAllocationItems.Remove(empty);
             if (accountAllocation.AccountAllocationItems.Count == 0)
             {
                 throw new BEException(accountAllocation.Code, (int)BEException.enumExceptionTypes.exAmount);

@@ -45,6 +45,8 @@ namespace Data.DAO.Accounts
                 trialBalance.ParentTreeLevel = res[7] != null ? (int)res[7] : 0;
                 trialBalance.AccountType = (AccountVO.AccountTypes)res[8];
                 trialBalance.TreeLevel = (int)res[9];
+                // Movements post to leaf accounts only: the rows are leaves, not totals.
+                trialBalance.NodeType = AccountVO.NodeTypes.Sub;
                 // Convert.ToDecimal turns a null budget into 0, where a direct cast would throw.
                 trialBalance.Budget = System.Convert.ToDecimal(res[10]);
 
@@ -223,6 +225,8 @@ namespace Data.DAO.Accounts
                     not2 = "NOT";
                     parentIds.Add(new System.Guid());
                 }
+                // Customers with no parent group are in the "every parent" case too.
+                var noParent = not2 == "" ? "" : "OR parent.Id IS NULL";
 
                
 
@@ -268,7 +272,7 @@ namespace Data.DAO.Accounts
             AND ( voucher.Branch.Id = :branch OR invoice.Branch.Id = :branch OR 1= :AllBranch)
             AND customer.Kind = :kind
             AND ( costCenter.Id IN (:costCenterIds) OR 1= :AllcostCenter)
-            AND (parent.Id " + not2 + @" IN(:parentIds))
+            AND (parent.Id " + not2 + @" IN(:parentIds) " + noParent + @")
             GROUP BY
             " + groupBy + @"
 			")
@@ -305,7 +309,7 @@ namespace Data.DAO.Accounts
             AND ( voucher.Branch.Id = :branch OR invoice.Branch.Id = :branch OR 1= :AllBranch)
             AND customer.Kind = :kind
             AND ( costCenter.Id IN (:costCenterIds) OR 1= :AllcostCenter)
-            AND (parent.Id " + not2 + @" IN(:parentIds))
+            AND (parent.Id " + not2 + @" IN(:parentIds) " + noParent + @")
 
 			GROUP BY
             " + groupBy + @"
