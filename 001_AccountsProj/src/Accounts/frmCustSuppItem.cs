@@ -111,7 +111,7 @@ namespace AccountsProj.Accounts
 
         private void delete()
         {
-            if (_entity.Id == Guid.Empty || !AppHelper.GetResultDialogResultDelete(_entity.Name))
+            if (_entity.Id == Guid.Empty || AppHelper.GetResultDialogResultDelete(_entity.Name))
             {
                 return;
             }

@@ -46,6 +46,9 @@ namespace AccountsProj.Accounts
             this.gcVoucherItems = new DevExpress.XtraGrid.GridControl();
             this.gvVoucherItems = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.lblTotal = new DevExpress.XtraEditors.LabelControl();
+            this.lblVoucherType = new DevExpress.XtraEditors.LabelControl();
+            this.cbVoucherType = new WinControls.WinComboBox(this.components);
+            this.ucVoucherCheque = new AccountsProj.Accounts.frmVoucherCheque(ref this._voucher);
             ((System.ComponentModel.ISupportInitialize)(this.gcVoucherItems)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvVoucherItems)).BeginInit();
             this.SuspendLayout();
@@ -146,8 +149,23 @@ namespace AccountsProj.Accounts
             // 
             this.txtNote.Location = new System.Drawing.Point(125, 101);
             this.txtNote.Name = "txtNote";
-            this.txtNote.Size = new System.Drawing.Size(635, 20);
+            this.txtNote.Size = new System.Drawing.Size(400, 20);
             this.txtNote.TabIndex = 12;
+            // 
+            // lblVoucherType
+            // 
+            this.lblVoucherType.Location = new System.Drawing.Point(540, 104);
+            this.lblVoucherType.Name = "lblVoucherType";
+            this.lblVoucherType.Size = new System.Drawing.Size(80, 20);
+            this.lblVoucherType.Text = "Payment Type";
+            // 
+            // cbVoucherType
+            // 
+            this.cbVoucherType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbVoucherType.Location = new System.Drawing.Point(620, 101);
+            this.cbVoucherType.Name = "cbVoucherType";
+            this.cbVoucherType.Size = new System.Drawing.Size(140, 21);
+            this.cbVoucherType.SelectedValueChanged += new System.EventHandler(this.cbVoucherType_SelectedValueChanged);
             // 
             // lblAccount
             // 
@@ -267,11 +285,19 @@ namespace AccountsProj.Accounts
             this.lblTotal.TabIndex = 26;
             this.lblTotal.Text = "Total = 0";
             // 
+            // ucVoucherCheque
+            // 
+            this.ucVoucherCheque.Location = new System.Drawing.Point(12, 595);
+            this.ucVoucherCheque.Name = "ucVoucherCheque";
+            this.ucVoucherCheque.Size = new System.Drawing.Size(876, 195);
+            this.ucVoucherCheque.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.ucVoucherCheque.Visible = false;
+            // 
             // frmVoucher
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(900, 600);
+            this.ClientSize = new System.Drawing.Size(900, 800);
             this.Controls.Add(this.tsVoucher);
             this.Controls.Add(this.lblCode);
             this.Controls.Add(this.txtCode);
@@ -299,6 +325,9 @@ namespace AccountsProj.Accounts
             this.Controls.Add(this.btnRemoveRow);
             this.Controls.Add(this.gcVoucherItems);
             this.Controls.Add(this.lblTotal);
+            this.Controls.Add(this.lblVoucherType);
+            this.Controls.Add(this.cbVoucherType);
+            this.Controls.Add(this.ucVoucherCheque);
             this.Name = "frmVoucher";
             this.Text = "Voucher";
             this.Load += new System.EventHandler(this.frmVoucher_Load);
@@ -338,5 +367,8 @@ namespace AccountsProj.Accounts
         private DevExpress.XtraGrid.GridControl gcVoucherItems;
         private DevExpress.XtraGrid.Views.Grid.GridView gvVoucherItems;
         private DevExpress.XtraEditors.LabelControl lblTotal;
+        private DevExpress.XtraEditors.LabelControl lblVoucherType;
+        private WinControls.WinComboBox cbVoucherType;
+        private AccountsProj.Accounts.frmVoucherCheque ucVoucherCheque;
     }
 }

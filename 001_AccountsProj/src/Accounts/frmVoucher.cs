@@ -12,12 +12,14 @@ using Data.VO.Store;
 using Data.VO.Accounts.Representative;
 using DevExpress.XtraGrid.Columns;
 using FDM.Accounts;
+using WinControls;
 
 namespace AccountsProj.Accounts
 {
     /// <summary>
-    /// The receipt and payment voucher: a header (date, cash account, discount account, note) and
-    /// rows of account and amount. Every receipt and payment kind opens here through
+    /// The receipt and payment voucher: a header (date, cash account, discount account, note,
+    /// payment type) and rows of account and amount; cheque and post-dated cheque vouchers take
+    /// their cheques in the hosted cheque list (frmVoucherCheque). Every receipt and payment kind opens here through
     /// VoucherShowDialog.
     /// </summary>
     public partial class frmVoucher : AppFormBase
@@ -32,7 +34,8 @@ namespace AccountsProj.Accounts
         public static VoucherVO Voucher { get; set; }
 
         private readonly VoucherFDM _fdm = new VoucherFDM();
-        private VoucherVO _voucher;
+        // Not null from the start: the cheque list (ucVoucherCheque) is made with it and reads its code.
+        private VoucherVO _voucher = new VoucherVO();
         private VoucherVO.VoucherKinds _kind;
         private InvoiceVO _invoice;
         private LeaseVO _lease;
@@ -156,6 +159,7 @@ namespace AccountsProj.Accounts
             setLookup(lkpCustomerSupplier, accountFDM.GetCustomerSuppliersBy("", CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Sub, Guid.Empty)
                 .Concat(accountFDM.GetCustomerSuppliersBy("", CustomerSupplierVO.Kinds.Supplier, CustomerSupplierVO.NodeTypes.Sub, Guid.Empty)).ToList(), "Name");
             setLookup(lkpVoucherProperty, new VoucherPropertiesDAO().GetBy("").Where(o => o.VoucherKind == _kind).ToList(), "Name");
+            cbVoucherType.ItemsDataSource = EnumHelper.ToBindingList(VoucherVO.VoucherTypes.Cash, VoucherVO.VoucherTypes.Cheque, VoucherVO.VoucherTypes.PDC);
         }
 
         private static void setLookup(DevExpress.XtraEditors.LookUpEdit lookUp, object dataSource, string displayMember)
@@ -174,6 +178,8 @@ namespace AccountsProj.Accounts
             lkpVoucherProperty.EditValue = _voucher.VoucherProperty?.Id;
             lkpOppositeAccount.EditValue = _voucher.OppositeAccount?.Id;
             lkpDiscountAccount.EditValue = _voucher.DiscountAccount?.Id;
+            cbVoucherType.SelectedValue = _voucher.VoucherType;
+            ucVoucherCheque.RefreshData_AddRows(ref _voucher);
             _rows.Clear();
             _rows.AddRange(_voucher.VoucherItems.Where(o => o.InputCredit + o.InputDebit > 0));
             refreshRows();
@@ -188,6 +194,8 @@ namespace AccountsProj.Accounts
         {
             gcVoucherItems.DataSource = null;
             gcVoucherItems.DataSource = _rows;
+            // The hosted cheque list weighs its cheques against the voucher's rows.
+            _voucher.VoucherItems = _rows.ToList();
             gvVoucherItems.RefreshData();
             lblTotal.Text = (AppHelper.RightToLeft ? "الإجمالي = " : "Total = ") + _rows.Sum(o => o.InputCredit + o.InputDebit).ToString("N2");
         }
@@ -254,6 +262,11 @@ namespace AccountsProj.Accounts
             {
                 item.VoucherMain = _voucher;
             }
+            _voucher.VoucherType = (VoucherVO.VoucherTypes)cbVoucherType.SelectedValue;
+            // The cheque list takes its last edit, and its blank rows are dropped.
+            ucVoucherCheque.endEdit(0, 0);
+            ucVoucherCheque.ChequeBalancing(ref _voucher);
+            ucVoucherCheque.FormClose(0, 0);
             if (_invoice != null && _voucher.Id == Guid.Empty && _voucher.InvoiceVouchers.Count == 0)
             {
                 _voucher.Invoice = _invoice;
@@ -373,6 +386,14 @@ namespace AccountsProj.Accounts
             {
                 AppHelper.ShowException(this, ex);
             }
+        }
+
+        /// <summary>
+        /// The cheque list shows only for cheque and post-dated cheque vouchers.
+        /// </summary>
+        private void cbVoucherType_SelectedValueChanged(object sender, EventArgs e)
+        {
+            ucVoucherCheque.Visible = cbVoucherType.SelectedValue is VoucherVO.VoucherTypes type && type != VoucherVO.VoucherTypes.Cash;
         }
 
         private void btnRemoveRow_Click(object sender, EventArgs e)

@@ -19,9 +19,14 @@ using Xunit;
 namespace Enterprise.Tests.Accounting
 {
     /// <summary>
-    /// The customer / supplier screens of 001_AccountsProj under Xvfb, opened through AppMain's
-    /// dispatcher (frmRunForm): frmCustSuppIndex with frmCustSuppItem adds, edits and deletes a
-    /// customer of a customer group.
+    /// The customer / supplier and representative screens of 001_AccountsProj under Xvfb, opened
+    /// through AppMain's dispatcher (frmRunForm) or their callers: frmCustSuppIndex with
+    /// frmCustSuppItem adds, edits and deletes a customer of a customer group; frmRepresentativeList
+    /// with frmRepresentativeItem adds a group and a representative in it, edits and deletes it; the
+    /// index's Contact Report (frmContactReport) lists the focused customer's contacts; the index's
+    /// Transfer (frmCustomerSupplierTransfer) moves a customer to another group with its January
+    /// 2023 sale; frmInvoice's customer picker (frmAccountingShow) adds a customer in
+    /// frmCustomerSimple, and its shipping address box picks a contact in frmContactSelect.
     /// </summary>
     public class CustomerFormTests : IClassFixture<TestDatabase>
     {
@@ -219,6 +224,25 @@ namespace Enterprise.Tests.Accounting
             });
         }
 
+        static CurrencyVO _local;
+
+        /// <summary>Once per database: the local and main currencies; returns the local one.</summary>
+        static CurrencyVO Local()
+        {
+            if (_local != null)
+                return _local;
+            var currencyFDM = new CurrencyFDM();
+            foreach (var type in new[] { CurrencyVO.Types.Main, CurrencyVO.Types.Local })
+            {
+                _local = currencyFDM.GetNew();
+                _local.LocalName = _local.EnglishName = type.ToString();
+                _local.Type = type;
+                _local.Price = 1;
+                currencyFDM.Persist(_local);
+            }
+            return _local;
+        }
+
         [Fact]
         public void CustomerTransferredToAnotherGroup()
         {
@@ -232,6 +256,25 @@ namespace Enterprise.Tests.Accounting
             fdm.Persist(wholesale, false);
             wholesale = fdm.GetAll(CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Group).Single(o => o.EnglishName == "Wholesale");
             CustomerSupplierVO customer = NewCustomer(retail, "Nasser", "Nasser Shop");
+            // A credit sale of 500 on 10 Jan 2023 on the customer, posted to its group's account.
+            Local();
+            var accountFDM = new AccountFDM();
+            AccountVO sales = accountFDM.GetNewAccount(null);
+            sales.LocalName = sales.EnglishName = "Customer Sales";
+            sales.Type = AccountVO.NodeTypes.Sub;
+            accountFDM.Persist(sales);
+            sales = accountFDM.GetBy(AccountVO.NodeTypes.Sub, "Customer Sales").Single(o => o.EnglishName == "Customer Sales");
+            var voucherFDM = new VoucherFDM();
+            if (voucherFDM.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher) == null)
+                new VoucherPropertiesFDM().CreateDefualtVouchers();
+            VoucherVO voucher = voucherFDM.GetNew(VoucherVO.VoucherKinds.EntryVoucher, voucherFDM.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher));
+            voucher.VoucherDate = new DateTime(2023, 1, 10);
+            voucher.VoucherItems = new List<VoucherItemVO>
+            {
+                new VoucherItemVO { Account = fdm.GetCustomerSupplierAccoun(fdm.GetCustomerSupplierBy(customer.Id)), InputDebit = 500, CustomerSupplier = customer, VoucherMain = voucher },
+                new VoucherItemVO { Account = sales, InputCredit = 500, VoucherMain = voucher }
+            };
+            voucherFDM.Persist(voucher);
             var driver = new FormDriver().On("frmCustomerSupplierTransfer", transfer =>
             {
                 // The focused customer comes ticked, from its own group.
@@ -246,8 +289,15 @@ namespace Enterprise.Tests.Accounting
             {
                 WaitForRow(index, customer.Id);
                 FormDriver.Click(index, "tsCustSuppIndex", "btnTransfer");
+                // In the new group the customer shows with its sale, which moved to that group's account.
+                var tree = Field<TreeView>(index, "tvCustSuppIndex");
+                tree.SelectedNode = tree.Nodes.Find(wholesale.Id.ToString(), true).Single();
+                WaitForRow(index, customer.Id);
+                Assert.Equal(500m, Rows<CustomerSupplierVO>(index, "gvCustSuppIndex").Single(o => o.Id == customer.Id).Account.LocalDebit);
             });
             Assert.Equal(wholesale.Id, fdm.GetCustomerSupplierBy(customer.Id).Parent.Id);
+            // No line of the customer stays off the new group's account.
+            Assert.Empty(new global::Data.DAO.Accounts.VoucherDAO().GetvoucherItemsBy(customer, fdm.GetCustomerSupplierBy(wholesale.Id).Account));
         }
         [Fact]
         public void CustomerAddedInTheSimpleFormFromTheInvoicesCustomerPicker()
@@ -292,12 +342,7 @@ namespace Enterprise.Tests.Accounting
             var dao = new global::Data.DAO.Settings.CustomerSupplierSettingDAO();
             dao.Persist(new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "Company", EnglishName = "Company", Type = global::Data.VO.Commons.BranchVO.Types.Company });
             dao.Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
-            var currencyFDM = new CurrencyFDM();
-            CurrencyVO local = currencyFDM.GetNew();
-            local.LocalName = local.EnglishName = "Riyal";
-            local.Type = CurrencyVO.Types.Local;
-            local.Price = 1;
-            currencyFDM.Persist(local);
+            CurrencyVO local = Local();
             var store = new global::Data.VO.Store.StoreVO { Code = "1", Number = 1, LocalName = "Main", EnglishName = "Main", Kind = global::Data.VO.Store.StoreVO.Kinds.Store, Type = global::Data.VO.Store.StoreVO.NodeTypes.Sub, IsMain = true };
             dao.Persist(store);
             var tax = new global::Data.VO.Accounts.TaxVO { Code = "VAT", LocalName = "VAT", EnglishName = "VAT", TaxKind = global::Data.VO.Accounts.TaxVO.TaxKinds.Sale, PercentageTax = 15 };
@@ -314,10 +359,9 @@ namespace Enterprise.Tests.Accounting
                 })
                 .On("frmContactSelect", select =>
                 {
-                    Console.WriteLine("DBG start"); try {
                     FocusRow<ContactVO>(select, "gvContact", o => o.EnglishName == "Salem Depot");
-                    FormDriver.Click(select, "tsContact", "btnSelect"); Console.WriteLine("DBG clicked " + select.Visible + " " + select.DialogResult);
-                    } catch (Exception ex) { Console.WriteLine("DBG " + ex); throw; }
+                    // A double click on the row (Mono's ToolStripItem.PerformClick raises no ItemClicked on a plain ToolStrip).
+                    Invoke(select, "gvContact_DoubleClick");
                 });
             using (var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 })
                 driver.Run(host, () =>

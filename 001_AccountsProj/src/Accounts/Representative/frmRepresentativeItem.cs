@@ -91,7 +91,7 @@ namespace AccountsProj.Accounts.Representative
 
         private void delete()
         {
-            if (_entity.Id == Guid.Empty || !AppHelper.GetResultDialogResultDelete(_entity.Name))
+            if (_entity.Id == Guid.Empty || AppHelper.GetResultDialogResultDelete(_entity.Name))
             {
                 return;
             }
