@@ -48,7 +48,6 @@ namespace AccountsProj.Accounts
             this.lblTotal = new DevExpress.XtraEditors.LabelControl();
             this.lblVoucherType = new DevExpress.XtraEditors.LabelControl();
             this.cbVoucherType = new WinControls.WinComboBox(this.components);
-            this.ucVoucherCheque = new AccountsProj.Accounts.frmVoucherCheque(ref this._voucher);
             ((System.ComponentModel.ISupportInitialize)(this.gcVoucherItems)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvVoucherItems)).BeginInit();
             this.SuspendLayout();
@@ -285,14 +284,6 @@ namespace AccountsProj.Accounts
             this.lblTotal.TabIndex = 26;
             this.lblTotal.Text = "Total = 0";
             // 
-            // ucVoucherCheque
-            // 
-            this.ucVoucherCheque.Location = new System.Drawing.Point(12, 595);
-            this.ucVoucherCheque.Name = "ucVoucherCheque";
-            this.ucVoucherCheque.Size = new System.Drawing.Size(876, 195);
-            this.ucVoucherCheque.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.ucVoucherCheque.Visible = false;
-            // 
             // frmVoucher
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -327,7 +318,6 @@ namespace AccountsProj.Accounts
             this.Controls.Add(this.lblTotal);
             this.Controls.Add(this.lblVoucherType);
             this.Controls.Add(this.cbVoucherType);
-            this.Controls.Add(this.ucVoucherCheque);
             this.Name = "frmVoucher";
             this.Text = "Voucher";
             this.Load += new System.EventHandler(this.frmVoucher_Load);
@@ -369,6 +359,5 @@ namespace AccountsProj.Accounts
         private DevExpress.XtraEditors.LabelControl lblTotal;
         private DevExpress.XtraEditors.LabelControl lblVoucherType;
         private WinControls.WinComboBox cbVoucherType;
-        private AccountsProj.Accounts.frmVoucherCheque ucVoucherCheque;
     }
 }

@@ -34,8 +34,9 @@ namespace AccountsProj.Accounts
         public static VoucherVO Voucher { get; set; }
 
         private readonly VoucherFDM _fdm = new VoucherFDM();
-        // Not null from the start: the cheque list (ucVoucherCheque) is made with it and reads its code.
-        private VoucherVO _voucher = new VoucherVO();
+        private VoucherVO _voucher;
+        /// <summary>The cheque list, made when a cheque type is first chosen (it loads on the voucher it is made with).</summary>
+        private frmVoucherCheque ucVoucherCheque;
         private VoucherVO.VoucherKinds _kind;
         private InvoiceVO _invoice;
         private LeaseVO _lease;
@@ -179,7 +180,10 @@ namespace AccountsProj.Accounts
             lkpOppositeAccount.EditValue = _voucher.OppositeAccount?.Id;
             lkpDiscountAccount.EditValue = _voucher.DiscountAccount?.Id;
             cbVoucherType.SelectedValue = _voucher.VoucherType;
-            ucVoucherCheque.RefreshData_AddRows(ref _voucher);
+            if (ucVoucherCheque != null && ucVoucherCheque.Created)
+            {
+                ucVoucherCheque.RefreshData_AddRows(ref _voucher);
+            }
             _rows.Clear();
             _rows.AddRange(_voucher.VoucherItems.Where(o => o.InputCredit + o.InputDebit > 0));
             refreshRows();
@@ -262,11 +266,18 @@ namespace AccountsProj.Accounts
             {
                 item.VoucherMain = _voucher;
             }
-            _voucher.VoucherType = (VoucherVO.VoucherTypes)cbVoucherType.SelectedValue;
-            // The cheque list takes its last edit, and its blank rows are dropped.
-            ucVoucherCheque.endEdit(0, 0);
-            ucVoucherCheque.ChequeBalancing(ref _voucher);
-            ucVoucherCheque.FormClose(0, 0);
+            if (cbVoucherType.SelectedValue is VoucherVO.VoucherTypes type)
+            {
+                // Types the list does not offer (a lease's advance ...) stay as they are.
+                _voucher.VoucherType = type;
+            }
+            if (ucVoucherCheque != null)
+            {
+                // The cheque list takes its last edit, and its blank rows are dropped.
+                ucVoucherCheque.endEdit(0, 0);
+                ucVoucherCheque.ChequeBalancing(ref _voucher);
+                ucVoucherCheque.FormClose(0, 0);
+            }
             if (_invoice != null && _voucher.Id == Guid.Empty && _voucher.InvoiceVouchers.Count == 0)
             {
                 _voucher.Invoice = _invoice;
@@ -393,7 +404,17 @@ namespace AccountsProj.Accounts
         /// </summary>
         private void cbVoucherType_SelectedValueChanged(object sender, EventArgs e)
         {
-            ucVoucherCheque.Visible = cbVoucherType.SelectedValue is VoucherVO.VoucherTypes type && type != VoucherVO.VoucherTypes.Cash;
+            bool cheques = cbVoucherType.SelectedValue is VoucherVO.VoucherTypes type && type != VoucherVO.VoucherTypes.Cash;
+            if (cheques && ucVoucherCheque == null)
+            {
+                ucVoucherCheque = new frmVoucherCheque(ref _voucher) { Location = new System.Drawing.Point(12, 595), Size = new System.Drawing.Size(876, 195),
+                    Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
+                Controls.Add(ucVoucherCheque);
+            }
+            if (ucVoucherCheque != null)
+            {
+                ucVoucherCheque.Visible = cheques;
+            }
         }
 
         private void btnRemoveRow_Click(object sender, EventArgs e)

@@ -40,6 +40,10 @@ namespace WinControls
                 _tbSearch,
                 WinToolStripBuilder.ExitButton()
             });
+            // The date range button (CommonMethods.DateSelection), hidden unless a form shows it.
+            ToolStripButton btnDateSelection = WinToolStripBuilder.Button("btnDateSelection", "Date Selection", "اختيار التاريخ");
+            btnDateSelection.Visible = false;
+            Items.Insert(Items.IndexOf(_tbSearch), btnDateSelection);
         }
 
         public WinToolStripIndex(IContainer container) : this()

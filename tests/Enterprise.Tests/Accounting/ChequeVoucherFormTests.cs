@@ -92,9 +92,9 @@ namespace Enterprise.Tests.Accounting
                 Field<LookUpEdit>(voucher, "lkpAccount").EditValue = account.Id;
                 Field<TextEdit>(voucher, "txtAmount").Text = "300";
                 Field<SimpleButton>(voucher, "btnAddRow").PerformClick();
-                var list = Field<frmVoucherCheque>(voucher, "ucVoucherCheque");
-                Assert.False(list.Visible);
+                Assert.Null(Field<frmVoucherCheque>(voucher, "ucVoucherCheque"));
                 Field<WinComboBox>(voucher, "cbVoucherType").SelectedValue = VoucherVO.VoucherTypes.Cheque;
+                var list = Field<frmVoucherCheque>(voucher, "ucVoucherCheque");
                 Assert.True(list.Visible);
                 cheques(voucher, Field<GridView>(list, "gvVoucherCheque"));
                 FormDriver.Click(voucher, "tsVoucher", "btnSave");
@@ -112,7 +112,7 @@ namespace Enterprise.Tests.Accounting
                     Application.OpenForms.OfType<frmVoucherPropertyIndex>().Single().Close();
                     new frmRunForm().ShowForm("frmVoucher", window);
                     window.Close();
-                });
+                }, 60);
             return refused;
         }
 
