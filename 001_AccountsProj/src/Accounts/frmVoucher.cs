@@ -198,8 +198,12 @@ namespace AccountsProj.Accounts
         {
             gcVoucherItems.DataSource = null;
             gcVoucherItems.DataSource = _rows;
-            // The hosted cheque list weighs its cheques against the voucher's rows.
-            _voucher.VoucherItems = _rows.ToList();
+            // The hosted cheque list weighs its cheques against the voucher's rows (a saved
+            // voucher's mapped list is left to save()).
+            if (_voucher.Id == Guid.Empty)
+            {
+                _voucher.VoucherItems = _rows.ToList();
+            }
             gvVoucherItems.RefreshData();
             lblTotal.Text = (AppHelper.RightToLeft ? "الإجمالي = " : "Total = ") + _rows.Sum(o => o.InputCredit + o.InputDebit).ToString("N2");
         }
