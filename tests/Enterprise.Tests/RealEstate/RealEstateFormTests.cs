@@ -121,9 +121,13 @@ namespace Enterprise.Tests.RealEstate
             {
                 try
                 {
-                    open(main);
-                    // Mono's MDI manager may throw while it places a new child (seen on frmLeaseItem); that child never opens, so it is opened again.
-                    if (!Application.OpenForms.OfType<T>().Any()) open(main);
+                    // Mono's MDI manager may throw while it places a new child, or its client refuse
+                    // the child (seen on frmLeaseItem); that child never opens, so it is opened again.
+                    for (int attempt = 0; attempt < 3 && !Application.OpenForms.OfType<T>().Any(); attempt++)
+                    {
+                        try { open(main); }
+                        catch (ArgumentException) when (attempt < 2) { }
+                    }
                     work(Application.OpenForms.OfType<T>().Last());
                 }
                 finally
