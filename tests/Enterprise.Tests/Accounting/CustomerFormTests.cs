@@ -51,7 +51,13 @@ namespace Enterprise.Tests.Accounting
                     new frmRunForm().ShowForm(formName, main);
                     T form = Application.OpenForms.OfType<T>().Single();
                     try { steps(form); }
-                    finally { form.Close(); main.Close(); }
+                    finally
+                    {
+                        // A background refresh (shown by its frmAnimated) ends before the screen closes.
+                        WaitFor(() => !Application.OpenForms.OfType<global::AppServer.BaseForm.frmAnimated>().Any());
+                        form.Close();
+                        main.Close();
+                    }
                 });
         }
 
