@@ -421,10 +421,10 @@ namespace AccountsProj.Accounts
 
                 // The data call runs off the UI thread; _listGrid is replaced as a whole, so code
                 // reading it during the load still sees the previous list.
-                await Task.Run(() =>
+                await (taskGetCustomers = Task.Run(() =>
                 {
                     _listGrid = _fdm.GetCustomerSupplyListBy(_search);
-                });
+                }));
 
                 // Binding is posted back through BeginInvoke, so the grid may still show the old
                 // rows when the count label below is set.

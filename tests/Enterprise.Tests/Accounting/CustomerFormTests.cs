@@ -53,9 +53,10 @@ namespace Enterprise.Tests.Accounting
                     try { steps(form); }
                     finally
                     {
-                        // A background refresh (shown by its frmAnimated) ends before the screen closes.
+                        // A background refresh (shown by its frmAnimated) ends before the screen closes, and after.
                         WaitFor(() => !Application.OpenForms.OfType<global::AppServer.BaseForm.frmAnimated>().Any());
                         form.Close();
+                        WaitFor(() => !Application.OpenForms.OfType<global::AppServer.BaseForm.frmAnimated>().Any());
                         main.Close();
                     }
                 });
@@ -297,6 +298,8 @@ namespace Enterprise.Tests.Accounting
                 FormDriver.Click(index, "tsCustSuppIndex", "btnTransfer");
                 // In the new group the customer shows with its sale, which moved to that group's account.
                 var tree = Field<TreeView>(index, "tvCustSuppIndex");
+                // A refresh asked for while one loads is dropped: the transfer's refresh ends first.
+                WaitFor(() => !Application.OpenForms.OfType<global::AppServer.BaseForm.frmAnimated>().Any());
                 tree.SelectedNode = tree.Nodes.Find(wholesale.Id.ToString(), true).Single();
                 WaitForRow(index, customer.Id);
                 Assert.Equal(500m, Rows<CustomerSupplierVO>(index, "gvCustSuppIndex").Single(o => o.Id == customer.Id).Account.LocalDebit);
