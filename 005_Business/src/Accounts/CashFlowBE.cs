@@ -319,13 +319,12 @@ namespace Business.Accounts
             {
                 index = CashFlowVO.ParentIndexs.OperatingActivties;
 
-                // The adjustment total spans the operating section and the adjustment section.
-                // That includes the net income row, which was placed at the NetIncome level, only
-                // if its Period fields are picked up through matching levels.
-                cashFlowVO.BeforeCredit = cashFlows.Where(o => o.TreeLevel == parentIndex || o.TreeLevel == index).Sum(o => o.BeforeCredit);
-                cashFlowVO.BeforeDebit = cashFlows.Where(o => o.TreeLevel == parentIndex || o.TreeLevel == index).Sum(o => o.BeforeDebit);
-                cashFlowVO.PeriodCredit = cashFlows.Where(o => o.TreeLevel == parentIndex || o.TreeLevel == index).Sum(o => o.PeriodCredit);
-                cashFlowVO.PeriodDebit = cashFlows.Where(o => o.TreeLevel == parentIndex || o.TreeLevel == index).Sum(o => o.PeriodDebit);
+                // The adjustment total spans the operating section, the net income row and the
+                // adjustment section.
+                cashFlowVO.BeforeCredit = cashFlows.Where(o => o.TreeLevel == parentIndex || o.TreeLevel == index || o.TreeLevel == CashFlowVO.ParentIndexs.NetIncome).Sum(o => o.BeforeCredit);
+                cashFlowVO.BeforeDebit = cashFlows.Where(o => o.TreeLevel == parentIndex || o.TreeLevel == index || o.TreeLevel == CashFlowVO.ParentIndexs.NetIncome).Sum(o => o.BeforeDebit);
+                cashFlowVO.PeriodCredit = cashFlows.Where(o => o.TreeLevel == parentIndex || o.TreeLevel == index || o.TreeLevel == CashFlowVO.ParentIndexs.NetIncome).Sum(o => o.PeriodCredit);
+                cashFlowVO.PeriodDebit = cashFlows.Where(o => o.TreeLevel == parentIndex || o.TreeLevel == index || o.TreeLevel == CashFlowVO.ParentIndexs.NetIncome).Sum(o => o.PeriodDebit);
                 cashFlowVO.TreeLevel = CashFlowVO.ParentIndexs.OperatingAdjustmentBalance;
 
                 cashFlowVO.Account.LocalName = "الدخل بعد التسويات التشغلية";

@@ -283,6 +283,13 @@ namespace Business.Accounts
                     continue;
                 }
             }
+            foreach (TrialBalanceVO row in trialBalances)
+            {
+                row.Debit = row.BeforeSelectedPeriodDebit + row.DuringSelectedPeriodDebit;
+                row.Credit = row.BeforeSelectedPeriodCredit + row.DuringSelectedPeriodCredit;
+                row.BalanceDebit = Math.Max(row.Debit - row.Credit, 0);
+                row.BalanceCredit = Math.Max(row.Credit - row.Debit, 0);
+            }
 
             addCustomerZeroAccount(ref trialBalances, customerIds, showZeroAccount);
             return trialBalances;

@@ -22,9 +22,9 @@ namespace Enterprise.Tests.Accounting
     /// The accounting reports and chart views of 001_AccountsProj under Xvfb, each opened through
     /// AppMain's dispatcher (frmRunForm): an entry voucher of January 2023 (cash and a customer's
     /// receivable against sales, on a cost center) shows with its sums in frmBalanceSheet (balance
-    /// sheet and income statement), frmCashFlow, frmCustomerSupplierBalance, frmTeacher,
-    /// frmCostCenterAccountReport and frmCostCenterItemSummary; a movement on a tax's account in
-    /// frmTaxReturnTotal; frmAccountDefaultIndex saves a default account picked in its grid;
+    /// sheet and income statement), frmCashFlow (section totals), frmCustomerSupplierBalance,
+    /// frmTeacher, frmCostCenterAccountReport and frmCostCenterItemSummary (not outside its
+    /// dates); a movement on a tax's account in frmTaxReturnTotal; frmAccountDefaultIndex saves a default account picked in its grid;
     /// frmAccountFinal lists the final accounts' chain; frmAccountsListView lists a group's accounts
     /// and edits one through frmAccountItem.
     /// </summary>
@@ -242,8 +242,13 @@ namespace Enterprise.Tests.Accounting
                 Year2023(flow);
                 FormDriver.Click(flow, "tsReport", "btnRefresh");
                 WaitFor(() => Rows<CashFlowVO>(flow, "gvReport").Count > 0);
-                // The period's net income opens the operating activities.
-                Assert.Equal(500m, Rows<CashFlowVO>(flow, "gvReport").Single(o => o.TreeLevel == CashFlowVO.ParentIndexs.NetIncome).CashFlowBalance);
+                // The period's net income opens the operating activities and counts in the section
+                // totals, each named in the first column (no adjustment accounts are set).
+                var rows = Rows<CashFlowVO>(flow, "gvReport");
+                Assert.Equal(500m, rows.Single(o => o.TreeLevel == CashFlowVO.ParentIndexs.NetIncome).CashFlowBalance);
+                var view = Field<GridView>(flow, "gvReport");
+                var totals = Enumerable.Range(0, rows.Count).Where(i => rows[i].IsTotal).ToDictionary(i => view.GetRowCellDisplayText(i, view.Columns[0]), i => rows[i].CashFlowBalance);
+                Assert.Equal(new[] { 500m, 500m, 0m, 500m }, new[] { "Income After Operating Adjustments", "Net Of Operating Activities", "Net Of Investing Activities", "Net Cash Flows" }.Select(o => totals[o]));
             });
         }
 
@@ -262,8 +267,11 @@ namespace Enterprise.Tests.Accounting
                 }
                 WaitFor(() => Rows<TrialBalanceVO>(report, "gvReport").Count > 0);
                 var client = Rows<TrialBalanceVO>(report, "gvReport").Single(o => o.Customer.Id == _customer.Id);
-                Assert.Equal(new[] { 200m, 0m }, new[] { client.DuringSelectedPeriodDebit, client.DuringSelectedPeriodCredit });
+                Assert.Equal(new[] { 200m, 0m, 200m, 0m, 200m, 0m }, new[] { client.DuringSelectedPeriodDebit, client.DuringSelectedPeriodCredit,
+                    client.Debit, client.Credit, client.BalanceDebit, client.BalanceCredit });
                 Assert.Equal(_receivable.Id, client.Id);
+                Assert.Equal("RC1", Field<GridView>(report, "gvReport").GetRowCellDisplayText(0, Field<GridView>(report, "gvReport").Columns[0]));
+                Assert.Equal("Debit = 200.00   Credit = 0.00", Field<LabelControl>(report, "lblTotal").Text);
             });
             RunFromMenu<frmTeacher>("frmTeacher", new FormDriver(), report =>
             {
@@ -294,6 +302,12 @@ namespace Enterprise.Tests.Accounting
                     Assert.Equal(new[] { _receivable.Id, _sales.Id }, rows.Select(o => o.Account.Id).OrderBy(o => o == _sales.Id));
                     Assert.Equal(200m, rows.Sum(o => o.LocalDebit));
                     Assert.Equal(500m, rows.Sum(o => o.LocalCredit));
+                    if (name != "frmCostCenterItemSummary")
+                        return;
+                    // From February on the summary shows no movement.
+                    Field<DateEdit>(report, "dtFromDate").DateTime = new DateTime(2023, 2, 1);
+                    FormDriver.Click(report, "tsTeacher", "btnRefresh");
+                    Assert.DoesNotContain(Rows<TeacherVO>(report, "gvTeacher"), o => o.Account.Id != Guid.Empty);
                 });
         }
 

@@ -61,7 +61,7 @@ namespace AccountsProj.Accounts.Reports
         private void createGrid()
         {
             byte visibleIndex = 0;
-            gvReport.Columns.Add(new GridColumn { VisibleIndex = visibleIndex++, Name = "Name", FieldName = "Name", Caption = AppHelper.RightToLeft ? "البيان" : "Description" });
+            gvReport.Columns.Add(new GridColumn { VisibleIndex = visibleIndex++, Name = "Account.Name", FieldName = "Account.Name", Caption = AppHelper.RightToLeft ? "البيان" : "Description" });
             gvReport.Columns.Add(new GridColumn { VisibleIndex = visibleIndex++, Name = "Account.CodeName", FieldName = "Account.CodeName", Caption = AppHelper.RightToLeft ? "الحساب" : "Account" });
             gvReport.Columns.Add(new GridColumn { VisibleIndex = visibleIndex++, Name = "BeforeBalance", FieldName = "BeforeBalance", Caption = AppHelper.RightToLeft ? "رصيد سابق" : "Previous Balance" });
             gvReport.Columns.Add(new GridColumn { VisibleIndex = visibleIndex++, Name = "PeriodDebit", FieldName = "PeriodDebit", Caption = AppHelper.RightToLeft ? "مدين الفترة" : "Period Debit" });

@@ -68,7 +68,7 @@ namespace AccountsProj.Accounts.Reports
         private void createGrid()
         {
             byte visibleIndex = 0;
-            gvReport.Columns.Add(new GridColumn { VisibleIndex = visibleIndex++, Name = "Code", FieldName = "Code", Caption = AppHelper.RightToLeft ? "الكود" : "Code" });
+            gvReport.Columns.Add(new GridColumn { VisibleIndex = visibleIndex++, Name = "Customer.Code", FieldName = "Customer.Code", Caption = AppHelper.RightToLeft ? "الكود" : "Code" });
             gvReport.Columns.Add(new GridColumn { VisibleIndex = visibleIndex++, Name = "Name", FieldName = "Name", Caption = AppHelper.RightToLeft ? "الحساب" : "Account" });
             gvReport.Columns.Add(new GridColumn { VisibleIndex = visibleIndex++, Name = "BeforeSelectedPeriodDebit", FieldName = "BeforeSelectedPeriodDebit", Caption = AppHelper.RightToLeft ? "مدين سابق" : "Previous Debit" });
             gvReport.Columns.Add(new GridColumn { VisibleIndex = visibleIndex++, Name = "BeforeSelectedPeriodCredit", FieldName = "BeforeSelectedPeriodCredit", Caption = AppHelper.RightToLeft ? "دائن سابق" : "Previous Credit" });

@@ -712,6 +712,7 @@ namespace Data.DAO.Accounts
 
             ( t.CostCenter.Id =: costCenterId OR 1=: AllCostCenter)
             AND t.CostCenter is NOT Null
+            AND (t.MovementDate BETWEEN :fromDate AND :toDate)
             AND
             (
             acc.LocalName Like : code
@@ -723,6 +724,7 @@ namespace Data.DAO.Accounts
 			")
                       .SetParameter("code", "%" + code + "%")
                       .SetParameter("costCenterId", costCenterId)
+                      .SetParameter("fromDate", dateTime).SetParameter("toDate", dateTime_2)
                       .SetParameter("AllCostCenter", costCenterId == Guid.Empty ? 1 : 0).List<TeacherVO>();
             // A "Total" row holding the summed credit and debit of the listed entries is appended
             // as the last item.
