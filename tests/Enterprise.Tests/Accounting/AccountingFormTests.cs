@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AccountsProj.Accounts;
 using AccountsProj.Accounts.cheques;
@@ -18,6 +17,7 @@ using Enterprise.Tests.AppServer;
 using FDM.Accounts;
 using WinControls;
 using Xunit;
+using static Enterprise.Tests.Accounting.AccountingSteps;
 
 namespace Enterprise.Tests.Accounting
 {
@@ -41,24 +41,6 @@ namespace Enterprise.Tests.Accounting
             Assert.Same(database.Connection, Connection.CurrentConnection);
             AppBaseEntity.RightToLeft = false;
             TestLogin.ManagerA();
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        /// <summary>Opens menu entry formName through frmRunForm in an MDI main window, runs steps on the opened form.</summary>
-        static void RunFromMenu<T>(string formName, FormDriver driver, Action<T> steps) where T : Form
-        {
-            using (var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
-                driver.Run(main, () =>
-                {
-                    new frmRunForm().ShowForm(formName, main);
-                    T form = Application.OpenForms.OfType<T>().Single();
-                    try { steps(form); }
-                    finally { form.Close(); main.Close(); }
-                });
         }
 
         static void FillAccount(Form item, string name, AccountVO.NodeTypes type)
@@ -122,54 +104,14 @@ namespace Enterprise.Tests.Accounting
             });
         }
 
-        static AccountVO NewAccount(AccountVO parent, string name)
-        {
-            var fdm = new AccountFDM();
-            AccountVO account = fdm.GetNewAccount(parent);
-            account.LocalName = account.EnglishName = name;
-            account.Type = parent == null ? AccountVO.NodeTypes.Main : AccountVO.NodeTypes.Sub;
-            fdm.Persist(account);
-            return fdm.GetBy(account.Type, name).Single(o => o.EnglishName == name);
-        }
-
-        /// <summary>Lets the message loop run until done holds (an async refresh has filled the grid).</summary>
-        static void WaitFor(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(30);
-            while (!done() && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            Assert.True(done(), "the screen filled its grid");
-        }
-
-        static List<T> Rows<T>(Form form, string viewName)
-        {
-            var view = Field<GridView>(form, viewName);
-            return Enumerable.Range(0, view.RowCount).Select(i => (T)view.GetRow(i)).ToList();
-        }
-
         static AccountVO _ledgerRoot;
 
-        /// <summary>Once per database: the local and main currencies, and the default closing accounts the trial balance posts to.</summary>
+        /// <summary>Once per database: Root(), and the default closing accounts the trial balance posts to.</summary>
         static AccountVO LedgerRoot()
         {
             if (_ledgerRoot != null)
                 return _ledgerRoot;
-            var currencyFDM = new CurrencyFDM();
-            CurrencyVO local = currencyFDM.GetNew();
-            local.LocalName = local.EnglishName = "Riyal";
-            local.Type = CurrencyVO.Types.Local;
-            local.Price = 1;
-            currencyFDM.Persist(local);
-            // Posting converts local amounts to the main currency at its price.
-            CurrencyVO main = currencyFDM.GetNew();
-            main.LocalName = main.EnglishName = "Dollar";
-            main.Type = CurrencyVO.Types.Main;
-            main.Price = 3.75m;
-            currencyFDM.Persist(main);
-            AccountVO root = NewAccount(null, "Ledger Root");
+            AccountVO root = Root();
             AccountVO profit = NewAccount(root, "Period Profit");
             // The trial balance posts the period result to the default closing accounts, which
             // the default accounts screen (frmAccountDefaultIndex) saves through AccountDefaultFDM.
@@ -276,19 +218,6 @@ namespace Enterprise.Tests.Accounting
                 Assert.Equal(1000m, trialRows.Single(o => o.Id == bank.Id).Debit);
                 Assert.Equal(1000m, trialRows.Single(o => o.Id == equity.Id).Credit);
             });
-        }
-
-        /// <summary>A new receipt of 20 Jan 2023 with one row, on the default receipt type.</summary>
-        static VoucherVO NewReceipt(VoucherItemVO row, AccountVO opposite)
-        {
-            var properties = new VoucherPropertiesDAO();
-            if (properties.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt) == null)
-                new VoucherPropertiesFDM().CreateDefualtVouchers();
-            VoucherVO voucher = new VoucherFDM().GetNew(VoucherVO.VoucherKinds.Receipt, properties.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt));
-            voucher.VoucherDate = new DateTime(2023, 1, 20);
-            voucher.OppositeAccount = voucher.DiscountAccount = opposite;
-            voucher.VoucherItems = new List<VoucherItemVO> { row };
-            return voucher;
         }
 
         [Fact]

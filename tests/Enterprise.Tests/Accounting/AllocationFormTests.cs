@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AccountsProj.Accounts.Allocation;
-using AppMain.Commons;
 using Data;
 using Data.DAO.Accounts;
 using Data.VO.Accounts;
@@ -16,6 +15,7 @@ using FDM.Accounts;
 using FDM.Accounts.Allocation;
 using WinControls;
 using Xunit;
+using static Enterprise.Tests.Accounting.AccountingSteps;
 
 namespace Enterprise.Tests.Accounting
 {
@@ -37,48 +37,6 @@ namespace Enterprise.Tests.Accounting
             TestLogin.ManagerA();
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        static List<T> Rows<T>(Form form, string viewName)
-        {
-            var view = Field<GridView>(form, viewName);
-            return Enumerable.Range(0, view.RowCount).Select(i => (T)view.GetRow(i)).ToList();
-        }
-
-        static AccountVO NewAccount(AccountVO parent, string name)
-        {
-            var fdm = new AccountFDM();
-            AccountVO account = fdm.GetNewAccount(parent);
-            account.LocalName = account.EnglishName = name;
-            account.Type = parent == null ? AccountVO.NodeTypes.Main : AccountVO.NodeTypes.Sub;
-            fdm.Persist(account);
-            return fdm.GetBy(account.Type, name).Single(o => o.EnglishName == name);
-        }
-
-        /// <summary>The local and main currencies, and a January receipt debiting account with amount.</summary>
-        static void PostReceipt(AccountVO account, AccountVO opposite, decimal amount)
-        {
-            var currencyFDM = new CurrencyFDM();
-            foreach (var type in new[] { CurrencyVO.Types.Local, CurrencyVO.Types.Main })
-            {
-                CurrencyVO currency = currencyFDM.GetNew();
-                currency.LocalName = currency.EnglishName = type.ToString();
-                currency.Type = type;
-                currency.Price = type == CurrencyVO.Types.Local ? 1 : 3.75m;
-                currencyFDM.Persist(currency);
-            }
-            var properties = new VoucherPropertiesDAO();
-            new VoucherPropertiesFDM().CreateDefualtVouchers();
-            VoucherVO voucher = new VoucherFDM().GetNew(VoucherVO.VoucherKinds.Receipt, properties.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt));
-            voucher.VoucherDate = new DateTime(2023, 1, 20);
-            voucher.OppositeAccount = voucher.DiscountAccount = opposite;
-            voucher.VoucherItems = new List<VoucherItemVO> { new VoucherItemVO { Account = account, InputDebit = amount } };
-            new VoucherFDM().Persist(voucher);
-        }
-
         /// <summary>The allocations of 2023, as the index's own search lists them for that year.</summary>
         static IList<AccountAllocationVO> Allocations2023()
         {
@@ -88,7 +46,7 @@ namespace Enterprise.Tests.Accounting
         [Fact]
         public void AllocationSharesTheAllocatorsBalanceBetweenItsAccounts()
         {
-            AccountVO root = NewAccount(null, "Ledger Root");
+            AccountVO root = Root();
             AccountVO shopA = NewAccount(root, "Rent Shop A"), shopB = NewAccount(root, "Rent Shop B");
             AccountVO shared = NewAccount(root, "Shared Rent");
             // The allocator shares its balance 60 / 40 between the two shops, as frmAccountItem saves it.
@@ -96,11 +54,11 @@ namespace Enterprise.Tests.Accounting
             shared.AccountSubAllocations.Add(new AccountSubVO { Account = shopA, Percentage = 60 });
             shared.AccountSubAllocations.Add(new AccountSubVO { Account = shopB, Percentage = 40 });
             new AccountFDM().Persist(shared);
-            PostReceipt(shared, NewAccount(root, "Rent Payer"), 1000);
+            new VoucherFDM().Persist(NewReceipt(new VoucherItemVO { Account = shared, InputDebit = 1000 }, NewAccount(root, "Rent Payer")));
 
             string stage = "add", note = null;
             List<AccountAllocationItemVO> rows = null;
-            var driver = new FormDriver().KeepOpen("frmAccountAllocationIndex").On("frmServerSelect", select =>
+            var driver = new FormDriver().On("frmServerSelect", select =>
             {
                 var grid = Field<GridView>(select, "gvSelect");
                 grid.FocusedRowHandle = Rows<AccountVO>(select, "gvSelect").FindIndex(o => o.Id == shared.Id);
@@ -125,50 +83,43 @@ namespace Enterprise.Tests.Accounting
                 }
                 finally { item.Close(); }
             });
-            using (var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
-                driver.Run(main, () =>
-                {
-                    new frmRunForm().ShowForm("frmAccountAllocationIndex", main);
-                    var index = Application.OpenForms.OfType<frmAccountAllocationIndex>().Single();
-                    try
-                    {
-                        FormDriver.Click(index, "tsAccountAllocation", "btnAdd");
-                        // The shops take their shares of the debit balance, the allocator gives it back as credit.
-                        Assert.Equal(new[] { 600m, 400m, 0m }, rows.Select(o => o.Debit));
-                        Assert.Equal(new[] { 0m, 0m, 1000m }, rows.Select(o => o.Credit));
-                        AccountAllocationVO listed = Allocations2023().Single();
-                        Assert.Equal(1000m, listed.AllocationAmount);
-                        Assert.Equal(shared.Code, listed.AccountAllocator.Code);
-                        VoucherVO voucher = new AccountAllocationFDM().GetByAccountAllocationId(listed.Id).Voucher;
-                        Assert.True(voucher.IsPost);
-                        Assert.Equal(new[] { 600m, 400m, 0m }, voucher.VoucherItems.OrderBy(o => o.LocalDebit == 0).Select(o => o.LocalDebit));
-                        // Posted: the shop carries its share, the allocator is cleared.
-                        Assert.Equal(new[] { 600m, 0m }, new[] { shopA, shared }.Select(o => new AccountAllocationFDM().GetAccountBalance(o).LocalBalanceDebit));
+            RunFromMenu<frmAccountAllocationIndex>("frmAccountAllocationIndex", driver, index =>
+            {
+                FormDriver.Click(index, "tsAccountAllocation", "btnAdd");
+                // The shops take their shares of the debit balance, the allocator gives it back as credit.
+                Assert.Equal(new[] { 600m, 400m, 0m }, rows.Select(o => o.Debit));
+                Assert.Equal(new[] { 0m, 0m, 1000m }, rows.Select(o => o.Credit));
+                AccountAllocationVO listed = Allocations2023().Single();
+                Assert.Equal(1000m, listed.AllocationAmount);
+                Assert.Equal(shared.Code, listed.AccountAllocator.Code);
+                VoucherVO voucher = new AccountAllocationFDM().GetByAccountAllocationId(listed.Id).Voucher;
+                Assert.True(voucher.IsPost);
+                Assert.Equal(new[] { 600m, 400m, 0m }, voucher.VoucherItems.OrderBy(o => o.LocalDebit == 0).Select(o => o.LocalDebit));
+                // Posted: the shop carries its share, the allocator is cleared.
+                Assert.Equal(new[] { 600m, 0m }, new[] { shopA, shared }.Select(o => new AccountAllocationFDM().GetAccountBalance(o).LocalBalanceDebit));
 
-                        // The index lists the last year by the clock; the test's January 2023 (before
-                        // the credit expiry check) is given to its grid through the same search.
-                        Field<DevExpress.XtraGrid.GridControl>(index, "gcAccountAllocation").DataSource = Allocations2023();
-                        stage = "edit";
-                        FormDriver.Click(index, "tsAccountAllocation", "btnEdit");
-                        Assert.Equal("January rent", note);
-                        Assert.Equal(new[] { 400m, 600m, 1000m }, rows.Select(o => o.Debit + o.Credit).OrderBy(o => o));
-                        // Saved again: the same voucher posts its lines once more, not twice.
-                        AccountAllocationVO resaved = new AccountAllocationFDM().GetByAccountAllocationId(listed.Id);
-                        Assert.Equal(new object[] { "Rent shared again", voucher.Id, 3 }, new object[] { resaved.Note, resaved.Voucher.Id, resaved.Voucher.VoucherItems.Count });
-                        Assert.Equal(600m, new AccountAllocationFDM().GetAccountBalance(shopA).LocalBalanceDebit);
-                        // Add after an edit opens a new allocation, not the edited one.
-                        stage = "new";
-                        FormDriver.Click(index, "tsAccountAllocation", "btnAdd");
-                        Assert.Empty(rows);
+                // The index lists the last year by the clock; the test's January 2023 (before
+                // the credit expiry check) is given to its grid through the same search.
+                Field<DevExpress.XtraGrid.GridControl>(index, "gcAccountAllocation").DataSource = Allocations2023();
+                stage = "edit";
+                FormDriver.Click(index, "tsAccountAllocation", "btnEdit");
+                Assert.Equal("January rent", note);
+                Assert.Equal(new[] { 400m, 600m, 1000m }, rows.Select(o => o.Debit + o.Credit).OrderBy(o => o));
+                // Saved again: the same voucher posts its lines once more, not twice.
+                AccountAllocationVO resaved = new AccountAllocationFDM().GetByAccountAllocationId(listed.Id);
+                Assert.Equal(new object[] { "Rent shared again", voucher.Id, 3 }, new object[] { resaved.Note, resaved.Voucher.Id, resaved.Voucher.VoucherItems.Count });
+                Assert.Equal(600m, new AccountAllocationFDM().GetAccountBalance(shopA).LocalBalanceDebit);
+                // Add after an edit opens a new allocation, not the edited one.
+                stage = "new";
+                FormDriver.Click(index, "tsAccountAllocation", "btnAdd");
+                Assert.Empty(rows);
 
-                        Field<DevExpress.XtraGrid.GridControl>(index, "gcAccountAllocation").DataSource = Allocations2023();
-                        FormDriver.Click(index, "tsAccountAllocation", "btnDelete");
-                        Assert.Empty(Allocations2023());
-                        Assert.True(new VoucherDAO().getById(voucher.Id).IsDeleted);
-                        Assert.Equal(1000m, new AccountAllocationFDM().GetAccountBalance(shared).LocalBalanceDebit);
-                    }
-                    finally { index.Close(); main.Close(); }
-                });
+                Field<DevExpress.XtraGrid.GridControl>(index, "gcAccountAllocation").DataSource = Allocations2023();
+                FormDriver.Click(index, "tsAccountAllocation", "btnDelete");
+                Assert.Empty(Allocations2023());
+                Assert.True(new VoucherDAO().getById(voucher.Id).IsDeleted);
+                Assert.Equal(1000m, new AccountAllocationFDM().GetAccountBalance(shared).LocalBalanceDebit);
+            });
         }
     }
 }

@@ -11,10 +11,10 @@ using Data.VO.Accounts;
 using Data.VO.Accounts.Representative;
 using Data.VO.Commons;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid;
 using Enterprise.Tests.AppServer;
 using FDM.Accounts;
 using Xunit;
+using static Enterprise.Tests.Accounting.AccountingSteps;
 
 namespace Enterprise.Tests.Accounting
 {
@@ -35,58 +35,6 @@ namespace Enterprise.Tests.Accounting
             Assert.Same(database.Connection, Connection.CurrentConnection);
             AppBaseEntity.RightToLeft = false;
             TestLogin.ManagerA();
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        /// <summary>Opens menu entry formName through frmRunForm in an MDI main window, runs steps on the opened form.</summary>
-        static void RunFromMenu<T>(string formName, FormDriver driver, Action<T> steps) where T : Form
-        {
-            using (var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
-                driver.KeepOpen(typeof(T).Name).Run(main, () =>
-                {
-                    new frmRunForm().ShowForm(formName, main);
-                    T form = Application.OpenForms.OfType<T>().Single();
-                    try { steps(form); }
-                    finally
-                    {
-                        // A background refresh (shown by its frmAnimated) ends before the screen closes, and after.
-                        WaitFor(() => !Application.OpenForms.OfType<global::AppServer.BaseForm.frmAnimated>().Any());
-                        form.Close();
-                        WaitFor(() => !Application.OpenForms.OfType<global::AppServer.BaseForm.frmAnimated>().Any());
-                        main.Close();
-                    }
-                });
-        }
-
-        /// <summary>Lets the message loop run until done holds (an async refresh has filled the grid).</summary>
-        static void WaitFor(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(30);
-            while (!done() && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            Assert.True(done(), "the screen filled its grid");
-        }
-
-        static List<T> Rows<T>(Form form, string viewName)
-        {
-            var view = Field<GridView>(form, viewName);
-            return Enumerable.Range(0, view.RowCount).Select(i => (T)view.GetRow(i)).ToList();
-        }
-
-        static void FocusRow<T>(Form form, string viewName, Func<T, bool> which)
-        {
-            var rows = Rows<T>(form, viewName);
-            var view = Field<GridView>(form, viewName);
-            view.FocusedRowHandle = rows.IndexOf(rows.Single(which));
-            // As a click on the row: the grid becomes the active control.
-            form.ActiveControl = view.GridControl;
         }
 
         static CustomerSupplierVO _group;
@@ -231,25 +179,6 @@ namespace Enterprise.Tests.Accounting
             });
         }
 
-        static CurrencyVO _local;
-
-        /// <summary>Once per database: the local and main currencies; returns the local one.</summary>
-        static CurrencyVO Local()
-        {
-            if (_local != null)
-                return _local;
-            var currencyFDM = new CurrencyFDM();
-            foreach (var type in new[] { CurrencyVO.Types.Main, CurrencyVO.Types.Local })
-            {
-                _local = currencyFDM.GetNew();
-                _local.LocalName = _local.EnglishName = type.ToString();
-                _local.Type = type;
-                _local.Price = 1;
-                currencyFDM.Persist(_local);
-            }
-            return _local;
-        }
-
         [Fact]
         public void CustomerTransferredToAnotherGroup()
         {
@@ -264,7 +193,7 @@ namespace Enterprise.Tests.Accounting
             wholesale = fdm.GetAll(CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Group).Single(o => o.EnglishName == "Wholesale");
             CustomerSupplierVO customer = NewCustomer(retail, "Nasser", "Nasser Shop");
             // A credit sale of 500 on 10 Jan 2023 on the customer, posted to its group's account.
-            Local();
+            Currencies();
             var accountFDM = new AccountFDM();
             AccountVO sales = accountFDM.GetNewAccount(null);
             sales.LocalName = sales.EnglishName = "Customer Sales";
@@ -299,7 +228,7 @@ namespace Enterprise.Tests.Accounting
                 // In the new group the customer shows with its sale, which moved to that group's account.
                 var tree = Field<TreeView>(index, "tvCustSuppIndex");
                 // A refresh asked for while one loads is dropped: the transfer's refresh ends first.
-                WaitFor(() => !Application.OpenForms.OfType<global::AppServer.BaseForm.frmAnimated>().Any());
+                WaitForRefresh();
                 tree.SelectedNode = tree.Nodes.Find(wholesale.Id.ToString(), true).Single();
                 WaitForRow(index, customer.Id);
                 Assert.Equal(500m, Rows<CustomerSupplierVO>(index, "gvCustSuppIndex").Single(o => o.Id == customer.Id).Account.LocalDebit);
@@ -351,7 +280,7 @@ namespace Enterprise.Tests.Accounting
             var dao = new global::Data.DAO.Settings.CustomerSupplierSettingDAO();
             dao.Persist(new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "Company", EnglishName = "Company", Type = global::Data.VO.Commons.BranchVO.Types.Company });
             dao.Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
-            CurrencyVO local = Local();
+            CurrencyVO local = Currencies();
             var store = new global::Data.VO.Store.StoreVO { Code = "1", Number = 1, LocalName = "Main", EnglishName = "Main", Kind = global::Data.VO.Store.StoreVO.Kinds.Store, Type = global::Data.VO.Store.StoreVO.NodeTypes.Sub, IsMain = true };
             dao.Persist(store);
             var tax = new global::Data.VO.Accounts.TaxVO { Code = "VAT", LocalName = "VAT", EnglishName = "VAT", TaxKind = global::Data.VO.Accounts.TaxVO.TaxKinds.Sale, PercentageTax = 15 };

@@ -6,18 +6,16 @@ using System.Windows.Forms;
 using AccountsProj.Accounts;
 using AccountsProj.Accounts.BankReconciliation;
 using AccountsProj.Common;
-using AppMain.Commons;
 using Data;
-using Data.DAO.Accounts;
 using Data.VO.Accounts;
 using Data.VO.BankReconciliation;
 using Data.VO.Commons;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid;
 using Enterprise.Tests.AppServer;
 using FDM.Accounts;
 using FDM.BankReconciliation;
 using Xunit;
+using static Enterprise.Tests.Accounting.AccountingSteps;
 
 namespace Enterprise.Tests.Accounting
 {
@@ -41,96 +39,11 @@ namespace Enterprise.Tests.Accounting
             TestLogin.ManagerA();
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        /// <summary>Opens menu entry formName through frmRunForm in an MDI main window, runs steps on the opened form.</summary>
-        static void RunFromMenu<T>(string formName, FormDriver driver, Action<T> steps) where T : Form
-        {
-            using (var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
-                driver.Run(main, () =>
-                {
-                    new frmRunForm().ShowForm(formName, main);
-                    T form = Application.OpenForms.OfType<T>().Single();
-                    try { steps(form); }
-                    finally { form.Close(); main.Close(); }
-                });
-        }
-
-        static void WaitFor(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(30);
-            while (!done() && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            Assert.True(done(), "the screen filled its grid");
-        }
-
-        static List<T> Rows<T>(Form form, string viewName)
-        {
-            var view = Field<GridView>(form, viewName);
-            return Enumerable.Range(0, view.RowCount).Select(i => (T)view.GetRow(i)).ToList();
-        }
-
-        static void FocusRow<T>(Form form, string viewName, Func<T, bool> which)
-        {
-            Field<GridView>(form, viewName).FocusedRowHandle = Rows<T>(form, viewName).FindIndex(o => which(o));
-        }
-
-        /// <summary>Answers a Yes/No message box with answer; other boxes are closed.</summary>
-        static FormDriver Answering(Func<string> answer)
-        {
-            return new FormDriver().On("MessageBoxForm", box =>
-            {
-                var button = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer());
-                if (button != null) button.PerformClick(); else box.Close();
-            });
-        }
-
-        static AccountVO NewAccount(AccountVO parent, string name)
-        {
-            var fdm = new AccountFDM();
-            AccountVO account = fdm.GetNewAccount(parent);
-            account.LocalName = account.EnglishName = name;
-            account.Type = parent == null ? AccountVO.NodeTypes.Main : AccountVO.NodeTypes.Sub;
-            fdm.Persist(account);
-            return fdm.GetBy(account.Type, name).Single(o => o.EnglishName == name);
-        }
-
-        static AccountVO _root;
-
-        /// <summary>Once per database: the local and main currencies and a main account.</summary>
-        static AccountVO Root()
-        {
-            if (_root != null)
-                return _root;
-            var currencyFDM = new CurrencyFDM();
-            foreach (var c in new[] { ("Riyal", CurrencyVO.Types.Local, 1m), ("Dollar", CurrencyVO.Types.Main, 3.75m) })
-            {
-                CurrencyVO currency = currencyFDM.GetNew();
-                currency.LocalName = currency.EnglishName = c.Item1;
-                currency.Type = c.Item2;
-                currency.Price = c.Item3;
-                currencyFDM.Persist(currency);
-            }
-            return _root = NewAccount(null, "Ledger Root");
-        }
-
         /// <summary>Posts a receipt of 20 Jan 2023 debiting account by amount against opposite.</summary>
         static VoucherVO PostReceipt(AccountVO account, decimal amount, AccountVO opposite, string document = null)
         {
-            var properties = new VoucherPropertiesDAO();
-            if (properties.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt) == null)
-                new VoucherPropertiesFDM().CreateDefualtVouchers();
-            VoucherVO voucher = new VoucherFDM().GetNew(VoucherVO.VoucherKinds.Receipt, properties.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt));
-            voucher.VoucherDate = new DateTime(2023, 1, 20);
+            VoucherVO voucher = NewReceipt(new VoucherItemVO { Account = account, InputDebit = amount }, opposite);
             voucher.Document = document;
-            voucher.OppositeAccount = voucher.DiscountAccount = opposite;
-            voucher.VoucherItems = new List<VoucherItemVO> { new VoucherItemVO { Account = account, InputDebit = amount } };
             new VoucherFDM().Persist(voucher);
             return voucher;
         }
@@ -144,7 +57,7 @@ namespace Enterprise.Tests.Accounting
             PostReceipt(bank, 200, payer);
             List<ReconciliationTeacherVO> reopened = null, next = null;
             string answer = "No", stage = "add";
-            var driver = Answering(() => answer).KeepOpen("frmReconciliationIndex").On("frmReconciliation", form =>
+            var driver = Answering(() => answer).On("frmReconciliation", form =>
             {
                 if (stage == "edit")
                     reopened = Rows<ReconciliationTeacherVO>(form, "gvReconciliation");
@@ -214,7 +127,7 @@ namespace Enterprise.Tests.Accounting
             AccountVO till = NewAccount(Root(), "Search Till");
             VoucherVO receipt = PostReceipt(till, 75, NewAccount(Root(), "Search Payer"), "DOC-7731");
             Guid? shown = null;
-            var driver = new FormDriver().KeepOpen("frmSearch").On("frmVoucher", voucher =>
+            var driver = new FormDriver().On("frmVoucher", voucher =>
             {
                 shown = Field<VoucherVO>(voucher, "_voucher")?.Id;
                 voucher.Close();
@@ -235,7 +148,7 @@ namespace Enterprise.Tests.Accounting
         [Fact]
         public void DiscountAddedEditedDeletedThroughTheDiscountList()
         {
-            var driver = Answering(() => "Yes").KeepOpen("frmDiscountList");
+            var driver = Answering(() => "Yes");
             RunFromMenu<frmDiscountList>("frmDiscountList", driver, list =>
             {
                 FormDriver.Click(list, "tsDiscount", "btnAdd");

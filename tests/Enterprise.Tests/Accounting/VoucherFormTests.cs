@@ -16,6 +16,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Enterprise.Tests.AppServer;
 using FDM.Accounts;
 using Xunit;
+using static Enterprise.Tests.Accounting.AccountingSteps;
 
 namespace Enterprise.Tests.Accounting
 {
@@ -39,41 +40,6 @@ namespace Enterprise.Tests.Accounting
             TestLogin.ManagerA();
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        static void RunFromMenu<T>(string formName, FormDriver driver, Action<T> steps) where T : Form
-        {
-            using (var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
-                driver.Run(main, () =>
-                {
-                    new frmRunForm().ShowForm(formName, main);
-                    T form = Application.OpenForms.OfType<T>().Single();
-                    try { steps(form); }
-                    finally { form.Close(); main.Close(); }
-                });
-        }
-
-        static List<T> Rows<T>(Form form, string viewName)
-        {
-            var view = Field<GridView>(form, viewName);
-            return Enumerable.Range(0, view.RowCount).Select(i => (T)view.GetRow(i)).ToList();
-        }
-
-        static void Focus<T>(Form form, string viewName, Func<T, bool> row)
-        {
-            Field<GridView>(form, viewName).FocusedRowHandle = Rows<T>(form, viewName).FindIndex(o => row(o));
-        }
-
-        /// <summary>Answers Yes on the message box that asks before a delete.</summary>
-        static void AnswerYes(Form box)
-        {
-            var yes = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-            if (yes != null) yes.PerformClick(); else box.Close();
-        }
-
         static AccountVO[] _accounts;
 
         /// <summary>Once per database: the currencies, the default voucher types and two accounts.</summary>
@@ -81,32 +47,10 @@ namespace Enterprise.Tests.Accounting
         {
             if (_accounts != null)
                 return _accounts;
-            var currencyFDM = new CurrencyFDM();
-            foreach (var c in new[] { ("Riyal", CurrencyVO.Types.Local, 1m), ("Dollar", CurrencyVO.Types.Main, 3.75m) })
-            {
-                CurrencyVO currency = currencyFDM.GetNew();
-                currency.LocalName = currency.EnglishName = c.Item1;
-                currency.Type = c.Item2;
-                currency.Price = c.Item3;
-                currencyFDM.Persist(currency);
-            }
+            AccountVO root = Root();
             if (new VoucherFDM().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher) == null)
                 new VoucherPropertiesFDM().CreateDefualtVouchers();
-            var fdm = new AccountFDM();
-            AccountVO root = fdm.GetNewAccount(null);
-            root.LocalName = root.EnglishName = "Voucher Root";
-            root.Type = AccountVO.NodeTypes.Main;
-            fdm.Persist(root);
-            root = fdm.GetBy(AccountVO.NodeTypes.Main, "Voucher Root").Single();
-            _accounts = new[] { "Office Rent", "Petty Cash" }.Select(name =>
-            {
-                AccountVO account = fdm.GetNewAccount(root);
-                account.LocalName = account.EnglishName = name;
-                account.Type = AccountVO.NodeTypes.Sub;
-                fdm.Persist(account);
-                return fdm.GetBy(AccountVO.NodeTypes.Sub, name).Single(o => o.EnglishName == name);
-            }).ToArray();
-            return _accounts;
+            return _accounts = new[] { "Office Rent", "Petty Cash" }.Select(name => NewAccount(root, name)).ToArray();
         }
 
         /// <summary>A voucher type of entry vouchers that are saved unposted.</summary>
@@ -162,11 +106,11 @@ namespace Enterprise.Tests.Accounting
                 Assert.Equal(VoucherVO.VoucherKinds.Receipt, type.VoucherKind);
 
                 name = "Site Collections";
-                Focus<VoucherPropertiesVO>(index, "gvVoucherPropertyIndex", o => o.Id == type.Id);
+                FocusRow<VoucherPropertiesVO>(index, "gvVoucherPropertyIndex", o => o.Id == type.Id);
                 FormDriver.Click(index, "tsVoucherPropertyIndex", "btnEdit");
                 Assert.Equal("Site Collections", Rows<VoucherPropertiesVO>(index, "gvVoucherPropertyIndex").Single(o => o.Id == type.Id).EnglishName);
 
-                Focus<VoucherPropertiesVO>(index, "gvVoucherPropertyIndex", o => o.Id == type.Id);
+                FocusRow<VoucherPropertiesVO>(index, "gvVoucherPropertyIndex", o => o.Id == type.Id);
                 FormDriver.Click(index, "tsVoucherPropertyIndex", "btnDelete");
                 Assert.DoesNotContain(Rows<VoucherPropertiesVO>(index, "gvVoucherPropertyIndex"), o => o.Id == type.Id);
             });
@@ -201,7 +145,7 @@ namespace Enterprise.Tests.Accounting
                 Assert.Equal(type.Id, voucher.VoucherProperty.Id);
                 Assert.False(voucher.IsPost);
 
-                Focus<VoucherVO>(post, "gvPost", o => o.Id == voucher.Id);
+                FocusRow<VoucherVO>(post, "gvPost", o => o.Id == voucher.Id);
                 Field<SimpleButton>(post, "btnPost").PerformClick();
                 Assert.DoesNotContain(Rows<VoucherVO>(post, "gvPost"), o => o.Id == voucher.Id);
                 Assert.True(new VoucherFDM().GetVoucherById(voucher.Id).IsPost);
@@ -219,13 +163,11 @@ namespace Enterprise.Tests.Accounting
         {
             VoucherVO voucher = EntryVoucher(UnpostedEntryType("Listed Journal"), 75, "Stationery");
             int shownRows = 0;
-            var driver = new FormDriver()
-                .On("frmEntryVoucher", form =>
-                {
-                    shownRows = Rows<VoucherItemVO>(form, "gvVoucherItems").Count;
-                    FormDriver.Click(form, "tsVoucher", "btnExit");
-                })
-                .On("MessageBoxForm", AnswerYes);
+            var driver = Answering(() => "Yes").On("frmEntryVoucher", form =>
+            {
+                shownRows = Rows<VoucherItemVO>(form, "gvVoucherItems").Count;
+                FormDriver.Click(form, "tsVoucher", "btnExit");
+            });
             RunFromMenu<frmVoucherindex>("frmVoucherIndex", driver, index =>
             {
                 Field<DateEdit>(index, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
@@ -234,11 +176,11 @@ namespace Enterprise.Tests.Accounting
                 FormDriver.Click(index, "tsVoucherIndex", "btnRefresh");
                 Assert.Equal(75m, Rows<VoucherVO>(index, "gvVoucherIndex").Single(o => o.Id == voucher.Id).LocalTotal);
 
-                Focus<VoucherVO>(index, "gvVoucherIndex", o => o.Id == voucher.Id);
+                FocusRow<VoucherVO>(index, "gvVoucherIndex", o => o.Id == voucher.Id);
                 FormDriver.Click(index, "tsVoucherIndex", "btnEdit");
                 Assert.Equal(2, shownRows);
 
-                Focus<VoucherVO>(index, "gvVoucherIndex", o => o.Id == voucher.Id);
+                FocusRow<VoucherVO>(index, "gvVoucherIndex", o => o.Id == voucher.Id);
                 FormDriver.Click(index, "tsVoucherIndex", "btnDelete");
                 Assert.DoesNotContain(Rows<VoucherVO>(index, "gvVoucherIndex"), o => o.Id == voucher.Id);
             });
@@ -307,7 +249,7 @@ namespace Enterprise.Tests.Accounting
                 Field<DateEdit>(index, "dtFrom").DateTime = new DateTime(2023, 1, 1);
                 Field<DateEdit>(index, "dtToDate").DateTime = new DateTime(2023, 12, 31);
                 FormDriver.Click(index, "tsChequesIndex", "btnRefresh");
-                Focus<VoucherChequeVO>(index, "gvChequesIndex", o => o.ChequeNumber == "8802");
+                FocusRow<VoucherChequeVO>(index, "gvChequesIndex", o => o.ChequeNumber == "8802");
                 FormDriver.Click(index, "tsChequesIndex", "btnCollect");
                 Assert.Equal(VoucherChequeVO.ChequeStatuses.FullyPaid, Rows<VoucherChequeVO>(index, "gvChequesIndex").Single(o => o.ChequeNumber == "8802").chequeStatus);
             });
@@ -320,7 +262,7 @@ namespace Enterprise.Tests.Accounting
                 FormDriver.Click(index, "tsVoucherIndex", "btnRefresh");
                 VoucherVO collection = Rows<VoucherVO>(index, "gvVoucherIndex").Single();
                 Assert.Equal(300m, collection.LocalTotal);
-                Focus<VoucherVO>(index, "gvVoucherIndex", o => o.Id == collection.Id);
+                FocusRow<VoucherVO>(index, "gvVoucherIndex", o => o.Id == collection.Id);
                 FormDriver.Click(index, "tsVoucherIndex", "btnEdit");
             });
             Assert.Equal("8802 300", shown);

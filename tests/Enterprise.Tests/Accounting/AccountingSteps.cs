@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AppMain.Commons;
+using Data;
+using Data.DAO.Accounts;
+using Data.VO.Accounts;
+using DevExpress.XtraGrid.Views.Grid;
+using Enterprise.Tests.AppServer;
+using FDM.Accounts;
+using Xunit;
+
+namespace Enterprise.Tests.Accounting
+{
+    /// <summary>
+    /// The set-up steps the accounting test classes share: a form's private field, a menu entry run
+    /// through frmRunForm in an MDI main window, a grid's rows and focused row, a wait on the message
+    /// loop, a message box answered, and once per database the currencies and a main account, with
+    /// accounts and receipts under it as the FDMs save them.
+    /// </summary>
+    internal static class AccountingSteps
+    {
+        internal static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Opens menu entry formName through frmRunForm in an MDI main window, runs steps on the opened form.</summary>
+        internal static void RunFromMenu<T>(string formName, FormDriver driver, Action<T> steps) where T : Form
+        {
+            using (var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
+                driver.KeepOpen(typeof(T).Name).Run(main, () =>
+                {
+                    new frmRunForm().ShowForm(formName, main);
+                    T form = Application.OpenForms.OfType<T>().Single();
+                    try { steps(form); }
+                    finally
+                    {
+                        // A background refresh (shown by its frmAnimated) ends before the screen closes, and after.
+                        WaitForRefresh();
+                        form.Close();
+                        WaitForRefresh();
+                        main.Close();
+                    }
+                });
+        }
+
+        /// <summary>Lets the message loop run until done holds (an async refresh has filled the grid).</summary>
+        internal static void WaitFor(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done(), "the screen filled its grid");
+        }
+
+        internal static void WaitForRefresh()
+        {
+            WaitFor(() => !Application.OpenForms.OfType<global::AppServer.BaseForm.frmAnimated>().Any());
+        }
+
+        internal static List<T> Rows<T>(Form form, string viewName)
+        {
+            var view = Field<GridView>(form, viewName);
+            return Enumerable.Range(0, view.RowCount).Select(i => (T)view.GetRow(i)).ToList();
+        }
+
+        internal static void FocusRow<T>(Form form, string viewName, Func<T, bool> which)
+        {
+            var rows = Rows<T>(form, viewName);
+            var view = Field<GridView>(form, viewName);
+            view.FocusedRowHandle = rows.IndexOf(rows.Single(which));
+            // As a click on the row: the grid becomes the active control.
+            form.ActiveControl = view.GridControl;
+        }
+
+        /// <summary>Answers a Yes/No message box with answer; other boxes are closed.</summary>
+        internal static FormDriver Answering(Func<string> answer)
+        {
+            return new FormDriver().On("MessageBoxForm", box =>
+            {
+                var button = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer());
+                if (button != null) button.PerformClick(); else box.Close();
+            });
+        }
+
+        internal static AccountVO NewAccount(AccountVO parent, string name)
+        {
+            var fdm = new AccountFDM();
+            AccountVO account = fdm.GetNewAccount(parent);
+            account.LocalName = account.EnglishName = name;
+            account.Type = parent == null ? AccountVO.NodeTypes.Main : AccountVO.NodeTypes.Sub;
+            fdm.Persist(account);
+            return fdm.GetBy(account.Type, name).Single(o => o.EnglishName == name);
+        }
+
+        static Connection _database;
+        static CurrencyVO _local;
+        static AccountVO _root;
+
+        /// <summary>Once per database: the local and main currencies; returns the local one.</summary>
+        internal static CurrencyVO Currencies()
+        {
+            if (_database == Connection.CurrentConnection)
+                return _local;
+            var currencyFDM = new CurrencyFDM();
+            // Posting converts local amounts to the main currency at its price.
+            foreach (var c in new[] { ("Riyal", CurrencyVO.Types.Local, 1m), ("Dollar", CurrencyVO.Types.Main, 3.75m) })
+            {
+                CurrencyVO currency = currencyFDM.GetNew();
+                currency.LocalName = currency.EnglishName = c.Item1;
+                currency.Type = c.Item2;
+                currency.Price = c.Item3;
+                currencyFDM.Persist(currency);
+                if (c.Item2 == CurrencyVO.Types.Local)
+                    _local = currency;
+            }
+            _root = null;
+            _database = Connection.CurrentConnection;
+            return _local;
+        }
+
+        /// <summary>Once per database: the currencies and a main account.</summary>
+        internal static AccountVO Root()
+        {
+            Currencies();
+            return _root ?? (_root = NewAccount(null, "Ledger Root"));
+        }
+
+        /// <summary>A new receipt of 20 Jan 2023 with one row, on the default receipt type.</summary>
+        internal static VoucherVO NewReceipt(VoucherItemVO row, AccountVO opposite)
+        {
+            var properties = new VoucherPropertiesDAO();
+            if (properties.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt) == null)
+                new VoucherPropertiesFDM().CreateDefualtVouchers();
+            VoucherVO voucher = new VoucherFDM().GetNew(VoucherVO.VoucherKinds.Receipt, properties.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt));
+            voucher.VoucherDate = new DateTime(2023, 1, 20);
+            voucher.OppositeAccount = voucher.DiscountAccount = opposite;
+            voucher.VoucherItems = new List<VoucherItemVO> { row };
+            return voucher;
+        }
+    }
+}
