@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AccountsProj.Accounts;
 using AccountsProj.Accounts.Reports;
@@ -15,6 +14,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Enterprise.Tests.AppServer;
 using FDM.Accounts;
 using Xunit;
+using static Enterprise.Tests.Accounting.AccountingSteps;
 
 namespace Enterprise.Tests.Accounting
 {
@@ -37,77 +37,15 @@ namespace Enterprise.Tests.Accounting
             TestLogin.ManagerA();
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        /// <summary>Opens menu entry formName through frmRunForm in an MDI main window, runs steps on the opened form.</summary>
-        static void RunFromMenu<T>(string formName, FormDriver driver, Action<T> steps) where T : Form
-        {
-            using (var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
-                driver.Run(main, () =>
-                {
-                    new frmRunForm().ShowForm(formName, main);
-                    T form = Application.OpenForms.OfType<T>().Single(f => f.MdiParent == main);
-                    try { steps(form); }
-                    finally { form.Close(); main.Close(); }
-                });
-        }
-
         static AccountVO NewAccount(AccountVO parent, string name, AccountVO.AccountTypes type = AccountVO.AccountTypes.None)
         {
-            var fdm = new AccountFDM();
-            AccountVO account = fdm.GetNewAccount(parent);
-            account.LocalName = account.EnglishName = name;
-            account.Type = parent == null ? AccountVO.NodeTypes.Main : AccountVO.NodeTypes.Sub;
-            fdm.Persist(account);
-            account = fdm.GetBy(account.Type, name).Single(o => o.EnglishName == name);
+            AccountVO account = AccountingSteps.NewAccount(parent, name);
             if (type == AccountVO.AccountTypes.None)
                 return account;
             // The account lists leave out receivable and payable accounts: the type is set last.
             account.AccountType = type;
-            fdm.Persist(account);
+            new AccountFDM().Persist(account);
             return account;
-        }
-
-        /// <summary>Lets the message loop run until done holds (an async refresh has filled the grid).</summary>
-        static void WaitFor(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(30);
-            while (!done() && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            Assert.True(done(), "the screen filled its grid");
-        }
-
-        static List<T> Rows<T>(Form form, string viewName)
-        {
-            var view = Field<GridView>(form, viewName);
-            return Enumerable.Range(0, view.RowCount).Select(i => (T)view.GetRow(i)).ToList();
-        }
-
-        static AccountVO _ledgerRoot;
-
-        /// <summary>Once per database: the local and main currencies, and the default closing accounts.</summary>
-        static AccountVO LedgerRoot()
-        {
-            if (_ledgerRoot != null)
-                return _ledgerRoot;
-            var currencyFDM = new CurrencyFDM();
-            CurrencyVO local = currencyFDM.GetNew();
-            local.LocalName = local.EnglishName = "Riyal";
-            local.Type = CurrencyVO.Types.Local;
-            local.Price = 1;
-            currencyFDM.Persist(local);
-            CurrencyVO main = currencyFDM.GetNew();
-            main.LocalName = main.EnglishName = "Dollar";
-            main.Type = CurrencyVO.Types.Main;
-            main.Price = 3.75m;
-            currencyFDM.Persist(main);
-            return _ledgerRoot = new AccountFDM().GetBy(AccountVO.NodeTypes.Main, "Report Root").SingleOrDefault() ?? NewAccount(null, "Report Root");
         }
 
         /// <summary>Posts an entry voucher of 10 Jan 2023 with the given lines through VoucherFDM.</summary>
@@ -142,7 +80,7 @@ namespace Enterprise.Tests.Accounting
         {
             if (_site != null)
                 return;
-            AccountVO root = LedgerRoot();
+            AccountVO root = Root();
             _cash = NewAccount(root, "Report Cash", AccountVO.AccountTypes.Cash);
             _receivable = NewAccount(root, "Report Receivable", AccountVO.AccountTypes.AccountsReceivable);
             _sales = NewAccount(root, "Report Sales", AccountVO.AccountTypes.Income);
@@ -170,7 +108,7 @@ namespace Enterprise.Tests.Accounting
         {
             if (_periodProfit != null)
                 return;
-            AccountVO profit = NewAccount(LedgerRoot(), "Report Period Result");
+            AccountVO profit = NewAccount(Root(), "Report Period Result");
             string pick = null;
             var driver = new FormDriver().On("frmServerSelect", select =>
             {
@@ -290,31 +228,32 @@ namespace Enterprise.Tests.Accounting
         public void SaleShowsInTheCostCenterAccountReportAndItemSummary()
         {
             PostSale();
-            foreach (var name in new[] { "frmCostCenterAccountReport", "frmCostCenterItemSummary" })
-                RunFromMenu<Form>(name, new FormDriver(), report =>
-                {
-                    Year2023(report);
-                    Field<LookUpEdit>(report, "lkpCostCenter").EditValue = _site.Id;
-                    FormDriver.Click(report, "tsTeacher", "btnRefresh");
-                    WaitFor(() => Rows<TeacherVO>(report, "gvTeacher").Count > 0);
-                    // Site R's lines only: the cash line is on Site S.
-                    var rows = Rows<TeacherVO>(report, "gvTeacher").Where(o => o.Account.Id != Guid.Empty).ToList();
-                    Assert.Equal(new[] { _receivable.Id, _sales.Id }, rows.Select(o => o.Account.Id).OrderBy(o => o == _sales.Id));
-                    Assert.Equal(200m, rows.Sum(o => o.LocalDebit));
-                    Assert.Equal(500m, rows.Sum(o => o.LocalCredit));
-                    if (name != "frmCostCenterItemSummary")
-                        return;
-                    // From February on the summary shows no movement.
-                    Field<DateEdit>(report, "dtFromDate").DateTime = new DateTime(2023, 2, 1);
-                    FormDriver.Click(report, "tsTeacher", "btnRefresh");
-                    Assert.DoesNotContain(Rows<TeacherVO>(report, "gvTeacher"), o => o.Account.Id != Guid.Empty);
-                });
+            Action<Form> check = report =>
+            {
+                Year2023(report);
+                Field<LookUpEdit>(report, "lkpCostCenter").EditValue = _site.Id;
+                FormDriver.Click(report, "tsTeacher", "btnRefresh");
+                WaitFor(() => Rows<TeacherVO>(report, "gvTeacher").Count > 0);
+                // Site R's lines only: the cash line is on Site S.
+                var rows = Rows<TeacherVO>(report, "gvTeacher").Where(o => o.Account.Id != Guid.Empty).ToList();
+                Assert.Equal(new[] { _receivable.Id, _sales.Id }, rows.Select(o => o.Account.Id).OrderBy(o => o == _sales.Id));
+                Assert.Equal(200m, rows.Sum(o => o.LocalDebit));
+                Assert.Equal(500m, rows.Sum(o => o.LocalCredit));
+                if (!(report is frmCostCenterItemSummary))
+                    return;
+                // From February on the summary shows no movement.
+                Field<DateEdit>(report, "dtFromDate").DateTime = new DateTime(2023, 2, 1);
+                FormDriver.Click(report, "tsTeacher", "btnRefresh");
+                Assert.DoesNotContain(Rows<TeacherVO>(report, "gvTeacher"), o => o.Account.Id != Guid.Empty);
+            };
+            RunFromMenu<frmCostCenterAccountReport>("frmCostCenterAccountReport", new FormDriver(), check);
+            RunFromMenu<frmCostCenterItemSummary>("frmCostCenterItemSummary", new FormDriver(), check);
         }
 
         [Fact]
         public void TaxAccountMovementShowsInTheTaxReturn()
         {
-            AccountVO root = LedgerRoot();
+            AccountVO root = Root();
             AccountVO vat = NewAccount(root, "Report VAT Due");
             AccountVO payer = NewAccount(root, "Report VAT Payer");
             new TaxDAO().Persist(new TaxVO { Code = "RV", LocalName = "Report VAT", EnglishName = "Report VAT", PercentageTax = 15, AccountTax = vat });
