@@ -356,6 +356,7 @@ namespace AccountsProj.Accounts
         {
             createGrid();
             refreshRows();
+            cbVoucherType_SelectedValueChanged(sender, e);
         }
 
         private void tsVoucher_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -409,7 +410,9 @@ namespace AccountsProj.Accounts
         private void cbVoucherType_SelectedValueChanged(object sender, EventArgs e)
         {
             bool cheques = cbVoucherType.SelectedValue is VoucherVO.VoucherTypes type && type != VoucherVO.VoucherTypes.Cash;
-            if (cheques && ucVoucherCheque == null)
+            // Made once the form is open (from its Load for a saved voucher): the list looks for
+            // its frmVoucher among the open forms when it loads.
+            if (cheques && ucVoucherCheque == null && IsHandleCreated)
             {
                 ucVoucherCheque = new frmVoucherCheque(ref _voucher) { Location = new System.Drawing.Point(12, 595), Size = new System.Drawing.Size(876, 195),
                     Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
