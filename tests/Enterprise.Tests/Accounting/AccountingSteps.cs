@@ -38,10 +38,10 @@ namespace Enterprise.Tests.Accounting
                     try { steps(form); }
                     finally
                     {
-                        // A background refresh (shown by its frmAnimated) ends before the screen closes, and after.
-                        WaitForRefresh();
+                        // A background load ends before the screen closes, and after.
+                        WaitForRefresh(form);
                         form.Close();
-                        WaitForRefresh();
+                        WaitForRefresh(form);
                         main.Close();
                     }
                 });
@@ -59,9 +59,12 @@ namespace Enterprise.Tests.Accounting
             Assert.True(done(), "the screen filled its grid");
         }
 
-        internal static void WaitForRefresh()
+        /// <summary>Waits for the load a screen runs off the UI thread on the shared session (frmCustSuppIndex's task field).</summary>
+        internal static void WaitForRefresh(Form form)
         {
-            WaitFor(() => !Application.OpenForms.OfType<global::AppServer.BaseForm.frmAnimated>().Any());
+            FieldInfo task = form.GetType().GetField("taskGetCustomers", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (task != null)
+                WaitFor(() => !(task.GetValue(form) is System.Threading.Tasks.Task load) || load.IsCompleted);
         }
 
         internal static List<T> Rows<T>(Form form, string viewName)

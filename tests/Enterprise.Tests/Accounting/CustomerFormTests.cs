@@ -155,6 +155,8 @@ namespace Enterprise.Tests.Accounting
         static void WaitForRow(frmCustSuppIndex index, Guid id)
         {
             WaitFor(() => Rows<CustomerSupplierVO>(index, "gvCustSuppIndex").Any(o => o.Id == id));
+            // The screen's own queries share the session with a load still running (first-commit Task.Run).
+            WaitForRefresh(index);
             FocusRow<CustomerSupplierVO>(index, "gvCustSuppIndex", o => o.Id == id);
         }
 
@@ -228,7 +230,7 @@ namespace Enterprise.Tests.Accounting
                 // In the new group the customer shows with its sale, which moved to that group's account.
                 var tree = Field<TreeView>(index, "tvCustSuppIndex");
                 // A refresh asked for while one loads is dropped: the transfer's refresh ends first.
-                WaitForRefresh();
+                WaitForRefresh(index);
                 tree.SelectedNode = tree.Nodes.Find(wholesale.Id.ToString(), true).Single();
                 WaitForRow(index, customer.Id);
                 Assert.Equal(500m, Rows<CustomerSupplierVO>(index, "gvCustSuppIndex").Single(o => o.Id == customer.Id).Account.LocalDebit);
