@@ -67,7 +67,7 @@ namespace Enterprise.Tests.Accounting
                 WaitFor(() => !(task.GetValue(form) is System.Threading.Tasks.Task load) || load.IsCompleted);
         }
 
-        internal static List<T> Rows<T>(Form form, string viewName)
+        internal static List<T> Rows<T>(Control form, string viewName)
         {
             var view = Field<GridView>(form, viewName);
             return Enumerable.Range(0, view.RowCount).Select(i => (T)view.GetRow(i)).ToList();

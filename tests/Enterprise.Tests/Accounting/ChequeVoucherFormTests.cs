@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AccountsProj.Accounts;
 using AccountsProj.Accounts.cheques;
@@ -14,6 +13,7 @@ using Enterprise.Tests.AppServer;
 using FDM.Accounts;
 using WinControls;
 using Xunit;
+using static Enterprise.Tests.Accounting.AccountingSteps;
 
 namespace Enterprise.Tests.Accounting
 {
@@ -34,40 +34,6 @@ namespace Enterprise.Tests.Accounting
             Assert.Same(database.Connection, Connection.CurrentConnection);
             AppBaseEntity.RightToLeft = false;
             TestLogin.ManagerA();
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        static AccountVO NewAccount(AccountVO parent, string name)
-        {
-            var fdm = new AccountFDM();
-            AccountVO account = fdm.GetNewAccount(parent);
-            account.LocalName = account.EnglishName = name;
-            account.Type = parent == null ? AccountVO.NodeTypes.Main : AccountVO.NodeTypes.Sub;
-            fdm.Persist(account);
-            return fdm.GetBy(account.Type, name).Single(o => o.EnglishName == name);
-        }
-
-        static AccountVO _root;
-
-        /// <summary>Once per database: the local and main currencies that posting prices with, and a root account.</summary>
-        static AccountVO Root()
-        {
-            if (_root != null)
-                return _root;
-            var currencyFDM = new CurrencyFDM();
-            foreach (var c in new[] { (CurrencyVO.Types.Local, "Riyal", 1m), (CurrencyVO.Types.Main, "Dollar", 3.75m) })
-            {
-                CurrencyVO currency = currencyFDM.GetNew();
-                currency.LocalName = currency.EnglishName = c.Item2;
-                currency.Type = c.Item1;
-                currency.Price = c.Item3;
-                currencyFDM.Persist(currency);
-            }
-            return _root = NewAccount(null, "Cheque Root");
         }
 
         /// <summary>Types value into cell (row, column) of the cheque list as the user does: editor opened, value set, editor closed.</summary>
@@ -173,9 +139,7 @@ namespace Enterprise.Tests.Accounting
                     Field<DateEdit>(index, "dtFrom").DateTime = new DateTime(2023, 1, 1);
                     Field<DateEdit>(index, "dtToDate").DateTime = new DateTime(2023, 12, 31);
                     FormDriver.Click(index, "tsChequesIndex", "btnRefresh");
-                    var view = Field<GridView>(index, "gvChequesIndex");
-                    var rows = Enumerable.Range(0, view.RowCount).Select(i => (VoucherChequeVO)view.GetRow(i)).ToList();
-                    Assert.Equal(300m, rows.Single(o => o.ChequeNumber == "8001").LocalAmount);
+                    Assert.Equal(300m, Rows<VoucherChequeVO>(index, "gvChequesIndex").Single(o => o.ChequeNumber == "8001").LocalAmount);
                     index.Close();
                     window.Close();
                 });
@@ -210,8 +174,7 @@ namespace Enterprise.Tests.Accounting
             var driver = new FormDriver().KeepOpen("frmVoucherindex").On("frmVoucher", form =>
             {
                 var list = Field<frmVoucherCheque>(form, "ucVoucherCheque");
-                var view = Field<GridView>(list, "gvVoucherCheque");
-                shown = string.Join(" ", Enumerable.Range(0, view.RowCount).Select(i => (VoucherChequeVO)view.GetRow(i)).Where(o => o.LocalAmount > 0).Select(o => o.ChequeNumber));
+                shown = string.Join(" ", Rows<VoucherChequeVO>(list, "gvVoucherCheque").Where(o => o.LocalAmount > 0).Select(o => o.ChequeNumber));
                 FormDriver.Click(form, "tsVoucher", "btnSave");
                 if (!form.IsDisposed) form.Close();
             });
