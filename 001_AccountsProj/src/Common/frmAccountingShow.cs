@@ -65,12 +65,12 @@ namespace AccountsProj.Common
             MenuGroup,
             // The names the lease and enrollment screens use, served by the lists above: a tenant
             // or student is a customer, a grade a root customer group, a division a group under
-            // a grade, and the lease's accounts are picked from the accounts.
+            // a grade, and the lease's accounts are picked from the posting accounts.
             Tenant = Customer,
             Student = Customer,
             Grade = CustomerRoot,
             Division = CustomerMainHasParent,
-            ShowLeaseVoucherAccounts = Accounts,
+            ShowLeaseVoucherAccounts = AccountsMain,
         }
 
         /// <summary>

@@ -83,7 +83,7 @@ namespace RealEstateApp.Common
                 // Empty or non-numeric text throws here. The catch shows the error and the form
                 // stays open.
                 _template.Number = Convert.ToInt32(tbNumber.Text);
-                _template.TaxKind = (RealEstateTemplateVO.TaxKinds) cbTaxKind.SelectedValue;
+                _template.TaxKind = (RealEstateTemplateVO.TaxKinds?) cbTaxKind.SelectedValue;
                 // Persist returns the message shown to the user. The form closes only after it
                 // succeeds.
                 string msg = _fdm.Persist(_template);

@@ -37,6 +37,9 @@ namespace RealEstateApp.RealEstateUnit
             try
             {
                 _parent = AppHelper.Obj as RealEstateVO;
+                // The real estate list hands a row that carries only names; a unit added here takes
+                // the stored property, with the accounts its leases copy.
+                if (_parent != null) _parent = _fdm.GetRealEstate(_parent.Id);
                 if (_parent != null) Text = Text + " : " + _parent.Name;
                 tsMain.Items["btnAdd"].Visible = !IsReport;
                 tsMain.Items["btnDelete"].Visible = !IsReport;
@@ -74,7 +77,8 @@ namespace RealEstateApp.RealEstateUnit
         {
             RealEstateUnitFDM.Search search = new RealEstateUnitFDM.Search();
             search.Code = tsMain.Items["tbSearch"].Text;
-            search.IsReport = IsReport;
+            // The yearly rent (the Amount column) comes with the report columns of the query.
+            search.IsReport = true;
             if (_parent != null) search.ParentId = _parent.Id;
             _list = _fdm.GetBy(search);
             gcMain.DataSource = _list;

@@ -37,6 +37,12 @@ namespace RealEstateApp.RealEstates
             this.lblcbKind = new System.Windows.Forms.Label();
             this.tbNote = new WinControls.WinTextBox();
             this.lbltbNote = new System.Windows.Forms.Label();
+            this.stbPropertyOwner = new WinControls.WinButtonEdit();
+            this.stbPropertyRevenue = new WinControls.WinButtonEdit();
+            this.stbUnearnedRevenue = new WinControls.WinButtonEdit();
+            this.stbTenantInsurance = new WinControls.WinButtonEdit();
+            this.stbManagementRevenue = new WinControls.WinButtonEdit();
+            this.stbOtherRevenue = new WinControls.WinButtonEdit();
             this.panelEdit.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -53,7 +59,7 @@ namespace RealEstateApp.RealEstates
             this.panelEdit.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelEdit.Location = new System.Drawing.Point(0, 38);
             this.panelEdit.Name = "panelEdit";
-            this.panelEdit.Size = new System.Drawing.Size(800, 130);
+            this.panelEdit.Size = new System.Drawing.Size(800, 220);
             this.panelEdit.TabIndex = 1;
             // 
             // lbltbCode
@@ -168,6 +174,72 @@ namespace RealEstateApp.RealEstates
             this.tbNote.TabIndex = 7;
             this.panelEdit.Controls.Add(this.tbNote);
             // 
+            // stbPropertyOwner
+            // 
+            this.stbPropertyOwner.Label = "Ac\\ Owner";
+            this.stbPropertyOwner.LabelArabic = "ح/مالك العقار";
+            this.stbPropertyOwner.Location = new System.Drawing.Point(135, 130);
+            this.stbPropertyOwner.Name = "stbPropertyOwner";
+            this.stbPropertyOwner.Size = new System.Drawing.Size(240, 22);
+            this.stbPropertyOwner.TabIndex = 8;
+            this.stbPropertyOwner.SelectClick += new System.EventHandler(this.stbAccount_SelectClick);
+            this.panelEdit.Controls.Add(this.stbPropertyOwner);
+            // 
+            // stbPropertyRevenue
+            // 
+            this.stbPropertyRevenue.Label = "Ac\\Revenue";
+            this.stbPropertyRevenue.LabelArabic = "ح/ايرادات العقار";
+            this.stbPropertyRevenue.Location = new System.Drawing.Point(525, 130);
+            this.stbPropertyRevenue.Name = "stbPropertyRevenue";
+            this.stbPropertyRevenue.Size = new System.Drawing.Size(240, 22);
+            this.stbPropertyRevenue.TabIndex = 9;
+            this.stbPropertyRevenue.SelectClick += new System.EventHandler(this.stbAccount_SelectClick);
+            this.panelEdit.Controls.Add(this.stbPropertyRevenue);
+            // 
+            // stbUnearnedRevenue
+            // 
+            this.stbUnearnedRevenue.Label = "Ac\\Unearned Revenue";
+            this.stbUnearnedRevenue.LabelArabic = "ح/ايرادات مقدمة";
+            this.stbUnearnedRevenue.Location = new System.Drawing.Point(135, 160);
+            this.stbUnearnedRevenue.Name = "stbUnearnedRevenue";
+            this.stbUnearnedRevenue.Size = new System.Drawing.Size(240, 22);
+            this.stbUnearnedRevenue.TabIndex = 10;
+            this.stbUnearnedRevenue.SelectClick += new System.EventHandler(this.stbAccount_SelectClick);
+            this.panelEdit.Controls.Add(this.stbUnearnedRevenue);
+            // 
+            // stbTenantInsurance
+            // 
+            this.stbTenantInsurance.Label = "Ac\\ Insurance";
+            this.stbTenantInsurance.LabelArabic = "ح/تامينات";
+            this.stbTenantInsurance.Location = new System.Drawing.Point(525, 160);
+            this.stbTenantInsurance.Name = "stbTenantInsurance";
+            this.stbTenantInsurance.Size = new System.Drawing.Size(240, 22);
+            this.stbTenantInsurance.TabIndex = 11;
+            this.stbTenantInsurance.SelectClick += new System.EventHandler(this.stbAccount_SelectClick);
+            this.panelEdit.Controls.Add(this.stbTenantInsurance);
+            // 
+            // stbManagementRevenue
+            // 
+            this.stbManagementRevenue.Label = "Ac\\Management Revenue";
+            this.stbManagementRevenue.LabelArabic = "ح/ايرادات إيدارية";
+            this.stbManagementRevenue.Location = new System.Drawing.Point(135, 190);
+            this.stbManagementRevenue.Name = "stbManagementRevenue";
+            this.stbManagementRevenue.Size = new System.Drawing.Size(240, 22);
+            this.stbManagementRevenue.TabIndex = 12;
+            this.stbManagementRevenue.SelectClick += new System.EventHandler(this.stbAccount_SelectClick);
+            this.panelEdit.Controls.Add(this.stbManagementRevenue);
+            // 
+            // stbOtherRevenue
+            // 
+            this.stbOtherRevenue.Label = "Ac\\Other Revenue";
+            this.stbOtherRevenue.LabelArabic = "ح/ايرادات أخرى";
+            this.stbOtherRevenue.Location = new System.Drawing.Point(525, 190);
+            this.stbOtherRevenue.Name = "stbOtherRevenue";
+            this.stbOtherRevenue.Size = new System.Drawing.Size(240, 22);
+            this.stbOtherRevenue.TabIndex = 13;
+            this.stbOtherRevenue.SelectClick += new System.EventHandler(this.stbAccount_SelectClick);
+            this.panelEdit.Controls.Add(this.stbOtherRevenue);
+            // 
             // frmRealEstateItem
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -202,5 +274,11 @@ namespace RealEstateApp.RealEstates
         private System.Windows.Forms.Label lblcbKind;
         private WinControls.WinTextBox tbNote;
         private System.Windows.Forms.Label lbltbNote;
+        private WinControls.WinButtonEdit stbPropertyOwner;
+        private WinControls.WinButtonEdit stbPropertyRevenue;
+        private WinControls.WinButtonEdit stbUnearnedRevenue;
+        private WinControls.WinButtonEdit stbTenantInsurance;
+        private WinControls.WinButtonEdit stbManagementRevenue;
+        private WinControls.WinButtonEdit stbOtherRevenue;
     }
 }

@@ -2,8 +2,11 @@ using System;
 using System.Windows.Forms;
 using AppServer.AppCode;
 using AppServer.BaseForm;
+using AppServer.Commons;
+using Data.VO.Accounts;
 using Data.VO.RealEstate;
 using FDM.RealEstate;
+using WinControls;
 
 namespace RealEstateApp.RealEstates
 {
@@ -54,6 +57,39 @@ namespace RealEstateApp.RealEstates
             cbKind.SelectedValue = _realEstate.Kind;
             tbNote.Text = _realEstate.Note;
             tbParent.Text = _realEstate.Parent?.Name;
+            setAccountName();
+        }
+
+        /// <summary>
+        /// The posting accounts a lease of the property's units takes (frmLeaseItem copies them
+        /// when its unit is chosen).
+        /// </summary>
+        private void setAccountName()
+        {
+            stbPropertyOwner.Text = _realEstate.PropertyOwner?.Name;
+            stbPropertyRevenue.Text = _realEstate.PropertyRevenue?.Name;
+            stbUnearnedRevenue.Text = _realEstate.UnearnedRevenue?.Name;
+            stbTenantInsurance.Text = _realEstate.TenantInsurance?.Name;
+            stbManagementRevenue.Text = _realEstate.ManagementRevenue?.Name;
+            stbOtherRevenue.Text = _realEstate.OtherRevenue?.Name;
+        }
+
+        private void stbAccount_SelectClick(object sender, EventArgs e)
+        {
+            var account = ((WinButtonEdit)sender).ShowEntitySelect(frmServerSelect.Kinds.Accounts) as AccountVO;
+            if (sender == stbPropertyOwner)
+                _realEstate.PropertyOwner = account;
+            else if (sender == stbPropertyRevenue)
+                _realEstate.PropertyRevenue = account;
+            else if (sender == stbUnearnedRevenue)
+                _realEstate.UnearnedRevenue = account;
+            else if (sender == stbTenantInsurance)
+                _realEstate.TenantInsurance = account;
+            else if (sender == stbManagementRevenue)
+                _realEstate.ManagementRevenue = account;
+            else if (sender == stbOtherRevenue)
+                _realEstate.OtherRevenue = account;
+            setAccountName();
         }
 
         private void endEdit()

@@ -265,6 +265,9 @@ namespace RealEstateApp.RealEstates
                     Close();
                     break;
                 case "btnAdd":
+                    // The parent is handed only from the selected node: a parent left in the
+                    // shared AppHelper.Obj by an earlier Add put the new item under it.
+                    AppHelper.Obj = null;
                     if (tvRealEstateIndex.SelectedNode != null)
                     {
                         Guid parentId = new Guid(tvRealEstateIndex.SelectedNode.Name);

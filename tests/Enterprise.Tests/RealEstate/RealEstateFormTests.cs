@@ -26,7 +26,8 @@ namespace Enterprise.Tests.RealEstate
     /// <summary>
     /// Real estate and maintenance through their screens under Xvfb, each opened as frmRunForm
     /// opens it: a unit type made on frmRealEstateTemplate is given to a unit added under a
-    /// property (frmRealEstateList, frmRealEstateItem, frmRealEstateUnitList, frmRealEstateUnit);
+    /// property (frmRealEstateList, frmRealEstateItem, frmRealEstateUnitList, frmRealEstateUnit)
+    /// that is leased on the property's accounts;
     /// a unit is leased on frmLeaseItem with its entry voucher, and a second lease of the same unit
     /// is refused, and under the CurrentMonth setting its rent is split into earned and unearned
     /// parts; a maintenance request becomes a job that moves through its stages; a maintenance
@@ -145,37 +146,46 @@ namespace Enterprise.Tests.RealEstate
             return main => new frmRunForm().ShowForm(entry, main);
         }
 
+        /// <summary>
+        /// A unit type made from the menu's template entry (no tax kind), a building and a property
+        /// under it with its posting accounts (frmRealEstateItem), a unit of the type with its
+        /// yearly rent, listed with its amount; a building added on "All" stands at the root. The
+        /// unit's lease takes the property's accounts, and its own picker offers posting accounts.
+        /// </summary>
         [Fact]
-        public void PropertyGetsAUnitOfATemplateType()
+        public void UnitOfAMenuTemplateTypeIsLeasedOnItsPropertysAccounts()
         {
-            // The unit types: the menu opens the template index for unit features, the unit form
-            // picks among unit types, so the kind is set as the unit type screen would.
-            frmRealEstateTemplateIndex.kind = RealEstateTemplateVO.Kinds.UnitType;
+            leaseData();
+            var names = new[] { "Block owner", "Block rent", "Block unearned", "Block deposits", "Block management", "Block fees" };
+            foreach (var name in names) account(name);
             var driver = new FormDriver().On("frmRealEstateTemplate", f =>
             {
                 Field<TextBox>(f, "tbCode").Text = "FL2";
                 Field<TextBox>(f, "tbLocalName").Text = "شقة غرفتين";
                 Field<TextBox>(f, "tbEnglishName").Text = "Two-room flat";
-                Field<WinComboBox>(f, "cbTaxKind").SelectedValue = RealEstateTemplateVO.TaxKinds.Tax;
                 Click(f, "tsTemplate", "btnSave");
             });
-            Run<frmRealEstateTemplateIndex>(driver, main => new frmRunForm { MdiParent = main }.ShowFormIndex<frmRealEstateTemplateIndex>(0, 0), index =>
+            Run<frmRealEstateTemplateIndex>(driver, Menu("frmRealEstateTemplateIndex"), index =>
             {
                 Click(index, "tsTemplate", "btnAdd");
-                // Other tests of the class may have made unit types (leaseData's "Shop") before.
                 Assert.Contains("Two-room flat", Field<DataGridView>(index, "dgTemplate").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["Name"].Value));
             });
 
-            // The building, then a property under it, each through frmRealEstateItem.
+            // The building and two properties under it, each through frmRealEstateItem, then a
+            // building added on "All".
             var items = new Queue<Tuple<string, string, RealEstateVO.NodeTypes>>(new[] {
-                Tuple.Create("TA", "Tower A", RealEstateVO.NodeTypes.Building), Tuple.Create("TA1", "Block 1", RealEstateVO.NodeTypes.Registered) });
-            var seen = Run<RealEstateApp.RealEstates.frmRealEstateList>(new FormDriver().KeepOpen("frmRealEstateUnitList")
+                Tuple.Create("TA", "Tower A", RealEstateVO.NodeTypes.Building), Tuple.Create("TA1", "Block 1", RealEstateVO.NodeTypes.Registered),
+                Tuple.Create("TA2", "Block 2", RealEstateVO.NodeTypes.Registered), Tuple.Create("TB", "Tower B", RealEstateVO.NodeTypes.Building) });
+            var seen = Run<RealEstateApp.RealEstates.frmRealEstateList>(picking(names.Select(named).Concat(new[] { named("Two-room flat") }).ToArray()).KeepOpen("frmRealEstateUnitList")
                 .On("frmRealEstateItem", f =>
                 {
                     var item = items.Dequeue();
                     Field<TextBox>(f, "tbCode").Text = item.Item1;
                     Field<TextBox>(f, "tbLocalName").Text = Field<TextBox>(f, "tbEnglishName").Text = item.Item2;
                     Field<WinComboBox>(f, "cbNodeType").SelectedValue = item.Item3;
+                    if (item.Item1 == "TA1")
+                        foreach (var box in new[] { "stbPropertyOwner", "stbPropertyRevenue", "stbUnearnedRevenue", "stbTenantInsurance", "stbManagementRevenue", "stbOtherRevenue" })
+                            Select(f, box);
                     Click(f, "tsMain", "btnSave");
                     f.Close();
                 })
@@ -184,16 +194,23 @@ namespace Enterprise.Tests.RealEstate
                     Field<TextBox>(f, "tbLocalName").Text = "شقة 1";
                     Field<TextBox>(f, "tbEnglishName").Text = "Flat 1";
                     Select(f, "stbUnitType");
+                    var prices = Field<GridView>(f, "gvRentPrice");
+                    Assert.True(Focus(prices, o => ((RentPriceVO)o).RentalKind == RentPriceVO.RentalKinds.Yearly));
+                    prices.SetRowCellValue(prices.FocusedRowHandle, "Price", 12000m);
                     Click(f, "tsRealEstateUnit", "btnSave");
                     f.Close();
-                })
-                .On("frmServerSelect", Pick("Two-room flat")),
+                }),
                 Menu("frmRealEstateList"), list =>
                 {
                     Click(list, "tsRealEstateIndex", "btnAdd");
                     var tree = Field<TreeView>(list, "tvRealEstateIndex");
                     tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(o => o.Text.EndsWith("Tower A"));
                     Click(list, "tsRealEstateIndex", "btnAdd");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(o => o.Text.EndsWith("Tower A"));
+                    Click(list, "tsRealEstateIndex", "btnAdd");
+                    tree.SelectedNode = tree.Nodes[0];
+                    Click(list, "tsRealEstateIndex", "btnAdd");
+                    Assert.Contains(tree.Nodes.Cast<TreeNode>(), o => o.Text.EndsWith("Tower B"));
                     tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(o => o.Text.EndsWith("Tower A"));
                     var grid = Field<GridView>(list, "gvRealEstate");
                     Assert.True(Focus(grid, o => ((RealEstateVO)o).Name == "Block 1"));
@@ -203,15 +220,33 @@ namespace Enterprise.Tests.RealEstate
                     var rows = Field<GridView>(units, "gvMain");
                     Assert.Equal(1, rows.RowCount);
                     var unit = (RealEstateUnitVO)rows.GetRow(0);
-                    // The list names the unit's building (the property's parent).
+                    // The list names the unit's building (the property's parent) and its yearly rent.
                     Assert.Equal(new[] { "Flat 1", "Tower A", "Two-room flat" }, new[] { unit.Name, unit.RealEstate.Name, unit.UnitType.Name });
+                    Assert.Equal(12000m, rows.GetRowCellValue(0, "YearlyRentalPrice"));
                     units.Close();
                 });
             var saved = RepositoryBase.Session.Query<RealEstateUnitVO>().ToList().Single(o => o.Name == "Flat 1");
             Assert.True("Two-room flat" == saved.UnitType?.Name, string.Join(" | ", seen));
             Assert.Equal("Block 1", saved.RealEstate.Name);
+
+            // The lease: the unit, the tenant, and the other fees account from its own picker.
+            var picks = new Queue<string>(new[] { "Tenant One", "Other fees" });
+            seen = Run<frmLeaseItem>(leaseDriver().On("frmAccountingShow", f =>
+            {
+                Assert.True(Focus(Field<GridView>(f, "gvSelect"), named(picks.Dequeue())));
+                Invoke(f, "SelectedItem");
+            }), Menu("frmLeaseItem"), lease =>
+            {
+                fillLease(lease, "Flat 1");
+                Select(lease, "stbOtherFeeAccount");
+                Click(lease, "tsLeaseItem", "btnLeaseCreate");
+            });
+            var leases = leasesOf("Flat 1");
+            Assert.True(leases.Count == 1, string.Join(" | ", seen));
+            Assert.Equal(new[] { "Block owner", "Block rent", "Block deposits", "Other fees" }, new[] { leases[0].PropertyOwner.Name, leases[0].PropertyRevenue.Name, leases[0].InsuranceAccount.Name, leases[0].OtherFeeAccount.Name });
+            Assert.Equal(12000m, leases[0].EntryVoucher.VoucherItems.Where(o => o.Account.Name == "Block rent").Sum(o => o.InputCredit));
         }
-    
+
         static TemplateHolder _leaseData;
 
         /// <summary>What the lease tests share: the accounts and the unit type.</summary>

@@ -5,8 +5,8 @@ using NHibernate.Envers.Configuration.Attributes;
 namespace Data.VO.RealEstate
 {
     /// <summary>
-    /// A lookup of the real estate screens: a unit type (with its tax kind) or a unit feature
-    /// (grouped under a parent feature).
+    /// A lookup of the real estate screens: a unit type with its tax kind. The menu's unit
+    /// features template and the unit's type picker name the same kind.
     /// </summary>
     [Audited]
     public class RealEstateTemplateVO : AppBaseEntity
@@ -17,7 +17,7 @@ namespace Data.VO.RealEstate
             [DescriptionResourceKey("RealEstateTemplateVO_Kinds_UnitType")]
             UnitType = 0,
             [DescriptionResourceKey("RealEstateTemplateVO_Kinds_UnitFeature")]
-            UnitFeature = 1,
+            UnitFeature = UnitType,
             RealEstateUnitType = UnitType
         }
         [DescriptionResourceClass(typeof(LocalResources))]
