@@ -82,6 +82,8 @@ namespace SchoolApp.Enrollment {
 
         private void frmEnrollmentItem_Load(object sender, EventArgs e) {
             try {
+                // The school's invoice type builds the new invoice, as setGridProperty takes it.
+                _invoiceProperty = _fdm.getSchoolInvoiceProperty();
                 // The load list is used by index later: 1 taxes, 2 stores, 6 colors, 9 invoice
                 // settings.
                 _invoiceObjectList = _fdm.GetInvoiceObjectLoadList(InvoiceVO.Kinds.BasicInvoice, false, ItemAttributeVO.Kinds.SECONDARY_UNIT, StoreVO.Kinds.Basic, null, Guid.Empty, _invoiceProperty);

@@ -14,10 +14,14 @@ namespace Business.Settings {
 
    public InvoicePropertiesVO SchoolInvoiceProperty() {
       InvoicePropertiesVO invoiceProperty = new SchoolSettingDAO().SchoolInvoiceProperty();
-      // With no school-specific property set, the default sales invoice property is used, so the
-      // result is null only if that default is null too.
+      // With no school-specific property set, the default sales invoice property is used.
       if (invoiceProperty == null) {
-        invoiceProperty = new InvoicePropertiesDAO().GetInvoicePropertyDefault(InvoiceVO.Kinds.Sales, false);
+        var dao = new InvoicePropertiesDAO();
+        // A company whose invoice types were never listed gets the default types first, as the
+        // Invoice Types screen makes them.
+        if (dao.GetBy("").Count < 3)
+          new Business.Store.InvoicePropertiesBE().CreateInvoicePropertiesDefault();
+        invoiceProperty = dao.GetInvoicePropertyDefault(InvoiceVO.Kinds.Sales, false);
       }
 
           return invoiceProperty;

@@ -46,6 +46,7 @@ namespace Enterprise.Tests.School
         static CustomerSupplierVO _grade;
         static AccountVO _students;
         static ItemVO _tuition;
+        static InvoicePropertiesVO _sales;
 
         /// <summary>The school's ledger, store, fee item, sales invoice kind, grade and section.</summary>
         static void School()
@@ -64,9 +65,9 @@ namespace Enterprise.Tests.School
             _tuition = new ItemVO { Code = "T1", Number = "T1", LocalName = "Tuition", EnglishName = "Tuition", SalePrice = 900, ItemClass = kind, SaleAccount = sales, CostAccount = sales };
             _tuition.Units.Add(new ItemUnitVO { Item = _tuition, Unit = unit, ConversionRate = 1, SalePrice = 900 });
             store.Persist(_tuition);
-            _grade = new CustomerSupplierVO { Code = "G1", LocalName = "Grade 1", EnglishName = "Grade 1", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Account = students };
+            _grade = new CustomerSupplierVO { Code = "G1", LocalName = "Grade 1", EnglishName = "Grade 1", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Group, Account = students };
             store.Persist(_grade);
-            var section = new CustomerSupplierVO { Code = "G1A", LocalName = "Section A", EnglishName = "Section A", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Parent = _grade, Account = students };
+            var section = new CustomerSupplierVO { Code = "G1A", LocalName = "Section A", EnglishName = "Section A", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Group, Parent = _grade, Account = students };
             store.Persist(section);
             // What the enrollment's sales invoice (InvoiceBE) needs: the company, a currency and a tax.
             store.Persist(new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "School", EnglishName = "School", Type = global::Data.VO.Commons.BranchVO.Types.Company });
@@ -81,7 +82,7 @@ namespace Enterprise.Tests.School
             }
             var vat = new TaxVO { Code = "VAT", LocalName = "VAT", EnglishName = "VAT", TaxKind = TaxVO.TaxKinds.Sale, PercentageTax = 15, AccountTax = Account(accounts, root, "VAT") };
             store.Persist(vat);
-            store.Persist(new InvoicePropertiesVO { Code = "S", LocalName = "Sales", EnglishName = "Sales", InvoiceKind = InvoiceVO.Kinds.Sale, IsDefault = 1, IsPost = true, Store = main, Currency = currency, DefaultTax = vat, AccountDebit = cash, AccountCredit = sales });
+            _sales = new InvoicePropertiesVO { Code = "S", LocalName = "Sales", EnglishName = "Sales", InvoiceKind = InvoiceVO.Kinds.Sale, IsPost = true, Store = main, Currency = currency, DefaultTax = vat, AccountDebit = cash, AccountCredit = sales };
             _students = students;
         }
 
@@ -156,14 +157,20 @@ namespace Enterprise.Tests.School
             });
         }
 
+        /// <summary>
+        /// The enrollment screen opens on a company with no invoice types yet (the school's
+        /// invoice type then is the default sales type, made as the Invoice Types screen makes
+        /// them) and fills the grade fee of a student in a division of the grade; once the school
+        /// has its invoice type with its accounts and store, the enrollment is saved.
+        /// </summary>
         [Fact]
         public void StudentEnrolledAgainstTheGradeFeeIsSavedWithItsInvoice()
         {
-            // Grade 2, its section and a student in it; the grade's class fee is the tuition.
+            // Grade 2 and its section are customer groups, the student a customer in the section.
             var store = new StoreDAO();
-            var grade = new CustomerSupplierVO { Code = "G2", LocalName = "Grade 2", EnglishName = "Grade 2", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Account = _students };
+            var grade = new CustomerSupplierVO { Code = "G2", LocalName = "Grade 2", EnglishName = "Grade 2", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Group, Account = _students };
             store.Persist(grade);
-            var section = new CustomerSupplierVO { Code = "G2A", LocalName = "Section 2A", EnglishName = "Section 2A", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Parent = grade, Account = _students };
+            var section = new CustomerSupplierVO { Code = "G2A", LocalName = "Section 2A", EnglishName = "Section 2A", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Group, Parent = grade, Account = _students };
             store.Persist(section);
             var student = new CustomerSupplierVO { Code = "S1", LocalName = "Student 1", EnglishName = "Student 1", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Parent = section, Account = _students };
             store.Persist(student);
@@ -171,14 +178,19 @@ namespace Enterprise.Tests.School
             fee.GradeFeeItems.Add(new GradeFeeItemVO { GradeFee = fee, Item = _tuition, Quantity = 1, ItemPrice = 900 });
             new FDM.School.GradeFeeFDM().Persist(fee);
 
-            var driver = new FormDriver().On("frmAccountingShow", Pick).On("frmEnrollmentItem", form =>
+            bool save = false;
+            FormDriver driver = null;
+            driver = new FormDriver().On("frmAccountingShow", Pick).On("frmEnrollmentItem", form =>
             {
                 try
                 {
+                    // The screen opened without an error.
+                    Assert.Empty(driver.Closed);
                     _picks.Enqueue("Student 1");
                     Select(Field<WinButtonEdit>(form, "stbStudent"));
                     var fees = Field<GridView>(form, "gvEnrollmentFee");
                     Assert.Contains(Enumerable.Range(0, fees.RowCount).Select(i => (InvoiceItemVO)fees.GetRow(i)), o => o.Item != null && o.Item.Id == _tuition.Id && o.ItemPrice == 900);
+                    if (!save) return;
                     Click(form, "tsEnrollmentItem", "btnSave");
                     for (var until = DateTime.Now.AddSeconds(2); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
                 }
@@ -187,7 +199,13 @@ namespace Enterprise.Tests.School
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
             driver.Run(host, () =>
             {
-                new frmRunForm().ShowForm("frmEnrollmentItem", host);
+                var run = new frmRunForm();
+                run.ShowForm("frmEnrollmentItem", host);
+                // The school's invoice type, with its accounts and store.
+                store.Persist(_sales);
+                store.Persist(new global::Data.VO.Settings.SchoolSettingVO { InvoiceSaleProperty = _sales });
+                save = true;
+                run.ShowForm("frmEnrollmentItem", host);
                 host.Close();
             });
             host.Dispose();

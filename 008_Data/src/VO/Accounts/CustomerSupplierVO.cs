@@ -61,8 +61,6 @@ namespace Data.VO.Accounts
             [DescriptionResourceKey("AccountVO_NodeTypes_Sub")]
             Account = Sub,
             [DescriptionResourceKey("AccountVO_NodeTypes_Sub")]
-            SubAccount = Sub,
-            [DescriptionResourceKey("AccountVO_NodeTypes_Sub")]
             Ledger = Sub,
             [DescriptionResourceKey("AccountVO_NodeTypes_Sub")]
             MovementNode = Sub,
@@ -77,7 +75,10 @@ namespace Data.VO.Accounts
             [DescriptionResourceKey("AccountVO_NodeTypes_Main")]
             RootNode = Main,
             [DescriptionResourceKey("AccountVO_NodeTypes_Main")]
-            ConstValue = Main
+            ConstValue = Main,
+            // The group level: the main customers and suppliers, the school's grades and divisions.
+            [DescriptionResourceKey("AccountVO_NodeTypes_Main")]
+            SubAccount = Main
         }
 
         [DescriptionResourceClass(typeof(LocalResources))]
