@@ -12,8 +12,11 @@ namespace AppServer.AttendanceMachine
         public static string Register_ConnectAttendanceMachine(AttendanceMachineVO attendanceMachine)
         {
 
-            // A file is copied only when no file of that name is in the destination yet, so
-            // existing copies are never replaced.
+            // The device's SDK is copied and registered on Windows only; elsewhere the machine is the
+            // Plugins stand-in, which needs no SDK. A file is copied only when no file of that name
+            // is in the destination yet, so existing copies are never replaced.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
             var source = AppDomain.CurrentDomain.BaseDirectory + "AttendanceMachine\\SDK64";
             var destination = "C:\\Windows\\SysWOW64";
             foreach (var item in Directory.GetFiles(source))
@@ -27,6 +30,7 @@ namespace AppServer.AttendanceMachine
             // Registration is attempted from both system folders.
             AttendanceMachineHelper.ExecuteCommand("%windir%\\syswow64\\regsvr32.exe %windir%\\syswow64\\zkemkeeper.dll");
             AttendanceMachineHelper.ExecuteCommand(@"regsvr32 %windir%\System32\zkemkeeper.dll");
+            }
 
             ZKCommunication zkCommunication = new ZKCommunication();
             // The connection is closed at once; this only checks reachability and reports the

@@ -120,7 +120,7 @@ namespace AppServer.Commons
             var item = (_gvControls.DataSource as IList<EmployeeRequestPropertyDetailVO>)[_gvControls.FocusedRowHandle];
             var currentField = _gvControls.FocusedColumn.FieldName;
             var notEditAbleInDynamicControls = new string[] { "DropDownKind", "DateTimeKind", "EnglishName", "LocalName" };
-            var notEditAbleInStaticControls = new string[] { "Code", "LocalName", "RequestDate" };
+            var notEditAbleInStaticControls = new string[] { "tbCode", "tbLocalName", "dtRequestDate" };
             if (item.isStatic == EmployeeRequestPropertyDetailVO.IsStatic.No)
             {
                 // Rows marked IsStatic.No cannot change kind or captions. Those named Code,

@@ -23,7 +23,9 @@ namespace HRApp.Common
             this.tbEnglishName = new WinControls.WinTextBox(this.components);
             this.stbParent = new WinControls.WinButtonEdit();
             this.tbNote = new WinControls.WinTextBox(this.components);
+            this.stbAccount = new WinControls.WinButtonEdit();
             ((System.ComponentModel.ISupportInitialize)(this.stbParent.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.stbAccount.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // tsHRDictionary
@@ -108,11 +110,24 @@ namespace HRApp.Common
             this.tbNote.Size = new System.Drawing.Size(165, 20);
             this.tbNote.TabIndex = 71;
             // 
+            // stbAccount
+            // 
+            this.stbAccount.Label = "Account";
+            this.stbAccount.LabelArabic = "الحساب";
+            this.stbAccount.Location = new System.Drawing.Point(81, 157);
+            this.stbAccount.Name = "stbAccount";
+            this.stbAccount.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.stbAccount.Size = new System.Drawing.Size(165, 20);
+            this.stbAccount.TabIndex = 72;
+            this.stbAccount.SelectClick += new System.EventHandler(this.stbAccount_SelectClick);
+            // 
             // frmHRDictionary
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(636, 157);
+            this.ClientSize = new System.Drawing.Size(636, 189);
+            this.Controls.Add(this.stbAccount);
             this.Controls.Add(this.tbNote);
             this.Controls.Add(this.stbParent);
             this.Controls.Add(this.tbLocalName);
@@ -124,6 +139,7 @@ namespace HRApp.Common
             this.Text = "HR Dictionary";
             this.Load += new System.EventHandler(this.frmHRDictionary_Load);
             ((System.ComponentModel.ISupportInitialize)(this.stbParent.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.stbAccount.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -136,5 +152,6 @@ namespace HRApp.Common
         private WinControls.WinTextBox tbEnglishName;
         private WinControls.WinButtonEdit stbParent;
         private WinControls.WinTextBox tbNote;
+        private WinControls.WinButtonEdit stbAccount;
     }
 }

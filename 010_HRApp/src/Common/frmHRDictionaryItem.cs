@@ -64,6 +64,7 @@ namespace HRApp.Common
             tbEnglishName.Text = _dictionary.EnglishName;
             tbNote.Text = _dictionary.Note;
             stbParent.Text = _dictionary.Parent?.Name;
+            stbAccount.Text = _dictionary.Account?.Name;
         }
 
         void endEdit()
@@ -113,6 +114,14 @@ namespace HRApp.Common
         private void stbParent_SelectClick(object sender, EventArgs e)
         {
             _dictionary.Parent = (sender as WinControls.WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.HRDictionary, EntityKind, Data.VO.Accounts.AccountVO.NodeTypes.None) as HRDictionaryVO;
+        }
+
+        /// <summary>
+        /// The account an allowance, deduction or compensation posts to (HRDictionaryBE asks for it).
+        /// </summary>
+        private void stbAccount_SelectClick(object sender, EventArgs e)
+        {
+            _dictionary.Account = WinControlExtention.ShowEntitySelect(sender as WinControls.WinButtonEdit, frmServerSelect.Kinds.Accounts) as Data.VO.Accounts.AccountVO;
         }
     }
 }

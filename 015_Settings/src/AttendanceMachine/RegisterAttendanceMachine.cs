@@ -53,6 +53,10 @@ namespace Settings.AttendanceMachine
             {
                 x.Serialize(writer, config);
             }
+            // The Windows service is installed on Windows only; elsewhere the service host is the
+            // Topshelf stand-in, run in the console from the folder above, where it reads config.xml.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
             var process = new System.Diagnostics.Process();
             var startInfo = new System.Diagnostics.ProcessStartInfo();
             startInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Maximized;
@@ -69,6 +73,7 @@ namespace Settings.AttendanceMachine
             process.Start();
             var attendanceName = AppHelper.getAttendanceName(Connection.CurrentConnection);
             var registrySubkey = Registry.LocalMachine.OpenSubKey(string.Format(@"SYSTEM\CurrentControlSet\Services\{0}", attendanceName ), true);
+            }
             AppHelper.ShowMessage("The Service has been registered for " + attendanceMachine.Name);
         }
     }

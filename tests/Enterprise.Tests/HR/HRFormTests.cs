@@ -26,8 +26,10 @@ namespace Enterprise.Tests.HR
     /// employee added through frmEmpoyeeIndex / frmEmployeeItem and given salary elements through
     /// frmSalaryElement, its totals read back; one refused without a name; the UAE ID card
     /// reader button (EmployeeBE over Plugins.IDReaderUAE2) answering with the stand-in's "no
-    /// reader"; a vacation requested and ordered, and the return from it (frmReturnFromVacation)
-    /// shortening the order and giving back the days not taken.
+    /// reader"; an allowance made in its dictionary (with its account) offered by the salary
+    /// pickers; a request of a kind made on its screen saved; a vacation requested and ordered,
+    /// and the return from it (frmReturnFromVacation) shortening the order and giving back the
+    /// days not taken, or, late, ordering the days over.
     /// </summary>
     public class HRFormTests : IClassFixture<TestDatabase>
     {
@@ -77,6 +79,17 @@ namespace Enterprise.Tests.HR
 
         static AccountVO _account;
 
+        static AccountVO Account()
+        {
+            if (_account == null)
+            {
+                var accountDao = new AccountDAO();
+                _account = new AccountVO { Code = accountDao.GetLastRootCode(), LocalName = "الرواتب", EnglishName = "Salaries", Type = AccountVO.NodeTypes.Sub, AccountType = AccountVO.AccountTypes.Expenses, AccountLevel = 1 };
+                accountDao.Persist(_account);
+            }
+            return _account;
+        }
+
         /// <summary>
         /// An HR dictionary entry (department, allowance ...) saved through its FDM, or the one
         /// already there; salary elements post to one expense account.
@@ -85,13 +98,7 @@ namespace Enterprise.Tests.HR
         {
             var entry = new HRDictionaryDAO().GetBy(kind, name).SingleOrDefault(o => o.Code == code);
             if (entry != null) return entry;
-            if (_account == null)
-            {
-                var accountDao = new AccountDAO();
-                _account = new AccountVO { Code = accountDao.GetLastRootCode(), LocalName = "الرواتب", EnglishName = "Salaries", Type = AccountVO.NodeTypes.Sub, AccountType = AccountVO.AccountTypes.Expenses, AccountLevel = 1 };
-                accountDao.Persist(_account);
-            }
-            string message = new FDM.HR.HRDictionaryFDM().Persist(new HRDictionaryVO { EntityKind = kind, Code = code, LocalName = name, EnglishName = name, Account = _account });
+            string message = new FDM.HR.HRDictionaryFDM().Persist(new HRDictionaryVO { EntityKind = kind, Code = code, LocalName = name, EnglishName = name, Account = Account() });
             entry = new HRDictionaryDAO().GetBy(kind, name).SingleOrDefault(o => o.Code == code);
             Assert.True(entry != null, message);
             return entry;
@@ -99,12 +106,17 @@ namespace Enterprise.Tests.HR
 
         /// <summary>
         /// Opens the employee list from the menu, picks the Sales department in its tree and clicks
-        /// Add: item gets the frmEmployeeItem dialog that opens; then list runs on the list.
+        /// Add: item gets the frmEmployeeItem dialog that opens, its department picked from the
+        /// dictionary's entries; then list runs on the list.
         /// </summary>
         static List<string> AddEmployee(Action<Form> item, Action<HRApp.frmEmpoyeeIndex> list = null, FormDriver driver = null)
         {
             Dictionary(HRDictionaryVO.EntityKinds.Department, "D1", "Sales");
-            driver = (driver ?? new FormDriver()).KeepOpen("frmEmpoyeeIndex").On("frmEmployeeItem", item);
+            driver = (driver ?? new FormDriver()).KeepOpen("frmEmpoyeeIndex").On("frmServerSelect", f => Pick(f, "Sales")).On("frmEmployeeItem", f =>
+            {
+                if (Field<WinButtonEdit>(f, "stbDepartment").Text == "") Select(f, "stbDepartment");
+                item(f);
+            });
             return WithMainWindow(driver, main =>
             {
                 var index = Open<HRApp.frmEmpoyeeIndex>(main, "frmEmpoyeeIndex");
@@ -129,8 +141,8 @@ namespace Enterprise.Tests.HR
                 var grid = Field<GridView>(f, "gvSalaryElement");
                 foreach (int i in Enumerable.Range(0, grid.RowCount).ToList())
                 {
-                    string element = ((SalaryElementItemVO)grid.GetRow(i)).Element?.Name;
-                    if (element != null) grid.SetRowCellValue(i, "Amount", element == "Housing" ? 1000m : element == "Insurance" ? 200m : 5000m);
+                    var element = ((SalaryElementItemVO)grid.GetRow(i)).Element;
+                    if (element != null) grid.SetRowCellValue(i, "Amount", element.Name == "Housing" ? 1000m : element.Name == "Insurance" ? 200m : element.SalaryElementKind == HRDictionaryVO.SalaryElementKinds.BasicSalary ? 5000m : 0m);
                 }
                 Click(f, "tsSalaryElement", "btnSave");
                 f.Close();
@@ -302,6 +314,72 @@ namespace Enterprise.Tests.HR
             typeof(WinButtonEdit).GetMethod("OnSelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<WinButtonEdit>(form, buttonEdit), new object[] { EventArgs.Empty });
         }
 
+        [Fact]
+        public void AllowanceMadeInItsDictionaryIsOfferedBySalaryPickers()
+        {
+            string account = Account().Name;
+            var driver = new FormDriver().KeepOpen("frmHRDictionaryList").On("frmServerSelect", f => Pick(f, account)).On("frmHRDictionary", f =>
+            {
+                Field<TextBox>(f, "tbLocalName").Text = "سكن";
+                Field<TextBox>(f, "tbEnglishName").Text = "Lodging";
+                Select(f, "stbAccount");
+                Click(f, "tsHRDictionary", "btnSave");
+            });
+            var closed = WithMainWindow(driver, main =>
+            {
+                var list = Open<HRApp.Common.frmHRDictionaryList>(main, "frmHRDictionaryList_Allowance");
+                Click(list, "tsHRDictionaryTree", "btnAdd");
+                list.Close();
+            });
+
+            // The picker the salary elements open (frmSalaryElement.addElement).
+            var select = new global::AppServer.BaseForm.frmServerSelect(global::AppServer.BaseForm.frmServerSelect.Kinds.HRDictionary, HRDictionaryVO.EntityKinds.Allowance);
+            List<string> offered = null;
+            new FormDriver().Run(select, () =>
+            {
+                var grid = Field<GridView>(select, "gvSelect");
+                offered = Enumerable.Range(0, grid.RowCount).Select(i => ((AppBaseEntity)grid.GetRow(i)).Name).ToList();
+                select.Close();
+            });
+            Assert.True(offered.Contains("Lodging"), string.Join(" | ", closed.Concat(offered)));
+            Assert.Equal(account, new HRDictionaryDAO().GetBy(HRDictionaryVO.EntityKinds.Allowance, "Lodging").Single().Account.Name);
+        }
+
+        [Fact]
+        public void EmployeeRequestOfAKindMadeOnItsScreenIsSaved()
+        {
+            var asker = Employee("Asker");
+            int rows = -1;
+            var driver = new FormDriver().KeepOpen("frmEmployeeRequestPropertyList").KeepOpen("frmEmployeeRequestList").On("frmEmployeeRequestProperty", f =>
+            {
+                Field<TextBox>(f, "tbLocalName").Text = "شهادة راتب";
+                Field<TextBox>(f, "tbEnglishName").Text = "Salary Certificate";
+                Click(f, "tsEmployeeRequestPropertyDetails1", "btnSave");
+            }).On("frmEmployeeRequest", f =>
+            {
+                FormDriver.Find<TextBox>(f, "tbLocalName").Text = "شهادة";
+                FormDriver.Find<WinLookUpEdit>(f, "cbEmployee").EditValue = asker.Id;
+                Click(f, "winToolStripItm1", "btnSave");
+                if (!f.IsDisposed) f.Close();
+            });
+            var closed = WithMainWindow(driver, main =>
+            {
+                var kinds = Open<HRApp.Common.frmEmployeeRequestPropertyList>(main, "frmEmployeeRequestPropertyList");
+                Click(kinds, "tsEmployeeRequestPropertyList", "btnAdd");
+                var kind = (global::Data.VO.HR.HRCommon.EmployeeRequestPropertyVO)Field<GridView>(kinds, "gvEmployeeRequestPropertyList").GetRow(0);
+                kinds.Close();
+                // The kind's own entry of the ribbon menu (MenuHelper.LoadEmployeeRequestPropertiesMenu).
+                typeof(MenuHelper).GetMethod("employeeRequestPropertyReport_ItemClick", BindingFlags.Static | BindingFlags.NonPublic)
+                    .Invoke(null, new object[] { null, new DevExpress.XtraBars.ItemClickEventArgs(new DevExpress.XtraBars.BarButtonItem { Tag = kind.Id }, null) });
+                Application.DoEvents();
+                var list = Application.OpenForms.OfType<HRApp.Common.frmEmployeeRequestList>().Last();
+                Click(list, "tsfrmEmployeeRequestList", "btnAdd");
+                rows = Field<GridView>(list, "gvEmployeeRequest").RowCount;
+                list.Close();
+            });
+            Assert.True(rows == 1, string.Join(" | ", closed));
+        }
+
         /// <summary>
         /// Grants employee 21 days of a new vacation kind, then requests and orders 1-5 July of it
         /// through frmVacationRequestList / frmVacationOrderList; returns the balance the request
@@ -394,6 +472,35 @@ namespace Enterprise.Tests.HR
             Assert.Equal(new DateTime(DateTime.Today.Year, 7, 3), order.ToDate);
             Assert.Equal(3, order.VacationOrderDetails.Count);
             Assert.Equal(18m, Balance(returner, leave));
+        }
+
+        [Fact]
+        public void LateReturnOrdersTheDaysOverAndIsRecorded()
+        {
+            var late = Employee("Latecomer");
+            var leave = new global::Data.VO.HR.Vacation.VacationVO { Code = "V3", Number = 3, LocalName = "Trip", EnglishName = "Trip", VacationDays = 30, VacationKind = global::Data.VO.HR.Vacation.VacationVO.VacationKinds.Paid };
+            OrderVacation(late, leave, out var closed);
+            Assert.True(Balance(late, leave) == 16m, string.Join(" | ", closed));
+
+            // Back on 8 July, not the 6th: the 6th and 7th are ordered too (frmVacationOrder, its
+            // vacation picked, then closed by the driver).
+            var pick = new Queue<string>(new[] { "Latecomer", null, "Trip" });
+            var driver = new FormDriver().On("frmServerSelect", f => Pick(f, pick.Dequeue())).On("frmReturnFromVacation", f =>
+            {
+                Select(f, "stbEmployee");
+                Select(f, "stbVacationOrder");
+                Field<DevExpress.XtraEditors.DateEdit>(f, "dtReturnDate").DateTime = new DateTime(DateTime.Today.Year, 7, 8);
+                Click(f, "tsReturnVacationItem", "btnSave");
+            });
+            closed = WithMainWindow(driver, main => new frmRunForm().ShowForm("frmReturnFromVacation", main));
+
+            global::Data.DAO.RepositoryBase.SessionClear();
+            var dao = new global::Data.DAO.HR.Vacation.VacationOrderDAO();
+            var orders = dao.GetVacationOrdersByEmployee(late.Id).Select(o => dao.GetById(o.Id)).OrderBy(o => o.FromDate).ToList();
+            Assert.True(orders.Count == 2, string.Join(" | ", closed));
+            Assert.Equal(new DateTime(DateTime.Today.Year, 7, 8), orders[0].ReturnDate);
+            Assert.Equal(new[] { new DateTime(DateTime.Today.Year, 7, 6), new DateTime(DateTime.Today.Year, 7, 7) }, new[] { orders[1].FromDate, orders[1].ToDate });
+            Assert.Equal(14m, Balance(late, leave));
         }
     }
 }

@@ -51,7 +51,8 @@ namespace Enterprise.Tests.Services
                 Assert.Equal(employee.Id, timeSheet.Employee.Id);
                 Assert.Equal(day, timeSheet.AttendanceDate.Date);
                 Assert.Null(new TimeSheetEmployeeDAO().GetTimeSheetEmployee(13, day));
-                Assert.Contains(timeSheet.TimeSheetEmployeeLogs, o => o.LogIn == day.AddHours(8).AddMinutes(1));
+                // The machine's Standard log mode: the check-out punch closes the check-in.
+                Assert.Contains(timeSheet.TimeSheetEmployeeLogs, o => o.LogIn == day.AddHours(8).AddMinutes(1) && o.LogOut == day.AddHours(17).AddMinutes(2));
             }
             finally
             {

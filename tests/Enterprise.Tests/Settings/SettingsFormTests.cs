@@ -25,7 +25,7 @@ namespace Enterprise.Tests.Settings
     /// settings by a new invoice and by voucher posting, a financial year by the lease code's
     /// current year end, the SMS settings by the SMS reader, the Hijri year by its DAO, the
     /// reminder service's and an attendance machine's registration by the config.xml their
-    /// services read, and the display screen by a point of sale sale, which finds no pole display
+    /// services read (the machine first connected: the Plugins stand-in's punch file), and the display screen by a point of sale sale, which finds no pole display
     /// on the port; a deleted voucher listed in the menu's recycle bin (frmRecycleBin) and restored.
     /// </summary>
     public class SettingsFormTests : IClassFixture<TestDatabase>
@@ -259,17 +259,32 @@ namespace Enterprise.Tests.Settings
                 FormDriver.Click(f, "tsAttendanceMachine", "btnSave");
             });
             string target = "C:/ContosoService/AttendanceService/Gate";
+            // The machine at that address: the Plugins stand-in's punch file.
+            string devices = Path.Combine(Path.GetTempPath(), "devices-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(devices);
+            File.WriteAllText(Path.Combine(devices, "127.0.0.1_4370.txt"), "");
+            Environment.SetEnvironmentVariable(Plugins.AttendanceMachine.Utilities.DeviceStore.FolderEnvironmentVariable, devices);
             try
             {
-                OnPage("Attendance Machines", page =>
+                var closed = OnPage("Attendance Machines", page =>
                 {
                     FormDriver.Click(page, "tsAttendanceMachine", "btnAdd");
                     var grid = FormDriver.Find<DevExpress.XtraGrid.GridControl>(page, "gcAttendanceMachine");
                     var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
                     Assert.Equal(1, view.RowCount);
                     view.FocusedRowHandle = 0;
+                    // The main window, over which AppHelper shows the page's messages.
+                    var dash = new Form { Name = "frmDashBoard" };
+                    dash.Show();
+                    FormDriver.Click(page, "tsAttendanceMachine", "btnConnect");
                     FormDriver.Click(page, "tsAttendanceMachine", "btnRegister");
+                    var until = DateTime.Now.AddMilliseconds(600);
+                    while (DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    dash.Close();
                 }, driver);
+
+                Assert.Contains(closed, o => o.Contains("Attendance Machine Gate is connected"));
+                Assert.Contains(closed, o => o.Contains("The Service has been registered for Gate"));
 
                 global::AppServer.AppCode.Config config;
                 using (var reader = new StreamReader(target + "/config.xml"))
@@ -280,6 +295,8 @@ namespace Enterprise.Tests.Settings
             }
             finally
             {
+                Environment.SetEnvironmentVariable(Plugins.AttendanceMachine.Utilities.DeviceStore.FolderEnvironmentVariable, null);
+                Directory.Delete(devices, true);
                 if (Directory.Exists(target)) Directory.Delete(target, true);
                 Directory.Delete(laid, true);
             }

@@ -131,7 +131,10 @@ namespace Business.HR.Attendance
               }
               else if (dr.dwInOutMode == 1)
               {
-                setAutoLogout(ref timeSheetEmployeeLog, dr.DateTimeRecord, ref timeSheetEmployee, false);
+                // A check-out closes the day's open check-in, as in Action mode; with none open it
+                // becomes an entry of its own.
+                var last = timeSheetEmployee.TimeSheetEmployeeLogs.LastOrDefault();
+                if (setAutoLogout(ref timeSheetEmployeeLog, dr.DateTimeRecord, ref timeSheetEmployee, last != null && last.LogIn.HasValue && !last.LogOut.HasValue)) continue;
               }
             }
             else if (machineSettings.LogMode == AttendanceMachineVO.LogModes.Action)
@@ -183,8 +186,8 @@ namespace Business.HR.Attendance
 
         else if (addtoList)
         {
-          // Assumes the sheet already has at least one entry; the Action-mode caller only reaches
-          // here when one exists.
+          // Assumes the sheet already has at least one entry; both callers ask for this only when
+          // one exists.
           timeSheetEmployee.TimeSheetEmployeeLogs[timeSheetEmployee.TimeSheetEmployeeLogs.Count - 1].LogOut = dateTimeRecord;
           return true;
         }

@@ -154,7 +154,7 @@ namespace Business.HR.Vacation
             {
                 throw new BEException(vacationOrder.Code, BEException.MessageNumber.NoDuplicate);
             }
-            if (_dao.IsCodeExist(vacationOrder.GetType(), vacationOrder.Id, vacationOrder.Code, "Number"))
+            if (_dao.IsCodeExist(vacationOrder.GetType(), vacationOrder.Id, vacationOrder.Number.ToString(), "Number"))
             {
                 throw new BEException(vacationOrder.Number.ToString(), BEException.MessageNumber.General);
             }

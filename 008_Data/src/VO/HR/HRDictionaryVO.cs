@@ -114,6 +114,8 @@ namespace Data.VO.HR
         public HRDictionaryVO()
         {
             OnceOffCalculationEmployees = new List<OnceOffCalculationEmployeeVO>();
+            // A plain entry, as the pickers ask for it; the system entries (basic salary) are Main.
+            NodeType = AccountVO.NodeTypes.None;
         }
     }
 

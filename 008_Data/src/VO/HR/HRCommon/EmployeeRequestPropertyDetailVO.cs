@@ -129,8 +129,8 @@ namespace Data.VO.HR.HRCommon
 
     /// <summary>
     /// A control every request form starts with, standing for a field of the request. The control
-    /// is named after the English caption without spaces ("Request Date" gives RequestDate), the
-    /// name of the request's property it shows.
+    /// is named after its kind and the English caption without spaces ("Request Date" gives
+    /// dtRequestDate), the name frmEmployeeRequest finds it by.
     /// </summary>
     public class StaticControl
     {
@@ -145,7 +145,8 @@ namespace Data.VO.HR.HRCommon
         {
             EnglishName = englishName;
             LocalName = localName;
-            ControlName = englishName.Replace(" ", "");
+            // Named as the request form looks its fields up: "tb", "cb" or "dt" and the caption.
+            ControlName = (controlType == EmployeeRequestPropertyDetailVO.ControlTypes.DropDown ? "cb" : controlType == EmployeeRequestPropertyDetailVO.ControlTypes.DateTime ? "dt" : "tb") + englishName.Replace(" ", "");
             ControlType = controlType;
         }
 

@@ -54,12 +54,12 @@ namespace Data.VO.HR.Salary
                 .KeyColumn("SalaryCalcEmployee")
                 .Inverse()
                 .Cascade.AllDeleteOrphan();
-            // Once-off items belong to their voucher; the row only links them, and saving the run
-            // saves their calculated flag.
+            // Once-off items belong to their voucher; the row only links them, and merging the run
+            // (SalaryCalculationDAO saves it by Merge) saves their link and calculated flag.
             HasMany(x => x.SalaryOnceOffItems)
                 .KeyColumn("SalaryCalcEmployee")
                 .Inverse()
-                .Cascade.SaveUpdate();
+                .Cascade.Merge();
         }
     }
 }

@@ -102,7 +102,7 @@ namespace Data.VO.HR.Vacation
             HasMany(x => x.LastVacationOrders)
                 .KeyColumn("LastVacationOrderParent")
                 .Inverse()
-                .Cascade.SaveUpdate();
+                .Cascade.Merge();
             HasMany(x => x.VacationOrderDetails)
                 .KeyColumn("VacationOrder")
                 .Inverse()
