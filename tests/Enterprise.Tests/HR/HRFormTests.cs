@@ -26,10 +26,11 @@ namespace Enterprise.Tests.HR
     /// employee added through frmEmpoyeeIndex / frmEmployeeItem and given salary elements through
     /// frmSalaryElement, its totals read back; one refused without a name; the UAE ID card
     /// reader button (EmployeeBE over Plugins.IDReaderUAE2) answering with the stand-in's "no
-    /// reader"; an allowance made in its dictionary (with its account) offered by the salary
-    /// pickers; a request of a kind made on its screen saved; a vacation requested and ordered,
-    /// and the return from it (frmReturnFromVacation) shortening the order and giving back the
-    /// days not taken, or, late, ordering the days over.
+    /// reader"; a month's salary run, with and without a once-off allowance; an allowance made
+    /// in its dictionary (with its account) offered by the salary pickers; a request of a kind
+    /// made on its screen saved; a vacation requested and ordered, and the return from it
+    /// (frmReturnFromVacation) shortening the order and giving back the days not taken, or, late,
+    /// ordering the days over.
     /// </summary>
     public class HRFormTests : IClassFixture<TestDatabase>
     {
@@ -215,45 +216,86 @@ namespace Enterprise.Tests.HR
             return new EmployeeDAO().GetEmployeeBy(new EmployeeDAO().GetEmployeeBy(name, new List<Guid>(), false, false, EmployeeVO.EmployeeStatuses.All).Single().Id);
         }
 
-        [Fact]
-        public void MonthsSalaryIsCalculatedFromTheElements()
+        /// <summary>
+        /// Gives employee name the elements (basic 3000, Housing 600, Insurance 300) in force since
+        /// the month before month.
+        /// </summary>
+        static EmployeeVO Salaried(string name, DateTime month)
         {
             Dictionary(HRDictionaryVO.EntityKinds.Allowance, "A1", "Housing");
             Dictionary(HRDictionaryVO.EntityKinds.Deduction, "X1", "Insurance");
-            var karim = Employee("Karim");
-            // A 30-day month, the elements in force since the month before.
-            var month = new DateTime(DateTime.Today.Year - 1, 11, 1);
+            var employee = Employee(name);
             var fdm = new FDM.HR.Salary.SalaryElementFDM();
             var elements = fdm.GetNewSalaryElement();
-            elements.Employee = karim;
+            elements.Employee = employee;
             elements.ElementDate = month.AddMonths(-1);
             foreach (var item in elements.SalaryElementItems)
-                item.Amount = item.Element.Name == "Housing" ? 600 : item.Element.Name == "Insurance" ? 300 : 3000;
+                item.Amount = item.Element.Name == "Housing" ? 600 : item.Element.Name == "Insurance" ? 300 : item.Element.SalaryElementKind == HRDictionaryVO.SalaryElementKinds.BasicSalary ? 3000 : 0;
             fdm.Persist(elements);
+            return employee;
+        }
 
+        /// <summary>
+        /// Adds a salary run of month for all employees through frmSalaryCalculationIndex /
+        /// frmSalaryCalculationItem, calculates and saves it; returns employee's row and the net.
+        /// </summary>
+        static SalaryCalcEmployeeVO RunSalary(DateTime month, EmployeeVO employee, out string net, out List<string> closed)
+        {
             SalaryCalcEmployeeVO row = null;
-            string net = null;
+            string total = null;
             var driver = new FormDriver().KeepOpen("frmSalaryCalculationIndex").On("frmSalaryCalculationItem", f =>
             {
                 Field<DevExpress.XtraEditors.DateEdit>(f, "dtSalaryMonth").DateTime = month;
                 Field<CheckBox>(f, "cbAllEmployee").Checked = true;
                 Click(f, "tsSalaryCalculationItem", "btnCalculate");
                 var grid = Field<GridView>(f, "gvEmpoyeeIndex");
-                row = Enumerable.Range(0, grid.RowCount).Select(i => (SalaryCalcEmployeeVO)grid.GetRow(i)).Single(o => o.Employee.Id == karim.Id);
-                net = Field<TextBox>(f, "tbNetTotal").Text;
+                row = Enumerable.Range(0, grid.RowCount).Select(i => (SalaryCalcEmployeeVO)grid.GetRow(i)).Single(o => o.Employee.Id == employee.Id);
+                total = Field<TextBox>(f, "tbNetTotal").Text;
                 Click(f, "tsSalaryCalculationItem", "btnSave");
             });
-            var closed = WithMainWindow(driver, main =>
+            closed = WithMainWindow(driver, main =>
             {
                 var index = Open<frmSalaryCalculationIndexAlias>(main, "frmSalaryCalculationIndex");
                 Click(index, "tsSalaryCalculationIndex", "btnAdd");
                 index.Close();
             });
+            net = total;
+            return row;
+        }
+
+        [Fact]
+        public void MonthsSalaryIsCalculatedFromTheElements()
+        {
+            // A 30-day month.
+            var month = new DateTime(DateTime.Today.Year - 1, 11, 1);
+            var karim = Salaried("Karim", month);
+            var row = RunSalary(month, karim, out string net, out var closed);
 
             Assert.True(row != null, string.Join(" | ", closed));
             Assert.Equal(new[] { 30m, 3000m, 600m, 300m, 3300m }, new[] { row.WorkingDays, row.BasicSalary, row.AllowanceTotal, row.DeductionTotal, row.NetSalaryTotal });
             Assert.True(decimal.Parse(net) >= 3300m, net);
             Assert.True(new SalaryCalculationDAO().HasSalaryCalculated(karim.Id, Guid.Empty, month), string.Join(" | ", closed));
+        }
+
+        [Fact]
+        public void SalaryRunWithAOnceOffAllowanceIsSaved()
+        {
+            var month = new DateTime(DateTime.Today.Year - 1, 9, 1);
+            var nadia = Salaried("Nadia", month);
+            // A once-off allowance of 500 for her, in force in that month.
+            var fdm = new FDM.HR.Salary.SalaryOnceOffFDM();
+            var onceOff = fdm.GetNewSalaryOnceOff(SalaryOnceOffVO.Kinds.Allowance);
+            onceOff.OnceOffDate = onceOff.EffectiveDate = month.AddDays(9);
+            onceOff.SalaryOnceOffItems = onceOff.SalaryOnceOffItems.Where(o => o.Element.Name == "Housing").ToList();
+            onceOff.SalaryOnceOffItems[0].Employee = nadia;
+            onceOff.SalaryOnceOffItems[0].Amount = 500;
+            fdm.Persist(onceOff);
+
+            var row = RunSalary(month, nadia, out string net, out var closed);
+
+            Assert.True(row != null, string.Join(" | ", closed));
+            Assert.Equal(new[] { 500m, 3800m }, new[] { row.OnceOffAllowanceTotal, row.NetSalaryTotal });
+            Assert.True(new SalaryCalculationDAO().HasSalaryCalculated(nadia.Id, Guid.Empty, month), string.Join(" | ", closed));
         }
 
         [Fact]
