@@ -614,6 +614,7 @@ namespace AppServer.BaseForm
                 this.Connection.User = _connection.User;
                 this.Connection.Password = _connection.Password;
                 Data.Connection.DataBaseUpdate(this.Connection);
+                new Business.Commons.MessageBE().UpdateMessages();
 
                 Data.DAO.UserDAO _userDAO = new Data.DAO.UserDAO();
                 // A Manager account is created only when GetUserAdmin finds none, so a second

@@ -41,7 +41,7 @@ namespace AppMain.Admin
             gvDataBaseMaintenance.Columns[9].Visible = false;
             gvDataBaseMaintenance.Columns[10].Visible = false;
             gvDataBaseMaintenance.Columns[11].Visible = false;
-            gvDataBaseMaintenance.Columns["CronExprission"].Visible = false;
+            gvDataBaseMaintenance.Columns["DefaultExpiration"].Visible = false;
             gvDataBaseMaintenance.OptionsView.EnableAppearanceEvenRow = true;
             gvDataBaseMaintenance.OptionsView.EnableAppearanceOddRow = true;
             AppServer.XtraGrid.GridHelper.ShowRowNumber(this.gvDataBaseMaintenance);

@@ -13,6 +13,7 @@ using AppMain.NewDatabase.Masters;
 using System.IO;
 using System.Data;
 using System.Data.SqlClient;
+using MySql.Data.MySqlClient;
 using Microsoft.SqlServer.Management.Smo;
 using static Data.Connection;
 using static Data.VO.Accounts.CurrencyVO;
@@ -124,8 +125,8 @@ namespace AppMain.NewDatabase
                 tbPassword.Label = "رقم السري";
                 tbDataBase.Label = "اسم قاعدة البيانات";
             }
-            // Index 1 is "Microsoft SQL Server", the only type the connection test and database
-            // creation handle.
+            // Index 1 is "Microsoft SQL Server", the only type the connection test handles; database
+            // creation handles it and index 4, "MySQL 5".
             cbDBType.SelectedIndex = 1;
             gcBackupFilesRefresh();
 
@@ -319,7 +320,7 @@ namespace AppMain.NewDatabase
         private void setFinancialYear()
         {
             // The year is created as the current one, so it becomes active for the new company.
-            FinancialYearVO financialYear = _fdm.GetNewFinancialYear( FinancialYearVO.Kinds.Daily);
+            FinancialYearVO financialYear = _fdm.GetNewFinancialYear( FinancialYearVO.Kinds.FinancialYear);
             financialYear.FinancialYearStart = dtStart.Value;
             financialYear.FinancialYearEnd = dtEnd.Value;
             financialYear.EnglishName = "Financial Year";
@@ -330,6 +331,10 @@ namespace AppMain.NewDatabase
 
         bool createDataBase()
         {
+            // "MySQL 5": the connection test, the restore of the masters and the release below are
+            // SQL Server's.
+            if (cbDBType.SelectedIndex == 4)
+                return createMySqlDataBase();
             try
             {
                 // create database
@@ -393,6 +398,7 @@ namespace AppMain.NewDatabase
                     Password = tbPassword.Text,
                     IsAudited = true
                 });
+                new Business.Commons.MessageBE().UpdateMessages();
                 // create connection configuration
                 Connection connection = new Connection();
                 // The combo index is stored as the database type, so reordering the cbDBType items
@@ -435,6 +441,68 @@ namespace AppMain.NewDatabase
             {
                 // Any failure returns the database to multi-user access before the error is shown.
                 releaseDataBase();
+                MessageBox.Show(ex.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The MySQL kind: the database is made on the server typed and brought up to the mappings,
+        /// with its message texts, and its connection is saved as the connection form's
+        /// MySqlConfig builds it. The masters are SQL Server backups, so nothing is restored.
+        /// </summary>
+        bool createMySqlDataBase()
+        {
+            try
+            {
+                DatabaseName = tbDataBase.Text;
+                string messageError = "The Database is Exist, Please type another name";
+                Connection connection = new Connection
+                {
+                    DBType = cbDBType.SelectedIndex,
+                    DataBaseFile = null,
+                    Server = cbServer.Text,
+                    DataBaseName = DatabaseName,
+                    User = tbUser.Text,
+                    Password = tbPassword.Text,
+                    DataBaseKind = DataBaseKinds.MySQL,
+                    Dialect = "NHibernate.Dialect.MySQL5Dialect",
+                    Driver = "NHibernate.Driver.MySqlDataDriver"
+                };
+                connection.ConnectionStringWithoutDB = string.Format(@"server = {0}; port = 3306; user id = {1}; pooling = true; password={2}",
+                                                    connection.Server, connection.User, connection.Password);
+                connection.ConnectionString = connection.ConnectionStringWithoutDB + string.Format(@";database={0}", connection.DataBaseName);
+                using (MySqlConnection cn = new MySqlConnection(connection.ConnectionStringWithoutDB))
+                {
+                    cn.Open();
+                    // first check if the Database with the same name exist
+                    MySqlCommand command = new MySqlCommand("SELECT COUNT(*) FROM information_schema.SCHEMATA WHERE SCHEMA_NAME = @name", cn);
+                    command.Parameters.AddWithValue("@name", DatabaseName);
+                    if (Convert.ToInt32(command.ExecuteScalar()) > 0)
+                    {
+                        if (AppHelper.RightToLeft)
+                            messageError = "قاعدة البيانات موجودة سلفا. يرجى تحديد اسم اخر";
+                        MessageBox.Show(messageError);
+                        return false;
+                    }
+                }
+                // creates the database, then its schema
+                DataBaseUpdate(connection);
+                new Business.Commons.MessageBE().UpdateMessages();
+                Config config = new Config();
+                config.Connections = Config.GetConnections();
+                config.Connections.Add(connection);
+                Config.Save(config);
+                messageError = " Has been cretaed \n Please click on Next to continue...";
+                if (AppHelper.RightToLeft)
+                    messageError = "تم إنشاء قاعدة البيانات بنجاح. اضفط على التالي للاكمال بقية الخطوات";
+                MessageBox.Show(DatabaseName + messageError);
+                // begin to edit company currency
+                beginEditCurrency();
+                return true;
+            }
+            catch (Exception ex)
+            {
                 MessageBox.Show(ex.Message);
                 return false;
             }
@@ -521,7 +589,7 @@ namespace AppMain.NewDatabase
             _company.Code ="1";
             _company.EnglishName = tbEnglishName.Text;
             _company.LocalName = tbLocalName.Text;
-            _company.Type = BranchVO.Types.Branch;
+            _company.Type = BranchVO.Types.Company;
             // Ensures a contact exists before its fields are copied from the page.
             if (_company.Contact == null)
                 _company.Contact = new ContactVO();

@@ -12,8 +12,8 @@ namespace Business.Commons
         /// <summary>
         /// Brings stored message texts up to date. Every block follows the same pattern: build a
         /// new MessageVO, set its number and both texts, then persist it. An entry is written only
-        /// when isNumerExist returns true for its number, so this method only updates numbers that
-        /// are already recorded and never adds a new one. Blocks do not depend on each other, so
+        /// when isNumerExist returns true for its number, that is while the number is not stored
+        /// yet, so texts already stored stay as they are. Blocks do not depend on each other, so
         /// their order does not change the result.
         /// </summary>
         public void UpdateMessages()
@@ -35,8 +35,7 @@ namespace Business.Commons
             messageVO.LocalName = @"هذا الكود موجود سلفا, أدخل كود اخر";
             messageVO.EnglishName = @"this code is exist, please type another one";
 
-            // Persist is reached only for a number that is already recorded. A message added to
-            // this method with a new number is not stored by this method alone.
+            // Persist is reached only for a number that is not stored yet.
             if (messageDAO.isNumerExist(messageVO.Number))
                 messageDAO.Persist(messageVO);
             #endregion

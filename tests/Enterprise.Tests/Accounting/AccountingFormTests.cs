@@ -199,8 +199,6 @@ namespace Enterprise.Tests.Accounting
             AccountVO root = LedgerRoot();
             AccountVO bank = NewAccount(root, "Opening Bank");
             AccountVO equity = NewAccount(root, "Opening Equity");
-            new FinancialYearDAO().Persist(new FinancialYearVO { Code = "FY2023", Number = 1, Kind = FinancialYearVO.Kinds.FinancialYear,
-                FinancialYearStart = new DateTime(2023, 1, 1), FinancialYearEnd = new DateTime(2023, 12, 31), IsCurrent = true });
             var driver = new FormDriver();
             RunFromMenu<frmOpeningBalance>("frmOpeningBalance", driver, form =>
             {

@@ -106,23 +106,13 @@ namespace Enterprise.Tests.Accounting
         static CurrencyVO _local;
         static AccountVO _root;
 
-        /// <summary>Once per database: the local and main currencies; returns the local one.</summary>
+        /// <summary>Once per database: the local currency the new-company wizard saved (beside the
+        /// main one, the Dollar at 3.75, that posting converts local amounts to).</summary>
         internal static CurrencyVO Currencies()
         {
             if (_database == Connection.CurrentConnection)
                 return _local;
-            var currencyFDM = new CurrencyFDM();
-            // Posting converts local amounts to the main currency at its price.
-            foreach (var c in new[] { ("Riyal", CurrencyVO.Types.Local, 1m), ("Dollar", CurrencyVO.Types.Main, 3.75m) })
-            {
-                CurrencyVO currency = currencyFDM.GetNew();
-                currency.LocalName = currency.EnglishName = c.Item1;
-                currency.Type = c.Item2;
-                currency.Price = c.Item3;
-                currencyFDM.Persist(currency);
-                if (c.Item2 == CurrencyVO.Types.Local)
-                    _local = currency;
-            }
+            _local = new CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
             _root = null;
             _database = Connection.CurrentConnection;
             return _local;

@@ -28,8 +28,11 @@ namespace Enterprise.Tests.AppMain
     /// </summary>
     public class MainWindowTests : IClassFixture<TestDatabase>
     {
+        readonly TestDatabase database;
+
         public MainWindowTests(TestDatabase database)
         {
+            this.database = database;
             AppBaseEntity.RightToLeft = false;
             TestLogin.ManagerA();
             if (!companyMade)
@@ -92,6 +95,56 @@ namespace Enterprise.Tests.AppMain
             }, 900);
         }
 
+        /// <summary>
+        /// Home > Databases lists the saved connections; its New runs the new-company wizard, kind
+        /// "MySQL 5", which leaves the connection in the list and a company with its year,
+        /// currencies, manager and message texts.
+        /// </summary>
+        [Fact]
+        public void DatabasesNewMakesMySqlCompany()
+        {
+            string name = "enterprise_new_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            List<string> listed = null;
+            var driver = new FormDriver().KeepOpen("frmAnimated")
+                .On("frmNewCompany", wizard => TestDatabase.NewCompany(wizard, name))
+                .On("Form", dialog =>
+                {
+                    var databases = FormDriver.Find<ucDataBaseMaintenance>(dialog, "ucDataBaseMaintenance");
+                    Func<Control, IEnumerable<Control>> all = null;
+                    all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                    all(databases).OfType<Button>().Single(b => (b.Tag as DevExpress.XtraBars.Navigation.NavElement)?.Name == "btnNew").PerformClick();
+                    listed = ((IList<Connection>)FormDriver.Find<DevExpress.XtraGrid.GridControl>(databases, "gcDataBaseMaintenance").DataSource).Select(c => c.DataBaseName).ToList();
+                    dialog.Close();
+                });
+            try
+            {
+                RunDashBoard(dash => Field<BarButtonItem>(dash, "barbtnDataBase").PerformClick(), driver);
+                Assert.Contains(name, listed);
+                var saved = global::AppServer.AppCode.Config.GetConnections().Single(c => c.DataBaseName == name);
+                Assert.Equal(new object[] { Connection.DataBaseKinds.MySQL, "NHibernate.Dialect.MySQL5Dialect", "127.0.0.1" }, new object[] { saved.DataBaseKind, saved.Dialect, saved.Server });
+                // The session is on the new company now.
+                Assert.Equal(new[] { (int)CurrencyVO.Types.Local, (int)CurrencyVO.Types.Main }, new global::Data.DAO.Accounts.CurrencyDAO().GetCurrencies().Select(c => (int)c.Type).OrderBy(t => t).ToArray());
+                var year = new global::Data.DAO.Settings.FinancialYearDAO().GetAll(global::Data.VO.Settings.FinancialYearVO.Kinds.FinancialYear).Single();
+                Assert.Equal(new object[] { new DateTime(2023, 1, 1), true }, new object[] { year.FinancialYearStart.Date, year.IsCurrent });
+                Assert.Equal("Company", new global::Data.DAO.Commons.BranchDAO().GetCompanyName().EnglishName);
+                Assert.NotNull(new global::FDM.UserFDM().GetUserBy("a", "a"));
+                Assert.Equal("this code is exist, please type another one", new global::Data.DAO.Commons.MessageDAO().GetMessage(1));
+            }
+            finally
+            {
+                new Connection().SessionConnect(database.Connection);
+                TestLogin.ManagerA();
+                var config = new global::AppServer.AppCode.Config { Connections = global::AppServer.AppCode.Config.GetConnections() };
+                config.Connections.RemoveAll(c => c.DataBaseName == name);
+                global::AppServer.AppCode.Config.Save(config);
+                using (var cn = new MySql.Data.MySqlClient.MySqlConnection("server=127.0.0.1;port=3306;user id=root;password="))
+                {
+                    cn.Open();
+                    new MySql.Data.MySqlClient.MySqlCommand("DROP DATABASE IF EXISTS `" + name + "`", cn).ExecuteNonQuery();
+                }
+            }
+        }
+
         [Fact]
         public void AdministratorRibbonHoldsBuiltInMenu()
         {
@@ -111,18 +164,11 @@ namespace Enterprise.Tests.AppMain
         }
 
         /// <summary>
-        /// What a new company enters before its screens open (frmNewCompany's job, a SQL Server one
-        /// here): the local currency, through the currency screen's FDM, and the real estate
-        /// settings, which no screen of the program saves yet, through SettingsFDM.
+        /// What the screens read beyond the wizard's company: the real estate settings, which no
+        /// screen of the program saves yet, through SettingsFDM.
         /// </summary>
         static void NewCompanyData()
         {
-            var currencies = new global::FDM.Accounts.CurrencyFDM();
-            var local = currencies.GetNew();
-            local.LocalName = local.EnglishName = "Riyal";
-            local.Type = global::Data.VO.Accounts.CurrencyVO.Types.Local;
-            local.Price = 1;
-            currencies.Persist(local);
             new global::FDM.Settings.SettingsFDM().PersistRealEstateSetting(new global::Data.VO.Settings.RealEstateSettingVO());
             // The closing accounts the trial balance posts the period result to (the default
             // accounts screen, frmAccountDefaultIndex, saves them through AccountDefaultFDM).

@@ -55,6 +55,8 @@ namespace Enterprise.Tests.AppServer
             Assert.NotNull(user);
             Assert.Equal("a", AppHelper.CurrentUser.UserName);
             Assert.Equal(global::Data.UserVO.UserTypes.Manager, AppHelper.CurrentUser.UserType);
+            // The update stored the message texts that the refusals show.
+            Assert.Equal("this code is exist, please type another one", new global::Data.DAO.Commons.MessageDAO().GetMessage(1));
 
             LicenseActions action = LicenseActions.Licensed;
             var licenceDialogs = FormDriver.CloseDialogsDuring(() => action = new LicenseHelper().LicenseAction());

@@ -26,12 +26,13 @@ namespace Enterprise.Tests.Data
         {
             AppBaseEntity.UserCurrentStatic = new UserVO { UserType = UserVO.UserTypes.Admin };
 
+            // The local currency is the new-company wizard's; a further currency takes the next code.
             var currencyDao = new CurrencyDAO();
-            Assert.Equal("1", currencyDao.GetLastCode());
-            var riyal = new CurrencyVO { Code = currencyDao.GetLastCode(), Number = currencyDao.getLastNumber(), LocalName = "ريال", EnglishName = "Riyal", CurrencyCode = "ar-SA", Type = CurrencyVO.Types.Local, Price = 1, Fraction = 2 };
-            currencyDao.Persist(riyal);
-            Assert.Equal("2", currencyDao.GetLastCode());
-            Assert.Equal(2, currencyDao.GetFraction(CurrencyVO.Types.Local));
+            var riyal = currencyDao.GetCurrencyBy(CurrencyVO.Types.Local);
+            int next = int.Parse(currencyDao.GetLastCode());
+            currencyDao.Persist(new CurrencyVO { Code = next.ToString(), Number = next, LocalName = "يورو", EnglishName = "Euro", Type = CurrencyVO.Types.Other, Price = 4, Fraction = 2 });
+            Assert.Equal((next + 1).ToString(), currencyDao.GetLastCode());
+            Assert.Equal(2, currencyDao.GetFraction(CurrencyVO.Types.Other));
 
             // Codes: a root gets the highest root code plus one, the first child of a parent the
             // parent's code followed by 000.

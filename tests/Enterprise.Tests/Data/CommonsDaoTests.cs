@@ -25,13 +25,13 @@ namespace Enterprise.Tests.Data
         public void MastersAreNumberedAndFoundByCodeAndName()
         {
             var branchDAO = new BranchDAO();
-            branchDAO.Persist(new BranchVO { Code = "HQ", Number = 1, Type = BranchVO.Types.Company, LocalName = "الشركة", EnglishName = "Head Office", TaxNumber = "300000000000003" });
             branchDAO.Persist(new BranchVO { Code = "B2", Number = 2, Type = BranchVO.Types.Branch, LocalName = "فرع جدة", EnglishName = "Jeddah" });
             RepositoryBase.SessionClear();
             Assert.Equal(3, branchDAO.getLastNumber());
             Assert.Equal("B2", branchDAO.GetBy("Jed", BranchVO.Types.Branch).Single().Code);
             Assert.Empty(branchDAO.GetBy("Jed", BranchVO.Types.Company));
-            Assert.Equal("Head Office", branchDAO.GetMainBranch().EnglishName);
+            // The company the new-company wizard saved.
+            Assert.Equal("Company", branchDAO.GetMainBranch().EnglishName);
 
             var nationalityDAO = new NationalityDAO();
             Assert.Equal(1, nationalityDAO.getLastNumber());
@@ -48,12 +48,12 @@ namespace Enterprise.Tests.Data
             Assert.True(templateDAO.IsExistCode(new TemplateVO { Code = "1", Kind = TemplateVO.Kinds.SMS }));
             Assert.Equal(2, templateDAO.GetLastNumber());
 
-            // A message keeps one row per number; saving the number again updates its texts.
+            // The wizard stored the message texts: isNumerExist asks UpdateMessages to store a
+            // number only while it is not stored. A message keeps one row per number; saving the
+            // number again updates its texts.
             var messageDAO = new MessageDAO();
-            Assert.False(messageDAO.isNumerExist(1));
-            messageDAO.Persist(new MessageVO { Number = 1, LocalName = "موجود", EnglishName = "exists" });
+            Assert.Equal(new[] { false, true }, new[] { messageDAO.isNumerExist(1), messageDAO.isNumerExist(9999) });
             messageDAO.Persist(new MessageVO { Number = 1, LocalName = "موجود سلفا", EnglishName = "this code is exist" });
-            Assert.True(messageDAO.isNumerExist(1));
             Assert.Equal("this code is exist", messageDAO.GetMessage(1));
         }
 

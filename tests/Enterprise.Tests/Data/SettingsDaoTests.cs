@@ -45,12 +45,13 @@ namespace Enterprise.Tests.Data
             Assert.True(customerSupplierSettingDao.GetLedgerSetting()["GroupByDate"]);
 
             var yearDao = new FinancialYearDAO();
-            var year2023 = new FinancialYearVO { Code = "FY2023", Number = 1, Kind = FinancialYearVO.Kinds.FinancialYear, FinancialYearStart = new DateTime(2023, 1, 1), FinancialYearEnd = new DateTime(2023, 12, 31), IsCurrent = true };
-            yearDao.Persist(year2023);
-            Assert.Equal((short)1, yearDao.GetLastNumber(FinancialYearVO.Kinds.FinancialYear));
-            Assert.Equal("FY2023", yearDao.GetLastCode(1, FinancialYearVO.Kinds.FinancialYear));
-            Assert.True(yearDao.isCodeExisted(new FinancialYearVO { Code = "FY2023", Kind = FinancialYearVO.Kinds.FinancialYear }));
-            Assert.False(yearDao.isCodeExisted(year2023));
+            // The current year 2023 is the new-company wizard's (number 1); 2024 follows it.
+            var year2024 = new FinancialYearVO { Code = "FY2024", Number = 2, Kind = FinancialYearVO.Kinds.FinancialYear, FinancialYearStart = new DateTime(2024, 1, 1), FinancialYearEnd = new DateTime(2024, 12, 31) };
+            yearDao.Persist(year2024);
+            Assert.Equal((short)2, yearDao.GetLastNumber(FinancialYearVO.Kinds.FinancialYear));
+            Assert.Equal("FY2024", yearDao.GetLastCode(2, FinancialYearVO.Kinds.FinancialYear));
+            Assert.True(yearDao.isCodeExisted(new FinancialYearVO { Code = "FY2024", Kind = FinancialYearVO.Kinds.FinancialYear }));
+            Assert.False(yearDao.isCodeExisted(year2024));
             Assert.Equal(new DateTime(2023, 12, 31), yearDao.GetCurrentFinancialYearEnd());
 
             var hijriDao = new HijriYearDAO();

@@ -101,19 +101,8 @@ namespace Enterprise.Tests.FixedAssets
         [Fact]
         public void AssetsAddedListedDepreciatedAndTheOneOfNoCostRefused()
         {
-            // The currency, the chart of accounts and the default vouchers, dated within this
-            // build's demo limit.
-            var currencies = new CurrencyFDM();
-            CurrencyVO currency = currencies.GetNew();
-            currency.LocalName = currency.EnglishName = "Riyal";
-            currency.Type = CurrencyVO.Types.Local;
-            currency.Price = 1;
-            currencies.Persist(currency);
-            CurrencyVO main = currencies.GetNew();
-            main.LocalName = main.EnglishName = "Dollar";
-            main.Type = CurrencyVO.Types.Main;
-            main.Price = 3.75m;
-            currencies.Persist(main);
+            // The chart of accounts and the default vouchers, dated within this build's demo limit
+            // (the currencies are the new-company wizard's).
             var accounts = new AccountFDM();
             AccountVO root = Account(accounts, null, "Expenses");
             Account(accounts, root, "Depreciation expense");

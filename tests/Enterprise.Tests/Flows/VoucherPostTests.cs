@@ -29,19 +29,8 @@ namespace Enterprise.Tests.Flows
         [Fact]
         public void PostedVoucherShowsInTheAccountBalance()
         {
-            // The local currency and the main one it is reported in.
-            CurrencyFDM currencyFDM = new CurrencyFDM();
-            CurrencyVO currency = currencyFDM.GetNew();
-            currency.LocalName = currency.EnglishName = "Riyal";
-            currency.Type = CurrencyVO.Types.Local;
-            currency.Price = 1;
-            currencyFDM.Persist(currency);
-            CurrencyVO main = currencyFDM.GetNew();
-            main.LocalName = main.EnglishName = "Dollar";
-            main.Type = CurrencyVO.Types.Main;
-            main.Price = 3.75m;
-            currencyFDM.Persist(main);
-            currency = currencyFDM.GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
+            // The local currency of the new-company wizard (its main one is the Dollar).
+            CurrencyVO currency = new CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
 
             AccountFDM accountFDM = new AccountFDM();
             AccountVO root = accountFDM.GetNewAccount(null);

@@ -43,17 +43,8 @@ namespace Enterprise.Tests.PointOfSale
             _cashier = new UserVO { LocalName = "كاشير", EnglishName = "Cashier", UserName = "cashier", Password = "1", UserType = UserVO.UserTypes.Admin };
             new UserDAO().Persist(_cashier);
             AppBaseEntity.UserCurrentStatic = _cashier;
-            // The local currency that vouchers are written in.
-            var currencyFDM = new CurrencyFDM();
-            foreach (var type in new[] { CurrencyVO.Types.Local, CurrencyVO.Types.Main })
-            {
-                CurrencyVO currency = currencyFDM.GetNew();
-                currency.LocalName = currency.EnglishName = type.ToString();
-                currency.Type = type;
-                currency.Price = 1;
-                currencyFDM.Persist(currency);
-                if (type == CurrencyVO.Types.Local) _local = currency;
-            }
+            // The local currency that vouchers are written in (the new-company wizard's).
+            _local = new CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
             var accountFDM = new AccountFDM();
             AccountVO root = accountFDM.GetNewAccount(null);
             root.LocalName = root.EnglishName = "Assets";

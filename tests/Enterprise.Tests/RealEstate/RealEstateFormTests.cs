@@ -231,18 +231,8 @@ namespace Enterprise.Tests.RealEstate
         {
             if (_leaseData != null) return _leaseData;
             var dao = new RealEstateTemplateDAO();
-            var currencyFDM = new CurrencyFDM();
-            CurrencyVO currency = currencyFDM.GetNew();
-            currency.LocalName = currency.EnglishName = "Riyal";
-            currency.Type = CurrencyVO.Types.Local;
-            currency.Price = 1;
-            currencyFDM.Persist(currency);
-            CurrencyVO main = currencyFDM.GetNew();
-            main.LocalName = main.EnglishName = "Dollar";
-            main.Type = CurrencyVO.Types.Main;
-            main.Price = 3.75m;
-            currencyFDM.Persist(main);
-            currency = currencyFDM.GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
+            // The local currency of the new-company wizard.
+            CurrencyVO currency = new CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
             var properties = new Dictionary<VoucherVO.VoucherKinds, VoucherPropertiesVO>();
             int n = 1;
             foreach (var kind in new[] { VoucherVO.VoucherKinds.Receipt, VoucherVO.VoucherKinds.EntryVoucher })

@@ -68,17 +68,9 @@ namespace Enterprise.Tests.School
             store.Persist(_grade);
             var section = new CustomerSupplierVO { Code = "G1A", LocalName = "Section A", EnglishName = "Section A", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Parent = _grade, Account = students };
             store.Persist(section);
-            // What the enrollment's sales invoice (InvoiceBE) needs: the company, a currency and a tax.
-            store.Persist(new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "School", EnglishName = "School", Type = global::Data.VO.Commons.BranchVO.Types.Company });
-            CurrencyVO currency = null;
-            foreach (var type in new[] { CurrencyVO.Types.Main, CurrencyVO.Types.Local })
-            {
-                currency = new CurrencyFDM().GetNew();
-                currency.LocalName = currency.EnglishName = type.ToString();
-                currency.Type = type;
-                currency.Price = 1;
-                new CurrencyFDM().Persist(currency);
-            }
+            // What the enrollment's sales invoice (InvoiceBE) needs: the company and the local
+            // currency (the new-company wizard's) and a tax.
+            CurrencyVO currency = new CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
             var vat = new TaxVO { Code = "VAT", LocalName = "VAT", EnglishName = "VAT", TaxKind = TaxVO.TaxKinds.Sale, PercentageTax = 15, AccountTax = Account(accounts, root, "VAT") };
             store.Persist(vat);
             store.Persist(new InvoicePropertiesVO { Code = "S", LocalName = "Sales", EnglishName = "Sales", InvoiceKind = InvoiceVO.Kinds.Sale, IsDefault = 1, IsPost = true, Store = main, Currency = currency, DefaultTax = vat, AccountDebit = cash, AccountCredit = sales });

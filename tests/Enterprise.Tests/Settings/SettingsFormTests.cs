@@ -70,24 +70,16 @@ namespace Enterprise.Tests.Settings
             Field<Button>(control, button).PerformClick();
         }
 
-        /// <summary>A local currency and two accounts, and a new entry voucher of 100 between them.</summary>
+        static Connection _accountsMade;
+
+        /// <summary>Two accounts (once per database), and a new entry voucher of 100 between them
+        /// in the new-company wizard's local currency.</summary>
         static VoucherVO NewVoucher(DateTime date)
         {
-            var currencyFDM = new CurrencyFDM();
-            var currency = currencyFDM.GetBy(new CurrencyFDM.Search { Code = "Riyal" }).FirstOrDefault();
-            if (currency == null)
+            var currency = new CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
+            if (_accountsMade != Connection.CurrentConnection)
             {
-                CurrencyVO main = currencyFDM.GetNew();
-                main.LocalName = main.EnglishName = "Dollar";
-                main.Type = CurrencyVO.Types.Main;
-                main.Price = 3.75m;
-                currencyFDM.Persist(main);
-                currency = currencyFDM.GetNew();
-                currency.LocalName = currency.EnglishName = "Riyal";
-                currency.Type = CurrencyVO.Types.Local;
-                currency.Price = 1;
-                currencyFDM.Persist(currency);
-                currency = currencyFDM.GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
+                _accountsMade = Connection.CurrentConnection;
                 var accountFDM = new AccountFDM();
                 AccountVO root = accountFDM.GetNewAccount(null);
                 root.LocalName = root.EnglishName = "Assets";

@@ -58,16 +58,8 @@ namespace Enterprise.Tests.Store
             AppBaseEntity.UserCurrentStatic = user;
             new UserDAO().Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
             new UserDAO().Persist(new global::Data.VO.Settings.TaxSettingVO { TaxEnable = true, LockTransactions = new DateTime(2000, 1, 1) });
-            var currencyFDM = new CurrencyFDM();
-            foreach (var type in new[] { CurrencyVO.Types.Local, CurrencyVO.Types.Main })
-            {
-                CurrencyVO currency = currencyFDM.GetNew();
-                currency.LocalName = currency.EnglishName = type.ToString();
-                currency.Type = type;
-                currency.Price = 1;
-                currencyFDM.Persist(currency);
-                if (type == CurrencyVO.Types.Local) _local = currency;
-            }
+            // The local currency of the new-company wizard.
+            _local = new CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
             var accountFDM = new AccountFDM();
             AccountVO root = accountFDM.GetNewAccount(null);
             root.LocalName = root.EnglishName = "Ledger";
@@ -225,9 +217,9 @@ namespace Enterprise.Tests.Store
         [Fact]
         public void ManufacturingIsRefusedWhenARawItemThatMayNotGoBelowZeroLacksStock()
         {
-            new global::Data.DAO.Commons.MessageDAO().Persist(new MessageVO { Number = (int)Business.BEException.MessageNumber.NoQuantityInStock, LocalName = "No stock", EnglishName = "No quantity in stock" });
+            // The refusal shows its message text, stored by the new-company wizard.
             ItemVO[] items = product("TABLE", true);
-            Assert.Contains(Manufacture("TABLE", 6), o => o.Contains("No quantity in stock"));
+            Assert.Contains(Manufacture("TABLE", 6), o => o.Contains("The Quantity of the Item is out of stock"));
             Assert.Equal(0, Saved(items[2]));
             Assert.Equal(new[] { 20m, 20m, 0m }, items.Select(Balance));
         }

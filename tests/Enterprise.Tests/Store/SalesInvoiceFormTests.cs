@@ -54,16 +54,8 @@ namespace Enterprise.Tests.Store
             AppBaseEntity.UserCurrentStatic = user;
             new UserDAO().Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
             new UserDAO().Persist(new global::Data.VO.Settings.TaxSettingVO { TaxEnable = true, LockTransactions = new DateTime(2000, 1, 1) });
-            var currencyFDM = new CurrencyFDM();
-            foreach (var type in new[] { CurrencyVO.Types.Local, CurrencyVO.Types.Main })
-            {
-                CurrencyVO currency = currencyFDM.GetNew();
-                currency.LocalName = currency.EnglishName = type.ToString();
-                currency.Type = type;
-                currency.Price = 1;
-                currencyFDM.Persist(currency);
-                if (type == CurrencyVO.Types.Local) _local = currency;
-            }
+            // The local currency of the new-company wizard.
+            _local = new CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
             var accountFDM = new AccountFDM();
             AccountVO root = accountFDM.GetNewAccount(null);
             root.LocalName = root.EnglishName = "Ledger";

@@ -55,8 +55,7 @@ namespace Data.DAO.Accounts
       {
         return "1";
       }
-      // The increment is applied to the loaded entity's Number itself, not to a local copy.
-      return (++currency.Number).ToString();
+      return (currency.Number + 1).ToString();
     }
 
     /// <summary>

@@ -15,6 +15,10 @@ namespace Data.DAO.Commons
             .UniqueResult<MessageVO>();
         }
 
+        /// <summary>
+        /// Whether MessageBE.UpdateMessages is to store the texts of this number: true while the
+        /// number is not stored yet (its caller writes a message only when this answers true).
+        /// </summary>
         public bool isNumerExist(int number)
         {
             return Session.CreateQuery(@"
@@ -22,7 +26,7 @@ namespace Data.DAO.Commons
 			WHERE message.Number = :number
 			")
             .SetParameter("number", number)
-            .UniqueResult<long>() > 0;
+            .UniqueResult<long>() == 0;
         }
 
         /// <summary>
