@@ -38,13 +38,17 @@ namespace Settings
             addPage("Tax", "الضريبة", () => new Accounting.ucTaxSetting());
             addPage("Vouchers", "السندات", () => new Accounting.ucVoucherSettings());
             addPage("Items", "الأصناف", () => new Store.ucItemSetting());
+            addPage("Invoices", "الفواتير", () => new Store.ucInvoiceSettings());
+            addPage("Real Estate", "العقارات", () => new RealEstate.ucRealEstateSetting());
             addPage("Financial Years", "السنوات المالية", () => new General.ucFinancialYearIndex(FinancialYearVO.Kinds.FinancialYear));
             addPage("Tax Periods", "الفترات الضريبية", () => new General.ucFinancialYearIndex(FinancialYearVO.Kinds.Accounting));
             addPage("Hijri Date", "التاريخ الهجري", () => new ucHijriDate());
             addPage("Schools", "المدارس", () => new Schools.ucSchool());
             addPage("Display Screen", "شاشة العرض", () => new DisplayScreen.ucDisplayScreen());
             addPage("Reminder Service", "خدمة التذكير", () => new Reminder.ucReminderTaskRegister());
+            addPage("Reminders", "التذكيرات", () => new Reminder.ucReminderList());
             addPage("SMS", "الرسائل القصيرة", () => new Reminder.ucSmsSetting());
+            addPage("Email", "البريد الإلكتروني", () => new Reminder.ucEmailSetting());
             addPage("Attendance Machines", "أجهزة الحضور", () => new AttendanceMachine.ucAttendanceMachineList());
             addPage("Once-off Calculations", "الاحتساب لمرة واحدة", () => new HR.ucOnceOffCalculationSettingList());
         }

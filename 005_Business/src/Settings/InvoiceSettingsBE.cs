@@ -16,11 +16,11 @@ namespace Business.Settings {
 
     /// <summary>
     /// Adds an unsaved loyalty-point row for every classification that has none yet, so the
-    /// settings screen shows one row per classification.
+    /// settings screen shows one row per classification; with no row stored yet, a new one.
     /// </summary>
     public  InvoiceSettingsVO GetInvoiceSettings() {
       var dao = new InvoiceSettingsDAO();
-      var invoiceSetting = dao.GetInvoiceSettings();
+      var invoiceSetting = dao.GetInvoiceSettings() ?? new InvoiceSettingsVO();
       if(invoiceSetting != null && invoiceSetting.LoyaltyPointSettings == null) {
         invoiceSetting.LoyaltyPointSettings =new List<LoyaltyPointSettingVO>();
       }
@@ -28,8 +28,7 @@ namespace Business.Settings {
      var classifications = new ClassificationDAO().GetAllBy();
       LoyaltyPointSettingVO loyaltyPointSetting = null;
       foreach (var classification in classifications) {
-        // A null settings object passes the first check and then throws here; each existing row
-        // must also have a Classification set.
+        // Each existing row must have a Classification set.
         if (!invoiceSetting.LoyaltyPointSettings.Any(o => o.Classification.Id == classification.Id)) {
             loyaltyPointSetting = new LoyaltyPointSettingVO();
             loyaltyPointSetting.Classification = classification;

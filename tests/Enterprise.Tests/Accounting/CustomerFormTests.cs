@@ -281,7 +281,7 @@ namespace Enterprise.Tests.Accounting
             // A sales invoice type, as InvoiceFormTests sets one up: company branch, invoice settings, currency, store, tax.
             var dao = new global::Data.DAO.Settings.CustomerSupplierSettingDAO();
             dao.Persist(new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "Company", EnglishName = "Company", Type = global::Data.VO.Commons.BranchVO.Types.Company });
-            dao.Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
+            Enterprise.Tests.Settings.SettingsFormTests.SaveInvoiceSettings(global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc);
             CurrencyVO local = Currencies();
             var store = new global::Data.VO.Store.StoreVO { Code = "1", Number = 1, LocalName = "Main", EnglishName = "Main", Kind = global::Data.VO.Store.StoreVO.Kinds.Store, Type = global::Data.VO.Store.StoreVO.NodeTypes.Sub, IsMain = true };
             dao.Persist(store);

@@ -113,7 +113,7 @@ namespace Enterprise.Tests.AppMain
         /// <summary>
         /// What a new company enters before its screens open (frmNewCompany's job, a SQL Server one
         /// here): the local currency, through the currency screen's FDM, and the real estate
-        /// settings, which no screen of the program saves yet, through SettingsFDM.
+        /// settings, through their page of the settings screen.
         /// </summary>
         static void NewCompanyData()
         {
@@ -123,7 +123,7 @@ namespace Enterprise.Tests.AppMain
             local.Type = global::Data.VO.Accounts.CurrencyVO.Types.Local;
             local.Price = 1;
             currencies.Persist(local);
-            new global::FDM.Settings.SettingsFDM().PersistRealEstateSetting(new global::Data.VO.Settings.RealEstateSettingVO());
+            Enterprise.Tests.Settings.SettingsFormTests.SaveRealEstateSettings(global::Data.VO.Settings.RealEstateSettingVO.UnearnedRevenueKinds.NoDistribution);
             // The closing accounts the trial balance posts the period result to (the default
             // accounts screen, frmAccountDefaultIndex, saves them through AccountDefaultFDM).
             var accounts = new global::FDM.Accounts.AccountFDM();

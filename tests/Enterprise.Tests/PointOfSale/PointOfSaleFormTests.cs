@@ -39,7 +39,7 @@ namespace Enterprise.Tests.PointOfSale
             // The company, made at setup, holds the settings (such as the pharmacy link) a sale reads.
             var company = new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "الشركة", EnglishName = "Company", Type = global::Data.VO.Commons.BranchVO.Types.Company };
             new UserDAO().Persist(company);
-            new UserDAO().Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
+            Enterprise.Tests.Settings.SettingsFormTests.SaveInvoiceSettings(global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc);
             _cashier = new UserVO { LocalName = "كاشير", EnglishName = "Cashier", UserName = "cashier", Password = "1", UserType = UserVO.UserTypes.Admin };
             new UserDAO().Persist(_cashier);
             AppBaseEntity.UserCurrentStatic = _cashier;

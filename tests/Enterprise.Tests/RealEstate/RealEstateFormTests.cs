@@ -14,6 +14,7 @@ using Data.VO.RealEstate;
 using Data.VO.Settings;
 using DevExpress.XtraGrid.Views.Grid;
 using Enterprise.Tests.AppServer;
+using Enterprise.Tests.Settings;
 using FDM.Accounts;
 using RealEstateApp.Common;
 using RealEstateApp.Leases;
@@ -250,8 +251,7 @@ namespace Enterprise.Tests.RealEstate
                 properties[kind] = new VoucherPropertiesVO { Code = n.ToString(), Number = n, IdNumber = n++, SpecialNumber = 1, BookNumber = "A", VoucherKind = kind, LocalName = kind.ToString(), EnglishName = kind.ToString(), IsDefault = 1, IsPost = true, Currency = currency };
                 dao.Persist(properties[kind]);
             }
-            dao.Persist(new RealEstateSettingVO { UnearnedRevenueKind = RealEstateSettingVO.UnearnedRevenueKinds.NoDistribution, VoucherProperty = properties[VoucherVO.VoucherKinds.Receipt], EntryVoucherProperty = properties[VoucherVO.VoucherKinds.EntryVoucher] });
-            new Business.RealEstate.LeaseBE().ResetLeaseSetting();
+            SettingsFormTests.SaveRealEstateSettings(RealEstateSettingVO.UnearnedRevenueKinds.NoDistribution, "Receipt", "EntryVoucher");
 
             var data = new TemplateHolder { Revenue = account("Rent revenue") };
             var tenants = account("Tenants", AccountVO.AccountTypes.Recivable);
@@ -347,11 +347,7 @@ namespace Enterprise.Tests.RealEstate
         public void LeaseRentIsSplitIntoEarnedAndUnearnedParts()
         {
             shop("Shop 3");
-            var dao = new RealEstateTemplateDAO();
-            var setting = RepositoryBase.Session.Query<RealEstateSettingVO>().Single();
-            setting.UnearnedRevenueKind = RealEstateSettingVO.UnearnedRevenueKinds.CurrentMonth;
-            dao.Persist(setting);
-            new Business.RealEstate.LeaseBE().ResetLeaseSetting();
+            SettingsFormTests.SaveRealEstateSettings(RealEstateSettingVO.UnearnedRevenueKinds.CurrentMonth);
             List<string> seen;
             try
             {
@@ -363,10 +359,7 @@ namespace Enterprise.Tests.RealEstate
             }
             finally
             {
-                setting = RepositoryBase.Session.Query<RealEstateSettingVO>().Single();
-                setting.UnearnedRevenueKind = RealEstateSettingVO.UnearnedRevenueKinds.NoDistribution;
-                dao.Persist(setting);
-                new Business.RealEstate.LeaseBE().ResetLeaseSetting();
+                SettingsFormTests.SaveRealEstateSettings(RealEstateSettingVO.UnearnedRevenueKinds.NoDistribution);
             }
             var saved = leasesOf("Shop 3");
             Assert.True(saved.Count == 1, string.Join(" | ", seen));

@@ -56,7 +56,7 @@ namespace Enterprise.Tests.School
             var store = new StoreDAO();
             var unit = new ItemAttributeVO { Code = 1, LocalName = "Term", EnglishName = "Term", Kind = ItemAttributeVO.Kinds.Unit };
             store.Persist(unit);
-            new global::Data.DAO.UserDAO().Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
+            Enterprise.Tests.Settings.SettingsFormTests.SaveInvoiceSettings(global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc);
             var kind = new ItemAttributeVO { Code = 2, LocalName = "Fees", EnglishName = "Fees", Kind = ItemAttributeVO.Kinds.Class };
             store.Persist(kind);
             var main = new StoreVO { Code = "1", Number = 1, LocalName = "Main", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };

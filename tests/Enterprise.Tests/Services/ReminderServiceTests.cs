@@ -21,9 +21,9 @@ namespace Enterprise.Tests.Services
 {
     /// <summary>
     /// The reminder service's round (ReminderTask) on MariaDB: a lease that ends within the
-    /// reminder's window is mailed to its tenant through the company's mail settings, which point
-    /// at a small SMTP receiver on this machine; the sending is marked, and a second round sends
-    /// nothing more.
+    /// reminder's window is mailed to its tenant through the company's mail settings, saved and
+    /// tried on the settings screen's Email page, which point at a small SMTP receiver on this
+    /// machine; the sending is marked, and a second round sends nothing more.
     /// </summary>
     public class ReminderServiceTests : IClassFixture<TestDatabase>
     {
@@ -38,9 +38,7 @@ namespace Enterprise.Tests.Services
         {
             using (var receiver = new SmtpReceiver())
             {
-                new CompanySettingDAO().Persist(new CompanySettingVO { LocalName = "Company", Email = "erp@company.test", EmailPassword = "secret", SmtpHost = "127.0.0.1", Port = receiver.Port, Signature = "" });
-                ReminderEmail.Instance = null;
-                new EntityEmailTemplate().CreateTemplate("");
+                Settings.SettingsFormTests.SaveMailSettings("erp@company.test", "secret", "127.0.0.1", receiver.Port, true);
 
                 var dao = new LeaseDAO();
                 var tenant = new CustomerSupplierVO { Code = "T1", LocalName = "Tenant", Email = "tenant@tenant.test" };
@@ -63,9 +61,10 @@ namespace Enterprise.Tests.Services
                 Assert.Equal("OK", new ReminderTask().FireReminderAsync().Result);
 
                 IList<SmtpReceiver.Mail> mails = receiver.Mails;
-                Assert.Single(mails);
-                Assert.Equal(new[] { "tenant@tenant.test" }, mails[0].Recipients);
-                Assert.Contains("Lease Code: L1", mails[0].Data);
+                Assert.Equal(2, mails.Count);
+                Assert.Equal(new[] { "erp@company.test" }, mails[0].Recipients);
+                Assert.Equal(new[] { "tenant@tenant.test" }, mails[1].Recipients);
+                Assert.Contains("Lease Code: L1", mails[1].Data);
                 Assert.Single(new UserTrackerDAO().GetBy("Reminder BeforeBy", lease.Id));
                 Assert.Empty(new UserTrackerDAO().GetBy("Reminder BeforeBy", notDue.Id));
             }

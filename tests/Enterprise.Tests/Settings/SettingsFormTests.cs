@@ -13,6 +13,7 @@ using Data.VO.Store;
 using Enterprise.Tests.AppServer;
 using FDM;
 using FDM.Accounts;
+using NHibernate.Linq;
 using Settings;
 using Xunit;
 
@@ -25,8 +26,11 @@ namespace Enterprise.Tests.Settings
     /// settings by a new invoice and by voucher posting, a financial year by the lease code's
     /// current year end, the SMS settings by the SMS reader, the Hijri year by its DAO, the
     /// reminder service's and an attendance machine's registration by the config.xml their
-    /// services read, and the display screen by a point of sale sale, which finds no pole display
-    /// on the port; a deleted voucher listed in the menu's recycle bin (frmRecycleBin) and restored.
+    /// services read, the display screen by a point of sale sale, which finds no pole display
+    /// on the port, and a reminder added on
+    /// the Reminders page by the reminder mail's query; a deleted voucher listed in the menu's
+    /// recycle bin (frmRecycleBin) and restored. The steps that save the invoice, real estate and
+    /// mail settings on their pages serve the other test classes too.
     /// </summary>
     public class SettingsFormTests : IClassFixture<TestDatabase>
     {
@@ -49,7 +53,7 @@ namespace Enterprise.Tests.Settings
         /// Opens frmSettings, chooses the page named page in its list and hands the page's control
         /// to steps; the form closes after. Returns what the driver closed (messages, alerts).
         /// </summary>
-        static List<string> OnPage(string page, Action<UserControl> steps, FormDriver driver = null)
+        internal static List<string> OnPage(string page, Action<UserControl> steps, FormDriver driver = null)
         {
             var form = new frmSettings();
             driver = driver ?? new FormDriver();
@@ -68,6 +72,64 @@ namespace Enterprise.Tests.Settings
         static void Click(Control control, string button)
         {
             Field<Button>(control, button).PerformClick();
+        }
+
+        /// <summary>
+        /// The invoice settings that invoices read, saved on the Invoices page with the inventory
+        /// system given (more fills other fields first).
+        /// </summary>
+        public static List<string> SaveInvoiceSettings(InvoiceSettingsVO.InventorySystems system, Action<UserControl> more = null)
+        {
+            return OnPage("Invoices", page =>
+            {
+                Field<WinControls.WinComboBox>(page, "cbInventorySystem").SelectedValue = system;
+                more?.Invoke(page);
+                Click(page, "btnSave");
+            });
+        }
+
+        /// <summary>
+        /// The company's mail account that the reminder mails go out through, saved on the Email
+        /// page and, when tryIt, tried with the page's test button (a mail to itself).
+        /// </summary>
+        public static List<string> SaveMailSettings(string email, string password, string host, int port, bool tryIt = false)
+        {
+            return OnPage("Email", page =>
+            {
+                Field<TextBox>(page, "tbEmail").Text = email;
+                Field<TextBox>(page, "tbEmailPassword").Text = password;
+                Field<TextBox>(page, "tbSmtpHost").Text = host;
+                Field<TextBox>(page, "tbPort").Text = port.ToString();
+                Click(page, "btnSave");
+                if (tryIt) Click(page, "btnTest");
+            });
+        }
+
+        /// <summary>
+        /// The real estate settings that leases read, saved on the Real Estate page: the unearned
+        /// revenue kind, and the receipt and entry voucher types picked by name in their selection
+        /// lists (left as they are when null).
+        /// </summary>
+        public static List<string> SaveRealEstateSettings(RealEstateSettingVO.UnearnedRevenueKinds kind, string receipt = null, string entry = null)
+        {
+            string pick = null;
+            var driver = new FormDriver().On("frmServerSelect", f =>
+            {
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvSelect");
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((AppBaseEntity)view.GetRow(i)).Name == pick);
+                f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(f, null);
+            });
+            return OnPage("Real Estate", page =>
+            {
+                foreach (var choice in new[] { Tuple.Create("stbVoucherProperty", receipt), Tuple.Create("stbEntryVoucherProperty", entry) })
+                {
+                    if (choice.Item2 == null) continue;
+                    pick = choice.Item2;
+                    typeof(WinControls.WinButtonEdit).GetMethod("OnSelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<WinControls.WinButtonEdit>(page, choice.Item1), new object[] { EventArgs.Empty });
+                }
+                Field<WinControls.WinComboBox>(page, "cbUnearnedRevenueKind").SelectedValue = kind;
+                Click(page, "btnSave");
+            }, driver);
         }
 
         /// <summary>A local currency and two accounts, and a new entry voucher of 100 between them.</summary>
@@ -191,6 +253,39 @@ namespace Enterprise.Tests.Settings
             Assert.Equal(new[] { "sender", "secret", "Shop" }, new[] { sms.SmsUserName, sms.SmsPassword, sms.SmsSenderName });
         }
 
+        /// <summary>
+        /// The Reminders page's Add opens the reminder item (ucReminderItem): a mail reminder on
+        /// the leases, saved there, is listed on the page and is what the reminder mail reads.
+        /// </summary>
+        [Fact]
+        public void MailReminderAddedOnTheRemindersPageIsListedAndReadForLeases()
+        {
+            SaveMailSettings("erp@company.test", "secret", "127.0.0.1", 25);
+            var driver = new FormDriver().On("frmServerSelect", f =>
+            {
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvSelect");
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((global::Data.VO.Commons.Reminder.ReminderEntityVO)view.GetRow(i)).EntityName == "LeaseVO");
+                f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(f, null);
+            }).On("ucReminderItem", f =>
+            {
+                typeof(WinControls.WinButtonEdit).GetMethod("OnSelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(FormDriver.Find<WinControls.WinButtonEdit>(f, "stbEntityName"), new object[] { EventArgs.Empty });
+                FormDriver.Find<WinControls.WinComboBox>(f, "cbTriggerKind").SelectedValue = global::Data.VO.Commons.Reminder.ReminderVO.TriggerKinds.BeforeBy;
+                FormDriver.Find<CheckBox>(f, "cbIsActive").Checked = true;
+                FormDriver.Find<CheckBox>(f, "cbEmailReminder").Checked = true;
+                FormDriver.Find<CheckBox>(f, "cbSendToCustomerSupplier").Checked = true;
+                FormDriver.Click(f, "tsReminderItem", "btnSave");
+            });
+            int listed = 0;
+            OnPage("Reminders", page =>
+            {
+                FormDriver.Click(page, "tsReminder", "btnAdd");
+                listed = ((DevExpress.XtraGrid.Views.Grid.GridView)FormDriver.Find<DevExpress.XtraGrid.GridControl>(page, "gcReminder").MainView).RowCount;
+            }, driver);
+
+            Assert.True(listed == 1, string.Join(" | ", driver.Closed));
+            Assert.Equal(1, new global::Data.DAO.Commons.Reminder.ReminderDAO().GetReminderEntity("LeaseVO", null, null, global::Data.VO.Commons.Reminder.ReminderVO.TriggerKinds.BeforeBy, true).Count);
+        }
+
         [Fact]
         public void HijriMonthLengthsSavedForTheirYear()
         {
@@ -285,6 +380,31 @@ namespace Enterprise.Tests.Settings
             }
         }
 
+        /// <summary>
+        /// A store selling the item PEN at 5, and the invoice type property of it (saved), written
+        /// in riyals between the cash account and itself.
+        /// </summary>
+        static InvoicePropertiesVO Shop(InvoicePropertiesVO property)
+        {
+            NewVoucher(DateTime.Today);
+            var dao = new global::Data.DAO.Store.StoreDAO();
+            var unit = new ItemAttributeVO { Code = 1, LocalName = "حبة", EnglishName = "Piece", Kind = ItemAttributeVO.Kinds.Unit };
+            dao.Persist(unit);
+            var store = new StoreVO { Code = "S1", Number = 1, LocalName = "الرئيسي", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };
+            dao.Persist(store);
+            var cash = new AccountFDM().GetBy(AccountVO.NodeTypes.Sub, "Cash").First();
+            var goods = new ItemAttributeVO { Code = 2, LocalName = "بضاعة", EnglishName = "Goods", Kind = ItemAttributeVO.Kinds.Class };
+            dao.Persist(goods);
+            var pen = new ItemVO { Code = "PEN", Number = "PEN", LocalName = "PEN", EnglishName = "PEN", SalePrice = 5, SaleAccount = cash, ItemClass = goods };
+            pen.Units.Add(new ItemUnitVO { Item = pen, Unit = unit, ConversionRate = 1, SalePrice = 5 });
+            dao.Persist(pen);
+            property.Store = store;
+            property.Currency = new FDM.Accounts.CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
+            property.AccountDebit = property.AccountCredit = cash;
+            dao.Persist(property);
+            return property;
+        }
+
         [Fact]
         public void DisplayScreenSavedOnItsPageIsTriedByThePointOfSaleSale()
         {
@@ -301,18 +421,7 @@ namespace Enterprise.Tests.Settings
                 });
 
                 // A point of sale till selling one item of 5.
-                NewVoucher(DateTime.Today);
-                var dao = new global::Data.DAO.Store.StoreDAO();
-                var unit = new ItemAttributeVO { Code = 1, LocalName = "حبة", EnglishName = "Piece", Kind = ItemAttributeVO.Kinds.Unit };
-                dao.Persist(unit);
-                var store = new StoreVO { Code = "S1", Number = 1, LocalName = "الرئيسي", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };
-                dao.Persist(store);
-                var cash = new AccountFDM().GetBy(AccountVO.NodeTypes.Sub, "Cash").First();
-                var pen = new ItemVO { Code = "PEN", Number = "PEN", LocalName = "PEN", EnglishName = "PEN", SalePrice = 5, SaleAccount = cash };
-                pen.Units.Add(new ItemUnitVO { Item = pen, Unit = unit, ConversionRate = 1, SalePrice = 5 });
-                dao.Persist(pen);
-                var property = new InvoicePropertiesVO { Code = "POS", LocalName = "نقطة بيع", EnglishName = "Shop till", InvoiceKind = InvoiceVO.Kinds.SellingStore, IsPointOfSale = true, Store = store, Currency = new FDM.Accounts.CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First(), AccountDebit = cash, AccountCredit = cash };
-                dao.Persist(property);
+                var property = Shop(new InvoicePropertiesVO { Code = "POS", LocalName = "نقطة بيع", EnglishName = "Shop till", InvoiceKind = InvoiceVO.Kinds.SellingStore, IsPointOfSale = true });
 
                 global::AppServer.DisplayScreen.Vfd display = null;
                 string total = null;

@@ -42,7 +42,7 @@ namespace Enterprise.Tests.Store
             new UserDAO().Persist(_user);
             AppBaseEntity.UserCurrentStatic = _user;
             new UserDAO().Persist(new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "الشركة", EnglishName = "Company", Type = global::Data.VO.Commons.BranchVO.Types.Company });
-            new UserDAO().Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
+            Enterprise.Tests.Settings.SettingsFormTests.SaveInvoiceSettings(global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc);
             new UserDAO().Persist(new global::Data.VO.Settings.TaxSettingVO { TaxEnable = true, LockTransactions = new DateTime(2000, 1, 1) });
             var currencyFDM = new CurrencyFDM();
             foreach (var type in new[] { CurrencyVO.Types.Local, CurrencyVO.Types.Main })

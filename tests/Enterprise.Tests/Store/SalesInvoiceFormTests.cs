@@ -52,7 +52,7 @@ namespace Enterprise.Tests.Store
             // As the login (UserBE) does: the signed-in user carries the company.
             user.Company = _company;
             AppBaseEntity.UserCurrentStatic = user;
-            new UserDAO().Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
+            Enterprise.Tests.Settings.SettingsFormTests.SaveInvoiceSettings(global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc);
             new UserDAO().Persist(new global::Data.VO.Settings.TaxSettingVO { TaxEnable = true, LockTransactions = new DateTime(2000, 1, 1) });
             var currencyFDM = new CurrencyFDM();
             foreach (var type in new[] { CurrencyVO.Types.Local, CurrencyVO.Types.Main })
