@@ -27,7 +27,7 @@ namespace Enterprise.Tests.Settings
     /// current year end, the SMS settings by the SMS reader, the Hijri year by its DAO, the
     /// reminder service's and an attendance machine's registration by the config.xml their
     /// services read, the display screen by a point of sale sale, which finds no pole display
-    /// on the port, and a reminder added on
+    /// on the port, the invoice settings' loyalty points by a posted sale, and a reminder added on
     /// the Reminders page by the reminder mail's query; a deleted voucher listed in the menu's
     /// recycle bin (frmRecycleBin) and restored. The steps that save the invoice, real estate and
     /// mail settings on their pages serve the other test classes too.
@@ -132,24 +132,16 @@ namespace Enterprise.Tests.Settings
             }, driver);
         }
 
-        /// <summary>A local currency and two accounts, and a new entry voucher of 100 between them.</summary>
+        static Connection _accountsMade;
+
+        /// <summary>Two accounts (once per database), and a new entry voucher of 100 between them
+        /// in the new-company wizard's local currency.</summary>
         static VoucherVO NewVoucher(DateTime date)
         {
-            var currencyFDM = new CurrencyFDM();
-            var currency = currencyFDM.GetBy(new CurrencyFDM.Search { Code = "Riyal" }).FirstOrDefault();
-            if (currency == null)
+            var currency = new CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
+            if (_accountsMade != Connection.CurrentConnection)
             {
-                CurrencyVO main = currencyFDM.GetNew();
-                main.LocalName = main.EnglishName = "Dollar";
-                main.Type = CurrencyVO.Types.Main;
-                main.Price = 3.75m;
-                currencyFDM.Persist(main);
-                currency = currencyFDM.GetNew();
-                currency.LocalName = currency.EnglishName = "Riyal";
-                currency.Type = CurrencyVO.Types.Local;
-                currency.Price = 1;
-                currencyFDM.Persist(currency);
-                currency = currencyFDM.GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
+                _accountsMade = Connection.CurrentConnection;
                 var accountFDM = new AccountFDM();
                 AccountVO root = accountFDM.GetNewAccount(null);
                 root.LocalName = root.EnglishName = "Assets";
@@ -403,6 +395,43 @@ namespace Enterprise.Tests.Settings
             property.AccountDebit = property.AccountCredit = cash;
             dao.Persist(property);
             return property;
+        }
+
+        /// <summary>
+        /// Loyalty points of 1 for every 10 saved on the Invoices page: a posted sale of 20 pens at
+        /// 5 to a customer earns 10 points.
+        /// </summary>
+        [Fact]
+        public void LoyaltyPointsSavedOnTheInvoicesPageAreEarnedByASale()
+        {
+            SaveInvoiceSettings(InvoiceSettingsVO.InventorySystems.Periodc, page =>
+            {
+                Field<CheckBox>(page, "cbIsLoyaltyPointsEnabled").Checked = true;
+                Field<TextBox>(page, "tbEarnPoint").Text = "1";
+                Field<TextBox>(page, "tbForAmount").Text = "10";
+            });
+            var property = Shop(new InvoicePropertiesVO { Code = "SL", LocalName = "مبيعات", EnglishName = "Loyal sales", InvoiceKind = InvoiceVO.Kinds.Sale, IsPost = true, IsLoyaltyPointsEnabled = true });
+            var customer = new CustomerSupplierVO { Code = "C9", LocalName = "Loyal", EnglishName = "Loyal", Kind = CustomerSupplierVO.Kinds.Customer };
+            new global::Data.DAO.Store.StoreDAO().Persist(customer);
+
+            var fdm = new FDM.Store.InvoiceFDM();
+            InvoiceVO invoice = fdm.GetNewInvoice(property);
+            invoice.CustomerSupplier = customer;
+            invoice.Type = InvoiceVO.InvoiceTypes.Cash;
+            invoice.InvoiceDate = new DateTime(2023, 1, 15);
+            var line = invoice.InvoiceItems[0];
+            line.Item = global::Data.DAO.RepositoryBase.Session.Query<ItemVO>().Single(o => o.Code == "PEN");
+            line.Unit = line.Item.Units[0].Unit;
+            line.Store = property.Store;
+            // Untaxed, whatever the tax page left (the tax account is no part of this).
+            line.Tax = null;
+            line.PercentageTax = 0;
+            line.Quantity = 20;
+            line.ItemPrice = 5;
+            var closed = FormDriver.CloseDialogsDuring(() => fdm.Persist(invoice));
+
+            Assert.True(invoice.LoyaltyPoint != null, string.Join(" | ", closed));
+            Assert.Equal(10, invoice.LoyaltyPoint.PointsIn);
         }
 
         [Fact]
