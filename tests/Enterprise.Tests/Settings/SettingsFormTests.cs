@@ -217,15 +217,27 @@ namespace Enterprise.Tests.Settings
         [Fact]
         public void CurrentFinancialYearAddedOnItsPageIsTheYearTheLeasesEnd()
         {
+            bool adding = false;
             var driver = new FormDriver().On("frmFinancialYear", f =>
             {
-                FormDriver.Find<TextBox>(f, "tbLocalName").Text = FormDriver.Find<TextBox>(f, "tbEnglishName").Text = "2024";
-                FormDriver.Find<DateTimePicker>(f, "dtStart").Value = new DateTime(2024, 1, 1);
-                FormDriver.Find<DateTimePicker>(f, "dtEnd").Value = new DateTime(2024, 12, 31);
-                FormDriver.Find<CheckBox>(f, "cbIsCurrent").Checked = true;
+                // The wizard's year first stops being the current one, then 2024 is added as it.
+                FormDriver.Find<CheckBox>(f, "cbIsCurrent").Checked = adding;
+                if (adding)
+                {
+                    FormDriver.Find<TextBox>(f, "tbLocalName").Text = FormDriver.Find<TextBox>(f, "tbEnglishName").Text = "2024";
+                    FormDriver.Find<DateTimePicker>(f, "dtStart").Value = new DateTime(2024, 1, 1);
+                    FormDriver.Find<DateTimePicker>(f, "dtEnd").Value = new DateTime(2024, 12, 31);
+                }
                 FormDriver.Click(f, "tsFinancialYear", "btnSave");
             });
-            OnPage("Financial Years", page => FormDriver.Click(page, "tsFinancialYear", "btnAdd"), driver);
+            OnPage("Financial Years", page =>
+            {
+                var view = FormDriver.Find<DevExpress.XtraGrid.GridControl>(page, "gcFinancialYear").MainView as DevExpress.XtraGrid.Views.Grid.GridView;
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((FinancialYearVO)view.GetRow(i)).IsCurrent);
+                FormDriver.Click(page, "tsFinancialYear", "btnEdit");
+                adding = true;
+                FormDriver.Click(page, "tsFinancialYear", "btnAdd");
+            }, driver);
 
             Assert.Equal(new DateTime(2024, 12, 31), new FinancialYearDAO().GetCurrentFinancialYearEnd());
         }
