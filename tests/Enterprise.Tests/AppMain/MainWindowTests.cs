@@ -164,12 +164,12 @@ namespace Enterprise.Tests.AppMain
         }
 
         /// <summary>
-        /// What the screens read beyond the wizard's company: the real estate settings, which no
-        /// screen of the program saves yet, through SettingsFDM.
+        /// What the screens read beyond the wizard's company: the real estate settings, through their
+        /// page of the settings screen.
         /// </summary>
         static void NewCompanyData()
         {
-            new global::FDM.Settings.SettingsFDM().PersistRealEstateSetting(new global::Data.VO.Settings.RealEstateSettingVO());
+            Enterprise.Tests.Settings.SettingsFormTests.SaveRealEstateSettings(global::Data.VO.Settings.RealEstateSettingVO.UnearnedRevenueKinds.NoDistribution);
             // The closing accounts the trial balance posts the period result to (the default
             // accounts screen, frmAccountDefaultIndex, saves them through AccountDefaultFDM).
             var accounts = new global::FDM.Accounts.AccountFDM();
