@@ -187,7 +187,7 @@ namespace Enterprise.Tests.AppServer
                 int added = view.FocusedRowHandle;
                 view.SetRowCellValue(added, "Subject", subject);
                 view.SetRowCellValue(added, "Employee", pick("Employee", o => ((EmployeeVO)o).LocalName == "Karim"));
-                view.SetRowCellValue(added, "UserSelected", pick("UserSelected", o => ((global::Data.UserVO)o).Name == "a"));
+                view.SetRowCellValue(added, "UserSelected", pick("UserSelected", o => ((global::Data.UserVO)o).Name == "admin"));
                 FormDriver.Click(list, "tsAppointment", "btnRefresh");
                 Assert.True(row() >= 0, "the new appointment is listed after a refresh");
 
