@@ -109,6 +109,68 @@ namespace AccountsProj.Store
 
         #endregion
 
+        #region Pickers
+
+        /// <summary>
+        /// Opens the selection list of kind; what the user picks, when it is a T, goes to take
+        /// and its name into box. A cancelled list leaves the item as it was.
+        /// </summary>
+        void select<T>(frmServerSelect.Kinds kind, WinSelectionTextbox box, Action<T> take) where T : AppBaseEntity
+        {
+            AppHelper.Code = box.Text;
+            new frmServerSelect(kind).ShowDialog();
+            T picked = AppHelper.Obj as T;
+            if (picked == null) return;
+            take(picked);
+            box.Text = picked.Name;
+        }
+
+        private void stbGroup_SelectClick(object sender, EventArgs e)
+        {
+            select<StoreVO>(frmServerSelect.Kinds.ItemGroup, stbGroup, o => _item.ItemGroup = o);
+        }
+
+        private void stbItemClass_SelectClick(object sender, EventArgs e)
+        {
+            select<ItemAttributeVO>(frmServerSelect.Kinds.ItemClass, stbItemClass, o => { _item.ItemClass = o; showManufacturing(); });
+        }
+
+        private void stbColor_SelectClick(object sender, EventArgs e)
+        {
+            select<ItemAttributeVO>(frmServerSelect.Kinds.ItemColor, stbColor, o => _item.Color = o);
+        }
+
+        private void stbSize_SelectClick(object sender, EventArgs e)
+        {
+            select<ItemAttributeVO>(frmServerSelect.Kinds.ItemSize, stbSize, o => _item.Size = o);
+        }
+
+        private void stbSaleTax_SelectClick(object sender, EventArgs e)
+        {
+            select<Data.VO.Accounts.TaxVO>(frmServerSelect.Kinds.SaleTax, stbSaleTax, o => { _item.SaleTax = o; calacPriceIncludedTax(); });
+        }
+
+        private void stbPurchaseTax_SelectClick(object sender, EventArgs e)
+        {
+            select<Data.VO.Accounts.TaxVO>(frmServerSelect.Kinds.PurchaseTax, stbPurchaseTax, o => { _item.PurchaseTax = o; calacPriceIncludedTax(); });
+        }
+
+        private void stbAccount_SelectClick(object sender, EventArgs e)
+        {
+            var box = (WinSelectionTextbox)sender;
+            select<Data.VO.Accounts.AccountVO>(frmServerSelect.Kinds.Accounts, box, o =>
+            {
+                if (box == stbPurchaseAccount) _item.PurchaseAccount = o;
+                else if (box == stbPurchaseReturnAccount) _item.PurchaseReturnAccount = o;
+                else if (box == stbSaleAccount) _item.SaleAccount = o;
+                else if (box == stbSaleReturnAccount) _item.SaleReturnAccount = o;
+                else if (box == stbCostAccount) _item.CostAccount = o;
+                else if (box == stbStockAccount) _item.StockAccount = o;
+            });
+        }
+
+        #endregion
+
         #region Save
 
         /// <summary>

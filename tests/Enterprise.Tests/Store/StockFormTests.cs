@@ -245,6 +245,42 @@ namespace Enterprise.Tests.Store
         }
 
         [Fact]
+        public void ClassAddedThroughItsIndexIsPickedOnANewItem()
+        {
+            var closed = Run<frmItemAttributeIndex>(new FormDriver().On("frmItemAttribute", f =>
+            {
+                FormDriver.Find<TextBox>(f, "tbLocalName").Text = "خدمات";
+                FormDriver.Find<TextBox>(f, "tbEnglishName").Text = "Services";
+                Click(f, "tsItemAttribute", "btnSave");
+                f.Close();
+            }), "frmItemClassification", index => Click(index, "tsItemAttributeIndex", "btnAdd"));
+            Assert.Contains(closed, o => o.Contains("Saved successfully"));
+
+            var driver = new FormDriver().On("frmServerSelect", f =>
+            {
+                Assert.True(Focus(Field<GridView>(f, "gvSelect"), o => ((ItemAttributeVO)o).EnglishName == "Services"), "the class is not offered");
+                f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+            }).On("frmItem", f =>
+            {
+                FormDriver.Find<TextBox>(f, "tbLocalName").Text = "صيانة";
+                FormDriver.Find<TextBox>(f, "tbEnglishName").Text = "Repair";
+                var box = FormDriver.Find<WinControls.WinSelectionTextbox>(f, "stbItemClass");
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.Return) });
+                Assert.Equal("Services", box.Text);
+                Click(f, "tsItem", "btnSave");
+                f.Close();
+            });
+            Run<frmItemIndex>(driver, "frmItemIndex", index =>
+            {
+                var tree = Field<TreeList>(index, "tvItemList");
+                tree.FocusedNode = nodes(tree.Nodes).Single(n => (tree.GetDataRecordByNode(n) as StoreVO)?.Id == _group.Id);
+                Click(index, "tsItemIndex", "btnAdd");
+            });
+            ItemVO repair = new ItemDAO().GetItemByCode(new ItemDAO().GetBy(_group.Id, "صيانة").Single().Code);
+            Assert.Equal("Services", repair.ItemClass.EnglishName);
+        }
+
+        [Fact]
         public void StoreAddedAndEditedThroughItsIndex()
         {
             var driver = new FormDriver();
