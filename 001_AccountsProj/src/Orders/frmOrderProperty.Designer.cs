@@ -25,6 +25,8 @@ namespace AccountsProj.Orders
         private System.Windows.Forms.CheckBox chkIsTouchScreen;
         private System.Windows.Forms.CheckBox chkPrintAfterSave;
         private System.Windows.Forms.CheckBox chkCloseAfterSaving;
+        private System.Windows.Forms.ComboBox cbCurrency;
+        private System.Windows.Forms.Label lblCbCurrency;
 
         protected override void Dispose(bool disposing)
         {
@@ -60,6 +62,8 @@ namespace AccountsProj.Orders
             this.chkIsTouchScreen = new System.Windows.Forms.CheckBox();
             this.chkPrintAfterSave = new System.Windows.Forms.CheckBox();
             this.chkCloseAfterSaving = new System.Windows.Forms.CheckBox();
+            this.cbCurrency = new System.Windows.Forms.ComboBox();
+            this.lblCbCurrency = new System.Windows.Forms.Label();
             this.pnlHeader.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -93,10 +97,12 @@ namespace AccountsProj.Orders
             this.pnlHeader.Controls.Add(this.chkIsTouchScreen);
             this.pnlHeader.Controls.Add(this.chkPrintAfterSave);
             this.pnlHeader.Controls.Add(this.chkCloseAfterSaving);
+            this.pnlHeader.Controls.Add(this.lblCbCurrency);
+            this.pnlHeader.Controls.Add(this.cbCurrency);
             this.pnlHeader.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlHeader.Location = new System.Drawing.Point(0, 38);
             this.pnlHeader.Name = "pnlHeader";
-            this.pnlHeader.Size = new System.Drawing.Size(700, 194);
+            this.pnlHeader.Size = new System.Drawing.Size(700, 224);
             this.pnlHeader.TabIndex = 1;
             // 
             // lblTbCode
@@ -243,11 +249,25 @@ namespace AccountsProj.Orders
             this.chkCloseAfterSaving.TabIndex = 12;
             this.chkCloseAfterSaving.Text = "Close After Saving";
             // 
+            // lblCbCurrency
+            // 
+            this.lblCbCurrency.AutoSize = true;
+            this.lblCbCurrency.Location = new System.Drawing.Point(8, 192);
+            this.lblCbCurrency.Name = "lblCbCurrency";
+            this.lblCbCurrency.Text = "Currency";
+            // 
+            // cbCurrency
+            // 
+            this.cbCurrency.Location = new System.Drawing.Point(118, 188);
+            this.cbCurrency.Name = "cbCurrency";
+            this.cbCurrency.Size = new System.Drawing.Size(200, 20);
+            this.cbCurrency.TabIndex = 13;
+            // 
             // frmOrderProperty
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(700, 232);
+            this.ClientSize = new System.Drawing.Size(700, 262);
             this.Controls.Add(this.pnlHeader);
             this.Controls.Add(this.tsProperty);
             this.Name = "frmOrderProperty";

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using AppServer.AppCode;
 using AppServer.BaseForm;
@@ -26,11 +27,14 @@ namespace AccountsProj.Orders
             try
             {
                 tsProperty.ShowNavigation = false;
-                foreach (var combo in new[] { cbOrderType, cbOrderKind, cbRequestType })
+                foreach (var combo in new[] { cbOrderType, cbOrderKind, cbRequestType, cbCurrency })
                     combo.DropDownStyle = ComboBoxStyle.DropDownList;
                 cbOrderType.DataSource = Enum.GetValues(typeof(OrderVO.OrderTypes));
                 cbOrderKind.DataSource = Enum.GetValues(typeof(OrderVO.Kinds));
                 cbRequestType.DataSource = Enum.GetValues(typeof(OrderPropertiesVO.RequestTypes));
+                // The orders of this type take its currency (frmOrder, frmOrderTouch).
+                cbCurrency.DisplayMember = "Name";
+                cbCurrency.DataSource = new Data.DAO.Accounts.CurrencyDAO().GetCurrencyList();
                 if (currentObj is Guid && (Guid)currentObj != Guid.Empty)
                     _property = _fdm.GetBy((Guid)currentObj);
                 if (_property == null)
@@ -53,6 +57,8 @@ namespace AccountsProj.Orders
             cbOrderType.SelectedItem = _property.OrderType;
             cbOrderKind.SelectedItem = _property.OrderKind;
             cbRequestType.SelectedItem = _property.RequestType;
+            cbCurrency.SelectedIndex = _property.Currency == null ? -1
+                : ((System.Collections.Generic.IList<Data.VO.Accounts.CurrencyVO>)cbCurrency.DataSource).ToList().FindIndex(o => o.Id == _property.Currency.Id);
             tbNote.Text = _property.Note;
             chkIsDefault.Checked = _property.IsDefault == 1;
             chkIsTouchScreen.Checked = _property.IsTouchScreen;
@@ -69,6 +75,7 @@ namespace AccountsProj.Orders
             _property.OrderType = (OrderVO.OrderTypes)cbOrderType.SelectedItem;
             _property.OrderKind = (OrderVO.Kinds)cbOrderKind.SelectedItem;
             _property.RequestType = (OrderPropertiesVO.RequestTypes)cbRequestType.SelectedItem;
+            _property.Currency = cbCurrency.SelectedItem as Data.VO.Accounts.CurrencyVO;
             _property.Note = tbNote.Text;
             _property.IsDefault = chkIsDefault.Checked ? 1 : 0;
             _property.IsTouchScreen = chkIsTouchScreen.Checked;

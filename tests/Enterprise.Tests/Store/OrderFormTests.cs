@@ -19,7 +19,7 @@ using Xunit;
 namespace Enterprise.Tests.Store
 {
     /// <summary>
-    /// Orders: an order type added through frmOrderPropertyIndex, an order taken in
+    /// Orders: an order type added through frmOrderPropertyIndex (in the currency chosen on it), an order taken in
     /// frmOrder as frmRunForm opens it for that type (items picked through frmServerSelect) and
     /// converted into a sales invoice through frmInvoice's "sales order" type and frmOrderSelect;
     /// the stock and the order's delivered quantity read back through the DAOs.
@@ -147,6 +147,8 @@ namespace Enterprise.Tests.Store
                     FormDriver.Find<TextBox>(f, "tbEnglishName").Text = FormDriver.Find<TextBox>(f, "tbLocalName").Text = "Sales Order";
                     FormDriver.Find<ComboBox>(f, "cbOrderType").SelectedItem = OrderVO.OrderTypes.Sale;
                     FormDriver.Find<ComboBox>(f, "cbOrderKind").SelectedItem = OrderVO.Kinds.Order;
+                    var currencies = FormDriver.Find<ComboBox>(f, "cbCurrency");
+                    currencies.SelectedIndex = currencies.Items.Cast<CurrencyVO>().ToList().FindIndex(o => o.Id != _local.Id);
                     Field<ToolStrip>(f, "tsProperty").Items["btnSave"].PerformClick();
                     f.Close();
                 })
@@ -197,6 +199,7 @@ namespace Enterprise.Tests.Store
             Assert.Contains(driver.Closed, o => o.Contains("Saved successfully"));
             var saved = new OrderDAO().GetOrderById(order.Id);
             Assert.Equal("Walk-in", saved.ClientName);
+            Assert.Equal(CurrencyVO.Types.Main, saved.Currency.Type);
             Assert.Equal(0m, saved.OrderItems.Single().QuantityLeft);
             Assert.Equal(-3m, Balance(pen));
         }
