@@ -536,7 +536,8 @@ namespace AccountsProj.PointOfSale
                     Close();
                 }
             }
-            _invoice.Branch = _invoice.InvoiceProperty.Branch;
+            // As frmInvoice (ShowBranch): the user's branch first, else the invoice type's.
+            _invoice.Branch = AppHelper.CurrentUser.Branch ?? _invoice.InvoiceProperty.Branch;
             Text = _invoice.InvoiceProperty.Name + " // " + AppHelper.CurrentUser.Name;
             if (_invoice.InvoiceProperty.Store != null)
             {

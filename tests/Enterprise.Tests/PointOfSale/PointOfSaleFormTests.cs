@@ -20,7 +20,8 @@ namespace Enterprise.Tests.PointOfSale
     /// <summary>
     /// The point of sale through its screens under Xvfb, opened as frmRunForm opens them: a sale on
     /// frmPointOfSale paid in cash (frmCashPayment), the till's cash up type added through
-    /// frmCashUpProperties / frmCashUpProperty and the sale cashed up through frmCashUp; a card
+    /// frmCashUpProperties / frmCashUpProperty and the sale cashed up through frmCashUp by a cashier
+    /// of a branch; a card
     /// payment (frmCreditCardPayment) that the VeriFone stand-in declines leaves the sale unsaved.
     /// </summary>
     public class PointOfSaleFormTests : IClassFixture<TestDatabase>
@@ -63,6 +64,8 @@ namespace Enterprise.Tests.PointOfSale
             _cash = account(accountFDM, root, "Till");
             _sales = account(accountFDM, root, "Sales");
             _cashier.CashSale = _cash;
+            // A cashier of a branch: the cash up counts the invoices of the cashier's branch.
+            _cashier.Branch = company;
             new UserDAO().Persist(_cashier);
 
             var storeDao = new StoreDAO();
@@ -162,7 +165,8 @@ namespace Enterprise.Tests.PointOfSale
                 {
                     Field<Control>(f, "tbCode").Text = "T1";
                     Field<Control>(f, "tbEnglishName").Text = Field<Control>(f, "tbLocalName").Text = "Shop till";
-                    Field<CheckBox>(f, "cbShowInvoices").Checked = true;
+                    // A new cash up type shows the invoices.
+                    Assert.True(Field<CheckBox>(f, "cbShowInvoices").Checked);
                     var chosen = Field<CashUpPropertyVO>(f, "_cashUpProperty");
                     chosen.AccountCash = chosen.AccountSurplus = chosen.AccountShortage = _cash;
                     FormDriver.Click(f, "tsfrmCashUpProperty", "btnSave");

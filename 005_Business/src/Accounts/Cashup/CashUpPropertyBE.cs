@@ -36,6 +36,7 @@ namespace Business.Accounts.Cashup
             // Code is the value from getLastIdNumber after two zeros, e.g. 7 gives "007" and 12
             // gives "0012".
             CashUpProperty.Code = "00" + dao.getLastIdNumber().ToString();
+            CashUpProperty.ShowInvoices = true;
             CashUpProperty.AccountSurplus = daoAccountDefault.GetAccountByDefaultTypes(AccountDefaultVO.DefaultAccountsTypes.accSurplus);
             CashUpProperty.AccountShortage = daoAccountDefault.GetAccountByDefaultTypes(AccountDefaultVO.DefaultAccountsTypes.accShortage);
             CashUpProperty.AccountCash = daoAccountDefault.GetAccountByDefaultTypes(AccountDefaultVO.DefaultAccountsTypes.accCash);
