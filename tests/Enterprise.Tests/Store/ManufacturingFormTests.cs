@@ -177,9 +177,9 @@ namespace Enterprise.Tests.Store
         /// <summary>
         /// Opens the manufacturing types (which make the default type on their first opening) and
         /// frmManufacturingInvoice as frmRunForm does, types the product code and quantity into the
-        /// product grid and clicks Save; returns what the driver closed.
+        /// product grid (and the date, when given) and clicks Save; returns what the driver closed.
         /// </summary>
-        static List<string> Manufacture(string code, decimal quantity)
+        static List<string> Manufacture(string code, decimal quantity, DateTime? date = null)
         {
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
             var driver = new FormDriver().KeepOpen("frmManufacturingInvoice");
@@ -195,6 +195,7 @@ namespace Enterprise.Tests.Store
                     WaitFor(() => grid.RowCount > 0);
                     TypeCell(grid, 0, "Code", code);
                     TypeCell(grid, 0, "Quantity", quantity);
+                    if (date != null) Field<WinDateTime>(form, "dtInvoiceDate").Value = date.Value;
                     var tools = Field<ToolStrip>(form, "tsManufacturingInvoice");
                     tools.Items["btnSave"].PerformClick();
                     // A refusal shows an alert, which the driver closes on its next tick.
@@ -217,9 +218,12 @@ namespace Enterprise.Tests.Store
         public void ManufacturingInvoiceConsumesTheRawItemsAndBringsInTheProduct()
         {
             ItemVO[] items = product("CHAIR");
-            Manufacture("CHAIR", 3);
+            Manufacture("CHAIR", 3, new DateTime(2023, 1, 16));
             Assert.Equal(1, Saved(items[2]));
             Assert.Equal(new[] { 20m - 3 * 4, 20m - 3 * 2, 3m }, items.Select(Balance));
+            // Both halves, the product brought in and the raw items consumed, on the date typed.
+            var made = RepositoryBase.Session.Query<ManufacturingInvoiceVO>().ToList().Single(o => o.PurchaseInvoice.InvoiceItems.Any(i => i.Item?.Id == items[2].Id));
+            Assert.Equal(new[] { new DateTime(2023, 1, 16), new DateTime(2023, 1, 16) }, new[] { made.PurchaseInvoice.InvoiceDate.Date, made.SaleInvoice.InvoiceDate.Date });
         }
 
         [Fact]
