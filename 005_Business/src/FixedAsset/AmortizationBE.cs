@@ -315,6 +315,7 @@ namespace Business.FixedAsset
                 voucher = beVoucher.GetNewVoucher(VoucherVO.VoucherKinds.EntryVoucher, voucher.VoucherProperty);
                 voucher.VoucherFollowups.Clear();
                 voucher.Branch = depreciation.Amortization?.Branch;
+                voucher.VoucherDate = depreciation.DepreciationDate;
                 voucher.VoucherItems.Clear();
             }
             var note = String.Format("Depreciation : {0} for {1} for period of {2} Days",

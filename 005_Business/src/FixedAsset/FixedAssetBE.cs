@@ -314,6 +314,7 @@ namespace Business.FixedAsset
             }
             voucher.IsCascadeSave = true;
             voucher.Branch = depreciation.FixedAsset?.Branch;
+            voucher.VoucherDate = depreciation.DepreciationDate;
             string description = string.Format("Depreciation : {0} for {1} for period of {2} Days",
             Math.Round(depreciation.DepreciationAmount, 2), depreciation.FixedAsset.Name, depreciation.DepreciationDaysNumber
             );

@@ -101,8 +101,7 @@ namespace Enterprise.Tests.FixedAssets
         [Fact]
         public void AssetsAddedListedDepreciatedAndTheOneOfNoCostRefused()
         {
-            // The currency, the chart of accounts and the default vouchers, dated within this
-            // build's demo limit.
+            // The currency, the chart of accounts and the default vouchers.
             var currencies = new CurrencyFDM();
             CurrencyVO currency = currencies.GetNew();
             currency.LocalName = currency.EnglishName = "Riyal";
@@ -119,9 +118,6 @@ namespace Enterprise.Tests.FixedAssets
             Account(accounts, root, "Depreciation expense");
             Account(accounts, root, "Accumulated depreciation");
             new VoucherPropertiesFDM().CreateDefualtVouchers();
-            var property = new VoucherFDM().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher);
-            property.VoucherDate = new DateTime(2023, 1, 31);
-            new global::Data.DAO.Accounts.VoucherPropertiesDAO().Persist(property);
 
             var mdi = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
             var driver = new FormDriver().On("frmServerSelect", Pick).KeepOpen("frmFixedAssetIndex").KeepOpen("frmAssetsDepreciationCalc");
@@ -192,6 +188,7 @@ namespace Enterprise.Tests.FixedAssets
             Assert.Equal(73, depreciation.DepreciationDaysNumber);
             Assert.Equal(480m, Math.Round(depreciation.DepreciationAmount, 2));
             Assert.Equal(11520m, Math.Round(depreciation.AssetNetAmount, 2));
+            Assert.Equal(new DateTime(2023, 1, 31), depreciation.Voucher.VoucherDate.Date);
             var items = depreciation.Voucher.VoucherItems;
             Assert.Equal(480m, Math.Round(items.Single(o => o.Account.Name == "Depreciation expense").InputDebit, 2));
             Assert.Equal(480m, Math.Round(items.Single(o => o.Account.Name == "Accumulated depreciation").InputCredit, 2));
