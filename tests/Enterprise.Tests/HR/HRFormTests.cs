@@ -141,6 +141,7 @@ namespace Enterprise.Tests.HR
                 {
                     Field<TextBox>(f, "tbLocalName").Text = "سالم";
                     Field<TextBox>(f, "tbEnglishName").Text = "Salem";
+                    Field<TextBox>(f, "tbEmail").Text = "salem@example.com";
                     Click(f, "tsEmployeeItem", "btnSave");
                     f.Close();
                     return;
@@ -160,6 +161,7 @@ namespace Enterprise.Tests.HR
             Assert.True(totals != null, string.Join(" | ", closed));
             var employee = new EmployeeDAO().GetEmployeeBy(new EmployeeDAO().GetEmployeeBy("Salem", new List<Guid>(), false, false, EmployeeVO.EmployeeStatuses.All).Single().Id);
             Assert.Equal("Sales", employee.Department.EnglishName);
+            Assert.Equal("salem@example.com", employee.Contact.Email);
             Assert.Equal(new[] { 5000m, 1000m, 200m, 5800m }, totals.Select(decimal.Parse));
         }
 
