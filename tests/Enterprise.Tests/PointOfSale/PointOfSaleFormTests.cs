@@ -160,13 +160,13 @@ namespace Enterprise.Tests.PointOfSale
             Assert.Equal(10m, sale.InvoiceTotalNet);
             Assert.Equal(InvoiceVO.InvoiceTypes.Cash, sale.Type);
 
-            // The till's cash up type, added through its list's Add button.
+            // The till's cash up type, added through its list's Add button; a new type shows the invoices.
+            bool showsInvoices = false;
             Drive<frmCashUpProperties>(new FormDriver().On("frmCashUpProperty", f =>
                 {
                     Field<Control>(f, "tbCode").Text = "T1";
                     Field<Control>(f, "tbEnglishName").Text = Field<Control>(f, "tbLocalName").Text = "Shop till";
-                    // A new cash up type shows the invoices.
-                    Assert.True(Field<CheckBox>(f, "cbShowInvoices").Checked);
+                    showsInvoices = Field<CheckBox>(f, "cbShowInvoices").Checked;
                     var chosen = Field<CashUpPropertyVO>(f, "_cashUpProperty");
                     chosen.AccountCash = chosen.AccountSurplus = chosen.AccountShortage = _cash;
                     FormDriver.Click(f, "tsfrmCashUpProperty", "btnSave");
@@ -181,6 +181,7 @@ namespace Enterprise.Tests.PointOfSale
                     Assert.Contains("T1", Enumerable.Range(0, grid.RowCount).Select(i => ((CashUpPropertyVO)grid.GetRow(i)).Code));
                 });
 
+            Assert.True(showsInvoices);
             var till = new CashUpPropertyDAO().GetCashupPropertiesBy("T1").Single();
             CashUpVO cashUp = null;
             seen = Drive<frmCashUp>(new FormDriver(), () => new frmCashUp().CashUpShow(new CashUpPropertyDAO().GetById(till.Id)), form =>

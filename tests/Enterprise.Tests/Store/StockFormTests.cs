@@ -256,9 +256,10 @@ namespace Enterprise.Tests.Store
             }), "frmItemClassification", index => Click(index, "tsItemAttributeIndex", "btnAdd"));
             Assert.Contains(closed, o => o.Contains("Saved successfully"));
 
+            string picked = null;
             var driver = new FormDriver().On("frmServerSelect", f =>
             {
-                Assert.True(Focus(Field<GridView>(f, "gvSelect"), o => ((ItemAttributeVO)o).EnglishName == "Services"), "the class is not offered");
+                Focus(Field<GridView>(f, "gvSelect"), o => ((ItemAttributeVO)o).EnglishName == "Services");
                 f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
             }).On("frmItem", f =>
             {
@@ -266,7 +267,7 @@ namespace Enterprise.Tests.Store
                 FormDriver.Find<TextBox>(f, "tbEnglishName").Text = "Repair";
                 var box = FormDriver.Find<WinControls.WinSelectionTextbox>(f, "stbItemClass");
                 typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.Return) });
-                Assert.Equal("Services", box.Text);
+                picked = box.Text;
                 Click(f, "tsItem", "btnSave");
                 f.Close();
             });
@@ -276,6 +277,7 @@ namespace Enterprise.Tests.Store
                 tree.FocusedNode = nodes(tree.Nodes).Single(n => (tree.GetDataRecordByNode(n) as StoreVO)?.Id == _group.Id);
                 Click(index, "tsItemIndex", "btnAdd");
             });
+            Assert.Equal("Services", picked);
             ItemVO repair = new ItemDAO().GetItemByCode(new ItemDAO().GetBy(_group.Id, "صيانة").Single().Code);
             Assert.Equal("Services", repair.ItemClass.EnglishName);
         }
