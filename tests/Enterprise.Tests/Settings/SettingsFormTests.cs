@@ -25,7 +25,7 @@ namespace Enterprise.Tests.Settings
     /// settings by a new invoice and by voucher posting, a financial year by the lease code's
     /// current year end, the SMS settings by the SMS reader, the Hijri year by its DAO, the
     /// reminder service's and an attendance machine's registration by the config.xml their
-    /// services read, and the display screen by a point of sale sale, which finds no pole display
+    /// services read (the machine first connected: the Plugins stand-in's punch file), and the display screen by a point of sale sale, which finds no pole display
     /// on the port; a deleted voucher listed in the menu's recycle bin (frmRecycleBin) and restored.
     /// </summary>
     public class SettingsFormTests : IClassFixture<TestDatabase>
@@ -70,24 +70,16 @@ namespace Enterprise.Tests.Settings
             Field<Button>(control, button).PerformClick();
         }
 
-        /// <summary>A local currency and two accounts, and a new entry voucher of 100 between them.</summary>
+        static Connection _accountsMade;
+
+        /// <summary>Two accounts (once per database), and a new entry voucher of 100 between them
+        /// in the new-company wizard's local currency.</summary>
         static VoucherVO NewVoucher(DateTime date)
         {
-            var currencyFDM = new CurrencyFDM();
-            var currency = currencyFDM.GetBy(new CurrencyFDM.Search { Code = "Riyal" }).FirstOrDefault();
-            if (currency == null)
+            var currency = new CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
+            if (_accountsMade != Connection.CurrentConnection)
             {
-                CurrencyVO main = currencyFDM.GetNew();
-                main.LocalName = main.EnglishName = "Dollar";
-                main.Type = CurrencyVO.Types.Main;
-                main.Price = 3.75m;
-                currencyFDM.Persist(main);
-                currency = currencyFDM.GetNew();
-                currency.LocalName = currency.EnglishName = "Riyal";
-                currency.Type = CurrencyVO.Types.Local;
-                currency.Price = 1;
-                currencyFDM.Persist(currency);
-                currency = currencyFDM.GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
+                _accountsMade = Connection.CurrentConnection;
                 var accountFDM = new AccountFDM();
                 AccountVO root = accountFDM.GetNewAccount(null);
                 root.LocalName = root.EnglishName = "Assets";
@@ -259,17 +251,32 @@ namespace Enterprise.Tests.Settings
                 FormDriver.Click(f, "tsAttendanceMachine", "btnSave");
             });
             string target = "C:/ContosoService/AttendanceService/Gate";
+            // The machine at that address: the Plugins stand-in's punch file.
+            string devices = Path.Combine(Path.GetTempPath(), "devices-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(devices);
+            File.WriteAllText(Path.Combine(devices, "127.0.0.1_4370.txt"), "");
+            Environment.SetEnvironmentVariable(Plugins.AttendanceMachine.Utilities.DeviceStore.FolderEnvironmentVariable, devices);
             try
             {
-                OnPage("Attendance Machines", page =>
+                var closed = OnPage("Attendance Machines", page =>
                 {
                     FormDriver.Click(page, "tsAttendanceMachine", "btnAdd");
                     var grid = FormDriver.Find<DevExpress.XtraGrid.GridControl>(page, "gcAttendanceMachine");
                     var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
                     Assert.Equal(1, view.RowCount);
                     view.FocusedRowHandle = 0;
+                    // The main window, over which AppHelper shows the page's messages.
+                    var dash = new Form { Name = "frmDashBoard" };
+                    dash.Show();
+                    FormDriver.Click(page, "tsAttendanceMachine", "btnConnect");
                     FormDriver.Click(page, "tsAttendanceMachine", "btnRegister");
+                    var until = DateTime.Now.AddMilliseconds(600);
+                    while (DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    dash.Close();
                 }, driver);
+
+                Assert.Contains(closed, o => o.Contains("Attendance Machine Gate is connected"));
+                Assert.Contains(closed, o => o.Contains("The Service has been registered for Gate"));
 
                 global::AppServer.AppCode.Config config;
                 using (var reader = new StreamReader(target + "/config.xml"))
@@ -280,6 +287,8 @@ namespace Enterprise.Tests.Settings
             }
             finally
             {
+                Environment.SetEnvironmentVariable(Plugins.AttendanceMachine.Utilities.DeviceStore.FolderEnvironmentVariable, null);
+                Directory.Delete(devices, true);
                 if (Directory.Exists(target)) Directory.Delete(target, true);
                 Directory.Delete(laid, true);
             }
