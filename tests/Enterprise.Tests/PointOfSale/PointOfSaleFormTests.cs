@@ -20,7 +20,8 @@ namespace Enterprise.Tests.PointOfSale
     /// <summary>
     /// The point of sale through its screens under Xvfb, opened as frmRunForm opens them: a sale on
     /// frmPointOfSale paid in cash (frmCashPayment), the till's cash up type added through
-    /// frmCashUpProperties / frmCashUpProperty and the sale cashed up through frmCashUp; a card
+    /// frmCashUpProperties / frmCashUpProperty and the sale cashed up through frmCashUp by a cashier
+    /// of a branch; a card
     /// payment (frmCreditCardPayment) that the VeriFone stand-in declines leaves the sale unsaved.
     /// </summary>
     public class PointOfSaleFormTests : IClassFixture<TestDatabase>
@@ -54,6 +55,8 @@ namespace Enterprise.Tests.PointOfSale
             _cash = account(accountFDM, root, "Till");
             _sales = account(accountFDM, root, "Sales");
             _cashier.CashSale = _cash;
+            // A cashier of a branch: the cash up counts the invoices of the cashier's branch.
+            _cashier.Branch = company;
             new UserDAO().Persist(_cashier);
 
             var storeDao = new StoreDAO();
@@ -148,12 +151,13 @@ namespace Enterprise.Tests.PointOfSale
             Assert.Equal(10m, sale.InvoiceTotalNet);
             Assert.Equal(InvoiceVO.InvoiceTypes.Cash, sale.Type);
 
-            // The till's cash up type, added through its list's Add button.
+            // The till's cash up type, added through its list's Add button; a new type shows the invoices.
+            bool showsInvoices = false;
             Drive<frmCashUpProperties>(new FormDriver().On("frmCashUpProperty", f =>
                 {
                     Field<Control>(f, "tbCode").Text = "T1";
                     Field<Control>(f, "tbEnglishName").Text = Field<Control>(f, "tbLocalName").Text = "Shop till";
-                    Field<CheckBox>(f, "cbShowInvoices").Checked = true;
+                    showsInvoices = Field<CheckBox>(f, "cbShowInvoices").Checked;
                     var chosen = Field<CashUpPropertyVO>(f, "_cashUpProperty");
                     chosen.AccountCash = chosen.AccountSurplus = chosen.AccountShortage = _cash;
                     FormDriver.Click(f, "tsfrmCashUpProperty", "btnSave");
@@ -168,6 +172,7 @@ namespace Enterprise.Tests.PointOfSale
                     Assert.Contains("T1", Enumerable.Range(0, grid.RowCount).Select(i => ((CashUpPropertyVO)grid.GetRow(i)).Code));
                 });
 
+            Assert.True(showsInvoices);
             var till = new CashUpPropertyDAO().GetCashupPropertiesBy("T1").Single();
             CashUpVO cashUp = null;
             seen = Drive<frmCashUp>(new FormDriver(), () => new frmCashUp().CashUpShow(new CashUpPropertyDAO().GetById(till.Id)), form =>
