@@ -187,7 +187,8 @@ namespace Enterprise.Tests.AppServer
                 int added = view.FocusedRowHandle;
                 view.SetRowCellValue(added, "Subject", subject);
                 view.SetRowCellValue(added, "Employee", pick("Employee", o => ((EmployeeVO)o).LocalName == "Karim"));
-                view.SetRowCellValue(added, "UserSelected", pick("UserSelected", o => ((global::Data.UserVO)o).Name == "a"));
+                // The manager the new-company wizard saved (user a, named "admin").
+                view.SetRowCellValue(added, "UserSelected", pick("UserSelected", o => ((global::Data.UserVO)o).EnglishName == "admin"));
                 FormDriver.Click(list, "tsAppointment", "btnRefresh");
                 Assert.True(row() >= 0, "the new appointment is listed after a refresh");
 

@@ -54,7 +54,9 @@ namespace Enterprise.Tests.AppServer
                         f.BeginInvoke((Action)(() => guard(form, () => _handlers[type](f))));
                         continue;
                     }
-                    Closed.Add(type + ": " + f.Text + " " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                    // Mono's message box draws its text (msgbox_text) instead of holding it in a control.
+                    var shown = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(f);
+                    Closed.Add(type + ": " + f.Text + " " + shown + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
                     if (f.InvokeRequired) f.BeginInvoke((Action)f.Close); else f.Close();
                 }
                 if ((DateTime.Now - started).TotalSeconds > timeoutSeconds && !form.IsDisposed)

@@ -165,7 +165,9 @@ namespace Enterprise.Tests.Settings
             });
             OnPage("Financial Years", page => FormDriver.Click(page, "tsFinancialYear", "btnAdd"), driver);
 
-            Assert.Equal(new DateTime(2024, 12, 31), new FinancialYearDAO().GetCurrentFinancialYearEnd());
+            // Saved as a current year beside the new-company wizard's 2023; a lease of 2024 ends with it.
+            Assert.True(new FinancialYearDAO().GetAll(FinancialYearVO.Kinds.FinancialYear).Single(o => o.FinancialYearEnd == new DateTime(2024, 12, 31)).IsCurrent);
+            Assert.Equal(new DateTime(2024, 12, 31), new FinancialYearDAO().GetLeaseFinancialYearEnd(new DateTime(2024, 3, 1)));
         }
 
         [Fact]
