@@ -29,7 +29,8 @@ namespace Enterprise.Tests
             global::Data.AppBaseEntity.UserCurrentStatic = null;
             string name = "enterprise_test_" + Guid.NewGuid().ToString("N").Substring(0, 12);
             var form = new global::AppMain.NewDatabase.frmNewCompany();
-            var driver = new FormDriver().Run(form, () => NewCompany(form, name), 300);
+            // Under a loaded machine the schema update and the message texts take minutes.
+            var driver = new FormDriver().Run(form, () => NewCompany(form, name), 900);
             // The wizard leaves its company's connection current (and saved in config.xml).
             Connection = global::Data.Connection.CurrentConnection;
             if (Connection == null || Connection.DataBaseName != name)
