@@ -146,12 +146,12 @@ namespace AccountsProj.Accounts
 
         private void save()
         {
-            _voucher.VoucherDate = dtVoucherDate.DateTime;
-            _voucher.Note = txtNote.Text;
             if (_voucher == null)
             {
                 throw new Exception(AppHelper.RightToLeft ? "اختر السنة المالية" : "Select the financial year");
             }
+            _voucher.VoucherDate = dtVoucherDate.DateTime;
+            _voucher.Note = txtNote.Text;
             _voucher.VoucherItems = _rows.ToList();
             foreach (VoucherItemVO item in _voucher.VoucherItems)
             {

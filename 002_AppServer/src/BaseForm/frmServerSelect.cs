@@ -444,7 +444,7 @@ namespace AppServer.BaseForm
             {
                 case Kinds.AccountsMain:
                     // Main accounts listed in Ids are excluded from the result.
-                    _accounts = _fdm.GetByExcept(Data.VO.Accounts.AccountVO.NodeTypes.Account, tbSearch.Text, Ids);
+                    _accounts = _fdm.GetByExcept(Data.VO.Accounts.AccountVO.NodeTypes.MainAccount, tbSearch.Text, Ids);
                     gcSelect.DataSource = _accounts;
                     break;
                 case Kinds.Accounts:
