@@ -40,6 +40,12 @@ namespace AccountsProj.Accounts
             this.chkIsActive = new DevExpress.XtraEditors.CheckEdit();
             this.lblNote = new DevExpress.XtraEditors.LabelControl();
             this.txtNote = new DevExpress.XtraEditors.TextEdit();
+            this.lblNodeType = new DevExpress.XtraEditors.LabelControl();
+            this.cmbNodeType = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.lblParent = new DevExpress.XtraEditors.LabelControl();
+            this.lkpParent = new DevExpress.XtraEditors.LookUpEdit();
+            this.lblNumber = new DevExpress.XtraEditors.LabelControl();
+            this.txtNumber = new DevExpress.XtraEditors.TextEdit();
             this.SuspendLayout();
             // 
             // tsItem
@@ -208,11 +214,57 @@ namespace AccountsProj.Accounts
             this.txtNote.Size = new System.Drawing.Size(250, 20);
             this.txtNote.TabIndex = 21;
             // 
+            // lblNodeType
+            // 
+            this.lblNodeType.Location = new System.Drawing.Point(12, 359);
+            this.lblNodeType.Name = "lblNodeType";
+            this.lblNodeType.Size = new System.Drawing.Size(115, 20);
+            this.lblNodeType.TabIndex = 22;
+            this.lblNodeType.Text = "Type";
+            // 
+            // cmbNodeType
+            // 
+            this.cmbNodeType.Location = new System.Drawing.Point(130, 356);
+            this.cmbNodeType.Name = "cmbNodeType";
+            this.cmbNodeType.Size = new System.Drawing.Size(250, 20);
+            this.cmbNodeType.TabIndex = 23;
+            // 
+            // lblParent
+            // 
+            this.lblParent.Location = new System.Drawing.Point(12, 387);
+            this.lblParent.Name = "lblParent";
+            this.lblParent.Size = new System.Drawing.Size(115, 20);
+            this.lblParent.TabIndex = 24;
+            this.lblParent.Text = "Group";
+            // 
+            // lkpParent
+            // 
+            this.lkpParent.Location = new System.Drawing.Point(130, 384);
+            this.lkpParent.Name = "lkpParent";
+            this.lkpParent.Size = new System.Drawing.Size(250, 20);
+            this.lkpParent.TabIndex = 25;
+            this.lkpParent.EditValueChanged += new System.EventHandler(this.lkpParent_EditValueChanged);
+            // 
+            // lblNumber
+            // 
+            this.lblNumber.Location = new System.Drawing.Point(12, 415);
+            this.lblNumber.Name = "lblNumber";
+            this.lblNumber.Size = new System.Drawing.Size(115, 20);
+            this.lblNumber.TabIndex = 26;
+            this.lblNumber.Text = "Number";
+            // 
+            // txtNumber
+            // 
+            this.txtNumber.Location = new System.Drawing.Point(130, 412);
+            this.txtNumber.Name = "txtNumber";
+            this.txtNumber.Size = new System.Drawing.Size(250, 20);
+            this.txtNumber.TabIndex = 27;
+            // 
             // frmCustSuppItem
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(420, 376);
+            this.ClientSize = new System.Drawing.Size(420, 460);
             this.Controls.Add(this.tsItem);
             this.Controls.Add(this.lblCode);
             this.Controls.Add(this.txtCode);
@@ -235,6 +287,12 @@ namespace AccountsProj.Accounts
             this.Controls.Add(this.chkIsActive);
             this.Controls.Add(this.lblNote);
             this.Controls.Add(this.txtNote);
+            this.Controls.Add(this.lblNodeType);
+            this.Controls.Add(this.cmbNodeType);
+            this.Controls.Add(this.lblParent);
+            this.Controls.Add(this.lkpParent);
+            this.Controls.Add(this.lblNumber);
+            this.Controls.Add(this.txtNumber);
             this.Name = "frmCustSuppItem";
             this.Text = "Customer / Supplier";
             this.Load += new System.EventHandler(this.frmCustSuppItem_Load);
@@ -266,5 +324,11 @@ namespace AccountsProj.Accounts
         private DevExpress.XtraEditors.CheckEdit chkIsActive;
         private DevExpress.XtraEditors.LabelControl lblNote;
         private DevExpress.XtraEditors.TextEdit txtNote;
+        private DevExpress.XtraEditors.LabelControl lblNodeType;
+        private DevExpress.XtraEditors.ComboBoxEdit cmbNodeType;
+        private DevExpress.XtraEditors.LabelControl lblParent;
+        private DevExpress.XtraEditors.LookUpEdit lkpParent;
+        private DevExpress.XtraEditors.LabelControl lblNumber;
+        private DevExpress.XtraEditors.TextEdit txtNumber;
     }
 }

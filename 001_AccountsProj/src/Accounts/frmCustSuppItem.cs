@@ -10,8 +10,9 @@ using FDM.Accounts;
 namespace AccountsProj.Accounts
 {
     /// <summary>
-    /// A customer or supplier: code, names, contact, tax number and credit terms; a new one gets
-    /// its ledger account on saving. Opened through ShowForm, or with the id in AppHelper.Id (a new
+    /// A customer or supplier, or a group of them: code, names, contact, tax number and credit
+    /// terms, its group (a new one is numbered after it) and number; a new group, and a new one
+    /// whose settings ask for an account of its own, gets its ledger account on saving. Opened through ShowForm, or with the id in AppHelper.Id (a new
     /// one under the parent in AppHelper.Obj).
     /// </summary>
     public partial class frmCustSuppItem : AppFormBase
@@ -22,6 +23,7 @@ namespace AccountsProj.Accounts
         private CustomerSupplierVO _entity;
         private CustomerSupplierVO _parent;
         private CustomerSupplierVO.Kinds _kind;
+        private bool _showing;
 
         #endregion
 
@@ -30,6 +32,7 @@ namespace AccountsProj.Accounts
         public frmCustSuppItem()
         {
             InitializeComponent();
+            fillLookups();
         }
 
         #endregion
@@ -58,6 +61,11 @@ namespace AccountsProj.Accounts
             {
                 cmbKind.Properties.Items.Add(value.ToString());
             }
+            // In the order of NodeTypes: Sub (a customer or supplier), then Main (a group).
+            cmbNodeType.Properties.Items.Add(AppHelper.RightToLeft ? "فرعي" : "Customer / Supplier");
+            cmbNodeType.Properties.Items.Add(AppHelper.RightToLeft ? "مجموعة" : "Group");
+            lkpParent.Properties.DisplayMember = "Name";
+            lkpParent.Properties.ValueMember = "Id";
         }
 
         private void beginEdit(Guid id)
@@ -72,6 +80,13 @@ namespace AccountsProj.Accounts
 
         private void showEntity()
         {
+            _showing = true;
+            // The groups of the record's kind, but itself.
+            lkpParent.Properties.DataSource = _fdm.GetAll(_entity.Kind, CustomerSupplierVO.NodeTypes.Group).Where(o => o.Id != _entity.Id).ToList();
+            lkpParent.EditValue = _entity.Parent?.Id;
+            cmbNodeType.SelectedIndex = _entity.NodeType == CustomerSupplierVO.NodeTypes.Group ? 1 : 0;
+            txtNumber.Text = _entity.Number.ToString();
+            _showing = false;
             txtCode.Text = _entity.Code;
             txtName.Text = _entity.LocalName;
             txtEnglishName.Text = _entity.EnglishName;
@@ -88,6 +103,11 @@ namespace AccountsProj.Accounts
         private void save()
         {
             _entity.Code = txtCode.Text;
+            int number;
+            int.TryParse(txtNumber.Text, out number);
+            _entity.Number = number;
+            _entity.NodeType = cmbNodeType.SelectedIndex == 1 ? CustomerSupplierVO.NodeTypes.Group : CustomerSupplierVO.NodeTypes.Sub;
+            _entity.Parent = lkpParent.GetSelectedDataRow() as CustomerSupplierVO;
             _entity.LocalName = txtName.Text;
             _entity.EnglishName = txtEnglishName.Text;
             if (cmbKind.SelectedIndex >= 0)
@@ -127,7 +147,6 @@ namespace AccountsProj.Accounts
         {
             try
             {
-                fillLookups();
                 if (_entity == null)
                 {
                     // The index passes the record to edit through currentObj (ShowFormDialog) or
@@ -141,6 +160,26 @@ namespace AccountsProj.Accounts
                 {
                     showEntity();
                 }
+            }
+            catch (Exception ex)
+            {
+                AppHelper.ShowException(this, ex);
+            }
+        }
+
+        /// <summary>A new record chosen into another group takes the next number of that group.</summary>
+        private void lkpParent_EditValueChanged(object sender, EventArgs e)
+        {
+            if (_showing || _entity == null || _entity.Id != Guid.Empty)
+            {
+                return;
+            }
+            try
+            {
+                _entity.Parent = lkpParent.GetSelectedDataRow() as CustomerSupplierVO;
+                _fdm.GetCustomerSupplierCode(ref _entity);
+                txtNumber.Text = _entity.Number.ToString();
+                txtCode.Text = _entity.Code;
             }
             catch (Exception ex)
             {

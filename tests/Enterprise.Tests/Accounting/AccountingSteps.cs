@@ -3,10 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using AccountsProj.Accounts;
 using AppMain.Commons;
 using Data;
 using Data.DAO.Accounts;
 using Data.VO.Accounts;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Enterprise.Tests.AppServer;
 using FDM.Accounts;
@@ -17,8 +19,9 @@ namespace Enterprise.Tests.Accounting
     /// <summary>
     /// The set-up steps the accounting test classes share: a form's private field, a menu entry run
     /// through frmRunForm in an MDI main window, a grid's rows and focused row, a wait on the message
-    /// loop, a message box answered, and once per database the currencies and a main account, with
-    /// accounts and receipts under it as the FDMs save them.
+    /// loop, a message box answered, a customer group made through the customer screen, and once per
+    /// database the currencies and a main account, with accounts and receipts under it as the FDMs
+    /// save them.
     /// </summary>
     internal static class AccountingSteps
     {
@@ -90,6 +93,35 @@ namespace Enterprise.Tests.Accounting
                 var button = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer());
                 if (button != null) button.PerformClick(); else box.Close();
             });
+        }
+
+        /// <summary>
+        /// A customer group made as a user makes it: the customer index's Add with "All" chosen,
+        /// saved in frmCustSuppItem as a group with its number.
+        /// </summary>
+        internal static CustomerSupplierVO NewCustomerGroup(string name, int number)
+        {
+            var driver = new FormDriver().On("frmCustSuppItem", item =>
+            {
+                Field<TextEdit>(item, "txtName").Text = name;
+                Field<TextEdit>(item, "txtEnglishName").Text = name;
+                Field<ComboBoxEdit>(item, "cmbNodeType").SelectedIndex = 1;
+                Field<TextEdit>(item, "txtNumber").Text = Field<TextEdit>(item, "txtCode").Text = number.ToString();
+                FormDriver.Click(item, "tsItem", "btnSave");
+                // Saved, the screen closes itself; refused, it is closed with its message recorded.
+                if (!item.IsDisposed) item.Close();
+            });
+            RunFromMenu<frmCustSuppIndex>("CustSuppIndex", driver, index =>
+            {
+                var tree = Field<TreeView>(index, "tvCustSuppIndex");
+                WaitForRefresh(index);
+                tree.SelectedNode = tree.Nodes[0];
+                WaitForRefresh(index);
+                FormDriver.Click(index, "tsCustSuppIndex", "btnAdd");
+                // The index's tree shows the new group.
+                Assert.True(tree.Nodes.Cast<TreeNode>().Any(n => n.Text.EndsWith(name)), string.Join(" | ", driver.Closed));
+            });
+            return new CustomerSupplierFDM().GetAll(CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Group).Single(o => o.EnglishName == name);
         }
 
         internal static AccountVO NewAccount(AccountVO parent, string name)

@@ -45,18 +45,13 @@ namespace Enterprise.Tests.Accounting
             if (_group != null)
                 return _group;
             new FDM.Settings.SettingsFDM().PersistCustomerSupplierSetting(new global::Data.VO.Settings.CustomerSupplierSettingVO());
-            var fdm = new CustomerSupplierFDM();
-            var group = fdm.GetNewCustSupp(null, CustomerSupplierVO.Kinds.Customer);
-            group.LocalName = group.EnglishName = "Retail";
-            group.NodeType = CustomerSupplierVO.NodeTypes.Group;
-            fdm.Persist(group, false);
-            return _group = fdm.GetAll(CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Group).Single(o => o.EnglishName == "Retail");
+            return _group = NewCustomerGroup("Retail", 10001);
         }
 
         [Fact]
         public void CustomerAddedEditedDeletedThroughTheIndex()
         {
-            CustomerGroup();
+            CustomerSupplierVO group = CustomerGroup();
             string stage = null;
             var driver = new FormDriver().On("frmCustSuppItem", item =>
             {
@@ -74,6 +69,10 @@ namespace Enterprise.Tests.Accounting
                 WaitFor(() => Rows<CustomerSupplierVO>(index, "gvCustSuppIndex").Any(o => o.EnglishName == "Ali"));
                 var ali = Rows<CustomerSupplierVO>(index, "gvCustSuppIndex").Single(o => o.EnglishName == "Ali");
                 Assert.Equal("0500000001", ali.CellPhone);
+                // Added into the group chosen in the tree, posting to its account.
+                CustomerSupplierVO saved = new CustomerSupplierFDM().GetCustomerSupplierBy(ali.Id);
+                Assert.Equal(group.Id, saved.Parent.Id);
+                Assert.NotNull(new CustomerSupplierFDM().GetCustomerSupplierAccoun(saved));
 
                 stage = "edit";
                 FocusRow<CustomerSupplierVO>(index, "gvCustSuppIndex", o => o.Id == ali.Id);
@@ -186,13 +185,7 @@ namespace Enterprise.Tests.Accounting
         {
             CustomerSupplierVO retail = CustomerGroup();
             var fdm = new CustomerSupplierFDM();
-            var wholesale = fdm.GetNewCustSupp(null, CustomerSupplierVO.Kinds.Customer);
-            wholesale.LocalName = wholesale.EnglishName = "Wholesale";
-            wholesale.Number = 20001;
-            wholesale.Code = "20001";
-            wholesale.NodeType = CustomerSupplierVO.NodeTypes.Group;
-            fdm.Persist(wholesale, false);
-            wholesale = fdm.GetAll(CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Group).Single(o => o.EnglishName == "Wholesale");
+            CustomerSupplierVO wholesale = NewCustomerGroup("Wholesale", 20001);
             CustomerSupplierVO customer = NewCustomer(retail, "Nasser", "Nasser Shop");
             // A credit sale of 500 on 10 Jan 2023 on the customer, posted to its group's account.
             Currencies();
