@@ -104,6 +104,36 @@ namespace Enterprise.Tests.Accounting
             });
         }
 
+        [Fact]
+        public void AccountsParentIsPickedAmongTheMainAccounts()
+        {
+            AccountVO root = Root();
+            NewAccount(root, "Picker Leaf");
+            List<string> listed = null;
+            var driver = new FormDriver()
+                .On("frmServerSelect", select =>
+                {
+                    var grid = Field<GridView>(select, "gvSelect");
+                    WaitFor(() => grid.RowCount > 0);
+                    listed = Enumerable.Range(0, grid.RowCount).Select(i => ((AccountVO)grid.GetRow(i)).EnglishName).ToList();
+                    grid.FocusedRowHandle = listed.IndexOf(root.EnglishName);
+                    Field<Button>(select, "btnAdd").PerformClick();
+                })
+                .On("frmAccountItem", item =>
+                {
+                    FillAccount(item, "Picked Child", AccountVO.NodeTypes.Sub);
+                    // The "..." of the parent box (frmServerSelect, Kinds.MainAccount).
+                    item.GetType().GetMethod("stbParent_SelectClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(item, new object[] { Field<object>(item, "stbParent"), EventArgs.Empty });
+                    FormDriver.Click(item, "tsAccountItem", "btnSave");
+                    FormDriver.Click(item, "tsAccountItem", "btnExit");
+                });
+            RunFromMenu<frmAccountIndex>("frmAccountIndex", driver, index => FormDriver.Click(index, "tsAccountIndex", "btnAdd"));
+            Assert.Contains(root.EnglishName, listed);
+            Assert.DoesNotContain("Picker Leaf", listed);
+            Assert.Equal(root.Id, new AccountFDM().GetBy(AccountVO.NodeTypes.Sub, "Picked Child").Single(o => o.EnglishName == "Picked Child").Parent.Id);
+        }
+
         static AccountVO _ledgerRoot;
 
         /// <summary>Once per database: Root(), and the default closing accounts the trial balance posts to.</summary>
