@@ -1365,11 +1365,11 @@ namespace Business.Accounts
                 }
                 voucherIsPosted = true;
             }
-            else if (voucher.VoucherKind == VoucherVO.VoucherKinds.Recurring)
+            else if (voucher.VoucherKind == VoucherVO.VoucherKinds.InvoiceVoucher)
             {
 
-                // Recurring vouchers must balance in local amounts before their ledger rows are
-                // built.
+                // An invoice's voucher must balance in local amounts before its ledger rows are
+                // built, each carrying the invoice and its movement type.
                 ChechMoneyDifference(voucher);
                 foreach (VoucherItemVO voucherItem in voucher.VoucherItems)
                 {

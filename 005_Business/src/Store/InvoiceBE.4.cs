@@ -164,7 +164,7 @@ namespace Business.Store
             invoice.InvoiceTotal = invoice.InvoiceItems.Sum(o => o.Total);
             invoice.DiscountedMoney = invoice.InvoiceItems.Sum(o => o.DiscountedMoney);
 
-            if (invoice.Kind == InvoiceVO.Kinds.Purchase ||
+            if (invoice.Kind == InvoiceVO.Kinds.Sales ||
                 invoice.Kind == InvoiceVO.Kinds.PurchaseReturn ||
                 invoice.Kind == InvoiceVO.Kinds.InventoryAdjustin
                 )
@@ -179,7 +179,7 @@ namespace Business.Store
                     Teacherset2Debit(invoice);
                     if (invoiceSettings.InventorySystem == InvoiceSettingsVO.InventorySystems.Perpetual)
                     {
-                        if (invoice.Kind == InvoiceVO.Kinds.Purchase)
+                        if (invoice.Kind == InvoiceVO.Kinds.Sales)
                         {
                             TeacherPerpetual_Sale(invoice, invoiceSettings);
                         }
@@ -190,7 +190,7 @@ namespace Business.Store
                     }
                 }
             }
-            else if (invoice.Kind == InvoiceVO.Kinds.Sales || invoice.Kind == InvoiceVO.Kinds.InventoryOut)
+            else if (invoice.Kind == InvoiceVO.Kinds.Purchase || invoice.Kind == InvoiceVO.Kinds.InventoryOut)
             {
                 if (invoice.Type == InvoiceVO.InvoiceTypes.Normal ||
                     invoice.Type == InvoiceVO.InvoiceTypes.Receivable_Vouchers ||

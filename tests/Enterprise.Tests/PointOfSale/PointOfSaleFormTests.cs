@@ -143,6 +143,8 @@ namespace Enterprise.Tests.PointOfSale
                 () => new frmPointOfSale().ShowForm(new InvoicePropertiesDAO().GetBy(property.Id)),
                 pos =>
                 {
+                    // Posted in January 2023 (the ledger refuses later credits: TeacherVO.SetCredit).
+                    Field<WinControls.WinDateTime>(pos, "dtInvoiceDate").Value = new DateTime(2023, 1, 10);
                     for (int i = 0; i < 2; i++)
                     {
                         Field<DevExpress.XtraEditors.SearchControl>(pos, "searchControl").Text = "PEN";

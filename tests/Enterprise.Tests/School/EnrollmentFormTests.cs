@@ -81,7 +81,7 @@ namespace Enterprise.Tests.School
             }
             var vat = new TaxVO { Code = "VAT", LocalName = "VAT", EnglishName = "VAT", TaxKind = TaxVO.TaxKinds.Sale, PercentageTax = 15, AccountTax = Account(accounts, root, "VAT") };
             store.Persist(vat);
-            store.Persist(new InvoicePropertiesVO { Code = "S", LocalName = "Sales", EnglishName = "Sales", InvoiceKind = InvoiceVO.Kinds.Sale, IsDefault = 1, IsPost = true, Store = main, Currency = currency, DefaultTax = vat, AccountDebit = cash, AccountCredit = sales });
+            store.Persist(new InvoicePropertiesVO { Code = "S", LocalName = "Sales", EnglishName = "Sales", InvoiceKind = InvoiceVO.Kinds.Sale, IsDefault = 1, Store = main, Currency = currency, DefaultTax = vat, AccountDebit = cash, AccountCredit = sales });
             _students = students;
         }
 

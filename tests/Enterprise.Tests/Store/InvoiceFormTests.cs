@@ -125,6 +125,8 @@ namespace Enterprise.Tests.Store
                 {
                     var grid = Field<GridView>(invoice, "gridViewInvoice");
                     WaitFor(() => invoice._invoice != null && grid.RowCount > 0 && !Field<bool>(invoice, "cbTypeSkip"));
+                    // Posted in January 2023 (the ledger refuses later credits: TeacherVO.SetCredit).
+                    Field<WinDateTime>(invoice, "dtInvoiceDate").Value = new DateTime(2023, 1, 10);
                     TypeCell(grid, 0, "Code", "BOX");
                     TypeCell(grid, 0, "Quantity", 5m);
                     Assert.Equal(20m, Number(invoice, "tbInvoiceTotalGross"));

@@ -150,6 +150,7 @@ namespace Enterprise.Tests.Store
             line.Store = _main;
             line.Quantity = quantity;
             line.ItemPrice = 4;
+            invoice.InvoiceDate = new DateTime(2023, 1, 5);
             fdm.Persist(invoice);
         }
 
@@ -193,6 +194,8 @@ namespace Enterprise.Tests.Store
                 {
                     var grid = Field<GridView>(form, "gvPurchaseInvoice");
                     WaitFor(() => grid.RowCount > 0);
+                    // Posted in January 2023 (the ledger refuses later credits: TeacherVO.SetCredit).
+                    Field<WinControls.WinDateTime>(form, "dtInvoiceDate").Value = new DateTime(2023, 1, 10);
                     TypeCell(grid, 0, "Code", code);
                     TypeCell(grid, 0, "Quantity", quantity);
                     var tools = Field<ToolStrip>(form, "tsManufacturingInvoice");

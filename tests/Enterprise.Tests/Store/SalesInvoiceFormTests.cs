@@ -24,8 +24,9 @@ namespace Enterprise.Tests.Store
     /// <summary>
     /// Sales invoices typed into frmInvoice, opened through frmRunForm for a sales invoice type as the
     /// invoice-type menu does, saved with its Save button: totals, tax and the item balance going down
-    /// after stock came in by a purchase invoice; an invoice with no lines refused by InvoiceBE; and
-    /// the saved invoice's Saudi QR (InvoiceVO.SaudiQR) read back from Base64 TLV.
+    /// after stock came in by a purchase invoice; a cash purchase and a cash sale read back from the
+    /// general ledger (frmGeneralLedger) on their sides; an invoice with no lines refused by
+    /// InvoiceBE; and the saved invoice's Saudi QR (InvoiceVO.SaudiQR) read back from Base64 TLV.
     /// </summary>
     public class SalesInvoiceFormTests : IClassFixture<TestDatabase>
     {
@@ -91,9 +92,9 @@ namespace Enterprise.Tests.Store
             return fdm.GetBy(AccountVO.NodeTypes.Sub, name).First();
         }
 
-        static InvoicePropertiesVO property(string code, InvoiceVO.Kinds kind)
+        static InvoicePropertiesVO property(string code, InvoiceVO.Kinds kind, AccountVO debit = null, AccountVO credit = null)
         {
-            var property = new InvoicePropertiesVO { Code = code, LocalName = code, EnglishName = code, InvoiceKind = kind, IsDefault = 1, IsPost = true, Currency = _local, Store = _main, DefaultTax = _vat, AccountDebit = _cash, AccountCredit = _sales };
+            var property = new InvoicePropertiesVO { Code = code, LocalName = code, EnglishName = code, InvoiceKind = kind, IsDefault = 1, IsPost = true, Currency = _local, Store = _main, DefaultTax = _vat, AccountDebit = debit ?? _cash, AccountCredit = credit ?? _sales };
             new StoreDAO().Persist(property);
             return property;
         }
@@ -151,6 +152,8 @@ namespace Enterprise.Tests.Store
                 {
                     var grid = Field<GridView>(invoice, "gridViewInvoice");
                     WaitFor(() => invoice._invoice != null && grid.RowCount > 0 && !Field<bool>(invoice, "cbTypeSkip"));
+                    // Posted in January 2023 (the ledger refuses later credits: TeacherVO.SetCredit).
+                    Field<WinDateTime>(invoice, "dtInvoiceDate").Value = new DateTime(2023, 1, 10);
                     for (int row = 0; row < lines.Length; row++)
                     {
                         TypeCell(grid, row, "Code", lines[row].code);
@@ -203,6 +206,47 @@ namespace Enterprise.Tests.Store
             Assert.Equal(saved.InvoiceDate.ToString("yyyy-MM-dd") + "T" + saved.InvoiceTime.ToString("HH:mm:ss") + "Z", tags[3]);
             Assert.Equal("34.50", tags[4]);
             Assert.Equal("4.50", tags[5]);
+        }
+
+        /// <summary>The account's rows in the general ledger of 2023 (frmGeneralLedger through frmRunForm).</summary>
+        static List<TeacherVO> Ledger(AccountVO account)
+        {
+            List<TeacherVO> rows = null;
+            using (var host = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
+                new FormDriver().KeepOpen("frmGeneralLedger").Run(host, () =>
+                {
+                    new frmRunForm().ShowForm("frmGeneralLedger", host);
+                    var ledger = Application.OpenForms.OfType<AccountsProj.Accounts.frmGeneralLedger>().Single();
+                    Field<DevExpress.XtraEditors.DateEdit>(ledger, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
+                    Field<DevExpress.XtraEditors.DateEdit>(ledger, "dtToDate").DateTime = new DateTime(2023, 12, 31);
+                    Field<DevExpress.XtraEditors.LookUpEdit>(ledger, "lkpAccount").EditValue = account.Id;
+                    FormDriver.Click(ledger, "tsTeacher", "btnRefresh");
+                    WaitFor(() => Accounting.AccountingSteps.Rows<TeacherVO>(ledger, "gvTeacher").Count > 0);
+                    rows = Accounting.AccountingSteps.Rows<TeacherVO>(ledger, "gvTeacher");
+                    ledger.Close();
+                    host.Close();
+                });
+            return rows;
+        }
+
+        [Fact]
+        public void SaleAndPurchasePostToTheGeneralLedgerOnTheirSides()
+        {
+            item("INK");
+            var accountFDM = new AccountFDM();
+            AccountVO root = accountFDM.GetBy(AccountVO.NodeTypes.Main, "Ledger").First();
+            AccountVO till = account(accountFDM, root, "Till"), revenue = account(accountFDM, root, "Revenue"), purchases = account(accountFDM, root, "Purchases");
+            // A cash purchase of 5 at 4 with 15% VAT: purchases and VAT debited, the till credited.
+            Assert.Contains(Save(property("BUY", InvoiceVO.Kinds.Purchase, purchases, till), new[] { ("INK", 5m) }, new[] { 20m, 3m, 23m }), o => o.Contains("Saved successfully"));
+            // A cash sale of 3 at 10: the till debited, the sales and VAT credited.
+            Assert.Contains(Save(property("SELL", InvoiceVO.Kinds.Sale, till, revenue), new[] { ("INK", 3m) }, new[] { 30m, 4.5m, 34.5m }), o => o.Contains("Saved successfully"));
+
+            Assert.Equal(new[] { (0m, 23m), (34.5m, 0m) }, Ledger(till).Select(o => (o.LocalDebit, o.LocalCredit)).OrderBy(o => o.Item1));
+            Assert.Equal(new[] { (20m, 0m) }, Ledger(purchases).Select(o => (o.LocalDebit, o.LocalCredit)));
+            Assert.Equal(new[] { (0m, 30m) }, Ledger(revenue).Select(o => (o.LocalDebit, o.LocalCredit)));
+            var vat = Ledger(_vat.AccountTax);
+            Assert.Contains(vat, o => o.LocalDebit == 3m);
+            Assert.Contains(vat, o => o.LocalCredit == 4.5m);
         }
 
         [Fact]

@@ -168,6 +168,7 @@ namespace Enterprise.Tests.Store
             line.Store = _main;
             line.Quantity = quantity;
             line.ItemPrice = 4;
+            invoice.InvoiceDate = new DateTime(2023, 1, 10);
             fdm.Persist(invoice);
         }
 

@@ -864,6 +864,8 @@ namespace AccountsProj.Store.Manufacturing
             _manufacturingInvoice.PurchaseInvoice.ClientName = stbCustomer.Text;
             _manufacturingInvoice.PurchaseInvoice.Document = tbDocument.Text;
             _manufacturingInvoice.PurchaseInvoice.InvoiceDate = dtInvoiceDate.Value;
+            // The consumption half is dated as the manufacturing.
+            _manufacturingInvoice.SaleInvoice.InvoiceDate = dtInvoiceDate.Value;
             _manufacturingInvoice.PurchaseInvoice.DueDate = dtDueDate.Value;
             _manufacturingInvoice.PurchaseInvoice.Note = tbNote.Text;
             _manufacturingInvoice.PurchaseInvoice.SpecialNumber = tbSpecialNumber.Text;

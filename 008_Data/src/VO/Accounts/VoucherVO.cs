@@ -302,8 +302,7 @@ namespace Data.VO.Accounts
             /// </summary>
             AccountReceipt,
             /// <summary>
-            /// Vouchers generated for a recurring schedule, posted row by row with the voucher's
-            /// movement type and saved by their owner.
+            /// Vouchers generated for a recurring schedule, saved by their owner.
             /// </summary>
             Recurring,
             ScheduleVoucher,
