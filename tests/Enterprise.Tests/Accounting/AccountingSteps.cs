@@ -19,7 +19,8 @@ namespace Enterprise.Tests.Accounting
     /// <summary>
     /// The set-up steps the accounting test classes share: a form's private field, a menu entry run
     /// through frmRunForm in an MDI main window, a grid's rows and focused row, a wait on the message
-    /// loop, a message box answered, a customer group made through the customer screen, and once per
+    /// loop, a message box answered, a customer group made through the customer screen (with the
+    /// customer settings saved first through their page), and once per
     /// database the currencies and a main account, with accounts and receipts under it as the FDMs
     /// save them.
     /// </summary>
@@ -96,11 +97,23 @@ namespace Enterprise.Tests.Accounting
         }
 
         /// <summary>
-        /// A customer group made as a user makes it: the customer index's Add with "All" chosen,
-        /// saved in frmCustSuppItem as a group with its number.
+        /// A customer (or supplier) group made as a user makes it: the index's Add with "All"
+        /// chosen, saved in frmCustSuppItem as a group with its number.
         /// </summary>
-        internal static CustomerSupplierVO NewCustomerGroup(string name, int number)
+        internal static CustomerSupplierVO NewCustomerGroup(string name, int number, CustomerSupplierVO.Kinds kind = CustomerSupplierVO.Kinds.Customer)
         {
+            // The customer settings the screen reads, saved once through their settings page.
+            if (new global::Data.DAO.Settings.CustomerSupplierSettingDAO().GetCustomerSupplierSetting() == null)
+                using (var host = new Form())
+                {
+                    var settings = new global::Settings.Accounting.ucCustomerSupplier { Dock = DockStyle.Fill };
+                    host.Controls.Add(settings);
+                    new FormDriver().Run(host, () =>
+                    {
+                        Field<Button>(settings, "btnSave").PerformClick();
+                        host.Close();
+                    });
+                }
             var driver = new FormDriver().On("frmCustSuppItem", item =>
             {
                 Field<TextEdit>(item, "txtName").Text = name;
@@ -111,7 +124,7 @@ namespace Enterprise.Tests.Accounting
                 // Saved, the screen closes itself; refused, it is closed with its message recorded.
                 if (!item.IsDisposed) item.Close();
             });
-            RunFromMenu<frmCustSuppIndex>("CustSuppIndex", driver, index =>
+            RunFromMenu<frmCustSuppIndex>(kind == CustomerSupplierVO.Kinds.Supplier ? "frmsupplierIndex" : "CustSuppIndex", driver, index =>
             {
                 var tree = Field<TreeView>(index, "tvCustSuppIndex");
                 WaitForRefresh(index);
@@ -121,7 +134,7 @@ namespace Enterprise.Tests.Accounting
                 // The index's tree shows the new group.
                 Assert.True(tree.Nodes.Cast<TreeNode>().Any(n => n.Text.EndsWith(name)), string.Join(" | ", driver.Closed));
             });
-            return new CustomerSupplierFDM().GetAll(CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Group).Single(o => o.EnglishName == name);
+            return new CustomerSupplierFDM().GetAll(kind, CustomerSupplierVO.NodeTypes.Group).Single(o => o.EnglishName == name);
         }
 
         internal static AccountVO NewAccount(AccountVO parent, string name)

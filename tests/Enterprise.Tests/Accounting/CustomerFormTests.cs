@@ -39,12 +39,11 @@ namespace Enterprise.Tests.Accounting
 
         static CustomerSupplierVO _group;
 
-        /// <summary>Once per database: the customer settings row (as the settings screen saves it) and a customer group.</summary>
+        /// <summary>Once per database: a customer group.</summary>
         static CustomerSupplierVO CustomerGroup()
         {
             if (_group != null)
                 return _group;
-            new FDM.Settings.SettingsFDM().PersistCustomerSupplierSetting(new global::Data.VO.Settings.CustomerSupplierSettingVO());
             return _group = NewCustomerGroup("Retail", 10001);
         }
 
@@ -85,6 +84,49 @@ namespace Enterprise.Tests.Accounting
                 Assert.Null(new CustomerSupplierFDM().GetCustomerSupplierBy(ali.Id));
             });
         }
+        [Fact]
+        public void SupplierGetsAnAccountOfItsOwnWhenTheSettingsAskForIt()
+        {
+            CustomerGroup();
+            // The customer settings page: an account for each supplier.
+            using (var host = new Form())
+            {
+                var settings = new global::Settings.Accounting.ucCustomerSupplier { Dock = DockStyle.Fill };
+                host.Controls.Add(settings);
+                new FormDriver().Run(host, () =>
+                {
+                    Field<CheckBox>(settings, "cbAccountForeachSupplier").Checked = true;
+                    Field<Button>(settings, "btnSave").PerformClick();
+                    host.Close();
+                });
+            }
+            CustomerSupplierVO vendors = NewCustomerGroup("Vendors", 20002, CustomerSupplierVO.Kinds.Supplier);
+            var driver = new FormDriver().On("frmCustSuppItem", item =>
+            {
+                Field<TextEdit>(item, "txtName").Text = Field<TextEdit>(item, "txtEnglishName").Text = "Paper Co";
+                FormDriver.Click(item, "tsItem", "btnSave");
+                if (!item.IsDisposed) item.Close();
+            });
+            RunFromMenu<frmCustSuppIndex>("frmsupplierIndex", driver, index =>
+            {
+                var tree = Field<TreeView>(index, "tvCustSuppIndex");
+                WaitForRefresh(index);
+                tree.SelectedNode = tree.Nodes.Find(vendors.Id.ToString(), true).Single();
+                WaitForRefresh(index);
+                FormDriver.Click(index, "tsCustSuppIndex", "btnAdd");
+            });
+            var fdm = new CustomerSupplierFDM();
+            var paper = fdm.GetAll(CustomerSupplierVO.Kinds.Supplier, CustomerSupplierVO.NodeTypes.Sub).SingleOrDefault(o => o.EnglishName == "Paper Co");
+            Assert.True(paper != null, string.Join(" | ", driver.Closed));
+            paper = fdm.GetCustomerSupplierBy(paper.Id);
+            vendors = fdm.GetCustomerSupplierBy(vendors.Id);
+            Assert.Equal(vendors.Id, paper.Parent.Id);
+            // Its own ledger account, beside the group's under the group's main account.
+            Assert.NotNull(paper.Account);
+            Assert.NotEqual(vendors.Account.Id, paper.Account.Id);
+            Assert.Equal(vendors.Account.Parent.Id, paper.Account.Parent.Id);
+        }
+
         static void FocusNode(frmRepresentativeList list, string englishName)
         {
             var tree = Field<DevExpress.XtraTreeList.TreeList>(list, "tvRepresentative");
