@@ -19,8 +19,7 @@ namespace Enterprise.Tests.Accounting
     /// <summary>
     /// The set-up steps the accounting test classes share: a form's private field, a menu entry run
     /// through frmRunForm in an MDI main window, a grid's rows and focused row, a wait on the message
-    /// loop, a message box answered, a customer group made through the customer screen (with the
-    /// customer settings saved first through their page), and once per
+    /// loop, a message box answered, a customer group made through the customer screen, and once per
     /// database the currencies and a main account, with accounts and receipts under it as the FDMs
     /// save them.
     /// </summary>
@@ -102,18 +101,6 @@ namespace Enterprise.Tests.Accounting
         /// </summary>
         internal static CustomerSupplierVO NewCustomerGroup(string name, int number, CustomerSupplierVO.Kinds kind = CustomerSupplierVO.Kinds.Customer)
         {
-            // The customer settings the screen reads, saved once through their settings page.
-            if (new global::Data.DAO.Settings.CustomerSupplierSettingDAO().GetCustomerSupplierSetting() == null)
-                using (var host = new Form())
-                {
-                    var settings = new global::Settings.Accounting.ucCustomerSupplier { Dock = DockStyle.Fill };
-                    host.Controls.Add(settings);
-                    new FormDriver().Run(host, () =>
-                    {
-                        Field<Button>(settings, "btnSave").PerformClick();
-                        host.Close();
-                    });
-                }
             var driver = new FormDriver().On("frmCustSuppItem", item =>
             {
                 Field<TextEdit>(item, "txtName").Text = name;
@@ -131,6 +118,10 @@ namespace Enterprise.Tests.Accounting
                 tree.SelectedNode = tree.Nodes[0];
                 WaitForRefresh(index);
                 FormDriver.Click(index, "tsCustSuppIndex", "btnAdd");
+                // The reload the add started ends, its grid binding with it, before the screen closes.
+                WaitForRefresh(index);
+                for (var until = DateTime.Now.AddMilliseconds(300); DateTime.Now < until; System.Threading.Thread.Sleep(20))
+                    Application.DoEvents();
                 // The index's tree shows the new group.
                 Assert.True(tree.Nodes.Cast<TreeNode>().Any(n => n.Text.EndsWith(name)), string.Join(" | ", driver.Closed));
             });

@@ -39,11 +39,12 @@ namespace Enterprise.Tests.Accounting
 
         static CustomerSupplierVO _group;
 
-        /// <summary>Once per database: a customer group.</summary>
+        /// <summary>Once per database: the customer settings row (as the settings screen saves it) and a customer group.</summary>
         static CustomerSupplierVO CustomerGroup()
         {
             if (_group != null)
                 return _group;
+            new FDM.Settings.SettingsFDM().PersistCustomerSupplierSetting(new global::Data.VO.Settings.CustomerSupplierSettingVO());
             return _group = NewCustomerGroup("Retail", 10001);
         }
 
@@ -96,6 +97,7 @@ namespace Enterprise.Tests.Accounting
                 new FormDriver().Run(host, () =>
                 {
                     Field<CheckBox>(settings, "cbAccountForeachSupplier").Checked = true;
+                    Field<CheckBox>(settings, "cbCreditLimitShowMessage").Checked = true;
                     Field<Button>(settings, "btnSave").PerformClick();
                     host.Close();
                 });

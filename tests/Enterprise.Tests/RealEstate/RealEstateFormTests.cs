@@ -244,13 +244,14 @@ namespace Enterprise.Tests.RealEstate
             new Business.RealEstate.LeaseBE().ResetLeaseSetting();
 
             var data = new TemplateHolder { Revenue = account("Rent revenue") };
+            var tenants = account("Tenants", AccountVO.AccountTypes.Recivable);
             data.UnitType = new RealEstateTemplateVO { Code = "SH", Number = 90, LocalName = "محل", EnglishName = "Shop", Kind = RealEstateTemplateVO.Kinds.UnitType, TaxKind = RealEstateTemplateVO.TaxKinds.NoTax };
             dao.Persist(data.UnitType);
             data.Property = new RealEstateVO { Code = "ML", Number = 90, LocalName = "السوق", EnglishName = "Mall", NodeType = RealEstateVO.NodeTypes.Registered, Kind = RealEstateVO.Kinds.Investment,
                 PropertyRevenue = data.Revenue, PropertyOwner = account("Owner"), UnearnedRevenue = account("Unearned rent"), TenantInsurance = account("Deposits"), ManagementRevenue = account("Management"), OtherRevenue = account("Other fees") };
             dao.Persist(data.Property);
-            // The tenants' group, made through the customer screen with its receivable account.
-            CustomerSupplierVO group = Accounting.AccountingSteps.NewCustomerGroup("Tenants", 10001);
+            var group = new CustomerSupplierVO { Code = "TG", Number = 1, LocalName = "المستأجرون", EnglishName = "Tenants", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Main, Account = tenants };
+            dao.Persist(group);
             dao.Persist(new CustomerSupplierVO { Code = "T1", Number = 2, LocalName = "مستأجر", EnglishName = "Tenant One", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Parent = group });
             return _leaseData = data;
         }
