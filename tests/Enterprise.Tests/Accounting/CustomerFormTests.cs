@@ -45,18 +45,13 @@ namespace Enterprise.Tests.Accounting
             if (_group != null)
                 return _group;
             new FDM.Settings.SettingsFDM().PersistCustomerSupplierSetting(new global::Data.VO.Settings.CustomerSupplierSettingVO());
-            var fdm = new CustomerSupplierFDM();
-            var group = fdm.GetNewCustSupp(null, CustomerSupplierVO.Kinds.Customer);
-            group.LocalName = group.EnglishName = "Retail";
-            group.NodeType = CustomerSupplierVO.NodeTypes.Group;
-            fdm.Persist(group, false);
-            return _group = fdm.GetAll(CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Group).Single(o => o.EnglishName == "Retail");
+            return _group = NewCustomerGroup("Retail", 10001);
         }
 
         [Fact]
         public void CustomerAddedEditedDeletedThroughTheIndex()
         {
-            CustomerGroup();
+            CustomerSupplierVO group = CustomerGroup();
             string stage = null;
             var driver = new FormDriver().On("frmCustSuppItem", item =>
             {
@@ -74,6 +69,10 @@ namespace Enterprise.Tests.Accounting
                 WaitFor(() => Rows<CustomerSupplierVO>(index, "gvCustSuppIndex").Any(o => o.EnglishName == "Ali"));
                 var ali = Rows<CustomerSupplierVO>(index, "gvCustSuppIndex").Single(o => o.EnglishName == "Ali");
                 Assert.Equal("0500000001", ali.CellPhone);
+                // Added into the group chosen in the tree, posting to its account.
+                CustomerSupplierVO saved = new CustomerSupplierFDM().GetCustomerSupplierBy(ali.Id);
+                Assert.Equal(group.Id, saved.Parent.Id);
+                Assert.NotNull(new CustomerSupplierFDM().GetCustomerSupplierAccoun(saved));
 
                 stage = "edit";
                 FocusRow<CustomerSupplierVO>(index, "gvCustSuppIndex", o => o.Id == ali.Id);
@@ -86,6 +85,50 @@ namespace Enterprise.Tests.Accounting
                 Assert.Null(new CustomerSupplierFDM().GetCustomerSupplierBy(ali.Id));
             });
         }
+        [Fact]
+        public void SupplierGetsAnAccountOfItsOwnWhenTheSettingsAskForIt()
+        {
+            CustomerGroup();
+            // The customer settings page: an account for each supplier.
+            using (var host = new Form())
+            {
+                var settings = new global::Settings.Accounting.ucCustomerSupplier { Dock = DockStyle.Fill };
+                host.Controls.Add(settings);
+                new FormDriver().Run(host, () =>
+                {
+                    Field<CheckBox>(settings, "cbAccountForeachSupplier").Checked = true;
+                    Field<CheckBox>(settings, "cbCreditLimitShowMessage").Checked = true;
+                    Field<Button>(settings, "btnSave").PerformClick();
+                    host.Close();
+                });
+            }
+            CustomerSupplierVO vendors = NewCustomerGroup("Vendors", 20002, CustomerSupplierVO.Kinds.Supplier);
+            var driver = new FormDriver().On("frmCustSuppItem", item =>
+            {
+                Field<TextEdit>(item, "txtName").Text = Field<TextEdit>(item, "txtEnglishName").Text = "Paper Co";
+                FormDriver.Click(item, "tsItem", "btnSave");
+                if (!item.IsDisposed) item.Close();
+            });
+            RunFromMenu<frmCustSuppIndex>("frmsupplierIndex", driver, index =>
+            {
+                var tree = Field<TreeView>(index, "tvCustSuppIndex");
+                WaitForRefresh(index);
+                tree.SelectedNode = tree.Nodes.Find(vendors.Id.ToString(), true).Single();
+                WaitForRefresh(index);
+                FormDriver.Click(index, "tsCustSuppIndex", "btnAdd");
+            });
+            var fdm = new CustomerSupplierFDM();
+            var paper = fdm.GetAll(CustomerSupplierVO.Kinds.Supplier, CustomerSupplierVO.NodeTypes.Sub).SingleOrDefault(o => o.EnglishName == "Paper Co");
+            Assert.True(paper != null, string.Join(" | ", driver.Closed));
+            paper = fdm.GetCustomerSupplierBy(paper.Id);
+            vendors = fdm.GetCustomerSupplierBy(vendors.Id);
+            Assert.Equal(vendors.Id, paper.Parent.Id);
+            // Its own ledger account, beside the group's under the group's main account.
+            Assert.NotNull(paper.Account);
+            Assert.NotEqual(vendors.Account.Id, paper.Account.Id);
+            Assert.Equal(vendors.Account.Parent.Id, paper.Account.Parent.Id);
+        }
+
         static void FocusNode(frmRepresentativeList list, string englishName)
         {
             var tree = Field<DevExpress.XtraTreeList.TreeList>(list, "tvRepresentative");
@@ -186,13 +229,7 @@ namespace Enterprise.Tests.Accounting
         {
             CustomerSupplierVO retail = CustomerGroup();
             var fdm = new CustomerSupplierFDM();
-            var wholesale = fdm.GetNewCustSupp(null, CustomerSupplierVO.Kinds.Customer);
-            wholesale.LocalName = wholesale.EnglishName = "Wholesale";
-            wholesale.Number = 20001;
-            wholesale.Code = "20001";
-            wholesale.NodeType = CustomerSupplierVO.NodeTypes.Group;
-            fdm.Persist(wholesale, false);
-            wholesale = fdm.GetAll(CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Group).Single(o => o.EnglishName == "Wholesale");
+            CustomerSupplierVO wholesale = NewCustomerGroup("Wholesale", 20001);
             CustomerSupplierVO customer = NewCustomer(retail, "Nasser", "Nasser Shop");
             // A credit sale of 500 on 10 Jan 2023 on the customer, posted to its group's account.
             Currencies();
