@@ -220,10 +220,13 @@ namespace AppMain
         #region Disconnect
         /// <summary>
         /// Closes the open screens and the company's session, takes the user's menu off the ribbon
-        /// and shows the company connections again.
+        /// and shows the company connections again. A user who had the menu (no home page) is
+        /// logged out.
         /// </summary>
         public void OnDisconnected()
         {
+            if (!ribbonControl1.Pages.Contains(ribbonPageHome))
+                new Data.DAO.UserTrackerDAO().LogOut();
             foreach (Form child in MdiChildren)
             {
                 child.Close();

@@ -53,6 +53,7 @@ namespace AppMain
                     tbPassword.Focus();
                     return;
                 }
+                new Data.DAO.UserTrackerDAO().LogIn();
                 DialogResult = DialogResult.OK;
                 Close();
             }

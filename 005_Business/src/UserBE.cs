@@ -27,7 +27,7 @@ namespace Business
 
         #region AppendChild
 
-        public void Persist(UserVO user, IList<StoreVO> groups)
+        public string Persist(UserVO user, IList<StoreVO> groups)
         {
             if (!string.IsNullOrEmpty(user.Password))
                 user.PasswordEncrypt = Data.Validation.DataEncryptor.EncryptString(user.Password);
@@ -57,7 +57,8 @@ namespace Business
             if (groups != null)
             {
                 groups = groups.Where(o => o.IsShow && o.Type == StoreVO.NodeTypes.MainCategory).ToList();
-                IList<UserItemGroupVO> userItemGroups = new List<UserItemGroupVO>();
+                IList<UserItemGroupVO> userItemGroups = user.UserItemGroups;
+                userItemGroups.Clear();
                 foreach (StoreVO group in groups)
                 {
                     UserItemGroupVO userItemGroup = new UserItemGroupVO();
@@ -65,12 +66,11 @@ namespace Business
                     userItemGroup.ItemGroup = group;
                     userItemGroups.Add(userItemGroup);
                 }
-                user.UserItemGroups = userItemGroups;
 
                 ItemDAO.ItemGroupIds = null;
             }
 
-            this.dao.Merge(user);
+            return this.dao.Merge(user);
         }
 
         public UserVO GetCloneUser(Guid userSourceId)

@@ -45,9 +45,9 @@ namespace FDM
 
         }
 
-        public void Persist(UserVO user, IList<StoreVO> groups = null)
+        public string Persist(UserVO user, IList<StoreVO> groups = null)
         {
-            new UserBE().Persist(user, groups);
+            return new UserBE().Persist(user, groups);
 
         }
 

@@ -722,6 +722,17 @@ namespace AppServer.AppCode
                         AppHelper.setLabelsSubControl(((Control)currentControl).Controls, translationControlAndToolControls);
                     }
 
+                    // A tool strip's rows are its items, by their own names.
+                    if (currentControl is ToolStrip)
+                    {
+                        foreach (ToolStripItem item in (currentControl as ToolStrip).Items)
+                        {
+                            _name = translationControlAndToolControls.FirstOrDefault(o => o.ControlID == item.Name)?.Name;
+                            if (!string.IsNullOrEmpty(item.Name) && !string.IsNullOrEmpty(_name)) item.Text = _name;
+                        }
+                        continue;
+                    }
+
                     _name = translationControlAndToolControls.FirstOrDefault(o => o.ControlID == currentControl.Name)?.Name;
                     if (!string.IsNullOrEmpty(_name))
                     {
@@ -758,14 +769,6 @@ namespace AppServer.AppCode
                             (currentControl as WinDateTime).LabelArabic = _name;
                             (currentControl as WinDateTime).Label = _name;
                             continue;
-                        }
-
-                        if (currentControl is ToolStrip)
-                        {
-                            foreach (ToolStripItem item in (currentControl as ToolStrip).Items)
-                            {
-                                if (!string.IsNullOrEmpty(item.Name) && !string.IsNullOrEmpty(_name)) item.Text = _name;
-                            }
                         }
                     }
 

@@ -110,7 +110,7 @@ namespace AppServer.BaseForm
                 if (isUserTabSelectable && AppHelper.CurrentUser != null)
                     setUserTabs(frm);
 
-                show(frm, isDialog);
+                show(frm, isDialog, false);
             }
             catch (Exception ex)
             {
@@ -304,8 +304,11 @@ namespace AppServer.BaseForm
 
         #region Private
 
-        void show(Form frm, bool isDialog)
+        void show(Form frm, bool isDialog, bool isDoLayout = true)
         {
+            // The saved translations (and layout) of the form's screen.
+            if (isDoLayout && frm is AppFormBase)
+                AppHelper.setLabels((AppFormBase)frm);
             if (isDialog)
             {
                 if (frm.StartPosition == FormStartPosition.WindowsDefaultLocation)

@@ -86,7 +86,11 @@ namespace AppServer.BaseForm
             switch (e.ClickedItem.Name)
             {
                 case "btnExit": this.Close(); break;
-                case "btnSave": EndEdit(); break;
+                case "btnSave":
+                    // A refused save (an empty name ...) is shown, and the item stays open.
+                    try { EndEdit(); }
+                    catch (Exception ex) { AppHelper.ShowException(this, ex); }
+                    break;
                 case "btnDelete":
                     if (_template == null) return;
                     _ = _fdm.Delete(_template.Id);

@@ -321,7 +321,7 @@ namespace AppServer.Commons
                     }
                     catch (Exception ex)
                     {
-                        alert.Show(this, "Error", msg, ".......", Properties.Resources.close16);
+                        alert.Show(this, "Error", ex.Message, ".......", Properties.Resources.close16);
                     }
                     break;
                 case "ExportReportToMenu":

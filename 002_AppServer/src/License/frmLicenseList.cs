@@ -61,9 +61,8 @@ namespace AppServer.License
                     _deviceId = String.Empty;
                 }
 
-                // Unboxing cast: a null EditValue throws here, and the catch below reports it
-                // without reloading the grid.
-                var productStatus = (CompanyLicenseVO.ApprovedStatuses)cbStatus.EditValue;
+                // An empty Status box takes the list's default filter, Approved.
+                var productStatus = cbStatus.EditValue as CompanyLicenseVO.ApprovedStatuses? ?? CompanyLicenseVO.ApprovedStatuses.Approved;
 
                 _companyList = new CompanyLicenseDAO().getBy(_deviceId, dtFrom.DateTime, dtToDate.DateTime, productStatus);
                 

@@ -47,6 +47,16 @@ namespace AppMain.Admin
         {
 
         }
+        /// <summary>
+        /// Refills a mapped collection of the user in place: NHibernate refuses a replaced one.
+        /// </summary>
+        private static void refill<T>(IList<T> target, IList<T> rows)
+        {
+            if (rows == null || ReferenceEquals(target, rows)) return;
+            var copy = rows.ToList();
+            target.Clear();
+            foreach (T row in copy) target.Add(row);
+        }
         private void newUser()
         {
             _user = new UserVO();
@@ -99,7 +109,8 @@ namespace AppMain.Admin
                 #endregion
 
                 #region [ User Access ]
-                treeListMenu.DataSource = _user.UserMenu = _fdm.GetMenuUser(_user);
+                refill(_user.UserMenu, _fdm.GetMenuUser(_user));
+                treeListMenu.DataSource = _user.UserMenu;
                 UserGrouptreeViewFresh();
                 if (_user.UserType == UserVO.UserTypes.AdminUser)
                     panelUserAccounts.Visible = false;
@@ -173,12 +184,12 @@ namespace AppMain.Admin
                 _user.AccountReceiptCashBox = string.IsNullOrEmpty(stbAccountReceiptCashBox.Text) ? null : _user.AccountReceiptCashBox;
                 #endregion
 
-                _user.UserMenu = (IList<UserMenuVO>)treeListMenu.DataSource;
-                _user.UserRealEsates = (IList<UserRealEsateVO>)tvRealEstate.DataSource;
+                refill(_user.UserMenu, (IList<UserMenuVO>)treeListMenu.DataSource);
+                refill(_user.UserRealEsates, (IList<UserRealEsateVO>)tvRealEstate.DataSource);
                 tvStore.CloseEditor();
                 _itemGrouplist = (IList<StoreVO>)tvStore.DataSource;
 
-                _fdm.Persist(_user, _itemGrouplist);
+                AppHelper.ShowMessage(this, _fdm.Persist(_user, _itemGrouplist));
 
                 AppHelper.CurrentUser.FilesPath = _user.FilesPath;
 

@@ -68,8 +68,9 @@ namespace Business.UserAccess
         {            
             MenuDAO dao = new MenuDAO();
 
-            // Categories and forms must have a parent; only nodes may stand at the top level.
-            if (menu.MenuType != MenuVO.MenuTypes.Node && menu.Parent == null)
+            // Categories and forms must have a parent; only nodes and ribbon pages (QAT) may
+            // stand at the top level.
+            if (menu.MenuType != MenuVO.MenuTypes.Node && menu.MenuType != MenuVO.MenuTypes.QAT && menu.Parent == null)
                 throw new BEException(menu.Name,BEException.ExceptionTypes.MenuNotSelectedForNonNode);
 
             // Non-form entries with an empty FormID take their Name, so the FormID lookups in

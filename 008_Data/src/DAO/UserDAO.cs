@@ -459,8 +459,8 @@ namespace Data.DAO
             }
             else
             {
-                number = ++user.Number;
-                code = "00" + user.Number;
+                number = user.Number + 1;
+                code = "00" + number;
 
             }
             user = new UserVO();

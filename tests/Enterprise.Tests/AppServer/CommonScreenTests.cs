@@ -144,9 +144,11 @@ namespace Enterprise.Tests.AppServer
                 listed = saved.Parent?.LocalName + "|" + saved.Files.Count + "|" + File.ReadAllText(saved.Files[0].Path);
 
                 stage = "edit";
+                string code = ((DocumentVO)view.GetRow(0)).Code;
                 view.FocusedRowHandle = 0;
                 FormDriver.Click(list, "tsDocumentList", "btnEdit");
                 Assert.Equal("Shop lease", ((DocumentVO)view.GetRow(0)).EnglishName);
+                Assert.Equal(code, ((DocumentVO)view.GetRow(0)).Code);
 
                 FormDriver.Click(list, "tsDocumentList", "btnDelete");
                 afterDelete = view.RowCount;
@@ -249,11 +251,15 @@ namespace Enterprise.Tests.AppServer
             string name = "Rent terms " + Guid.NewGuid().ToString("N").Substring(0, 6);
             string stage = "add", edited = null;
             int afterDelete = 0;
+            bool openAfterEmpty = false;
             var driver = new FormDriver().On("frmTemplateItem", f =>
             {
                 if (stage == "add")
                 {
                     ((WinControls.WinComboBox)FormDriver.Find<Control>(f, "cbKind")).SelectedValue = TemplateVO.Kinds.ContractCondition;
+                    // Refused without a name: the item stays open.
+                    FormDriver.Click(f, "tsTemplate", "btnSave");
+                    openAfterEmpty = !f.IsDisposed;
                     FormDriver.Find<Control>(f, "tbLocalName").Text = name;
                     FormDriver.Find<Control>(f, "tbEnglishName").Text = name;
                 }
@@ -281,7 +287,7 @@ namespace Enterprise.Tests.AppServer
                 index.Close();
             }, "frmTemplateIndex");
 
-            Assert.True(edited == "Lease terms", string.Join(" | ", driver.Closed));
+            Assert.True(openAfterEmpty && edited == "Lease terms", string.Join(" | ", driver.Closed));
             Assert.Equal(-1, afterDelete);
         }
 
@@ -294,6 +300,7 @@ namespace Enterprise.Tests.AppServer
             {
                 var view = (GridView)FormDriver.Find<DevExpress.XtraGrid.GridControl>(f, "gcPrintDialog").MainView;
                 listed = Enumerable.Range(0, view.RowCount).Select(i => ((ReportVO)view.GetRow(i)).FormID + ":" + ((ReportVO)view.GetRow(i)).LocalName).ToArray();
+                FormDriver.Click(f, "tsPrintDialog", "btnSave");
                 f.Close();
             });
             run(driver, host =>
@@ -303,8 +310,9 @@ namespace Enterprise.Tests.AppServer
                 index.Close();
             }, "frmTemplateIndex");
 
-            // The form's saved report, then the blank row for a new layout.
+            // The form's saved report, then the blank row for a new layout; Save raises no error.
             Assert.Equal(new[] { "frmTemplateIndex:Template list", "frmTemplateIndex:" }, listed);
+            Assert.DoesNotContain(driver.Closed, c => c.StartsWith("Form: Error"));
         }
 
         private static System.Collections.Generic.IEnumerable<Control> descendants(Control c) =>

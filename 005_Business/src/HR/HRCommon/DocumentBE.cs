@@ -178,8 +178,8 @@ namespace Business.HR.HRCommon
             return _documents;
         }
         /// <summary>
-        /// Validation runs against the code set before saving; the code is then worked out again
-        /// from the number, so the stored code can differ from the one checked.
+        /// Validation runs against the code set before saving; a new document's code is then
+        /// worked out again from the number, and a saved one keeps its code.
         /// </summary>
         public string Persist(DocumentVO document)
         {
@@ -189,7 +189,8 @@ namespace Business.HR.HRCommon
         }
         private void setDocumentNumber(ref DocumentVO document)
         {
-            GetLastDocumentCode(ref document);
+            if (document.Id == Guid.Empty)
+                GetLastDocumentCode(ref document);
             
         }
         public string Delete(DocumentVO document)

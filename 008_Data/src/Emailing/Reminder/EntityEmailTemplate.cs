@@ -123,11 +123,9 @@ namespace Data.Emailing.Reminder
                     template.Body = template.Body.Replace("(ChequeDate)", voucher?.Cheque?.ChequeDate.ToShortDateString());
                     template.Body = template.Body.Replace("(BankName)", voucher?.Cheque?.Bank?.Name);
                     template.Body = template.Body.Replace("(LocalAmount)", Convert.ToString(voucher?.Cheque?.LocalAmount));
-                    // The result is positive for past cheque dates and negative for future ones.
-                    // TimeSpan.Days truncates toward zero, so a cheque dated midnight ten days
-                    // ahead, seen at 10:00 today, gives -9. With no cheque the subtraction is null
-                    // and "(days)" is removed.
-                    template.Body = template.Body.Replace("(days)", (DateTime.Now - voucher?.Cheque?.ChequeDate)?.Days.ToString());
+                    // The calendar days from today to the cheque date: a cheque due in ten days
+                    // gives 10. With no cheque the subtraction is null and "(days)" is removed.
+                    template.Body = template.Body.Replace("(days)", (voucher?.Cheque?.ChequeDate.Date - DateTime.Today)?.Days.ToString());
                     break;
                 case EntityNames.InvoiceSale:
                 case EntityNames.InvoicePurchase:
@@ -178,11 +176,8 @@ namespace Data.Emailing.Reminder
                     template.Body = template.Body.Replace("(userName)", lease.UserEdited?.Name);
                     template.Body = template.Body.Replace("(company name)", branch.Name);
                     template.Body = template.Body.Replace("(client)", lease.Tenant?.Name);
-                    // As with vouchers, this is now minus the end date. A lease ending in the
-                    // future gives a negative count, and one ended five full days ago gives 5. The
-                    // time of day counts, so the value can be one less than the calendar-day
-                    // difference.
-                    template.Body = template.Body.Replace("(days)", (DateTime.Now - lease.EndDate).Days.ToString());
+                    // As with vouchers, the calendar days from today to the end date.
+                    template.Body = template.Body.Replace("(days)", (lease.EndDate.Date - DateTime.Today).Days.ToString());
                     break;
                 case EntityNames.Document:
                     var Document = entity as DocumentVO;
@@ -192,10 +187,8 @@ namespace Data.Emailing.Reminder
                     template.Body = template.Body.Replace("(DocumentType)", Document.DocumentType?.Name);
                     template.Body = template.Body.Replace("(Document)", Document.Name);
                     template.Body = template.Body.Replace("(ExpiryDate)", Document.ExpiryDate.ToShortDateString());
-                    // This is now minus the expiry date, truncated toward zero. An expiry fifteen
-                    // and a half days ahead gives -15, and an expiry already passed gives a
-                    // positive count.
-                    template.Body = template.Body.Replace("(days)",(DateTime.Now - Document.ExpiryDate).Days.ToString());
+                    // The calendar days from today to the expiry date: tomorrow gives 1.
+                    template.Body = template.Body.Replace("(days)",(Document.ExpiryDate.Date - DateTime.Today).Days.ToString());
                     template.Body = template.Body.Replace("(employee)", Document.Employee?.Name);
                     template.Body = template.Body.Replace("(company name)", branch.Name);
                     break;
@@ -739,8 +732,7 @@ namespace Data.Emailing.Reminder
             entityEmailTemplate.EntityName = EntityNames.Lease;
             entityEmailTemplate.TriggerKind = ReminderVO.TriggerKinds.Date;
             entityEmailTemplate.Title = "Lease Code: (code)";
-            // "(days)" is filled as now minus EndDate, so a lease that has not yet ended gives a
-            // negative number here.
+            // "(days)" is filled with the days from today to EndDate.
             entityEmailTemplate.Body =
             @"Dear Sir :
             Please note that Lease, Rental Kind: (RentalKind), Code: (code), date: (ContractDate),
