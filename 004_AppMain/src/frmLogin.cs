@@ -8,8 +8,8 @@ namespace AppMain
 {
     /// <summary>
     /// The login of the connected company: UserFDM.GetUserBy checks the user name and password
-    /// and makes the user current (AppHelper.CurrentUser). DialogResult is OK once a user has
-    /// logged in.
+    /// and makes the user current (AppHelper.CurrentUser), and the log-in is recorded for the
+    /// user tracker. DialogResult is OK once a user has logged in.
     /// </summary>
     public partial class frmLogin : Form
     {

@@ -301,5 +301,107 @@ namespace Enterprise.Tests.AppMain
             }
             Assert.Equal(given, seen);
         }
+
+        [Fact]
+        public void UserEditedThroughItsFormKeepsItsCashSaleAccount()
+        {
+            string userName = "e" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string stage = "add";
+            var driver = new FormDriver().KeepOpen("frmUsersIndex").On("frmServerSelect", select =>
+            {
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(select, "gvSelect");
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(i => ((AppBaseEntity)grid.GetRow(i)).Name == "Period Profit");
+                Field<Button>(select, "btnAdd").PerformClick();
+            }).On("frmUserItem", item =>
+            {
+                if (stage == "add")
+                {
+                    foreach (var box in new[] { "tbUserName", "tbLocalName", "tbEnglishName" })
+                        FormDriver.Find<TextBox>(item, box).Text = userName;
+                    FormDriver.Find<TextBox>(item, "tbPassword").Text = userName;
+                    Field<WinComboBox>(item, "cbUserType").SelectedValue = UserVO.UserTypes.User;
+                }
+                else
+                {
+                    typeof(WinButtonEdit).GetMethod("OnSelectClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(Field<WinButtonEdit>(item, "stbCashSale"), new object[] { EventArgs.Empty });
+                }
+                FormDriver.Click(item, "tsUserItem", "btnSave");
+            });
+            RunDashBoard(dash =>
+            {
+                Click(dash, "frmUsersIndex");
+                var index = dash.MdiChildren.OfType<frmUsersIndex>().Single();
+                FormDriver.Click(index, "tsUsersIndex", "btnAdd");
+                stage = "edit";
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(index, "gvUsers");
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((UserVO)view.GetRow(i)).UserName == userName);
+                FormDriver.Click(index, "tsUsersIndex", "btnEdit");
+            }, driver);
+
+            var users = global::Data.DAO.UserDAO.GetBy("");
+            var saved = users.Single(u => u.UserName == userName);
+            global::Data.DAO.UserDAO.Evict(saved);
+            saved = new global::FDM.UserFDM().GetUserById(saved.Id);
+            Assert.True(saved.CashSale?.Name == "Period Profit", string.Join(" | ", driver.Closed));
+            Assert.Equal(users.Count, users.Select(u => u.Number).Distinct().Count());
+        }
+
+        [Fact]
+        public void LogInAndDisconnectAreListedByTheUserTracker()
+        {
+            var connection = global::Data.Connection.CurrentConnection;
+            var driver = new FormDriver().On("frmLogin", login =>
+            {
+                FormDriver.Find<TextBox>(login, "tbUserName").Text = "a";
+                FormDriver.Find<TextBox>(login, "tbPassword").Text = "a";
+                FormDriver.Find<Button>(login, "btnLogin").PerformClick();
+            });
+            var listed = new List<string>();
+            try
+            {
+                // The licence check refuses here, so the login is followed by a disconnect; a
+                // user with the menu is then disconnected through the menu's entry.
+                var start = new frmDashBoard();
+                driver.Run(start, () => { try { start.Connect(connection); } finally { start.Close(); } });
+                new global::Data.Connection().SessionConnect_Login(connection);
+                TestLogin.ManagerA();
+                RunDashBoard(dash => Click(dash, "OnDisconnected"));
+                new global::Data.Connection().SessionConnect_Login(connection);
+                TestLogin.ManagerA();
+                RunDashBoard(dash =>
+                {
+                    Click(dash, "frmUserTracker");
+                    var tracker = dash.MdiChildren.OfType<frmUserTracker>().Single();
+                    var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(tracker, "gvSattistics");
+                    listed.AddRange(Enumerable.Range(0, view.RowCount).Select(i => ((UserTrackerVO)view.GetRow(i)).EnglishName));
+                });
+            }
+            finally
+            {
+                if (global::Data.Connection.CurrentConnection == null)
+                    new global::Data.Connection().SessionConnect_Login(connection);
+                TestLogin.ManagerA();
+            }
+            Assert.True(listed.Count(n => n == "LogIn") == 1 && listed.Count(n => n == "LogOut") == 1, string.Join(",", listed) + " " + string.Join(" | ", driver.Closed));
+        }
+
+        [Fact]
+        public void RibbonPageRenamedThroughTheMenuEditor()
+        {
+            var driver = new FormDriver().KeepOpen("frmMenuIndex").On("frmMenuItem", item =>
+            {
+                FormDriver.Find<TextBox>(item, "tbEnglishName").Text = "Books";
+                FormDriver.Click(item, "tsMenuItem", "btnSave");
+            });
+            RunDashBoard(dash =>
+            {
+                Click(dash, "frmMenuIndex");
+                var index = dash.MdiChildren.OfType<frmMenuIndex>().Single();
+                var tree = Field<TreeList>(index, "treeListMenu");
+                tree.FocusedNode = tree.GetNodeList().Single(n => (string)n.GetValue("FormID") == "Accounts_Page");
+                FormDriver.Click(index, "tsMenuIndex", "btnEdit");
+            }, driver);
+            Assert.True(new global::Data.DAO.UserAccess.MenuDAO().GetMenu("Accounts_Page").EnglishName == "Books", string.Join(" | ", driver.Closed));
+        }
     }
 }

@@ -164,6 +164,32 @@ namespace Enterprise.Tests.AppServer
         }
 
         [Fact]
+        public void ToolStripItemTranslatedOnAnIndexIsShownOnItsNextOpening()
+        {
+            string text = null;
+            var driver = new FormDriver().KeepOpen("frmStoreIndex").On("frmTranslat", translat =>
+            {
+                var view = (GridView)FormDriver.Find<GridControl>(translat, "gcTranslat").MainView;
+                int row = Enumerable.Range(0, view.RowCount).First(i => ((global::Data.VO.TranslationVO)view.GetRow(i)).ControlID == "btnAdd");
+                view.FocusedRowHandle = row;
+                view.SetRowCellValue(row, "EnglishName", "New store");
+                FormDriver.Click(translat, "tbTranslat", "btnSave");
+            });
+            string seen = string.Join(" | ", WithMainWindow(driver, main =>
+            {
+                new frmRunForm().ShowForm("frmStoreIndex", main);
+                var index = main.MdiChildren.OfType<AccountsProj.Store.frmStoreIndex>().Last();
+                FormDriver.Click(index, "tsIndex", "btnTranslation");
+                index.Close();
+                new frmRunForm().ShowForm("frmStoreIndex", main);
+                index = main.MdiChildren.OfType<AccountsProj.Store.frmStoreIndex>().Last();
+                text = FormDriver.Find<ToolStrip>(index, "tsIndex").Items["btnAdd"].Text;
+                index.Close();
+            }));
+            Assert.True(text == "New store", text + ": " + seen);
+        }
+
+        [Fact]
         public void EmployeesImportedFromASheetThroughTheEmployeeList()
         {
             var accounts = new global::Data.DAO.Accounts.AccountDAO();
@@ -261,6 +287,8 @@ namespace Enterprise.Tests.AppServer
                 })
                 .On("frmLicenseList", f =>
                 {
+                    // Loaded, then refreshed, with the Status box left empty.
+                    FormDriver.Click(f, "tsLicenseList", "btnRefresh");
                     FormDriver.Find<WinLookUpEdit>(f, "cbStatus").EditValue = global::Data.VO.License.CompanyLicenseVO.ApprovedStatuses.ALL;
                     FormDriver.Click(f, "tsLicenseList", "btnRefresh");
                     listed = ((GridView)FormDriver.Find<GridControl>(f, "gcSalaryElementIndex").MainView).RowCount;
@@ -281,6 +309,7 @@ namespace Enterprise.Tests.AppServer
 
             Assert.Equal(new[] { LicenseActions.RequestSubmit, LicenseActions.RequestSubmit }, actions.ToArray());
             Assert.True(listed == 0, "no request stored: " + seen);
+            Assert.DoesNotContain("Object reference", seen);
             Assert.False(string.IsNullOrEmpty(suspended));
         }
 

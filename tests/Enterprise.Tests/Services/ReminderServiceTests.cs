@@ -66,6 +66,7 @@ namespace Enterprise.Tests.Services
                 Assert.Single(mails);
                 Assert.Equal(new[] { "tenant@tenant.test" }, mails[0].Recipients);
                 Assert.Contains("Lease Code: L1", mails[0].Data);
+                Assert.Contains("Will expire after 2 days", mails[0].Data);
                 Assert.Single(new UserTrackerDAO().GetBy("Reminder BeforeBy", lease.Id));
                 Assert.Empty(new UserTrackerDAO().GetBy("Reminder BeforeBy", notDue.Id));
             }

@@ -197,15 +197,16 @@ namespace Enterprise.Tests.Settings
         }
 
         /// <summary>
-        /// The folder of a service's files laid beside the program, as its installer lays it.
-        /// Registering copies them under C:/ (relative to the working folder here).
+        /// The folder of a service's files as the build lays it beside the program (name/), put
+        /// where the code names it here: BaseDirectory + name, xunit's domain giving no closing
+        /// slash. Registering copies them under C:/ (relative to the working folder here).
         /// </summary>
         static string LayService(string name)
         {
-            // As the code names it: BaseDirectory + name (xunit's domain gives no closing slash).
             string folder = AppDomain.CurrentDomain.BaseDirectory + name;
             Directory.CreateDirectory(folder);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name + ".exe"), Path.Combine(folder, name + ".exe"), true);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name)))
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)), true);
             return folder;
         }
 
