@@ -301,6 +301,8 @@ namespace Enterprise.Tests.AppServer
                 var view = (GridView)FormDriver.Find<DevExpress.XtraGrid.GridControl>(f, "gcPrintDialog").MainView;
                 listed = Enumerable.Range(0, view.RowCount).Select(i => ((ReportVO)view.GetRow(i)).FormID + ":" + ((ReportVO)view.GetRow(i)).LocalName).ToArray();
                 FormDriver.Click(f, "tsPrintDialog", "btnSave");
+                // The driver's timer sees the alert before the dialog (its owner) closes.
+                for (var until = DateTime.Now.AddSeconds(1); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
                 f.Close();
             });
             run(driver, host =>
@@ -310,9 +312,10 @@ namespace Enterprise.Tests.AppServer
                 index.Close();
             }, "frmTemplateIndex");
 
-            // The form's saved report, then the blank row for a new layout; Save raises no error.
+            // The form's saved report, then the blank row for a new layout; Save, the report having
+            // no layout file, is refused with the refusal's own message (name, new line, text).
             Assert.Equal(new[] { "frmTemplateIndex:Template list", "frmTemplateIndex:" }, listed);
-            Assert.DoesNotContain(driver.Closed, c => c.StartsWith("Form: Error"));
+            Assert.Contains(driver.Closed, c => c.StartsWith("Form: Error") && c.Contains("\n"));
         }
 
         private static System.Collections.Generic.IEnumerable<Control> descendants(Control c) =>
