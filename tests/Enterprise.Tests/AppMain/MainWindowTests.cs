@@ -302,6 +302,13 @@ namespace Enterprise.Tests.AppMain
             Assert.Equal(given, seen);
         }
 
+        /// <summary>Lets the driver's timer close the alerts a save shows, so none outlives the test.</summary>
+        static void Settle()
+        {
+            for (var until = DateTime.Now.AddMilliseconds(600); DateTime.Now < until; Thread.Sleep(20))
+                Application.DoEvents();
+        }
+
         [Fact]
         public void UserEditedThroughItsFormKeepsItsCashSaleAccount()
         {
@@ -336,6 +343,7 @@ namespace Enterprise.Tests.AppMain
                 var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(index, "gvUsers");
                 view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((UserVO)view.GetRow(i)).UserName == userName);
                 FormDriver.Click(index, "tsUsersIndex", "btnEdit");
+                Settle();
             }, driver);
 
             var users = global::Data.DAO.UserDAO.GetBy("");
@@ -400,6 +408,7 @@ namespace Enterprise.Tests.AppMain
                 var tree = Field<TreeList>(index, "treeListMenu");
                 tree.FocusedNode = tree.GetNodeList().Single(n => (string)n.GetValue("FormID") == "Accounts_Page");
                 FormDriver.Click(index, "tsMenuIndex", "btnEdit");
+                Settle();
             }, driver);
             Assert.True(new global::Data.DAO.UserAccess.MenuDAO().GetMenu("Accounts_Page").EnglishName == "Books", string.Join(" | ", driver.Closed));
         }
