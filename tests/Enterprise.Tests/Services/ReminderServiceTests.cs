@@ -65,6 +65,7 @@ namespace Enterprise.Tests.Services
                 Assert.Equal(new[] { "erp@company.test" }, mails[0].Recipients);
                 Assert.Equal(new[] { "tenant@tenant.test" }, mails[1].Recipients);
                 Assert.Contains("Lease Code: L1", mails[1].Data);
+                Assert.Contains("Will expire after 2 days", mails[1].Data);
                 Assert.Single(new UserTrackerDAO().GetBy("Reminder BeforeBy", lease.Id));
                 Assert.Empty(new UserTrackerDAO().GetBy("Reminder BeforeBy", notDue.Id));
             }
