@@ -337,7 +337,8 @@ namespace DevExpress.XtraBars.Ribbon
                 {
                     if (!group.Visible) continue;
                     var box = new GroupBox { Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Tag = group };
-                    var buttons = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false };
+                    // Placed, not docked: an auto-sized box grows to its children's bounds only.
+                    var buttons = new FlowLayoutPanel { Location = box.DisplayRectangle.Location, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false };
                     foreach (BarItemLink link in group.ItemLinks)
                     {
                         HookItem(link.Item);

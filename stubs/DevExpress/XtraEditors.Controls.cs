@@ -310,6 +310,15 @@ namespace DevExpress.XtraEditors
         public object Tag { get; set; }
         public string Text { get { return Elements.Count > 0 ? Elements[0].Text : text; } set { if (Elements.Count > 0) Elements[0].Text = value; else text = value; } }
         string text;
+        /// <summary>What the tile shows: its elements' texts, else those of its first frame.</summary>
+        internal string ShownText
+        {
+            get
+            {
+                var elements = Elements.Count > 0 || Frames.Count == 0 ? Elements : Frames[0].Elements;
+                return elements.Count > 0 ? string.Join(Environment.NewLine, elements.Select(e => e.Text)) : text;
+            }
+        }
         public bool Checked { get; set; }
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
@@ -380,7 +389,7 @@ namespace DevExpress.XtraEditors
                 foreach (TileItem item in g.Items)
                 {
                     if (!item.Visible) continue;
-                    var b = new Button { Text = item.Text, Tag = item, Enabled = item.Enabled, Size = new Size(item.ItemSize == TileItemSize.Wide || item.ItemSize == TileItemSize.Large ? ItemSize * 2 : ItemSize, ItemSize), BackgroundImage = item.BackgroundImage, BackgroundImageLayout = ImageLayout.Zoom };
+                    var b = new Button { Text = item.ShownText, Tag = item, Enabled = item.Enabled, Size = new Size(item.ItemSize == TileItemSize.Wide || item.ItemSize == TileItemSize.Large ? ItemSize * 2 : ItemSize, ItemSize), BackgroundImage = item.BackgroundImage, BackgroundImageLayout = ImageLayout.Zoom };
                     if (!item.AppearanceItem.Normal.BackColor.IsEmpty) b.BackColor = item.AppearanceItem.Normal.BackColor;
                     if (!item.AppearanceItem.Normal.ForeColor.IsEmpty) b.ForeColor = item.AppearanceItem.Normal.ForeColor;
                     b.Click += (s, e) => { var t = (TileItem)((Button)s).Tag; SelectedItem = t; t.RaiseClick(this); };

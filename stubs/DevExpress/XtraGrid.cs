@@ -1009,6 +1009,8 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumn column = focusedColumn ?? VisibleColumns.FirstOrDefault();
             int rowHandle = focusedRowHandle;
             if (activeEditor != null || grid == null || !IsValidRowHandle(rowHandle) || !CanEdit(column)) return;
+            // The editor opens in the focused cell: with none focused yet, the first column's.
+            if (focusedColumn == null) FocusedColumn = column;
             var cancel = new CancelEventArgs();
             ShowingEditor?.Invoke(this, cancel);
             if (cancel.Cancel) return;
@@ -1026,8 +1028,12 @@ namespace DevExpress.XtraGrid.Views.Base
             activeEditor = editor;
             editorColumn = column;
             editorRow = rowHandle;
-            control.Bounds = grid.GetCellDisplayRectangle(dc.Index, rowHandle, false);
-            grid.Controls.Add(control);
+            // The editor sits on the grid control (its Parent, as callers read it), over the cell.
+            Rectangle cell = grid.GetCellDisplayRectangle(dc.Index, rowHandle, false);
+            cell.Offset(grid.Location);
+            control.Bounds = cell;
+            grid.Parent.Controls.Add(control);
+            control.BringToFront();
             // The view's KeyDown sees the editor's keys first, as DevExpress raises it.
             control.KeyDown += (s, e) => RaiseKeyDown(e);
             control.Leave += (s, e) => { if (activeEditor == s) control.BeginInvoke((Action)(() => { if (activeEditor == s) CloseEditor(); })); };

@@ -308,6 +308,7 @@ namespace DevExpress.XtraTreeList
             Nodes = new TreeListNodes(this, null);
             Tree = new TreeView { Dock = DockStyle.Fill, HideSelection = false, FullRowSelect = true };
             Controls.Add(Tree);
+            Controls.Add(CheckColumns);
             Tree.AfterSelect += (s, e) => { if (!filling) FocusedNode = e.Node?.Tag as TreeListNode; };
             Tree.AfterExpand += (s, e) => AfterExpand?.Invoke(this, new NodeEventArgs((TreeListNode)e.Node.Tag));
             Tree.AfterCollapse += (s, e) => AfterCollapse?.Invoke(this, new NodeEventArgs((TreeListNode)e.Node.Tag));
@@ -372,7 +373,23 @@ namespace DevExpress.XtraTreeList
                 focusedNode = value;
                 filling = true;
                 try { Tree.SelectedNode = value?.View; } finally { filling = false; }
+                ShowCheckColumns();
                 FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value));
+            }
+        }
+        /// <summary>The focused node's editable check columns, one box each, as the real tree's check cells.</summary>
+        internal readonly FlowLayoutPanel CheckColumns = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
+        void ShowCheckColumns()
+        {
+            foreach (Control c in CheckColumns.Controls.Cast<Control>().ToList()) c.Dispose();
+            var node = focusedNode;
+            if (node == null || !OptionsBehavior.Editable || OptionsBehavior.ReadOnly) return;
+            foreach (var column in Columns.Where(c => c.Visible && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly).OrderBy(c => c.VisibleIndex))
+            {
+                if (!(node.GetValue(column) is bool value)) continue;
+                var box = new CheckBox { Text = column.Caption ?? column.FieldName, Checked = value, AutoSize = true, Tag = column };
+                box.CheckedChanged += (s, e) => node.SetValue(column, box.Checked);
+                CheckColumns.Controls.Add(box);
             }
         }
         public TreeListColumn FocusedColumn { get; set; }
@@ -485,7 +502,8 @@ namespace DevExpress.XtraTreeList
         {
             if (!string.IsNullOrEmpty(CheckBoxFieldName) && node.Record != null) { bool was = filling; filling = true; try { node.View.Checked = DataSourceRows.GetValue(node.Record, CheckBoxFieldName) is bool b && b; } finally { filling = was; } }
             var visible = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
-            node.View.Text = string.Join("   ", visible.Select(c => VirtualTreeGetCellValue != null ? Convert.ToString(CellData(node, c)) : node.GetDisplayText(c)));
+            // A bound or appended node shows its own values; only a virtual one (no record, no values) asks VirtualTreeGetCellValue.
+            node.View.Text = string.Join("   ", visible.Select(c => VirtualTreeGetCellValue != null && node.Record == null && node.Values == null ? Convert.ToString(CellData(node, c)) : node.GetDisplayText(c)));
             if (GetStateImage != null) { var e = new GetStateImageEventArgs(node); GetStateImage(this, e); node.StateImageIndex = e.NodeImageIndex; node.View.StateImageIndex = e.NodeImageIndex < (Tree.StateImageList?.Images.Count ?? 0) ? e.NodeImageIndex : -1; }
             if (GetSelectImage != null)
             {

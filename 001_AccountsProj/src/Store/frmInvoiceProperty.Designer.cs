@@ -214,6 +214,8 @@ namespace AccountsProj.Store
             this.btnUp.Name = "btnUp";
             this.pnlDesignerFlow.Controls.Add(this.btnUp);
             this.dgGridFields.Name = "dgGridFields";
+            // The rows are the invoice type's fields, filled by the form; none is added by the user.
+            this.dgGridFields.AllowUserToAddRows = false;
             this.pnlDesignerFlow.Controls.Add(this.dgGridFields);
             this.cbPricePolicy.Name = "cbPricePolicy";
             this.pnlDesignerFlow.Controls.Add(this.cbPricePolicy);

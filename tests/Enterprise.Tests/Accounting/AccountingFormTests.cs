@@ -84,6 +84,8 @@ namespace Enterprise.Tests.Accounting
                 stage = "Assets";
                 FormDriver.Click(index, "tsAccountIndex", "btnAdd");
                 Focus(index, "Assets");
+                // The node shows its account's name.
+                Assert.Contains("Assets", Field<TreeList>(index, "treeListAccounts").Controls.OfType<TreeView>().Single().SelectedNode.Text);
                 stage = "Cash";
                 FormDriver.Click(index, "tsAccountIndex", "btnAdd");
                 AccountVO cash = Accounts(index).Single(o => o.EnglishName == "Cash");
@@ -282,7 +284,9 @@ namespace Enterprise.Tests.Accounting
             RunFromMenu<frmBankIndex>("frmBankIndex", bankDriver, index =>
             {
                 FormDriver.Click(index, "tsBankIndex", "btnAdd");
-                bank = Rows<BankVO>(index, "gvBankIndex").Single(o => o.LocalName == "National Bank");
+                // The list holds the saved bank alone, no blank row.
+                bank = Rows<BankVO>(index, "gvBankIndex").Single();
+                Assert.Equal("National Bank", bank.LocalName);
             });
             Assert.Equal(bankAccount.Id, bank.Account.Id);
 

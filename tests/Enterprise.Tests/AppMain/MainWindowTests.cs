@@ -110,6 +110,51 @@ namespace Enterprise.Tests.AppMain
             Assert.Equal(built.Count, new global::Data.DAO.UserAccess.MenuDAO().GetMenuForLogin().Count);
         }
 
+        [Fact]
+        public void EveryRibbonButtonIsShownWholeInItsGroup()
+        {
+            var cut = new List<string>();
+            RunDashBoard(dash =>
+            {
+                foreach (TabPage page in Ribbon(dash).TabPages)
+                {
+                    Ribbon(dash).SelectedTab = page;
+                    Application.DoEvents();
+                    foreach (GroupBox box in page.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<GroupBox>()))
+                        foreach (Button button in box.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).Where(b => b.Visible))
+                        {
+                            var shown = box.RectangleToClient(button.RectangleToScreen(button.ClientRectangle));
+                            if (!box.ClientRectangle.Contains(shown))
+                                cut.Add(page.Text + "/" + box.Text + "/" + button.Text);
+                        }
+                }
+            });
+            Assert.Empty(cut);
+        }
+
+        [Fact]
+        public void InvoiceTypeAddedThroughTheInvoiceTypesScreen()
+        {
+            var driver = new FormDriver().KeepOpen("frmInvoicePropertyIndex").On("frmInvoiceProperty", property =>
+            {
+                Field<TextBox>(property, "tbCode").Text = "TYP";
+                Field<TextBox>(property, "tbLocalName").Text = Field<TextBox>(property, "tbEnglishName").Text = "Cash Sale";
+                Field<ToolStrip>(property, "tsInvoicePropertyItem").Items["btnSave"].PerformClick();
+                // The save's alert is shown on the form: let the driver see it before the form closes.
+                for (var until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; Thread.Sleep(20)) Application.DoEvents();
+                property.Close();
+            });
+            RunDashBoard(dash =>
+            {
+                Click(dash, "frmInvoicePropertyIndex");
+                var index = dash.MdiChildren.OfType<global::AccountsProj.Store.frmInvoicePropertyIndex>().Single();
+                FormDriver.Click(index, "tsInvoicePropertyIndex", "btnAdd");
+                index.Close();
+            }, driver);
+            Assert.Contains(driver.Closed, o => o.Contains("Cash Sale was Saved successfully"));
+            Assert.Contains(new global::Data.DAO.Store.InvoicePropertiesDAO().GetBy("TYP"), o => o.EnglishName == "Cash Sale");
+        }
+
         /// <summary>
         /// What a new company enters before its screens open (frmNewCompany's job, a SQL Server one
         /// here): the local currency, through the currency screen's FDM, and the real estate
@@ -232,8 +277,15 @@ namespace Enterprise.Tests.AppMain
                 Click(dash, "frmUserTypeAuthentication");
                 var rights = dash.MdiChildren.OfType<frmUserTypeAuthentication>().Single();
                 Field<WinComboBox>(rights, "cbUserType").SelectedValue = UserVO.UserTypes.User;
-                foreach (var node in Field<TreeList>(rights, "treeListMenu").GetNodeList())
-                    node.SetValue("IsShow", given.Contains((string)node.GetValue("Menu.FormID")));
+                // Each node focused in the tree, its Show box ticked or cleared as the user would.
+                var tree = Field<TreeList>(rights, "treeListMenu");
+                foreach (var node in tree.GetNodeList())
+                {
+                    tree.FocusedNode = node;
+                    var show = tree.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<CheckBox>().Single(c => c.Text == "Show");
+                    if (show.Checked != given.Contains((string)node.GetValue("Menu.FormID")))
+                        show.Checked = !show.Checked;
+                }
                 FormDriver.Click(rights, "tsUserTypeAuthentication", "btnSave");
                 rights.Close();
                 // A user of that type, added through the users' index.

@@ -334,13 +334,17 @@ namespace Enterprise.Tests.AppServer
                 var window = new Form { Width = 800, Height = 600 };
                 window.Controls.Add(board);
                 var tiles = new List<Connection>();
+                string shown = null;
                 new FormDriver().Run(window, () =>
                 {
                     var tileControl = FormDriver.Find<DevExpress.XtraEditors.TileControl>(board, "tileControl1");
                     tiles.AddRange(tileControl.Groups.Cast<DevExpress.XtraEditors.TileGroup>().SelectMany(g => g.Items.Cast<DevExpress.XtraEditors.TileItem>()).Select(t => t.Tag).OfType<Connection>());
+                    // The tile shows the company's number and name and its server.
+                    shown = tileControl.Controls.OfType<Button>().Single(b => ((DevExpress.XtraEditors.TileItem)b.Tag).Tag is Connection).Text;
                     window.Close();
                 });
                 Assert.Equal(new[] { "company_tiles" }, tiles.Select(c => c.DataBaseName).ToArray());
+                Assert.Equal("1- company_tiles" + Environment.NewLine + "Server: 127.0.0.1", shown);
             }
             finally
             {

@@ -149,6 +149,10 @@ namespace Enterprise.Tests.PointOfSale
                         Invoke(pos, "searchControl_KeyDown", pos, new KeyEventArgs(Keys.Return));
                     }
                     Assert.Equal(10m, decimal.Parse(Field<Control>(pos, "tbTotal").Text));
+                    // A key typed into the lines before a cell was clicked opens no editor on a line's item code.
+                    var lines = Field<DevExpress.XtraGrid.GridControl>(pos, "gcInvoice").Controls.OfType<DataGridView>().Single(g => g.Dock == DockStyle.Fill);
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lines, new object[] { new KeyPressEventArgs('7') });
+                    Assert.Equal(10m, decimal.Parse(Field<Control>(pos, "tbTotal").Text));
                     Invoke(pos, "btnCash_ElementClick", pos, null);
                 });
 

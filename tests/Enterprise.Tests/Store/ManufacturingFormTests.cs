@@ -193,6 +193,9 @@ namespace Enterprise.Tests.Store
                 {
                     var grid = Field<GridView>(form, "gvPurchaseInvoice");
                     WaitFor(() => grid.RowCount > 0);
+                    // The line's store picked in its own editor before the item is typed.
+                    TypeCell(grid, 0, "Store", _main.Id);
+                    Assert.Equal(_main.Id, ((InvoiceItemVO)grid.GetRow(0)).Store.Id);
                     TypeCell(grid, 0, "Code", code);
                     TypeCell(grid, 0, "Quantity", quantity);
                     var tools = Field<ToolStrip>(form, "tsManufacturingInvoice");

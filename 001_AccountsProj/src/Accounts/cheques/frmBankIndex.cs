@@ -142,10 +142,6 @@ namespace AccountsProj.Accounts.cheques
             try
             {
                 _banks = _fdm.GetBanks("");
-                // The list always ends with one empty BankVO so the grid shows a blank row to type
-                // into; it is sent to the data source with the others, so the last row holds no
-                // saved bank.
-                _banks.Add(new Data.VO.Accounts.BankVO());
                 gcBankIndex.DataSource = _banks;
             }
             catch (Exception ex)
