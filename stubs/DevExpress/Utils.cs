@@ -308,11 +308,13 @@ namespace DevExpress.Utils
     namespace Behaviors
     {
         /// <summary>Attaches behaviors (drag-drop, persistence) to controls: kept, no effect.</summary>
-        public class BehaviorManager : Component
+        public class BehaviorManager : Component, ISupportInitialize
         {
             public BehaviorManager() { }
             public BehaviorManager(IContainer container) { container.Add(this); }
             readonly List<object> behaviors = new List<object>();
+            void ISupportInitialize.BeginInit() { }
+            void ISupportInitialize.EndInit() { }
         }
     }
 

@@ -295,7 +295,8 @@ namespace DevExpress.XtraEditors
                 properties.RaiseEditValueChanged(this);
             }
         }
-        public object GetSelectedDataRow() { var e = SelectedItem as Entry; return e?.Row; }
+        /// <summary>The row of EditValue: none while the lookup is unset.</summary>
+        public object GetSelectedDataRow() { return Items.Cast<Entry>().FirstOrDefault(e => DataSourceRows.Null(editValue) != null && DataSourceRows.ValuesEqual(e.Value, editValue))?.Row; }
         public void ShowPopup() { DroppedDown = true; }
         public void RefreshEditValue() { FillItems(); }
         public void ForceInitialize() { FillItems(); }
@@ -335,7 +336,8 @@ namespace DevExpress.XtraEditors
                 if (DataSourceRows.Null(editValue) != null)
                     foreach (Entry e in Items) if (DataSourceRows.ValuesEqual(e.Value, editValue)) { found = e; break; }
                 SelectedItem = found;
-                if (found == null) { SelectedIndex = -1; Text = DataSourceRows.Null(editValue) == null ? "" : ""; }
+                // No text is set: the list would select an entry whose name is empty.
+                if (found == null) SelectedIndex = -1;
             }
             finally { filling = false; }
         }

@@ -155,9 +155,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             customizationForm = form;
             form.Show(GridControl?.FindForm());
         }
-        /// <summary>The edit form shows the focused cell's editor in place.</summary>
+        /// <summary>The edit form shows the focused cell's editor in place; closing it saves the row's edits (RowUpdated).</summary>
         public void ShowEditForm() { ShowEditor(); }
-        public void CloseEditForm() { CloseEditor(); }
+        public void CloseEditForm() { CloseEditor(); if (RowEdited) UpdateCurrentRow(); }
     }
 
     #region Event args

@@ -587,6 +587,8 @@ namespace DevExpress.XtraGrid.Views.Base
             finally { InternalChange = false; }
             RefreshData();
         }
+        bool rowEdited;
+        internal bool RowEdited { get { return rowEdited; } }
         public bool UpdateCurrentRow()
         {
             if (!PostEditor()) return false;
@@ -595,6 +597,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 var e = new ValidateRowEventArgs(focusedRowHandle, GetFocusedRow());
                 ValidateRow?.Invoke(this, e);
                 if (!e.Valid) return false;
+                rowEdited = false;
                 RowUpdated?.Invoke(this, new RowObjectEventArgs(focusedRowHandle, GetFocusedRow()));
             }
             return true;
@@ -901,6 +904,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (value != GridControl.InvalidRowHandle && value != GridControl.NewItemRowHandle && !IsValidRowHandle(value)) value = rows.Count == 0 ? GridControl.InvalidRowHandle : value < 0 ? 0 : rows.Count - 1;
                 if (value == focusedRowHandle) { SelectCurrentCell(); return; }
                 CloseEditor();
+                // A row whose cells were edited is posted when the focus leaves it.
+                if (rowEdited) { UpdateCurrentRow(); rowEdited = false; }
                 int prev = focusedRowHandle;
                 focusedRowHandle = value;
                 SelectCurrentCell();
@@ -1058,6 +1063,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 object converted = type == typeof(object) ? value : DataSourceRows.ConvertTo(value, type);
                 activeEditor.IsModified = false;
                 SetRowCellValue(editorRow, editorColumn, converted);
+                rowEdited = true;
             }
             return true;
         }

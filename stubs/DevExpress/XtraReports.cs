@@ -149,7 +149,9 @@ namespace DevExpress.XtraReports.UI
 
         public static XtraReport FromFile(string path, bool loadState)
         {
-            var report = new XtraReport { SourceFile = path, layout = File.ReadAllBytes(path), Name = Path.GetFileNameWithoutExtension(path) };
+            // No saved layout yet: an empty one, as a new report in the designer.
+            bool saved = !string.IsNullOrEmpty(path) && File.Exists(path);
+            var report = new XtraReport { SourceFile = path, layout = saved ? File.ReadAllBytes(path) : null, Name = saved ? Path.GetFileNameWithoutExtension(path) : null };
             return report;
         }
         public static XtraReport FromStream(Stream stream, bool loadState)
@@ -223,6 +225,17 @@ namespace DevExpress.XtraReports.UserDesigner
         public void OpenReport(XtraReport report) { Report = report; }
         public void OpenReport(string fileName) { Report = XtraReport.FromFile(fileName, true); FileName = fileName; }
         public void AddCommandHandler(ICommandHandler handler) { handlers.Add(handler); }
+        /// <summary>Runs command through the added handlers; a save no handler takes writes the layout to its file.</summary>
+        public void ExecCommand(ReportCommand command)
+        {
+            foreach (var handler in handlers)
+            {
+                bool useNextHandler = true;
+                if (handler.CanHandleCommand(command, ref useNextHandler)) handler.HandleCommand(command, null);
+                if (!useNextHandler) return;
+            }
+            if (command == ReportCommand.SaveFile && Report != null) { Report.SaveLayout(FileName ?? Report.SourceFile); ReportState = ReportState.Saved; }
+        }
     }
     public class DesignerLoadedEventArgs : EventArgs
     {
@@ -233,7 +246,19 @@ namespace DevExpress.XtraReports.UserDesigner
     /// <summary>The report designer window: a form holding one XRDesignPanel.</summary>
     public class XRDesignForm : Form
     {
-        public XRDesignForm() { Text = "Report Designer"; Size = new Size(900, 650); Controls.Add(DesignPanel); DesignPanel.Dock = DockStyle.Fill; }
+        public XRDesignForm()
+        {
+            Text = "Report Designer"; Size = new Size(900, 650); Controls.Add(DesignPanel); DesignPanel.Dock = DockStyle.Fill;
+            var tools = new ToolStrip { Dock = DockStyle.Top };
+            var save = new ToolStripButton("Save") { Name = "btnSave" };
+            tools.Items.Add(save);
+            save.Click += (s, e) =>
+            {
+                try { (DesignMdiController.ActiveDesignPanel ?? DesignPanel).ExecCommand(ReportCommand.SaveFile); }
+                catch (Exception ex) { MessageBox.Show(this, ex.Message, Text); }
+            };
+            Controls.Add(tools);
+        }
         public XRDesignPanel DesignPanel { get; } = new XRDesignPanel();
         public XRDesignMdiController DesignMdiController { get; } = new XRDesignMdiController();
         public void OpenReport(XtraReport report) { DesignPanel.OpenReport(report); }

@@ -95,7 +95,7 @@ namespace AppServer.Commons
                     }
                     break;
                 case "btnPrint":
-
+                    currentObj = _list;
                     break;
                 case "btnRefresh":
                     refreshGrid();

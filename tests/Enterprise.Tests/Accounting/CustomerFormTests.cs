@@ -128,6 +128,8 @@ namespace Enterprise.Tests.Accounting
                 FocusNode(list, "North");
                 Assert.Equal("Sami Omar", Rows<RepresentativeVO>(list, "gvRepresentative").Single().EnglishName);
                 Assert.Equal(north, new FDM.Accounts.Representative.RepresentativeFDM().GetRepresentativeBy(sami.Id).Parent.Id);
+                // No customer was picked in its customer box: none is saved.
+                Assert.Null(new FDM.Accounts.Representative.RepresentativeFDM().GetRepresentativeBy(sami.Id).CustomerSupplier);
 
                 FocusRow<RepresentativeVO>(list, "gvRepresentative", o => o.Id == sami.Id);
                 FormDriver.Click(list, "tsRepresentative", "btnDelete");

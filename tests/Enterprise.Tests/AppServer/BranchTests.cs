@@ -74,6 +74,51 @@ namespace Enterprise.Tests.AppServer
             Assert.Equal("South Branch", nameAfterEdit);
             Assert.Equal(-1, rowsAfterDelete);
         }
+
+        /// <summary>Types value into the row's cell through its editor, as the user would.</summary>
+        static void TypeCell(GridView view, int row, string column, object value)
+        {
+            view.FocusedRowHandle = row;
+            view.FocusedColumn = view.Columns[column];
+            view.ShowEditor();
+            view.EditingValue = value;
+            view.CloseEditor();
+        }
+
+        [Fact]
+        public void BranchListPrintsThroughALayoutDesignedInThePrintDialog()
+        {
+            bool designed = false;
+            var driver = new FormDriver().On("XRDesignForm", designer =>
+            {
+                designed = true;
+                designer.Controls.OfType<ToolStrip>().Single().Items["btnSave"].PerformClick();
+                designer.Close();
+            }).On("frmPrintDialog", dialog =>
+            {
+                // The blank row of a company with no layout: named and saved, which opens the designer on an empty layout; then printed.
+                var view = (GridView)FormDriver.Find<GridControl>(dialog, "gcPrintDialog").MainView;
+                TypeCell(view, view.RowCount - 1, "LocalName", "Branches");
+                FormDriver.Click(dialog, "tsPrintDialog", "btnSave");
+                FormDriver.Click(dialog, "tsPrintDialog", "btnPrint");
+                for (var until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                dialog.Close();
+            });
+            // The layouts are written to Reports beside the program, here the test runner.
+            System.IO.Directory.CreateDirectory(Application.StartupPath + "/Reports");
+            var index = new frmBranchIndex();
+            driver.Run(index, () =>
+            {
+                FormDriver.Click(index, "tsBranch", "btnPrint");
+                index.Close();
+            });
+            Assert.True(designed, string.Join(" | ", driver.Closed));
+            Assert.DoesNotContain(driver.Closed, c => c.StartsWith("Form: Error") || c.Contains("Value cannot be null"));
+            // The preview of the saved layout, named after its file.
+            Assert.Contains(driver.Closed, c => c.StartsWith("Form: frmBranchIndex_Branches"));
+            var saved = new global::Data.DAO.Commons.ReportDAO().GetReportsBy("frmBranchIndex", null, null).Single(r => r.LocalName == "Branches");
+            Assert.True(System.IO.File.Exists(saved.ReportPath), saved.ReportPath);
+        }
     }
 
     /// <summary>

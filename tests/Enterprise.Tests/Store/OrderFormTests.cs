@@ -200,5 +200,42 @@ namespace Enterprise.Tests.Store
             Assert.Equal(0m, saved.OrderItems.Single().QuantityLeft);
             Assert.Equal(-3m, Balance(pen));
         }
+
+        [Fact]
+        public void TouchOrderScreenOpensForATouchOrderType()
+        {
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            var driver = new FormDriver().KeepOpen("frmOrderPropertyIndex").KeepOpen("frmOrderTouch")
+                .On("frmOrderProperty", f =>
+                {
+                    FormDriver.Find<TextBox>(f, "tbCode").Text = "TO";
+                    FormDriver.Find<TextBox>(f, "tbEnglishName").Text = FormDriver.Find<TextBox>(f, "tbLocalName").Text = "Table Order";
+                    FormDriver.Find<ComboBox>(f, "cbOrderType").SelectedItem = OrderVO.OrderTypes.Sale;
+                    FormDriver.Find<ComboBox>(f, "cbOrderKind").SelectedItem = OrderVO.Kinds.Order;
+                    FormDriver.Find<CheckBox>(f, "chkIsTouchScreen").Checked = true;
+                    Field<ToolStrip>(f, "tsProperty").Items["btnSave"].PerformClick();
+                    f.Close();
+                });
+            bool shown = false;
+            driver.Run(host, () =>
+            {
+                try
+                {
+                    new frmRunForm().ShowForm("frmOrderPropertyIndex", host);
+                    var index = Application.OpenForms.OfType<frmOrderPropertyIndex>().Last();
+                    Field<ToolStrip>(index, "tsOrderPropertyIndex").Items["btnAdd"].PerformClick();
+                    var property = ((IList<OrderPropertiesVO>)Field<DevExpress.XtraGrid.GridControl>(index, "gcOrderPropertyIndex").DataSource).Single(o => o.Code == "TO");
+                    index.Close();
+
+                    new frmRunForm().ShowForm("frmOrder", host, property.Id);
+                    var touch = Application.OpenForms.OfType<frmOrderTouch>().Single();
+                    shown = touch.Visible;
+                    touch.Close();
+                }
+                finally { host.Close(); }
+            }, 60);
+            host.Dispose();
+            Assert.True(shown, string.Join(" | ", driver.Closed));
+        }
     }
 }

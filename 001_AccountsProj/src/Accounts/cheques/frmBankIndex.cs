@@ -265,8 +265,8 @@ namespace AccountsProj.Accounts.cheques
                     }
                     break;
                 case "btnPrint":
-                    // Printing here only sets currentObj to the current list, the blank trailing
-                    // row included, for the base form's print handling.
+                    // Printing here only sets currentObj to the current list, for the base
+                    // form's print handling.
                     currentObj = _banks;
                     break;
                 case "btnPrintDefault":
