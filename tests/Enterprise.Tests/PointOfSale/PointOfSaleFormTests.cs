@@ -20,7 +20,8 @@ namespace Enterprise.Tests.PointOfSale
     /// <summary>
     /// The point of sale through its screens under Xvfb, opened as frmRunForm opens them: a sale on
     /// frmPointOfSale paid in cash (frmCashPayment), the till's cash up type added through
-    /// frmCashUpProperties / frmCashUpProperty and the sale cashed up through frmCashUp; a card
+    /// frmCashUpProperties / frmCashUpProperty and the sale cashed up through frmCashUp by a cashier
+    /// of a branch; a card
     /// payment (frmCreditCardPayment) that the VeriFone stand-in declines leaves the sale unsaved.
     /// </summary>
     public class PointOfSaleFormTests : IClassFixture<TestDatabase>
@@ -39,21 +40,12 @@ namespace Enterprise.Tests.PointOfSale
             // The company, made at setup, holds the settings (such as the pharmacy link) a sale reads.
             var company = new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "الشركة", EnglishName = "Company", Type = global::Data.VO.Commons.BranchVO.Types.Company };
             new UserDAO().Persist(company);
-            new UserDAO().Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
+            Enterprise.Tests.Settings.SettingsFormTests.SaveInvoiceSettings(global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc);
             _cashier = new UserVO { LocalName = "كاشير", EnglishName = "Cashier", UserName = "cashier", Password = "1", UserType = UserVO.UserTypes.Admin };
             new UserDAO().Persist(_cashier);
             AppBaseEntity.UserCurrentStatic = _cashier;
-            // The local currency that vouchers are written in.
-            var currencyFDM = new CurrencyFDM();
-            foreach (var type in new[] { CurrencyVO.Types.Local, CurrencyVO.Types.Main })
-            {
-                CurrencyVO currency = currencyFDM.GetNew();
-                currency.LocalName = currency.EnglishName = type.ToString();
-                currency.Type = type;
-                currency.Price = 1;
-                currencyFDM.Persist(currency);
-                if (type == CurrencyVO.Types.Local) _local = currency;
-            }
+            // The local currency that vouchers are written in (the new-company wizard's).
+            _local = new CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
             var accountFDM = new AccountFDM();
             AccountVO root = accountFDM.GetNewAccount(null);
             root.LocalName = root.EnglishName = "Assets";
@@ -63,6 +55,8 @@ namespace Enterprise.Tests.PointOfSale
             _cash = account(accountFDM, root, "Till");
             _sales = account(accountFDM, root, "Sales");
             _cashier.CashSale = _cash;
+            // A cashier of a branch: the cash up counts the invoices of the cashier's branch.
+            _cashier.Branch = company;
             new UserDAO().Persist(_cashier);
 
             var storeDao = new StoreDAO();
@@ -161,12 +155,13 @@ namespace Enterprise.Tests.PointOfSale
             Assert.Equal(10m, sale.InvoiceTotalNet);
             Assert.Equal(InvoiceVO.InvoiceTypes.Cash, sale.Type);
 
-            // The till's cash up type, added through its list's Add button.
+            // The till's cash up type, added through its list's Add button; a new type shows the invoices.
+            bool showsInvoices = false;
             Drive<frmCashUpProperties>(new FormDriver().On("frmCashUpProperty", f =>
                 {
                     Field<Control>(f, "tbCode").Text = "T1";
                     Field<Control>(f, "tbEnglishName").Text = Field<Control>(f, "tbLocalName").Text = "Shop till";
-                    Field<CheckBox>(f, "cbShowInvoices").Checked = true;
+                    showsInvoices = Field<CheckBox>(f, "cbShowInvoices").Checked;
                     var chosen = Field<CashUpPropertyVO>(f, "_cashUpProperty");
                     chosen.AccountCash = chosen.AccountSurplus = chosen.AccountShortage = _cash;
                     FormDriver.Click(f, "tsfrmCashUpProperty", "btnSave");
@@ -181,6 +176,7 @@ namespace Enterprise.Tests.PointOfSale
                     Assert.Contains("T1", Enumerable.Range(0, grid.RowCount).Select(i => ((CashUpPropertyVO)grid.GetRow(i)).Code));
                 });
 
+            Assert.True(showsInvoices);
             var till = new CashUpPropertyDAO().GetCashupPropertiesBy("T1").Single();
             CashUpVO cashUp = null;
             seen = Drive<frmCashUp>(new FormDriver(), () => new frmCashUp().CashUpShow(new CashUpPropertyDAO().GetById(till.Id)), form =>

@@ -56,18 +56,10 @@ namespace Enterprise.Tests.Store
             // As the login (UserBE) does: the signed-in user carries the company.
             user.Company = _company;
             AppBaseEntity.UserCurrentStatic = user;
-            new UserDAO().Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
+            Enterprise.Tests.Settings.SettingsFormTests.SaveInvoiceSettings(global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc);
             new UserDAO().Persist(new global::Data.VO.Settings.TaxSettingVO { TaxEnable = true, LockTransactions = new DateTime(2000, 1, 1) });
-            var currencyFDM = new CurrencyFDM();
-            foreach (var type in new[] { CurrencyVO.Types.Local, CurrencyVO.Types.Main })
-            {
-                CurrencyVO currency = currencyFDM.GetNew();
-                currency.LocalName = currency.EnglishName = type.ToString();
-                currency.Type = type;
-                currency.Price = 1;
-                currencyFDM.Persist(currency);
-                if (type == CurrencyVO.Types.Local) _local = currency;
-            }
+            // The local currency of the new-company wizard.
+            _local = new CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
             var accountFDM = new AccountFDM();
             AccountVO root = accountFDM.GetNewAccount(null);
             root.LocalName = root.EnglishName = "Ledger";
@@ -177,9 +169,9 @@ namespace Enterprise.Tests.Store
         /// <summary>
         /// Opens the manufacturing types (which make the default type on their first opening) and
         /// frmManufacturingInvoice as frmRunForm does, types the product code and quantity into the
-        /// product grid and clicks Save; returns what the driver closed.
+        /// product grid (and the date, when given) and clicks Save; returns what the driver closed.
         /// </summary>
-        static List<string> Manufacture(string code, decimal quantity)
+        static List<string> Manufacture(string code, decimal quantity, DateTime? date = null)
         {
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
             var driver = new FormDriver().KeepOpen("frmManufacturingInvoice");
@@ -198,6 +190,7 @@ namespace Enterprise.Tests.Store
                     Assert.Equal(_main.Id, ((InvoiceItemVO)grid.GetRow(0)).Store.Id);
                     TypeCell(grid, 0, "Code", code);
                     TypeCell(grid, 0, "Quantity", quantity);
+                    if (date != null) Field<WinDateTime>(form, "dtInvoiceDate").Value = date.Value;
                     var tools = Field<ToolStrip>(form, "tsManufacturingInvoice");
                     tools.Items["btnSave"].PerformClick();
                     // A refusal shows an alert, which the driver closes on its next tick.
@@ -220,17 +213,20 @@ namespace Enterprise.Tests.Store
         public void ManufacturingInvoiceConsumesTheRawItemsAndBringsInTheProduct()
         {
             ItemVO[] items = product("CHAIR");
-            Manufacture("CHAIR", 3);
+            Manufacture("CHAIR", 3, new DateTime(2023, 1, 16));
             Assert.Equal(1, Saved(items[2]));
             Assert.Equal(new[] { 20m - 3 * 4, 20m - 3 * 2, 3m }, items.Select(Balance));
+            // Both halves, the product brought in and the raw items consumed, on the date typed.
+            var made = RepositoryBase.Session.Query<ManufacturingInvoiceVO>().ToList().Single(o => o.PurchaseInvoice.InvoiceItems.Any(i => i.Item?.Id == items[2].Id));
+            Assert.Equal(new[] { new DateTime(2023, 1, 16), new DateTime(2023, 1, 16) }, new[] { made.PurchaseInvoice.InvoiceDate.Date, made.SaleInvoice.InvoiceDate.Date });
         }
 
         [Fact]
         public void ManufacturingIsRefusedWhenARawItemThatMayNotGoBelowZeroLacksStock()
         {
-            new global::Data.DAO.Commons.MessageDAO().Persist(new MessageVO { Number = (int)Business.BEException.MessageNumber.NoQuantityInStock, LocalName = "No stock", EnglishName = "No quantity in stock" });
+            // The refusal shows its message text, stored by the new-company wizard.
             ItemVO[] items = product("TABLE", true);
-            Assert.Contains(Manufacture("TABLE", 6), o => o.Contains("No quantity in stock"));
+            Assert.Contains(Manufacture("TABLE", 6), o => o.Contains("The Quantity of the Item is out of stock"));
             Assert.Equal(0, Saved(items[2]));
             Assert.Equal(new[] { 20m, 20m, 0m }, items.Select(Balance));
         }

@@ -19,7 +19,7 @@ using Xunit;
 namespace Enterprise.Tests.Store
 {
     /// <summary>
-    /// Orders: an order type added through frmOrderPropertyIndex, an order taken in
+    /// Orders: an order type added through frmOrderPropertyIndex (in the currency chosen on it), an order taken in
     /// frmOrder as frmRunForm opens it for that type (items picked through frmServerSelect) and
     /// converted into a sales invoice through frmInvoice's "sales order" type and frmOrderSelect;
     /// the stock and the order's delivered quantity read back through the DAOs.
@@ -41,19 +41,10 @@ namespace Enterprise.Tests.Store
             _user = new UserVO { LocalName = "أمين", EnglishName = "Keeper", UserName = "keeper", Password = "1", UserType = UserVO.UserTypes.Admin };
             new UserDAO().Persist(_user);
             AppBaseEntity.UserCurrentStatic = _user;
-            new UserDAO().Persist(new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "الشركة", EnglishName = "Company", Type = global::Data.VO.Commons.BranchVO.Types.Company });
-            new UserDAO().Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
+            Enterprise.Tests.Settings.SettingsFormTests.SaveInvoiceSettings(global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc);
             new UserDAO().Persist(new global::Data.VO.Settings.TaxSettingVO { TaxEnable = true, LockTransactions = new DateTime(2000, 1, 1) });
-            var currencyFDM = new CurrencyFDM();
-            foreach (var type in new[] { CurrencyVO.Types.Local, CurrencyVO.Types.Main })
-            {
-                CurrencyVO currency = currencyFDM.GetNew();
-                currency.LocalName = currency.EnglishName = type.ToString();
-                currency.Type = type;
-                currency.Price = 1;
-                currencyFDM.Persist(currency);
-                if (type == CurrencyVO.Types.Local) _local = currency;
-            }
+            // The local currency of the new-company wizard.
+            _local = new CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
             var accountFDM = new AccountFDM();
             AccountVO root = accountFDM.GetNewAccount(null);
             root.LocalName = root.EnglishName = "Ledger";
@@ -147,6 +138,8 @@ namespace Enterprise.Tests.Store
                     FormDriver.Find<TextBox>(f, "tbEnglishName").Text = FormDriver.Find<TextBox>(f, "tbLocalName").Text = "Sales Order";
                     FormDriver.Find<ComboBox>(f, "cbOrderType").SelectedItem = OrderVO.OrderTypes.Sale;
                     FormDriver.Find<ComboBox>(f, "cbOrderKind").SelectedItem = OrderVO.Kinds.Order;
+                    var currencies = FormDriver.Find<ComboBox>(f, "cbCurrency");
+                    currencies.SelectedIndex = currencies.Items.Cast<CurrencyVO>().ToList().FindIndex(o => o.Id != _local.Id);
                     Field<ToolStrip>(f, "tsProperty").Items["btnSave"].PerformClick();
                     f.Close();
                 })
@@ -197,6 +190,7 @@ namespace Enterprise.Tests.Store
             Assert.Contains(driver.Closed, o => o.Contains("Saved successfully"));
             var saved = new OrderDAO().GetOrderById(order.Id);
             Assert.Equal("Walk-in", saved.ClientName);
+            Assert.Equal(CurrencyVO.Types.Main, saved.Currency.Type);
             Assert.Equal(0m, saved.OrderItems.Single().QuantityLeft);
             Assert.Equal(-3m, Balance(pen));
         }

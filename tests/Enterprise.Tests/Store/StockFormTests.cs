@@ -46,19 +46,10 @@ namespace Enterprise.Tests.Store
             var user = new UserVO { LocalName = "أمين", EnglishName = "Keeper", UserName = "keeper", Password = "1", UserType = UserVO.UserTypes.Admin };
             new UserDAO().Persist(user);
             AppBaseEntity.UserCurrentStatic = user;
-            new UserDAO().Persist(new global::Data.VO.Commons.BranchVO { Code = "C1", LocalName = "الشركة", EnglishName = "Company", Type = global::Data.VO.Commons.BranchVO.Types.Company });
-            new UserDAO().Persist(new global::Data.VO.Settings.InvoiceSettingsVO { InventorySystem = global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc });
+            Enterprise.Tests.Settings.SettingsFormTests.SaveInvoiceSettings(global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc);
             new UserDAO().Persist(new global::Data.VO.Settings.TaxSettingVO { TaxEnable = true, LockTransactions = new DateTime(2000, 1, 1) });
-            var currencyFDM = new CurrencyFDM();
-            foreach (var type in new[] { CurrencyVO.Types.Local, CurrencyVO.Types.Main })
-            {
-                CurrencyVO currency = currencyFDM.GetNew();
-                currency.LocalName = currency.EnglishName = type.ToString();
-                currency.Type = type;
-                currency.Price = 1;
-                currencyFDM.Persist(currency);
-                if (type == CurrencyVO.Types.Local) _local = currency;
-            }
+            // The local currency of the new-company wizard.
+            _local = new CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
             var accountFDM = new AccountFDM();
             AccountVO root = accountFDM.GetNewAccount(null);
             root.LocalName = root.EnglishName = "Ledger";
@@ -242,6 +233,44 @@ namespace Enterprise.Tests.Store
             Assert.Equal("Blue pen", pen.EnglishName);
             Assert.Equal(15m, pen.SalePrice);
             Assert.Equal(_group.Id, pen.ItemGroup.Id);
+        }
+
+        [Fact]
+        public void ClassAddedThroughItsIndexIsPickedOnANewItem()
+        {
+            var closed = Run<frmItemAttributeIndex>(new FormDriver().On("frmItemAttribute", f =>
+            {
+                FormDriver.Find<TextBox>(f, "tbLocalName").Text = "خدمات";
+                FormDriver.Find<TextBox>(f, "tbEnglishName").Text = "Services";
+                Click(f, "tsItemAttribute", "btnSave");
+                f.Close();
+            }), "frmItemClassification", index => Click(index, "tsItemAttributeIndex", "btnAdd"));
+            Assert.Contains(closed, o => o.Contains("Saved successfully"));
+
+            string picked = null;
+            var driver = new FormDriver().On("frmServerSelect", f =>
+            {
+                Focus(Field<GridView>(f, "gvSelect"), o => ((ItemAttributeVO)o).EnglishName == "Services");
+                f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+            }).On("frmItem", f =>
+            {
+                FormDriver.Find<TextBox>(f, "tbLocalName").Text = "صيانة";
+                FormDriver.Find<TextBox>(f, "tbEnglishName").Text = "Repair";
+                var box = FormDriver.Find<WinControls.WinSelectionTextbox>(f, "stbItemClass");
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.Return) });
+                picked = box.Text;
+                Click(f, "tsItem", "btnSave");
+                f.Close();
+            });
+            Run<frmItemIndex>(driver, "frmItemIndex", index =>
+            {
+                var tree = Field<TreeList>(index, "tvItemList");
+                tree.FocusedNode = nodes(tree.Nodes).Single(n => (tree.GetDataRecordByNode(n) as StoreVO)?.Id == _group.Id);
+                Click(index, "tsItemIndex", "btnAdd");
+            });
+            Assert.Equal("Services", picked);
+            ItemVO repair = new ItemDAO().GetItemByCode(new ItemDAO().GetBy(_group.Id, "صيانة").Single().Code);
+            Assert.Equal("Services", repair.ItemClass.EnglishName);
         }
 
         [Fact]
