@@ -587,6 +587,8 @@ namespace DevExpress.XtraGrid.Views.Base
             finally { InternalChange = false; }
             RefreshData();
         }
+        bool rowEdited;
+        internal bool RowEdited { get { return rowEdited; } }
         public bool UpdateCurrentRow()
         {
             if (!PostEditor()) return false;
@@ -595,6 +597,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 var e = new ValidateRowEventArgs(focusedRowHandle, GetFocusedRow());
                 ValidateRow?.Invoke(this, e);
                 if (!e.Valid) return false;
+                rowEdited = false;
                 RowUpdated?.Invoke(this, new RowObjectEventArgs(focusedRowHandle, GetFocusedRow()));
             }
             return true;
@@ -901,6 +904,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (value != GridControl.InvalidRowHandle && value != GridControl.NewItemRowHandle && !IsValidRowHandle(value)) value = rows.Count == 0 ? GridControl.InvalidRowHandle : value < 0 ? 0 : rows.Count - 1;
                 if (value == focusedRowHandle) { SelectCurrentCell(); return; }
                 CloseEditor();
+                // A row whose cells were edited is posted when the focus leaves it.
+                if (rowEdited) { UpdateCurrentRow(); rowEdited = false; }
                 int prev = focusedRowHandle;
                 focusedRowHandle = value;
                 SelectCurrentCell();
@@ -1009,6 +1014,8 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumn column = focusedColumn ?? VisibleColumns.FirstOrDefault();
             int rowHandle = focusedRowHandle;
             if (activeEditor != null || grid == null || !IsValidRowHandle(rowHandle) || !CanEdit(column)) return;
+            // The editor opens in the focused cell: with none focused yet, the first column's.
+            if (focusedColumn == null) FocusedColumn = column;
             var cancel = new CancelEventArgs();
             ShowingEditor?.Invoke(this, cancel);
             if (cancel.Cancel) return;
@@ -1026,8 +1033,12 @@ namespace DevExpress.XtraGrid.Views.Base
             activeEditor = editor;
             editorColumn = column;
             editorRow = rowHandle;
-            control.Bounds = grid.GetCellDisplayRectangle(dc.Index, rowHandle, false);
-            grid.Controls.Add(control);
+            // The editor sits on the grid control (its Parent, as callers read it), over the cell.
+            Rectangle cell = grid.GetCellDisplayRectangle(dc.Index, rowHandle, false);
+            cell.Offset(grid.Location);
+            control.Bounds = cell;
+            grid.Parent.Controls.Add(control);
+            control.BringToFront();
             // The view's KeyDown sees the editor's keys first, as DevExpress raises it.
             control.KeyDown += (s, e) => RaiseKeyDown(e);
             control.Leave += (s, e) => { if (activeEditor == s) control.BeginInvoke((Action)(() => { if (activeEditor == s) CloseEditor(); })); };
@@ -1052,6 +1063,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 object converted = type == typeof(object) ? value : DataSourceRows.ConvertTo(value, type);
                 activeEditor.IsModified = false;
                 SetRowCellValue(editorRow, editorColumn, converted);
+                rowEdited = true;
             }
             return true;
         }

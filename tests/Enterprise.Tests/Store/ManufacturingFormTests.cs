@@ -188,6 +188,9 @@ namespace Enterprise.Tests.Store
                     WaitFor(() => grid.RowCount > 0);
                     // Posted in January 2023 (the ledger refuses later credits: TeacherVO.SetCredit).
                     Field<WinControls.WinDateTime>(form, "dtInvoiceDate").Value = new DateTime(2023, 1, 10);
+                    // The line's store picked in its own editor before the item is typed.
+                    TypeCell(grid, 0, "Store", _main.Id);
+                    Assert.Equal(_main.Id, ((InvoiceItemVO)grid.GetRow(0)).Store.Id);
                     TypeCell(grid, 0, "Code", code);
                     TypeCell(grid, 0, "Quantity", quantity);
                     if (date != null) Field<WinDateTime>(form, "dtInvoiceDate").Value = date.Value;

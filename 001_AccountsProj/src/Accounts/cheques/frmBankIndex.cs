@@ -142,10 +142,6 @@ namespace AccountsProj.Accounts.cheques
             try
             {
                 _banks = _fdm.GetBanks("");
-                // The list always ends with one empty BankVO so the grid shows a blank row to type
-                // into; it is sent to the data source with the others, so the last row holds no
-                // saved bank.
-                _banks.Add(new Data.VO.Accounts.BankVO());
                 gcBankIndex.DataSource = _banks;
             }
             catch (Exception ex)
@@ -269,8 +265,8 @@ namespace AccountsProj.Accounts.cheques
                     }
                     break;
                 case "btnPrint":
-                    // Printing here only sets currentObj to the current list, the blank trailing
-                    // row included, for the base form's print handling.
+                    // Printing here only sets currentObj to the current list, for the base
+                    // form's print handling.
                     currentObj = _banks;
                     break;
                 case "btnPrintDefault":
