@@ -114,9 +114,10 @@ namespace Business.HR
         {
            
            // Lookup lists are loaded once before the loop, so codes are matched in memory. An
-           // unknown code leaves the field null, and a null department then fails validation.
-           var departementList = new HRDictionaryDAO().GetBy("", HRDictionaryVO.EntityKinds.Department, AccountVO.NodeTypes.Main);
-            var professionList = new HRDictionaryDAO().GetBy("", HRDictionaryVO.EntityKinds.Profession, AccountVO.NodeTypes.Main);
+           // unknown code leaves the field null, and a null department then fails validation. The
+           // entries are looked up as the dictionary screen stores them and the pickers read them.
+           var departementList = new HRDictionaryDAO().GetBy("", HRDictionaryVO.EntityKinds.Department, AccountVO.NodeTypes.None);
+            var professionList = new HRDictionaryDAO().GetBy("", HRDictionaryVO.EntityKinds.Profession, AccountVO.NodeTypes.None);
             var nationalities=new NationalityDAO().GetAllNationality(""); 
 
             EmployeeVO employee = null;
