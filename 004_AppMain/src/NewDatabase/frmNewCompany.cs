@@ -416,24 +416,7 @@ namespace AppMain.NewDatabase
                 // Unlike the creation string, this one names the new database, so later sessions
                 // open directly on it.
                 connection.ConnectionString = "Data Source=" + connection.Server + ";Initial Catalog=" + connection.DataBaseName + ";User ID=" + connection.User + ";Password=" + connection.Password;
-                // add connection configuration to Server
-                Config config = new Config();
-                // Existing connections are loaded first so Save keeps them, and the new one is
-                // appended after them.
-                config.Connections = Config.GetConnections();
-                config.Connections.Add(connection);
-                Config.Save(config);
-                messageError = " Has been cretaed \n Please click on Next to continue...";
-                if (AppHelper.RightToLeft)
-                    messageError = "تم إنشاء قاعدة البيانات بنجاح. اضفط على التالي للاكمال بقية الخطوات";
-
-
-                MessageBox.Show(DatabaseName + messageError);
-
-
-
-                // begin to edit company currency
-                beginEditCurrency();
+                saveConnection(connection);
                 return true;
 
             }
@@ -444,6 +427,27 @@ namespace AppMain.NewDatabase
                 MessageBox.Show(ex.Message);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Adds the new database's connection to config.xml, says it is made and goes on to the
+        /// company's currency.
+        /// </summary>
+        void saveConnection(Connection connection)
+        {
+            // add connection configuration to Server
+            Config config = new Config();
+            // Existing connections are loaded first so Save keeps them, and the new one is
+            // appended after them.
+            config.Connections = Config.GetConnections();
+            config.Connections.Add(connection);
+            Config.Save(config);
+            string messageError = " Has been cretaed \n Please click on Next to continue...";
+            if (AppHelper.RightToLeft)
+                messageError = "تم إنشاء قاعدة البيانات بنجاح. اضفط على التالي للاكمال بقية الخطوات";
+            MessageBox.Show(DatabaseName + messageError);
+            // begin to edit company currency
+            beginEditCurrency();
         }
 
         /// <summary>
@@ -489,16 +493,7 @@ namespace AppMain.NewDatabase
                 // creates the database, then its schema
                 DataBaseUpdate(connection);
                 new Business.Commons.MessageBE().UpdateMessages();
-                Config config = new Config();
-                config.Connections = Config.GetConnections();
-                config.Connections.Add(connection);
-                Config.Save(config);
-                messageError = " Has been cretaed \n Please click on Next to continue...";
-                if (AppHelper.RightToLeft)
-                    messageError = "تم إنشاء قاعدة البيانات بنجاح. اضفط على التالي للاكمال بقية الخطوات";
-                MessageBox.Show(DatabaseName + messageError);
-                // begin to edit company currency
-                beginEditCurrency();
+                saveConnection(connection);
                 return true;
             }
             catch (Exception ex)
