@@ -156,9 +156,9 @@ namespace Data
             References(e => e.AccountPaymentCashBox, "AccountPaymentCashBox").Cascade.None();
             References(e => e.AccountReceiptCashBox, "AccountReceiptCashBox").Cascade.None();
             References(e => e.Representative, "Representative").Cascade.None();
-            // The user owns its permission rows: they are saved, and removed ones deleted, with
-            // the user.
-            HasMany(e => e.UserMenu).KeyColumn("UserCurrent").Inverse().Cascade.AllDeleteOrphan();
+            // The user owns its permission rows: they are saved and deleted with the user; the
+            // log-in and the user screens hand it a new menu list, so no orphan delete here.
+            HasMany(e => e.UserMenu).KeyColumn("UserCurrent").Inverse().Cascade.All();
             HasMany(e => e.UserFormTabs).KeyColumn("UserForm").Inverse().Cascade.AllDeleteOrphan();
             HasMany(e => e.UserRealEsates).KeyColumn("UserRealEstate").Inverse().Cascade.AllDeleteOrphan();
             HasMany(e => e.UserItemGroups).KeyColumn("UserGroup").Inverse().Cascade.AllDeleteOrphan();

@@ -24,7 +24,13 @@ namespace DevExpress.XtraWizard
         internal void RaiseCommit(WizardControl owner) { PageCommit?.Invoke(owner, EventArgs.Empty); }
     }
     public class WizardPage : BaseWizardPage { public string DescriptionText { get; set; } }
-    public class WelcomeWizardPage : BaseWizardPage { public string IntroductionText { get; set; } public string ProceedText { get; set; } }
+    public class WelcomeWizardPage : BaseWizardPage
+    {
+        readonly Label introduction = new Label { Dock = DockStyle.Top, Height = 60 };
+        public WelcomeWizardPage() { Controls.Add(introduction); }
+        public string IntroductionText { get { return introduction.Text; } set { introduction.Text = value; } }
+        public string ProceedText { get; set; }
+    }
     public class CompletionWizardPage : BaseWizardPage { public string FinishText { get; set; } public string ProceedText { get; set; } }
     public enum Direction { Forward, Backward }
     public enum WizardStyle { Wizard97, WizardAero }
@@ -59,6 +65,7 @@ namespace DevExpress.XtraWizard
         readonly FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
         readonly Button back = new Button { Text = "< Back" }, next = new Button { Text = "Next >" }, cancel = new Button { Text = "Cancel" };
         int selectedIndex = -1;
+        string nextText = "Next >";
         public WizardControl()
         {
             Pages = new WizardPageCollection(this);
@@ -69,7 +76,7 @@ namespace DevExpress.XtraWizard
             cancel.Click += (s, e) => { var c = new CancelEventArgs(); CancelClick?.Invoke(this, c); if (!c.Cancel) FindForm()?.Close(); };
         }
         public WizardPageCollection Pages { get; private set; }
-        public string NextText { get { return next.Text; } set { next.Text = value; } }
+        public string NextText { get { return nextText; } set { nextText = value; if (!IsLastPage) next.Text = value; } }
         public string PreviousText { get { return back.Text; } set { back.Text = value; } }
         public string FinishText { get; set; } = "Finish";
         public WizardStyle WizardStyle { get; set; }
@@ -125,12 +132,13 @@ namespace DevExpress.XtraWizard
             page.Dock = DockStyle.Fill;
             page.BringToFront();
             back.Enabled = index > 0 && page.AllowBack;
-            next.Text = index == Pages.Count - 1 ? FinishText : next.Text == FinishText ? "Next >" : next.Text;
+            next.Text = IsLastPage ? FinishText : nextText;
             next.Enabled = page.AllowNext;
             page.RaiseInit(this);
             SelectedPageChanged?.Invoke(this, new WizardPageChangedEventArgs(prev, page, direction));
         }
-        internal void OnPagesChanged() { if (selectedIndex < 0 && Pages.Count > 0) ShowPage(0, Direction.Forward); else if (SelectedPage != null) foreach (var p in Pages) p.Visible = p == SelectedPage; }
+        /// <summary>Shows the first page once there is one; a page added later may end the wizard's last page, so the Next/Finish text follows.</summary>
+        internal void OnPagesChanged() { if (selectedIndex < 0 && Pages.Count > 0) ShowPage(0, Direction.Forward); else if (SelectedPage != null) { foreach (var p in Pages) p.Visible = p == SelectedPage; next.Text = IsLastPage ? FinishText : nextText; } }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { OnPagesChanged(); }
     }

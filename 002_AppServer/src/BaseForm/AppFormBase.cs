@@ -306,9 +306,10 @@ namespace AppServer.BaseForm
 
         void show(Form frm, bool isDialog, bool isDoLayout = true)
         {
-            // The saved translations (and layout) of the form's screen.
+            // The saved translations (and layout) of the form's screen, once its Load has built
+            // the grids' columns.
             if (isDoLayout && frm is AppFormBase)
-                AppHelper.setLabels((AppFormBase)frm);
+                frm.Load += (s, e) => AppHelper.setLabels((AppFormBase)frm);
             if (isDialog)
             {
                 if (frm.StartPosition == FormStartPosition.WindowsDefaultLocation)

@@ -60,6 +60,7 @@ namespace AppMain.Admin
                 case "btnAdd":
                     // The grid is reloaded after the dialog closes whatever its result, so a
                     // cancelled add still costs one fetch.
+                    AppHelper.Id = Guid.Empty;
                     ShowFormDialog<frmUserItem>();
                     refreshGrid();
                     break;

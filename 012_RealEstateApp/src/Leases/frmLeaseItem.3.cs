@@ -32,6 +32,15 @@ namespace RealEstateApp.Leases
             // new unit's settings.
             var realEstateUnit = _fdm.GetRealEstateUnit(frmLeaseSelect.RealEstateUnitId);
             _lease.RealEstateUnit = realEstateUnit;
+            // A new lease takes the unit's rent of the chosen rental kind, as a change of kind does.
+            var rent = realEstateUnit?.RentPrices.FirstOrDefault(o => o.RentalKind == (RentPriceVO.RentalKinds)cbLeaseRentalKind.SelectedValue);
+            if (_lease.Id == Guid.Empty && rent != null)
+            {
+                _lease.RentalValue = rent.Price;
+                _fdm.CalculateDailyRentalFee(ref _lease);
+                tbLeaseTotalRentalFee.Text = AppHelper.ConvertToString(_lease.RentalValue);
+                tbLeaseDailyRentalFee.Text = _lease.DailyRentalFee.ToString();
+            }
             leaseCalculation();
             LoadRealEstateUnit(realEstateUnit);
             LoadRealEstateTax(_lease.RealEstateUnit);

@@ -24,7 +24,7 @@ namespace RealEstateApp.Leases
         /// The unit chosen on the last opening; Guid.Empty when the dialog was left without one.
         /// </summary>
         public static Guid RealEstateUnitId;
-        LeaseFDM _fdm = new LeaseFDM();
+        RealEstateUnitFDM _fdm = new RealEstateUnitFDM();
         IList<RealEstateUnitVO> _list = new List<RealEstateUnitVO>();
 
         public frmLeaseSelect()
@@ -70,9 +70,13 @@ namespace RealEstateApp.Leases
 
         private void refreshGrid()
         {
-            LeaseFDM.Search search = new LeaseFDM.Search();
+            // The available units with the report columns, which carry the yearly rent (Amount)
+            // and the names the other columns show.
+            RealEstateUnitFDM.Search search = new RealEstateUnitFDM.Search();
             search.Code = tbSearch.Text;
-            _list = _fdm.GetAvailableRealEstateUnits(search);
+            search.Status = RealEstateUnitVO.Statuses.Available;
+            search.IsReport = true;
+            _list = _fdm.GetBy(search);
             gcMain.DataSource = _list;
             gvMain.RefreshData();
         }

@@ -105,8 +105,15 @@ namespace Enterprise.Tests.AppMain
         {
             string name = "enterprise_new_" + Guid.NewGuid().ToString("N").Substring(0, 12);
             List<string> listed = null;
+            string welcome = null;
             var driver = new FormDriver().KeepOpen("frmAnimated")
-                .On("frmNewCompany", wizard => TestDatabase.NewCompany(wizard, name))
+                .On("frmNewCompany", wizard =>
+                {
+                    // The welcome page shows its introduction and goes on through Next.
+                    var control = FormDriver.Find<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl1");
+                    welcome = control.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().ElementAt(1).Text + " " + string.Join("", control.SelectedPage.Controls.OfType<Label>().Select(l => l.Text));
+                    TestDatabase.NewCompany(wizard, name);
+                })
                 .On("Form", dialog =>
                 {
                     var databases = FormDriver.Find<ucDataBaseMaintenance>(dialog, "ucDataBaseMaintenance");
@@ -120,6 +127,7 @@ namespace Enterprise.Tests.AppMain
             {
                 RunDashBoard(dash => Field<BarButtonItem>(dash, "barbtnDataBase").PerformClick(), driver);
                 Assert.Contains(name, listed);
+                Assert.StartsWith("Next > This wizard simplifies", welcome);
                 var saved = global::AppServer.AppCode.Config.GetConnections().Single(c => c.DataBaseName == name);
                 Assert.Equal(new object[] { Connection.DataBaseKinds.MySQL, "NHibernate.Dialect.MySQL5Dialect", "127.0.0.1" }, new object[] { saved.DataBaseKind, saved.Dialect, saved.Server });
                 // The session is on the new company now.
@@ -364,7 +372,7 @@ namespace Enterprise.Tests.AppMain
         [Fact]
         public void UserEditedThroughItsFormKeepsItsCashSaleAccount()
         {
-            string userName = "e" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string userName = "e" + Guid.NewGuid().ToString("N").Substring(0, 8), clerk = "c" + userName;
             string stage = "add";
             var driver = new FormDriver().KeepOpen("frmUsersIndex").On("frmServerSelect", select =>
             {
@@ -373,10 +381,12 @@ namespace Enterprise.Tests.AppMain
                 Field<Button>(select, "btnAdd").PerformClick();
             }).On("frmUserItem", item =>
             {
-                if (stage == "add")
+                if (stage != "edit")
                 {
+                    // Add right after an Edit opens an empty user, not the one just edited.
+                    Assert.Equal("", FormDriver.Find<TextBox>(item, "tbUserName").Text);
                     foreach (var box in new[] { "tbUserName", "tbLocalName", "tbEnglishName" })
-                        FormDriver.Find<TextBox>(item, box).Text = userName;
+                        FormDriver.Find<TextBox>(item, box).Text = stage == "add" ? userName : clerk;
                     FormDriver.Find<TextBox>(item, "tbPassword").Text = userName;
                     Field<WinComboBox>(item, "cbUserType").SelectedValue = UserVO.UserTypes.User;
                 }
@@ -396,9 +406,13 @@ namespace Enterprise.Tests.AppMain
                 view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((UserVO)view.GetRow(i)).UserName == userName);
                 FormDriver.Click(index, "tsUsersIndex", "btnEdit");
                 Settle();
+                stage = "clerk";
+                FormDriver.Click(index, "tsUsersIndex", "btnAdd");
+                Settle();
             }, driver);
 
             var users = global::Data.DAO.UserDAO.GetBy("");
+            Assert.Single(users, u => u.UserName == clerk);
             var saved = users.Single(u => u.UserName == userName);
             global::Data.DAO.UserDAO.Evict(saved);
             saved = new global::FDM.UserFDM().GetUserById(saved.Id);
@@ -410,30 +424,44 @@ namespace Enterprise.Tests.AppMain
         public void LogInAndDisconnectAreListedByTheUserTracker()
         {
             var connection = global::Data.Connection.CurrentConnection;
+            // A clerk (a supervisor: the whole menu), added through the users' index.
+            string clerk = "t" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            RunDashBoard(dash =>
+            {
+                Click(dash, "frmUsersIndex");
+                FormDriver.Click(dash.MdiChildren.OfType<frmUsersIndex>().Single(), "tsUsersIndex", "btnAdd");
+                Settle();
+            }, new FormDriver().KeepOpen("frmUsersIndex").On("frmUserItem", item =>
+            {
+                foreach (var box in new[] { "tbUserName", "tbPassword", "tbLocalName", "tbEnglishName" })
+                    FormDriver.Find<TextBox>(item, box).Text = clerk;
+                Field<WinComboBox>(item, "cbUserType").SelectedValue = UserVO.UserTypes.Supervisor;
+                FormDriver.Click(item, "tsUserItem", "btnSave");
+            }));
             var driver = new FormDriver().On("frmLogin", login =>
             {
-                FormDriver.Find<TextBox>(login, "tbUserName").Text = "a";
-                FormDriver.Find<TextBox>(login, "tbPassword").Text = "a";
+                FormDriver.Find<TextBox>(login, "tbUserName").Text = clerk;
+                FormDriver.Find<TextBox>(login, "tbPassword").Text = clerk;
                 FormDriver.Find<Button>(login, "btnLogin").PerformClick();
             });
             var listed = new List<string>();
             try
             {
-                // The licence check refuses here, so the login is followed by a disconnect; a
-                // user with the menu is then disconnected through the menu's entry.
+                // The licence check refuses here, so the login is followed by a disconnect; the
+                // clerk, logged in again as the login does, is then disconnected through the menu.
                 var start = new frmDashBoard();
                 driver.Run(start, () => { try { start.Connect(connection); } finally { start.Close(); } });
                 new global::Data.Connection().SessionConnect_Login(connection);
-                TestLogin.ManagerA();
+                var user = new global::FDM.UserFDM().GetUserBy(clerk, clerk);
                 RunDashBoard(dash => Click(dash, "OnDisconnected"));
                 new global::Data.Connection().SessionConnect_Login(connection);
-                TestLogin.ManagerA();
+                new global::FDM.UserFDM().GetUserBy(clerk, clerk);
                 RunDashBoard(dash =>
                 {
                     Click(dash, "frmUserTracker");
                     var tracker = dash.MdiChildren.OfType<frmUserTracker>().Single();
                     var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(tracker, "gvSattistics");
-                    listed.AddRange(Enumerable.Range(0, view.RowCount).Select(i => ((UserTrackerVO)view.GetRow(i)).EnglishName));
+                    listed.AddRange(Enumerable.Range(0, view.RowCount).Select(i => (UserTrackerVO)view.GetRow(i)).Where(o => o.EntityId == user.Id).Select(o => o.EnglishName));
                 });
             }
             finally
@@ -443,6 +471,42 @@ namespace Enterprise.Tests.AppMain
                 TestLogin.ManagerA();
             }
             Assert.True(listed.Count(n => n == "LogIn") == 1 && listed.Count(n => n == "LogOut") == 1, string.Join(",", listed) + " " + string.Join(" | ", driver.Closed));
+        }
+
+        /// <summary>
+        /// The manager saved through its form holds its own menu rows; after Home > Databases >
+        /// Update and a new log-in its ribbon pages keep the menu's order.
+        /// </summary>
+        [Fact]
+        public void RibbonKeepsItsOrderAfterTheDatabaseUpdate()
+        {
+            var built = new RibbonMenu().createMenu().Where(m => m.MenuType == MenuVO.MenuTypes.QAT).Select(m => m.FormID).ToList();
+            var driver = new FormDriver().KeepOpen("frmUsersIndex").On("frmUserItem", item => FormDriver.Click(item, "tsUserItem", "btnSave"))
+                .On("Form", dialog =>
+                {
+                    var databases = FormDriver.Find<ucDataBaseMaintenance>(dialog, "ucDataBaseMaintenance");
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)FormDriver.Find<DevExpress.XtraGrid.GridControl>(databases, "gcDataBaseMaintenance").MainView;
+                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((Connection)view.GetRow(i)).DataBaseName == database.Connection.DataBaseName);
+                    Func<Control, IEnumerable<Control>> all = null;
+                    all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                    all(databases).OfType<Button>().Single(b => (b.Tag as DevExpress.XtraBars.Navigation.NavElement)?.Name == "btnUpdate").PerformClick();
+                    dialog.Close();
+                });
+            RunDashBoard(dash =>
+            {
+                Click(dash, "frmUsersIndex");
+                var index = dash.MdiChildren.OfType<frmUsersIndex>().Single();
+                var users = Field<DevExpress.XtraGrid.Views.Grid.GridView>(index, "gvUsers");
+                users.FocusedRowHandle = Enumerable.Range(0, users.RowCount).Single(i => ((UserVO)users.GetRow(i)).UserName == "a");
+                FormDriver.Click(index, "tsUsersIndex", "btnEdit");
+                Settle();
+                Field<BarButtonItem>(dash, "barbtnDataBase").PerformClick();
+            }, driver);
+            List<string> pages = null;
+            TestLogin.ManagerA();
+            RunDashBoard(dash => pages = Ribbon(dash).Pages.Select(p => p.Name).ToList());
+            Assert.True(new global::Data.DAO.UserAccess.UserMenuDAO().GetMenuItems(TestLogin.ManagerA()).Count > 0, string.Join(" | ", driver.Closed));
+            Assert.Equal(built, pages);
         }
 
         [Fact]

@@ -170,9 +170,12 @@ namespace Enterprise.Tests.AppServer
             var driver = new FormDriver().KeepOpen("frmStoreIndex").On("frmTranslat", translat =>
             {
                 var view = (GridView)FormDriver.Find<GridControl>(translat, "gcTranslat").MainView;
-                int row = Enumerable.Range(0, view.RowCount).First(i => ((global::Data.VO.TranslationVO)view.GetRow(i)).ControlID == "btnAdd");
-                view.FocusedRowHandle = row;
-                view.SetRowCellValue(row, "EnglishName", "New store");
+                foreach (var change in new[] { Tuple.Create("btnAdd", "New store"), Tuple.Create("colName", "Store name") })
+                {
+                    int row = Enumerable.Range(0, view.RowCount).First(i => ((global::Data.VO.TranslationVO)view.GetRow(i)).ControlID == change.Item1);
+                    view.FocusedRowHandle = row;
+                    view.SetRowCellValue(row, "EnglishName", change.Item2);
+                }
                 FormDriver.Click(translat, "tbTranslat", "btnSave");
             });
             string seen = string.Join(" | ", WithMainWindow(driver, main =>
@@ -184,9 +187,11 @@ namespace Enterprise.Tests.AppServer
                 new frmRunForm().ShowForm("frmStoreIndex", main);
                 index = main.MdiChildren.OfType<AccountsProj.Store.frmStoreIndex>().Last();
                 text = FormDriver.Find<ToolStrip>(index, "tsIndex").Items["btnAdd"].Text;
+                // The grid's columns are built by the form's Load, the translation comes after.
+                text += "/" + ((GridView)FormDriver.Find<GridControl>(index, "gcIndex").MainView).Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Name == "colName").Caption;
                 index.Close();
             }));
-            Assert.True(text == "New store", text + ": " + seen);
+            Assert.True(text == "New store/Store name", text + ": " + seen);
         }
 
         [Fact]

@@ -308,7 +308,9 @@ namespace Enterprise.Tests.RealEstate
             return new FormDriver()
                 .On("frmLeaseSelect", f =>
                 {
-                    Assert.True(Focus(Field<GridView>(f, "gvMain"), o => ((RealEstateUnitVO)o).Name == _unitToPick), _unitToPick + " is not offered");
+                    var units = Field<GridView>(f, "gvMain");
+                    Assert.True(Focus(units, o => ((RealEstateUnitVO)o).Name == _unitToPick), _unitToPick + " is not offered");
+                    Assert.Equal(12000m, units.GetRowCellValue(units.FocusedRowHandle, "YearlyRentalPrice"));
                     Invoke(f, "selectFocused");
                 })
                 .On("frmAccountingShow", f =>
@@ -320,13 +322,16 @@ namespace Enterprise.Tests.RealEstate
         }
 
         /// <summary>
-        /// Fills a new lease on frmLeaseItem: the unit through frmLeaseSelect, the tenant through
-        /// frmAccountingShow, a year from 1 January 2023 at the yearly rent, and a deposit.
+        /// Fills a new lease on frmLeaseItem: the unit through frmLeaseSelect (listed with its
+        /// yearly rent, which the lease takes), the tenant through frmAccountingShow, a year from
+        /// 1 January 2023 at the yearly rent, and a deposit.
         /// </summary>
         static void fillLease(Form lease, string unit)
         {
             _unitToPick = unit;
             Select(lease, "stbRealEstateUnit");
+            // The new lease takes the unit's yearly rent.
+            Assert.Equal(12000m, decimal.Parse(Field<TextBox>(lease, "tbLeaseTotalRentalFee").Text));
             Select(lease, "stbLeaseTenant1");
             Field<DateTimePicker>(lease, "dtContractDate").Value = Field<DateTimePicker>(lease, "dtLeaseStartDate").Value = new DateTime(2023, 1, 1);
             Field<DateTimePicker>(lease, "dtLeaseEndDate").Value = new DateTime(2023, 12, 31);
