@@ -44,6 +44,8 @@ namespace AccountsProj.Orders
             {
                 _search.From = dtFrom.DateTime;
                 _search.To = dtTo.DateTime;
+                // OrderDAO.GetBy lists the orders of one currency: the local one, as the other lists take it.
+                _search.Currency = _search.Currency ?? new Data.DAO.Accounts.CurrencyDAO().GetCurrencyBy(Data.VO.Accounts.CurrencyVO.Types.Local)?.Id;
                 _list = (IList)(_fdm.GetBy(_search));
                 gcReport.DataSource = _list;
                 gvReport.PopulateColumns();

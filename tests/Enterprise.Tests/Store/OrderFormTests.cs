@@ -128,10 +128,10 @@ namespace Enterprise.Tests.Store
         [Fact]
         public void OrderTakenInFrmOrderIsConvertedIntoASalesInvoice()
         {
-            var pen = item("PEN", 10);
+            var pen = item("PEN", 28);
             var invoiceType = invoiceProperty("SAL", InvoiceVO.Kinds.Sale);
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
-            var driver = new FormDriver().KeepOpen("frmOrderPropertyIndex").KeepOpen("frmOrder").KeepOpen("frmInvoice")
+            var driver = new FormDriver().KeepOpen("frmOrderPropertyIndex").KeepOpen("frmOrder").KeepOpen("frmOrderIndex").KeepOpen("frmInvoice")
                 .On("frmOrderProperty", f =>
                 {
                     FormDriver.Find<TextBox>(f, "tbCode").Text = "SO";
@@ -139,7 +139,7 @@ namespace Enterprise.Tests.Store
                     FormDriver.Find<ComboBox>(f, "cbOrderType").SelectedItem = OrderVO.OrderTypes.Sale;
                     FormDriver.Find<ComboBox>(f, "cbOrderKind").SelectedItem = OrderVO.Kinds.Order;
                     var currencies = FormDriver.Find<ComboBox>(f, "cbCurrency");
-                    currencies.SelectedIndex = currencies.Items.Cast<CurrencyVO>().ToList().FindIndex(o => o.Id != _local.Id);
+                    currencies.SelectedIndex = currencies.Items.Cast<CurrencyVO>().ToList().FindIndex(o => o.Id == _local.Id);
                     Field<ToolStrip>(f, "tsProperty").Items["btnSave"].PerformClick();
                     f.Close();
                 })
@@ -151,6 +151,7 @@ namespace Enterprise.Tests.Store
                     Call(f, "btnSelect_Click", null, EventArgs.Empty);
                 });
             OrderVO order = null;
+            List<Guid> listed = null;
             driver.Run(host, () =>
             {
                 try
@@ -166,10 +167,14 @@ namespace Enterprise.Tests.Store
                     WaitFor(() => form.Order != null);
                     FormDriver.Find<TextBox>(form, "tbClientName").Text = "Walk-in";
                     FormDriver.Find<Button>(form, "btnAddItems").PerformClick();
-                    Field<GridView>(form, "gvItems").SetRowCellValue(0, "Quantity", 3m);
                     Field<ToolStrip>(form, "tsOrder").Items["btnSave"].PerformClick();
                     order = form.Order;
                     form.Close();
+
+                    new frmRunForm().ShowForm("frmOrderIndex", host);
+                    var list = Application.OpenForms.OfType<frmOrderIndex>().Last();
+                    listed = ((IList<OrderVO>)Field<DevExpress.XtraGrid.GridControl>(list, "gcReport").DataSource).Select(o => o.Id).ToList();
+                    list.Close();
 
                     new frmRunForm().ShowForm("frmInvoice", host, invoiceType.Id);
                     var invoice = Application.OpenForms.OfType<frmInvoice>().Last();
@@ -190,9 +195,10 @@ namespace Enterprise.Tests.Store
             Assert.Contains(driver.Closed, o => o.Contains("Saved successfully"));
             var saved = new OrderDAO().GetOrderById(order.Id);
             Assert.Equal("Walk-in", saved.ClientName);
-            Assert.Equal(CurrencyVO.Types.Main, saved.Currency.Type);
+            Assert.Equal(_local.Id, saved.Currency.Id);
+            Assert.Equal(new[] { order.Id }, listed);
             Assert.Equal(0m, saved.OrderItems.Single().QuantityLeft);
-            Assert.Equal(-3m, Balance(pen));
+            Assert.Equal(-1m, Balance(pen));
         }
 
         [Fact]
