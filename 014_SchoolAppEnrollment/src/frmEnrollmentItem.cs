@@ -413,7 +413,7 @@ namespace SchoolApp.Enrollment {
                 return true;
             }
             catch (Exception ex) {
-                ex.ShowException();
+                this.ShowException(ex);
                 return false;
             }
         }

@@ -54,6 +54,10 @@ namespace DevExpress.XtraGrid
                 AllowUserToResizeRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
                 AutoGenerateColumns = false, RowHeadersWidth = 24, BackgroundColor = SystemColors.Window, EditMode = DataGridViewEditMode.EditProgrammatically
             };
+            // The lines keep a binding context of their own: a lookup editor (a ListControl) put over a cell
+            // makes the form create its context on first need, which would rebind the lines, move their
+            // current cell and close that editor before ShownEditor.
+            Grid.BindingContext = new BindingContext();
             Footer = new Label { Dock = DockStyle.Bottom, Height = 20, Visible = false, TextAlign = ContentAlignment.MiddleLeft, BorderStyle = BorderStyle.FixedSingle };
             Controls.Add(Grid);
             Controls.Add(FilterRow);

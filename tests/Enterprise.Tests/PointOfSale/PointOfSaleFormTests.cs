@@ -111,6 +111,18 @@ namespace Enterprise.Tests.PointOfSale
             return driver.Closed;
         }
 
+        /// <summary>Clicks the cell of the grid's line as the mouse does; returns the lookup it opened.</summary>
+        static DevExpress.XtraEditors.LookUpEdit ClickCell(DevExpress.XtraGrid.GridControl control, int row, string column)
+        {
+            var lines = control.Controls.OfType<DataGridView>().Single(g => g.Dock == DockStyle.Fill);
+            var cell = lines.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).Name == column);
+            var r = lines.GetCellDisplayRectangle(cell.Index, row, false);
+            var mouse = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lines, new object[] { mouse });
+            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lines, new object[] { new DataGridViewCellMouseEventArgs(cell.Index, row, r.Width / 2, r.Height / 2, mouse) });
+            return (DevExpress.XtraEditors.LookUpEdit)((DevExpress.XtraGrid.Views.Grid.GridView)control.MainView).ActiveEditor;
+        }
+
         /// <summary>Lets the message loop run until done (at most seconds).</summary>
         static void Pump(Func<bool> done, int seconds = 30)
         {
@@ -125,13 +137,16 @@ namespace Enterprise.Tests.PointOfSale
         [Fact]
         public void SaleIsPaidInCashAndCashedUp()
         {
-            var pen = item("PEN", 5);
+            var pen = item("PEN", 14);
             var property = new InvoicePropertiesVO { Code = "POS", LocalName = "نقطة بيع", EnglishName = "Shop till", InvoiceKind = InvoiceVO.Kinds.SellingStore, IsPointOfSale = true, IsDefault = 1, IsPost = true, Currency = _local, Store = _store, AccountDebit = _cash, AccountCredit = _sales };
             new StoreDAO().Persist(property);
             RepositoryBase.SessionClear();
 
+            string change = null;
             var seen = Drive<frmPointOfSale>(new FormDriver().On("frmCashPayment", f =>
                 {
+                    Field<NumericUpDown>(f, "numCashTaken").Value = 50;
+                    change = Field<Label>(f, "lblChangeValue").Text;
                     Invoke(f, "btnPay_Click", null, EventArgs.Empty);
                 }),
                 () => new frmPointOfSale().ShowForm(new InvoicePropertiesDAO().GetBy(property.Id)),
@@ -144,17 +159,22 @@ namespace Enterprise.Tests.PointOfSale
                         Field<DevExpress.XtraEditors.SearchControl>(pos, "searchControl").Text = "PEN";
                         Invoke(pos, "searchControl_KeyDown", pos, new KeyEventArgs(Keys.Return));
                     }
-                    Assert.Equal(10m, decimal.Parse(Field<Control>(pos, "tbTotal").Text));
+                    Assert.Equal(28m, decimal.Parse(Field<Control>(pos, "tbTotal").Text));
+                    // A click on the line's Store cell opens its lookup on the till's store.
+                    var store = ClickCell(Field<DevExpress.XtraGrid.GridControl>(pos, "gcInvoice"), 0, "Store");
+                    Assert.Equal(new[] { _store.Id }, ((IList<StoreVO>)store.Properties.DataSource).Select(o => o.Id));
+                    Assert.Equal(_store.Id, store.EditValue);
                     // A key typed into the lines before a cell was clicked opens no editor on a line's item code.
                     var lines = Field<DevExpress.XtraGrid.GridControl>(pos, "gcInvoice").Controls.OfType<DataGridView>().Single(g => g.Dock == DockStyle.Fill);
                     typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lines, new object[] { new KeyPressEventArgs('7') });
-                    Assert.Equal(10m, decimal.Parse(Field<Control>(pos, "tbTotal").Text));
+                    Assert.Equal(28m, decimal.Parse(Field<Control>(pos, "tbTotal").Text));
                     Invoke(pos, "btnCash_ElementClick", pos, null);
                 });
+            Assert.Equal(22m, decimal.Parse(change));
 
             RepositoryBase.SessionClear();
             var sale = Assert.Single(new InvoiceDAO().GetInvoicesByCashier(_cashier, false, false, DateTime.Now, null, InvoiceVO.Kinds.SAL, false));
-            Assert.Equal(10m, sale.InvoiceTotalNet);
+            Assert.Equal(28m, sale.InvoiceTotalNet);
             Assert.Equal(InvoiceVO.InvoiceTypes.Cash, sale.Type);
 
             // The till's cash up type, added through its list's Add button; a new type shows the invoices.
@@ -184,13 +204,13 @@ namespace Enterprise.Tests.PointOfSale
             seen = Drive<frmCashUp>(new FormDriver(), () => new frmCashUp().CashUpShow(new CashUpPropertyDAO().GetById(till.Id)), form =>
             {
                 Invoke(form, "btnCalculate_Click", form, EventArgs.Empty);
-                Field<NumericUpDown>(form, "numAmountReceived").Value = 10;
+                Field<NumericUpDown>(form, "numAmountReceived").Value = 28;
                 FormDriver.Click(form, "tsCashUp", "btnSave");
                 Pump(() => Field<CashUpVO>(form, "_cashUp").Id != Guid.Empty);
                 cashUp = Field<CashUpVO>(form, "_cashUp");
             });
-            Assert.Equal(10m, cashUp.SalesTotal);
-            Assert.Equal(10m, cashUp.CashTotal);
+            Assert.Equal(28m, cashUp.SalesTotal);
+            Assert.Equal(28m, cashUp.CashTotal);
             RepositoryBase.SessionClear();
             Assert.Empty(new InvoiceDAO().GetInvoicesByCashier(_cashier, false, false, DateTime.Now, null, InvoiceVO.Kinds.SAL, false));
             Assert.Equal(sale.Id, Assert.Single(new InvoiceDAO().GetInvoicesByCashier(_cashier, true, false, DateTime.Now, null, InvoiceVO.Kinds.SAL, false)).Id);
@@ -225,5 +245,6 @@ namespace Enterprise.Tests.PointOfSale
             RepositoryBase.SessionClear();
             Assert.Equal(1, new InvoiceDAO().GetLastInvoiceNumber(property.Id));
         }
+
     }
 }
