@@ -118,6 +118,13 @@ namespace AccountsProj.Store
             InvoiceHelper.SetPriceForItemUnits(ref gridViewItemUnit, e, gcItemUnit);
         }
 
+        private void btnUnitAdd_Click(object sender, EventArgs e)
+        {
+            _itemUnit = new ItemUnitVO { Item = _item };
+            _item.Units.Add(_itemUnit);
+            load_dgUnits();
+        }
+
         #endregion
 
         #region GvItemRaw GvItemRow

@@ -72,6 +72,9 @@ namespace AccountsProj.Store
             gcItemUnit.DataSource = _item.Units;
             if (gridViewItemUnit.Columns.Count == 0)
                 gridViewItemUnit.PopulateColumns();
+            // The unit is picked from the units list, the row's Unit being the picked unit.
+            if (gridViewItemUnit.Columns.ColumnByFieldName("Unit").ColumnEdit == null)
+                gridViewItemUnit.Columns.ColumnByFieldName("Unit").ColumnEdit = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit { DataSource = _fdm.GetUnitAll(), DisplayMember = "Name" };
             gridViewItemUnit.RefreshData();
         }
 

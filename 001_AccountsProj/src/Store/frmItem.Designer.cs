@@ -447,6 +447,9 @@ namespace AccountsProj.Store
             this.cbIsSpecialOfferEnable.CheckedChanged += this.cbIsSpecialOfferEnable_CheckedChanged;
             this.stbSupplier.SelectClick += this.stbSupplier_SelectClick;
             this.gridViewItemUnit.CellValueChanged += this.gridViewItemUnit_CellValueChanged;
+            this.btnUnitAdd.Click += this.btnUnitAdd_Click;
+            this.gvItemRaw.ShowingEditor += this.GvItemRaw_ShowingEditor;
+            this.gvItemRaw.ShownEditor += this.GvItemRow_ShownEditor;
             this.gvItemRaw.RowCellStyle += this.gvItemRaw_RowCellStyle;
             this.gvItemRaw.CustomDrawCell += this.gvItemRaw_CustomDrawCell;
             this.tbPriceFormulaCalc.Click += this.tbPriceFormulaCalc_Click;

@@ -208,6 +208,18 @@ namespace Enterprise.Tests.Store
                 FormDriver.Find<TextBox>(f, "tbLocalName").Text = "قلم";
                 FormDriver.Find<TextBox>(f, "tbEnglishName").Text = "Pen";
                 FormDriver.Find<TextBox>(f, "tbSalePrice").Text = "12";
+                // The unit is given on the item's own screen: Add, then the unit picked in the units grid.
+                Field<Button>(f, "btnUnitAdd").PerformClick();
+                var units = Field<GridView>(f, "gridViewItemUnit");
+                units.FocusedRowHandle = 0;
+                units.FocusedColumn = units.Columns.ColumnByFieldName("Unit");
+                units.ShowEditor();
+                units.EditingValue = ((IList<ItemAttributeVO>)((DevExpress.XtraEditors.LookUpEdit)units.ActiveEditor).Properties.DataSource).Single(o => o.Id == _unit.Id);
+                units.CloseEditor();
+                units.FocusedColumn = units.Columns.ColumnByFieldName("ConversionRate");
+                units.ShowEditor();
+                units.EditingValue = 1m;
+                units.CloseEditor();
                 Click(f, "tsItem", "btnSave");
                 f.Close();
             });
@@ -234,6 +246,7 @@ namespace Enterprise.Tests.Store
             Assert.Equal("Blue pen", pen.EnglishName);
             Assert.Equal(15m, pen.SalePrice);
             Assert.Equal(_group.Id, pen.ItemGroup.Id);
+            Assert.Equal("Piece", new ItemUnitDAO().GetItemUnits(pen).Single().EnglishName);
         }
 
         [Fact]
