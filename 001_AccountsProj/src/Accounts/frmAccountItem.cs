@@ -419,13 +419,12 @@ namespace AccountsProj.Accounts
                     ser.Ids.Add(_account.Id);
             ser.ShowDialog();
 
-            // Whatever the picker left in AppHelper.Obj becomes the parent, including null when
-            // the dialog is cancelled; the box text then keeps the old name.
-            _account.Parent = AppHelper.Obj as AccountVO;
-
-            if (_account.Parent == null)
+            // The account picked becomes the parent; a cancelled picker keeps the parent the box
+            // shows.
+            if (!(AppHelper.Obj is AccountVO parent))
                 return;
 
+            _account.Parent = parent;
             stbParent.Text = _account.Parent.Name;
         }
 

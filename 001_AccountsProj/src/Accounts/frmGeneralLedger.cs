@@ -84,6 +84,12 @@ namespace AccountsProj.Accounts
                     _search.CustomerIds.Add(customerSupplier.Id);
                 }
                 _list = await _fdm.GetGeneralLedgerBy(_search);
+                // The Balance column runs down the movements (TeacherBE.GetGeneralLedgerBy leaves it empty).
+                decimal balance = 0;
+                foreach (TeacherVO teacher in _list)
+                {
+                    teacher.Balance = balance += teacher.LocalDebit - teacher.LocalCredit;
+                }
                 gcTeacher.DataSource = _list;
                 gvTeacher.RefreshData();
                 lblTotal.Text = (AppHelper.RightToLeft ? "مدين = " : "Debit = ") + _list.Sum(o => o.LocalDebit).ToString("N2")

@@ -112,7 +112,7 @@ namespace AccountsProj.Accounts
                     // A voucher type without a currency of its own books in the local currency.
                     _voucher.Currency = _voucher.Currency ?? new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.Local);
                     _voucher.VoucherItems = new List<VoucherItemVO>();
-                    _voucher.OppositeAccount = invoicePaymentAccountFrom ?? voucherProperty.AccountOpposite ?? AppHelper.Account;
+                    _voucher.OppositeAccount = voucherProperty.AccountOpposite ?? AppHelper.Account;
                     _voucher.DiscountAccount = voucherProperty.AccountDiscount;
                     _voucher.Note = comment;
                     _voucher.CommonNote = note;
@@ -128,6 +128,8 @@ namespace AccountsProj.Accounts
                 fillLookups();
                 lkpVoucherProperty.Enabled = defaultCbEditTypeEnabled && voucherId == Guid.Empty;
                 lkpCustomerSupplier.Enabled = customerSupplierEnabled;
+                // The invoice's customer or supplier account is the row the payment is for.
+                lkpAccount.EditValue = invoicePaymentAccountFrom?.Id;
                 if (customerSupplier != null)
                 {
                     lkpCustomerSupplier.EditValue = customerSupplier.Id;
@@ -152,7 +154,8 @@ namespace AccountsProj.Accounts
         private void fillLookups()
         {
             IList<AccountVO> accounts = new AccountFDM().GetBy(AccountVO.NodeTypes.Sub, "");
-            setLookup(lkpAccount, accounts, "CodeName");
+            // The rows take receivable and payable accounts too, with their customer or supplier.
+            setLookup(lkpAccount, new AccountFDM().GetBy("").Where(o => o.Type == AccountVO.NodeTypes.Sub).ToList(), "CodeName");
             setLookup(lkpOppositeAccount, accounts, "CodeName");
             setLookup(lkpDiscountAccount, accounts, "CodeName");
             setLookup(lkpCostCenter, new AccountFDM().GetCostCenters(""), "Name");
@@ -209,8 +212,9 @@ namespace AccountsProj.Accounts
         }
 
         /// <summary>
-        /// A receipt row is posted on its debit side and a payment row on its credit side, the
-        /// opposite account taking the other side (VoucherBE.voucherPost).
+        /// A receipt row's amount is kept as its debit input and a payment row's as its credit input;
+        /// VoucherBE.voucherPost credits a receipt's rows and debits its opposite (cash) account, and
+        /// the reverse for a payment.
         /// </summary>
         private void addRow()
         {

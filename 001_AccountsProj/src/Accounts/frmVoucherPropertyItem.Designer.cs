@@ -40,6 +40,8 @@ namespace AccountsProj.Accounts
             this.chkIsPost = new DevExpress.XtraEditors.CheckEdit();
             this.lblNote = new DevExpress.XtraEditors.LabelControl();
             this.txtNote = new DevExpress.XtraEditors.TextEdit();
+            this.lblVoucherDate = new DevExpress.XtraEditors.LabelControl();
+            this.dtVoucherDate = new DevExpress.XtraEditors.DateEdit();
             this.SuspendLayout();
             // 
             // tsItem
@@ -208,11 +210,26 @@ namespace AccountsProj.Accounts
             this.txtNote.Size = new System.Drawing.Size(250, 20);
             this.txtNote.TabIndex = 21;
             // 
+            // lblVoucherDate
+            // 
+            this.lblVoucherDate.Location = new System.Drawing.Point(12, 359);
+            this.lblVoucherDate.Name = "lblVoucherDate";
+            this.lblVoucherDate.Size = new System.Drawing.Size(115, 20);
+            this.lblVoucherDate.TabIndex = 22;
+            this.lblVoucherDate.Text = "Voucher Date";
+            // 
+            // dtVoucherDate
+            // 
+            this.dtVoucherDate.Location = new System.Drawing.Point(130, 356);
+            this.dtVoucherDate.Name = "dtVoucherDate";
+            this.dtVoucherDate.Size = new System.Drawing.Size(250, 20);
+            this.dtVoucherDate.TabIndex = 23;
+            // 
             // frmVoucherPropertyItem
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(420, 376);
+            this.ClientSize = new System.Drawing.Size(420, 404);
             this.Controls.Add(this.tsItem);
             this.Controls.Add(this.lblCode);
             this.Controls.Add(this.txtCode);
@@ -235,6 +252,8 @@ namespace AccountsProj.Accounts
             this.Controls.Add(this.chkIsPost);
             this.Controls.Add(this.lblNote);
             this.Controls.Add(this.txtNote);
+            this.Controls.Add(this.lblVoucherDate);
+            this.Controls.Add(this.dtVoucherDate);
             this.Name = "frmVoucherPropertyItem";
             this.Text = "Voucher Type";
             this.Load += new System.EventHandler(this.frmVoucherPropertyItem_Load);
@@ -266,5 +285,7 @@ namespace AccountsProj.Accounts
         private DevExpress.XtraEditors.CheckEdit chkIsPost;
         private DevExpress.XtraEditors.LabelControl lblNote;
         private DevExpress.XtraEditors.TextEdit txtNote;
+        private DevExpress.XtraEditors.LabelControl lblVoucherDate;
+        private DevExpress.XtraEditors.DateEdit dtVoucherDate;
     }
 }

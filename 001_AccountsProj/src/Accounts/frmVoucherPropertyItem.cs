@@ -10,8 +10,8 @@ using FDM.Accounts;
 namespace AccountsProj.Accounts
 {
     /// <summary>
-    /// A voucher type (voucher property): its kind, book, currency and the default cash and
-    /// discount accounts its vouchers start with. Opened by frmVoucherPropertyIndex with the id in
+    /// A voucher type (voucher property): its kind, book, currency, the date and the default cash
+    /// and discount accounts its vouchers start with. Opened by frmVoucherPropertyIndex with the id in
     /// currentObj, or for a new voucher type.
     /// </summary>
     public partial class frmVoucherPropertyItem : AppFormBase
@@ -77,6 +77,7 @@ namespace AccountsProj.Accounts
             lkpCostCenter.EditValue = _entity.CostCenter?.Id;
             chkIsPost.Checked = _entity.IsPost;
             txtNote.Text = _entity.Note;
+            dtVoucherDate.DateTime = _entity.VoucherDate;
         }
 
         private void save()
@@ -95,6 +96,7 @@ namespace AccountsProj.Accounts
             _entity.CostCenter = lkpCostCenter.GetSelectedDataRow() as CostCenterVO;
             _entity.IsPost = chkIsPost.Checked;
             _entity.Note = txtNote.Text;
+            _entity.VoucherDate = dtVoucherDate.DateTime.Date;
             AppHelper.ShowMessage(this, _fdm.Persist(_entity));
             Close();
         }

@@ -58,9 +58,9 @@ namespace Business.Accounts
                 cashFlowVO.CashFlowBalance = netIncomeBalance;
 
                 // The sign picks which default account labels the row: above zero uses the credit
-                // income account, and zero or below uses the debit one. GetBy may return null,
-                // which leaves the row with no Account, and later Id lookups read o.Account.Id on
-                // every row.
+                // income account, and zero or below uses the debit one. Without that default the
+                // row carries a blank account, as the header and total rows do, since later Id
+                // lookups read o.Account.Id on every row.
                 if (netIncomeBalance > 0)
                 {
                     accountVO = accountDefaultBE.GetBy(AccountDefaultVO.DefaultAccountsTypes.CalculateIncomeLossCredit);
@@ -70,7 +70,7 @@ namespace Business.Accounts
                     accountVO = accountDefaultBE.GetBy(AccountDefaultVO.DefaultAccountsTypes.CalculateIncomeLossDebit);
                 }
 
-                cashFlowVO.Account = accountVO;
+                cashFlowVO.Account = accountVO ?? new AccountVO();
                 cashFlowVO.TreeLevel = CashFlowVO.ParentIndexs.NetIncome;
                 cashFlowVO.ParentIndex = CashFlowVO.ParentIndexs.Withoutchilds;
                 results.Add(cashFlowVO);

@@ -228,10 +228,12 @@ namespace Business.Accounts
                 }
                 // A Code of 0 means no account has been generated yet. The account is then placed
                 // beside the group's account, under that account's parent, so
-                // custSupp.Parent.Account must be loaded here.
+                // custSupp.Parent.Account must be loaded here; one without a group goes under the
+                // default Customers or Suppliers account.
                 if(newAccount.Code == 0)
                 {
-                    newAccount = new AccountBE().GetNewAccount(custSupp.Parent.Account.Parent);
+                    newAccount = new AccountBE().GetNewAccount(custSupp.Parent?.Account.Parent ?? accountDefaultDAO.GetAccountByDefaultTypes(
+                        custSupp.Kind == CustomerSupplierVO.Kinds.Customer ? AccountDefaultVO.DefaultAccountsTypes.Customers : AccountDefaultVO.DefaultAccountsTypes.Suppliers));
                 }
                 newAccount.Type = AccountVO.NodeTypes.Ledger; //leaf node
                 if (custSupp.Kind == CustomerSupplierVO.Kinds.Customer)

@@ -507,6 +507,8 @@ namespace Business.Accounts
             {
                 account = beAccount.GetBy(AccountDefaultVO.DefaultAccountsTypes.PeriodProfitAccount); // ربح الفترة
             }
+            if (account == null)
+                throw new BEException("Period Profit / Loss", BEException.MessageNumber.NoDefaultAccount);
 
             // SingleOrDefault throws if the account Id occurs more than once in list.
             int index = list.IndexOf(list.SingleOrDefault(o => o.Id == account.Id));
@@ -749,6 +751,8 @@ namespace Business.Accounts
             {
                 account = beAccount.GetBy(AccountDefaultVO.DefaultAccountsTypes.PeriodProfitAccount); // ربح الفترة
             }
+            if (account == null)
+                throw new BEException("Period Profit / Loss", BEException.MessageNumber.NoDefaultAccount);
 
             if (account != null)
             {

@@ -1315,22 +1315,22 @@ namespace Business.Accounts
                 {
 
                     initializeTeachers(voucherItem);
-                    voucherItem.TeacherCredit.SetCredit(voucherItem.Account, voucherItem.LocalCredit, voucherItem.MainCredit, voucherItem.OtherCredit,
+                    voucherItem.TeacherDebit.SetDebit(voucherItem.Account, voucherItem.LocalCredit, voucherItem.MainCredit, voucherItem.OtherCredit,
                                         voucherItem.CostCenter, MovementTypes.PaymentCash, voucher, null, movementNumber, voucherItem.Note, voucherItem.Reference, voucherItem.ItemOrder);
 
-                    // A payment credits the row account and debits the opposite account with the
-                    // amount less the discount, then debits the discount account with the
-                    // discount. For example, 1000 with 50 discount gives 950 to the opposite
-                    // account and 50 to the discount account.
-                    voucherItem.TeacherDebit.SetDebit(voucher.OppositeAccount, voucherItem.LocalCredit - voucherItem.DiscountedMoney, voucherItem.MainCredit - voucherItem.DiscountedMoney, voucherItem.OtherCredit - voucherItem.DiscountedMoney
+                    // A payment debits the row account (the supplier paid) and credits the opposite
+                    // (cash or bank) account with the amount less the discount, then credits the
+                    // discount account with the discount. For example, 1000 with 50 discount gives
+                    // 950 to the opposite account and 50 to the discount account.
+                    voucherItem.TeacherCredit.SetCredit(voucher.OppositeAccount, voucherItem.LocalCredit - voucherItem.DiscountedMoney, voucherItem.MainCredit - voucherItem.DiscountedMoney, voucherItem.OtherCredit - voucherItem.DiscountedMoney
                                             , null, MovementTypes.PaymentCash, voucher, null, movementNumber, voucherItem.Note, voucherItem.Reference, voucherItem.ItemOrder);
 
-                    voucherItem.TeacherDiscount.SetDebit(voucher.DiscountAccount, voucherItem.DiscountedMoney, voucherItem.DiscountedMoney, voucherItem.DiscountedMoney,
+                    voucherItem.TeacherDiscount.SetCredit(voucher.DiscountAccount, voucherItem.DiscountedMoney, voucherItem.DiscountedMoney, voucherItem.DiscountedMoney,
                                                 null, MovementTypes.PaymentCash, voucher, null, movementNumber, voucherItem.Note, voucherItem.Reference, voucherItem.ItemOrder);
 
-                    ValidateTeacherAccount(voucherItem.TeacherDebit);
+                    ValidateTeacherAccount(voucherItem.TeacherCredit);
                     ValidateTeacherAccount(voucherItem.TeacherDiscount);
-                    voucherItem.TeacherCredit.Customer = voucherItem.CustomerSupplier;
+                    voucherItem.TeacherDebit.Customer = voucherItem.CustomerSupplier;
                     voucher.LocalTotal += voucherItem.LocalCredit;
                 }
                 // A post-dated cheque payment is marked OnePaid once posted.
@@ -1345,22 +1345,22 @@ namespace Business.Accounts
                 foreach (VoucherItemVO voucherItem in voucher.VoucherItems)
                 {
                     initializeTeachers(voucherItem);
-                    voucherItem.TeacherDebit.SetDebit(voucherItem.Account, voucherItem.LocalDebit, voucherItem.MainDebit, voucherItem.OtherDebit,
+                    voucherItem.TeacherCredit.SetCredit(voucherItem.Account, voucherItem.LocalDebit, voucherItem.MainDebit, voucherItem.OtherDebit,
                                         voucherItem.CostCenter, MovementTypes.ReceiptCash, voucher, null, movementNumber, voucherItem.Note, voucherItem.Reference, voucherItem.ItemOrder);
 
-                    // A receipt mirrors a payment. It debits the row account and credits the
-                    // opposite account with the amount less the discount, then credits the
-                    // discount account with the discount.
-                    voucherItem.TeacherCredit.SetCredit(voucher.OppositeAccount, voucherItem.LocalDebit - voucherItem.DiscountedMoney, voucherItem.MainDebit - voucherItem.DiscountedMoney, voucherItem.OtherDebit - voucherItem.DiscountedMoney
+                    // A receipt mirrors a payment. It credits the row account (the customer who
+                    // paid) and debits the opposite (cash or bank) account with the amount less the
+                    // discount, then debits the discount account with the discount.
+                    voucherItem.TeacherDebit.SetDebit(voucher.OppositeAccount, voucherItem.LocalDebit - voucherItem.DiscountedMoney, voucherItem.MainDebit - voucherItem.DiscountedMoney, voucherItem.OtherDebit - voucherItem.DiscountedMoney
                                         , null, MovementTypes.ReceiptCash, voucher, null, movementNumber, voucherItem.Note, voucherItem.Reference, voucherItem.ItemOrder);
 
-                    voucherItem.TeacherDiscount.SetCredit(voucher.DiscountAccount, voucherItem.DiscountedMoney, voucherItem.DiscountedMoney, voucherItem.DiscountedMoney,
+                    voucherItem.TeacherDiscount.SetDebit(voucher.DiscountAccount, voucherItem.DiscountedMoney, voucherItem.DiscountedMoney, voucherItem.DiscountedMoney,
                                                 null, MovementTypes.ReceiptCash, voucher, null, movementNumber, voucherItem.Note, voucherItem.Reference, voucherItem.ItemOrder);
 
-                    ValidateTeacherAccount(voucherItem.TeacherCredit);
+                    ValidateTeacherAccount(voucherItem.TeacherDebit);
                     ValidateTeacherAccount(voucherItem.TeacherDiscount);
                     voucherItem.TeacherCredit.MovementNumber = movementNumber;
-                    voucherItem.TeacherDebit.Customer = voucherItem.CustomerSupplier;
+                    voucherItem.TeacherCredit.Customer = voucherItem.CustomerSupplier;
                     voucher.LocalTotal += voucherItem.LocalDebit;
                 }
                 voucherIsPosted = true;

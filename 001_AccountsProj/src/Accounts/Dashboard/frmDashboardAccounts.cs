@@ -13,7 +13,7 @@ namespace AccountsProj.Accounts.Dashboard
 {
     /// <summary>
     /// The accounts dashboard: the main accounts of the first tree level with their debit, credit
-    /// and balance from the start of the year to today, through the general trial balance.
+    /// and balance over the current financial year, through the general trial balance.
     /// </summary>
     public partial class frmDashboardAccounts : AppFormBase
     {
@@ -43,10 +43,12 @@ namespace AccountsProj.Accounts.Dashboard
         {
             try
             {
+                // The current financial year's movements (the year of the calendar may hold none).
+                Data.VO.Settings.FinancialYearVO year = new Data.DAO.Settings.FinancialYearDAO().GetAll(Data.VO.Settings.FinancialYearVO.Kinds.FinancialYear).FirstOrDefault(o => o.IsCurrent);
                 TeacherFDM.Search search = new TeacherFDM.Search
                 {
-                    From = new DateTime(DateTime.Now.Year, 1, 1),
-                    To = DateTime.Now.Date,
+                    From = year?.FinancialYearStart ?? new DateTime(DateTime.Now.Year, 1, 1),
+                    To = year?.FinancialYearEnd ?? DateTime.Now.Date,
                     Type = (TrialBalanceVO.Types)(-1),
                     ShowParent = true,
                     TreeLevel = 1,
