@@ -196,8 +196,8 @@ namespace HRApp.Salary
         private void stbElement_SelectClick(object sender, EventArgs e)
         {
             HRDictionaryVO.EntityKinds entityKind = _kind == SalaryOnceOffVO.Kinds.OnceOffAllowance
-                ? HRDictionaryVO.EntityKinds.AddictionElement
-                : HRDictionaryVO.EntityKinds.DeductionElement;
+                ? HRDictionaryVO.EntityKinds.OnceOffAllowance
+                : HRDictionaryVO.EntityKinds.OnceOffDeduction;
             new frmServerSelect(frmServerSelect.Kinds.HRDictionary, entityKind, Data.VO.Accounts.AccountVO.NodeTypes.None, false, null).ShowDialog();
             if (AppHelper.Obj is HRDictionaryVO element)
                 _element = element;

@@ -382,12 +382,12 @@ namespace HRApp.Salary
         {
             if (((IList<Data.VO.HR.Salary.SalaryOnceOffItemVO>)gvSalaryOnceOff.DataSource)[gvSalaryOnceOff.FocusedRowHandle].SalaryOnceOff.Kind == Data.VO.HR.Salary.SalaryOnceOffVO.Kinds.Addiction)
             {
-                new frmServerSelect(frmServerSelect.Kinds.HRDictionary, Data.VO.HR.HRDictionaryVO.EntityKinds.AddictionElement, Data.VO.Accounts.AccountVO.NodeTypes.None, false, null).ShowDialog();
+                new frmServerSelect(frmServerSelect.Kinds.HRDictionary, Data.VO.HR.HRDictionaryVO.EntityKinds.OnceOffAllowance, Data.VO.Accounts.AccountVO.NodeTypes.None, false, null).ShowDialog();
 
             }
             else
             {
-                new frmServerSelect(frmServerSelect.Kinds.HRDictionary, Data.VO.HR.HRDictionaryVO.EntityKinds.DeductionElement, Data.VO.Accounts.AccountVO.NodeTypes.None, false, null).ShowDialog();
+                new frmServerSelect(frmServerSelect.Kinds.HRDictionary, Data.VO.HR.HRDictionaryVO.EntityKinds.OnceOffDeduction, Data.VO.Accounts.AccountVO.NodeTypes.None, false, null).ShowDialog();
             }
 
             // The picker returns its choice through AppHelper.Obj. If the dialog yields anything
@@ -451,7 +451,7 @@ namespace HRApp.Salary
                 return;
             }
 
-            if (((IList<Data.VO.HR.Salary.SalaryOnceOffItemVO>)gvSalaryOnceOff.DataSource)[gvSalaryOnceOff.FocusedRowHandle].Element.EntityKind == Data.VO.HR.HRDictionaryVO.EntityKinds.AddictionElement)
+            if (((IList<Data.VO.HR.Salary.SalaryOnceOffItemVO>)gvSalaryOnceOff.DataSource)[gvSalaryOnceOff.FocusedRowHandle].Element.EntityKind == Data.VO.HR.HRDictionaryVO.EntityKinds.OnceOffAllowance)
             {
                 new frmServerSelect(frmServerSelect.Kinds.OnceOffCalculation_Allowance).ShowDialog();
             }

@@ -110,10 +110,10 @@ namespace Enterprise.Tests.HR
         /// Add: item gets the frmEmployeeItem dialog that opens, its department picked from the
         /// dictionary's entries; then list runs on the list.
         /// </summary>
-        static List<string> AddEmployee(Action<Form> item, Action<HRApp.frmEmpoyeeIndex> list = null, FormDriver driver = null)
+        static List<string> AddEmployee(Action<Form> item, Action<HRApp.frmEmpoyeeIndex> list = null, FormDriver driver = null, Queue<string> picks = null)
         {
             Dictionary(HRDictionaryVO.EntityKinds.Department, "D1", "Sales");
-            driver = (driver ?? new FormDriver()).KeepOpen("frmEmpoyeeIndex").On("frmServerSelect", f => Pick(f, "Sales")).On("frmEmployeeItem", f =>
+            driver = (driver ?? new FormDriver()).KeepOpen("frmEmpoyeeIndex").On("frmServerSelect", f => Pick(f, picks?.Count > 0 ? picks.Dequeue() : "Sales")).On("frmEmployeeItem", f =>
             {
                 if (Field<WinButtonEdit>(f, "stbDepartment").Text == "") Select(f, "stbDepartment");
                 item(f);
@@ -222,11 +222,11 @@ namespace Enterprise.Tests.HR
         /// Gives employee name the elements (basic 3000, Housing 600, Insurance 300) in force since
         /// the month before month.
         /// </summary>
-        static EmployeeVO Salaried(string name, DateTime month)
+        static EmployeeVO Salaried(string name, DateTime month, EmployeeVO employee = null)
         {
             Dictionary(HRDictionaryVO.EntityKinds.Allowance, "A1", "Housing");
             Dictionary(HRDictionaryVO.EntityKinds.Deduction, "X1", "Insurance");
-            var employee = Employee(name);
+            employee = employee ?? Employee(name);
             var fdm = new FDM.HR.Salary.SalaryElementFDM();
             var elements = fdm.GetNewSalaryElement();
             elements.Employee = employee;
@@ -248,6 +248,7 @@ namespace Enterprise.Tests.HR
             var driver = new FormDriver().KeepOpen("frmSalaryCalculationIndex").On("frmSalaryCalculationItem", f =>
             {
                 Field<DevExpress.XtraEditors.DateEdit>(f, "dtSalaryMonth").DateTime = month;
+                Field<DevExpress.XtraEditors.DateEdit>(f, "dtCalcDate").DateTime = month.AddMonths(1).AddDays(-1);
                 Field<CheckBox>(f, "cbAllEmployee").Checked = true;
                 Click(f, "tsSalaryCalculationItem", "btnCalculate");
                 var grid = Field<GridView>(f, "gvEmpoyeeIndex");
@@ -279,25 +280,102 @@ namespace Enterprise.Tests.HR
             Assert.True(new SalaryCalculationDAO().HasSalaryCalculated(karim.Id, Guid.Empty, month), string.Join(" | ", closed));
         }
 
-        [Fact]
-        public void SalaryRunWithAOnceOffAllowanceIsSaved()
+        /// <summary>Types text into the grid cell and presses Enter in its editor.</summary>
+        static void TypeCell(GridView grid, int row, string column, object text)
         {
-            var month = new DateTime(DateTime.Today.Year - 1, 9, 1);
-            var nadia = Salaried("Nadia", month);
-            // A once-off allowance of 500 for her, in force in that month.
-            var fdm = new FDM.HR.Salary.SalaryOnceOffFDM();
-            var onceOff = fdm.GetNewSalaryOnceOff(SalaryOnceOffVO.Kinds.Allowance);
-            onceOff.OnceOffDate = onceOff.EffectiveDate = month.AddDays(9);
-            onceOff.SalaryOnceOffItems = onceOff.SalaryOnceOffItems.Where(o => o.Element.Name == "Housing").ToList();
-            onceOff.SalaryOnceOffItems[0].Employee = nadia;
-            onceOff.SalaryOnceOffItems[0].Amount = 500;
-            fdm.Persist(onceOff);
+            grid.FocusedRowHandle = row;
+            grid.FocusedColumn = grid.Columns.ColumnByName(column);
+            grid.ShowEditor();
+            if (text != null) grid.EditingValue = text;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid.ActiveEditor, new object[] { new KeyEventArgs(Keys.Return) });
+            Application.DoEvents();
+        }
 
-            var row = RunSalary(month, nadia, out string net, out var closed);
+        [Fact]
+        public void OnceOffAllowancePickedOnItsScreenIsPaidAndTheRunsVoucherPosted()
+        {
+            var month = new DateTime(2023, 1, 1);
+            string account = Account().Name;
+            // The employee, with the account her salary accrues to, and a once-off type "Bonus".
+            var picks = new Queue<string>(new[] { "Sales", account });
+            AddEmployee(f =>
+            {
+                Field<TextBox>(f, "tbLocalName").Text = Field<TextBox>(f, "tbEnglishName").Text = "Mona";
+                Select(f, "stbAccruedSalaryAccount");
+                Click(f, "tsEmployeeItem", "btnSave");
+                f.Close();
+            }, picks: picks);
+            var mona = Salaried("Mona", month, new EmployeeDAO().GetEmployeeBy(new EmployeeDAO().GetEmployeeBy("Mona", new List<Guid>(), false, false, EmployeeVO.EmployeeStatuses.All).Single().Id));
+            // The basic salary is given the account it posts to; a once-off type "Bonus" is made.
+            var closed = WithMainWindow(new FormDriver().KeepOpen("frmHRDictionaryList").On("frmServerSelect", f => Pick(f, account)).On("frmHRDictionary", f =>
+            {
+                if (Field<TextBox>(f, "tbEnglishName").Text == "") Field<TextBox>(f, "tbLocalName").Text = Field<TextBox>(f, "tbEnglishName").Text = "Bonus";
+                Select(f, "stbAccount");
+                Click(f, "tsHRDictionary", "btnSave");
+            }), main =>
+            {
+                var list = Open<HRApp.Common.frmHRDictionaryList>(main, "frmHRDictionaryList_Allowance");
+                var grid = Field<GridView>(list, "gvHRDictionary");
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(i => ((HRDictionaryVO)grid.GetRow(i)).SalaryElementKind == HRDictionaryVO.SalaryElementKinds.BasicSalary);
+                Click(list, "tsHRDictionaryTree", "btnEdit");
+                list.Close();
+                list = Open<HRApp.Common.frmHRDictionaryList>(main, "frmHRDictionaryList_OnceOffAllowance");
+                Click(list, "tsHRDictionaryTree", "btnAdd");
+                list.Close();
+            });
+
+            // 500 of it for her on 10 January, its type and employee picked by Enter in their cells.
+            var pick = new Queue<string>(new[] { "Bonus", "Mona" });
+            closed.AddRange(WithMainWindow(new FormDriver().KeepOpen("frmSalaryOnceOffIndex").On("frmServerSelect", f => Pick(f, pick.Dequeue())).On("frmSalaryOnceOffItem", f =>
+            {
+                Field<DevExpress.XtraEditors.DateEdit>(f, "dtOnceOffDate").DateTime = Field<DevExpress.XtraEditors.DateEdit>(f, "dtEffectiveDate").DateTime = month.AddDays(9);
+                var grid = Field<GridView>(f, "gvSalaryOnceOff");
+                int row = grid.RowCount - 1;
+                TypeCell(grid, row, "Element.Name", null);
+                TypeCell(grid, row, "Employee.Name", null);
+                TypeCell(grid, row, "Amount", "500");
+                Click(f, "tsSalaryElement", "btnSave");
+                f.Close();
+            }), main =>
+            {
+                var index = Open<HRApp.Salary.frmSalaryOnceOffIndex>(main, "frmSalaryOnceOffIndex_OnceOffAllowance");
+                Click(index, "tsSalaryOnceOffIndex", "btnAdd");
+                index.Close();
+            }));
+
+            // The run's entry voucher: refused while no entry voucher type is the default, made
+            // once the voucher types list has made the default ones.
+            var row = RunSalary(month, mona, out string net, out var run);
+            closed.AddRange(run);
+            run = WithMainWindow(new FormDriver().KeepOpen("frmSalaryCalculationIndex").KeepOpen("frmVoucherPropertyIndex").On("frmSalaryCalculationItem", f =>
+            {
+                Click(f, "tsSalaryCalculationItem", "btnCreateEntryVoucher");
+                Settle();
+                var types = Open<AccountsProj.Accounts.frmVoucherPropertyIndex>(Application.OpenForms.OfType<Form>().First(o => o.IsMdiContainer), "frmVoucherPropertyIndex");
+                types.Close();
+                Click(f, "tsSalaryCalculationItem", "btnCreateEntryVoucher");
+                Settle();
+                f.Close();
+            }), main =>
+            {
+                var index = Open<frmSalaryCalculationIndexAlias>(main, "frmSalaryCalculationIndex");
+                Field<DevExpress.XtraEditors.DateEdit>(index, "dtFrom").DateTime = month;
+                Click(index, "tsSalaryCalculationIndex", "btnRefresh");
+                var grid = Field<GridView>(index, "gvSalaryCalculationIndex");
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(i => ((SalaryCalculationVO)grid.GetRow(i)).SalaryMonth == month);
+                Click(index, "tsSalaryCalculationIndex", "btnEdit");
+                index.Close();
+            });
+            closed.AddRange(run);
 
             Assert.True(row != null, string.Join(" | ", closed));
-            Assert.Equal(new[] { 500m, 3800m }, new[] { row.OnceOffAllowanceTotal, row.NetSalaryTotal });
-            Assert.True(new SalaryCalculationDAO().HasSalaryCalculated(nadia.Id, Guid.Empty, month), string.Join(" | ", closed));
+            Assert.Equal(new[] { 500m, 3800m }, new[] { row.OnceOffAllowanceTotal, Math.Round(row.NetSalaryTotal, 2) });
+            Assert.True(run.Any(o => o.Contains("Entry Voucher")), string.Join(" | ", closed));
+            global::Data.DAO.RepositoryBase.SessionClear();
+            var calculation = new SalaryCalculationDAO().GetById(new SalaryCalculationDAO().GetLastSalaryCalculation().Id);
+            Assert.True(calculation.EntryVoucher != null, string.Join(" | ", closed));
+            Assert.True(calculation.EntryVoucher.IsPost);
+            Assert.Equal(4400m, calculation.EntryVoucher.VoucherItems.Sum(o => o.InputDebit));
         }
 
         [Fact]

@@ -523,14 +523,16 @@ namespace Business.HR.Salary
             {
                 VoucherPropertiesVO voucherProperty = new VoucherPropertiesVO();
                 voucherProperty = new VoucherPropertiesDAO().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher);
+                // The default entry voucher type is made by the voucher types list (frmVoucherPropertyIndex).
+                if (voucherProperty == null)
+                    throw new BEException("Entry Voucher", BEException.MessageNumber.PropertyIsNull);
                 salaryCalculation.EntryVoucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.EntryVoucher, voucherProperty);
+                salaryCalculation.EntryVoucher.VoucherDate = salaryCalculation.CalcDate;
             }
 
             salaryCalculation.EntryVoucher.VoucherItems.Clear();
             // Ordering by employee number gives a repeatable line order in the voucher.
-            salaryCalculation.SalaryCalcEmployees = salaryCalculation.SalaryCalcEmployees.OrderBy(o => o.Employee.Number).ToList();
-
-            foreach (var salaryCalcEmployee in salaryCalculation.SalaryCalcEmployees)
+            foreach (var salaryCalcEmployee in salaryCalculation.SalaryCalcEmployees.OrderBy(o => o.Employee.Number).ToList())
             {
                 /** Salary Elements **/
                 if (salaryCalcEmployee.SalaryElementCalcEmployee.SalaryElement != null)
