@@ -316,7 +316,7 @@ namespace Data.VO.RealEstate
                 .BatchSize(25);
             HasMany(e => e.Conditions)
                 .KeyColumn("Lease")
-                .Cascade.AllDeleteOrphan()
+                .Cascade.All()
                 .Inverse()
                 .BatchSize(25);
             HasMany(e => e.LeaseUnits)

@@ -70,7 +70,7 @@ namespace Data.VO.School
             References(x => x.Invoice, "Invoice").Cascade.Merge().Not.LazyLoad();
             HasMany(e => e.Conditions)
                 .KeyColumn("EnrollmentManagement")
-                .Cascade.AllDeleteOrphan()
+                .Cascade.All()
                 .Inverse()
                 .BatchSize(25);
             HasMany(e => e.Vouchers)

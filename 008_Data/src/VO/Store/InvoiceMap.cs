@@ -103,7 +103,7 @@ namespace Data.VO.Store
             HasMany(e => e.InvoiceItems).KeyColumn("Invoice").Inverse().Cascade.All();
             HasMany(e => e.InvoiceVouchers).KeyColumn("Invoice").Inverse().Cascade.None();
             HasMany(e => e.Followups).KeyColumn("Invoice").Inverse().Cascade.None();
-            HasMany(e => e.Conditions).KeyColumn("Invoice").Inverse().Cascade.AllDeleteOrphan();
+            HasMany(e => e.Conditions).KeyColumn("Invoice").Inverse().Cascade.All();
         }
     }
 }

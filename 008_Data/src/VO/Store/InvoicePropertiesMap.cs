@@ -82,7 +82,7 @@ namespace Data.VO.Store
             References(x => x.AccountAdvance, "AccountAdvance").Cascade.None();
             References(x => x.ContractingVat, "ContractingVat").Cascade.None();
             References(x => x.Store, "Store").Cascade.None();
-            HasMany(e => e.InvoicePropertyGrid).KeyColumn("InvoiceProperty").Inverse().Cascade.AllDeleteOrphan();
+            HasMany(e => e.InvoicePropertyGrid).KeyColumn("InvoiceProperty").Inverse().Cascade.All();
             HasMany(e => e.InvoicePropertyTypes).KeyColumn("InvoiceProperty").Inverse().Cascade.AllDeleteOrphan();
             Map(e => e.AutoFollowup);
             Map(e => e.EnableCardMachine);
@@ -97,7 +97,7 @@ namespace Data.VO.Store
             Map(e => e.IgnoreLayoutDesign);
             References(x => x.VoucherProperty, "VoucherProperty").Cascade.None();
             References(x => x.FormControl, "FormControl").Cascade.None();
-            HasMany(e => e.PropertyUsers).KeyColumn("InvoiceProperty").Inverse().Cascade.AllDeleteOrphan();
+            HasMany(e => e.PropertyUsers).KeyColumn("InvoiceProperty").Inverse().Cascade.All();
             HasMany(e => e.InvoiceItemGroups).KeyColumn("InvoiceProperty").Inverse().Cascade.AllDeleteOrphan();
             References(x => x.DefaultTax, "DefaultTax").Cascade.None();
             References(x => x.DeliveryTempAccount, "DeliveryTempAccount").Cascade.None();

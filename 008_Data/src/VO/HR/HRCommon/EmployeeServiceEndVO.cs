@@ -92,7 +92,7 @@ namespace Data.VO.HR.HRCommon
             HasMany(x => x.Conditions)
                 .KeyColumn("EmployeeServiceEnd")
                 .Inverse()
-                .Cascade.AllDeleteOrphan();
+                .Cascade.All();
         }
     }
 }
