@@ -466,7 +466,7 @@ namespace AccountsProj.Store
 
                 POSHelper posHelper = new POSHelper();
 
-                posHelper.invoicePrintDesign(_invoice, ReportMode = _invoice.Kind.ToString());
+                posHelper.invoicePrintDesign(_invoice, ReportMode = _invoice.Kind.ToString(), formSender: this);
             }
             catch (Exception ex)
             {

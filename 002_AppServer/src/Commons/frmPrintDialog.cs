@@ -630,6 +630,13 @@ namespace AppServer.Commons
             try
             {
                 _currentReport = (ReportVO)this.gvPrintDialog.GetRow(gvPrintDialog.FocusedRowHandle);
+                // A new row with no layout file yet is designed as its naming does: the name gives
+                // the file the designer saves to.
+                if (string.IsNullOrEmpty(_currentReport.ReportPath))
+                {
+                    gvPrintDialog_RowUpdated(gvPrintDialog, new RowObjectEventArgs(gvPrintDialog.FocusedRowHandle, _currentReport));
+                    return;
+                }
 
                 var form = new XRDesignForm();
               

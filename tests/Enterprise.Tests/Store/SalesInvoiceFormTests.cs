@@ -132,7 +132,7 @@ namespace Enterprise.Tests.Store
         /// Opens frmInvoice for the property as frmRunForm does, types the lines (item code,
         /// quantity), reads the footer (gross, tax, net), clicks Save; returns what the driver closed.
         /// </summary>
-        static List<string> Save(InvoicePropertiesVO property, (string code, decimal quantity)[] lines, decimal[] footer = null)
+        internal static List<string> Save(InvoicePropertiesVO property, (string code, decimal quantity)[] lines, decimal[] footer = null)
         {
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
             var driver = new FormDriver().KeepOpen("frmInvoice");
@@ -201,7 +201,7 @@ namespace Enterprise.Tests.Store
         }
 
         /// <summary>The account's rows in the general ledger of 2023 (frmGeneralLedger through frmRunForm).</summary>
-        static List<TeacherVO> Ledger(AccountVO account)
+        internal static List<TeacherVO> Ledger(AccountVO account)
         {
             List<TeacherVO> rows = null;
             using (var host = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
@@ -239,6 +239,64 @@ namespace Enterprise.Tests.Store
             var vat = Ledger(_vat.AccountTax);
             Assert.Contains(vat, o => o.LocalDebit == 3m);
             Assert.Contains(vat, o => o.LocalCredit == 4.5m);
+        }
+
+        /// <summary>
+        /// A saved sale's Print: its print dialog's new row named, Design opens the designer, whose
+        /// Save writes the template; the dialog's Save stores the row for the invoice screen, and a
+        /// double click prints the invoice with it.
+        /// </summary>
+        [Fact]
+        public void SaleIsPrintedWithATemplateSavedFromItsPrintDialog()
+        {
+            item("MAP");
+            var sale = property("SALP", InvoiceVO.Kinds.Sale);
+            string form = null;
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            var driver = new FormDriver().KeepOpen("frmInvoice").On("XRDesignForm", designer =>
+            {
+                designer.Controls.OfType<ToolStrip>().Single().Items["btnSave"].PerformClick();
+                designer.Close();
+            }).On("frmPrintDialog", dialog =>
+            {
+                var grid = Field<GridView>(dialog, "gvPrintDialog");
+                if (grid.RowCount == 1)
+                {
+                    grid.FocusedRowHandle = 0;
+                    grid.FocusedColumn = grid.Columns["LocalName"];
+                    grid.ShowEditor();
+                    grid.EditingValue = "Receipt";
+                    grid.CloseEditor();
+                    FormDriver.Click(dialog, "tsPrintDialog", "btnDesign");
+                    FormDriver.Click(dialog, "tsPrintDialog", "btnSave");
+                }
+                grid.FocusedRowHandle = 0;
+                dialog.GetType().GetMethod("gvPrintDialog_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { grid, EventArgs.Empty });
+                dialog.Close();
+            });
+            driver.Run(host, () =>
+            {
+                new frmRunForm().ShowForm("frmInvoice", host, sale.Id);
+                var invoice = Application.OpenForms.OfType<frmInvoice>().Last();
+                try
+                {
+                    var grid = Field<GridView>(invoice, "gridViewInvoice");
+                    WaitFor(() => invoice._invoice != null && grid.RowCount > 0 && !Field<bool>(invoice, "cbTypeSkip"));
+                    Field<WinDateTime>(invoice, "dtInvoiceDate").Value = new DateTime(2023, 1, 10);
+                    TypeCell(grid, 0, "Code", "MAP");
+                    Field<ToolStrip>(invoice, "tsInvoice").Items["btnSave"].PerformClick();
+                    WaitFor(() => !Field<bool>(invoice, "_requestIsSent") && driver.Closed.Count > 0);
+                    Field<ToolStrip>(invoice, "tsInvoice").Items["btnPrint"].PerformClick();
+                    // The template is named after the invoice screen (its Name) and the row's name.
+                    form = invoice.Name;
+                    WaitFor(() => driver.Closed.Any(o => o.Contains(form + "_Receipt")));
+                }
+                finally { invoice.Close(); host.Close(); }
+            });
+            host.Dispose();
+            RepositoryBase.SessionClear();
+            var template = RepositoryBase.Session.Query<ReportVO>().Where(o => o.FormID == form).ToList().Single(o => o.LocalName == "Receipt");
+            Assert.True(System.IO.File.Exists(template.ReportPath), template.ReportPath);
         }
 
         [Fact]
