@@ -25,8 +25,8 @@ namespace Enterprise.Tests.Accounting
     /// The accounting screens of 001_AccountsProj under Xvfb, each opened through AppMain's
     /// dispatcher (frmRunForm) inside an MDI main window: the chart of accounts (frmAccountIndex
     /// with frmAccountItem) adds, edits and deletes an account, and refuses an account without a
-    /// local name; a receipt entered and saved in frmVoucher shows in frmTrialBalance and
-    /// frmGeneralLedger with its sums; frmCurrencyIndex with frmCurrencyItem adds, edits, adds
+    /// local name; a customer's receipt into the cashbox and a payment from it, entered in frmVoucher,
+    /// show in frmTrialBalance and in frmGeneralLedger with the running balance and on the customer; frmCurrencyIndex with frmCurrencyItem adds, edits, adds
     /// again after the edit and deletes a currency; frmOpeningBalance saves the current year's
     /// opening balance, posted into frmTrialBalance; frmBankIndex adds a bank and frmChequesIndex
     /// changes a received cheque's status through frmStatusChange; frmCostCenterIndex adds a cost
@@ -170,23 +170,49 @@ namespace Enterprise.Tests.Accounting
             return rows;
         }
 
+        /// <summary>A customer of a new customer group, added in frmCustSuppItem from the customer index.</summary>
+        static CustomerSupplierVO NewCustomer(string name, int groupNumber)
+        {
+            // The customer settings row, as the settings screen saves it.
+            new FDM.Settings.SettingsFDM().PersistCustomerSupplierSetting(new CustomerSupplierSettingVO());
+            CustomerSupplierVO group = NewCustomerGroup(name + " Group", groupNumber);
+            var driver = new FormDriver().On("frmCustSuppItem", item =>
+            {
+                Field<TextEdit>(item, "txtName").Text = Field<TextEdit>(item, "txtEnglishName").Text = name;
+                FormDriver.Click(item, "tsItem", "btnSave");
+                if (!item.IsDisposed) item.Close();
+            });
+            RunFromMenu<frmCustSuppIndex>("CustSuppIndex", driver, index =>
+            {
+                var tree = Field<TreeView>(index, "tvCustSuppIndex");
+                WaitForRefresh(index);
+                tree.SelectedNode = tree.Nodes.Find(group.Id.ToString(), true).Single();
+                WaitForRefresh(index);
+                FormDriver.Click(index, "tsCustSuppIndex", "btnAdd");
+            });
+            var fdm = new CustomerSupplierFDM();
+            return fdm.GetCustomerSupplierBy(fdm.GetAll(CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Sub).Single(o => o.EnglishName == name).Id);
+        }
+
         [Fact]
-        public void ReceiptSavedInTheVoucherShowsInTrialBalanceAndGeneralLedger()
+        public void ReceiptFromACustomerAndAPaymentLeaveTheCashboxInDebitInTheGeneralLedger()
         {
             AccountVO root = LedgerRoot();
-            AccountVO cash = NewAccount(root, "Till");
-            AccountVO capital = NewAccount(root, "Owner Capital");
-            AccountVO discount = NewAccount(root, "Discount Allowed");
-            var date = new DateTime(2023, 1, 15);
+            AccountVO cash = NewAccount(root, "Main Cashbox");
+            AccountVO rent = NewAccount(root, "Shop Rent");
+            CustomerSupplierVO customer = NewCustomer("Cash Client", 30003);
+            // The receipt's row: the customer's account with the customer; the payment's: the rent.
+            (AccountVO account, CustomerSupplierVO customer, decimal amount) row = (customer.Account, customer, 3500);
             string refused = null;
             var driver = new FormDriver().On("frmVoucher", voucher =>
             {
-                Field<DateEdit>(voucher, "dtVoucherDate").DateTime = date;
-                Field<LookUpEdit>(voucher, "lkpOppositeAccount").EditValue = capital.Id;
+                Field<DateEdit>(voucher, "dtVoucherDate").DateTime = new DateTime(2023, 1, 15);
+                Field<LookUpEdit>(voucher, "lkpOppositeAccount").EditValue = cash.Id;
                 // A receipt is refused without a discount account (VoucherBE.voucherValidation).
-                Field<LookUpEdit>(voucher, "lkpDiscountAccount").EditValue = discount.Id;
-                Field<LookUpEdit>(voucher, "lkpAccount").EditValue = cash.Id;
-                Field<TextEdit>(voucher, "txtAmount").Text = "250";
+                Field<LookUpEdit>(voucher, "lkpDiscountAccount").EditValue = cash.Id;
+                Field<LookUpEdit>(voucher, "lkpAccount").EditValue = row.account.Id;
+                Field<LookUpEdit>(voucher, "lkpCustomerSupplier").EditValue = row.customer?.Id;
+                Field<TextEdit>(voucher, "txtAmount").Text = row.amount.ToString();
                 Field<Button>(voucher, "btnAddRow").PerformClick();
                 FormDriver.Click(voucher, "tsVoucher", "btnSave");
                 // A refused save leaves the voucher open, unsaved, with the reason in an alert.
@@ -202,12 +228,15 @@ namespace Enterprise.Tests.Accounting
                     // The voucher types list makes the default voucher types when it opens.
                     new frmRunForm().ShowForm("frmVoucherPropertyIndex", window);
                     Application.OpenForms.OfType<frmVoucherPropertyIndex>().Single().Close();
-                    new frmRunForm().ShowForm("frmVoucher", window);
+                    new frmRunForm().ShowForm("frmReceiveVoucher", window);
+                    Assert.True(refused == null, refused);
+                    row = (rent, null, 550);
+                    new frmRunForm().ShowForm("frmPaymentVoucher", window);
                     Assert.True(refused == null, refused);
 
                     var trialRows = TrialBalance(window, cash.Id);
-                    Assert.Equal(250m, trialRows.Single(o => o.Id == cash.Id).Debit);
-                    Assert.Equal(250m, trialRows.Single(o => o.Id == capital.Id).Credit);
+                    Assert.Equal((3500m, 550m), (trialRows.Single(o => o.Id == cash.Id).Debit, trialRows.Single(o => o.Id == cash.Id).Credit));
+                    Assert.Equal(550m, trialRows.Single(o => o.Id == rent.Id).Debit);
 
                     new frmRunForm().ShowForm("frmGeneralLedger", window);
                     var ledger = Application.OpenForms.OfType<frmGeneralLedger>().Single();
@@ -215,14 +244,17 @@ namespace Enterprise.Tests.Accounting
                     Field<DateEdit>(ledger, "dtToDate").DateTime = new DateTime(2023, 12, 31);
                     Field<LookUpEdit>(ledger, "lkpAccount").EditValue = cash.Id;
                     FormDriver.Click(ledger, "tsTeacher", "btnRefresh");
-                    WaitFor(() => Rows<TeacherVO>(ledger, "gvTeacher").Count > 0);
-                    var ledgerRows = Rows<TeacherVO>(ledger, "gvTeacher");
-                    Assert.Equal(new[] { 250m }, ledgerRows.Select(o => o.LocalDebit));
-                    Assert.Equal(0m, ledgerRows.Sum(o => o.LocalCredit));
+                    WaitFor(() => Rows<TeacherVO>(ledger, "gvTeacher").Count == 2);
+                    Assert.Equal(new[] { 3500m, 2950m }, Rows<TeacherVO>(ledger, "gvTeacher").Select(o => o.Balance));
+                    // The customer's statement: credited with the receipt.
+                    Field<LookUpEdit>(ledger, "lkpAccount").EditValue = null;
+                    Field<LookUpEdit>(ledger, "lkpCustomerSupplier").EditValue = customer.Id;
+                    FormDriver.Click(ledger, "tsTeacher", "btnRefresh");
+                    WaitFor(() => Rows<TeacherVO>(ledger, "gvTeacher").Count == 1);
+                    Assert.Equal((0m, 3500m), (Rows<TeacherVO>(ledger, "gvTeacher")[0].LocalDebit, Rows<TeacherVO>(ledger, "gvTeacher")[0].LocalCredit));
                     ledger.Close();
                     window.Close();
                 });
-            Assert.DoesNotContain(driver.Closed, c => c.StartsWith("frmVoucher"));
         }
 
         [Fact]
@@ -254,7 +286,7 @@ namespace Enterprise.Tests.Accounting
         public void CostCenterAddedAndItsVoucherLineShowsInTheCostCenterReports()
         {
             AccountVO root = LedgerRoot();
-            AccountVO expense = NewAccount(root, "Site Expense");
+            AccountVO expense = NewAccount(root, "Site Income");
             AccountVO payer = NewAccount(root, "Site Payer");
             var driver = new FormDriver();
             CostCenterVO site = null;
@@ -276,8 +308,8 @@ namespace Enterprise.Tests.Accounting
                     Field<DateEdit>(trial, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
                     Field<DateEdit>(trial, "dtToDate").DateTime = new DateTime(2023, 12, 31);
                     FormDriver.Click(trial, "tsReport", "btnRefresh");
-                    WaitFor(() => Rows<TrialBalanceVO>(trial, "gvReport").Any(o => o.Id == site.Id && o.Debit != 0));
-                    Assert.Equal(400m, Rows<TrialBalanceVO>(trial, "gvReport").Single(o => o.Id == site.Id).Debit);
+                    WaitFor(() => Rows<TrialBalanceVO>(trial, "gvReport").Any(o => o.Id == site.Id && o.Credit != 0));
+                    Assert.Equal(400m, Rows<TrialBalanceVO>(trial, "gvReport").Single(o => o.Id == site.Id).Credit);
                     trial.Close();
 
                     new frmRunForm().ShowForm("frmCostCenterReport", window);
@@ -288,8 +320,8 @@ namespace Enterprise.Tests.Accounting
                     FormDriver.Click(report, "tsTeacher", "btnRefresh");
                     WaitFor(() => Rows<TeacherVO>(report, "gvTeacher").Count > 0);
                     // The movement with its running balance, then the cost center's total row.
-                    Assert.Equal(new[] { 400m, 400m }, Rows<TeacherVO>(report, "gvTeacher").Select(o => o.Balance));
-                    Assert.Equal(400m, Rows<TeacherVO>(report, "gvTeacher")[0].LocalDebit);
+                    Assert.Equal(new[] { -400m, -400m }, Rows<TeacherVO>(report, "gvTeacher").Select(o => o.Balance));
+                    Assert.Equal(400m, Rows<TeacherVO>(report, "gvTeacher")[0].LocalCredit);
                     report.Close();
                     window.Close();
                 });
@@ -459,6 +491,28 @@ namespace Enterprise.Tests.Accounting
                 var grid = pivot.Controls.OfType<DataGridView>().Single();
                 Assert.Equal("AC1 - Aging Client", grid.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
             });
+        }
+
+        [Fact]
+        public void ReceiptWithoutRowsIsRefusedWithItsReason()
+        {
+            string refused = null;
+            var driver = new FormDriver().On("frmVoucher", voucher =>
+            {
+                FormDriver.Click(voucher, "tsVoucher", "btnSave");
+                refused = string.Join(" | ", Application.OpenForms.Cast<Form>().Where(f => f != voucher).SelectMany(f => f.Controls.OfType<Label>()).Select(l => l.Text));
+                voucher.Close();
+            });
+            using (var window = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
+                driver.Run(window, () =>
+                {
+                    new frmRunForm().ShowForm("frmVoucherPropertyIndex", window);
+                    Application.OpenForms.OfType<frmVoucherPropertyIndex>().Single().Close();
+                    new frmRunForm().ShowForm("frmReceiveVoucher", window);
+                    window.Close();
+                });
+            // The stored text of BEException.MessageNumber.CannotSaveEmptyVoucher.
+            Assert.Contains("There is NO rows for this Voucher", refused);
         }
 
         [Fact]

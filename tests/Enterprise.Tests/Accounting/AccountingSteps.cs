@@ -161,7 +161,8 @@ namespace Enterprise.Tests.Accounting
             return _root ?? (_root = NewAccount(null, "Ledger Root"));
         }
 
-        /// <summary>A new receipt of 20 Jan 2023 with one row, on the default receipt type.</summary>
+        /// <summary>A new receipt of 20 Jan 2023 on the default receipt type into row's account (its cash
+        /// account, debited) from opposite (the row, credited with row's amount and cost center).</summary>
         internal static VoucherVO NewReceipt(VoucherItemVO row, AccountVO opposite)
         {
             var properties = new VoucherPropertiesDAO();
@@ -169,7 +170,8 @@ namespace Enterprise.Tests.Accounting
                 new VoucherPropertiesFDM().CreateDefualtVouchers();
             VoucherVO voucher = new VoucherFDM().GetNew(VoucherVO.VoucherKinds.Receipt, properties.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt));
             voucher.VoucherDate = new DateTime(2023, 1, 20);
-            voucher.OppositeAccount = voucher.DiscountAccount = opposite;
+            voucher.OppositeAccount = row.Account;
+            voucher.DiscountAccount = row.Account = opposite;
             voucher.VoucherItems = new List<VoucherItemVO> { row };
             return voucher;
         }

@@ -103,23 +103,29 @@ namespace Enterprise.Tests.Accounting
                 });
             }
             CustomerSupplierVO vendors = NewCustomerGroup("Vendors", 20002, CustomerSupplierVO.Kinds.Supplier);
-            var driver = new FormDriver().On("frmCustSuppItem", item =>
+            // A supplier added in the index with its group node (or "All", no group) chosen.
+            FormDriver AddSupplier(string name, Func<TreeView, TreeNode> node)
             {
-                Field<TextEdit>(item, "txtName").Text = Field<TextEdit>(item, "txtEnglishName").Text = "Paper Co";
-                FormDriver.Click(item, "tsItem", "btnSave");
-                if (!item.IsDisposed) item.Close();
-            });
-            RunFromMenu<frmCustSuppIndex>("frmsupplierIndex", driver, index =>
-            {
-                var tree = Field<TreeView>(index, "tvCustSuppIndex");
-                WaitForRefresh(index);
-                tree.SelectedNode = tree.Nodes.Find(vendors.Id.ToString(), true).Single();
-                WaitForRefresh(index);
-                FormDriver.Click(index, "tsCustSuppIndex", "btnAdd");
-            });
+                var driver = new FormDriver().On("frmCustSuppItem", item =>
+                {
+                    Field<TextEdit>(item, "txtName").Text = Field<TextEdit>(item, "txtEnglishName").Text = name;
+                    FormDriver.Click(item, "tsItem", "btnSave");
+                    if (!item.IsDisposed) item.Close();
+                });
+                RunFromMenu<frmCustSuppIndex>("frmsupplierIndex", driver, index =>
+                {
+                    var tree = Field<TreeView>(index, "tvCustSuppIndex");
+                    WaitForRefresh(index);
+                    tree.SelectedNode = node(tree);
+                    WaitForRefresh(index);
+                    FormDriver.Click(index, "tsCustSuppIndex", "btnAdd");
+                });
+                return driver;
+            }
+            var closed = AddSupplier("Paper Co", tree => tree.Nodes.Find(vendors.Id.ToString(), true).Single()).Closed;
             var fdm = new CustomerSupplierFDM();
             var paper = fdm.GetAll(CustomerSupplierVO.Kinds.Supplier, CustomerSupplierVO.NodeTypes.Sub).SingleOrDefault(o => o.EnglishName == "Paper Co");
-            Assert.True(paper != null, string.Join(" | ", driver.Closed));
+            Assert.True(paper != null, string.Join(" | ", closed));
             paper = fdm.GetCustomerSupplierBy(paper.Id);
             vendors = fdm.GetCustomerSupplierBy(vendors.Id);
             Assert.Equal(vendors.Id, paper.Parent.Id);
@@ -127,6 +133,12 @@ namespace Enterprise.Tests.Accounting
             Assert.NotNull(paper.Account);
             Assert.NotEqual(vendors.Account.Id, paper.Account.Id);
             Assert.Equal(vendors.Account.Parent.Id, paper.Account.Parent.Id);
+
+            // A supplier without a group saves with an account of its own.
+            closed = AddSupplier("Ink Co", tree => tree.Nodes[0]).Closed;
+            var ink = fdm.GetAll(CustomerSupplierVO.Kinds.Supplier, CustomerSupplierVO.NodeTypes.Sub).SingleOrDefault(o => o.EnglishName == "Ink Co");
+            Assert.True(ink != null, string.Join(" | ", closed));
+            Assert.NotNull(fdm.GetCustomerSupplierBy(ink.Id).Account);
         }
 
         static void FocusNode(frmRepresentativeList list, string englishName)

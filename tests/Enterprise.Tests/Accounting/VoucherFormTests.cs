@@ -93,9 +93,14 @@ namespace Enterprise.Tests.Accounting
                 {
                     Field<TextEdit>(item, "txtCode").Text = "SR";
                     Field<ComboBoxEdit>(item, "cmbVoucherKind").SelectedIndex = Array.IndexOf(Enum.GetValues(typeof(VoucherVO.VoucherKinds)), VoucherVO.VoucherKinds.Receipt);
+                    // The date its new vouchers take (VoucherBE.GetNewVoucher).
+                    Field<DateEdit>(item, "dtVoucherDate").DateTime = new DateTime(2023, 2, 15);
                 }
                 else
+                {
                     Assert.Equal("Site Receipts", Field<TextEdit>(item, "txtEnglishName").Text);
+                    Assert.Equal(new DateTime(2023, 2, 15), Field<DateEdit>(item, "dtVoucherDate").DateTime);
+                }
                 Field<TextEdit>(item, "txtName").Text = Field<TextEdit>(item, "txtEnglishName").Text = name;
                 FormDriver.Click(item, "tsItem", "btnSave");
             });
@@ -104,6 +109,7 @@ namespace Enterprise.Tests.Accounting
                 FormDriver.Click(index, "tsVoucherPropertyIndex", "btnAdd");
                 VoucherPropertiesVO type = Rows<VoucherPropertiesVO>(index, "gvVoucherPropertyIndex").Single(o => o.EnglishName == "Site Receipts");
                 Assert.Equal(VoucherVO.VoucherKinds.Receipt, type.VoucherKind);
+                Assert.Equal(new DateTime(2023, 2, 15), new VoucherFDM().GetNew(VoucherVO.VoucherKinds.Receipt, type).VoucherDate);
 
                 name = "Site Collections";
                 FocusRow<VoucherPropertiesVO>(index, "gvVoucherPropertyIndex", o => o.Id == type.Id);
