@@ -90,9 +90,9 @@ namespace AccountsProj.Store
                     // Only lines whose item class is a subscription get the selected customer as
                     // their subscriber. Other lines are left untouched.
                     if ((gridViewInvoice.DataSource as IList<InvoiceItemVO>).Any(o =>
-                            o.Item != null && o.Item.ItemClass.Unproxy().Subscription))
+                            o.Item != null && o.Item.ItemClass.Unproxy()?.Subscription == true))
                     {
-                        foreach (var item in (gridViewInvoice.DataSource as IList<InvoiceItemVO>).Where(o => o.Item != null && o.Item.ItemClass.Subscription).ToList())
+                        foreach (var item in (gridViewInvoice.DataSource as IList<InvoiceItemVO>).Where(o => o.Item != null && o.Item.ItemClass?.Subscription == true).ToList())
                         {
                             item.InvoiceItemSubscription.Subscriber = _invoice.CustomerSupplier;
                         }
@@ -115,11 +115,12 @@ namespace AccountsProj.Store
             }
             if (accountAppBase == null && _invoice.CustomerSupplier != null && _invoice.CustomerSupplier.Account != null)
                 accountAppBase = _invoice.CustomerSupplier.Account;
-            else if (accountAppBase == null && _invoice.CustomerSupplier != null)
+            else if (accountAppBase == null && _invoice.CustomerSupplier?.Parent != null)
             {
                 // Parent and its Account are unproxied before use so the account read below is the
                 // loaded object rather than a lazy proxy. This branch runs only when the customer
-                // or supplier has no account of its own, so the parent's account stands in for it.
+                // or supplier has no account of its own, so the parent's account stands in for it;
+                // one with no group keeps no account here.
                 _invoice.CustomerSupplier.Parent = _invoice.CustomerSupplier.Parent.Unproxy();
                 _invoice.CustomerSupplier.Parent.Account = _invoice.CustomerSupplier.Parent.Account.Unproxy();
                 accountAppBase = _invoice.CustomerSupplier.Parent.Account;

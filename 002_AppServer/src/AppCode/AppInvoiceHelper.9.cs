@@ -74,9 +74,9 @@ namespace AppServer.AppCode
         {
             if (invoice.Kind != Data.VO.Store.InvoiceVO.Kinds.PurchaseOrder)
                 if (invoice.CustomerSupplier != null && gvInvoice.DataSource != null)
-                    if (((IList<Data.VO.Store.InvoiceItemVO>)gvInvoice.DataSource).Any(o => o.Item != null && o.Item.ItemClass.Subscription))
+                    if (((IList<Data.VO.Store.InvoiceItemVO>)gvInvoice.DataSource).Any(o => o.Item != null && o.Item.ItemClass?.Subscription == true))
                     {
-                        foreach (Data.VO.Store.InvoiceItemVO item in ((IList<Data.VO.Store.InvoiceItemVO>)gvInvoice.DataSource).Where(o => o.Item != null && o.Item.ItemClass.Subscription).ToList())
+                        foreach (Data.VO.Store.InvoiceItemVO item in ((IList<Data.VO.Store.InvoiceItemVO>)gvInvoice.DataSource).Where(o => o.Item != null && o.Item.ItemClass?.Subscription == true).ToList())
                         {
                             item.InvoiceItemSubscription.Subscriber = invoice.CustomerSupplier;
                         }

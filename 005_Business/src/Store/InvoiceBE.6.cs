@@ -251,14 +251,14 @@ namespace Business.Store
 
                 // The item class is unproxied before its Subscription flag is read.
                 invoiceItem.Item.ItemClass = invoiceItem.Item.ItemClass.Unproxy();
-                if (invoiceItem.Item.ItemClass.Subscription && invoiceItem.InvoiceItemSubscription != null && invoiceItem.InvoiceItemSubscription.Subscriber == null)
+                if (invoiceItem.Item.ItemClass?.Subscription == true && invoiceItem.InvoiceItemSubscription != null && invoiceItem.InvoiceItemSubscription.Subscriber == null)
                 {
                     throw new BEException(invoiceItem.Item.Name, BEException.MessageNumber.CustomerIsCompulsory);
                 }
 
                 // Subscription dates must both be set, and the end date must not come before the
                 // start date. Equal dates pass.
-                if (invoiceItem.Item.ItemClass.Subscription
+                if (invoiceItem.Item.ItemClass?.Subscription == true
                     && invoiceItem.InvoiceItemSubscription != null
                     && (invoiceItem.InvoiceItemSubscription.SubscriptionToDate < invoiceItem.InvoiceItemSubscription.SubscriptionFromDate
                     || (invoiceItem.InvoiceItemSubscription.SubscriptionToDate == null || invoiceItem.InvoiceItemSubscription.SubscriptionFromDate == null))
@@ -267,12 +267,12 @@ namespace Business.Store
                     throw new BEException(invoiceItem.Item.Name, BEException.MessageNumber.FromDateSmallerThanToDate);
                 }
 
-                if (invoiceItem.Item.ItemClass.Subscription && invoiceItem.InvoiceItemSubscription != null &&
+                if (invoiceItem.Item.ItemClass?.Subscription == true && invoiceItem.InvoiceItemSubscription != null &&
                     invoiceItem.InvoiceItemSubscription.Subscriber != null)
                 {
                     invoiceItem.InvoiceItemSubscription.InvoiceItem = invoiceItem;
                 }
-                else if (invoiceItem.Item.ItemClass.Subscription == false)
+                else if (invoiceItem.Item.ItemClass?.Subscription != true)
                 {
                     invoiceItem.InvoiceItemSubscription = null;
                 }

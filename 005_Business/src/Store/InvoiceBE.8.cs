@@ -306,18 +306,11 @@ namespace Business.Store
                 invoice.InvoiceProfit += invoiceItem.ItemProfit;
             }
 
-            try
-            {
-                invoice.Voucher.Currency = invoice.Currency;
-                invoice.Voucher.CurrencyEquivalent = invoice.CurrencyEquivalent;
-                invoice.Voucher.Branch = invoice.Branch;
-                return voucherBE.PersistVoucher(invoice.Voucher);
-            }
-            catch (Exception ex)
-            {
-                // A failure to persist is returned as the message text instead of being thrown.
-                return ex.Message;
-            }
+            // A refusal of the voucher (a line with no account) is thrown to the invoice's save.
+            invoice.Voucher.Currency = invoice.Currency;
+            invoice.Voucher.CurrencyEquivalent = invoice.CurrencyEquivalent;
+            invoice.Voucher.Branch = invoice.Branch;
+            return voucherBE.PersistVoucher(invoice.Voucher);
         }
         string Teacherset2Credit(InvoiceVO invoice)
         {

@@ -13,6 +13,7 @@ using Data.VO.Store;
 using FDM.Accounts;
 using DevExpress.XtraGrid.Views.Grid;
 using Enterprise.Tests.AppServer;
+using NHibernate.Linq;
 using WinControls;
 using Xunit;
 
@@ -21,7 +22,10 @@ namespace Enterprise.Tests.Store
     /// <summary>
     /// A purchase invoice typed into frmInvoice, opened through frmRunForm for its invoice type as the
     /// invoice-type menu does, saved with its Save button through InvoiceFDM / InvoiceBE; its totals
-    /// and tax read off the form and the item balance read back from the stock movements.
+    /// and tax read off the form and the item balance read back from the stock movements. On a
+    /// perpetual inventory: a purchase and a sale type edited on frmInvoiceProperty (from
+    /// frmInvoicePropertyIndex) with their accounts, then a purchase and a sale posting their stock
+    /// and cost lines to the ledger.
     /// </summary>
     public class InvoiceFormTests : IClassFixture<TestDatabase>
     {
@@ -35,10 +39,11 @@ namespace Enterprise.Tests.Store
         {
             Assert.Same(database.Connection, Connection.CurrentConnection);
             AppBaseEntity.RightToLeft = false;
+            if (_main != null) return;
             var user = new UserVO { LocalName = "أمين", EnglishName = "Keeper", UserName = "keeper", Password = "1", UserType = UserVO.UserTypes.Admin };
             new UserDAO().Persist(user);
             AppBaseEntity.UserCurrentStatic = user;
-            Enterprise.Tests.Settings.SettingsFormTests.SaveInvoiceSettings(global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc);
+            Enterprise.Tests.Settings.SettingsFormTests.SaveInvoiceSettings(global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Perpetual);
             new UserDAO().Persist(new global::Data.VO.Settings.TaxSettingVO { TaxEnable = true, LockTransactions = new DateTime(2000, 1, 1) });
             // The local currency of the new-company wizard.
             _local = new CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
@@ -59,6 +64,16 @@ namespace Enterprise.Tests.Store
             storeDao.Persist(_main);
             _vat = new TaxVO { Code = "VAT", LocalName = "ضريبة", EnglishName = "VAT", TaxKind = TaxVO.TaxKinds.Sale, PercentageTax = 15, AccountTax = account(accountFDM, root, "VAT") };
             storeDao.Persist(_vat);
+            // Cash Up Types looked at before any invoice: it makes the cash-up entry voucher type,
+            // which the invoices' own voucher type made later must not clash with.
+            var host = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
+            new FormDriver().KeepOpen("frmCashUpProperties").Run(host, () =>
+            {
+                new frmRunForm().ShowForm("frmCashUpProperties", host);
+                foreach (Form f in Application.OpenForms.OfType<AccountsProj.PointOfSale.frmCashUpProperties>().ToList()) f.Close();
+                host.Close();
+            });
+            host.Dispose();
         }
 
         static AccountVO account(AccountFDM fdm, AccountVO root, string name)
@@ -96,6 +111,91 @@ namespace Enterprise.Tests.Store
         static decimal Number(frmInvoice invoice, string box)
         {
             return Convert.ToDecimal(Field<WinTextBox>(invoice, box).Text);
+        }
+
+        static bool Focus(GridView grid, Func<object, bool> match)
+        {
+            for (int i = 0; i < grid.RowCount; i++)
+                if (match(grid.GetRow(i))) { grid.FocusedRowHandle = i; return true; }
+            return false;
+        }
+
+        /// <summary>
+        /// Opens the saved type from the invoice types list (Edit), picks each account into its box
+        /// through the box's account list and saves the type; returns what the driver closed.
+        /// </summary>
+        static List<string> EditType(InvoicePropertiesVO property, params (string box, AccountVO account)[] picks)
+        {
+            var picked = new Queue<AccountVO>(picks.Select(o => o.account));
+            var driver = new FormDriver().KeepOpen("frmInvoicePropertyIndex").On("frmServerSelect", f =>
+            {
+                var account = picked.Dequeue();
+                Assert.True(Focus(Field<GridView>(f, "gvSelect"), o => (o as AccountVO)?.Id == account.Id), account.Name + " is not offered");
+                f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+            }).On("frmInvoiceProperty", f =>
+            {
+                foreach (var pick in picks)
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<WinSelectionTextbox>(f, pick.box), new object[] { new KeyEventArgs(Keys.Return) });
+                Field<ToolStrip>(f, "tsInvoicePropertyItem").Items["btnSave"].PerformClick();
+                for (var until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                f.Close();
+            });
+            // The type's screen sizes itself after the main window (AppHelper.GetDashBoardForm).
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800, Name = "frmDashBoard" };
+            driver.Run(host, () =>
+            {
+                new frmRunForm().ShowForm("frmInvoicePropertyIndex", host);
+                var index = Application.OpenForms.OfType<frmInvoicePropertyIndex>().Last();
+                try
+                {
+                    // The first opening of the list makes the default types and lists only those.
+                    FormDriver.Click(index, "tsInvoicePropertyIndex", "btnRefresh");
+                    Assert.True(Focus(Field<GridView>(index, "gvInvoicePropertyIndex"), o => ((InvoicePropertiesVO)o).Id == property.Id), property.Name + " is not listed");
+                    FormDriver.Click(index, "tsInvoicePropertyIndex", "btnEdit");
+                }
+                finally { index.Close(); host.Close(); }
+            });
+            host.Dispose();
+            Assert.True(picked.Count == 0, string.Join(" | ", driver.Closed));
+            return driver.Closed;
+        }
+
+        [Fact]
+        public void TypesEditedWithTheirAccountsPostThePurchaseAndTheSaleWithStockAndCost()
+        {
+            var accountFDM = new AccountFDM();
+            AccountVO root = accountFDM.GetBy(AccountVO.NodeTypes.Main, "Ledger").First();
+            AccountVO stock = account(accountFDM, root, "Stock"), cost = account(accountFDM, root, "Cost"), sales = account(accountFDM, root, "Sales");
+            var rice = new ItemVO { Code = "RICE", Number = "RICE", LocalName = "RICE", EnglishName = "RICE", SalePrice = 20, PurchasePrice = 10, CostPrice = 13 };
+            rice.Units.Add(new ItemUnitVO { Item = rice, Unit = _unit, ConversionRate = 1 });
+            new StoreDAO().Persist(rice);
+            var buy = new InvoicePropertiesVO { Code = "BUY", LocalName = "BUY", EnglishName = "BUY", InvoiceKind = InvoiceVO.Kinds.Purchase, IsPost = true, Currency = _local, Store = _main, AccountCredit = _cash };
+            var sell = new InvoicePropertiesVO { Code = "SELL", LocalName = "SELL", EnglishName = "SELL", InvoiceKind = InvoiceVO.Kinds.Sale, IsPost = true, Currency = _local, Store = _main, AccountDebit = _cash, AccountCredit = sales };
+            new StoreDAO().Persist(buy);
+            new StoreDAO().Persist(sell);
+            RepositoryBase.SessionClear();
+
+            // Saved types saved again from their screen, with the stock and cost accounts picked there.
+            Assert.Contains(EditType(buy, ("stbAccountClient", stock)), o => o.Contains("Saved successfully"));
+            Assert.Contains(EditType(sell, ("stbCostAccount", cost), ("stbStockAccount", stock)), o => o.Contains("Saved successfully"));
+            RepositoryBase.SessionClear();
+            var saved = new InvoicePropertiesDAO().GetBy("SELL").Single(o => o.Id == sell.Id);
+            Assert.Equal(new Guid?[] { cost.Id, stock.Id }, new[] { saved.AccountCost?.Id, saved.AccountStock?.Id });
+            Assert.Equal(stock.Id, new InvoicePropertiesDAO().GetBy("BUY").Single(o => o.Id == buy.Id).AccountDebit?.Id);
+
+            // A purchase of 20 at 10, then a sale of 5 at the item's sale price of 20, costing 5 at 13.
+            Assert.Contains(SalesInvoiceFormTests.Save(buy, new[] { ("RICE", 20m) }), o => o.Contains("Saved successfully"));
+            Assert.Contains(SalesInvoiceFormTests.Save(sell, new[] { ("RICE", 5m) }), o => o.Contains("Saved successfully"));
+            Assert.Equal(new[] { (0m, 65m), (200m, 0m) }, SalesInvoiceFormTests.Ledger(stock).Select(o => (o.LocalDebit, o.LocalCredit)).OrderBy(o => o.Item1));
+            Assert.Equal(new[] { (0m, 100m) }, SalesInvoiceFormTests.Ledger(sales).Select(o => (o.LocalDebit, o.LocalCredit)));
+            Assert.Equal(new[] { (65m, 0m) }, SalesInvoiceFormTests.Ledger(cost).Select(o => (o.LocalDebit, o.LocalCredit)));
+            // A sale on a type with no cost and stock accounts is refused, not shown as posted.
+            var bare = new InvoicePropertiesVO { Code = "BARE", LocalName = "BARE", EnglishName = "BARE", InvoiceKind = InvoiceVO.Kinds.Sale, IsPost = true, Currency = _local, Store = _main, AccountDebit = _cash, AccountCredit = sales };
+            new StoreDAO().Persist(bare);
+            Assert.DoesNotContain(SalesInvoiceFormTests.Save(bare, new[] { ("RICE", 1m) }), o => o.Contains("Saved successfully"));
+            // The trial balance: every posted line on an account, debits equal to credits.
+            var lines = RepositoryBase.Session.Query<TeacherVO>().ToList();
+            Assert.Equal(lines.Sum(o => o.LocalDebit), lines.Sum(o => o.LocalCredit));
         }
 
         [Fact]

@@ -97,7 +97,7 @@ namespace Business.Accounts.Cashup
             if (dao.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucherCashUp) != null) { return; }
             entryVoucher.SpecialNumber = 1;
             entryVoucher.VoucherKind = VoucherVO.VoucherKinds.EntryVoucherCashUp;
-            entryVoucher.LocalName = "فاتورة";
+            entryVoucher.LocalName = "قيد أغلاق اليومية";
             entryVoucher.EnglishName = "Entry Voucher CashUp";
             entryVoucher.BookNumber = "A";
             entryVoucher.Code = "1";
