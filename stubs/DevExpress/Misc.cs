@@ -26,7 +26,7 @@ namespace DevExpress.XtraWizard
     public class WizardPage : BaseWizardPage { public string DescriptionText { get; set; } }
     public class WelcomeWizardPage : BaseWizardPage
     {
-        readonly Label introduction = new Label { Dock = DockStyle.Top, Height = 60 };
+        readonly Label introduction = new Label { Dock = DockStyle.Top, AutoSize = true };
         public WelcomeWizardPage() { Controls.Add(introduction); }
         public string IntroductionText { get { return introduction.Text; } set { introduction.Text = value; } }
         public string ProceedText { get; set; }

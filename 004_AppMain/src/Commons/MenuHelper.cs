@@ -475,7 +475,8 @@ namespace AppMain.Commons
             UserMenuFDM userMenuFDM = new UserMenuFDM();
             IList<MenuVO> menus;
             // A user's own menu list wins when it has any entries, and only the entries marked
-            // IsShow are kept, in the menu's order; an empty list falls back to the menu loaded for the user.
+            // IsShow are kept, in the menu's order; an empty list falls back to the menu loaded
+            // for the user.
             if (AppHelper.CurrentUser.UserMenu.Count > 0)
             {
                 menus = AppHelper.CurrentUser.UserMenu.Where(x => x.IsShow).Select(o => o.Menu).OrderBy(o => o.Number).ThenBy(o => o.MenuType).ToList();

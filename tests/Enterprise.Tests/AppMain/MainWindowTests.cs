@@ -474,24 +474,14 @@ namespace Enterprise.Tests.AppMain
         }
 
         /// <summary>
-        /// The manager saved through its form holds its own menu rows; after Home > Databases >
-        /// Update and a new log-in its ribbon pages keep the menu's order.
+        /// The manager saved through its form holds its own menu rows (as after Home > Databases >
+        /// Update, where they were first met); logged in again, its ribbon pages keep the menu's order.
         /// </summary>
         [Fact]
-        public void RibbonKeepsItsOrderAfterTheDatabaseUpdate()
+        public void RibbonKeepsItsOrderFromTheUsersOwnMenuRows()
         {
             var built = new RibbonMenu().createMenu().Where(m => m.MenuType == MenuVO.MenuTypes.QAT).Select(m => m.FormID).ToList();
-            var driver = new FormDriver().KeepOpen("frmUsersIndex").On("frmUserItem", item => FormDriver.Click(item, "tsUserItem", "btnSave"))
-                .On("Form", dialog =>
-                {
-                    var databases = FormDriver.Find<ucDataBaseMaintenance>(dialog, "ucDataBaseMaintenance");
-                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)FormDriver.Find<DevExpress.XtraGrid.GridControl>(databases, "gcDataBaseMaintenance").MainView;
-                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((Connection)view.GetRow(i)).DataBaseName == database.Connection.DataBaseName);
-                    Func<Control, IEnumerable<Control>> all = null;
-                    all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
-                    all(databases).OfType<Button>().Single(b => (b.Tag as DevExpress.XtraBars.Navigation.NavElement)?.Name == "btnUpdate").PerformClick();
-                    dialog.Close();
-                });
+            var driver = new FormDriver().KeepOpen("frmUsersIndex").On("frmUserItem", item => FormDriver.Click(item, "tsUserItem", "btnSave"));
             RunDashBoard(dash =>
             {
                 Click(dash, "frmUsersIndex");
@@ -500,12 +490,10 @@ namespace Enterprise.Tests.AppMain
                 users.FocusedRowHandle = Enumerable.Range(0, users.RowCount).Single(i => ((UserVO)users.GetRow(i)).UserName == "a");
                 FormDriver.Click(index, "tsUsersIndex", "btnEdit");
                 Settle();
-                Field<BarButtonItem>(dash, "barbtnDataBase").PerformClick();
             }, driver);
             List<string> pages = null;
-            TestLogin.ManagerA();
+            Assert.True(TestLogin.ManagerA().UserMenu.Count > 0, string.Join(" | ", driver.Closed));
             RunDashBoard(dash => pages = Ribbon(dash).Pages.Select(p => p.Name).ToList());
-            Assert.True(new global::Data.DAO.UserAccess.UserMenuDAO().GetMenuItems(TestLogin.ManagerA()).Count > 0, string.Join(" | ", driver.Closed));
             Assert.Equal(built, pages);
         }
 

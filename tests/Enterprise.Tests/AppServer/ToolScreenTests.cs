@@ -170,12 +170,13 @@ namespace Enterprise.Tests.AppServer
             var driver = new FormDriver().KeepOpen("frmStoreIndex").On("frmTranslat", translat =>
             {
                 var view = (GridView)FormDriver.Find<GridControl>(translat, "gcTranslat").MainView;
+                // Every row of the control (the grid stand-in's inner table lists its columns twice).
                 foreach (var change in new[] { Tuple.Create("btnAdd", "New store"), Tuple.Create("colName", "Store name") })
-                {
-                    int row = Enumerable.Range(0, view.RowCount).First(i => ((global::Data.VO.TranslationVO)view.GetRow(i)).ControlID == change.Item1);
-                    view.FocusedRowHandle = row;
-                    view.SetRowCellValue(row, "EnglishName", change.Item2);
-                }
+                    foreach (int row in Enumerable.Range(0, view.RowCount).Where(i => ((global::Data.VO.TranslationVO)view.GetRow(i)).ControlID == change.Item1).ToList())
+                    {
+                        view.FocusedRowHandle = row;
+                        view.SetRowCellValue(row, "EnglishName", change.Item2);
+                    }
                 FormDriver.Click(translat, "tbTranslat", "btnSave");
             });
             string seen = string.Join(" | ", WithMainWindow(driver, main =>
