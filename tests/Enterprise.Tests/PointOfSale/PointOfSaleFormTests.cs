@@ -112,7 +112,7 @@ namespace Enterprise.Tests.PointOfSale
         }
 
         /// <summary>Clicks the cell of the grid's line as the mouse does; returns the lookup it opened.</summary>
-        static DevExpress.XtraEditors.LookUpEdit ClickCell(DevExpress.XtraGrid.GridControl control, int row, string column)
+        internal static DevExpress.XtraEditors.LookUpEdit ClickCell(DevExpress.XtraGrid.GridControl control, int row, string column)
         {
             var lines = control.Controls.OfType<DataGridView>().Single(g => g.Dock == DockStyle.Fill);
             var cell = lines.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).Name == column);

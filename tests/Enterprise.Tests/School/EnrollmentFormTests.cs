@@ -167,10 +167,11 @@ namespace Enterprise.Tests.School
             var student = new CustomerSupplierVO { Code = "S1", LocalName = "Student 1", EnglishName = "Student 1", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Parent = section, Account = _students };
             store.Persist(student);
             var fee = new GradeFeeVO { Code = "902", Number = 902, LocalName = "Grade 2 fees", EnglishName = "Grade 2 fees", Kind = GradeFeeVO.Kinds.Class, Grade = grade };
-            fee.GradeFeeItems.Add(new GradeFeeItemVO { GradeFee = fee, Item = _tuition, Quantity = 1, ItemPrice = 900 });
+            fee.GradeFeeItems.Add(new GradeFeeItemVO { GradeFee = fee, Item = _tuition, Quantity = 1, ItemPrice = 5000 });
             new FDM.School.GradeFeeFDM().Persist(fee);
 
             bool save = false;
+            decimal priced = 0;
             FormDriver driver = null;
             driver = new FormDriver().On("frmAccountingShow", Pick).On("frmEnrollmentItem", form =>
             {
@@ -181,7 +182,17 @@ namespace Enterprise.Tests.School
                     _picks.Enqueue("Student 1");
                     Select(Field<WinButtonEdit>(form, "stbStudent"));
                     var fees = Field<GridView>(form, "gvEnrollmentFee");
-                    Assert.Contains(Enumerable.Range(0, fees.RowCount).Select(i => (InvoiceItemVO)fees.GetRow(i)), o => o.Item != null && o.Item.Id == _tuition.Id && o.ItemPrice == 900);
+                    int row = Enumerable.Range(0, fees.RowCount).Single(i => ((InvoiceItemVO)fees.GetRow(i)).Item?.Id == _tuition.Id);
+                    Assert.Equal(5000m, ((InvoiceItemVO)fees.GetRow(row)).ItemPrice);
+                    // The fee row's Store cell offers the school's store, its Unit cell the item's unit.
+                    var store = Enterprise.Tests.PointOfSale.PointOfSaleFormTests.ClickCell(Field<DevExpress.XtraGrid.GridControl>(form, "gcEnrollmentFee"), row, "Store");
+                    Assert.Contains(((IEnumerable<StoreVO>)store.Properties.DataSource), o => o.EnglishName == "Main");
+                    var unit = Enterprise.Tests.PointOfSale.PointOfSaleFormTests.ClickCell(Field<DevExpress.XtraGrid.GridControl>(form, "gcEnrollmentFee"), row, "Unit");
+                    unit.EditValue = ((IEnumerable<ItemAttributeVO>)unit.Properties.DataSource).Single().Id;
+                    fees.CloseEditor();
+                    Assert.Equal("Term", ((InvoiceItemVO)fees.GetRow(row)).Unit.EnglishName);
+                    // The unit brings its own sale price, as on an invoice.
+                    priced = ((InvoiceItemVO)fees.GetRow(row)).ItemPrice;
                     if (!save) return;
                     Click(form, "tsEnrollmentItem", "btnSave");
                     for (var until = DateTime.Now.AddSeconds(2); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
@@ -199,13 +210,13 @@ namespace Enterprise.Tests.School
                 save = true;
                 run.ShowForm("frmEnrollmentItem", host);
                 host.Close();
-            });
+            }, 120);
             host.Dispose();
 
             global::Data.DAO.RepositoryBase.SessionClear();
             var enrollment = global::Data.DAO.RepositoryBase.Session.Query<EnrollmentManagementVO>().Where(o => o.Student.Id == student.Id).ToList().SingleOrDefault();
             Assert.True(enrollment != null, string.Join(" | ", driver.Closed));
-            Assert.Equal(900m, enrollment.Invoice.InvoiceItems.Single().ItemPrice);
+            Assert.Equal(priced, enrollment.Invoice.InvoiceItems.Single().ItemPrice);
             Assert.Equal(student.Id, enrollment.Invoice.CustomerSupplier.Id);
         }
     }

@@ -149,18 +149,18 @@ namespace Enterprise.Tests.Store
         /// <summary>
         /// A product of two raw items (4 and 2 a piece), each bought 20 through a purchase invoice.
         /// </summary>
-        static ItemVO[] product(string code, bool noSaleZeroBalance = false)
+        static ItemVO[] product(string code, bool noSaleZeroBalance = false, string first = "W", decimal firstQuantity = 4, string second = "G", decimal secondQuantity = 2)
         {
             if (_purchases == null)
             {
                 _purchases = property("PUR", InvoiceVO.Kinds.Purchase);
                 property("SAL", InvoiceVO.Kinds.Sale);
             }
-            ItemVO wood = item(code + "W"), glue = item(code + "G"), chair = item(code);
+            ItemVO wood = item(first == "W" ? code + first : first), glue = item(second == "G" ? code + second : second), chair = item(code);
             wood.NoSaleZeroBalance = noSaleZeroBalance;
             new StoreDAO().Persist(wood);
-            chair.ItemRaws.Add(new ItemRawVO { Item = wood, ItemParent = chair, Unit = _unit, Quantity = 4, ItemPrice = 4 });
-            chair.ItemRaws.Add(new ItemRawVO { Item = glue, ItemParent = chair, Unit = _unit, Quantity = 2, ItemPrice = 4 });
+            chair.ItemRaws.Add(new ItemRawVO { Item = wood, ItemParent = chair, Unit = _unit, Quantity = firstQuantity, ItemPrice = 4 });
+            chair.ItemRaws.Add(new ItemRawVO { Item = glue, ItemParent = chair, Unit = _unit, Quantity = secondQuantity, ItemPrice = 4 });
             new StoreDAO().Persist(chair);
             purchase(_purchases, wood, 20);
             purchase(_purchases, glue, 20);
@@ -222,6 +222,20 @@ namespace Enterprise.Tests.Store
             // Both halves, the product brought in and the raw items consumed, on the date typed.
             var made = RepositoryBase.Session.Query<ManufacturingInvoiceVO>().ToList().Single(o => o.PurchaseInvoice.InvoiceItems.Any(i => i.Item?.Id == items[2].Id));
             Assert.Equal(new[] { new DateTime(2023, 1, 16), new DateTime(2023, 1, 16) }, new[] { made.PurchaseInvoice.InvoiceDate.Date, made.SaleInvoice.InvoiceDate.Date });
+        }
+
+        [Fact]
+        public void ManufacturingEntryPostsItsConsumption()
+        {
+            ItemVO[] items = product("PUDDING", false, "RICE", 2, "SUGAR", 1);
+            Manufacture("PUDDING", 1, new DateTime(2023, 1, 25));
+            Assert.Equal(new[] { 18m, 19m, 1m }, items.Select(Balance));
+            var made = RepositoryBase.Session.Query<ManufacturingInvoiceVO>().ToList().Single(o => o.PurchaseInvoice.InvoiceItems.Any(i => i.Item?.Id == items[2].Id));
+            // The consumption (Rice 2 + Sugar 1 at 4) is posted against the sale type's debit account.
+            var consumption = made.SaleInvoice.Voucher;
+            Assert.True(consumption.IsPost);
+            Assert.Equal(12m, consumption.VoucherItems.Where(o => o.Account.Id == _sales.Id).Sum(o => o.LocalCredit));
+            Assert.Equal(consumption.VoucherItems.Sum(o => o.LocalCredit), consumption.VoucherItems.Where(o => o.Account.Id == _cash.Id).Sum(o => o.LocalDebit));
         }
 
         [Fact]

@@ -151,7 +151,7 @@ namespace Enterprise.Tests.Store
                     Call(f, "btnSelect_Click", null, EventArgs.Empty);
                 });
             OrderVO order = null;
-            List<Guid> listed = null;
+            List<Tuple<Guid, decimal>> listed = null;
             driver.Run(host, () =>
             {
                 try
@@ -173,7 +173,7 @@ namespace Enterprise.Tests.Store
 
                     new frmRunForm().ShowForm("frmOrderIndex", host);
                     var list = Application.OpenForms.OfType<frmOrderIndex>().Last();
-                    listed = ((IList<OrderVO>)Field<DevExpress.XtraGrid.GridControl>(list, "gcReport").DataSource).Select(o => o.Id).ToList();
+                    listed = ((IList<OrderVO>)Field<DevExpress.XtraGrid.GridControl>(list, "gcReport").DataSource).Select(o => Tuple.Create(o.Id, o.OrderTotalNet)).ToList();
                     list.Close();
 
                     new frmRunForm().ShowForm("frmInvoice", host, invoiceType.Id);
@@ -196,7 +196,8 @@ namespace Enterprise.Tests.Store
             var saved = new OrderDAO().GetOrderById(order.Id);
             Assert.Equal("Walk-in", saved.ClientName);
             Assert.Equal(_local.Id, saved.Currency.Id);
-            Assert.Equal(new[] { order.Id }, listed);
+            Assert.Equal(Tuple.Create(order.Id, saved.OrderTotalNet), Assert.Single(listed));
+            Assert.Equal(28m, saved.TotalNetExcludingTax);
             Assert.Equal(0m, saved.OrderItems.Single().QuantityLeft);
             Assert.Equal(-1m, Balance(pen));
         }

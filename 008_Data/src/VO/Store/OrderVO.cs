@@ -42,15 +42,17 @@ namespace Data.VO.Store
         public virtual string DeletedReason { get; set; }
 
         /// <summary>
-        /// Price times quantity of all lines, before discount and tax; 0 without lines.
+        /// Price times quantity of all lines, before discount and tax; without lines, the value it was read with.
         /// </summary>
-        public virtual decimal TotalGross { get { return OrderItems != null ? OrderItems.Sum(o => o.TotalGross) : 0; } set { } }
-        public virtual decimal TaxAmountTotal { get { return OrderItems != null ? OrderItems.Sum(o => o.TaxAmount) : 0; } set { } }
-        public virtual decimal TotalNetExcludingTax { get { return OrderItems != null ? OrderItems.Sum(o => o.TotalNetExcludingTax) : 0; } set { } }
+        public virtual decimal TotalGross { get { return OrderItems != null && OrderItems.Count > 0 ? OrderItems.Sum(o => o.TotalGross) : _totalGross; } set { _totalGross = value; } }
+        public virtual decimal TaxAmountTotal { get { return OrderItems != null && OrderItems.Count > 0 ? OrderItems.Sum(o => o.TaxAmount) : _taxAmountTotal; } set { _taxAmountTotal = value; } }
+        public virtual decimal TotalNetExcludingTax { get { return OrderItems != null && OrderItems.Count > 0 ? OrderItems.Sum(o => o.TotalNetExcludingTax) : _totalNetExcludingTax; } set { _totalNetExcludingTax = value; } }
         /// <summary>
         /// Lines with tax, before the header discount.
         /// </summary>
-        public virtual decimal OrderTotal { get { return OrderItems != null ? OrderItems.Sum(o => o.TotalNet) : 0; } set { } }
+        public virtual decimal OrderTotal { get { return OrderItems != null && OrderItems.Count > 0 ? OrderItems.Sum(o => o.TotalNet) : _orderTotal; } set { _orderTotal = value; } }
+        // An order read without its lines (the listing of OrderDAO.GetBy) keeps the totals it was read with.
+        decimal _totalGross, _taxAmountTotal, _totalNetExcludingTax, _orderTotal;
         /// <summary>
         /// OrderTotal less the header discount; for example 1000 with 50 discounted gives 950.
         /// </summary>
