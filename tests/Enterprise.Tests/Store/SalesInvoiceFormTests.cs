@@ -242,16 +242,19 @@ namespace Enterprise.Tests.Store
         }
 
         /// <summary>
-        /// A saved sale's Print: its print dialog's new row named, Design opens the designer, whose
+        /// A sale printed once saved: its print dialog's new row named, Design opens the designer, whose
         /// Save writes the template; the dialog's Save stores the row for the invoice screen, and a
-        /// double click prints the invoice with it.
+        /// double click prints the invoice with it, its rows carrying the invoice's QR.
         /// </summary>
         [Fact]
         public void SaleIsPrintedWithATemplateSavedFromItsPrintDialog()
         {
             item("MAP");
             var sale = property("SALP", InvoiceVO.Kinds.Sale);
-            string form = null;
+            // The type prints each sale once it is saved.
+            sale.PrintAfterSave = true;
+            new StoreDAO().Persist(sale);
+            string form = null, qr = null;
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
             var driver = new FormDriver().KeepOpen("frmInvoice").On("XRDesignForm", designer =>
             {
@@ -270,6 +273,8 @@ namespace Enterprise.Tests.Store
                     FormDriver.Click(dialog, "tsPrintDialog", "btnDesign");
                     FormDriver.Click(dialog, "tsPrintDialog", "btnSave");
                 }
+                // The rows handed to the template carry the invoice's tax QR (InvoiceVO.SaudiQR).
+                qr = qr ?? ((IList<InvoiceItemVO>)global::AppServer.BaseForm.AppFormBase.currentObj)[0].Invoice.SaudiQR;
                 grid.FocusedRowHandle = 0;
                 dialog.GetType().GetMethod("gvPrintDialog_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { grid, EventArgs.Empty });
                 dialog.Close();
@@ -284,11 +289,9 @@ namespace Enterprise.Tests.Store
                     WaitFor(() => invoice._invoice != null && grid.RowCount > 0 && !Field<bool>(invoice, "cbTypeSkip"));
                     Field<WinDateTime>(invoice, "dtInvoiceDate").Value = new DateTime(2023, 1, 10);
                     TypeCell(grid, 0, "Code", "MAP");
-                    Field<ToolStrip>(invoice, "tsInvoice").Items["btnSave"].PerformClick();
-                    WaitFor(() => !Field<bool>(invoice, "_requestIsSent") && driver.Closed.Count > 0);
-                    Field<ToolStrip>(invoice, "tsInvoice").Items["btnPrint"].PerformClick();
                     // The template is named after the invoice screen (its Name) and the row's name.
                     form = invoice.Name;
+                    Field<ToolStrip>(invoice, "tsInvoice").Items["btnSave"].PerformClick();
                     WaitFor(() => driver.Closed.Any(o => o.Contains(form + "_Receipt")));
                 }
                 finally { invoice.Close(); host.Close(); }
@@ -297,6 +300,7 @@ namespace Enterprise.Tests.Store
             RepositoryBase.SessionClear();
             var template = RepositoryBase.Session.Query<ReportVO>().Where(o => o.FormID == form).ToList().Single(o => o.LocalName == "Receipt");
             Assert.True(System.IO.File.Exists(template.ReportPath), template.ReportPath);
+            Assert.Contains("Sample Trading", Encoding.UTF8.GetString(Convert.FromBase64String(qr)));
         }
 
         [Fact]
