@@ -278,6 +278,12 @@ namespace HRApp.Vacation
                     try
                     {
                         endEdit();
+                        // An order for a late return is saved by the return, together with it.
+                        if (_returnVacation != null)
+                        {
+                            Close();
+                            break;
+                        }
                         // A failed save keeps the form open and refreshes the day list so it
                         // matches the order object.
                         msg = _fdm.Persist(ref _vacationOrder);

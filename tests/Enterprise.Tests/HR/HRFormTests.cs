@@ -194,6 +194,27 @@ namespace Enterprise.Tests.HR
         }
 
         [Fact]
+        public void DocumentAddedRightAfterTheFirstSaveIsStored()
+        {
+            var closed = AddEmployee(f =>
+            {
+                Field<TextBox>(f, "tbLocalName").Text = Field<TextBox>(f, "tbEnglishName").Text = "Dora";
+                Click(f, "tsEmployeeItem", "btnSave");
+                Field<DevExpress.XtraTab.XtraTabControl>(f, "tabControl_Employee").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(f, "tabPageDocuments");
+                Field<Button>(f, "btnAddDocument").PerformClick();
+                f.Close();
+            }, driver: new FormDriver().On("frmDocumentItem", d =>
+            {
+                Field<TextBox>(d, "tbLocalName").Text = Field<TextBox>(d, "tbEnglishName").Text = "Passport";
+                Click(d, "tsEmployeeDocument", "btnSave");
+                if (!d.IsDisposed) d.Close();
+            }));
+            global::Data.DAO.RepositoryBase.SessionClear();
+            var dora = new EmployeeDAO().GetEmployeeBy(new EmployeeDAO().GetEmployeeBy("Dora", new List<Guid>(), false, false, EmployeeVO.EmployeeStatuses.All).Single().Id);
+            Assert.True(dora.Documents.Any(o => o.EnglishName == "Passport"), string.Join(" | ", closed));
+        }
+
+        [Fact]
         public void CardReaderButtonAnswersWithTheStandInsNoReader()
         {
             string name = null;
@@ -605,9 +626,17 @@ namespace Enterprise.Tests.HR
             Assert.True(Balance(late, leave) == 16m, string.Join(" | ", closed));
 
             // Back on 8 July, not the 6th: the 6th and 7th are ordered too (frmVacationOrder, its
-            // vacation picked, then closed by the driver).
+            // vacation picked and saved), and the return is saved with that order, once.
             var pick = new Queue<string>(new[] { "Latecomer", null, "Trip" });
-            var driver = new FormDriver().On("frmServerSelect", f => Pick(f, pick.Dequeue())).On("frmReturnFromVacation", f =>
+            Action<Form> save = null;
+            save = f =>
+            {
+                // Once its load has had the vacation picked.
+                if (pick.Count > 0) { System.Threading.Thread.Sleep(50); f.BeginInvoke((Action)(() => save(f))); return; }
+                Assert.Equal(16m, Balance(late, leave));
+                Click(f, "tsVacationOrderItem", "btnSave");
+            };
+            var driver = new FormDriver().On("frmServerSelect", f => Pick(f, pick.Dequeue())).On("frmVacationOrder", save).On("frmReturnFromVacation", f =>
             {
                 Select(f, "stbEmployee");
                 Select(f, "stbVacationOrder");
