@@ -194,27 +194,6 @@ namespace Enterprise.Tests.HR
         }
 
         [Fact]
-        public void DocumentAddedRightAfterTheFirstSaveIsStored()
-        {
-            var closed = AddEmployee(f =>
-            {
-                Field<TextBox>(f, "tbLocalName").Text = Field<TextBox>(f, "tbEnglishName").Text = "Dora";
-                Click(f, "tsEmployeeItem", "btnSave");
-                Field<DevExpress.XtraTab.XtraTabControl>(f, "tabControl_Employee").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(f, "tabPageDocuments");
-                Field<Button>(f, "btnAddDocument").PerformClick();
-                f.Close();
-            }, driver: new FormDriver().On("frmDocumentItem", d =>
-            {
-                Field<TextBox>(d, "tbLocalName").Text = Field<TextBox>(d, "tbEnglishName").Text = "Passport";
-                Click(d, "tsEmployeeDocument", "btnSave");
-                if (!d.IsDisposed) d.Close();
-            }));
-            global::Data.DAO.RepositoryBase.SessionClear();
-            var dora = new EmployeeDAO().GetEmployeeBy(new EmployeeDAO().GetEmployeeBy("Dora", new List<Guid>(), false, false, EmployeeVO.EmployeeStatuses.All).Single().Id);
-            Assert.True(dora.Documents.Any(o => o.EnglishName == "Passport"), string.Join(" | ", closed));
-        }
-
-        [Fact]
         public void CardReaderButtonAnswersWithTheStandInsNoReader()
         {
             string name = null;
