@@ -225,6 +225,12 @@ namespace HRApp.Common
                             // reloaded by Id so that its EmployeeRequestProperty is filled before
                             // the property is passed on.
                             var el = (EmployeeRequestVO)gvEmployeeRequest.GetRow(gvEmployeeRequest.FocusedRowHandle);
+                            // An empty list has no request to take the kind from.
+                            if (el == null)
+                            {
+                                AppHelper.ShowMessage(this, "Please open the list of a request kind from its menu entry to add a request of that kind.");
+                                break;
+                            }
                             el = _fdm.GetEmployeeRequestPropertyBy(el.Id);
                             new frmEmployeeRequest().ShowForm(el.EmployeeRequestProperty,new Guid());
                         }

@@ -502,6 +502,22 @@ namespace Enterprise.Tests.HR
             Assert.True(rows == 1, string.Join(" | ", closed));
         }
 
+        [Fact]
+        public void RequestsListAddOnAnEmptyListAsksForTheKindsList()
+        {
+            var closed = WithMainWindow(new FormDriver().KeepOpen("frmEmployeeRequestList"), main =>
+            {
+                var list = Open<HRApp.Common.frmEmployeeRequestList>(main, "frmEmployeeRequestList");
+                FormDriver.Find<TextBox>(list, "tbCode").Text = "none";
+                Click(list, "tsfrmEmployeeRequestList", "btnRefresh");
+                Assert.Equal(0, Field<GridView>(list, "gvEmployeeRequest").RowCount);
+                Click(list, "tsfrmEmployeeRequestList", "btnAdd");
+                Settle();
+                list.Close();
+            });
+            Assert.True(closed.Any(o => o.Contains("request kind")), string.Join(" | ", closed));
+        }
+
         /// <summary>
         /// Grants employee 21 days of a new vacation kind, then requests and orders 1-5 July of it
         /// through frmVacationRequestList / frmVacationOrderList; returns the balance the request
