@@ -194,6 +194,27 @@ namespace Enterprise.Tests.HR
         }
 
         [Fact]
+        public void DocumentAddedRightAfterTheFirstSaveLeavesTheWindowOpen()
+        {
+            bool open = false;
+            var closed = AddEmployee(f =>
+            {
+                Field<TextBox>(f, "tbLocalName").Text = Field<TextBox>(f, "tbEnglishName").Text = "Dora";
+                Click(f, "tsEmployeeItem", "btnSave");
+                Field<DevExpress.XtraTab.XtraTabControl>(f, "tabControl_Employee").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(f, "tabPageDocuments");
+                Field<Button>(f, "btnAddDocument").PerformClick();
+                open = !f.IsDisposed;
+                f.Close();
+            }, driver: new FormDriver().On("frmDocumentItem", d =>
+            {
+                Field<TextBox>(d, "tbLocalName").Text = Field<TextBox>(d, "tbEnglishName").Text = "Passport";
+                Click(d, "tsEmployeeDocument", "btnSave");
+                if (!d.IsDisposed) d.Close();
+            }));
+            Assert.True(open, string.Join(" | ", closed));
+        }
+
+        [Fact]
         public void CardReaderButtonAnswersWithTheStandInsNoReader()
         {
             string name = null;

@@ -373,8 +373,9 @@ namespace AppServer.Commons.Documents
 
         private void frmDocumentItem_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // A form closed without a local name leaves _document null for the caller.
-            if (string.IsNullOrEmpty(_document.LocalName))
+            // A form closed without a local name leaves _document null for the caller; a save whose
+            // document was not stored (GetDocumentByCode found none) has left it null already.
+            if (_document != null && string.IsNullOrEmpty(_document.LocalName))
             {
                 _document= null;
             }
