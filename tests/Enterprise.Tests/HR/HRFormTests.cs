@@ -262,15 +262,16 @@ namespace Enterprise.Tests.HR
         /// Adds a salary run of month for all employees through frmSalaryCalculationIndex /
         /// frmSalaryCalculationItem, calculates and saves it; returns employee's row and the net.
         /// </summary>
-        static SalaryCalcEmployeeVO RunSalary(DateTime month, EmployeeVO employee, out string net, out List<string> closed)
+        static SalaryCalcEmployeeVO RunSalary(DateTime month, EmployeeVO employee, out string net, out List<string> closed, bool all = true)
         {
             SalaryCalcEmployeeVO row = null;
             string total = null;
-            var driver = new FormDriver().KeepOpen("frmSalaryCalculationIndex").On("frmSalaryCalculationItem", f =>
+            var driver = new FormDriver().KeepOpen("frmSalaryCalculationIndex").On("frmServerSelect", f => Pick(f, employee.Name)).On("frmSalaryCalculationItem", f =>
             {
                 Field<DevExpress.XtraEditors.DateEdit>(f, "dtSalaryMonth").DateTime = month;
                 Field<DevExpress.XtraEditors.DateEdit>(f, "dtCalcDate").DateTime = month.AddMonths(1).AddDays(-1);
-                Field<CheckBox>(f, "cbAllEmployee").Checked = true;
+                Field<CheckBox>(f, "cbAllEmployee").Checked = all;
+                if (!all) Select(f, "stbEmployee");
                 Click(f, "tsSalaryCalculationItem", "btnCalculate");
                 var grid = Field<GridView>(f, "gvEmpoyeeIndex");
                 row = Enumerable.Range(0, grid.RowCount).Select(i => (SalaryCalcEmployeeVO)grid.GetRow(i)).Single(o => o.Employee.Id == employee.Id);
@@ -366,7 +367,7 @@ namespace Enterprise.Tests.HR
 
             // The run's entry voucher: refused while no entry voucher type is the default, made
             // once the voucher types list has made the default ones.
-            var row = RunSalary(month, mona, out string net, out var run);
+            var row = RunSalary(month, mona, out string net, out var run, false);
             closed.AddRange(run);
             run = WithMainWindow(new FormDriver().KeepOpen("frmSalaryCalculationIndex").KeepOpen("frmVoucherPropertyIndex").On("frmSalaryCalculationItem", f =>
             {
