@@ -194,6 +194,27 @@ namespace Enterprise.Tests.HR
         }
 
         [Fact]
+        public void DocumentAddedRightAfterTheFirstSaveLeavesTheWindowOpen()
+        {
+            bool open = false;
+            var closed = AddEmployee(f =>
+            {
+                Field<TextBox>(f, "tbLocalName").Text = Field<TextBox>(f, "tbEnglishName").Text = "Dora";
+                Click(f, "tsEmployeeItem", "btnSave");
+                Field<DevExpress.XtraTab.XtraTabControl>(f, "tabControl_Employee").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(f, "tabPageDocuments");
+                Field<Button>(f, "btnAddDocument").PerformClick();
+                open = !f.IsDisposed;
+                f.Close();
+            }, driver: new FormDriver().On("frmDocumentItem", d =>
+            {
+                Field<TextBox>(d, "tbLocalName").Text = Field<TextBox>(d, "tbEnglishName").Text = "Passport";
+                Click(d, "tsEmployeeDocument", "btnSave");
+                if (!d.IsDisposed) d.Close();
+            }));
+            Assert.True(open, string.Join(" | ", closed));
+        }
+
+        [Fact]
         public void CardReaderButtonAnswersWithTheStandInsNoReader()
         {
             string name = null;
@@ -241,15 +262,16 @@ namespace Enterprise.Tests.HR
         /// Adds a salary run of month for all employees through frmSalaryCalculationIndex /
         /// frmSalaryCalculationItem, calculates and saves it; returns employee's row and the net.
         /// </summary>
-        static SalaryCalcEmployeeVO RunSalary(DateTime month, EmployeeVO employee, out string net, out List<string> closed)
+        static SalaryCalcEmployeeVO RunSalary(DateTime month, EmployeeVO employee, out string net, out List<string> closed, bool all = true)
         {
             SalaryCalcEmployeeVO row = null;
             string total = null;
-            var driver = new FormDriver().KeepOpen("frmSalaryCalculationIndex").On("frmSalaryCalculationItem", f =>
+            var driver = new FormDriver().KeepOpen("frmSalaryCalculationIndex").On("frmServerSelect", f => Pick(f, employee.Name)).On("frmSalaryCalculationItem", f =>
             {
                 Field<DevExpress.XtraEditors.DateEdit>(f, "dtSalaryMonth").DateTime = month;
                 Field<DevExpress.XtraEditors.DateEdit>(f, "dtCalcDate").DateTime = month.AddMonths(1).AddDays(-1);
-                Field<CheckBox>(f, "cbAllEmployee").Checked = true;
+                Field<CheckBox>(f, "cbAllEmployee").Checked = all;
+                if (!all) Select(f, "stbEmployee");
                 Click(f, "tsSalaryCalculationItem", "btnCalculate");
                 var grid = Field<GridView>(f, "gvEmpoyeeIndex");
                 row = Enumerable.Range(0, grid.RowCount).Select(i => (SalaryCalcEmployeeVO)grid.GetRow(i)).Single(o => o.Employee.Id == employee.Id);
@@ -345,7 +367,7 @@ namespace Enterprise.Tests.HR
 
             // The run's entry voucher: refused while no entry voucher type is the default, made
             // once the voucher types list has made the default ones.
-            var row = RunSalary(month, mona, out string net, out var run);
+            var row = RunSalary(month, mona, out string net, out var run, false);
             closed.AddRange(run);
             run = WithMainWindow(new FormDriver().KeepOpen("frmSalaryCalculationIndex").KeepOpen("frmVoucherPropertyIndex").On("frmSalaryCalculationItem", f =>
             {
@@ -502,6 +524,22 @@ namespace Enterprise.Tests.HR
             Assert.True(rows == 1, string.Join(" | ", closed));
         }
 
+        [Fact]
+        public void RequestsListAddOnAnEmptyListAsksForTheKindsList()
+        {
+            var closed = WithMainWindow(new FormDriver().KeepOpen("frmEmployeeRequestList"), main =>
+            {
+                var list = Open<HRApp.Common.frmEmployeeRequestList>(main, "frmEmployeeRequestList");
+                FormDriver.Find<TextBox>(list, "tbCode").Text = "none";
+                Click(list, "tsfrmEmployeeRequestList", "btnRefresh");
+                Assert.Equal(0, Field<GridView>(list, "gvEmployeeRequest").RowCount);
+                Click(list, "tsfrmEmployeeRequestList", "btnAdd");
+                Settle();
+                list.Close();
+            });
+            Assert.True(closed.Any(o => o.Contains("request kind")), string.Join(" | ", closed));
+        }
+
         /// <summary>
         /// Grants employee 21 days of a new vacation kind, then requests and orders 1-5 July of it
         /// through frmVacationRequestList / frmVacationOrderList; returns the balance the request
@@ -605,9 +643,17 @@ namespace Enterprise.Tests.HR
             Assert.True(Balance(late, leave) == 16m, string.Join(" | ", closed));
 
             // Back on 8 July, not the 6th: the 6th and 7th are ordered too (frmVacationOrder, its
-            // vacation picked, then closed by the driver).
+            // vacation picked and saved), and the return is saved with that order, once.
             var pick = new Queue<string>(new[] { "Latecomer", null, "Trip" });
-            var driver = new FormDriver().On("frmServerSelect", f => Pick(f, pick.Dequeue())).On("frmReturnFromVacation", f =>
+            Action<Form> save = null;
+            save = f =>
+            {
+                // Once its load has had the vacation picked.
+                if (pick.Count > 0) { System.Threading.Thread.Sleep(50); f.BeginInvoke((Action)(() => save(f))); return; }
+                Assert.Equal(16m, Balance(late, leave));
+                Click(f, "tsVacationOrderItem", "btnSave");
+            };
+            var driver = new FormDriver().On("frmServerSelect", f => Pick(f, pick.Dequeue())).On("frmVacationOrder", save).On("frmReturnFromVacation", f =>
             {
                 Select(f, "stbEmployee");
                 Select(f, "stbVacationOrder");
