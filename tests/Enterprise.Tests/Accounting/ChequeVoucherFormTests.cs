@@ -210,11 +210,11 @@ namespace Enterprise.Tests.Accounting
             AccountVO bankAccount = NewAccount(root, "Harbour Bank Current");
             BankVO bank = NewBank("Harbour Bank", bankAccount);
             // The cheque of a later date (before the demo limit of 25 Feb 2023 that posting keeps) is
-            // received on the post-dated cheques account, from the customer.
-            string refused = SaveChequeReceipt(postDated, NewAccount(root, "Later Discount"), (voucher, cheques) =>
+            // received on the post-dated cheques account (the voucher's opposite account), from the customer.
+            string refused = SaveChequeReceipt(customer, NewAccount(root, "Later Discount"), (voucher, cheques) =>
             {
                 TypeCheque(cheques, "8301", new DateTime(2023, 2, 20), bank);
-                Field<LookUpEdit>(voucher, "lkpOppositeAccount").EditValue = customer.Id;
+                Field<LookUpEdit>(voucher, "lkpOppositeAccount").EditValue = postDated.Id;
             }, VoucherVO.VoucherTypes.PDC);
             Assert.True(refused == null, refused);
             VoucherVO saved = new VoucherFDM().GetVoucherById(frmVoucher.Voucher.Id);
