@@ -198,18 +198,27 @@ namespace Enterprise.Tests.Accounting
         public void ReceiptFromACustomerAndAPaymentLeaveTheCashboxInDebitInTheGeneralLedger()
         {
             AccountVO root = LedgerRoot();
+            // The balance sheet posts the period result to the default period accounts (frmAccountDefaultIndex).
+            AccountVO result = NewAccount(root, "Period Result");
+            var defaultFDM = new AccountDefaultFDM();
+            var defaults = defaultFDM.GetDefaultAccounts();
+            foreach (var d in defaults.Where(o => o.DefaultAccountType == AccountDefaultVO.DefaultAccountsTypes.PeriodProfitAccount
+                || o.DefaultAccountType == AccountDefaultVO.DefaultAccountsTypes.PeriodLossAccount))
+                d.Account = result;
+            defaultFDM.Persist(defaults);
             AccountVO cash = NewAccount(root, "Main Cashbox");
             AccountVO rent = NewAccount(root, "Shop Rent");
+            AccountVO discount = NewAccount(root, "Cash Discount");
             CustomerSupplierVO customer = NewCustomer("Cash Client", 30003);
-            // The receipt's row: the customer's account with the customer; the payment's: the rent.
-            (AccountVO account, CustomerSupplierVO customer, decimal amount) row = (customer.Account, customer, 3500);
+            // The receipt's row: the customers' account (the group's) with the customer; the payment's: the rent.
+            (AccountVO account, CustomerSupplierVO customer, decimal amount) row = (customer.Parent.Account, customer, 3500);
             string refused = null;
             var driver = new FormDriver().On("frmVoucher", voucher =>
             {
                 Field<DateEdit>(voucher, "dtVoucherDate").DateTime = new DateTime(2023, 1, 15);
                 Field<LookUpEdit>(voucher, "lkpOppositeAccount").EditValue = cash.Id;
                 // A receipt is refused without a discount account (VoucherBE.voucherValidation).
-                Field<LookUpEdit>(voucher, "lkpDiscountAccount").EditValue = cash.Id;
+                Field<LookUpEdit>(voucher, "lkpDiscountAccount").EditValue = discount.Id;
                 Field<LookUpEdit>(voucher, "lkpAccount").EditValue = row.account.Id;
                 Field<LookUpEdit>(voucher, "lkpCustomerSupplier").EditValue = row.customer?.Id;
                 Field<TextEdit>(voucher, "txtAmount").Text = row.amount.ToString();
@@ -222,39 +231,83 @@ namespace Enterprise.Tests.Accounting
                     voucher.Close();
                 }
             });
+            string[] refusals = new string[2];
+            foreach (int i in new[] { 0, 1 })
+                using (var window = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
+                    driver.Run(window, () =>
+                    {
+                        // The voucher types list makes the default voucher types when it opens.
+                        new frmRunForm().ShowForm("frmVoucherPropertyIndex", window);
+                        Application.OpenForms.OfType<frmVoucherPropertyIndex>().Single().Close();
+                        if (i == 1)
+                            row = (rent, null, 550);
+                        new frmRunForm().ShowForm(i == 0 ? "frmReceiveVoucher" : "frmPaymentVoucher", window);
+                        refusals[i] = refused;
+                        window.Close();
+                    }, 60);
+            Assert.True(refusals.All(o => o == null), string.Join(" / ", refusals) + " | " + string.Join(" | ", driver.Closed));
+
+            List<TrialBalanceVO> trialRows = null;
             using (var window = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
-                driver.Run(window, () =>
+                new FormDriver().Run(window, () =>
                 {
-                    // The voucher types list makes the default voucher types when it opens.
-                    new frmRunForm().ShowForm("frmVoucherPropertyIndex", window);
-                    Application.OpenForms.OfType<frmVoucherPropertyIndex>().Single().Close();
-                    new frmRunForm().ShowForm("frmReceiveVoucher", window);
-                    Assert.True(refused == null, refused);
-                    row = (rent, null, 550);
-                    new frmRunForm().ShowForm("frmPaymentVoucher", window);
-                    Assert.True(refused == null, refused);
-
-                    var trialRows = TrialBalance(window, cash.Id);
-                    Assert.Equal((3500m, 550m), (trialRows.Single(o => o.Id == cash.Id).Debit, trialRows.Single(o => o.Id == cash.Id).Credit));
-                    Assert.Equal(550m, trialRows.Single(o => o.Id == rent.Id).Debit);
-
-                    new frmRunForm().ShowForm("frmGeneralLedger", window);
-                    var ledger = Application.OpenForms.OfType<frmGeneralLedger>().Single();
-                    Field<DateEdit>(ledger, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
-                    Field<DateEdit>(ledger, "dtToDate").DateTime = new DateTime(2023, 12, 31);
-                    Field<LookUpEdit>(ledger, "lkpAccount").EditValue = cash.Id;
-                    FormDriver.Click(ledger, "tsTeacher", "btnRefresh");
-                    WaitFor(() => Rows<TeacherVO>(ledger, "gvTeacher").Count == 2);
-                    Assert.Equal(new[] { 3500m, 2950m }, Rows<TeacherVO>(ledger, "gvTeacher").Select(o => o.Balance));
-                    // The customer's statement: credited with the receipt.
-                    Field<LookUpEdit>(ledger, "lkpAccount").EditValue = null;
-                    Field<LookUpEdit>(ledger, "lkpCustomerSupplier").EditValue = customer.Id;
-                    FormDriver.Click(ledger, "tsTeacher", "btnRefresh");
-                    WaitFor(() => Rows<TeacherVO>(ledger, "gvTeacher").Count == 1);
-                    Assert.Equal((0m, 3500m), (Rows<TeacherVO>(ledger, "gvTeacher")[0].LocalDebit, Rows<TeacherVO>(ledger, "gvTeacher")[0].LocalCredit));
-                    ledger.Close();
+                    trialRows = TrialBalance(window, cash.Id);
                     window.Close();
                 });
+            Assert.Equal((3500m, 550m), (trialRows.Single(o => o.Id == cash.Id).Debit, trialRows.Single(o => o.Id == cash.Id).Credit));
+            Assert.Equal(550m, trialRows.Single(o => o.Id == rent.Id).Debit);
+
+            List<TeacherVO> cashLines = null, customerLines = null;
+            RunFromMenu<frmGeneralLedger>("frmGeneralLedger", new FormDriver(), ledger =>
+            {
+                Field<DateEdit>(ledger, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
+                Field<DateEdit>(ledger, "dtToDate").DateTime = new DateTime(2023, 12, 31);
+                Field<LookUpEdit>(ledger, "lkpAccount").EditValue = cash.Id;
+                FormDriver.Click(ledger, "tsTeacher", "btnRefresh");
+                WaitFor(() => Rows<TeacherVO>(ledger, "gvTeacher").Count == 2);
+                cashLines = Rows<TeacherVO>(ledger, "gvTeacher");
+                // The customer's statement.
+                Field<LookUpEdit>(ledger, "lkpAccount").EditValue = null;
+                Field<LookUpEdit>(ledger, "lkpCustomerSupplier").EditValue = customer.Id;
+                FormDriver.Click(ledger, "tsTeacher", "btnRefresh");
+                WaitFor(() => Rows<TeacherVO>(ledger, "gvTeacher").Count == 1);
+                customerLines = Rows<TeacherVO>(ledger, "gvTeacher");
+            });
+            Assert.Equal(new[] { (3500m, 0m, 3500m), (0m, 550m, 2950m) }, cashLines.Select(o => (o.LocalDebit, o.LocalCredit, o.Balance)));
+            Assert.Equal((0m, 3500m), (customerLines[0].LocalDebit, customerLines[0].LocalCredit));
+
+            // The balance sheet and the income statement, the period result on its default accounts.
+            var sheets = new List<List<TrialBalanceVO>>();
+            var sheetDriver = new FormDriver().On("frmBalanceSheet", sheet =>
+            {
+                Field<DateEdit>(sheet, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
+                Field<DateEdit>(sheet, "dtToDate").DateTime = new DateTime(2023, 2, 28);
+                foreach (int type in new[] { 0, 1 })
+                {
+                    Field<ComboBoxEdit>(sheet, "cmbType").SelectedIndex = type;
+                    FormDriver.Click(sheet, "tsReport", "btnRefresh");
+                    sheets.Add(Rows<TrialBalanceVO>(sheet, "gvReport"));
+                }
+                sheet.Close();
+            });
+            using (var window = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
+                sheetDriver.Run(window, () =>
+                {
+                    new frmRunForm().ShowForm("frmBalanceSheet", window);
+                    window.Close();
+                });
+            Assert.True(sheets.All(o => o.Count > 0), string.Join(" | ", sheetDriver.Closed));
+
+            // The cash flow of January-February ends with rows, not an alert.
+            var flowDriver = new FormDriver();
+            RunFromMenu<AccountsProj.Accounts.Reports.frmCashFlow>("frmCashFlow", flowDriver, flow =>
+            {
+                Field<DateEdit>(flow, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
+                Field<DateEdit>(flow, "dtToDate").DateTime = new DateTime(2023, 2, 28);
+                FormDriver.Click(flow, "tsReport", "btnRefresh");
+                WaitFor(() => Rows<global::Data.VO.Accounts.Reports.CashFlowVO>(flow, "gvReport").Count > 0);
+            });
+            Assert.Empty(flowDriver.Closed);
         }
 
         [Fact]
