@@ -372,7 +372,7 @@ namespace Enterprise.Tests.AppMain
         [Fact]
         public void UserEditedThroughItsFormKeepsItsCashSaleAccount()
         {
-            string userName = "e" + Guid.NewGuid().ToString("N").Substring(0, 8), clerk = "c" + userName;
+            string userName = "e" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string stage = "add";
             var driver = new FormDriver().KeepOpen("frmUsersIndex").On("frmServerSelect", select =>
             {
@@ -381,12 +381,10 @@ namespace Enterprise.Tests.AppMain
                 Field<Button>(select, "btnAdd").PerformClick();
             }).On("frmUserItem", item =>
             {
-                if (stage != "edit")
+                if (stage == "add")
                 {
-                    // Add right after an Edit opens an empty user, not the one just edited.
-                    Assert.Equal("", FormDriver.Find<TextBox>(item, "tbUserName").Text);
                     foreach (var box in new[] { "tbUserName", "tbLocalName", "tbEnglishName" })
-                        FormDriver.Find<TextBox>(item, box).Text = stage == "add" ? userName : clerk;
+                        FormDriver.Find<TextBox>(item, box).Text = userName;
                     FormDriver.Find<TextBox>(item, "tbPassword").Text = userName;
                     Field<WinComboBox>(item, "cbUserType").SelectedValue = UserVO.UserTypes.User;
                 }
@@ -406,13 +404,9 @@ namespace Enterprise.Tests.AppMain
                 view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((UserVO)view.GetRow(i)).UserName == userName);
                 FormDriver.Click(index, "tsUsersIndex", "btnEdit");
                 Settle();
-                stage = "clerk";
-                FormDriver.Click(index, "tsUsersIndex", "btnAdd");
-                Settle();
             }, driver);
 
             var users = global::Data.DAO.UserDAO.GetBy("");
-            Assert.Single(users, u => u.UserName == clerk);
             var saved = users.Single(u => u.UserName == userName);
             global::Data.DAO.UserDAO.Evict(saved);
             saved = new global::FDM.UserFDM().GetUserById(saved.Id);
@@ -424,15 +418,26 @@ namespace Enterprise.Tests.AppMain
         public void LogInAndDisconnectAreListedByTheUserTracker()
         {
             var connection = global::Data.Connection.CurrentConnection;
-            // A clerk (a supervisor: the whole menu), added through the users' index.
+            // A clerk (a supervisor: the whole menu), added through the users' index right after
+            // the manager was edited there: Add opens an empty user, not the one just edited.
             string clerk = "t" + Guid.NewGuid().ToString("N").Substring(0, 8);
             RunDashBoard(dash =>
             {
                 Click(dash, "frmUsersIndex");
-                FormDriver.Click(dash.MdiChildren.OfType<frmUsersIndex>().Single(), "tsUsersIndex", "btnAdd");
+                var index = dash.MdiChildren.OfType<frmUsersIndex>().Single();
+                var users = Field<DevExpress.XtraGrid.Views.Grid.GridView>(index, "gvUsers");
+                users.FocusedRowHandle = Enumerable.Range(0, users.RowCount).Single(i => ((UserVO)users.GetRow(i)).UserName == "a");
+                FormDriver.Click(index, "tsUsersIndex", "btnEdit");
+                Settle();
+                FormDriver.Click(index, "tsUsersIndex", "btnAdd");
                 Settle();
             }, new FormDriver().KeepOpen("frmUsersIndex").On("frmUserItem", item =>
             {
+                if (FormDriver.Find<TextBox>(item, "tbUserName").Text == "a")
+                {
+                    FormDriver.Click(item, "tsUserItem", "btnSave");
+                    return;
+                }
                 foreach (var box in new[] { "tbUserName", "tbPassword", "tbLocalName", "tbEnglishName" })
                     FormDriver.Find<TextBox>(item, box).Text = clerk;
                 Field<WinComboBox>(item, "cbUserType").SelectedValue = UserVO.UserTypes.Supervisor;
