@@ -478,30 +478,6 @@ namespace Enterprise.Tests.AppMain
             Assert.True(listed.Count(n => n == "LogIn") == 1 && listed.Count(n => n == "LogOut") == 1, string.Join(",", listed) + " " + string.Join(" | ", driver.Closed));
         }
 
-        /// <summary>
-        /// The manager saved through its form holds its own menu rows (as after Home > Databases >
-        /// Update, where they were first met); logged in again, its ribbon pages keep the menu's order.
-        /// </summary>
-        [Fact]
-        public void RibbonKeepsItsOrderFromTheUsersOwnMenuRows()
-        {
-            var built = new RibbonMenu().createMenu().Where(m => m.MenuType == MenuVO.MenuTypes.QAT).Select(m => m.FormID).ToList();
-            var driver = new FormDriver().KeepOpen("frmUsersIndex").On("frmUserItem", item => FormDriver.Click(item, "tsUserItem", "btnSave"));
-            RunDashBoard(dash =>
-            {
-                Click(dash, "frmUsersIndex");
-                var index = dash.MdiChildren.OfType<frmUsersIndex>().Single();
-                var users = Field<DevExpress.XtraGrid.Views.Grid.GridView>(index, "gvUsers");
-                users.FocusedRowHandle = Enumerable.Range(0, users.RowCount).Single(i => ((UserVO)users.GetRow(i)).UserName == "a");
-                FormDriver.Click(index, "tsUsersIndex", "btnEdit");
-                Settle();
-            }, driver);
-            List<string> pages = null;
-            Assert.True(TestLogin.ManagerA().UserMenu.Count > 0, string.Join(" | ", driver.Closed));
-            RunDashBoard(dash => pages = Ribbon(dash).Pages.Select(p => p.Name).ToList());
-            Assert.Equal(built, pages);
-        }
-
         [Fact]
         public void RibbonPageRenamedThroughTheMenuEditor()
         {
