@@ -227,10 +227,7 @@ namespace HRApp.Common
                             var el = (EmployeeRequestVO)gvEmployeeRequest.GetRow(gvEmployeeRequest.FocusedRowHandle);
                             // An empty list has no request to take the kind from.
                             if (el == null)
-                            {
-                                AppHelper.ShowMessage(this, "Please open the list of a request kind from its menu entry to add a request of that kind.");
-                                break;
-                            }
+                                throw new Business.BEException(HelperName.Requests, Business.BEException.MessageNumber.SelectType);
                             el = _fdm.GetEmployeeRequestPropertyBy(el.Id);
                             new frmEmployeeRequest().ShowForm(el.EmployeeRequestProperty,new Guid());
                         }

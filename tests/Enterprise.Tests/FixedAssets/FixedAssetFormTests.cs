@@ -184,7 +184,7 @@ namespace Enterprise.Tests.FixedAssets
             Assert.Equal(480m, Math.Round(items.Single(o => o.Account.Name == "Accumulated depreciation").InputCredit, 2));
 
             Assert.Empty(new FixedAssetDAO().GetById(desk.Id).Depreciations);
-            Assert.Contains("Desk\n", refused);
+            Assert.Contains(refused, o => o.StartsWith("Desk\n") && o.Contains("Greater Than Zero"));
             Assert.Equal(0, deskRows);
         }
     }

@@ -537,7 +537,7 @@ namespace Enterprise.Tests.HR
                 Settle();
                 list.Close();
             });
-            Assert.True(closed.Any(o => o.Contains("request kind")), string.Join(" | ", closed));
+            Assert.True(closed.Any(o => o.Contains("Please select Type")), string.Join(" | ", closed));
         }
 
         /// <summary>
