@@ -695,14 +695,20 @@ namespace AppServer.AppCode
         }
 
         static string _name = "";
-        public static void setLabels(AppFormBase thisForm)
+        /// <summary>
+        /// Applies the form's saved layout and translations and returns the translations read; given
+        /// them again (after the form's Load), it applies them without reading anything.
+        /// </summary>
+        public static IList<TranslationVO> setLabels(AppFormBase thisForm, IList<TranslationVO> translations = null)
         {
+            var translationControlAndToolControls = translations;
             try
             {
-                AppHelper.setFormLayout(thisForm);
-                var translationControlAndToolControls = new TranslationDAO().GetByFormID(thisForm.Name, thisForm.Tag?.ToString());
+                if (translations == null)
+                    AppHelper.setFormLayout(thisForm);
+                translationControlAndToolControls = translations ?? new TranslationDAO().GetByFormID(thisForm.Name, thisForm.Tag?.ToString());
                 thisForm._controlsValidationList = translationControlAndToolControls.Where(w => w.IsValidate).ToList();
-                if (translationControlAndToolControls.Count() == 0) return;
+                if (translationControlAndToolControls.Count() == 0) return translationControlAndToolControls;
                 foreach (Control currentControl in thisForm.Controls)
                 {
                     if (currentControl is DevExpress.XtraGrid.GridControl)
@@ -778,6 +784,7 @@ namespace AppServer.AppCode
             {
                 AppHelper.ShowException(thisForm, ex);
             }
+            return translationControlAndToolControls;
         }
 
         private static void setLabelsForNavBarControl(DevExpress.XtraNavBar.NavBarControl navBarControl, IList<TranslationVO> controls)

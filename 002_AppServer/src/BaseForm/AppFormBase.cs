@@ -306,10 +306,14 @@ namespace AppServer.BaseForm
 
         void show(Form frm, bool isDialog, bool isDoLayout = true)
         {
-            // The saved translations (and layout) of the form's screen, once its Load has built
-            // the grids' columns.
+            // The saved translations (and layout) of the form's screen, read before it opens (a
+            // query of the form's Load may then run on the session in the background) and applied
+            // again once its Load has built the grids' columns.
             if (isDoLayout && frm is AppFormBase)
-                frm.Load += (s, e) => AppHelper.setLabels((AppFormBase)frm);
+            {
+                var translations = AppHelper.setLabels((AppFormBase)frm);
+                frm.Load += (s, e) => AppHelper.setLabels((AppFormBase)frm, translations);
+            }
             if (isDialog)
             {
                 if (frm.StartPosition == FormStartPosition.WindowsDefaultLocation)
