@@ -909,12 +909,14 @@ namespace HRApp
 
                 AppHelper.ShowMessage(this, msg);
 
-                // After a new employee is saved, the form resets to a blank new employee so the
-                // next one can be entered. AppHelper.Id is cleared so no other form picks up a
-                // stale id.
+                // After a new employee is saved, the form opens the stored employee as Edit does
+                // (found by its number: Merge leaves the passed object without an Id), so its
+                // documents can be added in this window. AppHelper.Id is cleared so no other form
+                // picks up a stale id.
                 if (eNew)
                 {
                     AppHelper.Id = Guid.Empty;
+                    _employeeId = _fdm.GetEmployeeByNumber(_employee.Number)?.Id ?? Guid.Empty;
                     _employee = null;
                     beginEdit();
                 }

@@ -194,16 +194,14 @@ namespace Enterprise.Tests.HR
         }
 
         [Fact]
-        public void DocumentAddedRightAfterTheFirstSaveLeavesTheWindowOpen()
+        public void DocumentAddedRightAfterTheFirstSaveIsStored()
         {
-            bool open = false;
             var closed = AddEmployee(f =>
             {
                 Field<TextBox>(f, "tbLocalName").Text = Field<TextBox>(f, "tbEnglishName").Text = "Dora";
                 Click(f, "tsEmployeeItem", "btnSave");
                 Field<DevExpress.XtraTab.XtraTabControl>(f, "tabControl_Employee").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(f, "tabPageDocuments");
                 Field<Button>(f, "btnAddDocument").PerformClick();
-                open = !f.IsDisposed;
                 f.Close();
             }, driver: new FormDriver().On("frmDocumentItem", d =>
             {
@@ -211,7 +209,9 @@ namespace Enterprise.Tests.HR
                 Click(d, "tsEmployeeDocument", "btnSave");
                 if (!d.IsDisposed) d.Close();
             }));
-            Assert.True(open, string.Join(" | ", closed));
+            global::Data.DAO.RepositoryBase.SessionClear();
+            var dora = new EmployeeDAO().GetEmployeeBy(new EmployeeDAO().GetEmployeeBy("Dora", new List<Guid>(), false, false, EmployeeVO.EmployeeStatuses.All).Single().Id);
+            Assert.True(dora.Documents.Any(o => o.EnglishName == "Passport"), string.Join(" | ", closed));
         }
 
         [Fact]
