@@ -228,14 +228,15 @@ namespace Enterprise.Tests.HR
             Assert.Equal("", name);
         }
 
-        /// <summary>An employee of the Sales department saved through EmployeeFDM.</summary>
+        /// <summary>An employee of the Sales department added through the employee screen.</summary>
         static EmployeeVO Employee(string name)
         {
-            var fdm = new FDM.HR.EmployeeFDM();
-            var employee = fdm.GetNewEmployee(null);
-            employee.LocalName = employee.EnglishName = name;
-            employee.Department = Dictionary(HRDictionaryVO.EntityKinds.Department, "D1", "Sales");
-            fdm.Persist(employee);
+            AddEmployee(f =>
+            {
+                Field<TextBox>(f, "tbLocalName").Text = Field<TextBox>(f, "tbEnglishName").Text = name;
+                Click(f, "tsEmployeeItem", "btnSave");
+                f.Close();
+            });
             return new EmployeeDAO().GetEmployeeBy(new EmployeeDAO().GetEmployeeBy(name, new List<Guid>(), false, false, EmployeeVO.EmployeeStatuses.All).Single().Id);
         }
 
@@ -512,7 +513,7 @@ namespace Enterprise.Tests.HR
                 Click(kinds, "tsEmployeeRequestPropertyList", "btnAdd");
                 var kind = (global::Data.VO.HR.HRCommon.EmployeeRequestPropertyVO)Field<GridView>(kinds, "gvEmployeeRequestPropertyList").GetRow(0);
                 kinds.Close();
-                // The kind's own entry of the ribbon menu (MenuHelper.LoadEmployeeRequestPropertiesMenu).
+                // The kind's own list entry of the ribbon menu (MenuHelper.LoadEmployeeRequestPropertiesReportMenu).
                 typeof(MenuHelper).GetMethod("employeeRequestPropertyReport_ItemClick", BindingFlags.Static | BindingFlags.NonPublic)
                     .Invoke(null, new object[] { null, new DevExpress.XtraBars.ItemClickEventArgs(new DevExpress.XtraBars.BarButtonItem { Tag = kind.Id }, null) });
                 Application.DoEvents();
