@@ -1938,7 +1938,6 @@ namespace HRApp
             this.btnSalaryElementAdd.TabIndex = 2;
             this.btnSalaryElementAdd.Text = "simpleButton1";
             this.btnSalaryElementAdd.Click += new System.EventHandler(this.btnSalaryElementAdd_Click);
-            this.btnSalaryElementAdd.Click += new System.EventHandler(this.btnSalaryElementAdd_Click);
             // 
             // gcOnceOff
             // 
