@@ -320,7 +320,11 @@ namespace AccountsProj.Accounts
 
         private void tvRefresh()
         {
+            // Removing the selected node selects its neighbour (Mono), whose AfterSelect would start a
+            // load on the shared session while GetAll below runs here: the nodes go without it.
+            this.tvCustSuppIndex.AfterSelect -= tvCustSuppIndex_AfterSelect;
             this.tvCustSuppIndex.Nodes.Clear();
+            this.tvCustSuppIndex.AfterSelect += tvCustSuppIndex_AfterSelect;
             // Rebuilding the tree clears the selection, and the selection change triggers
             // refreshGrid; every add, edit from the tree, transfer and delete relies on this to
             // reload the grid.
