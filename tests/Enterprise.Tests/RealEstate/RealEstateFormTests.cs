@@ -400,6 +400,50 @@ namespace Enterprise.Tests.RealEstate
             Assert.Equal(13000m, entry.Sum(o => o.InputDebit));
         }
 
+        /// <summary>
+        /// The entry voucher type dated 15 Feb 2023 on its screen, a lease opened from the lease list
+        /// checks out that day (the user answering Yes): its check-out voucher takes the type's date.
+        /// </summary>
+        [Fact]
+        public void LeaseChecksOutOnItsEntryTypesDate()
+        {
+            shop("Shop 4");
+            Run<frmLeaseItem>(leaseDriver(), Menu("frmLeaseItem"), lease =>
+            {
+                fillLease(lease, "Shop 4");
+                Click(lease, "tsLeaseItem", "btnLeaseCreate");
+            });
+            var dated = new FormDriver().On("frmVoucherPropertyItem", item =>
+            {
+                Field<DevExpress.XtraEditors.DateEdit>(item, "dtVoucherDate").DateTime = new DateTime(2023, 2, 15);
+                Click(item, "tsItem", "btnSave");
+            });
+            Accounting.AccountingSteps.RunFromMenu<AccountsProj.Accounts.frmVoucherPropertyIndex>("frmVoucherPropertyIndex", dated, index =>
+            {
+                Accounting.AccountingSteps.FocusRow<VoucherPropertiesVO>(index, "gvVoucherPropertyIndex", o => o.EnglishName == "EntryVoucher");
+                Click(index, "tsVoucherPropertyIndex", "btnEdit");
+            });
+            var seen = Run<frmLeaseList>(Accounting.AccountingSteps.Answering(() => "Yes").On("frmLeaseItem", lease =>
+            {
+                Field<DateTimePicker>(lease, "dtCheckOutDate").Value = new DateTime(2023, 2, 15);
+                Click(lease, "tsLeaseItem", "btnCheckOut");
+                lease.Close();
+            }), Menu("frmLeaseList"), list =>
+            {
+                Field<DateTimePicker>(list, "dtFrom").Value = new DateTime(2023, 1, 1);
+                Click(list, "tsMain", "btnRefresh");
+                Assert.True(Focus(Field<GridView>(list, "gvMain"), o => ((LeaseVO)o).RealEstateUnit.Name == "Shop 4"));
+                Click(list, "tsMain", "btnEdit");
+            });
+            var checkedOut = leasesOf("Shop 4").Single();
+            Assert.True(checkedOut.EntryVoucherCheckOut != null, string.Join(" | ", seen));
+            Assert.Equal(new DateTime(2023, 2, 15), checkedOut.EntryVoucherCheckOut.VoucherDate);
+            Assert.Equal(LeaseVO.Statuses.UnderDemolition, checkedOut.Status);
+            // The tenant is credited with the rent of the days not used.
+            Assert.Equal(checkedOut.BalanceCheckOut, checkedOut.EntryVoucherCheckOut.VoucherItems.Where(o => o.Account.Name == "Tenants").Sum(o => o.InputCredit));
+            Assert.True(checkedOut.BalanceCheckOut > 10000m);
+        }
+
         [Fact]
         public void SecondLeaseOfAUnitIsRefused()
         {
