@@ -45,6 +45,9 @@ namespace Business.Accounts
                 account.Branch = parent.Branch;
                 account.AccountFinal = parent.AccountFinal;
             }
+            // A code typed for another account (a child's code may equal the next root code) is skipped.
+            while (_dao.IsExistCode(account))
+                account.Code++;
             account.AccountCode = account.Code.ToString();
             return account;
         }

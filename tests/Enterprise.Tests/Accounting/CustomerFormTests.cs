@@ -102,7 +102,15 @@ namespace Enterprise.Tests.Accounting
                     host.Close();
                 });
             }
+            // An account typed with the code the next main account would take.
+            var accounts = new AccountFDM();
+            AccountVO typed = accounts.GetNewAccount(Root());
+            typed.Code = accounts.GetNewAccount(null).Code;
+            typed.LocalName = typed.EnglishName = "Typed Code";
+            accounts.Persist(typed);
             CustomerSupplierVO vendors = NewCustomerGroup("Vendors", 20002, CustomerSupplierVO.Kinds.Supplier);
+            // The group's main account takes a code no other account has.
+            Assert.Single(new global::Data.DAO.Accounts.AccountDAO().GetAll(), o => o.Code == new CustomerSupplierFDM().GetCustomerSupplierBy(vendors.Id).Account.Parent.Code);
             // A supplier added in the index with its group node (or "All", no group) chosen.
             FormDriver AddSupplier(string name, Func<TreeView, TreeNode> node)
             {
