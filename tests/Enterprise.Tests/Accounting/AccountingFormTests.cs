@@ -278,6 +278,7 @@ namespace Enterprise.Tests.Accounting
 
             // The balance sheet and the income statement, the period result on its default accounts.
             var sheets = new List<List<TrialBalanceVO>>();
+            string balance = null;
             var sheetDriver = new FormDriver().On("frmBalanceSheet", sheet =>
             {
                 Field<DateEdit>(sheet, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
@@ -287,6 +288,7 @@ namespace Enterprise.Tests.Accounting
                     Field<ComboBoxEdit>(sheet, "cmbType").SelectedIndex = type;
                     FormDriver.Click(sheet, "tsReport", "btnRefresh");
                     sheets.Add(Rows<TrialBalanceVO>(sheet, "gvReport"));
+                    balance = balance ?? Field<Control>(sheet, "lblTotal").Text;
                 }
                 sheet.Close();
             });
@@ -297,6 +299,18 @@ namespace Enterprise.Tests.Accounting
                     window.Close();
                 });
             Assert.True(sheets.All(o => o.Count > 0), string.Join(" | ", sheetDriver.Closed));
+            // Balanced: the balance sheet's accounts add up to nothing.
+            Assert.Equal("Balance = 0.00", balance);
+
+            // The accounts dashboard, its period result accounts set, shows the main accounts of the year.
+            List<TrialBalanceVO> board = null;
+            RunFromMenu<AccountsProj.Accounts.Dashboard.frmDashboardAccounts>("frmDashboardAccounts", new FormDriver(), dashboard =>
+            {
+                WaitFor(() => Rows<TrialBalanceVO>(dashboard, "gvDashboard").Any(o => o.Id == root.Id));
+                board = Rows<TrialBalanceVO>(dashboard, "gvDashboard");
+            });
+            // The customer group's main account, credited with the receipt.
+            Assert.Equal((3500m, -3500m), board.Where(o => o.Id == customer.Parent.Account.Parent.Id).Select(o => (o.Credit, o.Balance)).Single());
 
             // The cash flow of January-February ends with rows, not an alert.
             var flowDriver = new FormDriver();
