@@ -478,6 +478,52 @@ namespace Enterprise.Tests.AppMain
             Assert.True(listed.Count(n => n == "LogIn") == 1 && listed.Count(n => n == "LogOut") == 1, string.Join(",", listed) + " " + string.Join(" | ", driver.Closed));
         }
 
+        /// <summary>
+        /// The manager saved through its form holds its own menu rows; disconnected, Home >
+        /// Databases > Update on the company, then logged in again: its ribbon keeps the menu's order.
+        /// </summary>
+        [Fact]
+        public void RibbonKeepsItsOrderAfterDatabasesUpdate()
+        {
+            var built = new RibbonMenu().createMenu().Where(m => m.MenuType == MenuVO.MenuTypes.QAT).Select(m => m.FormID).ToList();
+            var driver = new FormDriver().KeepOpen("frmUsersIndex").On("frmUserItem", item => FormDriver.Click(item, "tsUserItem", "btnSave"))
+                .On("Form", dialog =>
+                {
+                    var databases = dialog.Controls.OfType<ucDataBaseMaintenance>().SingleOrDefault();
+                    if (databases != null)
+                    {
+                        var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(databases, "gvDataBaseMaintenance");
+                        view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((Connection)view.GetRow(i)).DataBaseName == database.Connection.DataBaseName);
+                        Func<Control, IEnumerable<Control>> all = null;
+                        all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                        all(databases).OfType<Button>().Single(b => (b.Tag as DevExpress.XtraBars.Navigation.NavElement)?.Name == "btnUpdate").PerformClick();
+                    }
+                    dialog.Close();
+                });
+            List<string> pages = null;
+            try
+            {
+                RunDashBoard(dash =>
+                {
+                    Click(dash, "frmUsersIndex");
+                    var index = dash.MdiChildren.OfType<frmUsersIndex>().Single();
+                    var users = Field<DevExpress.XtraGrid.Views.Grid.GridView>(index, "gvUsers");
+                    users.FocusedRowHandle = Enumerable.Range(0, users.RowCount).Single(i => ((UserVO)users.GetRow(i)).UserName == "a");
+                    FormDriver.Click(index, "tsUsersIndex", "btnEdit");
+                    Settle();
+                    Click(dash, "OnDisconnected");
+                    Field<BarButtonItem>(dash, "barbtnDataBase").PerformClick();
+                }, driver);
+            }
+            finally
+            {
+                new global::Data.Connection().SessionConnect_Login(database.Connection);
+            }
+            Assert.True(TestLogin.ManagerA().UserMenu.Count > 0, string.Join(" | ", driver.Closed));
+            RunDashBoard(dash => pages = Ribbon(dash).Pages.Select(p => p.Name).ToList());
+            Assert.True(built.SequenceEqual(pages), string.Join(",", pages) + " | " + string.Join(" | ", driver.Closed));
+        }
+
         [Fact]
         public void RibbonPageRenamedThroughTheMenuEditor()
         {
