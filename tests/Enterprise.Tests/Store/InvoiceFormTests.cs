@@ -166,7 +166,8 @@ namespace Enterprise.Tests.Store
             var accountFDM = new AccountFDM();
             AccountVO root = accountFDM.GetBy(AccountVO.NodeTypes.Main, "Ledger").First();
             AccountVO stock = account(accountFDM, root, "Stock"), cost = account(accountFDM, root, "Cost"), sales = account(accountFDM, root, "Sales");
-            var rice = new ItemVO { Code = "RICE", Number = "RICE", LocalName = "RICE", EnglishName = "RICE", SalePrice = 20, PurchasePrice = 10, CostPrice = 13 };
+            // Priced as the item screen leaves a new item: its sale price typed, its policy as given.
+            var rice = new ItemVO { Code = "RICE", Number = "RICE", LocalName = "RICE", EnglishName = "RICE", SalePrice = 20, PurchasePrice = 10, CostPrice = 13, SalePricePolicy = ItemVO.SalePricePolicies.WholesalePrice };
             rice.Units.Add(new ItemUnitVO { Item = rice, Unit = _unit, ConversionRate = 1 });
             new StoreDAO().Persist(rice);
             var buy = new InvoicePropertiesVO { Code = "BUY", LocalName = "BUY", EnglishName = "BUY", InvoiceKind = InvoiceVO.Kinds.Purchase, IsPost = true, Currency = _local, Store = _main, AccountCredit = _cash };

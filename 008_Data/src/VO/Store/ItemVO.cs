@@ -159,7 +159,8 @@ namespace Data.VO.Store
         /// <summary>
         /// The price a line takes from the item card: Price1 to Price4 are the sale, special,
         /// wholesale and half-wholesale prices. The upper-case names are the same values under
-        /// another name; switches use one family or the other.
+        /// another name; switches use one family or the other. WholesalePrice is the policy the
+        /// item screen gives a new item: its sale price, the one a new user types there.
         /// </summary>
         [DescriptionResourceClass(typeof(LocalResources))]
         public enum SalePricePolicies
@@ -184,7 +185,7 @@ namespace Data.VO.Store
             PricePolicyFromInvoice = 8,
             [DescriptionResourceKey("ItemVO_SalePricePolicy_Zero")]
             ZERO = 9,
-            WholesalePrice = Price3,
+            WholesalePrice = Price1,
             SALE_PRICE = Price1,
             SPECIAL_PRICE = Price2,
             WHOLESALE_PRICE = Price3,
