@@ -20,7 +20,7 @@ using Xunit;
 namespace Enterprise.Tests.Store
 {
     /// <summary>
-    /// A purchase invoice typed into frmInvoice, opened through frmRunForm for its invoice type as the
+    /// A purchase invoice of a supplier with no account or group typed into frmInvoice, opened through frmRunForm for its invoice type as the
     /// invoice-type menu does, saved with its Save button through InvoiceFDM / InvoiceBE; its totals
     /// and tax read off the form and the item balance read back from the stock movements. On a
     /// perpetual inventory: a purchase and a sale type edited on frmInvoiceProperty (from
@@ -207,8 +207,15 @@ namespace Enterprise.Tests.Store
             new StoreDAO().Persist(box);
             var property = new InvoicePropertiesVO { Code = "PUR", LocalName = "PUR", EnglishName = "PUR", InvoiceKind = InvoiceVO.Kinds.Purchase, IsDefault = 1, IsPost = true, Currency = _local, Store = _main, DefaultTax = _vat, AccountDebit = _purchases, AccountCredit = _cash };
             new StoreDAO().Persist(property);
+            // A supplier with no account and no group of its own, picked on the invoice.
+            var supplier = new CustomerSupplierVO { Code = "S9", LocalName = "Bare", EnglishName = "Bare", Kind = CustomerSupplierVO.Kinds.Supplier };
+            new StoreDAO().Persist(supplier);
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
-            var driver = new FormDriver().KeepOpen("frmInvoice");
+            var driver = new FormDriver().KeepOpen("frmInvoice").On("frmAccountingShow", f =>
+            {
+                WaitFor(() => Focus(Field<GridView>(f, "gvSelect"), o => ((CustomerSupplierVO)o).Id == supplier.Id));
+                f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+            });
             driver.Run(host, () =>
             {
                 new frmRunForm().ShowForm("frmInvoice", host, property.Id);
@@ -219,6 +226,8 @@ namespace Enterprise.Tests.Store
                     WaitFor(() => invoice._invoice != null && grid.RowCount > 0 && !Field<bool>(invoice, "cbTypeSkip"));
                     // Posted in January 2023 (the ledger refuses later credits: TeacherVO.SetCredit).
                     Field<WinDateTime>(invoice, "dtInvoiceDate").Value = new DateTime(2023, 1, 10);
+                    typeof(frmInvoice).GetMethod("stbCustomer_SelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(invoice, new object[] { null, null });
+                    Assert.Equal(supplier.Id, invoice._invoice.CustomerSupplier.Id);
                     TypeCell(grid, 0, "Code", "BOX");
                     TypeCell(grid, 0, "Quantity", 5m);
                     Assert.Equal(20m, Number(invoice, "tbInvoiceTotalGross"));
