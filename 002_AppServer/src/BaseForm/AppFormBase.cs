@@ -279,6 +279,8 @@ namespace AppServer.BaseForm
             {
                 printDialog.ShowDialog();
             }
+            // The rows are printed: the form's tool strip opens no second dialog for them.
+            (formSender as AppFormBase ?? this)._printVersion = _currentObjVersion;
         }
 
         /// <summary>

@@ -255,6 +255,7 @@ namespace Enterprise.Tests.Store
             sale.PrintAfterSave = true;
             new StoreDAO().Persist(sale);
             string form = null, qr = null;
+            int dialogs = 0;
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
             var driver = new FormDriver().KeepOpen("frmInvoice").On("XRDesignForm", designer =>
             {
@@ -263,6 +264,7 @@ namespace Enterprise.Tests.Store
             }).On("frmPrintDialog", dialog =>
             {
                 var grid = Field<GridView>(dialog, "gvPrintDialog");
+                dialogs++;
                 if (grid.RowCount == 1)
                 {
                     grid.FocusedRowHandle = 0;
@@ -293,6 +295,10 @@ namespace Enterprise.Tests.Store
                     form = invoice.Name;
                     Field<ToolStrip>(invoice, "tsInvoice").Items["btnSave"].PerformClick();
                     WaitFor(() => driver.Closed.Any(o => o.Contains(form + "_Receipt")));
+                    // Print opens one print dialog.
+                    int opened = dialogs;
+                    Field<ToolStrip>(invoice, "tsInvoice").Items["btnPrint"].PerformClick();
+                    Assert.Equal(opened + 1, dialogs);
                 }
                 finally { invoice.Close(); host.Close(); }
             });
