@@ -115,6 +115,9 @@ namespace AccountsProj.Store
             cbOrderImportType.EditValue = _property.OrderImportType;
             cbCustomerFormType.DataSourceEnum(typeof(InvoicePropertiesVO.CustomerFormTypes));
             cbCustomerFormType.EditValue = _property.CustomerFormType;
+            // The card terminals of this computer (its payment machines list), by terminal id.
+            cbTerminalId.Properties.DisplayMember = cbTerminalId.Properties.ValueMember = "TerminalId";
+            cbTerminalId.Properties.DataSource = PaymentMachinesConfig.GetPaymentMachines();
             cbTerminalId.EditValue = _property.TerminalId;
 
             // The currency and store combos hold the objects themselves; EndEdit reads them back

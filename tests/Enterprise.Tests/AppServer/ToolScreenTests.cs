@@ -26,8 +26,9 @@ namespace Enterprise.Tests.AppServer
     /// the user answers Yes), a caption translated through frmTranslat from a form's tool strip
     /// and shown on its next opening, employees imported from a ClosedXML sheet through
     /// frmImportFromExcel from the employee list, a payment machine added through
-    /// frmPaymentMachines, the licence request / list / suspension screens with the licence check
-    /// still refusing, the WhatsApp message form, the map, and the company tiles of config.xml.
+    /// frmPaymentMachines and offered as a new invoice type's card terminal, the licence request /
+    /// list / suspension screens with the licence check still refusing, the WhatsApp message
+    /// form, the map, and the company tiles of config.xml.
     /// </summary>
     public class ToolScreenTests : IClassFixture<TestDatabase>, IDisposable
     {
@@ -245,6 +246,7 @@ namespace Enterprise.Tests.AppServer
             if (File.Exists(file)) File.Move(file, backup);
             try
             {
+                List<string> offered = null;
                 var driver = new FormDriver().KeepOpen("frmPaymentMachines").On("frmPaymentMachine", item =>
                 {
                     FormDriver.Find<Control>(item, "tbTerminalId").Text = "T-77";
@@ -252,6 +254,11 @@ namespace Enterprise.Tests.AppServer
                     FormDriver.Find<Control>(item, "tbPortName").Text = "COM3";
                     FormDriver.Find<CheckBox>(item, "cbIsDefault").Checked = true;
                     FormDriver.Click(item, "tsPaymentMachine", "btnSave");
+                }).On("frmInvoiceProperty", type =>
+                {
+                    // A new invoice type offers the machine as its card terminal.
+                    type.Close();
+                    offered = (FormDriver.Find<DevExpress.XtraEditors.LookUpEdit>(type, "cbTerminalId").Properties.DataSource as IList<global::Data.CommonMethods.PaymentMachine>)?.Select(o => o.TerminalId).ToList();
                 });
                 var listed = new List<string>();
                 string seen = string.Join(" | ", WithMainWindow(driver, main =>
@@ -262,9 +269,13 @@ namespace Enterprise.Tests.AppServer
                     var view = (GridView)FormDriver.Find<GridControl>(list, "gcPaymentMachines").MainView;
                     for (int i = 0; i < view.RowCount; i++) listed.Add((string)view.GetRowCellValue(i, "TerminalId"));
                     list.Close();
+                    main.Name = "frmDashBoard";
+                    new frmRunForm().ShowForm("frmInvoicePropertyIndex", main);
+                    FormDriver.Click(main.MdiChildren.OfType<AccountsProj.Store.frmInvoicePropertyIndex>().Last(), "tsInvoicePropertyIndex", "btnAdd");
                 }));
 
                 Assert.True(listed.SequenceEqual(new[] { "T-77" }), seen);
+                Assert.True(offered?.SequenceEqual(new[] { "T-77" }) == true, seen);
                 var machine = PaymentMachinesConfig.GetFirstConnections("T-77");
                 Assert.Equal("10.0.0.5", machine.server);
                 Assert.Equal("COM3", machine.PortName);
