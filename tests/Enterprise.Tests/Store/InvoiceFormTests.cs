@@ -20,9 +20,10 @@ using Xunit;
 namespace Enterprise.Tests.Store
 {
     /// <summary>
-    /// A purchase invoice of a supplier with no account or group typed into frmInvoice, opened through frmRunForm for its invoice type as the
-    /// invoice-type menu does, saved with its Save button through InvoiceFDM / InvoiceBE; its totals
-    /// and tax read off the form and the item balance read back from the stock movements. On a
+    /// A purchase invoice of a supplier with no account or group typed into frmInvoice, opened
+    /// through frmRunForm for its invoice type as the invoice-type menu does, saved with its Save
+    /// button through InvoiceFDM / InvoiceBE; its totals and tax read off the form and the item
+    /// balance read back from the stock movements. On a
     /// perpetual inventory: a purchase and a sale type edited on frmInvoiceProperty (from
     /// frmInvoicePropertyIndex) with their accounts, then a purchase and a sale posting their stock
     /// and cost lines to the ledger.
