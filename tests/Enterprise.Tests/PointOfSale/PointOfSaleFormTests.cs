@@ -138,9 +138,8 @@ namespace Enterprise.Tests.PointOfSale
         public void SaleIsPaidInCashAndCashedUp()
         {
             var pen = item("PEN", 14);
-            var property = new InvoicePropertiesVO { Code = "POS", LocalName = "نقطة بيع", EnglishName = "Shop till", InvoiceKind = InvoiceVO.Kinds.SellingStore, IsPointOfSale = true, IsDefault = 1, IsPost = true, Currency = _local, Store = _store, AccountDebit = _cash, AccountCredit = _sales };
-            new StoreDAO().Persist(property);
-            RepositoryBase.SessionClear();
+            // The default point-of-sale type that Invoice Types makes, given its store and accounts there.
+            var property = Enterprise.Tests.Store.StoreSteps.EditType(o => o.IsPointOfSale, Enterprise.Tests.Store.StoreSteps.Store(_store), ("stbAccountClient", _cash), ("stbAccountCompany", _sales));
 
             string change = null;
             var seen = Drive<frmPointOfSale>(new FormDriver().On("frmCashPayment", f =>

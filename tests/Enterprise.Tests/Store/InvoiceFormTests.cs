@@ -113,53 +113,6 @@ namespace Enterprise.Tests.Store
             return Convert.ToDecimal(Field<WinTextBox>(invoice, box).Text);
         }
 
-        static bool Focus(GridView grid, Func<object, bool> match)
-        {
-            for (int i = 0; i < grid.RowCount; i++)
-                if (match(grid.GetRow(i))) { grid.FocusedRowHandle = i; return true; }
-            return false;
-        }
-
-        /// <summary>
-        /// Opens the saved type from the invoice types list (Edit), picks each account into its box
-        /// through the box's account list and saves the type; returns what the driver closed.
-        /// </summary>
-        static List<string> EditType(InvoicePropertiesVO property, params (string box, AccountVO account)[] picks)
-        {
-            var picked = new Queue<AccountVO>(picks.Select(o => o.account));
-            var driver = new FormDriver().KeepOpen("frmInvoicePropertyIndex").On("frmServerSelect", f =>
-            {
-                var account = picked.Dequeue();
-                Assert.True(Focus(Field<GridView>(f, "gvSelect"), o => (o as AccountVO)?.Id == account.Id), account.Name + " is not offered");
-                f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
-            }).On("frmInvoiceProperty", f =>
-            {
-                foreach (var pick in picks)
-                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<WinSelectionTextbox>(f, pick.box), new object[] { new KeyEventArgs(Keys.Return) });
-                Field<ToolStrip>(f, "tsInvoicePropertyItem").Items["btnSave"].PerformClick();
-                for (var until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
-                f.Close();
-            });
-            // The type's screen sizes itself after the main window (AppHelper.GetDashBoardForm).
-            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800, Name = "frmDashBoard" };
-            driver.Run(host, () =>
-            {
-                new frmRunForm().ShowForm("frmInvoicePropertyIndex", host);
-                var index = Application.OpenForms.OfType<frmInvoicePropertyIndex>().Last();
-                try
-                {
-                    // The first opening of the list makes the default types and lists only those.
-                    FormDriver.Click(index, "tsInvoicePropertyIndex", "btnRefresh");
-                    Assert.True(Focus(Field<GridView>(index, "gvInvoicePropertyIndex"), o => ((InvoicePropertiesVO)o).Id == property.Id), property.Name + " is not listed");
-                    FormDriver.Click(index, "tsInvoicePropertyIndex", "btnEdit");
-                }
-                finally { index.Close(); host.Close(); }
-            });
-            host.Dispose();
-            Assert.True(picked.Count == 0, string.Join(" | ", driver.Closed));
-            return driver.Closed;
-        }
-
         [Fact]
         public void TypesEditedWithTheirAccountsPostThePurchaseAndTheSaleWithStockAndCost()
         {
@@ -176,8 +129,8 @@ namespace Enterprise.Tests.Store
             RepositoryBase.SessionClear();
 
             // Saved types saved again from their screen, with the stock and cost accounts picked there.
-            Assert.Contains(EditType(buy, ("stbAccountClient", stock)), o => o.Contains("Saved successfully"));
-            Assert.Contains(EditType(sell, ("stbCostAccount", cost), ("stbStockAccount", stock)), o => o.Contains("Saved successfully"));
+            StoreSteps.EditType(o => o.Id == buy.Id, null, ("stbAccountClient", stock));
+            StoreSteps.EditType(o => o.Id == sell.Id, null, ("stbCostAccount", cost), ("stbStockAccount", stock));
             RepositoryBase.SessionClear();
             var saved = new InvoicePropertiesDAO().GetBy("SELL").Single(o => o.Id == sell.Id);
             Assert.Equal(new Guid?[] { cost.Id, stock.Id }, new[] { saved.AccountCost?.Id, saved.AccountStock?.Id });

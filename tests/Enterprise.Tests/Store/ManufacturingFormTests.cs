@@ -35,7 +35,6 @@ namespace Enterprise.Tests.Store
         static ItemAttributeVO _unit, _class;
         static StoreVO _main;
         static AccountVO _cash, _sales;
-        static TaxVO _vat;
         static CurrencyVO _local;
         static BranchVO _company;
         static InvoicePropertiesVO _purchases;
@@ -75,8 +74,6 @@ namespace Enterprise.Tests.Store
             storeDao.Persist(_class);
             _main = new StoreVO { Code = "1", Number = 1, LocalName = "الرئيسي", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };
             storeDao.Persist(_main);
-            _vat = new TaxVO { Code = "VAT", LocalName = "ضريبة", EnglishName = "VAT", TaxKind = TaxVO.TaxKinds.Sale, PercentageTax = 15, AccountTax = account(accountFDM, root, "VAT") };
-            storeDao.Persist(_vat);
         }
 
         static AccountVO account(AccountFDM fdm, AccountVO root, string name)
@@ -85,13 +82,6 @@ namespace Enterprise.Tests.Store
             account.LocalName = account.EnglishName = name;
             fdm.Persist(account);
             return fdm.GetBy(AccountVO.NodeTypes.Sub, name).First();
-        }
-
-        static InvoicePropertiesVO property(string code, InvoiceVO.Kinds kind)
-        {
-            var property = new InvoicePropertiesVO { Code = code, LocalName = code, EnglishName = code, InvoiceKind = kind, IsDefault = 1, IsPost = true, Currency = _local, Store = _main, DefaultTax = _vat, AccountDebit = _cash, AccountCredit = _sales };
-            new StoreDAO().Persist(property);
-            return property;
         }
 
         static ItemVO item(string code)
@@ -131,19 +121,50 @@ namespace Enterprise.Tests.Store
             return new InvoiceItemMovementDAO().GetItemBalance(new List<Guid> { item.Id }).FirstOrDefault(o => o.Key == item.Id).Value;
         }
 
-        /// <summary>A posted purchase of quantity of item, saved through InvoiceFDM.</summary>
-        static void purchase(InvoicePropertiesVO property, ItemVO item, decimal quantity)
+        /// <summary>
+        /// The default purchase and sale types marked for manufacturing with their store and accounts on
+        /// their screen, then picked on the default manufacturing type (made by Manufacturing Types'
+        /// first opening) through its boxes' lists.
+        /// </summary>
+        static InvoicePropertiesVO types()
         {
-            var fdm = new InvoiceFDM();
-            InvoiceVO invoice = fdm.GetNewInvoice(property);
-            var line = invoice.InvoiceItems[0];
-            line.Item = item;
-            line.Unit = _unit;
-            line.Store = _main;
-            line.Quantity = quantity;
-            line.ItemPrice = 4;
-            invoice.InvoiceDate = new DateTime(2023, 1, 5);
-            fdm.Persist(invoice);
+            Action<Form> manufacturing = f => { StoreSteps.Store(_main)(f); Field<CheckBox>(f, "cbIsManufacturing").Checked = true; };
+            var purchase = StoreSteps.EditType(o => o.InvoiceKind == InvoiceVO.Kinds.Purchase, manufacturing, ("stbAccountClient", _cash), ("stbAccountCompany", _sales));
+            var sale = StoreSteps.EditType(o => o.InvoiceKind == InvoiceVO.Kinds.Sale && !o.IsPointOfSale, manufacturing, ("stbAccountClient", _cash), ("stbAccountCompany", _sales));
+            var picks = new Queue<InvoicePropertiesVO>(new[] { sale, purchase });
+            var driver = new FormDriver().KeepOpen("frmManufacturingProperties").On("frmServerSelect", f =>
+            {
+                var grid = Field<GridView>(f, "gvSelect");
+                var pick = picks.Dequeue();
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(i => ((InvoicePropertiesVO)grid.GetRow(i)).Id == pick.Id);
+                f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+            }).On("frmManufacturingProperty", f =>
+            {
+                foreach (var box in new[] { Field<WinButtonEdit>(f, "stbInvoiceSaleProperty"), Field<WinButtonEdit>(f, "stbInvoicePurchaseProperty") })
+                {
+                    box.Text = "";
+                    box.PerformClick(box.Properties.Buttons[0]);
+                }
+                FormDriver.Click(f, "tsManufacturingProperty", "btnSave");
+                for (var until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                f.Close();
+            });
+            // The saved message shows on the main window (AppHelper.GetDashBoardForm).
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800, Name = "frmDashBoard" };
+            driver.Run(host, () =>
+            {
+                new frmRunForm().ShowForm("frmManufacturingProperties", host);
+                var index = Application.OpenForms.OfType<frmManufacturingProperties>().Last();
+                try
+                {
+                    Field<GridView>(index, "gvManufacturingProperties").FocusedRowHandle = 0;
+                    FormDriver.Click(index, "tsManufacturingProperties", "btnEdit");
+                }
+                finally { index.Close(); host.Close(); }
+            });
+            host.Dispose();
+            Assert.True(picks.Count == 0 && driver.Closed.Any(o => o.Contains("Saved successfully")), string.Join(" | ", driver.Closed));
+            return purchase;
         }
 
         /// <summary>
@@ -151,25 +172,20 @@ namespace Enterprise.Tests.Store
         /// </summary>
         static ItemVO[] product(string code, bool noSaleZeroBalance = false, string first = "W", decimal firstQuantity = 4, string second = "G", decimal secondQuantity = 2)
         {
-            if (_purchases == null)
-            {
-                _purchases = property("PUR", InvoiceVO.Kinds.Purchase);
-                property("SAL", InvoiceVO.Kinds.Sale);
-            }
+            _purchases = _purchases ?? types();
             ItemVO wood = item(first == "W" ? code + first : first), glue = item(second == "G" ? code + second : second), chair = item(code);
             wood.NoSaleZeroBalance = noSaleZeroBalance;
             new StoreDAO().Persist(wood);
             chair.ItemRaws.Add(new ItemRawVO { Item = wood, ItemParent = chair, Unit = _unit, Quantity = firstQuantity, ItemPrice = 4 });
             chair.ItemRaws.Add(new ItemRawVO { Item = glue, ItemParent = chair, Unit = _unit, Quantity = secondQuantity, ItemPrice = 4 });
             new StoreDAO().Persist(chair);
-            purchase(_purchases, wood, 20);
-            purchase(_purchases, glue, 20);
+            foreach (var raw in new[] { wood, glue })
+                Assert.Contains(SalesInvoiceFormTests.Save(_purchases, new[] { (raw.Code, 20m) }), o => o.Contains("Saved successfully"));
             return new[] { wood, glue, chair };
         }
 
         /// <summary>
-        /// Opens the manufacturing types (which make the default type on their first opening) and
-        /// frmManufacturingInvoice as frmRunForm does, types the product code and quantity into the
+        /// Opens frmManufacturingInvoice as frmRunForm does, types the product code and quantity into the
         /// product grid (and the date, when given) and clicks Save; returns what the driver closed.
         /// </summary>
         static List<string> Manufacture(string code, decimal quantity, DateTime? date = null)
@@ -178,8 +194,6 @@ namespace Enterprise.Tests.Store
             var driver = new FormDriver().KeepOpen("frmManufacturingInvoice");
             driver.Run(host, () =>
             {
-                new frmRunForm().ShowForm("frmManufacturingProperties", host);
-                Application.OpenForms.OfType<frmManufacturingProperties>().Last().Close();
                 new frmRunForm().ShowForm("frmManufacturingInvoice", host);
                 var form = Application.OpenForms.OfType<frmManufacturingInvoice>().Last();
                 try

@@ -35,9 +35,10 @@ namespace Data.VO.Store
             // 14:35 holds that day at 00:00.
             InvoiceDate = DateTime.Now.Date;
             IgnoreLayoutDesign = true;
-            // Only PropertyUsers starts as an empty list. InvoicePropertyGrid and
-            // InvoicePropertyTypes stay null on a new instance until they are assigned.
+            // PropertyUsers and InvoicePropertyGrid start as empty lists (a default type saved
+            // unedited is edited with no grid); InvoicePropertyTypes stays null until assigned.
             PropertyUsers = new List<PropertyUserVO>();
+            InvoicePropertyGrid = new List<InvoicePropertyGridVO>();
         }
 
 
