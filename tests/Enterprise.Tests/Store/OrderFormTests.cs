@@ -82,13 +82,6 @@ namespace Enterprise.Tests.Store
             return item;
         }
 
-        static InvoicePropertiesVO invoiceProperty(string code, InvoiceVO.Kinds kind)
-        {
-            var property = new InvoicePropertiesVO { Code = code, LocalName = code, EnglishName = code, InvoiceKind = kind, IsDefault = 1, IsPost = true, Currency = _local, Store = _main, DefaultTax = _vat, AccountDebit = _cash, AccountCredit = _sales };
-            new StoreDAO().Persist(property);
-            return property;
-        }
-
         static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
@@ -129,7 +122,8 @@ namespace Enterprise.Tests.Store
         public void OrderTakenInFrmOrderIsConvertedIntoASalesInvoice()
         {
             var pen = item("PEN", 28);
-            var invoiceType = invoiceProperty("SAL", InvoiceVO.Kinds.Sale);
+            // The default sale type that Invoice Types makes, given its store, accounts and tax there.
+            var invoiceType = StoreSteps.EditType(o => o.InvoiceKind == InvoiceVO.Kinds.Sale && !o.IsPointOfSale, StoreSteps.Store(_main), ("stbAccountClient", _cash), ("stbAccountCompany", _sales), ("stbDefaultTax", _vat));
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
             var driver = new FormDriver().KeepOpen("frmOrderPropertyIndex").KeepOpen("frmOrder").KeepOpen("frmOrderIndex").KeepOpen("frmInvoice")
                 .On("frmOrderProperty", f =>

@@ -250,11 +250,16 @@ namespace Enterprise.Tests.Store
         public void SaleIsPrintedWithATemplateSavedFromItsPrintDialog()
         {
             item("MAP");
-            var sale = property("SALP", InvoiceVO.Kinds.Sale);
-            // The type prints each sale once it is saved.
-            sale.PrintAfterSave = true;
-            new StoreDAO().Persist(sale);
+            // A sale type added on Invoice Types that prints each sale once it is saved.
+            var sale = StoreSteps.EditType(null, f =>
+            {
+                Field<WinTextBox>(f, "tbLocalName").Text = Field<WinTextBox>(f, "tbEnglishName").Text = "Printed sale";
+                StoreSteps.Store(_main)(f);
+                Field<WinCheckBox>(f, "cbPrintAfterSave").Checked = true;
+            }, ("stbAccountClient", _cash), ("stbAccountCompany", _sales));
             string form = null, qr = null;
+            // The layouts are written to Reports beside the program, here the test runner.
+            System.IO.Directory.CreateDirectory(Application.StartupPath + "/Reports");
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
             var driver = new FormDriver().KeepOpen("frmInvoice").On("XRDesignForm", designer =>
             {

@@ -33,13 +33,14 @@ namespace Enterprise.Tests.Store
 
         /// <summary>
         /// Opens the type which names from the Invoice Types list (Edit; the list's first opening
-        /// makes the default types), lets fill set its boxes (its store, its check boxes), picks each
-        /// account or tax into its box through the box's list and saves the type; returns the type saved.
+        /// makes the default types), or a new type (Add) when which is null, lets fill set its boxes
+        /// (its names, store, check boxes), picks each account or tax into its box through the box's
+        /// list and saves the type; returns the type saved.
         /// </summary>
         internal static InvoicePropertiesVO EditType(Func<InvoicePropertiesVO, bool> which, Action<Form> fill, params (string box, AppBaseEntity pick)[] picks)
         {
             var picked = new Queue<AppBaseEntity>(picks.Select(o => o.pick));
-            InvoicePropertiesVO property = null;
+            InvoicePropertiesVO saved = null;
             var driver = new FormDriver().KeepOpen("frmInvoicePropertyIndex").On("frmServerSelect", f =>
             {
                 var pick = picked.Dequeue();
@@ -52,6 +53,7 @@ namespace Enterprise.Tests.Store
                     typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<WinSelectionTextbox>(f, pick.box), new object[] { new KeyEventArgs(Keys.Return) });
                 Field<ToolStrip>(f, "tsInvoicePropertyItem").Items["btnSave"].PerformClick();
                 for (var until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                saved = Field<InvoicePropertiesVO>(f, "_property");
                 f.Close();
             });
             // The type's screen sizes itself after the main window (AppHelper.GetDashBoardForm).
@@ -63,16 +65,16 @@ namespace Enterprise.Tests.Store
                 try
                 {
                     FormDriver.Click(index, "tsInvoicePropertyIndex", "btnRefresh");
-                    Assert.True(Focus(Field<GridView>(index, "gvInvoicePropertyIndex"), o => which((InvoicePropertiesVO)o)), "the type is not listed");
-                    property = (InvoicePropertiesVO)Field<GridView>(index, "gvInvoicePropertyIndex").GetFocusedRow();
-                    FormDriver.Click(index, "tsInvoicePropertyIndex", "btnEdit");
+                    Assert.True(which == null || Focus(Field<GridView>(index, "gvInvoicePropertyIndex"), o => which((InvoicePropertiesVO)o)), "the type is not listed");
+                    FormDriver.Click(index, "tsInvoicePropertyIndex", which == null ? "btnAdd" : "btnEdit");
                 }
                 finally { index.Close(); host.Close(); }
             });
             host.Dispose();
             Assert.True(picked.Count == 0 && driver.Closed.Any(o => o.Contains("Saved successfully")), string.Join(" | ", driver.Closed));
             RepositoryBase.SessionClear();
-            return new InvoicePropertiesDAO().GetBy(property.Id);
+            // Found by its name, as the list shows it (a type added stays unsaved on its screen).
+            return new InvoicePropertiesDAO().GetBy(saved.LocalName).Single(o => o.LocalName == saved.LocalName);
         }
 
         /// <summary>Picks the store in the type's store box, as the user picks it from the box's list.</summary>
