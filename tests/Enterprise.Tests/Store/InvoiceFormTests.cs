@@ -167,7 +167,7 @@ namespace Enterprise.Tests.Store
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
             var driver = new FormDriver().KeepOpen("frmInvoice").On("frmAccountingShow", f =>
             {
-                WaitFor(() => Focus(Field<GridView>(f, "gvSelect"), o => ((CustomerSupplierVO)o).Id == supplier.Id));
+                WaitFor(() => StoreSteps.Focus(Field<GridView>(f, "gvSelect"), o => ((CustomerSupplierVO)o).Id == supplier.Id));
                 f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
             });
             driver.Run(host, () =>

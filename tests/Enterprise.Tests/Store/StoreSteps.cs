@@ -24,7 +24,7 @@ namespace Enterprise.Tests.Store
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
-        static bool Focus(GridView grid, Func<object, bool> match)
+        internal static bool Focus(GridView grid, Func<object, bool> match)
         {
             for (int i = 0; i < grid.RowCount; i++)
                 if (match(grid.GetRow(i))) { grid.FocusedRowHandle = i; return true; }
