@@ -46,22 +46,25 @@ namespace Enterprise.Tests.School
         static CustomerSupplierVO _grade;
         static AccountVO _students;
         static ItemVO _tuition;
-        static InvoicePropertiesVO _sales;
+        static AccountVO _cash, _income;
+        static StoreVO _main;
+        static TaxVO _vat;
 
-        /// <summary>The school's ledger, store, fee item, sales invoice kind, grade and section.</summary>
+        /// <summary>The school's ledger, store, fee item, tax, grade and section.</summary>
         static void School()
         {
             var accounts = new AccountFDM();
             AccountVO root = Account(accounts, null, "Ledger");
-            AccountVO cash = Account(accounts, root, "Cash"), sales = Account(accounts, root, "Tuition income"), students = Account(accounts, root, "Students");
+            AccountVO sales = _income = Account(accounts, root, "Tuition income"), students = Account(accounts, root, "Students");
+            _cash = Account(accounts, root, "Cash");
             var store = new StoreDAO();
             var unit = new ItemAttributeVO { Code = 1, LocalName = "Term", EnglishName = "Term", Kind = ItemAttributeVO.Kinds.Unit };
             store.Persist(unit);
             Enterprise.Tests.Settings.SettingsFormTests.SaveInvoiceSettings(global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc);
             var kind = new ItemAttributeVO { Code = 2, LocalName = "Fees", EnglishName = "Fees", Kind = ItemAttributeVO.Kinds.Class };
             store.Persist(kind);
-            var main = new StoreVO { Code = "1", Number = 1, LocalName = "Main", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };
-            store.Persist(main);
+            _main = new StoreVO { Code = "1", Number = 1, LocalName = "Main", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };
+            store.Persist(_main);
             _tuition = new ItemVO { Code = "T1", Number = "T1", LocalName = "Tuition", EnglishName = "Tuition", SalePrice = 900, ItemClass = kind, SaleAccount = sales, CostAccount = sales };
             _tuition.Units.Add(new ItemUnitVO { Item = _tuition, Unit = unit, ConversionRate = 1, SalePrice = 900 });
             store.Persist(_tuition);
@@ -69,12 +72,9 @@ namespace Enterprise.Tests.School
             store.Persist(_grade);
             var section = new CustomerSupplierVO { Code = "G1A", LocalName = "Section A", EnglishName = "Section A", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Group, Parent = _grade, Account = students };
             store.Persist(section);
-            // What the enrollment's sales invoice (InvoiceBE) needs: the company and the local
-            // currency (the new-company wizard's) and a tax.
-            CurrencyVO currency = new CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First();
-            var vat = new TaxVO { Code = "VAT", LocalName = "VAT", EnglishName = "VAT", TaxKind = TaxVO.TaxKinds.Sale, PercentageTax = 15, AccountTax = Account(accounts, root, "VAT") };
-            store.Persist(vat);
-            _sales = new InvoicePropertiesVO { Code = "S", LocalName = "Sales", EnglishName = "Sales", InvoiceKind = InvoiceVO.Kinds.Sale, Store = main, Currency = currency, DefaultTax = vat, AccountDebit = cash, AccountCredit = sales };
+            // The tax the school's sales invoice type takes.
+            _vat = new TaxVO { Code = "VAT", LocalName = "VAT", EnglishName = "VAT", TaxKind = TaxVO.TaxKinds.Sale, PercentageTax = 15, AccountTax = Account(accounts, root, "VAT") };
+            store.Persist(_vat);
             _students = students;
         }
 
@@ -152,8 +152,9 @@ namespace Enterprise.Tests.School
         /// <summary>
         /// The enrollment screen opens on a company with no invoice types yet (the school's
         /// invoice type then is the default sales type, made as the Invoice Types screen makes
-        /// them) and fills the grade fee of a student in a division of the grade; once the school
-        /// has its invoice type with its accounts and store, the enrollment is saved.
+        /// them) and fills the grade fee of a student in a division of the grade; saved, it is
+        /// refused with its reason while that type has no accounts, and stored with its invoice of
+        /// the fee once the type has its store, accounts and tax from the Invoice Types screen.
         /// </summary>
         [Fact]
         public void StudentEnrolledAgainstTheGradeFeeIsSavedWithItsInvoice()
@@ -170,53 +171,57 @@ namespace Enterprise.Tests.School
             fee.GradeFeeItems.Add(new GradeFeeItemVO { GradeFee = fee, Item = _tuition, Quantity = 1, ItemPrice = 5000 });
             new FDM.School.GradeFeeFDM().Persist(fee);
 
-            bool save = false;
-            decimal priced = 0;
+            bool first = true;
             FormDriver driver = null;
             driver = new FormDriver().On("frmAccountingShow", Pick).On("frmEnrollmentItem", form =>
             {
                 try
                 {
                     // The screen opened without an error.
-                    Assert.Empty(driver.Closed);
+                    Assert.DoesNotContain(driver.Closed, o => !o.Contains("Please select an Account"));
                     _picks.Enqueue("Student 1");
                     Select(Field<WinButtonEdit>(form, "stbStudent"));
                     var fees = Field<GridView>(form, "gvEnrollmentFee");
                     int row = Enumerable.Range(0, fees.RowCount).Single(i => ((InvoiceItemVO)fees.GetRow(i)).Item?.Id == _tuition.Id);
                     Assert.Equal(5000m, ((InvoiceItemVO)fees.GetRow(row)).ItemPrice);
-                    // The fee row's Store cell offers the school's store, its Unit cell the item's unit.
-                    var store = Enterprise.Tests.PointOfSale.PointOfSaleFormTests.ClickCell(Field<DevExpress.XtraGrid.GridControl>(form, "gcEnrollmentFee"), row, "Store");
-                    Assert.Contains(((IEnumerable<StoreVO>)store.Properties.DataSource), o => o.EnglishName == "Main");
-                    var unit = Enterprise.Tests.PointOfSale.PointOfSaleFormTests.ClickCell(Field<DevExpress.XtraGrid.GridControl>(form, "gcEnrollmentFee"), row, "Unit");
-                    unit.EditValue = ((IEnumerable<ItemAttributeVO>)unit.Properties.DataSource).Single().Id;
-                    fees.CloseEditor();
-                    Assert.Equal("Term", ((InvoiceItemVO)fees.GetRow(row)).Unit.EnglishName);
-                    // The unit brings its own sale price, as on an invoice.
-                    priced = ((InvoiceItemVO)fees.GetRow(row)).ItemPrice;
-                    if (!save) return;
+                    if (first)
+                    {
+                        // The fee row's Store cell offers the school's store, its Unit cell the item's unit.
+                        var store = Enterprise.Tests.PointOfSale.PointOfSaleFormTests.ClickCell(Field<DevExpress.XtraGrid.GridControl>(form, "gcEnrollmentFee"), row, "Store");
+                        Assert.Contains(((IEnumerable<StoreVO>)store.Properties.DataSource), o => o.EnglishName == "Main");
+                        var unit = Enterprise.Tests.PointOfSale.PointOfSaleFormTests.ClickCell(Field<DevExpress.XtraGrid.GridControl>(form, "gcEnrollmentFee"), row, "Unit");
+                        unit.EditValue = ((IEnumerable<ItemAttributeVO>)unit.Properties.DataSource).Single().Id;
+                        fees.CloseEditor();
+                        Assert.Equal("Term", ((InvoiceItemVO)fees.GetRow(row)).Unit.EnglishName);
+                    }
+                    first = false;
                     Click(form, "tsEnrollmentItem", "btnSave");
                     for (var until = DateTime.Now.AddSeconds(2); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
                 }
                 finally { if (!form.IsDisposed) form.Close(); }
             });
-            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
-            driver.Run(host, () =>
+            Action enroll = () =>
             {
-                var run = new frmRunForm();
-                run.ShowForm("frmEnrollmentItem", host);
-                // The school's invoice type, with its accounts and store.
-                store.Persist(_sales);
-                store.Persist(new global::Data.VO.Settings.SchoolSettingVO { InvoiceSaleProperty = _sales });
-                save = true;
-                run.ShowForm("frmEnrollmentItem", host);
-                host.Close();
-            }, 120);
-            host.Dispose();
+                var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+                driver.Run(host, () => { new frmRunForm().ShowForm("frmEnrollmentItem", host); host.Close(); }, 120);
+                host.Dispose();
+            };
+            enroll();
+            // Refused on the default sales type, which has no accounts yet: its reason is shown.
+            Assert.Contains(driver.Closed, o => o.Contains("Please select an Account"));
+            // The default sales type given its store, accounts and tax on Invoice Types, not posted
+            // (an enrollment is of today, which the demo licence refuses to post); enrolled again.
+            Enterprise.Tests.Store.StoreSteps.EditType(o => o.InvoiceKind == InvoiceVO.Kinds.Sale && !o.IsPointOfSale, f =>
+            {
+                Enterprise.Tests.Store.StoreSteps.Store(_main)(f);
+                Field<WinCheckBox>(f, "cbAutoPost").Checked = false;
+            }, ("stbAccountClient", _cash), ("stbAccountCompany", _income), ("stbDefaultTax", _vat));
+            enroll();
 
             global::Data.DAO.RepositoryBase.SessionClear();
             var enrollment = global::Data.DAO.RepositoryBase.Session.Query<EnrollmentManagementVO>().Where(o => o.Student.Id == student.Id).ToList().SingleOrDefault();
             Assert.True(enrollment != null, string.Join(" | ", driver.Closed));
-            Assert.Equal(priced, enrollment.Invoice.InvoiceItems.Single().ItemPrice);
+            Assert.Equal(5000m, enrollment.Invoice.InvoiceItems.Single().ItemPrice);
             Assert.Equal(student.Id, enrollment.Invoice.CustomerSupplier.Id);
         }
     }
