@@ -198,17 +198,29 @@ namespace Enterprise.Tests.Accounting
         public void ReceiptFromACustomerAndAPaymentLeaveTheCashboxInDebitInTheGeneralLedger()
         {
             AccountVO root = LedgerRoot();
-            // The balance sheet posts the period result to the default period accounts (frmAccountDefaultIndex).
+            // The balance sheet posts the period result to the default period accounts (frmAccountDefaultIndex);
+            // the income statement names a loss after the summarizing account.
             AccountVO result = NewAccount(root, "Period Result");
             var defaultFDM = new AccountDefaultFDM();
             var defaults = defaultFDM.GetDefaultAccounts();
             foreach (var d in defaults.Where(o => o.DefaultAccountType == AccountDefaultVO.DefaultAccountsTypes.PeriodProfitAccount
-                || o.DefaultAccountType == AccountDefaultVO.DefaultAccountsTypes.PeriodLossAccount))
+                || o.DefaultAccountType == AccountDefaultVO.DefaultAccountsTypes.PeriodLossAccount
+                || o.DefaultAccountType == AccountDefaultVO.DefaultAccountsTypes.SummarizingAccount))
                 d.Account = result;
             defaultFDM.Persist(defaults);
             AccountVO cash = NewAccount(root, "Main Cashbox");
             AccountVO rent = NewAccount(root, "Shop Rent");
             AccountVO discount = NewAccount(root, "Cash Discount");
+            // The rent is an expense, its account type picked in the chart of accounts' account screen.
+            RunFromMenu<frmAccountIndex>("frmAccountIndex", new FormDriver().On("frmAccountItem", item =>
+            {
+                Field<WinComboBox>(item, "cbAccountType").SelectedValue = AccountVO.AccountTypes.Expense;
+                FormDriver.Click(item, "tsAccountItem", "btnSave");
+            }), index =>
+            {
+                Focus(index, "Shop Rent");
+                FormDriver.Click(index, "tsAccountIndex", "btnEdit");
+            });
             CustomerSupplierVO customer = NewCustomer("Cash Client", 30003);
             // The receipt's row: the customers' account (the group's) with the customer; the payment's: the rent.
             (AccountVO account, CustomerSupplierVO customer, decimal amount) row = (customer.Parent.Account, customer, 3500);
@@ -301,6 +313,8 @@ namespace Enterprise.Tests.Accounting
             Assert.True(sheets.All(o => o.Count > 0), string.Join(" | ", sheetDriver.Closed));
             // Balanced: the balance sheet's accounts add up to nothing.
             Assert.Equal("Balance = 0.00", balance);
+            // The income statement's result: no revenue less the rent of 550.
+            Assert.Equal(0m - 550m, sheets[1].Last().Balance);
 
             // The accounts dashboard, its period result accounts set, shows the main accounts of the year.
             List<TrialBalanceVO> board = null;
