@@ -98,17 +98,6 @@ namespace Enterprise.Tests.Store
             Wait();
         }
 
-        static bool Focus(GridView grid, Func<object, bool> match)
-        {
-            for (int i = 0; i < grid.RowCount; i++)
-                if (match(grid.GetRow(i)))
-                {
-                    grid.FocusedRowHandle = i;
-                    return true;
-                }
-            return false;
-        }
-
         static IEnumerable<TreeListNode> nodes(IEnumerable<TreeListNode> level)
         {
             return level.SelectMany(n => new[] { n }.Concat(nodes(n.Nodes)));
@@ -172,7 +161,7 @@ namespace Enterprise.Tests.Store
         {
             var driver = new FormDriver().On("frmServerSelect", f =>
             {
-                Assert.True(Focus(Field<GridView>(f, "gvSelect"), o => ((ItemVO)o).Code == item.Code), item.Code + " is not offered");
+                Assert.True(StoreSteps.Focus(Field<GridView>(f, "gvSelect"), o => ((ItemVO)o).Code == item.Code), item.Code + " is not offered");
                 f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
             });
             return Run<frmStockTransfer>(driver, "frmStockTransfer", form =>
@@ -237,7 +226,7 @@ namespace Enterprise.Tests.Store
                 tree.FocusedNode = nodes(tree.Nodes).Single(n => (tree.GetDataRecordByNode(n) as StoreVO)?.Id == _group.Id);
                 Click(index, "tsItemIndex", "btnAdd");
                 var grid = Field<GridView>(index, "gvItems");
-                Assert.True(Focus(grid, o => ((ItemVO)o).LocalName == "قلم"), "the new item is not listed");
+                Assert.True(StoreSteps.Focus(grid, o => ((ItemVO)o).LocalName == "قلم"), "the new item is not listed");
                 Click(index, "tsItemIndex", "btnEdit");
             });
             Assert.Contains(closed, o => o.Contains("Saved successfully"));
@@ -264,7 +253,7 @@ namespace Enterprise.Tests.Store
             string picked = null;
             var driver = new FormDriver().On("frmServerSelect", f =>
             {
-                Focus(Field<GridView>(f, "gvSelect"), o => ((ItemAttributeVO)o).EnglishName == "Services");
+                StoreSteps.Focus(Field<GridView>(f, "gvSelect"), o => ((ItemAttributeVO)o).EnglishName == "Services");
                 f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
             }).On("frmItem", f =>
             {
@@ -311,9 +300,9 @@ namespace Enterprise.Tests.Store
             var closed = Run<frmStoreIndex>(driver, "frmStoreIndex", index =>
             {
                 var grid = Field<GridView>(index, "gvIndex");
-                Focus(grid, o => ((StoreVO)o).Id == _main.Id);
+                StoreSteps.Focus(grid, o => ((StoreVO)o).Id == _main.Id);
                 Click(index, "tsIndex", "btnAdd");
-                Assert.True(Focus(grid, o => ((StoreVO)o).LocalName == "المستودع"), "the new store is not listed");
+                Assert.True(StoreSteps.Focus(grid, o => ((StoreVO)o).LocalName == "المستودع"), "the new store is not listed");
                 Click(index, "tsIndex", "btnEdit");
             });
             Assert.Contains(closed, o => o.Contains("Saved successfully"));
@@ -346,7 +335,7 @@ namespace Enterprise.Tests.Store
             var seen = Run<frmStockTransferIndex>(new FormDriver().KeepOpen("frmStockTransfer"), "frmStockTransferIndex", index =>
             {
                 var grid = Field<GridView>(index, "gvReport");
-                Assert.True(Focus(grid, o => ((StockTransferVO)o).StoreTo.Id == _shop.Id && ((StockTransferVO)o).StockTransferProperty.EnglishName == property.EnglishName), "the transfer is not listed");
+                Assert.True(StoreSteps.Focus(grid, o => ((StockTransferVO)o).StoreTo.Id == _shop.Id && ((StockTransferVO)o).StockTransferProperty.EnglishName == property.EnglishName), "the transfer is not listed");
                 index.GetType().GetMethod("gvReport_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(index, new object[] { grid, EventArgs.Empty });
                 var opened = Application.OpenForms.OfType<frmStockTransfer>().Single();
                 var line = (StockTransferItemVO)Field<GridView>(opened, "gvItems").GetRow(0);
