@@ -72,7 +72,8 @@ namespace Enterprise.Tests.Store
             storeDao.Persist(_unit);
             _class = new ItemAttributeVO { Code = 2, LocalName = "بضاعة", EnglishName = "Goods", Kind = ItemAttributeVO.Kinds.Class };
             storeDao.Persist(_class);
-            _main = new StoreVO { Code = "1", Number = 1, LocalName = "الرئيسي", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };
+            // Not marked main, as the store screen makes it: the lines take the store given on the types.
+            _main = new StoreVO { Code = "1", Number = 1, LocalName = "الرئيسي", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub };
             storeDao.Persist(_main);
         }
 
@@ -186,9 +187,10 @@ namespace Enterprise.Tests.Store
 
         /// <summary>
         /// Opens frmManufacturingInvoice as frmRunForm does, types the product code and quantity into the
-        /// product grid (and the date, when given) and clicks Save; returns what the driver closed.
+        /// product grid (and the date, when given) after picking the entry's store (when given) and
+        /// clicks Save; returns what the driver closed.
         /// </summary>
-        static List<string> Manufacture(string code, decimal quantity, DateTime? date = null)
+        static List<string> Manufacture(string code, decimal quantity, DateTime? date = null, StoreVO store = null)
         {
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
             var driver = new FormDriver().KeepOpen("frmManufacturingInvoice");
@@ -205,6 +207,7 @@ namespace Enterprise.Tests.Store
                     // The line's store picked in its own editor before the item is typed.
                     TypeCell(grid, 0, "Store", _main.Id);
                     Assert.Equal(_main.Id, ((InvoiceItemVO)grid.GetRow(0)).Store.Id);
+                    if (store != null) Field<WinLookUpEdit>(form, "cbStore").EditValue = store.Id;
                     TypeCell(grid, 0, "Code", code);
                     TypeCell(grid, 0, "Quantity", quantity);
                     if (date != null) Field<WinDateTime>(form, "dtInvoiceDate").Value = date.Value;
@@ -230,8 +233,8 @@ namespace Enterprise.Tests.Store
         public void ManufacturingInvoiceConsumesTheRawItemsAndBringsInTheProduct()
         {
             ItemVO[] items = product("CHAIR");
-            Manufacture("CHAIR", 3, new DateTime(2023, 1, 16));
-            Assert.Equal(1, Saved(items[2]));
+            var closed = Manufacture("CHAIR", 3, new DateTime(2023, 1, 16));
+            Assert.True(Saved(items[2]) == 1, string.Join(" | ", closed));
             Assert.Equal(new[] { 20m - 3 * 4, 20m - 3 * 2, 3m }, items.Select(Balance));
             // Both halves, the product brought in and the raw items consumed, on the date typed.
             var made = RepositoryBase.Session.Query<ManufacturingInvoiceVO>().ToList().Single(o => o.PurchaseInvoice.InvoiceItems.Any(i => i.Item?.Id == items[2].Id));
@@ -250,6 +253,18 @@ namespace Enterprise.Tests.Store
             Assert.True(consumption.IsPost);
             Assert.Equal(12m, consumption.VoucherItems.Where(o => o.Account.Id == _sales.Id).Sum(o => o.LocalCredit));
             Assert.Equal(consumption.VoucherItems.Sum(o => o.LocalCredit), consumption.VoucherItems.Where(o => o.Account.Id == _cash.Id).Sum(o => o.LocalDebit));
+        }
+
+        [Fact]
+        public void ManufacturingEntryTakesTheStorePickedOnIt()
+        {
+            StoreVO workshop = StoreSteps.NewStore("الورشة", "Workshop");
+            ItemVO[] items = product("STOOL");
+            var closed = Manufacture("STOOL", 1, new DateTime(2023, 1, 20), workshop);
+            var made = RepositoryBase.Session.Query<ManufacturingInvoiceVO>().ToList().SingleOrDefault(o => o.PurchaseInvoice.InvoiceItems.Any(i => i.Item?.Id == items[2].Id));
+            Assert.True(made != null, string.Join(" | ", closed));
+            // The product and its raw items (filled from the bill of materials) in the store picked.
+            Assert.Equal(new[] { "Workshop", "Workshop", "Workshop" }, made.PurchaseInvoice.InvoiceItems.Concat(made.SaleInvoice.InvoiceItems).Select(o => o.Store.EnglishName));
         }
 
         [Fact]

@@ -77,6 +77,31 @@ namespace Enterprise.Tests.Store
             return new InvoicePropertiesDAO().GetBy(saved.LocalName).Single(o => o.LocalName == saved.LocalName);
         }
 
+        /// <summary>A store added on the store list (Stores > Add) under its names; returns it as saved.</summary>
+        internal static StoreVO NewStore(string localName, string englishName)
+        {
+            var driver = new FormDriver().KeepOpen("frmStoreIndex").On("frmStoreItem", f =>
+            {
+                FormDriver.Find<TextBox>(f, "tbLocalName").Text = localName;
+                FormDriver.Find<TextBox>(f, "tbEnglishName").Text = englishName;
+                FormDriver.Find<ComboBox>(f, "cbType").SelectedValue = StoreVO.NodeTypes.Sub;
+                Field<ToolStrip>(f, "tsStore").Items["btnSave"].PerformClick();
+                for (var until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                f.Close();
+            });
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            driver.Run(host, () =>
+            {
+                new frmRunForm().ShowForm("frmStoreIndex", host);
+                var index = Application.OpenForms.OfType<frmStoreIndex>().Last();
+                try { FormDriver.Click(index, "tsIndex", "btnAdd"); }
+                finally { index.Close(); host.Close(); }
+            });
+            host.Dispose();
+            Assert.True(driver.Closed.Any(o => o.Contains("Saved successfully")), string.Join(" | ", driver.Closed));
+            return new StoreDAO().GetStoreBy("", StoreVO.Kinds.Store, StoreVO.NodeTypes.Sub).Single(o => o.LocalName == localName);
+        }
+
         /// <summary>Picks the store in the type's store box, as the user picks it from the box's list.</summary>
         internal static Action<Form> Store(StoreVO store)
         {

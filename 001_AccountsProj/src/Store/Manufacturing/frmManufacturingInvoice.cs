@@ -249,6 +249,18 @@ namespace AccountsProj.Store.Manufacturing
             }
         }
 
+        /// <summary>
+        /// The entry's store, as the invoice screen's store box: both invoices take it, with their
+        /// item rows and the rows added after.
+        /// </summary>
+        private void cbStore_EditValueChanged(object sender, EventArgs e)
+        {
+            if (cbTypeSkip || cbStore.EditValue == null || (Guid)cbStore.EditValue == Guid.Empty) return;
+            _manufacturingInvoice.PurchaseInvoice.Store = _manufacturingInvoice.SaleInvoice.Store = ((IList<StoreVO>)invoiceObjectList[2]).Single(o => o.Id == (Guid)cbStore.EditValue);
+            InvoiceHelper.ApplayStoreOnInvoiceItem(ref gvPurchaseInvoice, _manufacturingInvoice.PurchaseInvoice.Store);
+            InvoiceHelper.ApplayStoreOnInvoiceItem(ref gvSaleInvoice, _manufacturingInvoice.SaleInvoice.Store);
+        }
+
         private void ColorLookUp_EditValueChanged(object sender, EventArgs e)
         {
             if (sender is LookUpEdit upEdit)
@@ -357,9 +369,10 @@ namespace AccountsProj.Store.Manufacturing
             // A stored size of 0 or less keeps the designer size.
             Width = _manufacturingInvoice.PurchaseInvoice.InvoiceProperty.FormWidth > 0 ? _manufacturingInvoice.PurchaseInvoice.InvoiceProperty.FormWidth : Width;
             Height = _manufacturingInvoice.PurchaseInvoice.InvoiceProperty.FormHeight > 0 ? _manufacturingInvoice.PurchaseInvoice.InvoiceProperty.FormHeight : Height;
-            if (_manufacturingInvoice.PurchaseInvoice.Store != null)
+            // The entry's own store, else its type's store, as the invoice screen takes it.
+            if (_manufacturingInvoice.PurchaseInvoice.Store != null || _manufacturingInvoice.PurchaseInvoice.InvoiceProperty.Store != null)
             {
-                _mainStore = _manufacturingInvoice.PurchaseInvoice.Store;
+                _mainStore = _manufacturingInvoice.PurchaseInvoice.Store ?? _manufacturingInvoice.PurchaseInvoice.InvoiceProperty.Store;
             }
             else
             {

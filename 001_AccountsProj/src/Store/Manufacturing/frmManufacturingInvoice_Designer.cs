@@ -382,6 +382,7 @@ namespace AccountsProj.Store.Manufacturing
             this.cbStore.ShowUnselectedItem = true;
             this.cbStore.Size = new System.Drawing.Size(147, 20);
             this.cbStore.TabIndex = 158;
+            this.cbStore.EditValueChanged += new System.EventHandler(this.cbStore_EditValueChanged);
             // 
             // stbShippingAddress
             // 
