@@ -356,6 +356,22 @@ namespace Enterprise.Tests.Store
         }
     
         [Fact]
+        public void ItemMovementShowsTheItemUnitAndStoreNames()
+        {
+            purchase(stockItem("LAMP"), 5);
+            Run<frmItemMovement>(new FormDriver(), "frmItemMovement", report =>
+            {
+                // The week's movements that the screen loads on opening come first.
+                for (var end = DateTime.Now.AddSeconds(30); DateTime.Now < end && Field<System.Collections.IList>(report, "_list") == null; ) Wait(100);
+                Field<DevExpress.XtraEditors.DateEdit>(report, "dtFrom").DateTime = new DateTime(2023, 1, 1);
+                Click(report, "tsReport", "btnRefresh");
+                var grid = Field<GridView>(report, "gvReport");
+                for (var end = DateTime.Now.AddSeconds(30); DateTime.Now < end && !StoreSteps.Focus(grid, o => ((InvoiceItemMovementVO)o).Item.Code == "LAMP"); ) Wait(100);
+                Assert.Equal(new[] { "LAMP", "Piece", "Main" }, new[] { "Item", "Unit", "Store" }.Select(o => grid.GetRowCellDisplayText(grid.FocusedRowHandle, grid.Columns.Single(c => c.Caption == o))));
+            });
+        }
+
+        [Fact]
         public void TransferWithinOneStoreIsRefused()
         {
             ItemVO cup = stockItem("CUP");
