@@ -325,6 +325,9 @@ namespace Enterprise.Tests.Accounting
             });
             // The customer group's main account, credited with the receipt.
             Assert.Equal((3500m, -3500m), board.Where(o => o.Id == customer.Parent.Account.Parent.Id).Select(o => (o.Credit, o.Balance)).Single());
+            // Its Total row is the sum of the rows it lists.
+            TrialBalanceVO boardTotal = board.Single(o => o.IsBalanceSheetTotal);
+            Assert.Equal((board.Where(o => o != boardTotal).Sum(o => o.Debit), board.Where(o => o != boardTotal).Sum(o => o.Credit)), (boardTotal.Debit, boardTotal.Credit));
 
             // The cash flow of January-February ends with rows, not an alert.
             var flowDriver = new FormDriver();

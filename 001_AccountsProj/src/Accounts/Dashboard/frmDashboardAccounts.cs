@@ -55,6 +55,10 @@ namespace AccountsProj.Accounts.Dashboard
                     Currency = new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.Local)
                 };
                 _list = (await _fdm.GetBy(search)).Where(o => o.TreeLevel <= 1).ToList();
+                // The trial balance totals only accounts of level 0; the Total row is the sum of the rows listed.
+                TrialBalanceVO total = _list.Single(o => o.IsBalanceSheetTotal);
+                total.Debit = _list.Where(o => o != total).Sum(o => o.Debit);
+                total.Credit = _list.Where(o => o != total).Sum(o => o.Credit);
                 gcDashboard.DataSource = _list;
                 gvDashboard.RefreshData();
             }
