@@ -88,6 +88,21 @@ namespace DevExpress.XtraGrid
             return new DXMouseEventArgs(e.Button, e.Clicks, e.X + Grid.Left, e.Y + Grid.Top, e.Delta);
         }
         ColumnView ColumnViewOf { get { return mainView as ColumnView; } }
+        /// <summary>The table, filter row, footer and detail table are the stand-in's own parts, which the real control does
+        /// not have: walking the grid's Controls (foreach) passes them by, while layout, painting and tab order keep them.</summary>
+        protected override ControlCollection CreateControlsInstance() { return new PartsControlCollection(this); }
+        class PartsControlCollection : ControlCollection
+        {
+            public PartsControlCollection(GridControl owner) : base(owner) { }
+            public override IEnumerator GetEnumerator()
+            {
+                var grid = (GridControl)Owner;
+                var listed = new List<Control>();
+                for (int i = 0; i < Count; i++)
+                    if (this[i] != grid.Grid && this[i] != grid.FilterRow && this[i] != grid.Footer && this[i] != grid.DetailGrid) listed.Add(this[i]);
+                return listed.GetEnumerator();
+            }
+        }
 
         [AttributeProvider(typeof(IListSource))]
         public object DataSource

@@ -168,16 +168,17 @@ namespace Enterprise.Tests.AppServer
         public void ToolStripItemTranslatedOnAnIndexIsShownOnItsNextOpening()
         {
             string text = null;
+            List<string> listed = null;
             var driver = new FormDriver().KeepOpen("frmStoreIndex").On("frmTranslat", translat =>
             {
                 var view = (GridView)FormDriver.Find<GridControl>(translat, "gcTranslat").MainView;
-                // Every row of the control (the grid stand-in's inner table lists its columns twice).
+                // Each control, the grid's columns too, is listed once and translated on its one row.
+                listed = Enumerable.Range(0, view.RowCount).Select(i => ((global::Data.VO.TranslationVO)view.GetRow(i)).ControlID).ToList();
                 foreach (var change in new[] { Tuple.Create("btnAdd", "New store"), Tuple.Create("colName", "Store name") })
-                    foreach (int row in Enumerable.Range(0, view.RowCount).Where(i => ((global::Data.VO.TranslationVO)view.GetRow(i)).ControlID == change.Item1).ToList())
-                    {
-                        view.FocusedRowHandle = row;
-                        view.SetRowCellValue(row, "EnglishName", change.Item2);
-                    }
+                {
+                    view.FocusedRowHandle = listed.IndexOf(change.Item1);
+                    view.SetRowCellValue(listed.IndexOf(change.Item1), "EnglishName", change.Item2);
+                }
                 FormDriver.Click(translat, "tbTranslat", "btnSave");
             });
             string seen = string.Join(" | ", WithMainWindow(driver, main =>
@@ -194,6 +195,7 @@ namespace Enterprise.Tests.AppServer
                 index.Close();
             }));
             Assert.True(text == "New store/Store name", text + ": " + seen);
+            Assert.Equal(listed.Distinct(), listed);
         }
 
         [Fact]

@@ -111,10 +111,16 @@ namespace Enterprise.Tests.PointOfSale
             return driver.Closed;
         }
 
+        /// <summary>The table that the grid stand-in shows its lines in (one of its own parts, not listed in its Controls).</summary>
+        static DataGridView Lines(DevExpress.XtraGrid.GridControl control)
+        {
+            return (DataGridView)typeof(DevExpress.XtraGrid.GridControl).GetField("Grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+        }
+
         /// <summary>Clicks the cell of the grid's line as the mouse does; returns the lookup it opened.</summary>
         internal static DevExpress.XtraEditors.LookUpEdit ClickCell(DevExpress.XtraGrid.GridControl control, int row, string column)
         {
-            var lines = control.Controls.OfType<DataGridView>().Single(g => g.Dock == DockStyle.Fill);
+            var lines = Lines(control);
             var cell = lines.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).Name == column);
             var r = lines.GetCellDisplayRectangle(cell.Index, row, false);
             var mouse = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
@@ -164,7 +170,7 @@ namespace Enterprise.Tests.PointOfSale
                     Assert.Equal(new[] { _store.Id }, ((IList<StoreVO>)store.Properties.DataSource).Select(o => o.Id));
                     Assert.Equal(_store.Id, store.EditValue);
                     // A key typed into the lines before a cell was clicked opens no editor on a line's item code.
-                    var lines = Field<DevExpress.XtraGrid.GridControl>(pos, "gcInvoice").Controls.OfType<DataGridView>().Single(g => g.Dock == DockStyle.Fill);
+                    var lines = Lines(Field<DevExpress.XtraGrid.GridControl>(pos, "gcInvoice"));
                     typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lines, new object[] { new KeyPressEventArgs('7') });
                     Assert.Equal(28m, decimal.Parse(Field<Control>(pos, "tbTotal").Text));
                     Invoke(pos, "btnCash_ElementClick", pos, null);
