@@ -658,7 +658,7 @@ namespace AppServer.AppCode
                     translationVO = new TranslationVO();
                     translationVO.ControlID = (currentInstance.Views[0] as ColumnView).Columns[i].Name;
                     translationVO.LocalName = (currentInstance.Views[0] as ColumnView).Columns[i].Caption;
-                    translationVO.EnglishName = (currentInstance.Views[0] as ColumnView).Columns[i].Name;
+                    translationVO.EnglishName = (currentInstance.Views[0] as ColumnView).Columns[i].Caption;
                     translationVO.IsGridColumn = true;
                     translationVO.IsShow = true;
                     translationControls.Add(translationVO);

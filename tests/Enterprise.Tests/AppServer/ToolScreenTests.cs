@@ -190,11 +190,13 @@ namespace Enterprise.Tests.AppServer
                 new frmRunForm().ShowForm("frmStoreIndex", main);
                 index = main.MdiChildren.OfType<AccountsProj.Store.frmStoreIndex>().Last();
                 text = FormDriver.Find<ToolStrip>(index, "tsIndex").Items["btnAdd"].Text;
-                // The grid's columns are built by the form's Load, the translation comes after.
-                text += "/" + ((GridView)FormDriver.Find<GridControl>(index, "gcIndex").MainView).Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Name == "colName").Caption;
+                // The grid's columns are built by the form's Load, the translation comes after; a column
+                // left untranslated keeps its caption.
+                var columns = ((GridView)FormDriver.Find<GridControl>(index, "gcIndex").MainView).Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().ToList();
+                text += "/" + columns.Single(c => c.Name == "colName").Caption + "/" + columns.Single(c => c.Name == "colCode").Caption;
                 index.Close();
             }));
-            Assert.True(text == "New store/Store name", text + ": " + seen);
+            Assert.True(text == "New store/Store name/Code", text + ": " + seen);
             Assert.Equal(listed.Distinct(), listed);
         }
 
