@@ -168,16 +168,17 @@ namespace Enterprise.Tests.AppServer
         public void ToolStripItemTranslatedOnAnIndexIsShownOnItsNextOpening()
         {
             string text = null;
+            List<string> listed = null;
             var driver = new FormDriver().KeepOpen("frmStoreIndex").On("frmTranslat", translat =>
             {
                 var view = (GridView)FormDriver.Find<GridControl>(translat, "gcTranslat").MainView;
-                // Every row of the control (the grid stand-in's inner table lists its columns twice).
+                // Each control, the grid's columns too, is listed once and translated on its one row.
+                listed = Enumerable.Range(0, view.RowCount).Select(i => ((global::Data.VO.TranslationVO)view.GetRow(i)).ControlID).ToList();
                 foreach (var change in new[] { Tuple.Create("btnAdd", "New store"), Tuple.Create("colName", "Store name") })
-                    foreach (int row in Enumerable.Range(0, view.RowCount).Where(i => ((global::Data.VO.TranslationVO)view.GetRow(i)).ControlID == change.Item1).ToList())
-                    {
-                        view.FocusedRowHandle = row;
-                        view.SetRowCellValue(row, "EnglishName", change.Item2);
-                    }
+                {
+                    view.FocusedRowHandle = listed.IndexOf(change.Item1);
+                    view.SetRowCellValue(listed.IndexOf(change.Item1), "EnglishName", change.Item2);
+                }
                 FormDriver.Click(translat, "tbTranslat", "btnSave");
             });
             string seen = string.Join(" | ", WithMainWindow(driver, main =>
@@ -189,11 +190,14 @@ namespace Enterprise.Tests.AppServer
                 new frmRunForm().ShowForm("frmStoreIndex", main);
                 index = main.MdiChildren.OfType<AccountsProj.Store.frmStoreIndex>().Last();
                 text = FormDriver.Find<ToolStrip>(index, "tsIndex").Items["btnAdd"].Text;
-                // The grid's columns are built by the form's Load, the translation comes after.
-                text += "/" + ((GridView)FormDriver.Find<GridControl>(index, "gcIndex").MainView).Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Name == "colName").Caption;
+                // The grid's columns are built by the form's Load, the translation comes after; a column
+                // left untranslated keeps its caption.
+                var columns = ((GridView)FormDriver.Find<GridControl>(index, "gcIndex").MainView).Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().ToList();
+                text += "/" + columns.Single(c => c.Name == "colName").Caption + "/" + columns.Single(c => c.Name == "colCode").Caption;
                 index.Close();
             }));
-            Assert.True(text == "New store/Store name", text + ": " + seen);
+            Assert.True(text == "New store/Store name/Code", text + ": " + seen);
+            Assert.Equal(listed.Distinct(), listed);
         }
 
         [Fact]
