@@ -219,7 +219,7 @@ namespace Enterprise.Tests.PointOfSale
         public void CardPaymentDeclinedByTheTerminalLeavesTheSaleOpen()
         {
             var cup = item("CUP", 7);
-            var property = new InvoicePropertiesVO { Code = "CARD", LocalName = "بطاقة", EnglishName = "Card till", InvoiceKind = InvoiceVO.Kinds.SellingStore, IsPointOfSale = true, Store = _store, AccountDebit = _cash, AccountCredit = _sales, AccountCreditCard = _cash, EnableCardMachine = true, TerminalId = "T-1" };
+            var property = new InvoicePropertiesVO { Code = "CARD", LocalName = "بطاقة", EnglishName = "Card till", InvoiceKind = InvoiceVO.Kinds.SellingStore, IsPointOfSale = true, Currency = _local, Store = _store, AccountDebit = _cash, AccountCredit = _sales, AccountCreditCard = _cash, EnableCardMachine = true, TerminalId = "T-1" };
             new StoreDAO().Persist(property);
             RepositoryBase.SessionClear();
             bool payOffered = false;

@@ -204,7 +204,7 @@ namespace Enterprise.Tests.Settings
                 Click(page, "btnSave");
             });
 
-            var property = new InvoicePropertiesVO { Code = "S1", LocalName = "مبيعات", EnglishName = "Sales", InvoiceKind = InvoiceVO.Kinds.Sales };
+            var property = new InvoicePropertiesVO { Code = "S1", LocalName = "مبيعات", EnglishName = "Sales", InvoiceKind = InvoiceVO.Kinds.Sales, Currency = new CurrencyFDM().GetBy(new CurrencyFDM.Search { Code = "Riyal" }).First() };
             new global::Data.DAO.Store.InvoicePropertiesDAO().Persist(property);
             InvoiceVO invoice = new FDM.Store.InvoiceFDM().GetNewInvoice(property);
             Assert.Equal(15m, invoice.InvoiceItems[0].PercentageTax);

@@ -22,8 +22,9 @@ namespace Enterprise.Tests.Store
     /// <summary>
     /// A purchase invoice of a supplier with no account or group typed into frmInvoice, opened
     /// through frmRunForm for its invoice type as the invoice-type menu does, saved with its Save
-    /// button through InvoiceFDM / InvoiceBE; its totals and tax read off the form and the item
-    /// balance read back from the stock movements. On a
+    /// button through InvoiceFDM / InvoiceBE; its totals and tax read off the form, the item
+    /// balance read back from the stock movements, the item's last-entry and average prices, and a
+    /// second purchase of the item in stock. On a
     /// perpetual inventory: a purchase and a sale type edited on frmInvoiceProperty (from
     /// frmInvoicePropertyIndex) with their accounts, then a purchase and a sale posting their stock
     /// and cost lines to the ledger.
@@ -195,6 +196,13 @@ namespace Enterprise.Tests.Store
             host.Dispose();
             Assert.Contains(driver.Closed, o => o.Contains("Saved successfully"));
             Assert.Equal(5m, new InvoiceItemMovementDAO().GetItemBalance(new List<Guid> { box.Id }).FirstOrDefault(o => o.Key == box.Id).Value);
+            // Bought in Riyal (rate 1): the item's last-entry and average prices are the price paid;
+            // a second purchase of the item in stock saves.
+            RepositoryBase.SessionClear();
+            var bought = RepositoryBase.Session.Get<ItemVO>(box.Id);
+            Assert.Equal((4m, 4m), (bought.LastEntryPrice, bought.AveragePrice));
+            Assert.Contains(SalesInvoiceFormTests.Save(property, new[] { ("BOX", 5m) }), o => o.Contains("Saved successfully"));
+            Assert.Equal(10m, new InvoiceItemMovementDAO().GetItemBalance(new List<Guid> { box.Id }).FirstOrDefault(o => o.Key == box.Id).Value);
         }
     }
 }
