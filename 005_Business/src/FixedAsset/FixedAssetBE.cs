@@ -307,6 +307,9 @@ namespace Business.FixedAsset
             if (voucher.VoucherProperty == null)
             {
                 voucher.VoucherProperty = daoProp.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher);
+                // The default entry voucher type is made by the voucher types list (frmVoucherPropertyIndex).
+                if (voucher.VoucherProperty == null)
+                    throw new BEException("Entry Voucher", BEException.MessageNumber.PropertyIsNull);
                 // GetNewVoucher replaces the voucher object, so branch, lines and flags are set
                 // only after this call.
                 voucher = beVoucher.GetNewVoucher(VoucherVO.VoucherKinds.EntryVoucher, voucher.VoucherProperty);

@@ -6,10 +6,13 @@ using System.Windows.Forms;
 using AppMain.Commons;
 using Data;
 using Data.DAO.FixedAsset;
+using Data.DAO.Store;
 using Data.VO.Accounts;
 using Data.VO.FixedAsset;
+using Data.VO.Store;
 using DevExpress.XtraGrid.Views.Grid;
 using Enterprise.Tests.AppServer;
+using Enterprise.Tests.Store;
 using FDM.Accounts;
 using FixedAssetApp;
 using FixedAssetApp.Depreciation;
@@ -22,8 +25,10 @@ namespace Enterprise.Tests.FixedAssets
     /// Fixed assets through their screens under Xvfb, opened as frmRunForm opens them: a group
     /// (with its depreciation accounts picked in the select dialog) and two assets under it are
     /// added through frmFixedAsset from frmFixedAssetIndex, which lists them; frmAssetsDepreciationCalc
-    /// depreciates the truck for 73 days and saves the depreciation with its voucher; the asset of
-    /// no cost is refused its depreciation in frmFixedAsset.
+    /// depreciates the truck for 73 days and saves the depreciation with its voucher once the voucher
+    /// types list has made the default entry voucher type (refused with its reason before); the asset
+    /// of no cost is refused its depreciation in frmFixedAsset. On the same fresh company, a purchase
+    /// saved before Settings > Invoices ever was.
     /// </summary>
     public class FixedAssetFormTests : IClassFixture<TestDatabase>
     {
@@ -101,16 +106,14 @@ namespace Enterprise.Tests.FixedAssets
         [Fact]
         public void AssetsAddedListedDepreciatedAndTheOneOfNoCostRefused()
         {
-            // The chart of accounts and the default vouchers (the currencies are the new-company
-            // wizard's).
+            // The chart of accounts (the currencies are the new-company wizard's).
             var accounts = new AccountFDM();
             AccountVO root = Account(accounts, null, "Expenses");
             Account(accounts, root, "Depreciation expense");
             Account(accounts, root, "Accumulated depreciation");
-            new VoucherPropertiesFDM().CreateDefualtVouchers();
 
             var mdi = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
-            var driver = new FormDriver().On("frmServerSelect", Pick).KeepOpen("frmFixedAssetIndex").KeepOpen("frmAssetsDepreciationCalc");
+            var driver = new FormDriver().On("frmServerSelect", Pick).KeepOpen("frmFixedAssetIndex").KeepOpen("frmAssetsDepreciationCalc").KeepOpen("frmVoucherPropertyIndex");
             FixedAssetVO truck = null, desk = null;
             List<string> refused = null;
             int deskRows = -1;
@@ -156,6 +159,12 @@ namespace Enterprise.Tests.FixedAssets
                 grid.SetRowCellValue(Rows<FixedAssetVO>(grid).ToList().FindIndex(o => o.Name == "Truck"), "IsDepreciate", true);
                 Field<Button>(calc, "btnCalculate").PerformClick();
                 Assert.Equal(480m, Rows<FixedAssetVO>(grid).Single(o => o.Name == "Truck").CurrentDepreciationAmount);
+                // Refused with its reason while the company has no entry voucher type; saved once
+                // the voucher types list has made the default types.
+                Click(calc, "tsDepreciation", "btnSave");
+                Assert.Contains(Application.OpenForms.Cast<Form>().Where(f => f.Text == "Info").Select(f => f.Controls[0].Text), o => o.StartsWith("Entry Voucher\n"));
+                new frmRunForm().ShowForm("frmVoucherPropertyIndex", mdi);
+                Application.OpenForms.OfType<AccountsProj.Accounts.frmVoucherPropertyIndex>().Single().Close();
                 Click(calc, "tsDepreciation", "btnSave");
                 calc.Close();
 
@@ -186,6 +195,25 @@ namespace Enterprise.Tests.FixedAssets
             Assert.Empty(new FixedAssetDAO().GetById(desk.Id).Depreciations);
             Assert.Contains(refused, o => o.StartsWith("Desk\n") && o.Contains("Greater Than Zero"));
             Assert.Equal(0, deskRows);
+        }
+
+        [Fact]
+        public void PurchaseSavedBeforeTheInvoiceSettingsEverWere()
+        {
+            // Settings > Invoices never saved: the default purchase type given its store and
+            // accounts on Invoice Types, a purchase of 3 flour at 20 typed into the invoice screen.
+            var accounts = new AccountFDM();
+            AccountVO root = Account(accounts, null, "Trade");
+            AccountVO purchases = Account(accounts, root, "Purchases"), cash = Account(accounts, root, "Cash");
+            var store = new StoreVO { Code = "1", Number = 1, LocalName = "Main", EnglishName = "Main", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub, IsMain = true };
+            var unit = new ItemAttributeVO { Code = 1, LocalName = "Piece", EnglishName = "Piece", Kind = ItemAttributeVO.Kinds.Unit };
+            var flour = new ItemVO { Code = "FLOUR", Number = "FLOUR", LocalName = "Flour", EnglishName = "Flour", PurchasePrice = 20 };
+            flour.Units.Add(new ItemUnitVO { Item = flour, Unit = unit, ConversionRate = 1, PurchasePrice = 20 });
+            new StoreDAO().Persist(store);
+            new StoreDAO().Persist(unit);
+            new StoreDAO().Persist(flour);
+            var purchase = StoreSteps.EditType(o => o.InvoiceKind == InvoiceVO.Kinds.Purchase, StoreSteps.Store(store), ("stbAccountClient", purchases), ("stbAccountCompany", cash));
+            Assert.Contains(SalesInvoiceFormTests.Save(purchase, new[] { ("FLOUR", 3m) }), o => o.Contains("Saved successfully"));
         }
     }
 }

@@ -6,13 +6,13 @@ namespace Data.DAO.Settings
     {
         public InvoiceSettingsVO GetInvoiceSettings()
         {
-            // The result is cached and limited to the first settings row. It is null when the
-            // table is empty.
+            // The result is cached and limited to the first settings row. Until Settings > Invoices
+            // is first saved, the settings that screen shows (a new row) apply.
             return Session.CreateQuery(@"
 			FROM InvoiceSettingsVO as invoiceSetting
 			")
             .SetMaxResults(1).SetCacheable(true)
-            .UniqueResult<InvoiceSettingsVO>();
+            .UniqueResult<InvoiceSettingsVO>() ?? new InvoiceSettingsVO();
 
         }
         public byte getBarcodeFormatLength()
