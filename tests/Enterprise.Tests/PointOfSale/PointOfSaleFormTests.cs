@@ -22,7 +22,8 @@ namespace Enterprise.Tests.PointOfSale
     /// frmPointOfSale paid in cash (frmCashPayment), the till's cash up type added through
     /// frmCashUpProperties / frmCashUpProperty and the sale cashed up through frmCashUp by a cashier
     /// of a branch; a card
-    /// payment (frmCreditCardPayment) that the VeriFone stand-in declines leaves the sale unsaved.
+    /// payment (frmCreditCardPayment) that the VeriFone stand-in declines leaves the sale unsaved;
+    /// a sale paid by card by hand posts to the type's card account.
     /// </summary>
     public class PointOfSaleFormTests : IClassFixture<TestDatabase>
     {
@@ -245,5 +246,30 @@ namespace Enterprise.Tests.PointOfSale
             Assert.Equal(1, new InvoiceDAO().GetLastInvoiceNumber(property.Id));
         }
 
+        [Fact]
+        public void SalePaidByCardPostsToTheCardAccount()
+        {
+            item("TEA", 9);
+            var accountFDM = new AccountFDM();
+            AccountVO card = account(accountFDM, accountFDM.GetBy(AccountVO.NodeTypes.Main, "Assets").First(), "Card");
+            // The default point-of-sale type, given its store and accounts, its card account among them, on Invoice Types.
+            var property = Enterprise.Tests.Store.StoreSteps.EditType(o => o.IsPointOfSale && !o.IsTouchScreen && o.IsDefault == 1, Enterprise.Tests.Store.StoreSteps.Store(_store),
+                ("stbAccountClient", _cash), ("stbAccountCompany", _sales), ("stbAccountCreditCard", card));
+            Drive<frmPointOfSale>(new FormDriver().On("frmCreditCardPayment", f =>
+                {
+                    Field<Control>(f, "tbCreditCardNumber").Text = "4111111111111111";
+                    Invoke(f, "btnPay_Click", null, EventArgs.Empty);
+                }),
+                () => new frmPointOfSale().ShowForm(new InvoicePropertiesDAO().GetBy(property.Id)),
+                pos =>
+                {
+                    Field<WinControls.WinDateTime>(pos, "dtInvoiceDate").Value = new DateTime(2023, 1, 10);
+                    Field<DevExpress.XtraEditors.SearchControl>(pos, "searchControl").Text = "TEA";
+                    Invoke(pos, "searchControl_KeyDown", pos, new KeyEventArgs(Keys.Return));
+                    Invoke(pos, "btnCard_ElementClick", pos, null);
+                });
+            Assert.Equal(new[] { (9m, 0m) }, Enterprise.Tests.Store.SalesInvoiceFormTests.Ledger(card).Select(o => (o.LocalDebit, o.LocalCredit)));
+            Assert.Contains(Enterprise.Tests.Store.SalesInvoiceFormTests.Ledger(_sales), o => o.LocalCredit == 9m);
+        }
     }
 }

@@ -26,7 +26,7 @@ namespace Enterprise.Tests.Store
     /// balance read back from the stock movements. On a
     /// perpetual inventory: a purchase and a sale type edited on frmInvoiceProperty (from
     /// frmInvoicePropertyIndex) with their accounts, then a purchase and a sale posting their stock
-    /// and cost lines to the ledger.
+    /// and cost lines to the ledger, and so a credit sale to a customer and a card sale.
     /// </summary>
     public class InvoiceFormTests : IClassFixture<TestDatabase>
     {
@@ -148,6 +148,25 @@ namespace Enterprise.Tests.Store
             var bare = new InvoicePropertiesVO { Code = "BARE", LocalName = "BARE", EnglishName = "BARE", InvoiceKind = InvoiceVO.Kinds.Sale, IsPost = true, Currency = _local, Store = _main, AccountDebit = _cash, AccountCredit = sales };
             new StoreDAO().Persist(bare);
             Assert.DoesNotContain(SalesInvoiceFormTests.Save(bare, new[] { ("RICE", 1m) }), o => o.Contains("Saved successfully"));
+            // A credit sale of 1 to a customer of a group, made on the customer screens (their settings
+            // page saved first): the group's account debited; a card sale of 1 with the bank picked
+            // as its debit account; each credits the sales and posts its cost.
+            using (var host = new Form())
+            {
+                var settings = new global::Settings.Accounting.ucCustomerSupplier { Dock = DockStyle.Fill };
+                host.Controls.Add(settings);
+                new FormDriver().Run(host, () => { Field<Button>(settings, "btnSave").PerformClick(); host.Close(); });
+            }
+            var omar = Accounting.AccountingSteps.NewCustomerGroup("Omar", 100011, group: Accounting.AccountingSteps.NewCustomerGroup("Retail", 10001));
+            AccountVO receivable = new CustomerSupplierFDM().GetCustomerSupplierAccoun(omar), bank = account(accountFDM, root, "Bank");
+            Assert.Contains(SalesInvoiceFormTests.Save(sell, new[] { ("RICE", 1m) }, type: InvoiceVO.InvoiceTypes.Credit, pick: omar), o => o.Contains("Saved successfully"));
+            Assert.Contains(SalesInvoiceFormTests.Save(sell, new[] { ("RICE", 1m) }, type: InvoiceVO.InvoiceTypes.CreditCard, pick: bank), o => o.Contains("Saved successfully"));
+            // The general ledger's list leaves customer accounts out: their rows read back as posted.
+            RepositoryBase.SessionClear();
+            Assert.Equal(new[] { (23m, 0m) }, RepositoryBase.Session.Query<TeacherVO>().Where(o => o.Account.Id == receivable.Id).ToList().Select(o => (o.LocalDebit, o.LocalCredit)));
+            Assert.Equal(new[] { (23m, 0m) }, SalesInvoiceFormTests.Ledger(bank).Select(o => (o.LocalDebit, o.LocalCredit)));
+            Assert.Equal(new[] { 20m, 20m, 100m }, SalesInvoiceFormTests.Ledger(sales).Select(o => o.LocalCredit).OrderBy(o => o));
+            Assert.Equal(new[] { 13m, 13m, 65m }, SalesInvoiceFormTests.Ledger(cost).Select(o => o.LocalDebit).OrderBy(o => o));
             // The trial balance: every posted line on an account, debits equal to credits.
             var lines = RepositoryBase.Session.Query<TeacherVO>().ToList();
             Assert.Equal(lines.Sum(o => o.LocalDebit), lines.Sum(o => o.LocalCredit));

@@ -22,7 +22,8 @@ namespace Enterprise.Tests.Store
     /// Orders: an order type added through frmOrderPropertyIndex (in the currency chosen on it), an order taken in
     /// frmOrder as frmRunForm opens it for that type (items picked through frmServerSelect) and
     /// converted into a sales invoice through frmInvoice's "sales order" type and frmOrderSelect;
-    /// the stock and the order's delivered quantity read back through the DAOs.
+    /// the stock and the order's delivered quantity read back through the DAOs, the invoice's posting
+    /// through the general ledger.
     /// </summary>
     public class OrderFormTests : IClassFixture<TestDatabase>
     {
@@ -174,6 +175,8 @@ namespace Enterprise.Tests.Store
                     var invoice = Application.OpenForms.OfType<frmInvoice>().Last();
                     var grid = Field<GridView>(invoice, "gridViewInvoice");
                     WaitFor(() => invoice._invoice != null && grid.RowCount > 0 && !Field<bool>(invoice, "cbTypeSkip"));
+                    // Posted in January 2023 (the ledger refuses later credits: TeacherVO.SetCredit).
+                    Field<WinControls.WinDateTime>(invoice, "dtInvoiceDate").Value = new DateTime(2023, 1, 10);
                     var type = Field<ComboBox>(invoice, "cbType");
                     invoice.Activate();
                     type.Focus();
@@ -194,6 +197,9 @@ namespace Enterprise.Tests.Store
             Assert.Equal(28m, saved.TotalNetExcludingTax);
             Assert.Equal(0m, saved.OrderItems.Single().QuantityLeft);
             Assert.Equal(-1m, Balance(pen));
+            // The invoice of type Orders posts: its debit account debited, the sales credited.
+            Assert.Equal(new[] { (0m, 28m) }, SalesInvoiceFormTests.Ledger(_sales).Select(o => (o.LocalDebit, o.LocalCredit)));
+            Assert.Equal(new[] { (28m, 0m) }, SalesInvoiceFormTests.Ledger(_cash).Select(o => (o.LocalDebit, o.LocalCredit)));
         }
 
         [Fact]

@@ -129,13 +129,24 @@ namespace Enterprise.Tests.Store
         }
 
         /// <summary>
-        /// Opens frmInvoice for the property as frmRunForm does, types the lines (item code,
+        /// Opens frmInvoice for the property as frmRunForm does, chooses the type (a credit sale's
+        /// customer, or the debit account, picked from its list), types the lines (item code,
         /// quantity), reads the footer (gross, tax, net), clicks Save; returns what the driver closed.
         /// </summary>
-        internal static List<string> Save(InvoicePropertiesVO property, (string code, decimal quantity)[] lines, decimal[] footer = null)
+        internal static List<string> Save(InvoicePropertiesVO property, (string code, decimal quantity)[] lines, decimal[] footer = null, InvoiceVO.InvoiceTypes? type = null, AppBaseEntity pick = null)
         {
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
             var driver = new FormDriver().KeepOpen("frmInvoice");
+            Action<Form> choose = f =>
+            {
+                // The list opens on the box's text; the name is searched for, as a user types it.
+                Field<Control>(f, "tbSearch").Text = pick.Name;
+                f.GetType().GetMethod("search", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+                WaitFor(() => StoreSteps.Focus(Field<GridView>(f, "gvSelect"), o => (o as AppBaseEntity)?.Id == pick.Id));
+                f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+            };
+            if (pick != null)
+                driver.On("frmAccountingShow", choose).On("frmServerSelect", choose);
             driver.Run(host, () =>
             {
                 new frmRunForm().ShowForm("frmInvoice", host, property.Id);
@@ -146,6 +157,15 @@ namespace Enterprise.Tests.Store
                     WaitFor(() => invoice._invoice != null && grid.RowCount > 0 && !Field<bool>(invoice, "cbTypeSkip"));
                     // Posted in January 2023 (the ledger refuses later credits: TeacherVO.SetCredit).
                     Field<WinDateTime>(invoice, "dtInvoiceDate").Value = new DateTime(2023, 1, 10);
+                    if (type != null)
+                    {
+                        var types = Field<WinComboBox>(invoice, "cbType");
+                        invoice.Activate();
+                        types.Focus();
+                        types.SelectedValue = type;
+                        if (pick is AccountVO)
+                            typeof(frmInvoice).GetMethod("stbAccountDebit_SelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(invoice, new object[] { null, null });
+                    }
                     for (int row = 0; row < lines.Length; row++)
                     {
                         TypeCell(grid, row, "Code", lines[row].code);

@@ -665,10 +665,6 @@ namespace Data.VO.Store
             Auto = 11,
             ForItem = 12,
             Point_Of_Sale = 13,
-            Receivable_Vouchers = 14,
-            Right_Discount = 15,
-            Touristic_Fees = 16,
-            Return_Additional_Cost = 17,
             ItemRequests = 18,
             BillOfMaterial = 19,
             BillOfMaterialWithoutMA = 20,
@@ -721,14 +717,22 @@ namespace Data.VO.Store
             CreditInvoice = Credit,
             [DescriptionResourceKey("InvoiceVO_InvoiceTypes_Credit")]
             CreditSales = Credit,
+            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_Credit")]
+            Receivable_Vouchers = Credit,
             [DescriptionResourceKey("VoucherVO_VoucherTypes_VisaCard")]
             Card = CreditCard,
             [DescriptionResourceKey("VoucherVO_VoucherTypes_VisaCard")]
             CardInvoice = CreditCard,
+            [DescriptionResourceKey("VoucherVO_VoucherTypes_VisaCard")]
+            Right_Discount = CreditCard,
             [DescriptionResourceKey("InvoiceVO_InvoiceTypes_Orders")]
             SalesOrder = Orders,
+            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_Orders")]
+            Touristic_Fees = Orders,
             [DescriptionResourceKey("InvoiceVO_Kinds_DeliveryNote")]
             Normal_Delivery = DeliveryNote,
+            [DescriptionResourceKey("InvoiceVO_Kinds_DeliveryNote")]
+            Return_Additional_Cost = DeliveryNote,
             [DescriptionResourceKey("InvoiceVO_Kinds_GoodsReceiptNote")]
             Normal_Receipt = GoodsReceiptNote,
             [DescriptionResourceKey("InvoiceVO_InvoiceTypes_MultiPayment")]
