@@ -137,11 +137,11 @@ namespace Business.Store
                     invoiceItem.InvoiceItemMovement.SecondaryQuantityOut = invoiceItem.Quantity;
 
                     invoiceItem.Item.TotalBalance = oldBalance - newBalance;
-                    if (invoiceSetting.InventorySystem == Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Perpetual)
+                    if (invoiceSetting.InventorySystem == Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Perpetual && !invoiceItem.Item.IsAccount)
                     {
                         // Balance checks run only for perpetual inventory with no delivery notes
                         // attached, and only under the stock policies listed here. Otherwise sales
-                        // can take stock below zero.
+                        // can take stock below zero. An account item holds no stock to check.
                         if (invoice.DeliveryNotes == null || invoice.DeliveryNotes.Count == 0)
                         {
                             if (!(invoiceSetting.StockPolicy == Data.VO.Settings.InvoiceSettingsVO.StockPolicies.MovingAverageForStock || invoiceSetting.StockPolicy == Data.VO.Settings.InvoiceSettingsVO.StockPolicies.MovingAverage))
