@@ -111,12 +111,12 @@ namespace Business.School
             // tested below is the count after that cleanup.
             validate(ref enrollment);
 
-            // An invoice that has items is saved first as a locked direct invoice. It is billed to
+            // An invoice that has items is saved first as a locked credit invoice. It is billed to
             // the student's account, with the guardian set as the representative.
             if (enrollment.Invoice!=null&&enrollment.Invoice.InvoiceItems.Count > 0)
             {
                 enrollment.Invoice.IsLocked = true;
-                enrollment.Invoice.Type = Invoice.InvoiceTypes.Direct;
+                enrollment.Invoice.Type = Invoice.InvoiceTypes.Credit;
                 enrollment.Invoice.CustomerSupplier = enrollment.Student;
                 enrollment.Invoice.AccountDebit = new CustomerSupplierBE().GetCustomerSupplierAccoun(enrollment.Student);
                 enrollment.Invoice.Representative = enrollment.Guardian;

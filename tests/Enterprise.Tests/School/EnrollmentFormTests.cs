@@ -154,7 +154,10 @@ namespace Enterprise.Tests.School
         /// invoice type then is the default sales type, made as the Invoice Types screen makes
         /// them) and fills the grade fee of a student in a division of the grade; saved, it is
         /// refused with its reason while that type has no accounts, and stored with its invoice of
-        /// the fee once the type has its store, accounts and tax from the Invoice Types screen.
+        /// the fee once the type has its store, accounts and tax from the Invoice Types screen. On a
+        /// perpetual stock, a student with no account of his own enrolled in a grade whose fee is an
+        /// account item gets the voucher Dr his section's receivable account, with him as its
+        /// customer, Cr the fee's account.
         /// </summary>
         [Fact]
         public void StudentEnrolledAgainstTheGradeFeeIsSavedWithItsInvoice()
@@ -172,6 +175,9 @@ namespace Enterprise.Tests.School
             new FDM.School.GradeFeeFDM().Persist(fee);
 
             bool first = true;
+            string pupil = "Student 1";
+            ItemVO feeItem = _tuition;
+            VoucherVO voucher = null;
             FormDriver driver = null;
             driver = new FormDriver().On("frmAccountingShow", Pick).On("frmEnrollmentItem", form =>
             {
@@ -179,10 +185,10 @@ namespace Enterprise.Tests.School
                 {
                     // The screen opened without an error.
                     Assert.DoesNotContain(driver.Closed, o => !o.Contains("Please select an Account"));
-                    _picks.Enqueue("Student 1");
+                    _picks.Enqueue(pupil);
                     Select(Field<WinButtonEdit>(form, "stbStudent"));
                     var fees = Field<GridView>(form, "gvEnrollmentFee");
-                    int row = Enumerable.Range(0, fees.RowCount).Single(i => ((InvoiceItemVO)fees.GetRow(i)).Item?.Id == _tuition.Id);
+                    int row = Enumerable.Range(0, fees.RowCount).Single(i => ((InvoiceItemVO)fees.GetRow(i)).Item?.Id == feeItem.Id);
                     Assert.Equal(5000m, ((InvoiceItemVO)fees.GetRow(row)).ItemPrice);
                     if (first)
                     {
@@ -197,6 +203,7 @@ namespace Enterprise.Tests.School
                     first = false;
                     Click(form, "tsEnrollmentItem", "btnSave");
                     for (var until = DateTime.Now.AddSeconds(2); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                    voucher = Field<EnrollmentManagementVO>(form, "_enrollment").Invoice.Voucher;
                 }
                 finally { if (!form.IsDisposed) form.Close(); }
             });
@@ -223,6 +230,40 @@ namespace Enterprise.Tests.School
             Assert.True(enrollment != null, string.Join(" | ", driver.Closed));
             Assert.Equal(5000m, enrollment.Invoice.InvoiceItems.Single().ItemPrice);
             Assert.Equal(student.Id, enrollment.Invoice.CustomerSupplier.Id);
+
+            // Perpetual stock, the type posting; Student 2, with no account of his own, in Section 3A
+            // (a receivable account), enrolled in Grade 3 whose fee is an account item of 5,000.
+            Enterprise.Tests.Settings.SettingsFormTests.SaveInvoiceSettings(global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Perpetual,
+                page => Field<WinComboBox>(page, "cbStockPolicy").SelectedValue = global::Data.VO.Settings.InvoiceSettingsVO.StockPolicies.Single_Price);
+            Enterprise.Tests.Store.StoreSteps.EditType(o => o.InvoiceKind == InvoiceVO.Kinds.Sale && !o.IsPointOfSale, f => Field<WinCheckBox>(f, "cbAutoPost").Checked = true);
+            var accounts = new AccountFDM();
+            AccountVO root = accounts.GetBy(AccountVO.NodeTypes.Main, "Ledger").First();
+            AccountVO receivable = Account(accounts, root, "Section 3A receivable"), fees = Account(accounts, root, "School fees");
+            receivable.AccountType = AccountVO.AccountTypes.Recivable;
+            accounts.Persist(receivable);
+            feeItem = new ItemVO { Code = "F1", Number = "F1", LocalName = "School fee", EnglishName = "School fee", IsAccount = true, SalePrice = 900, ItemClass = _tuition.ItemClass, SaleAccount = fees, CostAccount = fees };
+            feeItem.Units.Add(new ItemUnitVO { Item = feeItem, Unit = _tuition.Units.Single().Unit, ConversionRate = 1, SalePrice = 900 });
+            store.Persist(feeItem);
+            grade = new CustomerSupplierVO { Code = "G3", LocalName = "Grade 3", EnglishName = "Grade 3", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Group, Account = receivable };
+            store.Persist(grade);
+            section = new CustomerSupplierVO { Code = "G3A", LocalName = "Section 3A", EnglishName = "Section 3A", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Group, Parent = grade, Account = receivable };
+            store.Persist(section);
+            student = new CustomerSupplierVO { Code = "S2", LocalName = "Student 2", EnglishName = "Student 2", Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Parent = section };
+            store.Persist(student);
+            fee = new GradeFeeVO { Code = "903", Number = 903, LocalName = "Grade 3 fees", EnglishName = "Grade 3 fees", Kind = GradeFeeVO.Kinds.Class, Grade = grade };
+            fee.GradeFeeItems.Add(new GradeFeeItemVO { GradeFee = fee, Item = feeItem, Quantity = 1, ItemPrice = 5000 });
+            new FDM.School.GradeFeeFDM().Persist(fee);
+            pupil = "Student 2";
+            driver.Closed.Clear();
+            enroll();
+
+            // Its invoice's voucher as the save built it: Dr the section's receivable with the student as
+            // customer, Cr the fee's account; the ledger then refuses it only for being of today.
+            Assert.True(voucher != null, string.Join(" | ", driver.Closed));
+            var rows = voucher.VoucherItems.Where(o => o.InputDebit + o.InputCredit > 0).ToList();
+            Assert.Contains(rows, o => o.Account.Id == fees.Id && o.InputCredit == 5000m);
+            Assert.Contains(rows, o => o.Account.Id == receivable.Id && o.InputDebit == 5000m && o.CustomerSupplier?.Id == student.Id);
+            Assert.True(driver.Closed.Single().Contains("Sorry this version is a demo"), string.Join(" | ", driver.Closed));
         }
     }
 }
