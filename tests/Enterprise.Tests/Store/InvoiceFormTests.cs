@@ -189,7 +189,7 @@ namespace Enterprise.Tests.Store
                     Assert.Equal(3m, Number(invoice, "tbInvoiceTaxTotal"));
                     Assert.Equal(23m, Number(invoice, "tbInvoiceTotalNet"));
                     Field<ToolStrip>(invoice, "tsInvoice").Items["btnSave"].PerformClick();
-                    WaitFor(() => !Field<bool>(invoice, "_requestIsSent"));
+                    WaitFor(() => !Field<bool>(invoice, "_requestIsSent") && driver.Closed.Count > 0);
                 }
                 finally { invoice.Close(); host.Close(); }
             });
