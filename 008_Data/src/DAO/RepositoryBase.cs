@@ -261,6 +261,9 @@ namespace Data.DAO
         /// </summary>
         public string UpdateWhere(EntityBase entity, string propertyName, object value, string condition)
         {
+            // A screen closed before it held a record (an invoice screen with no invoice type) has nothing to write.
+            if (entity == null)
+                return string.Empty;
             Type type = NHibernate.NHibernateUtil.GetClass(entity);
             var property = type.GetProperty(propertyName);
             return RunInTransaction(session =>

@@ -173,8 +173,6 @@ namespace Enterprise.Tests.Accounting
         /// <summary>A customer of a new customer group, added in frmCustSuppItem from the customer index.</summary>
         static CustomerSupplierVO NewCustomer(string name, int groupNumber)
         {
-            // The customer settings row, as the settings screen saves it.
-            new FDM.Settings.SettingsFDM().PersistCustomerSupplierSetting(new CustomerSupplierSettingVO());
             CustomerSupplierVO group = NewCustomerGroup(name + " Group", groupNumber);
             var driver = new FormDriver().On("frmCustSuppItem", item =>
             {

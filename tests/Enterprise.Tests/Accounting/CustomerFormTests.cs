@@ -39,12 +39,11 @@ namespace Enterprise.Tests.Accounting
 
         static CustomerSupplierVO _group;
 
-        /// <summary>Once per database: the customer settings row (as the settings screen saves it) and a customer group.</summary>
+        /// <summary>Once per database: a customer group, on a company whose customer settings were never saved.</summary>
         static CustomerSupplierVO CustomerGroup()
         {
             if (_group != null)
                 return _group;
-            new FDM.Settings.SettingsFDM().PersistCustomerSupplierSetting(new global::Data.VO.Settings.CustomerSupplierSettingVO());
             return _group = NewCustomerGroup("Retail", 10001);
         }
 

@@ -68,5 +68,19 @@ namespace Enterprise.Tests.Settings
             Assert.Equal(new[] { "Customer 1", "Customer 2" }, dao.GetAllAsync("", Guid.Empty, CustomerSupplierVO.Kinds.Customer).Select(o => o.EnglishName));
             Assert.Equal(3, dao.GetAllAsync("", Guid.Empty, CustomerSupplierVO.Kinds.Supplier).Count);
         }
+
+        [Fact]
+        public void SalesInvoiceOpenedBeforeAnyInvoiceTypeClosesWithoutError()
+        {
+            // This company never opens Invoice Types, so the ribbon's Sales Invoice finds no type and holds no invoice.
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            new Enterprise.Tests.AppServer.FormDriver().KeepOpen("frmInvoice").Run(host, () =>
+            {
+                new global::AppMain.Commons.frmRunForm().ShowForm("frmInvoiceSale", host);
+                try { Assert.Null(Application.OpenForms.OfType<AccountsProj.Store.frmInvoice>().Last()._invoice); }
+                finally { Application.OpenForms.OfType<AccountsProj.Store.frmInvoice>().Last().Close(); host.Close(); }
+            });
+            host.Dispose();
+        }
     }
 }

@@ -183,7 +183,7 @@ namespace Enterprise.Tests.Store
                     type.SelectedValue = InvoiceVO.InvoiceTypes.SalesOrder;
                     WaitFor(() => invoice._invoice.InvoiceItems.Any(o => o.Item != null));
                     Field<ToolStrip>(invoice, "tsInvoice").Items["btnSave"].PerformClick();
-                    WaitFor(() => !Field<bool>(invoice, "_requestIsSent"));
+                    WaitFor(() => !Field<bool>(invoice, "_requestIsSent") && driver.Closed.Count > 0);
                     invoice.Close();
                 }
                 finally { host.Close(); }

@@ -12,7 +12,7 @@ namespace Data.DAO.Settings
             CustomerSupplierSettingVO customerSupplierSettingVO = new CustomerSupplierSettingVO();
             customerSupplierSettingVO = Session.QueryOver<CustomerSupplierSettingVO>()
           .Take(1).Cacheable().SingleOrDefault<CustomerSupplierSettingVO>();
-            return customerSupplierSettingVO;
+            return customerSupplierSettingVO ?? new CustomerSupplierSettingVO();
         }
 
         /// <summary>
