@@ -171,7 +171,7 @@ namespace Enterprise.Tests.Accounting
         }
 
         /// <summary>A customer of a new customer group, added in frmCustSuppItem from the customer index.</summary>
-        static CustomerSupplierVO NewCustomer(string name, int groupNumber)
+        internal static CustomerSupplierVO NewCustomer(string name, int groupNumber)
         {
             CustomerSupplierVO group = NewCustomerGroup(name + " Group", groupNumber);
             var driver = new FormDriver().On("frmCustSuppItem", item =>

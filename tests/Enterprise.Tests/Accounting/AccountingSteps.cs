@@ -97,16 +97,15 @@ namespace Enterprise.Tests.Accounting
 
         /// <summary>
         /// A customer (or supplier) group made as a user makes it: the index's Add with "All"
-        /// chosen, saved in frmCustSuppItem as a group with its number; given a group, a customer
-        /// of it: the index's Add with the group chosen, saved as a customer.
+        /// chosen, saved in frmCustSuppItem as a group with its number.
         /// </summary>
-        internal static CustomerSupplierVO NewCustomerGroup(string name, int number, CustomerSupplierVO.Kinds kind = CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO group = null)
+        internal static CustomerSupplierVO NewCustomerGroup(string name, int number, CustomerSupplierVO.Kinds kind = CustomerSupplierVO.Kinds.Customer)
         {
             var driver = new FormDriver().On("frmCustSuppItem", item =>
             {
                 Field<TextEdit>(item, "txtName").Text = name;
                 Field<TextEdit>(item, "txtEnglishName").Text = name;
-                Field<ComboBoxEdit>(item, "cmbNodeType").SelectedIndex = group == null ? 1 : 0;
+                Field<ComboBoxEdit>(item, "cmbNodeType").SelectedIndex = 1;
                 Field<TextEdit>(item, "txtNumber").Text = Field<TextEdit>(item, "txtCode").Text = number.ToString();
                 FormDriver.Click(item, "tsItem", "btnSave");
                 // Saved, the screen closes itself; refused, it is closed with its message recorded.
@@ -116,7 +115,7 @@ namespace Enterprise.Tests.Accounting
             {
                 var tree = Field<TreeView>(index, "tvCustSuppIndex");
                 WaitForRefresh(index);
-                tree.SelectedNode = group == null ? tree.Nodes[0] : tree.Nodes.Find(group.Id.ToString(), true).Single();
+                tree.SelectedNode = tree.Nodes[0];
                 WaitForRefresh(index);
                 FormDriver.Click(index, "tsCustSuppIndex", "btnAdd");
                 // The reload the add started ends, its grid binding with it, before the screen closes.
@@ -124,9 +123,9 @@ namespace Enterprise.Tests.Accounting
                 for (var until = DateTime.Now.AddMilliseconds(300); DateTime.Now < until; System.Threading.Thread.Sleep(20))
                     Application.DoEvents();
                 // The index's tree shows the new group.
-                Assert.True(group != null || tree.Nodes.Cast<TreeNode>().Any(n => n.Text.EndsWith(name)), string.Join(" | ", driver.Closed));
+                Assert.True(tree.Nodes.Cast<TreeNode>().Any(n => n.Text.EndsWith(name)), string.Join(" | ", driver.Closed));
             });
-            return new CustomerSupplierFDM().GetAll(kind, group == null ? CustomerSupplierVO.NodeTypes.Group : CustomerSupplierVO.NodeTypes.Sub).Single(o => o.EnglishName == name);
+            return new CustomerSupplierFDM().GetAll(kind, CustomerSupplierVO.NodeTypes.Group).Single(o => o.EnglishName == name);
         }
 
         internal static AccountVO NewAccount(AccountVO parent, string name)

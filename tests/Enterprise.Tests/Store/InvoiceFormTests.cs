@@ -149,16 +149,10 @@ namespace Enterprise.Tests.Store
             var bare = new InvoicePropertiesVO { Code = "BARE", LocalName = "BARE", EnglishName = "BARE", InvoiceKind = InvoiceVO.Kinds.Sale, IsPost = true, Currency = _local, Store = _main, AccountDebit = _cash, AccountCredit = sales };
             new StoreDAO().Persist(bare);
             Assert.DoesNotContain(SalesInvoiceFormTests.Save(bare, new[] { ("RICE", 1m) }), o => o.Contains("Saved successfully"));
-            // A credit sale of 1 to a customer of a group, made on the customer screens (their settings
-            // page saved first): the group's account debited; a card sale of 1 with the bank picked
-            // as its debit account; each credits the sales and posts its cost.
-            using (var host = new Form())
-            {
-                var settings = new global::Settings.Accounting.ucCustomerSupplier { Dock = DockStyle.Fill };
-                host.Controls.Add(settings);
-                new FormDriver().Run(host, () => { Field<Button>(settings, "btnSave").PerformClick(); host.Close(); });
-            }
-            var omar = Accounting.AccountingSteps.NewCustomerGroup("Omar", 100011, group: Accounting.AccountingSteps.NewCustomerGroup("Retail", 10001));
+            // A credit sale of 1 to a customer of a group, made on the customer screens: the group's
+            // account debited; a card sale of 1 with the bank picked as its debit account; each
+            // credits the sales and posts its cost.
+            var omar = Accounting.AccountingFormTests.NewCustomer("Omar", 10001);
             AccountVO receivable = new CustomerSupplierFDM().GetCustomerSupplierAccoun(omar), bank = account(accountFDM, root, "Bank");
             Assert.Contains(SalesInvoiceFormTests.Save(sell, new[] { ("RICE", 1m) }, type: InvoiceVO.InvoiceTypes.Credit, pick: omar), o => o.Contains("Saved successfully"));
             Assert.Contains(SalesInvoiceFormTests.Save(sell, new[] { ("RICE", 1m) }, type: InvoiceVO.InvoiceTypes.CreditCard, pick: bank), o => o.Contains("Saved successfully"));
