@@ -33,7 +33,7 @@ namespace Business.Store
             getLastCodeNumber(ref invoice, invoiceProperty);
              
             invoice.Currency = invoiceProperty.Currency;
-            invoice.CurrencyEquivalent = invoice.Currency.Price;
+            invoice.CurrencyEquivalent = new CurrencyDAO().GetById(invoice.Currency.Id).Price;
             invoice.Branch = invoiceProperty.Branch;
 
             if (settingDAO.isCompanyTaxable())

@@ -372,6 +372,30 @@ namespace Enterprise.Tests.Store
         }
 
         [Fact]
+        public void ItemBalanceShowsTheItemUnitAndStoreNames()
+        {
+            purchase(stockItem("VASE"), 2);
+            // Items > the item focused under its group > Item Balance.
+            string[] shown = null;
+            Run<frmItemIndex>(new FormDriver().On("frmItemBalance", report =>
+            {
+                var grid = Field<GridView>(report, "gvReport");
+                Assert.True(StoreSteps.Focus(grid, o => ((InvoiceItemMovementVO)o).Item.Code == "VASE"));
+                shown = new[] { "Item", "Unit", "Store" }.Select(o => grid.GetRowCellDisplayText(grid.FocusedRowHandle, grid.Columns.Single(c => c.Caption == o))).ToArray();
+                report.Close();
+            }), "frmItemIndex", index =>
+            {
+                var tree = Field<TreeList>(index, "tvItemList");
+                tree.FocusedNode = nodes(tree.Nodes).Single(n => (tree.GetDataRecordByNode(n) as StoreVO)?.Id == _group.Id);
+                Wait();
+                Assert.True(StoreSteps.Focus(Field<GridView>(index, "gvItems"), o => ((ItemVO)o).Code == "VASE"), "VASE is not listed");
+                Click(index, "tsItemIndex", "btnItemBalanceReport");
+                Wait(1000);
+            });
+            Assert.Equal(new[] { "VASE", "Piece", "Main" }, shown);
+        }
+
+        [Fact]
         public void TransferWithinOneStoreIsRefused()
         {
             ItemVO cup = stockItem("CUP");

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using AccountsProj.Store;
 using AppMain.Commons;
 using Data;
-using Data.DAO;
 using Data.DAO.Store;
 using Data.VO.Store;
 using DevExpress.XtraGrid.Views.Grid;
@@ -35,7 +34,7 @@ namespace Enterprise.Tests.Store
         /// Opens the type which names from the Invoice Types list (Edit; the list's first opening
         /// makes the default types), or a new type (Add) when which is null, lets fill set its boxes
         /// (its names, store, check boxes), picks each account or tax into its box through the box's
-        /// list and saves the type; returns the type saved.
+        /// list (its name typed into the box) and saves the type; returns the type saved.
         /// </summary>
         internal static InvoicePropertiesVO EditType(Func<InvoicePropertiesVO, bool> which, Action<Form> fill, params (string box, AppBaseEntity pick)[] picks)
         {
@@ -50,7 +49,11 @@ namespace Enterprise.Tests.Store
             {
                 fill?.Invoke(f);
                 foreach (var pick in picks)
+                {
+                    // The box's text (the account saved before) is what its list opens on: the name is typed over it.
+                    Field<WinSelectionTextbox>(f, pick.box).Text = pick.pick.Name;
                     typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<WinSelectionTextbox>(f, pick.box), new object[] { new KeyEventArgs(Keys.Return) });
+                }
                 Field<ToolStrip>(f, "tsInvoicePropertyItem").Items["btnSave"].PerformClick();
                 for (var until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
                 saved = Field<InvoicePropertiesVO>(f, "_property");
@@ -72,7 +75,6 @@ namespace Enterprise.Tests.Store
             });
             host.Dispose();
             Assert.True(picked.Count == 0 && driver.Closed.Any(o => o.Contains("Saved successfully")), string.Join(" | ", driver.Closed));
-            RepositoryBase.SessionClear();
             // Found by its name, as the list shows it (a type added stays unsaved on its screen).
             return new InvoicePropertiesDAO().GetBy(saved.LocalName).Single(o => o.LocalName == saved.LocalName);
         }

@@ -54,6 +54,12 @@ namespace AccountsProj.Store.Reports
                 _list = (IList)(_fdm.GetItemBalanceByStore(_search));
                 gcReport.DataSource = _list;
                 gvReport.PopulateColumns();
+                // Item, unit and store hold objects: their columns show the names.
+                foreach (var column in new[] { "Item", "Unit", "Store" }.Select(o => gvReport.Columns[o]))
+                {
+                    column.Caption = column.FieldName;
+                    column.FieldName += ".Name";
+                }
                 gvReport.BestFitColumns();
             }
             catch (Exception ex)
