@@ -218,7 +218,7 @@ namespace Business.Accounts
                     parentGroupAccount.Type = AccountVO.NodeTypes.Group; 
                     parentGroupAccount.AccountFinal =
                         accountFinalDAO.GetBy(parentGroupAccount.AccountType);
-                    parentGroupAccount.AccountLevel = newAccount.Parent == null ? 1 : newAccount.Parent.AccountLevel + 1;
+                    parentGroupAccount.AccountLevel = parentGroupAccount.Parent == null ? 1 : parentGroupAccount.Parent.AccountLevel + 1;
                     parentGroupAccount.LocalName = custSupp.LocalName;
                     parentGroupAccount.EnglishName = custSupp.EnglishName;
                     dao.Persist(parentGroupAccount);

@@ -205,6 +205,9 @@ namespace Enterprise.Tests.Accounting
                 || o.DefaultAccountType == AccountDefaultVO.DefaultAccountsTypes.PeriodLossAccount
                 || o.DefaultAccountType == AccountDefaultVO.DefaultAccountsTypes.SummarizingAccount))
                 d.Account = result;
+            // The default Customers account, a main account of its own, holds the customer groups' accounts.
+            AccountVO customers = NewAccount(null, "Customers");
+            defaults.Single(o => o.DefaultAccountType == AccountDefaultVO.DefaultAccountsTypes.Customers).Account = customers;
             defaultFDM.Persist(defaults);
             AccountVO cash = NewAccount(root, "Main Cashbox");
             AccountVO rent = NewAccount(root, "Shop Rent");
@@ -220,6 +223,9 @@ namespace Enterprise.Tests.Accounting
                 FormDriver.Click(index, "tsAccountIndex", "btnEdit");
             });
             CustomerSupplierVO customer = NewCustomer("Cash Client", 30003);
+            // The group's account sits one level below the Customers account, its ledger account one below that.
+            Assert.Equal((customers.Id, customers.AccountLevel + 1, customers.AccountLevel + 2),
+                (customer.Parent.Account.Parent.Parent.Id, customer.Parent.Account.Parent.AccountLevel, customer.Parent.Account.AccountLevel));
             // The receipt's row: the customers' account (the group's) with the customer; the payment's: the rent.
             (AccountVO account, CustomerSupplierVO customer, decimal amount) row = (customer.Parent.Account, customer, 3500);
             string refused = null;
@@ -321,11 +327,13 @@ namespace Enterprise.Tests.Accounting
                 WaitFor(() => Rows<TrialBalanceVO>(dashboard, "gvDashboard").Any(o => o.Id == root.Id));
                 board = Rows<TrialBalanceVO>(dashboard, "gvDashboard");
             });
-            // The customer group's main account, credited with the receipt.
-            Assert.Equal((3500m, -3500m), board.Where(o => o.Id == customer.Parent.Account.Parent.Id).Select(o => (o.Credit, o.Balance)).Single());
-            // Its Total row is the sum of the rows it lists.
+            // The Customers main account, credited with the receipt; the customer group's account is not a main account.
+            Assert.Equal((3500m, -3500m), board.Where(o => o.Id == customers.Id).Select(o => (o.Credit, o.Balance)).Single());
+            Assert.DoesNotContain(board, o => o.Id == customer.Parent.Account.Parent.Id);
+            // Its Total row is the sum of the rows it lists, as balanced as the books.
             TrialBalanceVO boardTotal = board.Single(o => o.IsBalanceSheetTotal);
             Assert.Equal((board.Where(o => o != boardTotal).Sum(o => o.Debit), board.Where(o => o != boardTotal).Sum(o => o.Credit)), (boardTotal.Debit, boardTotal.Credit));
+            Assert.Equal(boardTotal.Debit, boardTotal.Credit);
 
             // The cash flow of January-February ends with rows, not an alert.
             var flowDriver = new FormDriver();
