@@ -82,6 +82,8 @@ namespace AccountsProj.PointOfSale
             _cashUp.AccountShortage = _property.AccountShortage;
             _cashUp.AccountSurplus = _property.AccountSurplus;
             _cashUp.CashUpTo = dtCashUpTo.DateTime;
+            // The cash up and its voucher are of the cashier's branch, whose invoices it counts.
+            _cashUp.Branch = cashier?.Branch;
             beginEdit();
         }
 

@@ -1239,6 +1239,7 @@ namespace Business.Accounts
                 movementNumber = (voucherItemList.Count > 0) ? voucherItemList[0].TeacherCredit.MovementNumber : teacherDAO.GetMovementNumberByVoucherId(voucher.Id);
             }
             if (voucher.VoucherKind == VoucherVO.VoucherKinds.EntryVoucher ||
+                voucher.VoucherKind == VoucherVO.VoucherKinds.EntryVoucherCashUp ||
                 voucher.VoucherKind == VoucherVO.VoucherKinds.OpeningBalance ||
                 voucher.VoucherKind == VoucherVO.VoucherKinds.ChequeVoucher ||
                 voucher.VoucherKind == VoucherVO.VoucherKinds.ScheduleVoucher ||

@@ -56,6 +56,7 @@ namespace Enterprise.Tests.PointOfSale
             _cash = account(accountFDM, root, "Till");
             _sales = account(accountFDM, root, "Sales");
             _cashier.CashSale = _cash;
+            _cashier.CashShortage = account(accountFDM, root, "Shortage");
             // A cashier of a branch: the cash up counts the invoices of the cashier's branch.
             _cashier.Branch = company;
             new UserDAO().Persist(_cashier);
@@ -145,6 +146,8 @@ namespace Enterprise.Tests.PointOfSale
         public void SaleIsPaidInCashAndCashedUp()
         {
             var pen = item("PEN", 14);
+            var accountFDM = new AccountFDM();
+            AccountVO safe = account(accountFDM, accountFDM.GetBy(AccountVO.NodeTypes.Main, "Assets").First(), "Safe");
             // The default point-of-sale type that Invoice Types makes, given its store and accounts there.
             var property = Enterprise.Tests.Store.StoreSteps.EditType(o => o.IsPointOfSale, Enterprise.Tests.Store.StoreSteps.Store(_store), ("stbAccountClient", _cash), ("stbAccountCompany", _sales));
 
@@ -191,7 +194,8 @@ namespace Enterprise.Tests.PointOfSale
                     Field<Control>(f, "tbEnglishName").Text = Field<Control>(f, "tbLocalName").Text = "Shop till";
                     showsInvoices = Field<CheckBox>(f, "cbShowInvoices").Checked;
                     var chosen = Field<CashUpPropertyVO>(f, "_cashUpProperty");
-                    chosen.AccountCash = chosen.AccountSurplus = chosen.AccountShortage = _cash;
+                    chosen.AccountSurplus = chosen.AccountShortage = _cash;
+                    chosen.AccountCash = safe;
                     FormDriver.Click(f, "tsfrmCashUpProperty", "btnSave");
                 }),
                 () => new frmCashUpProperties().Show(),
@@ -206,11 +210,22 @@ namespace Enterprise.Tests.PointOfSale
 
             Assert.True(showsInvoices);
             var till = new CashUpPropertyDAO().GetCashupPropertiesBy("T1").Single();
+            // The cash up's voucher takes the date of its voucher type (made with the till's type),
+            // set on Voucher Types to January 2023 (the ledger refuses later credits).
+            Accounting.AccountingSteps.RunFromMenu<AccountsProj.Accounts.frmVoucherPropertyIndex>("frmVoucherPropertyIndex", new FormDriver().On("frmVoucherPropertyItem", f =>
+                {
+                    Field<DevExpress.XtraEditors.DateEdit>(f, "dtVoucherDate").DateTime = new DateTime(2023, 1, 20);
+                    FormDriver.Click(f, "tsItem", "btnSave");
+                }), index =>
+                {
+                    Accounting.AccountingSteps.FocusRow<VoucherPropertiesVO>(index, "gvVoucherPropertyIndex", o => o.VoucherKind == VoucherVO.VoucherKinds.EntryVoucherCashUp);
+                    FormDriver.Click(index, "tsVoucherPropertyIndex", "btnEdit");
+                });
             CashUpVO cashUp = null;
             seen = Drive<frmCashUp>(new FormDriver(), () => new frmCashUp().CashUpShow(new CashUpPropertyDAO().GetById(till.Id)), form =>
             {
                 Invoke(form, "btnCalculate_Click", form, EventArgs.Empty);
-                Field<NumericUpDown>(form, "numAmountReceived").Value = 28;
+                Field<NumericUpDown>(form, "numAmountReceived").Value = 25;
                 FormDriver.Click(form, "tsCashUp", "btnSave");
                 Pump(() => Field<CashUpVO>(form, "_cashUp").Id != Guid.Empty);
                 cashUp = Field<CashUpVO>(form, "_cashUp");
@@ -220,6 +235,10 @@ namespace Enterprise.Tests.PointOfSale
             RepositoryBase.SessionClear();
             Assert.Empty(new InvoiceDAO().GetInvoicesByCashier(_cashier, false, false, DateTime.Now, null, InvoiceVO.Kinds.SAL, false));
             Assert.Equal(sale.Id, Assert.Single(new InvoiceDAO().GetInvoicesByCashier(_cashier, true, false, DateTime.Now, null, InvoiceVO.Kinds.SAL, false)).Id);
+            // 25 received of the 28: Dr the safe 25 and the cashier's shortage 3, Cr the till the sale was paid into 28.
+            Assert.Equal(new[] { (25m, 0m) }, Enterprise.Tests.Store.SalesInvoiceFormTests.Ledger(safe).Select(o => (o.LocalDebit, o.LocalCredit)));
+            Assert.Equal(new[] { (3m, 0m) }, Enterprise.Tests.Store.SalesInvoiceFormTests.Ledger(_cashier.CashShortage).Select(o => (o.LocalDebit, o.LocalCredit)));
+            Assert.Contains(Enterprise.Tests.Store.SalesInvoiceFormTests.Ledger(_cash), o => o.LocalCredit == 28m);
         }
 
         [Fact]
