@@ -104,6 +104,7 @@ namespace AccountsProj.Store
             _stockTransfer.Note = tbNote.Text;
             // Stored as text (as the invoice screens do): the transfer list matches Document LIKE.
             _stockTransfer.Document = _stockTransfer.Document ?? "";
+            _stockTransfer.Total = _stockTransfer.TransferItems.Sum(o => o.Total);
             foreach (var line in _stockTransfer.TransferItems)
             {
                 line.StockTransfer = _stockTransfer;

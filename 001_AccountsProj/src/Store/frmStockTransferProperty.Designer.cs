@@ -22,6 +22,10 @@ namespace AccountsProj.Store
         private System.Windows.Forms.CheckBox chkIsDefault;
         private System.Windows.Forms.CheckBox chkIsWithVoucher;
         private System.Windows.Forms.CheckBox chkPrintAfterSave;
+        private WinControls.WinSelectionTextbox stbAccountDebit;
+        private System.Windows.Forms.Label lblStbAccountDebit;
+        private WinControls.WinSelectionTextbox stbAccountCredit;
+        private System.Windows.Forms.Label lblStbAccountCredit;
 
         protected override void Dispose(bool disposing)
         {
@@ -54,6 +58,10 @@ namespace AccountsProj.Store
             this.chkIsDefault = new System.Windows.Forms.CheckBox();
             this.chkIsWithVoucher = new System.Windows.Forms.CheckBox();
             this.chkPrintAfterSave = new System.Windows.Forms.CheckBox();
+            this.stbAccountDebit = new WinControls.WinSelectionTextbox();
+            this.lblStbAccountDebit = new System.Windows.Forms.Label();
+            this.stbAccountCredit = new WinControls.WinSelectionTextbox();
+            this.lblStbAccountCredit = new System.Windows.Forms.Label();
             this.pnlHeader.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -84,10 +92,14 @@ namespace AccountsProj.Store
             this.pnlHeader.Controls.Add(this.chkIsDefault);
             this.pnlHeader.Controls.Add(this.chkIsWithVoucher);
             this.pnlHeader.Controls.Add(this.chkPrintAfterSave);
+            this.pnlHeader.Controls.Add(this.lblStbAccountDebit);
+            this.pnlHeader.Controls.Add(this.stbAccountDebit);
+            this.pnlHeader.Controls.Add(this.lblStbAccountCredit);
+            this.pnlHeader.Controls.Add(this.stbAccountCredit);
             this.pnlHeader.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlHeader.Location = new System.Drawing.Point(0, 38);
             this.pnlHeader.Name = "pnlHeader";
-            this.pnlHeader.Size = new System.Drawing.Size(700, 164);
+            this.pnlHeader.Size = new System.Drawing.Size(700, 194);
             this.pnlHeader.TabIndex = 1;
             // 
             // lblTbCode
@@ -211,12 +223,30 @@ namespace AccountsProj.Store
             this.chkPrintAfterSave.Size = new System.Drawing.Size(200, 20);
             this.chkPrintAfterSave.TabIndex = 10;
             this.chkPrintAfterSave.Text = "Print After Save";
+            this.lblStbAccountDebit.AutoSize = true;
+            this.lblStbAccountDebit.Location = new System.Drawing.Point(8, 162);
+            this.lblStbAccountDebit.Name = "lblStbAccountDebit";
+            this.lblStbAccountDebit.Text = "Debit Account";
+            this.stbAccountDebit.Location = new System.Drawing.Point(118, 158);
+            this.stbAccountDebit.Name = "stbAccountDebit";
+            this.stbAccountDebit.Size = new System.Drawing.Size(200, 20);
+            this.stbAccountDebit.TabIndex = 11;
+            this.stbAccountDebit.SelectClick += new System.EventHandler(this.stbAccountDebit_SelectClick);
+            this.lblStbAccountCredit.AutoSize = true;
+            this.lblStbAccountCredit.Location = new System.Drawing.Point(338, 162);
+            this.lblStbAccountCredit.Name = "lblStbAccountCredit";
+            this.lblStbAccountCredit.Text = "Credit Account";
+            this.stbAccountCredit.Location = new System.Drawing.Point(448, 158);
+            this.stbAccountCredit.Name = "stbAccountCredit";
+            this.stbAccountCredit.Size = new System.Drawing.Size(200, 20);
+            this.stbAccountCredit.TabIndex = 12;
+            this.stbAccountCredit.SelectClick += new System.EventHandler(this.stbAccountCredit_SelectClick);
             // 
             // frmStockTransferProperty
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(700, 202);
+            this.ClientSize = new System.Drawing.Size(700, 232);
             this.Controls.Add(this.pnlHeader);
             this.Controls.Add(this.tsProperty);
             this.Name = "frmStockTransferProperty";

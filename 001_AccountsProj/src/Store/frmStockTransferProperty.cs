@@ -4,6 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using AppServer.AppCode;
 using AppServer.BaseForm;
+using AppServer.Commons;
+using Data.VO.Accounts;
 using Data.DAO.Store;
 using Data.VO.Store;
 using Data.VO.Store.StockTransfer;
@@ -63,6 +65,18 @@ namespace AccountsProj.Store
             chkIsDefault.Checked = _property.IsDefault == 1;
             chkIsWithVoucher.Checked = _property.IsWithVoucher;
             chkPrintAfterSave.Checked = _property.PrintAfterSave;
+            stbAccountDebit.Text = _property.AccountDebit?.Name;
+            stbAccountCredit.Text = _property.AccountCredit?.Name;
+        }
+
+        private void stbAccountDebit_SelectClick(object sender, EventArgs e)
+        {
+            _property.AccountDebit = stbAccountDebit.ShowEntitySelect(frmServerSelect.Kinds.Account) as AccountVO;
+        }
+
+        private void stbAccountCredit_SelectClick(object sender, EventArgs e)
+        {
+            _property.AccountCredit = stbAccountCredit.ShowEntitySelect(frmServerSelect.Kinds.Account) as AccountVO;
         }
 
         StoreVO selectedStore(DevExpress.XtraEditors.LookUpEdit lookUp)

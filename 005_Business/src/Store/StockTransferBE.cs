@@ -56,6 +56,7 @@ namespace Business.Store
             result.Branch = result.StockTransferProperty.Branch;
             result.AccountCredit = result.StockTransferProperty.AccountCredit;
             result.AccountDebit = result.StockTransferProperty.AccountDebit;
+            result.IsWithVoucher = result.StockTransferProperty.IsWithVoucher;
             getLastCodeNumber(ref result);
             result.TransferItems = new List<StockTransferItemVO>();
 
@@ -176,12 +177,16 @@ namespace Business.Store
             if (stockTransfer.Voucher == null)
             {
                 voucherProptery = voucherPropertiesDAO.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher);
+                // The default entry voucher type is made by the voucher types list (frmVoucherPropertyIndex).
+                if (voucherProptery == null)
+                    throw new BEException("Entry Voucher", BEException.MessageNumber.PropertyIsNull);
 
                 stockTransfer.Voucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.EntryVoucher, voucherProptery);
             }
             stockTransfer.Voucher.Currency = stockTransfer.Currency;
             stockTransfer.Voucher.CurrencyEquivalent = stockTransfer.CurrencyEquivalent;
             stockTransfer.Voucher.Branch = stockTransfer.Branch;
+            stockTransfer.Voucher.VoucherDate = stockTransfer.TransferDate;
             stockTransfer.Voucher.Note = stockTransfer.Note;
             stockTransfer.Voucher.BookNumber = stockTransfer.Voucher.VoucherProperty.BookNumber;
             stockTransfer.Voucher.Document = stockTransfer.Voucher.VoucherProperty.Document;

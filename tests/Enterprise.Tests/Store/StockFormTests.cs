@@ -157,7 +157,7 @@ namespace Enterprise.Tests.Store
         /// it: the stores chosen, the item picked through its item selection, the quantity typed
         /// into the line, then saved. Returns what the driver closed.
         /// </summary>
-        static List<string> transfer(StockTransferPropertyVO property, ItemVO item, StoreVO from, StoreVO to, decimal quantity)
+        static List<string> transfer(StockTransferPropertyVO property, ItemVO item, StoreVO from, StoreVO to, decimal quantity, Action<frmStockTransfer> more = null)
         {
             var driver = new FormDriver().On("frmServerSelect", f =>
             {
@@ -177,6 +177,7 @@ namespace Enterprise.Tests.Store
                 grid.ShowEditor();
                 grid.EditingValue = quantity;
                 grid.CloseEditor();
+                more?.Invoke(form);
                 Click(form, "tsTransfer", "btnSave");
             }, property.Id);
         }
@@ -324,7 +325,8 @@ namespace Enterprise.Tests.Store
             {
                 var grid = Field<GridView>(index, "gvOrderPropertyIndex");
                 Assert.True(grid.RowCount > 0, "no transfer type is listed");
-                property = (StockTransferPropertyVO)grid.GetRow(0);
+                // The default type (another test adds one with a voucher).
+                property = Enumerable.Range(0, grid.RowCount).Select(i => (StockTransferPropertyVO)grid.GetRow(i)).First(o => o.IsDefault == 1);
             });
 
             var closed = transfer(property, box, _main, _shop, 3m);
@@ -355,6 +357,54 @@ namespace Enterprise.Tests.Store
             Assert.Equal(4m, balance(box, _shop));
         }
     
+        [Fact]
+        public void TransferOfATypeWithAVoucherPostsItsTotalToTheTypesAccounts()
+        {
+            ItemVO tin = stockItem("TIN");
+            purchase(tin, 5);
+            var accountFDM = new AccountFDM();
+            AccountVO root = accountFDM.GetBy(AccountVO.NodeTypes.Main, "Ledger").First();
+            AccountVO shopStock = account(accountFDM, root, "Shop stock"), mainStock = account(accountFDM, root, "Main stock");
+
+            // A transfer type added on Stock Transfer Types with its voucher and its two accounts.
+            var picks = new Queue<AccountVO>(new[] { shopStock, mainStock });
+            var driver = new FormDriver().On("frmServerSelect", f =>
+            {
+                var pick = picks.Dequeue();
+                Assert.True(StoreSteps.Focus(Field<GridView>(f, "gvSelect"), o => (o as AccountVO)?.Id == pick.Id), pick.Name + " is not offered");
+                f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+            }).On("frmStockTransferProperty", f =>
+            {
+                Field<TextBox>(f, "tbLocalName").Text = Field<TextBox>(f, "tbEnglishName").Text = "With voucher";
+                Field<CheckBox>(f, "chkIsWithVoucher").Checked = true;
+                foreach (var box in new[] { "stbAccountDebit", "stbAccountCredit" }.SelectMany(o => f.Controls.Find(o, true)))
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.Return) });
+                Click(f, "tsProperty", "btnSave");
+                f.Close();
+            });
+            Assert.Contains(Run<frmStockTransferPropertyIndex>(driver, "frmStockTransferPropertyIndex", index => Click(index, "tsOrderPropertyIndex", "btnAdd")), o => o.Contains("Saved successfully"));
+            Assert.True(picks.Count == 0, "the type screen offers no debit and credit accounts");
+            var property = new StockTransferFDM().GetProbertyBy("").Single(o => o.EnglishName == "With voucher");
+
+            // 4 at 10 moved on 15 January 2023 (the ledger refuses later credits: TeacherVO.SetCredit):
+            // refused with its reason while the company has no entry voucher type, saved once the
+            // voucher types list has made the default types.
+            Action<frmStockTransfer> tenEach = form =>
+            {
+                Field<DevExpress.XtraEditors.DateEdit>(form, "dtTransferDate").DateTime = new DateTime(2023, 1, 15);
+                var grid = Field<GridView>(form, "gvItems");
+                grid.FocusedColumn = grid.Columns["ItemPrice"];
+                grid.ShowEditor();
+                grid.EditingValue = 10m;
+                grid.CloseEditor();
+            };
+            Assert.Contains(transfer(property, tin, _main, _shop, 4m, tenEach), o => o.Contains("Entry Voucher"));
+            Run<AccountsProj.Accounts.frmVoucherPropertyIndex>(new FormDriver(), "frmVoucherPropertyIndex", f => { });
+            Assert.Contains(transfer(property, tin, _main, _shop, 4m, tenEach), o => o.Contains("Saved successfully"));
+            Assert.Equal(new[] { (40m, 0m) }, SalesInvoiceFormTests.Ledger(shopStock).Select(o => (o.LocalDebit, o.LocalCredit)));
+            Assert.Equal(new[] { (0m, 40m) }, SalesInvoiceFormTests.Ledger(mainStock).Select(o => (o.LocalDebit, o.LocalCredit)));
+        }
+
         [Fact]
         public void ItemMovementShowsTheItemUnitAndStoreNames()
         {
