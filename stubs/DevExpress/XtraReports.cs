@@ -66,16 +66,32 @@ namespace DevExpress.XtraPrinting
             foreach (var r in table) sb.Append("<tr>").Append(string.Concat(r.Select(c => "<td>" + System.Net.WebUtility.HtmlEncode(c ?? "") + "</td>"))).Append("</tr>");
             File.WriteAllText(path, sb.Append("</table></body></html>").ToString(), Encoding.UTF8);
         }
-        /// <summary>Rows of a data source as text, one column per field.</summary>
+        /// <summary>Rows of a data source as text, one column per field (collections are not fields).</summary>
         public static List<string[]> FromData(object dataSource, string dataMember)
         {
             var table = new List<string[]>();
             IList list = DataSourceRows.GetList(dataSource, dataMember);
             if (list == null) return table;
-            var props = ListBindingHelper.GetListItemProperties(list).Cast<PropertyDescriptor>().Where(p => !typeof(IList).IsAssignableFrom(p.PropertyType) || p.PropertyType == typeof(string)).ToList();
+            var props = ListBindingHelper.GetListItemProperties(list).Cast<PropertyDescriptor>().Where(p => !typeof(IEnumerable).IsAssignableFrom(p.PropertyType) || p.PropertyType == typeof(string)).ToList();
             table.Add(props.Select(p => p.DisplayName).ToArray());
-            foreach (object row in list) table.Add(props.Select(p => Convert.ToString(p.GetValue(row))).ToArray());
+            foreach (object row in list) table.Add(props.Select(p => Text(p, row)).ToArray());
             return table;
+        }
+        /// <summary>
+        /// A field as a layout shows it, loading nothing: a reference not loaded yet (an NHibernate proxy)
+        /// and a field whose reading throws are blank.
+        /// </summary>
+        static string Text(PropertyDescriptor field, object row)
+        {
+            try
+            {
+                object value = field.GetValue(row);
+                Type proxy = value?.GetType().GetInterface("NHibernate.Proxy.INHibernateProxy");
+                object initializer = proxy?.GetProperty("HibernateLazyInitializer").GetValue(value);
+                if (initializer != null && (bool)initializer.GetType().GetInterface("NHibernate.Proxy.ILazyInitializer").GetProperty("IsUninitialized").GetValue(initializer)) return "";
+                return Convert.ToString(value);
+            }
+            catch (Exception) { return ""; }
         }
     }
 

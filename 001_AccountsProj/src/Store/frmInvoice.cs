@@ -190,7 +190,6 @@ namespace AccountsProj.Store
                 
                 AppInvoiceHelper.gridViewInvoiceAddNewRow(ref gridViewInvoice);
                 beginEdit_Contracting();
-                checkInvoiceOnHold();
                 setStatusBar();
 
                 loadLinks();
@@ -214,6 +213,7 @@ namespace AccountsProj.Store
 
                 orderControlsDisEnabled();
                 ucInvoiceCondition.ConditionRefreshData(_invoice.Conditions);
+                checkInvoiceOnHold();
 
                 // Not reached if any step above throws. The exception is shown, and _isLoading
                 // stays true, so endEdit_Contracting keeps returning early for this form.
@@ -582,7 +582,9 @@ namespace AccountsProj.Store
 
         #region helper
         /// <summary>
-        /// Runs after the grid is bound and before the status bar is set. A saved invoice that
+        /// Runs last in BeginEdit: the claim's update flushes the shared session (the grid's blank
+        /// new line fails it, and the session is closed), so the invoice's lazy references (its user
+        /// on the status bar, its conditions) are read before it. A saved invoice that
         /// nobody holds is claimed for this user. One held by another user opens read-only with the
         /// holder named in the title. A new invoice, or one already held, keeps the invoice
         /// property name as its title.

@@ -185,11 +185,21 @@ namespace Enterprise.Tests.Store
                     Field<ToolStrip>(invoice, "tsInvoice").Items["btnSave"].PerformClick();
                     WaitFor(() => !Field<bool>(invoice, "_requestIsSent") && driver.Closed.Count > 0);
                     invoice.Close();
+                    // After a new start (a new session factory) the order's invoice prints to the preview.
+                    var connection = Connection.CurrentConnection;
+                    Connection.SessionDiscounect(true);
+                    new Connection().SessionConnect_Login(connection);
+                    new frmRunForm().ShowForm("frmInvoice", host, invoiceType.Id);
+                    invoice = Application.OpenForms.OfType<frmInvoice>().Last();
+                    WaitFor(() => invoice._invoice != null && !Field<bool>(invoice, "cbTypeSkip"));
+                    SalesInvoiceFormTests.PrintA4(invoice, driver);
+                    invoice.Close();
                 }
                 finally { host.Close(); }
             }, 60);
             host.Dispose();
             Assert.Contains(driver.Closed, o => o.Contains("Saved successfully"));
+            Assert.DoesNotContain(driver.Closed, o => o.IndexOf("no session", StringComparison.OrdinalIgnoreCase) >= 0);
             var saved = new OrderDAO().GetOrderById(order.Id);
             Assert.Equal("Walk-in", saved.ClientName);
             Assert.Equal(_local.Id, saved.Currency.Id);

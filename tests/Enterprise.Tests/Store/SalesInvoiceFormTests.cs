@@ -132,8 +132,9 @@ namespace Enterprise.Tests.Store
         /// Opens frmInvoice for the property as frmRunForm does, chooses the type (a credit sale's
         /// customer, or the debit account, picked from its list), types the lines (item code,
         /// quantity), reads the footer (gross, tax, net), clicks Save; returns what the driver closed.
+        /// With print, the saved invoice is printed (PrintA4).
         /// </summary>
-        internal static List<string> Save(InvoicePropertiesVO property, (string code, decimal quantity)[] lines, decimal[] footer = null, InvoiceVO.InvoiceTypes? type = null, AppBaseEntity pick = null)
+        internal static List<string> Save(InvoicePropertiesVO property, (string code, decimal quantity)[] lines, decimal[] footer = null, InvoiceVO.InvoiceTypes? type = null, AppBaseEntity pick = null, bool print = false)
         {
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
             var driver = new FormDriver().KeepOpen("frmInvoice");
@@ -175,11 +176,51 @@ namespace Enterprise.Tests.Store
                         Assert.Equal(footer, new[] { Number(invoice, "tbInvoiceTotalGross"), Number(invoice, "tbInvoiceTaxTotal"), Number(invoice, "tbInvoiceTotalNet") });
                     Field<ToolStrip>(invoice, "tsInvoice").Items["btnSave"].PerformClick();
                     WaitFor(() => !Field<bool>(invoice, "_requestIsSent") && driver.Closed.Count > 0);
+                    if (print)
+                        PrintA4(invoice, driver);
                 }
                 finally { invoice.Close(); host.Close(); }
             });
             host.Dispose();
             return driver.Closed;
+        }
+
+        /// <summary>
+        /// The saved invoice brought back with Last (a save leaves the form on a new one) and printed
+        /// with its Print: on the print dialog a template "A4" is named, designed and saved the first
+        /// time, then printed; waits for the preview.
+        /// </summary>
+        internal static void PrintA4(frmInvoice invoice, FormDriver driver)
+        {
+            bool printed = false;
+            driver.On("XRDesignForm", designer =>
+            {
+                designer.Controls.OfType<ToolStrip>().Single().Items["btnSave"].PerformClick();
+                designer.Close();
+            }).On("frmPrintDialog", dialog =>
+            {
+                var grid = Field<GridView>(dialog, "gvPrintDialog");
+                // The saved "A4", or else the blank last row named so.
+                var saved = Enumerable.Range(0, grid.RowCount).Where(i => ((ReportVO)grid.GetRow(i)).LocalName == "A4").ToList();
+                grid.FocusedRowHandle = saved.Count > 0 ? saved[0] : grid.RowCount - 1;
+                if (saved.Count == 0)
+                {
+                    grid.FocusedColumn = grid.Columns["LocalName"];
+                    grid.ShowEditor();
+                    grid.EditingValue = "A4";
+                    grid.CloseEditor();
+                    FormDriver.Click(dialog, "tsPrintDialog", "btnDesign");
+                    FormDriver.Click(dialog, "tsPrintDialog", "btnSave");
+                }
+                FormDriver.Click(dialog, "tsPrintDialog", "btnPrint");
+                dialog.Close();
+                printed = true;
+            });
+            System.IO.Directory.CreateDirectory(Application.StartupPath + "/Reports");
+            Field<ToolStrip>(invoice, "tsInvoice").Items["btnLast"].PerformClick();
+            WaitFor(() => invoice._invoice?.Id != Guid.Empty);
+            Field<ToolStrip>(invoice, "tsInvoice").Items["btnPrint"].PerformClick();
+            WaitFor(() => printed && driver.Closed.Any(o => o.Contains("_A4")));
         }
 
         static decimal Balance(ItemVO item)
@@ -290,9 +331,12 @@ namespace Enterprise.Tests.Store
             {
                 var grid = Field<GridView>(dialog, "gvPrintDialog");
                 dialogs++;
-                if (grid.RowCount == 1)
+                // The saved "Receipt", or else the blank last row (other tests' templates may be listed).
+                var saved = Enumerable.Range(0, grid.RowCount).Where(i => ((ReportVO)grid.GetRow(i)).LocalName == "Receipt").ToList();
+                int receipt = saved.Count > 0 ? saved[0] : grid.RowCount - 1;
+                if (saved.Count == 0)
                 {
-                    grid.FocusedRowHandle = 0;
+                    grid.FocusedRowHandle = receipt;
                     grid.FocusedColumn = grid.Columns["LocalName"];
                     grid.ShowEditor();
                     grid.EditingValue = "Receipt";
@@ -302,7 +346,7 @@ namespace Enterprise.Tests.Store
                 }
                 // The rows handed to the template carry the invoice's tax QR (InvoiceVO.SaudiQR).
                 qr = qr ?? ((IList<InvoiceItemVO>)global::AppServer.BaseForm.AppFormBase.currentObj)[0].Invoice.SaudiQR;
-                grid.FocusedRowHandle = 0;
+                grid.FocusedRowHandle = receipt;
                 dialog.GetType().GetMethod("gvPrintDialog_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { grid, EventArgs.Empty });
                 dialog.Close();
             });
@@ -332,6 +376,49 @@ namespace Enterprise.Tests.Store
             var template = RepositoryBase.Session.Query<ReportVO>().Where(o => o.FormID == form).ToList().Single(o => o.LocalName == "Receipt");
             Assert.True(System.IO.File.Exists(template.ReportPath), template.ReportPath);
             Assert.Contains("Sample Trading", Encoding.UTF8.GetString(Convert.FromBase64String(qr)));
+        }
+
+        /// <summary>A credit sale to a customer, printed with its Print on template "A4": the preview opens, no alert.</summary>
+        [Fact]
+        public void CreditSalePrintsToThePreview()
+        {
+            item("CAP");
+            var customer = Accounting.AccountingFormTests.NewCustomer("Salim", 10002);
+            var closed = Save(property("CRD", InvoiceVO.Kinds.Sale), new[] { ("CAP", 1m) }, type: InvoiceVO.InvoiceTypes.Credit, pick: customer, print: true);
+            Assert.Contains(closed, o => o.Contains("Saved successfully"));
+            Assert.DoesNotContain(closed, o => o.IndexOf("no session", StringComparison.OrdinalIgnoreCase) >= 0);
+        }
+
+        /// <summary>
+        /// After a new start (a new session factory) on a company with a saved sale, the Sales
+        /// Invoice brought to the sale with Last shows it with no alert.
+        /// </summary>
+        [Fact]
+        public void SavedSaleIsShownAfterANewStartWithNoAlert()
+        {
+            item("TEA");
+            var sale = property("RST", InvoiceVO.Kinds.Sale);
+            Assert.Contains(Save(sale, new[] { ("TEA", 1m) }), o => o.Contains("Saved successfully"));
+            var connection = Connection.CurrentConnection;
+            Connection.SessionDiscounect(true);
+            new Connection().SessionConnect_Login(connection);
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            var driver = new FormDriver().KeepOpen("frmInvoice").Run(host, () =>
+            {
+                new frmRunForm().ShowForm("frmInvoice", host, sale.Id);
+                var invoice = Application.OpenForms.OfType<frmInvoice>().Last();
+                try
+                {
+                    // Shown (its InvoiceLoad builds the voucher grid) and loaded.
+                    WaitFor(() => Field<GridView>(invoice, "gvInvoiceVoucher").Columns.Count > 0 && !Field<bool>(invoice, "cbTypeSkip"));
+                    Field<ToolStrip>(invoice, "tsInvoice").Items["btnLast"].PerformClick();
+                    // Loaded to the end, the status bar naming the user who saved it.
+                    WaitFor(() => !Field<bool>(invoice, "_isLoading") && Field<ToolStripItem>(invoice, "slUser").Text.Contains("Seller"));
+                }
+                finally { invoice.Close(); host.Close(); }
+            });
+            host.Dispose();
+            Assert.DoesNotContain(driver.Closed, o => o.IndexOf("no session", StringComparison.OrdinalIgnoreCase) >= 0);
         }
 
         [Fact]
