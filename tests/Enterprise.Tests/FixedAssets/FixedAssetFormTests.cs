@@ -30,8 +30,8 @@ namespace Enterprise.Tests.FixedAssets
     /// depreciates the truck for 73 days and saves the depreciation with its voucher once the voucher
     /// types list has made the default entry voucher type (refused with its reason before); the asset
     /// of no cost is refused its depreciation in frmFixedAsset. On the same fresh company, a purchase
-    /// saved before Settings > Invoices ever was, and purchases made after the purchase type was saved
-    /// on Invoice Types in the same run (at the currency's rate).
+    /// saved before Settings > Invoices ever was, made after the purchase type was saved on Invoice
+    /// Types in the same run (at the currency's rate), and a second purchase of the item in stock.
     /// </summary>
     public class FixedAssetFormTests : IClassFixture<TestDatabase>
     {
@@ -204,7 +204,8 @@ namespace Enterprise.Tests.FixedAssets
         public void PurchaseSavedBeforeTheInvoiceSettingsEverWere()
         {
             // Settings > Invoices never saved: the default purchase type given its store and
-            // accounts on Invoice Types, a purchase of 3 flour at 20 typed into the invoice screen.
+            // accounts on Invoice Types, then in the same run a purchase of 3 flour at 20 typed into
+            // the invoice screen and a second one of the flour in stock, both at the currency's rate.
             var accounts = new AccountFDM();
             AccountVO root = Account(accounts, null, "Trade");
             AccountVO purchases = Account(accounts, root, "Purchases"), cash = Account(accounts, root, "Cash");
@@ -217,29 +218,10 @@ namespace Enterprise.Tests.FixedAssets
             new StoreDAO().Persist(flour);
             var purchase = StoreSteps.EditType(o => o.InvoiceKind == InvoiceVO.Kinds.Purchase, StoreSteps.Store(store), ("stbAccountClient", purchases), ("stbAccountCompany", cash));
             Assert.Contains(SalesInvoiceFormTests.Save(purchase, new[] { ("FLOUR", 3m) }), o => o.Contains("Saved successfully"));
-        }
-
-        [Fact]
-        public void PurchaseAfterItsTypeIsSavedTakesTheCurrencysRate()
-        {
-            // Invoice Types > Edit the purchase type > Save, then in the same run a purchase of 3
-            // rice at 20 and a second one of the rice in stock.
-            var accounts = new AccountFDM();
-            AccountVO root = Account(accounts, null, "Goods");
-            AccountVO bought = Account(accounts, root, "Bought"), till = Account(accounts, root, "Till");
-            var store = new StoreVO { Code = "2", Number = 2, LocalName = "Shed", EnglishName = "Shed", Kind = StoreVO.Kinds.Store, Type = StoreVO.NodeTypes.Sub };
-            var unit = new ItemAttributeVO { Code = 2, LocalName = "Bag", EnglishName = "Bag", Kind = ItemAttributeVO.Kinds.Unit };
-            var rice = new ItemVO { Code = "RICE", Number = "RICE", LocalName = "Rice", EnglishName = "Rice", PurchasePrice = 20 };
-            rice.Units.Add(new ItemUnitVO { Item = rice, Unit = unit, ConversionRate = 1, PurchasePrice = 20 });
-            new StoreDAO().Persist(store);
-            new StoreDAO().Persist(unit);
-            new StoreDAO().Persist(rice);
-            var purchase = StoreSteps.EditType(o => o.InvoiceKind == InvoiceVO.Kinds.Purchase, StoreSteps.Store(store), ("stbAccountClient", bought), ("stbAccountCompany", till));
-            Assert.Contains(SalesInvoiceFormTests.Save(purchase, new[] { ("RICE", 3m) }), o => o.Contains("Saved successfully"));
-            Assert.Contains(SalesInvoiceFormTests.Save(purchase, new[] { ("RICE", 3m) }), o => o.Contains("Saved successfully"));
+            Assert.Contains(SalesInvoiceFormTests.Save(purchase, new[] { ("FLOUR", 3m) }), o => o.Contains("Saved successfully"));
             RepositoryBase.SessionClear();
-            Assert.Equal(new[] { 1m, 1m }, RepositoryBase.Session.Query<InvoiceItemVO>().Where(o => o.Item.Id == rice.Id).Select(o => o.Invoice.CurrencyEquivalent).ToList());
-            Assert.Equal(20m, RepositoryBase.Session.Get<ItemVO>(rice.Id).LastEntryPrice);
+            Assert.Equal(new[] { 1m, 1m }, RepositoryBase.Session.Query<InvoiceItemVO>().Where(o => o.Item.Id == flour.Id).Select(o => o.Invoice.CurrencyEquivalent).ToList());
+            Assert.Equal(20m, RepositoryBase.Session.Get<ItemVO>(flour.Id).LastEntryPrice);
         }
     }
 }

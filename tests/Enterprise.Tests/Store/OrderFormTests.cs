@@ -186,9 +186,7 @@ namespace Enterprise.Tests.Store
                     WaitFor(() => !Field<bool>(invoice, "_requestIsSent") && driver.Closed.Count > 0);
                     invoice.Close();
                     // After a new start (a new session factory) the order's invoice prints to the preview.
-                    var connection = Connection.CurrentConnection;
-                    Connection.SessionDiscounect(true);
-                    new Connection().SessionConnect_Login(connection);
+                    SalesInvoiceFormTests.NewStart();
                     new frmRunForm().ShowForm("frmInvoice", host, invoiceType.Id);
                     invoice = Application.OpenForms.OfType<frmInvoice>().Last();
                     WaitFor(() => invoice._invoice != null && !Field<bool>(invoice, "cbTypeSkip"));

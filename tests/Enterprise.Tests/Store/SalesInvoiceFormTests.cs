@@ -199,19 +199,7 @@ namespace Enterprise.Tests.Store
                 designer.Close();
             }).On("frmPrintDialog", dialog =>
             {
-                var grid = Field<GridView>(dialog, "gvPrintDialog");
-                // The saved "A4", or else the blank last row named so.
-                var saved = Enumerable.Range(0, grid.RowCount).Where(i => ((ReportVO)grid.GetRow(i)).LocalName == "A4").ToList();
-                grid.FocusedRowHandle = saved.Count > 0 ? saved[0] : grid.RowCount - 1;
-                if (saved.Count == 0)
-                {
-                    grid.FocusedColumn = grid.Columns["LocalName"];
-                    grid.ShowEditor();
-                    grid.EditingValue = "A4";
-                    grid.CloseEditor();
-                    FormDriver.Click(dialog, "tsPrintDialog", "btnDesign");
-                    FormDriver.Click(dialog, "tsPrintDialog", "btnSave");
-                }
+                Template(dialog, "A4");
                 FormDriver.Click(dialog, "tsPrintDialog", "btnPrint");
                 dialog.Close();
                 printed = true;
@@ -221,6 +209,36 @@ namespace Enterprise.Tests.Store
             WaitFor(() => invoice._invoice?.Id != Guid.Empty);
             Field<ToolStrip>(invoice, "tsInvoice").Items["btnPrint"].PerformClick();
             WaitFor(() => printed && driver.Closed.Any(o => o.Contains("_A4")));
+        }
+
+        /// <summary>
+        /// The print dialog's template named so, or else its blank last row (other tests' templates
+        /// may be listed) named so, designed and saved; focuses its row and returns it.
+        /// </summary>
+        static int Template(Form dialog, string name)
+        {
+            var grid = Field<GridView>(dialog, "gvPrintDialog");
+            var saved = Enumerable.Range(0, grid.RowCount).Where(i => ((ReportVO)grid.GetRow(i)).LocalName == name).ToList();
+            int row = saved.Count > 0 ? saved[0] : grid.RowCount - 1;
+            grid.FocusedRowHandle = row;
+            if (saved.Count == 0)
+            {
+                grid.FocusedColumn = grid.Columns["LocalName"];
+                grid.ShowEditor();
+                grid.EditingValue = name;
+                grid.CloseEditor();
+                FormDriver.Click(dialog, "tsPrintDialog", "btnDesign");
+                FormDriver.Click(dialog, "tsPrintDialog", "btnSave");
+            }
+            return row;
+        }
+
+        /// <summary>A new start of the program on the same company: a new session factory, the user logged in again.</summary>
+        internal static void NewStart()
+        {
+            var connection = Connection.CurrentConnection;
+            Connection.SessionDiscounect(true);
+            new Connection().SessionConnect_Login(connection);
         }
 
         static decimal Balance(ItemVO item)
@@ -331,19 +349,7 @@ namespace Enterprise.Tests.Store
             {
                 var grid = Field<GridView>(dialog, "gvPrintDialog");
                 dialogs++;
-                // The saved "Receipt", or else the blank last row (other tests' templates may be listed).
-                var saved = Enumerable.Range(0, grid.RowCount).Where(i => ((ReportVO)grid.GetRow(i)).LocalName == "Receipt").ToList();
-                int receipt = saved.Count > 0 ? saved[0] : grid.RowCount - 1;
-                if (saved.Count == 0)
-                {
-                    grid.FocusedRowHandle = receipt;
-                    grid.FocusedColumn = grid.Columns["LocalName"];
-                    grid.ShowEditor();
-                    grid.EditingValue = "Receipt";
-                    grid.CloseEditor();
-                    FormDriver.Click(dialog, "tsPrintDialog", "btnDesign");
-                    FormDriver.Click(dialog, "tsPrintDialog", "btnSave");
-                }
+                int receipt = Template(dialog, "Receipt");
                 // The rows handed to the template carry the invoice's tax QR (InvoiceVO.SaudiQR).
                 qr = qr ?? ((IList<InvoiceItemVO>)global::AppServer.BaseForm.AppFormBase.currentObj)[0].Invoice.SaudiQR;
                 grid.FocusedRowHandle = receipt;
@@ -399,9 +405,7 @@ namespace Enterprise.Tests.Store
             item("TEA");
             var sale = property("RST", InvoiceVO.Kinds.Sale);
             Assert.Contains(Save(sale, new[] { ("TEA", 1m) }), o => o.Contains("Saved successfully"));
-            var connection = Connection.CurrentConnection;
-            Connection.SessionDiscounect(true);
-            new Connection().SessionConnect_Login(connection);
+            NewStart();
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
             var driver = new FormDriver().KeepOpen("frmInvoice").Run(host, () =>
             {
