@@ -324,6 +324,8 @@ namespace AppMain.Commons
                     ShowReportIndex<AccountsProj.Store.Reports.frmItemMovementSummary>();
                     break;
                 case "frmItemBalance":
+                    // From the menu no item is handed over: every item's balance is shown.
+                    AppHelper.ObjectList = null;
                     ShowReportIndex<AccountsProj.Store.Reports.frmItemBalance>();
                     break;
 

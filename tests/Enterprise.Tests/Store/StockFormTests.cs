@@ -443,6 +443,14 @@ namespace Enterprise.Tests.Store
                 Wait(1000);
             });
             Assert.Equal(new[] { "VASE", "Piece", "Main" }, shown);
+            // JUG picked in a selection list, then Item Balance from the menu: every item.
+            ItemVO jug = stockItem("JUG");
+            purchase(jug, 3);
+            transfer(new StockTransferFDM().GetProbertyBy("")[0], jug, _main, _shop, 1m);
+            Run<AccountsProj.Store.Reports.frmItemBalance>(new FormDriver(), "frmItemBalance", report =>
+                shown = Field<System.Collections.IList>(report, "_list").Cast<InvoiceItemMovementVO>().Select(o => o.Item.Code).ToArray());
+            Assert.Contains("VASE", shown);
+            Assert.Contains("JUG", shown);
         }
 
         [Fact]
