@@ -107,7 +107,7 @@ namespace AccountsProj.PointOfSale
                 {
                     return frm.isPaid;
                 }
-                invoice.Type = InvoiceVO.InvoiceTypes.Multi;
+                invoice.Type = InvoiceVO.InvoiceTypes.MultiPayment;
                 if (AppHelper.CurrentUser.CashSale != null)
                 {
                     invoice.AccountDebit = AppHelper.CurrentUser.CashSale;

@@ -175,7 +175,8 @@ namespace Business.Store
                     invoice.Type == InvoiceVO.InvoiceTypes.Right_Discount ||
                     invoice.Type == InvoiceVO.InvoiceTypes.Normal_Receipt ||
                     invoice.Type == InvoiceVO.InvoiceTypes.Touristic_Fees ||
-                    invoice.Type == InvoiceVO.InvoiceTypes.Return_Additional_Cost)
+                    invoice.Type == InvoiceVO.InvoiceTypes.Return_Additional_Cost ||
+                    invoice.Type == InvoiceVO.InvoiceTypes.MultiPayment)
                 {
                     Teacherset2Debit(invoice);
                     if (invoiceSettings.InventorySystem == InvoiceSettingsVO.InventorySystems.Perpetual)

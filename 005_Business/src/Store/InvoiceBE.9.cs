@@ -95,10 +95,10 @@ namespace Business.Store
             invoice.Voucher.VoucherItems.Add(voucherChild);
 
             #region exchange payment
-            // An exchange payment splits the debit side by tender: cash kept (taken minus change),
+            // A multi payment splits the debit side by tender: cash kept (taken minus change),
             // card, customer credit, and loyalty points when present. For example, 100 taken with
             // 20 change gives an 80 cash debit.
-            if (invoice.Type == InvoiceVO.InvoiceTypes.ExchangePayment)
+            if (invoice.Type == InvoiceVO.InvoiceTypes.MultiPayment)
             {
                 voucherItem = new VoucherItemVO();
                 voucherItem.Account = invoice.AccountDebit;

@@ -23,7 +23,8 @@ namespace Enterprise.Tests.PointOfSale
     /// frmCashUpProperties / frmCashUpProperty and the sale cashed up through frmCashUp by a cashier
     /// of a branch; a card
     /// payment (frmCreditCardPayment) that the VeriFone stand-in declines leaves the sale unsaved;
-    /// a sale paid by card by hand posts to the type's card account.
+    /// a sale paid by card by hand posts to the type's card account; a multi payment sale
+    /// (frmMultiPayment) posts its cash and card parts to their accounts.
     /// </summary>
     public class PointOfSaleFormTests : IClassFixture<TestDatabase>
     {
@@ -295,6 +296,58 @@ namespace Enterprise.Tests.PointOfSale
                 });
             Assert.Equal(new[] { (9m, 0m) }, Enterprise.Tests.Store.SalesInvoiceFormTests.Ledger(card).Select(o => (o.LocalDebit, o.LocalCredit)));
             Assert.Contains(Enterprise.Tests.Store.SalesInvoiceFormTests.Ledger(_sales), o => o.LocalCredit == 9m);
+        }
+
+        /// <summary>
+        /// Multi Payment - F4 by a second cashier (its sale kept out of the other tests' cash up), a
+        /// customer picked, cash 20 and card 8 (no bank): Dr the cashier's cash sale account 20, Dr
+        /// the card account 8, Cr Sales 28.
+        /// </summary>
+        [Fact]
+        public void MultiPaymentSalePostsCashAndCardToTheirAccounts()
+        {
+            item("RICE", 10);
+            item("SUGAR", 8);
+            var customer = Accounting.AccountingFormTests.NewCustomer("Walk-in", 10009);
+            var accountFDM = new AccountFDM();
+            var root = accountFDM.GetBy(AccountVO.NodeTypes.Main, "Assets").First();
+            AccountVO counter = account(accountFDM, root, "Counter"), visa = account(accountFDM, root, "Visa"), income = account(accountFDM, root, "Grocery Income");
+            var property = Enterprise.Tests.Store.StoreSteps.EditType(o => o.IsPointOfSale && !o.IsTouchScreen && o.IsDefault == 1, Enterprise.Tests.Store.StoreSteps.Store(_store),
+                ("stbAccountClient", _cash), ("stbAccountCompany", income), ("stbAccountCreditCard", visa));
+            var second = new UserVO { LocalName = "كاشير 2", EnglishName = "Cashier 2", UserName = "cashier2", Password = "1", UserType = UserVO.UserTypes.Admin, CashSale = counter, Branch = _cashier.Branch };
+            new UserDAO().Persist(second);
+            AppBaseEntity.UserCurrentStatic = second;
+            List<string> seen;
+            try
+            {
+                seen = Drive<frmPointOfSale>(new FormDriver().On("frmAccountingShow", f =>
+                    {
+                        Pump(() => Enterprise.Tests.Store.StoreSteps.Focus(Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvSelect"), o => ((CustomerSupplierVO)o).Id == customer.Id));
+                        Invoke(f, "SelectedItem");
+                    }).On("frmMultiPayment", f =>
+                    {
+                        Field<TextBox>(f, "tbCustomerCashPaid").Text = "20";
+                        Field<TextBox>(f, "tbCardAmount").Text = "8";
+                        Invoke(f, "btnPay_Click", null, EventArgs.Empty);
+                    }),
+                    () => new frmPointOfSale().ShowForm(new InvoicePropertiesDAO().GetBy(property.Id)),
+                    pos =>
+                    {
+                        Field<WinControls.WinDateTime>(pos, "dtInvoiceDate").Value = new DateTime(2023, 1, 21);
+                        foreach (var code in new[] { "RICE", "RICE", "SUGAR" })
+                        {
+                            Field<DevExpress.XtraEditors.SearchControl>(pos, "searchControl").Text = code;
+                            Invoke(pos, "searchControl_KeyDown", pos, new KeyEventArgs(Keys.Return));
+                        }
+                        Assert.Equal(28m, decimal.Parse(Field<Control>(pos, "tbTotal").Text));
+                        Invoke(pos, "btnMultiPayment_ElementClick", pos, null);
+                    });
+            }
+            finally { AppBaseEntity.UserCurrentStatic = _cashier; }
+            Assert.Contains(seen, o => o.Contains("Saved successfully"));
+            Assert.Equal(new[] { (20m, 0m) }, Enterprise.Tests.Store.SalesInvoiceFormTests.Ledger(counter).Select(o => (o.LocalDebit, o.LocalCredit)));
+            Assert.Equal(new[] { (8m, 0m) }, Enterprise.Tests.Store.SalesInvoiceFormTests.Ledger(visa).Select(o => (o.LocalDebit, o.LocalCredit)));
+            Assert.Equal(new[] { (0m, 28m) }, Enterprise.Tests.Store.SalesInvoiceFormTests.Ledger(income).Select(o => (o.LocalDebit, o.LocalCredit)));
         }
     }
 }

@@ -672,7 +672,6 @@ namespace Data.VO.Store
             CreditPayment = 22,
             CreditReceipt = 23,
             CrossReceipt = 24,
-            ExchangePayment = 25,
             Damage = 26,
             ItemOpeningBalance = 27,
             STOCK_ADJUSTMENT = 28,
@@ -735,8 +734,6 @@ namespace Data.VO.Store
             Return_Additional_Cost = DeliveryNote,
             [DescriptionResourceKey("InvoiceVO_Kinds_GoodsReceiptNote")]
             Normal_Receipt = GoodsReceiptNote,
-            [DescriptionResourceKey("InvoiceVO_InvoiceTypes_MultiPayment")]
-            Multi = MultiPayment,
             [DescriptionResourceKey("InvoiceVO_InvoiceTypes_MultiPayment")]
             MultiCardCashInvoice = MultiPayment
         }
