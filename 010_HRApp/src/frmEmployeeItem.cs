@@ -910,9 +910,8 @@ namespace HRApp
                 AppHelper.ShowMessage(this, msg);
 
                 // After a new employee is saved, the form opens the stored employee as Edit does
-                // (found by its number: Merge leaves the passed object without an Id), so its
-                // documents can be added in this window. AppHelper.Id is cleared so no other form
-                // picks up a stale id.
+                // (found by its number), so its documents can be added in this window. AppHelper.Id
+                // is cleared so no other form picks up a stale id.
                 if (eNew)
                 {
                     AppHelper.Id = Guid.Empty;

@@ -27,7 +27,6 @@ using Data.VO.Maintenance;
 using Data.VO.RealEstate;
 using Data.VO.Store;
 using SettingsProperties = Data.VO.Settings.VoucherSettingsVO;
-using NHListener = Data.DAO.Commons.NHListener;
 
 #endregion
 
@@ -382,9 +381,6 @@ namespace Business.Accounts
                 if (voucher.VoucherKind != VoucherVO.VoucherKinds.ScheduleVoucher && voucher.VoucherKind != VoucherVO.VoucherKinds.Recurring && voucher.VoucherKind != VoucherVO.VoucherKinds.PostDatedCheque)
                 {
                     loggMessage = _daoVoucher.Merge(voucher);
-                    // Merge does not set the Id of a new voucher, so it is read from the audit
-                    // listener.
-                    if (voucher.Id == Guid.Empty) voucher.Id = NHListener.AuditableListener.entityId;
                 }
             }
 

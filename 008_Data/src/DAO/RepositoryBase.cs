@@ -181,14 +181,14 @@ namespace Data.DAO
 
         /// <summary>
         /// Copies the entity's state onto the persistent instance (saving a new one when its id is
-        /// empty); the passed object stays detached.
+        /// empty); the passed object stays detached and takes the stored instance's id.
         /// </summary>
         public string Merge(EntityBase entity)
         {
             stampUserEdited(entity);
             return RunInTransaction(session =>
             {
-                session.Merge(entity);
+                entity.Id = ((EntityBase)session.Merge(entity)).Id;
                 return SavedMessage(entity);
             });
         }
@@ -223,7 +223,7 @@ namespace Data.DAO
                 StringBuilder message = new StringBuilder();
                 foreach (EntityBase entity in list)
                 {
-                    session.Merge(entity);
+                    entity.Id = ((EntityBase)session.Merge(entity)).Id;
                     message.AppendLine(SavedMessage(entity));
                 }
                 return message.ToString();

@@ -93,11 +93,12 @@ namespace Business.Store.Manufacturing
                 // Rethrowing with "throw ex" resets the stack trace to this line.
                 throw ex;
             }
+            bool isNew = manufacturingInvoice.Id == Guid.Empty;
             result = _dao.Merge(manufacturingInvoice);
 
             // Only for a new record, the sale voucher gets fresh code and number values after the
             // merge.
-            if (manufacturingInvoice.Id == Guid.Empty)
+            if (isNew)
             {
                 if (manufacturingInvoice.SaleInvoice.Voucher!=null)
                 {
