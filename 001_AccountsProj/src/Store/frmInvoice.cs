@@ -582,9 +582,8 @@ namespace AccountsProj.Store
 
         #region helper
         /// <summary>
-        /// Runs last in BeginEdit: the claim's update flushes the shared session (the grid's blank
-        /// new line fails it, and the session is closed), so the invoice's lazy references (its user
-        /// on the status bar, its conditions) are read before it. A saved invoice that
+        /// Runs last in BeginEdit: the claim leaves the invoice in the session it was loaded in and
+        /// goes on in a new shared session (ObjectStateDAO). A saved invoice that
         /// nobody holds is claimed for this user. One held by another user opens read-only with the
         /// holder named in the title. A new invoice, or one already held, keeps the invoice
         /// property name as its title.

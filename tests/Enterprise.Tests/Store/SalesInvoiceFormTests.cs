@@ -425,6 +425,69 @@ namespace Enterprise.Tests.Store
             Assert.DoesNotContain(driver.Closed, o => o.IndexOf("no session", StringComparison.OrdinalIgnoreCase) >= 0);
         }
 
+        /// <summary>The Sales Invoice opened for the type and brought to its last sale with Last, loaded to the end.</summary>
+        static frmInvoice OpenLast(Form host, InvoicePropertiesVO property)
+        {
+            new frmRunForm().ShowForm("frmInvoice", host, property.Id);
+            var invoice = Application.OpenForms.OfType<frmInvoice>().Last();
+            WaitFor(() => Field<GridView>(invoice, "gvInvoiceVoucher").Columns.Count > 0 && !Field<bool>(invoice, "cbTypeSkip"));
+            Field<ToolStrip>(invoice, "tsInvoice").Items["btnLast"].PerformClick();
+            WaitFor(() => invoice._invoice.Id != Guid.Empty && !Field<bool>(invoice, "_isLoading"));
+            return invoice;
+        }
+
+        /// <summary>
+        /// Two users in two starts on one company: a saved sale opened by the seller is stored on hold
+        /// with the seller as its holder; a clerk (added on the Users screen) opening it is told who holds
+        /// it and gets it read-only; once the seller closes it the clerk opens it for editing.
+        /// </summary>
+        [Fact]
+        public void SavedSaleIsHeldByTheUserWhoOpenedItTillItsScreenCloses()
+        {
+            item("HLD");
+            var sale = property("HLD", InvoiceVO.Kinds.Sale);
+            Assert.Contains(Save(sale, new[] { ("HLD", 1m) }), o => o.Contains("Saved successfully"));
+            var seller = AppBaseEntity.UserCurrentStatic;
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            var driver = new FormDriver().KeepOpen("frmInvoice").KeepOpen("frmUsersIndex").On("frmUserItem", f =>
+            {
+                foreach (var box in new[] { "tbUserName", "tbPassword", "tbLocalName", "tbEnglishName" })
+                    FormDriver.Find<TextBox>(f, box).Text = "clerk";
+                Field<WinComboBox>(f, "cbUserType").SelectedValue = UserVO.UserTypes.Supervisor;
+                FormDriver.Click(f, "tsUserItem", "btnSave");
+            });
+            driver.Run(host, () =>
+            {
+                try
+                {
+                    new frmRunForm().ShowForm("frmUsersIndex", host);
+                    FormDriver.Click(Application.OpenForms.OfType<global::AppMain.Admin.frmUsersIndex>().Last(), "tsUsersIndex", "btnAdd");
+                    NewStart();
+                    var held = OpenLast(host, sale);
+                    var stored = new InvoiceDAO().LoadInvoiceBy(held._invoice.Id);
+                    Assert.True(stored.IsOnHold && stored.UserHolding?.Id == seller.Id, string.Join(" | ", driver.Closed));
+                    // Its line's serial numbers are still read from the open sale.
+                    Assert.Empty(held._invoice.InvoiceItems[0].ItemSerialNumbersOut);
+                    NewStart();
+                    new global::FDM.UserFDM().GetUserBy("clerk", "clerk");
+                    var refused = OpenLast(host, sale);
+                    Assert.Contains("On Hold by : Seller", refused.Text);
+                    Assert.False(Field<ToolStrip>(refused, "tsInvoice").Items["btnSave"].Enabled);
+                    refused.Close();
+                    Assert.Equal(seller.Id, new InvoiceDAO().LoadInvoiceBy(stored.Id).UserHolding?.Id);
+                    // The seller's start closes its screen.
+                    AppBaseEntity.UserCurrentStatic = seller;
+                    held.Close();
+                    new global::FDM.UserFDM().GetUserBy("clerk", "clerk");
+                    var open = OpenLast(host, sale);
+                    Assert.True(Field<ToolStrip>(open, "tsInvoice").Items["btnSave"].Enabled, string.Join(" | ", driver.Closed));
+                    open.Close();
+                }
+                finally { host.Close(); AppBaseEntity.UserCurrentStatic = seller; }
+            });
+            host.Dispose();
+        }
+
         [Fact]
         public void SalesInvoiceWithNoLinesIsRefused()
         {
