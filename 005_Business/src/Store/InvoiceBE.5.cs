@@ -535,9 +535,11 @@ namespace Business.Store
                 }
             }
 
-            // Only voucher lines already saved are kept. The header is then re-synced to the
-            // invoice's currency, kind and date.
-            invoice.Voucher.VoucherItems = invoice.Voucher.VoucherItems.Where(o => o.Id != Guid.Empty).ToList();
+            // Only voucher lines already saved are kept, removed from the list in place (a saved
+            // voucher's own collection is kept, or a flush of its session fails). The header is then
+            // re-synced to the invoice's currency, kind and date.
+            foreach (VoucherItemVO unsaved in invoice.Voucher.VoucherItems.Where(o => o.Id == Guid.Empty).ToList())
+                invoice.Voucher.VoucherItems.Remove(unsaved);
             invoice.Voucher.Currency = invoice.Currency;
             // The kinds up to the goods receipt note share their numbers with the movement types;
             // the opening balance and the consumption have their own.

@@ -468,6 +468,15 @@ namespace Enterprise.Tests.Store
                     Assert.True(stored.IsOnHold && stored.UserHolding?.Id == seller.Id, string.Join(" | ", driver.Closed));
                     // Its line's serial numbers are still read from the open sale.
                     Assert.Empty(held._invoice.InvoiceItems[0].ItemSerialNumbersOut);
+                    // An edit of the held sale saves: its line's quantity made 3, its voucher follows (30 + 15% VAT).
+                    TypeCell(Field<GridView>(held, "gridViewInvoice"), 0, "Quantity", 3m);
+                    int shown = driver.Closed.Count;
+                    Field<ToolStrip>(held, "tsInvoice").Items["btnSave"].PerformClick();
+                    WaitFor(() => !Field<bool>(held, "_requestIsSent") && driver.Closed.Count > shown);
+                    Assert.Contains("Saved successfully", driver.Closed.Last());
+                    RepositoryBase.SessionClear();
+                    var edited = RepositoryBase.Session.Get<InvoiceVO>(stored.Id);
+                    Assert.Equal(new[] { 3m, 34.5m }, new[] { edited.InvoiceItems.Single(o => o.Item != null).Quantity, edited.Voucher.VoucherItems.Sum(o => o.LocalDebit) });
                     NewStart();
                     new global::FDM.UserFDM().GetUserBy("clerk", "clerk");
                     var refused = OpenLast(host, sale);

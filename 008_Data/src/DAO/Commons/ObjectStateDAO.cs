@@ -1,3 +1,6 @@
+using System;
+using NHibernate;
+
 namespace Data.DAO.Commons
 {
     /// <summary>
@@ -7,23 +10,55 @@ namespace Data.DAO.Commons
     {
         /// <summary>
         /// The screen keeps the session it loaded the record in, for the record's lazy references and
-        /// with the grid's blank new line in the record's lines; the hold, and the rest of the program,
-        /// go on in a new shared session, where the record is saved by merging it as a detached one.
+        /// with the grid's blank new line in the record's lines; the rest of the program goes on in a
+        /// new shared session, where the record is saved by merging it as a detached one.
         /// </summary>
         public string SetObjectOnHold(EntityBase entity)
         {
             Session = null;
-            Update(entity, "UserHolding", AppBaseEntity.UserCurrentStatic);
-            return Update(entity, "IsOnHold", true);
+            return hold(entity, true, AppBaseEntity.UserCurrentStatic);
         }
 
         public string SetObjectRelease(EntityBase entity)
         {
-            // Only the holder's screen releases it; another user's read-only view of it leaves it held.
+            // Only the holder's screen releases it; another user's read-only view of it leaves it held
+            // and leaves the shared session, so that opening it again reads its hold afresh.
             if ((entity?.GetType().GetProperty("UserHolding")?.GetValue(entity) as UserVO)?.Id != AppBaseEntity.UserCurrentStatic?.Id)
+            {
+                Evict(entity);
                 return string.Empty;
-            Update(entity, "UserHolding", null);
-            return Update(entity, "IsOnHold", false);
+            }
+            return hold(entity, false, null);
+        }
+
+        /// <summary>
+        /// Writes the hold and its holder in a short session of its own, so that the shared session
+        /// (which may hold another screen's blank new line) is not flushed by it.
+        /// </summary>
+        string hold(EntityBase entity, bool isOnHold, UserVO user)
+        {
+            if (entity == null)
+                return string.Empty;
+            try
+            {
+                using (ISession session = getSession())
+                using (ITransaction transaction = session.BeginTransaction())
+                {
+                    session.CreateQuery("UPDATE " + NHibernateUtil.GetClass(entity).Name + " SET IsOnHold = :hold, UserHolding = :user WHERE Id = :id")
+                        .SetParameter("hold", isOnHold)
+                        .SetParameter("user", user, NHibernateUtil.Entity(typeof(UserVO)))
+                        .SetParameter("id", entity.Id)
+                        .ExecuteUpdate();
+                    transaction.Commit();
+                }
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+            entity.IsOnHold = isOnHold;
+            entity.GetType().GetProperty("UserHolding")?.SetValue(entity, user);
+            return SavedMessage(entity);
         }
     }
 }
