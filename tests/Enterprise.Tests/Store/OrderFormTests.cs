@@ -191,6 +191,8 @@ namespace Enterprise.Tests.Store
                     invoice = Application.OpenForms.OfType<frmInvoice>().Last();
                     WaitFor(() => invoice._invoice != null && !Field<bool>(invoice, "cbTypeSkip"));
                     SalesInvoiceFormTests.PrintA4(invoice, driver);
+                    // The reopened invoice's line reads the order line it came from.
+                    Assert.Equal(1m, invoice._invoice.InvoiceItems.First(o => o.Item != null).OrderItemSource.Quantity);
                     invoice.Close();
                 }
                 finally { host.Close(); }
