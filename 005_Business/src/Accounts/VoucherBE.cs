@@ -27,6 +27,7 @@ using Data.VO.Maintenance;
 using Data.VO.RealEstate;
 using Data.VO.Store;
 using SettingsProperties = Data.VO.Settings.VoucherSettingsVO;
+using NHListener = Data.DAO.Commons.NHListener;
 
 #endregion
 
@@ -381,6 +382,8 @@ namespace Business.Accounts
                 if (voucher.VoucherKind != VoucherVO.VoucherKinds.ScheduleVoucher && voucher.VoucherKind != VoucherVO.VoucherKinds.Recurring && voucher.VoucherKind != VoucherVO.VoucherKinds.PostDatedCheque)
                 {
                     loggMessage = _daoVoucher.Merge(voucher);
+                    // A new voucher's Id is also held by the audit listener.
+                    if (voucher.Id == Guid.Empty) voucher.Id = NHListener.AuditableListener.entityId;
                 }
             }
 
