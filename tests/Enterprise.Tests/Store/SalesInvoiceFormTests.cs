@@ -395,36 +395,6 @@ namespace Enterprise.Tests.Store
             Assert.DoesNotContain(closed, o => o.IndexOf("no session", StringComparison.OrdinalIgnoreCase) >= 0);
         }
 
-        /// <summary>
-        /// After a new start (a new session factory) on a company with a saved sale, the Sales
-        /// Invoice brought to the sale with Last shows it with no alert.
-        /// </summary>
-        [Fact]
-        public void SavedSaleIsShownAfterANewStartWithNoAlert()
-        {
-            item("TEA");
-            var sale = property("RST", InvoiceVO.Kinds.Sale);
-            Assert.Contains(Save(sale, new[] { ("TEA", 1m) }), o => o.Contains("Saved successfully"));
-            NewStart();
-            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
-            var driver = new FormDriver().KeepOpen("frmInvoice").Run(host, () =>
-            {
-                new frmRunForm().ShowForm("frmInvoice", host, sale.Id);
-                var invoice = Application.OpenForms.OfType<frmInvoice>().Last();
-                try
-                {
-                    // Shown (its InvoiceLoad builds the voucher grid) and loaded.
-                    WaitFor(() => Field<GridView>(invoice, "gvInvoiceVoucher").Columns.Count > 0 && !Field<bool>(invoice, "cbTypeSkip"));
-                    Field<ToolStrip>(invoice, "tsInvoice").Items["btnLast"].PerformClick();
-                    // Loaded to the end, the status bar naming the user who saved it.
-                    WaitFor(() => !Field<bool>(invoice, "_isLoading") && Field<ToolStripItem>(invoice, "slUser").Text.Contains("Seller"));
-                }
-                finally { invoice.Close(); host.Close(); }
-            });
-            host.Dispose();
-            Assert.DoesNotContain(driver.Closed, o => o.IndexOf("no session", StringComparison.OrdinalIgnoreCase) >= 0);
-        }
-
         /// <summary>The Sales Invoice opened for the type and brought to its last sale with Last, loaded to the end.</summary>
         static frmInvoice OpenLast(Form host, InvoicePropertiesVO property)
         {
@@ -437,7 +407,8 @@ namespace Enterprise.Tests.Store
         }
 
         /// <summary>
-        /// Two users in two starts on one company: a saved sale opened by the seller is stored on hold
+        /// Two users in two starts on one company: a saved sale opened by the seller after a new start (a
+        /// new session factory) is shown with no alert and stored on hold
         /// with the seller as its holder; a clerk (added on the Users screen) opening it is told who holds
         /// it and gets it read-only; once the seller closes it the clerk opens it for editing.
         /// </summary>
@@ -464,6 +435,8 @@ namespace Enterprise.Tests.Store
                     FormDriver.Click(Application.OpenForms.OfType<global::AppMain.Admin.frmUsersIndex>().Last(), "tsUsersIndex", "btnAdd");
                     NewStart();
                     var held = OpenLast(host, sale);
+                    // The status bar names the user who saved it.
+                    WaitFor(() => Field<ToolStripItem>(held, "slUser").Text.Contains("Seller"));
                     var stored = new InvoiceDAO().LoadInvoiceBy(held._invoice.Id);
                     Assert.True(stored.IsOnHold && stored.UserHolding?.Id == seller.Id, string.Join(" | ", driver.Closed));
                     // Its line's serial numbers are still read from the open sale.
@@ -495,6 +468,7 @@ namespace Enterprise.Tests.Store
                 finally { host.Close(); AppBaseEntity.UserCurrentStatic = seller; }
             });
             host.Dispose();
+            Assert.DoesNotContain(driver.Closed, o => o.IndexOf("no session", StringComparison.OrdinalIgnoreCase) >= 0);
         }
 
         [Fact]
