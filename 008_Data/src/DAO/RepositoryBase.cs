@@ -132,6 +132,7 @@ namespace Data.DAO
             ITransaction transaction = session.BeginTransaction();
             try
             {
+                restoreReplacedLists(session);
                 string message = action(session);
                 session.Flush();
                 transaction.Commit();
@@ -151,6 +152,36 @@ namespace Data.DAO
             finally
             {
                 transaction.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// A loaded entity whose mapped list the save replaced by a new list (the business layer
+        /// filters or rebuilds its lists so, written for a save that copies the record onto the
+        /// stored one) gets the new list's items in its loaded list again, which the session
+        /// tracks: a replaced all-delete-orphan list fails the flush.
+        /// </summary>
+        static void restoreReplacedLists(ISession session)
+        {
+            var entries = session.GetSessionImplementation().PersistenceContext.CollectionEntries;
+            foreach (System.Collections.DictionaryEntry entry in new System.Collections.Hashtable(entries))
+            {
+                var loaded = entry.Key as System.Collections.IList;
+                var persister = ((NHibernate.Engine.CollectionEntry)entry.Value).LoadedPersister;
+                object owner = ((NHibernate.Collection.IPersistentCollection)entry.Key).Owner;
+                if (loaded == null || persister == null || owner == null || !session.Contains(owner))
+                    continue;
+                var metadata = (NHibernate.Metadata.IClassMetadata)persister.OwnerEntityPersister;
+                string property = persister.Role.Substring(persister.OwnerEntityPersister.EntityName.Length + 1);
+                if (!(metadata.GetPropertyValue(owner, property) is System.Collections.IEnumerable list) || list is NHibernate.Collection.IPersistentCollection)
+                    continue;
+                var items = new System.Collections.ArrayList();
+                foreach (object item in list)
+                    items.Add(item);
+                loaded.Clear();
+                foreach (object item in items)
+                    loaded.Add(item);
+                metadata.SetPropertyValue(owner, property, loaded);
             }
         }
 
