@@ -418,6 +418,7 @@ namespace Enterprise.Tests.Store
             item("HLD");
             var sale = property("HLD", InvoiceVO.Kinds.Sale);
             Assert.Contains(Save(sale, new[] { ("HLD", 1m) }), o => o.Contains("Saved successfully"));
+            Assert.Contains(Save(sale, new[] { ("HLD", 1m) }), o => o.Contains("Saved successfully"));
             var seller = AppBaseEntity.UserCurrentStatic;
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
             var driver = new FormDriver().KeepOpen("frmInvoice").KeepOpen("frmUsersIndex").On("frmUserItem", f =>
@@ -450,11 +451,26 @@ namespace Enterprise.Tests.Store
                     RepositoryBase.SessionClear();
                     var edited = RepositoryBase.Session.Get<InvoiceVO>(stored.Id);
                     Assert.Equal(new[] { 3m, 34.5m }, new[] { edited.InvoiceItems.Single(o => o.Item != null).Quantity, edited.Voucher.VoucherItems.Sum(o => o.LocalDebit) });
+                    // Closed and opened again in the same start, it is held again.
+                    held.Close();
+                    held = OpenLast(host, sale);
+                    Assert.Equal(seller.Id, new InvoiceDAO().LoadInvoiceBy(stored.Id).UserHolding?.Id);
                     NewStart();
                     new global::FDM.UserFDM().GetUserBy("clerk", "clerk");
                     var refused = OpenLast(host, sale);
                     Assert.Contains("On Hold by : Seller", refused.Text);
                     Assert.False(Field<ToolStrip>(refused, "tsInvoice").Items["btnSave"].Enabled);
+                    // On the same screen the clerk saves the sale before it, then a new one.
+                    foreach (var button in new[] { "btnPrevious", "btnNew" })
+                    {
+                        Field<ToolStrip>(refused, "tsInvoice").Items[button].PerformClick();
+                        Field<WinDateTime>(refused, "dtInvoiceDate").Value = new DateTime(2023, 1, 10);
+                        TypeCell(Field<GridView>(refused, "gridViewInvoice"), 0, "Code", "HLD");
+                        shown = driver.Closed.Count;
+                        Field<ToolStrip>(refused, "tsInvoice").Items["btnSave"].PerformClick();
+                        WaitFor(() => !Field<bool>(refused, "_requestIsSent") && driver.Closed.Count > shown);
+                        Assert.Contains("Saved successfully", driver.Closed.Last());
+                    }
                     refused.Close();
                     Assert.Equal(seller.Id, new InvoiceDAO().LoadInvoiceBy(stored.Id).UserHolding?.Id);
                     // The seller's start closes its screen.

@@ -33,7 +33,8 @@ namespace Data.DAO.Commons
 
         /// <summary>
         /// Writes the hold and its holder in a short session of its own, so that the shared session
-        /// (which may hold another screen's blank new line) is not flushed by it.
+        /// (which may hold another screen's blank new line) is not flushed by it, and evicts the
+        /// shared session's copy of the record, so that opening it again reads the stored hold.
         /// </summary>
         string hold(EntityBase entity, bool isOnHold, UserVO user)
         {
@@ -58,6 +59,8 @@ namespace Data.DAO.Commons
             }
             entity.IsOnHold = isOnHold;
             entity.GetType().GetProperty("UserHolding")?.SetValue(entity, user);
+            var shared = Session.GetSessionImplementation();
+            Evict(shared.PersistenceContext.GetEntity(shared.GenerateEntityKey(entity.Id, shared.Factory.GetEntityPersister(NHibernateUtil.GetClass(entity).FullName))));
             return SavedMessage(entity);
         }
     }
