@@ -410,7 +410,9 @@ namespace Enterprise.Tests.Store
         /// Two users in two starts on one company: a saved sale opened by the seller after a new start (a
         /// new session factory) is shown with no alert and stored on hold
         /// with the seller as its holder; a clerk (added on the Users screen) opening it is told who holds
-        /// it and gets it read-only; once the seller closes it the clerk opens it for editing.
+        /// it and gets it read-only, then on that screen saves the sale before it and a new one; the seller's
+        /// sale closed and opened again in the same start is held again; once the seller closes it the clerk
+        /// opens it for editing.
         /// </summary>
         [Fact]
         public void SavedSaleIsHeldByTheUserWhoOpenedItTillItsScreenCloses()
