@@ -73,9 +73,7 @@ namespace AccountsProj.Store
             if (_stockTransfer.TransferItems == null)
                 _stockTransfer.TransferItems = new List<StockTransferItemVO>();
             // The blank lines the new transfer comes with are left out; lines are added through
-            // the item selection. A loaded transfer is detached first: its lines are replaced
-            // here and in validation, and the save merges the edited copy.
-            Data.DAO.RepositoryBase.Evict(_stockTransfer);
+            // the item selection.
             _stockTransfer.TransferItems = _stockTransfer.TransferItems.Where(o => o.Item != null).ToList();
             this.Text = _property?.Name ?? "Stock Transfer";
             tbCode.Text = _stockTransfer.Code;

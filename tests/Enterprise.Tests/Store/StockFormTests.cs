@@ -400,8 +400,8 @@ namespace Enterprise.Tests.Store
             };
             Assert.Contains(transfer(property, tin, _main, _shop, 4m, tenEach), o => o.Contains("Entry Voucher"));
             Run<AccountsProj.Accounts.frmVoucherPropertyIndex>(new FormDriver(), "frmVoucherPropertyIndex", f => { });
-            // Saved, then made 5 on the same screen and saved again: the one transfer and its
-            // voucher change.
+            // Saved, then made 5 and 3 on the same screen and saved again each time: the one
+            // transfer and its voucher change.
             var closed = transfer(property, tin, _main, _shop, 4m, form =>
             {
                 tenEach(form);
@@ -411,12 +411,17 @@ namespace Enterprise.Tests.Store
                 grid.ShowEditor();
                 grid.EditingValue = 5m;
                 grid.CloseEditor();
+                Click(form, "tsTransfer", "btnSave");
+                grid.FocusedColumn = grid.Columns["Quantity"];
+                grid.ShowEditor();
+                grid.EditingValue = 3m;
+                grid.CloseEditor();
             });
-            Assert.Equal(2, closed.Count(o => o.Contains("Saved successfully")));
-            Assert.Equal(new[] { 50m }, new StockTransferFDM().GetBySearch(new InvoiceFDM.Search { From = new DateTime(2023, 1, 1), ItemIds = new List<Guid> { tin.Id } }).Select(o => o.Total));
-            Assert.Equal(5m, balance(tin, _shop));
-            Assert.Equal(new[] { (50m, 0m) }, SalesInvoiceFormTests.Ledger(shopStock).Select(o => (o.LocalDebit, o.LocalCredit)));
-            Assert.Equal(new[] { (0m, 50m) }, SalesInvoiceFormTests.Ledger(mainStock).Select(o => (o.LocalDebit, o.LocalCredit)));
+            Assert.Equal(3, closed.Count(o => o.Contains("Saved successfully")));
+            Assert.Equal(new[] { 30m }, new StockTransferFDM().GetBySearch(new InvoiceFDM.Search { From = new DateTime(2023, 1, 1), ItemIds = new List<Guid> { tin.Id } }).Select(o => o.Total));
+            Assert.Equal(3m, balance(tin, _shop));
+            Assert.Equal(new[] { (30m, 0m) }, SalesInvoiceFormTests.Ledger(shopStock).Select(o => (o.LocalDebit, o.LocalCredit)));
+            Assert.Equal(new[] { (0m, 30m) }, SalesInvoiceFormTests.Ledger(mainStock).Select(o => (o.LocalDebit, o.LocalCredit)));
         }
 
         [Fact]
