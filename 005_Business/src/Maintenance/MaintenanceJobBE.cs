@@ -73,7 +73,9 @@ namespace Business.Maintenance
             }
             // One extra blank detail row is added after loading for new input.
             maintenanceJob.MaintenanceJobDetails.Add(new MaintenanceJobDetailsVO());
-            // The padded job is edited apart from the session and saved by merge.
+            // The padded job is edited apart from the session and saved by merge; the save walks
+            // its invoices, so they are loaded first.
+            NHibernate.NHibernateUtil.Initialize(maintenanceJob.MaintenanceJobInvoices);
             MaintenanceJobDAO.Evict(maintenanceJob);
             return maintenanceJob;
         }

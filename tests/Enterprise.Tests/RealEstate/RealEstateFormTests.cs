@@ -523,15 +523,18 @@ namespace Enterprise.Tests.RealEstate
                     Field<GridView>(job, "gvMain").FocusedRowHandle = 0;
                     Select(job, "stbMaintenanceStage");
                     Click(job, "tsMain", "btnSave");
+                    // Reopened (Last loads the stored job), Repaired and Completed.
+                    Click(job, "tsMain", "btnLast");
                     Field<GridView>(job, "gvMain").FocusedRowHandle = 0;
                     Select(job, "stbMaintenanceStage");
+                    Field<WinComboBox>(job, "cbStatus").SelectedValue = MaintenanceJobVO.Statuses.Completed;
                     Click(job, "tsMain", "btnSave");
                 });
             RepositoryBase.SessionClear();
             var jobs = RepositoryBase.Session.Query<MaintenanceJobVO>().ToList();
             Assert.True(jobs.Count == 1, string.Join(" | ", seen));
             Assert.Equal(saved[0].Id, jobs[0].MaintenanceRequest.Id);
-            Assert.Equal(MaintenanceJobVO.Statuses.InProgress, jobs[0].Status);
+            Assert.True(jobs[0].Status == MaintenanceJobVO.Statuses.Completed, string.Join(" | ", seen));
             var detail = jobs[0].MaintenanceJobDetails.Single();
             Assert.Equal(new[] { "Screen repair", "Repaired", "Tenant One" }, new[] { detail.MaintenanceKind.Name, detail.MaintenanceJobStage.MaintenanceStage.Name, jobs[0].Customer.Name });
         }
