@@ -60,7 +60,7 @@ namespace Enterprise.Tests.AppServer
             while (DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
         }
 
-        static void ClickButton(Control form, string text)
+        internal static void ClickButton(Control form, string text)
         {
             all(form).OfType<Button>().First(b => b.Visible && b.Text.Replace("&", "") == text).PerformClick();
         }

@@ -171,8 +171,25 @@ namespace Enterprise.Tests.FixedAssets
                 Click(calc, "tsDepreciation", "btnSave");
                 calc.Close();
 
-                // The asset of no cost: a depreciation date chosen on its form is refused.
+                // The truck depreciated on its own screen to 25 February 2023 (25 days: 164.38),
+                // saved with Yes; then its January voucher opened from its list and closed, and its
+                // note changed and saved.
                 var indexGrid = Field<GridView>(index, "gvFixedAsset");
+                indexGrid.FocusedRowHandle = Rows<FixedAssetVO>(indexGrid).ToList().FindIndex(o => o.Name == "Truck");
+                driver.On("MessageBoxForm", box => ToolScreenTests.ClickButton(box, "Yes"));
+                driver.On("frmFixedAsset", form =>
+                {
+                    Field<WinDateTime>(form, "dtToDateDepreciation").Value = new DateTime(2023, 2, 25);
+                    Click(form, "winToolStripItm1", "btnSave");
+                    Field<GridView>(form, "gvDepreciation").FocusedRowHandle = 0;
+                    form.GetType().GetMethod("gvDepreciation_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    Field<WinTextBox>(form, "tbNote").Text = "Checked";
+                    Click(form, "winToolStripItm1", "btnSave");
+                    Click(form, "winToolStripItm1", "btnExit");
+                });
+                Click(index, "tsFixedAsset", "btnEdit");
+
+                // The asset of no cost: a depreciation date chosen on its form is refused.
                 indexGrid.FocusedRowHandle = Rows<FixedAssetVO>(indexGrid).ToList().FindIndex(o => o.Name == "Desk");
                 driver.On("frmFixedAsset", form =>
                 {
@@ -186,7 +203,10 @@ namespace Enterprise.Tests.FixedAssets
                 mdi.Close();
             });
 
-            var depreciation = new FixedAssetDAO().GetById(truck.Id).Depreciations.Single();
+            RepositoryBase.SessionClear();
+            truck = new FixedAssetDAO().GetById(truck.Id);
+            Assert.Equal("Checked", truck.Note);
+            var depreciation = truck.Depreciations.First();
             Assert.Equal(73, depreciation.DepreciationDaysNumber);
             Assert.Equal(480m, Math.Round(depreciation.DepreciationAmount, 2));
             Assert.Equal(11520m, Math.Round(depreciation.AssetNetAmount, 2));
@@ -194,6 +214,8 @@ namespace Enterprise.Tests.FixedAssets
             var items = depreciation.Voucher.VoucherItems;
             Assert.Equal(480m, Math.Round(items.Single(o => o.Account.Name == "Depreciation expense").InputDebit, 2));
             Assert.Equal(480m, Math.Round(items.Single(o => o.Account.Name == "Accumulated depreciation").InputCredit, 2));
+            var february = truck.Depreciations.Single(o => o.DepreciationDate.Date == new DateTime(2023, 2, 25));
+            Assert.Equal(new[] { (164.38m, 0m), (0m, 164.38m) }, february.Voucher.VoucherItems.OrderBy(o => o.Account.Name == "Accumulated depreciation").Select(o => (Math.Round(o.InputDebit, 2), Math.Round(o.InputCredit, 2))));
 
             Assert.Empty(new FixedAssetDAO().GetById(desk.Id).Depreciations);
             Assert.Contains(refused, o => o.StartsWith("Desk\n") && o.Contains("Greater Than Zero"));

@@ -42,7 +42,7 @@ namespace Data.VO.FixedAsset
             Map(e => e.GenerationType);
             References(x => x.FixedAsset, "FixedAsset").Cascade.None();
             References(x => x.Amortization, "Amortization").Cascade.None();
-            References(x => x.Voucher, "Voucher").Cascade.SaveUpdate();
+            References(x => x.Voucher, "Voucher").Cascade.All();
         }
     }
 }
