@@ -173,10 +173,12 @@ namespace Data.DAO
                     continue;
                 var metadata = (NHibernate.Metadata.IClassMetadata)persister.OwnerEntityPersister;
                 string property = persister.Role.Substring(persister.OwnerEntityPersister.EntityName.Length + 1);
-                if (!(metadata.GetPropertyValue(owner, property) is System.Collections.IEnumerable list) || list is NHibernate.Collection.IPersistentCollection)
+                // A list the save set to null (stored as none) empties the loaded one.
+                var list = metadata.GetPropertyValue(owner, property) ?? new object[0];
+                if (!(list is System.Collections.IEnumerable) || list is NHibernate.Collection.IPersistentCollection)
                     continue;
                 var items = new System.Collections.ArrayList();
-                foreach (object item in list)
+                foreach (object item in (System.Collections.IEnumerable)list)
                     items.Add(item);
                 loaded.Clear();
                 foreach (object item in items)
