@@ -17,6 +17,7 @@ using frmSalaryCalculationIndexAlias = HRApp.Salary.frmSalaryCalculationIndex;
 using DevExpress.XtraTreeList;
 using Enterprise.Tests.AppServer;
 using WinControls;
+using NHibernate.Linq;
 using Xunit;
 
 namespace Enterprise.Tests.HR
@@ -370,15 +371,19 @@ namespace Enterprise.Tests.HR
             // once the voucher types list has made the default ones.
             var row = RunSalary(month, mona, out string net, out var run, false);
             closed.AddRange(run);
+            // Then the run is saved again with a note, and, reopened, its voucher posted again.
+            int opened = 0;
             run = WithMainWindow(new FormDriver().KeepOpen("frmSalaryCalculationIndex").KeepOpen("frmVoucherPropertyIndex").On("frmSalaryCalculationItem", f =>
             {
+                if (opened++ == 1) { Click(f, "tsSalaryCalculationItem", "btnCreateEntryVoucher"); Settle(); f.Close(); return; }
                 Click(f, "tsSalaryCalculationItem", "btnCreateEntryVoucher");
                 Settle();
                 var types = Open<AccountsProj.Accounts.frmVoucherPropertyIndex>(Application.OpenForms.OfType<Form>().First(o => o.IsMdiContainer), "frmVoucherPropertyIndex");
                 types.Close();
                 Click(f, "tsSalaryCalculationItem", "btnCreateEntryVoucher");
                 Settle();
-                f.Close();
+                Field<TextBox>(f, "tbNote").Text = "January";
+                Click(f, "tsSalaryCalculationItem", "btnSave");
             }), main =>
             {
                 var index = Open<frmSalaryCalculationIndexAlias>(main, "frmSalaryCalculationIndex");
@@ -386,6 +391,7 @@ namespace Enterprise.Tests.HR
                 Click(index, "tsSalaryCalculationIndex", "btnRefresh");
                 var grid = Field<GridView>(index, "gvSalaryCalculationIndex");
                 grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(i => ((SalaryCalculationVO)grid.GetRow(i)).SalaryMonth == month);
+                Click(index, "tsSalaryCalculationIndex", "btnEdit");
                 Click(index, "tsSalaryCalculationIndex", "btnEdit");
                 index.Close();
             });
@@ -399,6 +405,9 @@ namespace Enterprise.Tests.HR
             Assert.True(calculation.EntryVoucher != null, string.Join(" | ", closed));
             Assert.True(calculation.EntryVoucher.IsPost);
             Assert.Equal(4400m, calculation.EntryVoucher.VoucherItems.Sum(o => o.InputDebit));
+            Assert.True(run.Last().Contains("Saved successfully"), string.Join(" | ", run));
+            Assert.Equal("January", calculation.Note);
+            Assert.Single(global::Data.DAO.RepositoryBase.Session.Query<global::Data.VO.Accounts.VoucherVO>().Where(o => o.VoucherKind == global::Data.VO.Accounts.VoucherVO.VoucherKinds.EntryVoucher && !o.IsDeleted));
         }
 
         [Fact]
@@ -550,7 +559,7 @@ namespace Enterprise.Tests.HR
         {
             var dao = new global::Data.DAO.HR.Vacation.VacationOrderDAO();
             dao.Persist(vacation);
-            var granted = new global::Data.VO.HR.Vacation.VacationEmployeeVO { Code = vacation.Code, Number = vacation.Number, CalculationDate = DateTime.Today, CalculateTo = DateTime.Today, Vacation = vacation };
+            var granted = new global::Data.VO.HR.Vacation.VacationEmployeeVO { Code = vacation.Number.ToString(), Number = vacation.Number, CalculationDate = DateTime.Today, CalculateTo = DateTime.Today, Vacation = vacation };
             granted.VacationEmployeeDetails.Add(new global::Data.VO.HR.Vacation.VacationEmployeeDetailVO { VacationEmployee = granted, Employee = employee, VacationDays = 21, CalculateFrom = DateTime.Today.AddYears(-1), CalculateTo = DateTime.Today });
             dao.Persist(granted);
 
@@ -605,6 +614,29 @@ namespace Enterprise.Tests.HR
             Assert.True(request != null && request.Count == 1, string.Join(" | ", closed));
             Assert.Equal(5m, request[0].RequestDays);
             Assert.Equal(16m, Balance(traveller, annual));
+
+            // The entitlement reopened from Employee Vacations, its dates changed and saved again.
+            var until = new DateTime(DateTime.Today.Year, 12, 31);
+            closed = WithMainWindow(new FormDriver().KeepOpen("frmVacationEmployeeIndex").On("frmVacationCalculation", f =>
+            {
+                Field<DevExpress.XtraEditors.DateEdit>(f, "dtCalcDate").DateTime = Field<DevExpress.XtraEditors.DateEdit>(f, "dtCalculateTo").DateTime = until;
+                Click(f, "tsSalaryCalculationItem", "btnCalculate");
+                Click(f, "tsSalaryCalculationItem", "btnSave");
+                Settle();
+                f.Close();
+            }), main =>
+            {
+                var list = Open<HRApp.Vacation.frmVacationEmployeeIndex>(main, "frmVacationEmployeeIndex");
+                var grid = Field<GridView>(list, "gvVacationEmployeeList");
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(i => ((global::Data.VO.HR.Vacation.VacationEmployeeDetailVO)grid.GetRow(i)).VacationEmployee.Code == "1");
+                Click(list, "tsVacationEmployeeList", "btnEdit");
+                list.Close();
+            });
+            global::Data.DAO.RepositoryBase.SessionClear();
+            var granted = global::Data.DAO.RepositoryBase.Session.Query<global::Data.VO.HR.Vacation.VacationEmployeeVO>().Single(o => o.Code == "1");
+            Assert.True(granted.CalculateTo == until, string.Join(" | ", closed));
+            Assert.Equal(until, granted.CalculationDate.Date);
+            Assert.Equal(21m, granted.VacationEmployeeDetails.Single().VacationDays);
         }
 
         [Fact]

@@ -366,6 +366,26 @@ namespace Enterprise.Tests.RealEstate
             Assert.Equal(13000m, entry.Sum(o => o.InputDebit));
             Assert.Equal(12000m, entry.Where(o => o.Account.Id == leaseData().Revenue.Id).Sum(o => o.InputCredit));
             Assert.Equal(13000m, entry.Sum(o => o.InputCredit));
+
+            // Reopened from Leases > Edit, its note and other fee changed and saved: its one entry
+            // voucher rebuilt.
+            seen = Run<frmLeaseList>(new FormDriver().On("frmLeaseItem", lease =>
+            {
+                Field<TextBox>(lease, "tbLeaseNote").Text = "Corner shop";
+                Field<TextBox>(lease, "tbOtherFee").Text = "250";
+                Click(lease, "tsLeaseItem", "btnSave");
+                lease.Close();
+            }), Menu("frmLeaseList"), list =>
+            {
+                Field<DateTimePicker>(list, "dtFrom").Value = new DateTime(2023, 1, 1);
+                Click(list, "tsMain", "btnRefresh");
+                Assert.True(Focus(Field<GridView>(list, "gvMain"), o => ((LeaseVO)o).RealEstateUnit.Name == "Shop 1"));
+                Click(list, "tsMain", "btnEdit");
+            });
+            var changed = leasesOf("Shop 1").Single();
+            Assert.True(changed.Note == "Corner shop", string.Join(" | ", seen));
+            Assert.Equal(leased.EntryVoucher.Id, changed.EntryVoucher.Id);
+            Assert.Equal(new[] { changed.FinalTotal, 250m }, new[] { changed.EntryVoucher.VoucherItems.Sum(o => o.InputCredit), changed.EntryVoucher.VoucherItems.Where(o => o.Account.Name == "Other fees").Sum(o => o.InputCredit) });
         }
 
         /// <summary>
@@ -515,6 +535,15 @@ namespace Enterprise.Tests.RealEstate
             RepositoryBase.SessionClear();
             var saved = RepositoryBase.Session.Query<MaintenanceRequestVO>().ToList();
             Assert.True(saved.Count == 1, string.Join(" | ", seen));
+            // Reopened with Last, its quantity changed and saved again.
+            seen = Run<MaintenanceApp.MaintenanceRequest.frmMaintenanceRequest>(new FormDriver(), main => new frmRunForm().ShowForm("frmMaintenanceRequest", main, requestType.Id), request =>
+            {
+                Click(request, "tsMain", "btnLast");
+                Field<GridView>(request, "gvMain").SetRowCellValue(0, "Quantity", 3m);
+                Click(request, "tsMain", "btnSave");
+            });
+            RepositoryBase.SessionClear();
+            Assert.True(RepositoryBase.Session.Query<MaintenanceRequestKindVO>().Single().Quantity == 3m, string.Join(" | ", seen));
 
             seen = Run<MaintenanceApp.MaintenanceJob.frmMaintenanceJob>(picking(o => ((MaintenanceRequestVO)o).Id == saved[0].Id, named("Received"), named("Repaired")),
                 main => new frmRunForm().ShowForm("frmMaintenanceJob", main, jobType.Id), job =>
@@ -534,6 +563,24 @@ namespace Enterprise.Tests.RealEstate
             Assert.Equal(MaintenanceJobVO.Statuses.InProgress, jobs[0].Status);
             var detail = jobs[0].MaintenanceJobDetails.Single();
             Assert.Equal(new[] { "Screen repair", "Repaired", "Tenant One" }, new[] { detail.MaintenanceKind.Name, detail.MaintenanceJobStage.MaintenanceStage.Name, jobs[0].Customer.Name });
+
+            // The request deleted from its list, a reason typed.
+            seen = Run<MaintenanceApp.MaintenanceRequest.frmMaintenanceRequestList>(new FormDriver().On("frmDeleteConfirmation", f =>
+            {
+                var confirm = typeof(global::AppServer.BaseForm.frmAppDeleteConfirmation);
+                ((TextBox)confirm.GetField("tbDeletedReason", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Text = "Withdrawn";
+                ((Button)confirm.GetField("btnYes", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).PerformClick();
+            }), Menu("frmMaintenanceRequestList"), list =>
+            {
+                Field<WinComboBox>(list, "cbStatus").SelectedIndex = 0;
+                Click(list, "tsMaintenanceRequestList", "btnRefresh");
+                Assert.True(Focus(Field<GridView>(list, "gvMaintenanceRequestList"), o => ((MaintenanceRequestVO)o).Id == saved[0].Id));
+                Click(list, "tsMaintenanceRequestList", "btnDelete");
+            });
+            RepositoryBase.SessionClear();
+            var deleted = RepositoryBase.Session.Get<MaintenanceRequestVO>(saved[0].Id);
+            Assert.True(deleted.IsDeleted, string.Join(" | ", seen));
+            Assert.Equal("Withdrawn", deleted.DeletedReason);
         }
 
         [Fact]
