@@ -25,10 +25,10 @@ namespace Enterprise.Tests.Accounting
     /// The accounting screens of 001_AccountsProj under Xvfb, each opened through AppMain's
     /// dispatcher (frmRunForm) inside an MDI main window: the chart of accounts (frmAccountIndex
     /// with frmAccountItem) adds, edits and deletes an account, and refuses an account without a
-    /// local name; a customer's receipt into the cashbox and a payment from it, entered in frmVoucher,
-    /// show in frmTrialBalance and in frmGeneralLedger with the running balance and on the customer; frmCurrencyIndex with frmCurrencyItem adds, edits, adds
+    /// local name; a customer's receipt into the cashbox and a payment from it, entered in frmVoucher
+    /// and changed after reopening them from frmVoucherindex, show in frmTrialBalance and in frmGeneralLedger with the running balance and on the customer; frmCurrencyIndex with frmCurrencyItem adds, edits, adds
     /// again after the edit and deletes a currency; frmOpeningBalance saves the current year's
-    /// opening balance, posted into frmTrialBalance; frmBankIndex adds a bank and frmChequesIndex
+    /// opening balance, posted into frmTrialBalance, and saves it again changed and reopened; frmBankIndex adds a bank and frmChequesIndex
     /// changes a received cheque's status through frmStatusChange; frmCostCenterIndex adds a cost
     /// center whose voucher line shows in frmCostCenterTrialBalance and frmCostCenterReport;
     /// frmTaxIndex with frmTaxItem adds, edits and deletes a tax; frmAccountAgingReport lists a
@@ -248,6 +248,7 @@ namespace Enterprise.Tests.Accounting
                 }
             });
             string[] refusals = new string[2];
+            var ids = new Guid[2];
             foreach (int i in new[] { 0, 1 })
                 using (var window = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
                     driver.Run(window, () =>
@@ -259,9 +260,40 @@ namespace Enterprise.Tests.Accounting
                             row = (rent, null, 550);
                         new frmRunForm().ShowForm(i == 0 ? "frmReceiveVoucher" : "frmPaymentVoucher", window);
                         refusals[i] = refused;
+                        ids[i] = frmVoucher.Voucher?.Id ?? Guid.Empty;
                         window.Close();
                     }, 60);
             Assert.True(refusals.All(o => o == null), string.Join(" / ", refusals) + " | " + string.Join(" | ", driver.Closed));
+
+            // Reopened from the voucher list: the receipt's row removed and added again at 3,600; the payment's note changed.
+            var editDriver = new FormDriver().On("frmVoucher", voucher =>
+            {
+                if (Rows<VoucherItemVO>(voucher, "gvVoucherItems").Single().InputDebit == 3500)
+                {
+                    FocusRow<VoucherItemVO>(voucher, "gvVoucherItems", o => true);
+                    Field<Button>(voucher, "btnRemoveRow").PerformClick();
+                    Field<LookUpEdit>(voucher, "lkpAccount").EditValue = customer.Parent.Account.Id;
+                    Field<LookUpEdit>(voucher, "lkpCustomerSupplier").EditValue = customer.Id;
+                    Field<TextEdit>(voucher, "txtAmount").Text = "3600";
+                    Field<Button>(voucher, "btnAddRow").PerformClick();
+                }
+                else
+                    Field<TextEdit>(voucher, "txtNote").Text = "Rent of January";
+                FormDriver.Click(voucher, "tsVoucher", "btnSave");
+                if (!voucher.IsDisposed) voucher.Close();
+            });
+            RunFromMenu<frmVoucherindex>("frmVoucherIndex", editDriver, index =>
+            {
+                Field<DateEdit>(index, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
+                Field<DateEdit>(index, "dtToDate").DateTime = new DateTime(2023, 1, 31);
+                FormDriver.Click(index, "tsVoucherIndex", "btnRefresh");
+                foreach (Guid id in ids)
+                {
+                    FocusRow<VoucherVO>(index, "gvVoucherIndex", o => o.Id == id);
+                    FormDriver.Click(index, "tsVoucherIndex", "btnEdit");
+                }
+            });
+            Assert.True(new VoucherFDM().GetVoucherById(ids[1]).Note == "Rent of January", string.Join(" | ", editDriver.Closed));
 
             List<TrialBalanceVO> trialRows = null;
             using (var window = new Form { IsMdiContainer = true, Width = 1000, Height = 700 })
@@ -270,7 +302,7 @@ namespace Enterprise.Tests.Accounting
                     trialRows = TrialBalance(window, cash.Id);
                     window.Close();
                 });
-            Assert.Equal((3500m, 550m), (trialRows.Single(o => o.Id == cash.Id).Debit, trialRows.Single(o => o.Id == cash.Id).Credit));
+            Assert.Equal((3600m, 550m), (trialRows.Single(o => o.Id == cash.Id).Debit, trialRows.Single(o => o.Id == cash.Id).Credit));
             Assert.Equal(550m, trialRows.Single(o => o.Id == rent.Id).Debit);
 
             List<TeacherVO> cashLines = null, customerLines = null;
@@ -289,8 +321,8 @@ namespace Enterprise.Tests.Accounting
                 WaitFor(() => Rows<TeacherVO>(ledger, "gvTeacher").Count == 1);
                 customerLines = Rows<TeacherVO>(ledger, "gvTeacher");
             });
-            Assert.Equal(new[] { (3500m, 0m, 3500m), (0m, 550m, 2950m) }, cashLines.Select(o => (o.LocalDebit, o.LocalCredit, o.Balance)));
-            Assert.Equal((0m, 3500m), (customerLines[0].LocalDebit, customerLines[0].LocalCredit));
+            Assert.Equal(new[] { (3600m, 0m, 3600m), (0m, 550m, 3050m) }, cashLines.Select(o => (o.LocalDebit, o.LocalCredit, o.Balance)));
+            Assert.Equal((0m, 3600m), (customerLines[0].LocalDebit, customerLines[0].LocalCredit));
 
             // The balance sheet and the income statement, the period result on its default accounts.
             var sheets = new List<List<TrialBalanceVO>>();
@@ -328,7 +360,7 @@ namespace Enterprise.Tests.Accounting
                 board = Rows<TrialBalanceVO>(dashboard, "gvDashboard");
             });
             // The Customers main account, credited with the receipt; the customer group's account is not a main account.
-            Assert.Equal((3500m, -3500m), board.Where(o => o.Id == customers.Id).Select(o => (o.Credit, o.Balance)).Single());
+            Assert.Equal((3600m, -3600m), board.Where(o => o.Id == customers.Id).Select(o => (o.Credit, o.Balance)).Single());
             Assert.DoesNotContain(board, o => o.Id == customer.Parent.Account.Parent.Id);
             // Its Total row is the sum of the rows it lists, as balanced as the books.
             TrialBalanceVO boardTotal = board.Single(o => o.IsBalanceSheetTotal);
@@ -358,18 +390,32 @@ namespace Enterprise.Tests.Accounting
             {
                 // The form opens on the current year, with a new voucher of the default opening balance type.
                 Assert.Equal(new DateTime(2023, 1, 1), Field<DateEdit>(form, "dtVoucherDate").DateTime.Date);
-                foreach (var row in new[] { (bank, "1000", ""), (equity, "", "1000") })
+                // Saved, then changed on the same screen (its rows removed and added again) and saved again.
+                foreach (decimal amount in new[] { 1000m, 1500m })
                 {
-                    Field<LookUpEdit>(form, "lkpAccount").EditValue = row.Item1.Id;
-                    Field<TextEdit>(form, "txtDebit").Text = row.Item2;
-                    Field<TextEdit>(form, "txtCredit").Text = row.Item3;
-                    Field<SimpleButton>(form, "btnAddRow").PerformClick();
+                    for (var grid = Field<GridView>(form, "gvVoucherItems"); grid.RowCount > 0; Field<SimpleButton>(form, "btnRemoveRow").PerformClick())
+                        grid.FocusedRowHandle = 0;
+                    foreach (var row in new[] { (bank, amount.ToString(), ""), (equity, "", amount.ToString()) })
+                    {
+                        Field<LookUpEdit>(form, "lkpAccount").EditValue = row.Item1.Id;
+                        Field<TextEdit>(form, "txtDebit").Text = row.Item2;
+                        Field<TextEdit>(form, "txtCredit").Text = row.Item3;
+                        Field<SimpleButton>(form, "btnAddRow").PerformClick();
+                    }
+                    FormDriver.Click(form, "tsVoucher", "btnSave");
+                    var trialRows = TrialBalance(form.MdiParent, bank.Id);
+                    Assert.Equal(amount, trialRows.Single(o => o.Id == bank.Id).Debit);
+                    Assert.Equal(amount, trialRows.Single(o => o.Id == equity.Id).Credit);
                 }
-                FormDriver.Click(form, "tsVoucher", "btnSave");
-                var trialRows = TrialBalance(form.MdiParent, bank.Id);
-                Assert.Equal(1000m, trialRows.Single(o => o.Id == bank.Id).Debit);
-                Assert.Equal(1000m, trialRows.Single(o => o.Id == equity.Id).Credit);
             });
+            // Reopened, only its note changed.
+            RunFromMenu<frmOpeningBalance>("frmOpeningBalance", driver, form =>
+            {
+                Field<TextEdit>(form, "txtNote").Text = "Opening of 2023";
+                FormDriver.Click(form, "tsVoucher", "btnSave");
+            });
+            VoucherVO saved = new VoucherFDM().GetBy(new VoucherFDM.Search { From = new DateTime(2023, 1, 1), To = new DateTime(2023, 1, 1), VoucherKind = VoucherVO.VoucherKinds.OpeningBalance }).Single();
+            Assert.True(("Opening of 2023", 2, 1500m) == (saved.Note, saved.VoucherItems.Count, saved.VoucherItems.Sum(o => o.InputDebit)), string.Join(" | ", driver.Closed));
         }
 
         [Fact]

@@ -169,12 +169,13 @@ namespace Enterprise.Tests.Accounting
             Guid id = frmVoucher.Voucher.Id;
             int lines = new TeacherFDM().GetByVoucherId(id).Count;
 
-            // The voucher list opens the receipt in frmVoucher with its cheque shown, and it is saved unchanged.
+            // The voucher list opens the receipt in frmVoucher with its cheque shown, and it is saved with a new note.
             string shown = null;
             var driver = new FormDriver().KeepOpen("frmVoucherindex").On("frmVoucher", form =>
             {
                 var list = Field<frmVoucherCheque>(form, "ucVoucherCheque");
                 shown = string.Join(" ", Rows<VoucherChequeVO>(list, "gvVoucherCheque").Where(o => o.LocalAmount > 0).Select(o => o.ChequeNumber));
+                Field<TextEdit>(form, "txtNote").Text = "Cheque 8201";
                 FormDriver.Click(form, "tsVoucher", "btnSave");
                 if (!form.IsDisposed) form.Close();
             });
@@ -197,7 +198,7 @@ namespace Enterprise.Tests.Accounting
             Assert.All(driver.Closed, o => Assert.Contains("Saved", o));
             VoucherVO saved = new VoucherFDM().GetVoucherById(id);
             Assert.True(saved.IsPost);
-            Assert.Equal("8201", saved.VoucherCheques.Single().ChequeNumber);
+            Assert.Equal(("Cheque 8201", "8201"), (saved.Note, saved.VoucherCheques.Single().ChequeNumber));
             Assert.Equal(lines, new TeacherFDM().GetByVoucherId(id).Count);
         }
 

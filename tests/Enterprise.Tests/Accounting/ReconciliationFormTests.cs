@@ -25,7 +25,8 @@ namespace Enterprise.Tests.Accounting
     /// frmReconciliation (a bank account's January 2023 movements loaded, one marked reconciled,
     /// saved with its ending balance), lists and filters it by note, opens it again, starts the
     /// account's next reconciliation from that ending balance with only the movement not yet
-    /// reconciled, and deletes it only when the confirmation is answered Yes; frmSearch finds a
+    /// reconciled, opens it again to mark the other movement and save, and deletes it only when
+    /// the confirmation is answered Yes; frmSearch finds a
     /// receipt by its document and opens it in frmVoucher; frmDiscountList adds, edits and deletes
     /// a discount. The dashboards (today's year / last 30 days) are not driven here: the demo
     /// expiry check refuses every posting after 25 Feb 2023, so their window holds none.
@@ -59,7 +60,7 @@ namespace Enterprise.Tests.Accounting
             string answer = "No", stage = "add";
             var driver = Answering(() => answer).On("frmReconciliation", form =>
             {
-                if (stage == "edit")
+                if (stage == "edit" || stage == "mark")
                     reopened = Rows<ReconciliationTeacherVO>(form, "gvReconciliation");
                 else
                 {
@@ -83,6 +84,12 @@ namespace Enterprise.Tests.Accounting
                 }
                 else if (stage == "next")
                     Assert.Equal(1300m, decimal.Parse(Field<TextEdit>(form, "txtBeginningBalance").Text));
+                else if (stage == "mark")
+                {
+                    FocusRow<ReconciliationTeacherVO>(form, "gvReconciliation", o => o.Teacher.LocalDebit == 200);
+                    Field<SimpleButton>(form, "btnMark").PerformClick();
+                    FormDriver.Click(form, "tsReconciliation", "btnSave");
+                }
                 form.Close();
             });
             RunFromMenu<frmReconciliationIndex>("frmReconciliationIndex", driver, index =>
@@ -108,6 +115,13 @@ namespace Enterprise.Tests.Accounting
                 stage = "next";
                 FormDriver.Click(index, "tsReconciliation", "btnAdd");
                 Assert.Equal(new[] { 200m }, next.Select(o => o.Teacher.LocalDebit));
+
+                // Reopened again, the 200 marked as well and saved: one reconciliation with both lines reconciled.
+                stage = "mark";
+                FocusRow<ReconciliationVO>(index, "gvReconciliation", o => o.Id == listed.Id);
+                FormDriver.Click(index, "tsReconciliation", "btnEdit");
+                ReconciliationVO marked = new ReconciliationFDM().GetReconciliationBy(listed.Id);
+                Assert.True(marked.EndingBalance == 1500m && marked.ReconciliationTeachers.Count(o => o.IsReconciled) == 2, string.Join(" | ", driver.Closed));
 
                 // The delete confirmation answered No keeps it; Yes deletes it.
                 foreach (string a in new[] { "No", "Yes" })

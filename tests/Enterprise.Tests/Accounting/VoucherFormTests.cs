@@ -23,8 +23,8 @@ namespace Enterprise.Tests.Accounting
     /// <summary>
     /// The voucher screens of 001_AccountsProj under Xvfb, opened through AppMain's dispatcher
     /// (frmRunForm) or their caller: frmVoucherPropertyIndex with frmVoucherPropertyItem adds, edits
-    /// and deletes a voucher type; an entry voucher of an unposted type saved in frmEntryVoucher is
-    /// posted through frmPostIndex and its ledger lines shown in frmVoucherShow; frmVoucherindex
+    /// and deletes a voucher type; an entry voucher of an unposted type saved in frmEntryVoucher and
+    /// changed after reopening it from frmVoucherindex is posted through frmPostIndex and its ledger lines shown in frmVoucherShow; frmVoucherindex
     /// finds a January voucher, opens it in frmEntryVoucher and deletes it (the user answering Yes);
     /// a cheque collected in frmChequesIndex through frmChequeCollection lists there and opens again;
     /// frmItemRepetition, as InvoiceHelper.Repetition opens it, repeats an invoice row every 7 days;
@@ -127,12 +127,15 @@ namespace Enterprise.Tests.Accounting
         {
             AccountVO[] accounts = Accounts();
             VoucherPropertiesVO type = UnpostedEntryType("Unposted Journal");
-            var driver = new FormDriver().On("frmEntryVoucher", form =>
+            string amount = "100";
+            var driver = new FormDriver().KeepOpen("frmVoucherindex").On("frmEntryVoucher", form =>
             {
                 Field<DateEdit>(form, "dtVoucherDate").DateTime = new DateTime(2023, 1, 18);
                 Field<LookUpEdit>(form, "lkpVoucherProperty").EditValue = type.Id;
                 Field<TextEdit>(form, "txtNote").Text = "January rent";
-                foreach (var row in new[] { (accounts[0], "120", ""), (accounts[1], "", "120") })
+                for (var grid = Field<GridView>(form, "gvVoucherItems"); grid.RowCount > 0; Field<SimpleButton>(form, "btnRemoveRow").PerformClick())
+                    grid.FocusedRowHandle = 0;
+                foreach (var row in new[] { (accounts[0], amount, ""), (accounts[1], "", amount) })
                 {
                     Field<LookUpEdit>(form, "lkpAccount").EditValue = row.Item1.Id;
                     Field<TextEdit>(form, "txtDebit").Text = row.Item2;
@@ -144,6 +147,16 @@ namespace Enterprise.Tests.Accounting
             RunFromMenu<frmPostIndex>("frmPostIndex", driver, post =>
             {
                 new frmRunForm().ShowForm("frmEntryVoucher", post.MdiParent);
+                // Reopened from the voucher list, its 100 / 100 changed to 120 / 120.
+                amount = "120";
+                new frmRunForm().ShowForm("frmVoucherIndex", post.MdiParent);
+                var index = Application.OpenForms.OfType<frmVoucherindex>().Single();
+                Field<DateEdit>(index, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
+                Field<DateEdit>(index, "dtToDate").DateTime = new DateTime(2023, 1, 31);
+                FormDriver.Click(index, "tsVoucherIndex", "btnRefresh");
+                FocusRow<VoucherVO>(index, "gvVoucherIndex", o => o.Note == "January rent");
+                FormDriver.Click(index, "tsVoucherIndex", "btnEdit");
+                index.Close();
                 Field<DateEdit>(post, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
                 Field<DateEdit>(post, "dtToDate").DateTime = new DateTime(2023, 1, 31);
                 FormDriver.Click(post, "tsPost", "btnRefresh");
@@ -159,7 +172,7 @@ namespace Enterprise.Tests.Accounting
                 // The posted ledger lines, as the invoice screens show them.
                 var show = (frmVoucherShow)new AppFormBase().ShowFormDialog<frmVoucherShow>(voucher.Id);
                 var lines = Rows<TeacherVO>(show, "gvVoucherShow");
-                Assert.Equal(120m, lines.Single(o => o.Account.Id == accounts[0].Id).LocalDebit);
+                Assert.True(lines.Single(o => o.Account.Id == accounts[0].Id).LocalDebit == 120m, string.Join(" | ", driver.Closed));
                 Assert.Equal(120m, lines.Single(o => o.Account.Id == accounts[1].Id).LocalCredit);
             });
         }
