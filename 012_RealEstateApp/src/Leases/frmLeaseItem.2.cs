@@ -117,7 +117,10 @@ namespace RealEstateApp.Leases
                 loadTenant(_lease.Tenant);
                 tbManagementRevenueValue.Text = AppHelper.ConvertToString(_lease.ManagementRevenueValue);
                 disenableControls();
-                leaseRentalCalculation();
+                // A stored lease keeps its rent: the daily fee is rounded, so fee times days would
+                // change it.
+                if (_lease.Id == Guid.Empty)
+                    leaseRentalCalculation();
                 beginEditCheckOut();
                 getRealOnlyValues();
                 showEntryVoucherCheckOutInfo();

@@ -368,7 +368,7 @@ namespace Enterprise.Tests.RealEstate
             Assert.Equal(13000m, entry.Sum(o => o.InputCredit));
 
             // Reopened from Leases > Edit, its note and other fee changed and saved: its one entry
-            // voucher rebuilt.
+            // voucher rebuilt, its rent kept.
             seen = Run<frmLeaseList>(new FormDriver().On("frmLeaseItem", lease =>
             {
                 Field<TextBox>(lease, "tbLeaseNote").Text = "Corner shop";
@@ -385,7 +385,7 @@ namespace Enterprise.Tests.RealEstate
             var changed = leasesOf("Shop 1").Single();
             Assert.True(changed.Note == "Corner shop", string.Join(" | ", seen));
             Assert.Equal(leased.EntryVoucher.Id, changed.EntryVoucher.Id);
-            Assert.Equal(new[] { changed.FinalTotal, 250m }, new[] { changed.EntryVoucher.VoucherItems.Sum(o => o.InputCredit), changed.EntryVoucher.VoucherItems.Where(o => o.Account.Name == "Other fees").Sum(o => o.InputCredit) });
+            Assert.Equal(new[] { changed.FinalTotal, 250m, 12000m }, new[] { changed.EntryVoucher.VoucherItems.Sum(o => o.InputCredit), changed.EntryVoucher.VoucherItems.Where(o => o.Account.Name == "Other fees").Sum(o => o.InputCredit), changed.RentalValue });
         }
 
         /// <summary>
