@@ -249,6 +249,10 @@ namespace Enterprise.Tests.Accounting
                 }
                 shown = Field<TextEdit>(form, "txtChequeNumber").Text + " " + Field<TextEdit>(form, "txtAmount").Text;
                 FormDriver.Click(form, "tsChequeCollection", "btnExit");
+            }).On("frmVoucher", form =>
+            {
+                shown = Field<VoucherVO>(form, "_voucher").Id == receipt.Id ? "receipt" : "another voucher";
+                form.Close();
             });
             RunFromMenu<AccountsProj.Accounts.cheques.frmChequesIndex>("frmChequesIndex", driver, index =>
             {
@@ -258,8 +262,11 @@ namespace Enterprise.Tests.Accounting
                 FocusRow<VoucherChequeVO>(index, "gvChequesIndex", o => o.ChequeNumber == "8802");
                 FormDriver.Click(index, "tsChequesIndex", "btnCollect");
                 Assert.Equal(VoucherChequeVO.ChequeStatuses.FullyPaid, Rows<VoucherChequeVO>(index, "gvChequesIndex").Single(o => o.ChequeNumber == "8802").chequeStatus);
+                // View Source opens the cheque's own voucher.
+                FocusRow<VoucherChequeVO>(index, "gvChequesIndex", o => o.ChequeNumber == "8802");
+                FormDriver.Click(index, "tsChequesIndex", "btnViewSource");
             });
-            Assert.Equal("", shown);
+            Assert.Equal("receipt", shown);
             RunFromMenu<frmVoucherindex>("frmVoucherIndex", driver, index =>
             {
                 Field<DateEdit>(index, "dtFromDate").DateTime = new DateTime(2023, 1, 1);

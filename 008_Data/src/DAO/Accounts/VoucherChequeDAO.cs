@@ -336,8 +336,8 @@ namespace Data.DAO.Accounts
             return Session.CreateQuery(@"
             SELECT cheque.VoucherMain
 			FROM VoucherChequeVO as cheque
-            LEFT JOIN FETCH cheque.VoucherMain as voucher
-            LEFT JOIN FETCH cheque.Bank as bank
+            LEFT JOIN cheque.VoucherMain as voucher
+            LEFT JOIN cheque.Bank as bank
             WHERE
             cheque.Id = :chequeId
 			")
