@@ -261,15 +261,15 @@ namespace Business.Store
         }
 
         /// <summary>
-        /// A price change needs a name, a free code and at least one item; its lines are numbered
-        /// in their order.
+        /// A price change needs a name, a free code when new and at least one item; its lines are
+        /// numbered in their order.
         /// </summary>
         public string Persist(ItemPriceChangeVO itemPriceChange)
         {
             ItemPriceChangeDAO itemPriceChangeDAO = new ItemPriceChangeDAO();
             if (string.IsNullOrEmpty(itemPriceChange.LocalName))
                 throw new BEException(itemPriceChange.Code, BEException.MessageNumber.NameIsEmpty);
-            if (itemPriceChangeDAO.isCodeExist(itemPriceChange))
+            if (itemPriceChange.Id == Guid.Empty && itemPriceChangeDAO.isCodeExist(itemPriceChange))
                 throw new BEException(itemPriceChange.Code, BEException.MessageNumber.CodeExist);
 
             itemPriceChange.ItemPriceChangeDetails = (itemPriceChange.ItemPriceChangeDetails ?? new List<ItemPriceChangeDetailVO>()).Where(o => o.Item != null).ToList();

@@ -538,6 +538,54 @@ namespace Enterprise.Tests.Store
             Assert.Equal(20m, item.SalePrice);
         }
 
+        [Fact]
+        public void PriceChangeOfTwoItemsAddedOnItsListAndEditedAgain()
+        {
+            stockItem("PC1");
+            stockItem("PC2");
+            Action<GridView, int, string, object> type = (grid, row, column, value) =>
+            {
+                grid.FocusedRowHandle = row;
+                grid.FocusedColumn = grid.Columns[column];
+                grid.ShowEditor();
+                grid.EditingValue = value;
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke((Control)grid.ActiveEditor, new object[] { new KeyEventArgs(Keys.Return) });
+                grid.CloseEditor();
+            };
+            var work = new Queue<Action<GridView>>();
+            work.Enqueue(grid =>
+            {
+                type(grid, 0, "Item.CodeDisplay", "PC1");
+                type(grid, 0, "NewSalePrice", 11m);
+                type(grid, 1, "Item.CodeDisplay", "PC2");
+                type(grid, 1, "NewSalePrice", 7m);
+            });
+            work.Enqueue(grid => type(grid, 0, "NewSalePrice", 12m));
+            var driver = new FormDriver().On("frmItemPriceChange", f =>
+            {
+                FormDriver.Find<TextBox>(f, "tbLocalName").Text = "Spring";
+                work.Dequeue()(Field<GridView>(f, "gvItemPriceChange"));
+                Click(f, "tsItem", "btnSave");
+                f.Close();
+            });
+            Guid id = Guid.Empty;
+            var closed = Run<AccountsProj.Store.Imports.frmItemPriceChanges>(driver, "frmItemPriceChanges", list =>
+            {
+                Click(list, "tsReport", "btnAdd");
+                var rows = Field<GridView>(list, "gvReport");
+                Assert.Equal(1, rows.RowCount);
+                rows.FocusedRowHandle = 0;
+                id = (Guid)((object[])rows.GetRow(0))[0];
+                Click(list, "tsReport", "btnEdit");
+                Assert.Equal(1, rows.RowCount);
+            });
+            Assert.Empty(work);
+            Assert.Equal(2, closed.Count(o => o.Contains("Saved successfully")));
+            // One price change, its lines in their order with the new prices.
+            var lines = new ItemPriceChangeDAO().GetItemsPriceChangeDetailByEffectDate(id).Cast<object[]>().OrderBy(o => (int)o[3]).ToList();
+            Assert.Equal(new[] { "PC1 9 12", "PC2 9 7" }, lines.Select(o => o[4] + " " + ((decimal)o[1]).ToString("0.##") + " " + ((decimal)o[2]).ToString("0.##")));
+        }
+
         static IEnumerable<Control> all(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));

@@ -75,6 +75,7 @@ namespace AccountsProj.Store.Imports
             // grid holds 4 rows.
             tbItemsCount.Text = ((IList<ItemPriceChangeDetailVO>)gvItemPriceChange.DataSource).Count.ToString();
             ((IList<ItemPriceChangeDetailVO>)gvItemPriceChange.DataSource).Add(new ItemPriceChangeDetailVO());
+            gvItemPriceChange.RefreshData();
         }
 
         private void createGrid()
@@ -245,6 +246,8 @@ namespace AccountsProj.Store.Imports
 
                         if (itm != null)
                             itmList.Add(itm);
+                        // An item found by its code opened no picker, whose search clears the typed code.
+                        AppHelper.Code = "";
 
                         if (itmList.Count > 0)
                         {

@@ -3,7 +3,7 @@ namespace AccountsProj.Store.Imports
     partial class frmItemPriceChanges
     {
         private System.ComponentModel.IContainer components = null;
-        private WinControls.WinToolStripReportIndex tsReport;
+        private WinControls.WinToolStripIndex tsReport;
         private System.Windows.Forms.Panel pnlFilter;
         private System.Windows.Forms.Label lblFrom;
         private System.Windows.Forms.Label lblTo;
@@ -24,7 +24,7 @@ namespace AccountsProj.Store.Imports
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.tsReport = new WinControls.WinToolStripReportIndex(this.components);
+            this.tsReport = new WinControls.WinToolStripIndex(this.components);
             this.pnlFilter = new System.Windows.Forms.Panel();
             this.lblFrom = new System.Windows.Forms.Label();
             this.lblTo = new System.Windows.Forms.Label();

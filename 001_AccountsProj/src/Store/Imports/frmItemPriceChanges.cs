@@ -11,7 +11,8 @@ using FDM.Store;
 namespace AccountsProj.Store.Imports
 {
     /// <summary>
-    /// Item price changes whose effect date falls in the period; a double click opens the change.
+    /// Item price changes whose effect date falls in the period; Add opens a new change, Edit or a
+    /// double click the focused one.
     /// </summary>
     public partial class frmItemPriceChanges : AppFormBase
     {
@@ -62,6 +63,14 @@ namespace AccountsProj.Store.Imports
                 case "btnExit":
                     Close();
                     break;
+                case "btnAdd":
+                    // An empty id opens the price change screen on a new batch.
+                    new frmItemPriceChange().ItemPriceChangeShow(Guid.Empty, true);
+                    refreshGrid();
+                    break;
+                case "btnEdit":
+                    gvReport_DoubleClick(sender, e);
+                    break;
                 case "btnRefresh":
                     refreshGrid();
                     break;
@@ -71,9 +80,6 @@ namespace AccountsProj.Store.Imports
                     break;
                 case "btnPrintDefault":
                     AppHelper.ShowPrintDefault(gcReport);
-                    break;
-                case "btnShowCustomization":
-                    AppHelper.ShowCustomizationGridForm(gvReport, this.Name);
                     break;
             }
         }
