@@ -580,7 +580,8 @@ namespace Enterprise.Tests.Store
                 var rows = Field<GridView>(list, "gvReport");
                 Assert.Equal(1, rows.RowCount);
                 rows.FocusedRowHandle = 0;
-                id = (Guid)((object[])rows.GetRow(0))[0];
+                Assert.Equal("Spring", rows.GetRowCellValue(0, "LocalName"));
+                id = (Guid)rows.GetRowCellValue(0, "Id");
                 Click(list, "tsReport", "btnEdit");
                 Assert.Equal(1, rows.RowCount);
             });

@@ -46,7 +46,13 @@ namespace AccountsProj.Store.Imports
                 _search.From = dtFrom.DateTime;
                 _search.To = dtTo.DateTime;
                 _list = (IList)(new Data.DAO.Store.ItemPriceChangeDAO().GetItemPriceChangesByEffectDate(_search.From, _search.To, null));
-                gcReport.DataSource = _list;
+                // The rows are the query's columns in select order; named, so the grid shows them.
+                var table = new System.Data.DataTable();
+                foreach (string column in new[] { "Id", "Code", "Number", "EnglishName", "LocalName", "EffectDate", "ChangedDate", "Status", "ItemsCount" })
+                    table.Columns.Add(column, typeof(object));
+                foreach (object[] row in _list)
+                    table.Rows.Add(row);
+                gcReport.DataSource = table;
                 gvReport.PopulateColumns();
                 gvReport.BestFitColumns();
             }
@@ -86,10 +92,9 @@ namespace AccountsProj.Store.Imports
 
         private void gvReport_DoubleClick(object sender, EventArgs e)
         {
-            // The rows are the columns of the query, the price change Id first.
-            object[] row = gvReport.GetRow(gvReport.FocusedRowHandle) as object[];
-            if (row == null || !(row[0] is Guid)) return;
-            new frmItemPriceChange().ItemPriceChangeShow((Guid)row[0], true);
+            var row = gvReport.GetRow(gvReport.FocusedRowHandle) as System.Data.DataRowView;
+            if (row == null || !(row["Id"] is Guid)) return;
+            new frmItemPriceChange().ItemPriceChangeShow((Guid)row["Id"], true);
             refreshGrid();
         }
     }
