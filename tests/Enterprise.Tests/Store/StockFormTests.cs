@@ -566,11 +566,14 @@ namespace Enterprise.Tests.Store
                 type(grid, 1, "NewSalePrice", 7m);
             });
             work.Enqueue(grid => type(grid, 0, "NewSalePrice", 12m));
+            work.Enqueue(grid => { });
             var driver = new FormDriver().On("frmItemPriceChange", f =>
             {
                 FormDriver.Find<TextBox>(f, "tbLocalName").Text = "Spring";
                 work.Dequeue()(Field<GridView>(f, "gvItemPriceChange"));
-                Click(f, "tsItem", "btnSave");
+                // The third opening is only looked at and closed without Save.
+                if (work.Count > 0)
+                    Click(f, "tsItem", "btnSave");
                 f.Close();
             });
             Guid id = Guid.Empty;
@@ -583,6 +586,7 @@ namespace Enterprise.Tests.Store
                 Assert.Equal("Spring", rows.GetRowCellValue(0, "LocalName"));
                 id = (Guid)rows.GetRowCellValue(0, "Id");
                 Click(list, "tsReport", "btnEdit");
+                Click(list, "tsReport", "btnEdit");
                 Assert.Equal(1, rows.RowCount);
             });
             Assert.Empty(work);
@@ -590,6 +594,8 @@ namespace Enterprise.Tests.Store
             // One price change, its lines in their order with the new prices.
             var lines = new ItemPriceChangeDAO().GetItemsPriceChangeDetailByEffectDate(id).Cast<object[]>().OrderBy(o => (int)o[3]).ToList();
             Assert.Equal(new[] { "PC1 9 12", "PC2 9 7" }, lines.Select(o => o[4] + " " + ((decimal)o[1]).ToString("0.##") + " " + ((decimal)o[2]).ToString("0.##")));
+            // The change closed unsaved leaves nothing behind for the next save of another record.
+            Assert.EndsWith("Saved successfully", new StoreDAO().Persist(new ItemDAO().GetItemByCode("PC1")));
         }
 
         static IEnumerable<Control> all(Control parent)

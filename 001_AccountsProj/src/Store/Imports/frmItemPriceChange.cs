@@ -69,7 +69,9 @@ namespace AccountsProj.Store.Imports
             tbItemsCount.Text = _itemPriceChange.ItemsCount.ToString();
             tbStatus.Text = _itemPriceChange.StatusesDescrption;
             //WE DO NOT ADD ANYTHING ON VO AFTER THIS LINE
-            gcItemPriceChange.DataSource = _itemPriceChange.ItemPriceChangeDetails;
+            // The grid takes a copy of the loaded lines: its blank row stays out of the stored list,
+            // which the session would otherwise save with the next save of any record.
+            gcItemPriceChange.DataSource = _itemPriceChange.ItemPriceChangeDetails.ToList();
             // The count is read before the blank entry row is appended below, so the items count
             // excludes that trailing placeholder. For example, 3 saved lines show "3" while the
             // grid holds 4 rows.
