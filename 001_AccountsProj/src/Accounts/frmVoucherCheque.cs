@@ -72,7 +72,12 @@ namespace AccountsProj.Accounts
 
             RefreshData_AddRows(ref _voucher);
 
+            var cheques = _voucher.VoucherCheques;
             calcSum();
+            // A saved voucher keeps its mapped list until its save (endEdit) takes the grid's rows:
+            // the shared session would otherwise store the blank rows with the next save of any record.
+            if (_voucher.Id != Guid.Empty)
+                _voucher.VoucherCheques = cheques;
             // Add and Edit are hidden because blank rows are always present to type into.
             tsVoucherCheque.Items["btnAdd"].Visible = false;
             tsVoucherCheque.Items["btnEdit"].Visible = false;

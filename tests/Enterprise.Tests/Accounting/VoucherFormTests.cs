@@ -280,6 +280,9 @@ namespace Enterprise.Tests.Accounting
                 FormDriver.Click(index, "tsChequesIndex", "btnViewSource");
             });
             Assert.Equal("receipt", shown);
+            // The receipt closed unsaved keeps its one cheque when another record is saved.
+            Assert.EndsWith("Saved successfully", bankFDM.Persist(bank));
+            Assert.Single(fdm.GetVoucherById(receipt.Id).VoucherCheques);
             RunFromMenu<frmVoucherindex>("frmVoucherIndex", driver, index =>
             {
                 Field<DateEdit>(index, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
