@@ -185,7 +185,9 @@ namespace AccountsProj.Accounts.Allocation
 
         private void stAccountAllocation_SelectClick(object sender, EventArgs e)
         {
-            _accountAllocation.AccountAllocator = this.stbAccountAllocation.ShowEntitySelect(frmServerSelect.Kinds.AccountAllocatorSelect) as AccountVO;
+            AccountVO selectedAllocator = this.stbAccountAllocation.ShowEntitySelect(frmServerSelect.Kinds.AccountAllocatorSelect) as AccountVO;
+            if (selectedAllocator == null) return;
+            _accountAllocation.AccountAllocator = selectedAllocator;
             setAccountAllocation(_accountAllocation.AccountAllocator);
         }
 
@@ -390,11 +392,11 @@ namespace AccountsProj.Accounts.Allocation
             }
             else if ((AccountAllocationVO.Kinds)cbKind.SelectedValue == AccountAllocationVO.Kinds.ByCount)
             {
-                // In equal-share mode, the divisor counts only the sub-rows that already carry an
-                // amount, excluding the allocator row. For example, an amount of 1,000 over 3 such
+                // In equal-share mode, the divisor counts the sub-rows that have an account,
+                // excluding the allocator row. For example, an amount of 1,000 over 3 such
                 // rows, rounded to AppHelper.Fraction digits, gives 333.33 each at a precision of
                 // 2. The shares may therefore not add back to the amount exactly.
-                count = _accountAllocation.AccountAllocationItems.Where(o => !o.IsAccountAllocator && ((o.Credit + o.Debit) > 0)).ToList<AccountAllocationItemVO>().Count;
+                count = _accountAllocation.AccountAllocationItems.Where(o => !o.IsAccountAllocator && o.Account != null).ToList<AccountAllocationItemVO>().Count;
                 foreach (AccountAllocationItemVO item in _accountAllocation.AccountAllocationItems)
                 {
                     if (!item.IsAccountAllocator && item.Account != null)
