@@ -249,10 +249,11 @@ namespace AccountsProj.Accounts.Reports
 			if ( e.DataField == Credit || e.DataField == Debit )
 			{
 				var DrillDownDS = e.CreateDrillDownDataSource();
+				decimal customValue = 0 ;
 				for ( int i = 0 ; i < DrillDownDS.RowCount ; ++i )
 				{
 					var drillDownRow = DrillDownDS[ i ];
-					decimal customValue = (decimal)drillDownRow[ Credit ] - (decimal)drillDownRow[ Debit ] ;
+					customValue += (decimal)drillDownRow[ Credit ] - (decimal)drillDownRow[ Debit ] ;
 					e.CustomValue = customValue ;
 				}
 			}
