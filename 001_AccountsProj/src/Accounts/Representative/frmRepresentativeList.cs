@@ -333,6 +333,7 @@ namespace AccountsProj.Accounts.Representative
 
                 this.ShowFormDialog<frmRepresentativeItem>(null, false);
                 tvRefresh();
+                refreshGrid();
 
                 treeListViewState.LoadState();
 
@@ -361,6 +362,7 @@ namespace AccountsProj.Accounts.Representative
                 }
                 string str = _fdm.Delete(vo.Id);
                 tvRefresh();
+                refreshGrid();
                 // The text returned by Delete is shown as it is, after the tree has been reloaded.
                 AppHelper.ShowMessage(this, str);
             }
