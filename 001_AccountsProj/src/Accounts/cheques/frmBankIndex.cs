@@ -238,11 +238,15 @@ namespace AccountsProj.Accounts.cheques
                     break;
                 case "btnEdit":
                     // The Id is passed to frmBankItem through the shared AppHelper.Id before it
-                    // opens. A negative focused handle, such as a group row or no focus, would
-                    // make this index throw.
-                    AppHelper.Id = _banks[gvBankIndex.FocusedRowHandle].Id;
-                    ShowFormDialog<frmBankItem>();
-                    dgSearch();
+                    // opens. Nothing opens when the focused row is not a bank, such as a group
+                    // row or no focus.
+                    Data.VO.Accounts.BankVO focusedBank = gvBankIndex.GetFocusedRow() as Data.VO.Accounts.BankVO;
+                    if (focusedBank != null)
+                    {
+                        AppHelper.Id = focusedBank.Id;
+                        ShowFormDialog<frmBankItem>();
+                        dgSearch();
+                    }
                     break;
                 case "btnDelete":
                     try
@@ -252,10 +256,10 @@ namespace AccountsProj.Accounts.cheques
                             // The server delete runs first and its message is shown; the row is
                             // then removed from the grid whatever that message says, and an
                             // exception skips the removal.
-                            Data.VO.Accounts.BankVO Bank = ((IList<Data.VO.Accounts.BankVO>)gvBankIndex.DataSource)[gvBankIndex.FocusedRowHandle];
+                            Data.VO.Accounts.BankVO Bank = ((IList<Data.VO.Accounts.BankVO>)gvBankIndex.DataSource)[gvBankIndex.GetDataSourceRowIndex(gvBankIndex.FocusedRowHandle)];
                             msg = _fdm.Delete(Bank);
                             AppHelper.ShowMessage(this, msg);
-                            ((IList<Data.VO.Accounts.BankVO>)gvBankIndex.DataSource).RemoveAt(gvBankIndex.FocusedRowHandle);
+                            ((IList<Data.VO.Accounts.BankVO>)gvBankIndex.DataSource).Remove(Bank);
                             gvBankIndex.RefreshData();
                         }
                     }
