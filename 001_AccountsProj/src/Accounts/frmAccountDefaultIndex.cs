@@ -177,9 +177,8 @@ namespace AccountsProj.Accounts
             }
             if (dgAccountDefault.CurrentCell.ColumnIndex == 5)
             {
-                // Unlike the code column, this branch reads the role type by position rather than
-                // by name and has no cost-center case.
-                if (dgAccountDefault.Rows[currentRow].Cells[3].Value.ToString() == "CustomerAccountRoot" || dgAccountDefault.Rows[currentRow].Cells[3].Value.ToString() == "SupplierAccountRoot")
+                // Unlike the code column, this branch has no cost-center case.
+                if (dgAccountDefault.Rows[currentRow].Cells["DefaultAccountType"].Value.ToString() == "CustomerAccountRoot" || dgAccountDefault.Rows[currentRow].Cells["DefaultAccountType"].Value.ToString() == "SupplierAccountRoot")
                     f = new frmServerSelect(frmServerSelect.Kinds.AccountsList, Guid.Empty, ItemVO.Filters.None, null,null);
                 else
                     f = new frmServerSelect(frmServerSelect.Kinds.TreeRoot, Guid.Empty, ItemVO.Filters.None, null, null);
