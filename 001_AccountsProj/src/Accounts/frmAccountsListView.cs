@@ -241,7 +241,11 @@ namespace AccountsProj.Accounts
                 // a long.
                 long searchParam = Convert.ToInt64(((CheckBox)sender).Text);
 
-                if (!_searchCodeParams.Contains(searchParam))
+                if (!((CheckBox)sender).Checked)
+                {
+                    _searchCodeParams.Remove(searchParam);
+                }
+                else if (!_searchCodeParams.Contains(searchParam))
                 {
                     _searchCodeParams.Add(searchParam);
                 }
@@ -256,11 +260,18 @@ namespace AccountsProj.Accounts
             }
             else if ((int)((CheckBox)sender).Tag == 3)
             {
-                // This reads Tag, which is always 3 in this branch, and not the checked type's
-                // text.
-                int LType = Convert.ToInt32(((CheckBox)sender).Tag);
+                // The checked type's text is the AccountTypes name that the list shows; the empty
+                // type of an empty folder's row filters nothing.
+                AccountTypes type;
+                if (!Enum.TryParse(((CheckBox)sender).Text, out type))
+                    return;
+                int LType = (int)type;
 
-                if (!_searchAccountTypeParams.Contains(LType))
+                if (!((CheckBox)sender).Checked)
+                {
+                    _searchAccountTypeParams.Remove(LType);
+                }
+                else if (!_searchAccountTypeParams.Contains(LType))
                 {
                     _searchAccountTypeParams.Add(LType);
                 }
@@ -478,6 +489,7 @@ namespace AccountsProj.Accounts
                     // the list has focus, obj stays null.
                     if (ActiveControl is TreeView)
                     {
+                        if (tvMain.SelectedNode == null) return;
                         obj = (AccountVO)tvMain.SelectedNode.Tag;
                     }
                     else if (ActiveControl is ListView)
@@ -521,9 +533,9 @@ namespace AccountsProj.Accounts
         private void lvAccountsSearch()
         {
 
-            // SelectedItems is a live view of the list, so it is read before Items.Clear empties
+            // SelectedItems is a live view of the list, so it is copied before Items.Clear empties
             // it.
-            ListView.SelectedListViewItemCollection selectedItems = lvAccounts.SelectedItems;
+            List<ListViewItem> selectedItems = lvAccounts.SelectedItems.Cast<ListViewItem>().ToList();
             lvAccounts.Items.Clear();
             if (selectedItems.Count == 0)
             {
@@ -538,7 +550,7 @@ namespace AccountsProj.Accounts
                 // Reloads the parent of the first selected row, so the search and header filters
                 // apply to that row's sibling accounts. Rows without a Tag fall through and reload
                 // from Guid.Empty.
-                this.populateListView(((AccountVO)k.Tag).Parent.Id);
+                this.populateListView(((AccountVO)k.Tag).Parent?.Id ?? Guid.Empty);
 
                 return;
             }
@@ -556,7 +568,7 @@ namespace AccountsProj.Accounts
                 AppHelper.Account = (AccountVO)k.Tag;
                 ShowFormDialog<frmAccountItem>();
                 lvAccounts.Items.Clear();
-                this.populateListView(((AccountVO)k.Tag).Parent.Id);
+                this.populateListView(((AccountVO)k.Tag).Parent?.Id ?? Guid.Empty);
             }
             else if (ActiveControl is TreeView && tvMain.SelectedNode != null)
             {
