@@ -55,7 +55,7 @@ namespace AccountsProj.Accounts
                     PrintDefaultHelper.tupleList = new List<Tuple<string, string>>()
             {
                 new Tuple<string, string>(this.Text, this.Text),
-                 new Tuple<string,string>( AppHelper.RightToLeft ? "اسم العميل" :"Client Name",((IList<ContactVO>)gcContactReport.DataSource).FirstOrDefault(o=>o.CustomerSupplier?.Code!= "") ?.CustomerSupplier?.Name),
+                 new Tuple<string,string>( AppHelper.RightToLeft ? "اسم العميل" :"Client Name",((IList<ContactVO>)gcContactReport.DataSource)?.FirstOrDefault(o=>o.CustomerSupplier?.Code!= "") ?.CustomerSupplier?.Name),
                 new Tuple<string,string>(AppHelper.RightToLeft ? dtFromDate.LabelArabic:dtFromDate.Label, _search.From.ToShortDateString()),
                  new Tuple<string,string>(AppHelper.RightToLeft ? dtToDate.LabelArabic:dtToDate.Label, _search.To.ToShortDateString() ),
                    new Tuple<string,string>(  AppHelper.RightToLeft ? "":"", "" )
