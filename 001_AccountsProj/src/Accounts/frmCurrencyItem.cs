@@ -83,8 +83,8 @@ namespace AccountsProj.Accounts
         }
 
         /// <summary>
-        /// A zero price stops the save silently, with no message; text that is not a number throws
-        /// from Convert.ToDecimal instead.
+        /// A zero price, or price text that is not a number, stops the save silently, with no
+        /// message.
         /// </summary>
         private void EndEdit()
         {
@@ -151,7 +151,8 @@ namespace AccountsProj.Accounts
 
         private bool ValidationConstraints()
         {
-            if (Convert.ToDecimal(tbPrice.Text) == 0)
+            decimal price;
+            if (!decimal.TryParse(tbPrice.Text, out price) || price == 0)
                 return false;
             return true;
         }
