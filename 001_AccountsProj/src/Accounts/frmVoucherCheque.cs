@@ -349,9 +349,9 @@ namespace AccountsProj.Accounts
         private void storeLookUp_EditValueChanged(object sender, EventArgs e)
         {
             var v = ((sender as DevExpress.XtraEditors.LookUpEdit).EditValue) as object;
-            // The edit value must be the Id of exactly one bank in the lookup list. Single throws
-            // on no match or on duplicates.
-            var store = (bankLookUp.DataSource as IList<Data.VO.Accounts.BankVO>).Single(o => o.Id == new Guid(v.ToString()));
+            // A cleared edit value leaves the cheque without a bank. Otherwise the value should be
+            // the Id of one bank in the lookup list; SingleOrDefault throws on duplicates.
+            var store = (v == null || v == DBNull.Value) ? null : (bankLookUp.DataSource as IList<Data.VO.Accounts.BankVO>).SingleOrDefault(o => o.Id == new Guid(v.ToString()));
             ((Data.VO.Accounts.VoucherChequeVO)gvVoucherCheque.GetRow(gvVoucherCheque.FocusedRowHandle)).Bank = store;
             // Only the first bank that has an account fills the voucher's opposite account and
             // notifies frmVoucher. Once it is set, picking another bank does not change it.
@@ -446,10 +446,10 @@ namespace AccountsProj.Accounts
                     // Deletion only flags the row. It stays in the list, is drawn struck out, and
                     // is left out of the total, but a row with an amount still survives FormClose.
                     ItemVODelete.IsDeleted = true;
-                    // The flag is also set through _voucher.VoucherCheques by row handle. This
-                    // reaches the same row only while the grid's list and the voucher's list are
-                    // the same and unsorted.
-                    _voucher.VoucherCheques[gvVoucherCheque.FocusedRowHandle].IsDeleted = true;
+                    // The flag is also set through _voucher.VoucherCheques by row handle, but only
+                    // while the grid's list and the voucher's list are the same and unsorted.
+                    if (ReferenceEquals(_voucher.VoucherCheques, gcVoucherCheque.DataSource))
+                        _voucher.VoucherCheques[gvVoucherCheque.FocusedRowHandle].IsDeleted = true;
                     gvVoucherCheque.RefreshData();
                     gvVoucherCheque.UpdateCurrentRow();
                     break;
