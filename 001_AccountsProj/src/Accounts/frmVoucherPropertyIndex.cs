@@ -149,19 +149,26 @@ namespace AccountsProj.Accounts
         }
 
         /// <summary>
-        /// Throws when the grid is empty. Called from the toolbar switch and from the double-click
-        /// handler, neither of which catches, so the exception leaves the event handler.
+        /// Shows an error message when the grid is empty. Called from the toolbar switch and from
+        /// the double-click handler.
         /// </summary>
         private void itemEdit()
         {
-            if (gvVoucherPropertyIndex.RowCount == 0)
+            try
             {
-                throw new Exception("There is no data in the grid");
-            }
+                if (gvVoucherPropertyIndex.RowCount == 0)
+                {
+                    throw new Exception("There is no data in the grid");
+                }
 
-            var Id = ((VoucherPropertiesVO)gvVoucherPropertyIndex.GetRow(gvVoucherPropertyIndex.FocusedRowHandle)).Id;
-            this.ShowFormDialog<frmVoucherPropertyItem>(Id, false);
-            refreshGrid();
+                var Id = ((VoucherPropertiesVO)gvVoucherPropertyIndex.GetRow(gvVoucherPropertyIndex.FocusedRowHandle)).Id;
+                this.ShowFormDialog<frmVoucherPropertyItem>(Id, false);
+                refreshGrid();
+            }
+            catch (Exception ee)
+            {
+                AppHelper.ShowException(this, ee);
+            }
         }
 
         private void refreshGrid()
