@@ -225,15 +225,15 @@ namespace AccountsProj.Accounts.taxs.TaxReports
                     AppFormBase.currentObj = _list;
                     break;
                 // The header rows read _search, which is only filled by a refresh. Before the
-                // first refresh Currency is null, so _search.Currency.Name would throw. Branch
-                // uses ?. so "no branch" prints an empty value.
+                // first refresh Currency is null. Currency and Branch use ?. so a missing value
+                // prints empty.
                 case ("btnPrintDefault"):
                     PrintDefaultHelper.tupleList = new List<Tuple<string, string>>()
                     {
                     new Tuple<string, string>(this.Text,this.Text),                       
                         new Tuple<string, string>(AppHelper.RightToLeft ? dtFrom.LabelArabic : dtFrom.Label, _search.From.ToShortDateString()),
                         new Tuple<string, string>(AppHelper.RightToLeft ? dtToDate.LabelArabic : dtToDate.Label, _search.To.ToShortDateString()),
-                        new Tuple<string, string>(AppHelper.RightToLeft ? cbCurrency.LabelArabic : cbCurrency.Label,_search.Currency.Name),
+                        new Tuple<string, string>(AppHelper.RightToLeft ? cbCurrency.LabelArabic : cbCurrency.Label,_search.Currency?.Name),
                         new Tuple<string, string>(AppHelper.RightToLeft ? stbBranch.LabelArabic : stbBranch.Label, _search.Branch?.Name),
                         new Tuple<string, string>(AppHelper.RightToLeft ? "" : "", ""),
                     };
