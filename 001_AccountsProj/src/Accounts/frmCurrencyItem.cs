@@ -168,11 +168,10 @@ namespace AccountsProj.Accounts
                 case "btnSave":
                     EndEdit();
                     break;
-                // Deletes without showing the delete result, unlike the list form.
                 case "btnDelete":
                     if (_currency == null)
                         break;
-                    _fdm.Delete(_currency);
+                    AppHelper.ShowMessage(this, _fdm.Delete(_currency));
                     this.Close();
                     break;
                 case "btnPrint":

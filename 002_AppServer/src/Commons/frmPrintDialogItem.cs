@@ -101,7 +101,7 @@ namespace AppServer.Commons
                     // Delete is skipped when no report object is held.
                     if (_report == null)
                         return;
-                    _fdm.Delete(_report);
+                    AppServer.AppCode.AppHelper.ShowMessage(this, _fdm.Delete(_report));
                     Close();
                     break;
                 case "btnPrint":

@@ -270,7 +270,7 @@ namespace AppMain.Admin
                 case "btnDelete":
                     {
                         if (_user == null) return;
-                        _fdm.Delete(_user);
+                        AppHelper.ShowMessage(this, _fdm.Delete(_user));
                         this.Close();
                         break;
                     }

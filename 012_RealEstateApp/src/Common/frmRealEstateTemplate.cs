@@ -64,7 +64,7 @@ namespace RealEstateApp.Common
                     break;
                 case "btnDelete":
                     if (_template == null) return;
-                    _fdm.Delete(_template.Id);
+                    AppHelper.ShowMessage(this, _fdm.Delete(_template.Id));
                     Close();
                     break;
                 case "btnPrint":

@@ -69,6 +69,8 @@ namespace AccountsProj.Accounts.taxs
                     if (_tax == null)
                         return;
                     msg = _fdm.Delete(_tax);
+                    if (!string.IsNullOrEmpty(msg))
+                        AppHelper.ShowMessage(this, msg);
                     Close();
                     break;
                 case "btnPrint":
