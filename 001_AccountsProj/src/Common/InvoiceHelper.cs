@@ -1853,9 +1853,8 @@ namespace AccountsProj.Common
                     return;
                 }
 
-                // The first order of the lease is always converted, whichever orders the user
-                // picked. The pick only matters for whether any order was picked at all.
-                var leaaseOrder = orders[0];
+                // The first order the user picked is converted.
+                var leaaseOrder = AppHelper.Orders[0];
                 invoice = OrderHelper.ConvertOrderToInvoice(ref leaaseOrder, checkFirstRow: false);
                 if (invoice == null || invoice.Id == Guid.Empty)
                 {
