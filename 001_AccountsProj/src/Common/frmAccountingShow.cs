@@ -156,6 +156,10 @@ namespace AccountsProj.Common
                 winComboBox1.ItemsDataSource = new[] { Kinds.Accounts, Kinds.Customer, Kinds.Supplier }.ToBindingList();
                 winComboBox1.SelectedValue = tempKind;
                 winComboBox1.Visible = true;
+                if (_multiSelect)
+                {
+                    AppHelper.ObjectList = new List<object>();
+                }
                 return;
             }
             else if (_kind == Kinds.Item)
@@ -650,7 +654,7 @@ namespace AccountsProj.Common
 
                     // The new customer or supplier is created under the parent of the focused
                     // record, which is loaded again by Id.
-                    CustomerSupplierVO item = ((IList<CustomerSupplierVO>)gvSelect.DataSource)[gvSelect.FocusedRowHandle];
+                    CustomerSupplierVO item = (CustomerSupplierVO)gvSelect.GetFocusedRow();
                     CustomerSupplierVO parent = _fdm.GetCustomerSupplierBy(item.Id).Parent;
                     InvoiceHelper.CustomerShowForm(_invoiceProperty, Guid.Empty, parent, kinds, true);
                     search();
@@ -667,7 +671,7 @@ namespace AccountsProj.Common
                 // for a MainAccount row, that row's Parent.
                 if (_kind == Kinds.Representative && gvSelect.FocusedRowHandle > -1)
                 {
-                    RepresentativeVO item = ((IList<RepresentativeVO>)gvSelect.DataSource)[gvSelect.FocusedRowHandle];
+                    RepresentativeVO item = (RepresentativeVO)gvSelect.GetFocusedRow();
                     AppHelper.Obj = item;
 
                     if (item != null && item.NodeType == AccountVO.NodeTypes.MainAccount)
@@ -702,7 +706,7 @@ namespace AccountsProj.Common
             {
                 if (gvSelect.FocusedRowHandle > -1)
                 {
-                    InvoiceHelper.CustomerShowForm(null, ((IList<CustomerSupplierVO>)gvSelect.DataSource)[gvSelect.FocusedRowHandle].Id, null, CustomerSupplierVO.Kinds.Customer, true);
+                    InvoiceHelper.CustomerShowForm(null, ((CustomerSupplierVO)gvSelect.GetFocusedRow()).Id, null, _kind == Kinds.Supplier ? CustomerSupplierVO.Kinds.Supplier : CustomerSupplierVO.Kinds.Customer, true);
                     search();
                     return;
                 }
@@ -710,7 +714,7 @@ namespace AccountsProj.Common
             if (_kind == Kinds.Representative && gvSelect.FocusedRowHandle > -1)
             {
                 // The edit form reads the record to edit from AppHelper.Id.
-                AppHelper.Id = ((IList<RepresentativeVO>)gvSelect.DataSource)[gvSelect.FocusedRowHandle].Id;
+                AppHelper.Id = ((RepresentativeVO)gvSelect.GetFocusedRow()).Id;
                 AccountsProj.Accounts.Representative.frmRepresentativeItem frm = new Accounts.Representative.frmRepresentativeItem();
             
                 if (AppHelper.RightToLeft == true)

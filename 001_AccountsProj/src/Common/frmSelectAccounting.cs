@@ -679,7 +679,7 @@ namespace AccountsProj.Common
                         frmCustSuppIndex._Kind = CustomerSupplierVO.Kinds.Customer;
                     else
                         frmCustSuppIndex._Kind = CustomerSupplierVO.Kinds.Supplier;
-                    var supp = ((IList<CustomerSupplierVO>)gvSelect.DataSource)[gvSelect.FocusedRowHandle];
+                    var supp = (CustomerSupplierVO)gvSelect.GetFocusedRow();
 
                     // The focused record's parent is handed to the new-record form through
                     // AppHelper.Obj, so the new entry starts under the same parent.
@@ -704,7 +704,7 @@ namespace AccountsProj.Common
                 {
                     if (gvSelect.FocusedRowHandle > -1)
                     {
-                        RepresentativeVO rep = ((IList<RepresentativeVO>)gvSelect.DataSource)[gvSelect.FocusedRowHandle];
+                        RepresentativeVO rep = (RepresentativeVO)gvSelect.GetFocusedRow();
                         AppHelper.Obj = rep;
                         if (rep != null)
                         {
