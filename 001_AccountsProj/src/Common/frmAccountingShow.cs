@@ -486,7 +486,7 @@ namespace AccountsProj.Common
 
                 // The focused row is added as well unless it is already listed, so double-clicking
                 // or pressing Enter on an unchecked row still returns it.
-                if (!AppHelper.ObjectList.Contains(gvSelect.GetFocusedRow()))
+                if (!gvSelect.IsRowSelected(gvSelect.FocusedRowHandle) && !AppHelper.ObjectList.Contains(gvSelect.GetFocusedRow()))
                 {
                     AppHelper.ObjectList.Add(gvSelect.GetFocusedRow());
 

@@ -132,6 +132,10 @@ namespace AccountsProj.Common
                 winComboBox1.ItemsDataSource = EnumHelper.ToBindingList(Kinds.Accounts, Kinds.Customer, Kinds.Supplier);
                 winComboBox1.SelectedValue = k;
                 winComboBox1.Visible = true;
+                if (_multiSelect)
+                {
+                    AppHelper.ObjectList = new List<object>();
+                }
                 return;
             }
             else if (_kind == Kinds.Item)
@@ -516,7 +520,7 @@ namespace AccountsProj.Common
                     }
                 }
                 // The focused row counts as picked even when its check box was not ticked.
-                if (!AppHelper.ObjectList.Contains(gvSelect.GetFocusedRow()))
+                if (!gvSelect.IsRowSelected(gvSelect.FocusedRowHandle) && !AppHelper.ObjectList.Contains(gvSelect.GetFocusedRow()))
                 {
                     AppHelper.ObjectList.Add(gvSelect.GetFocusedRow());
                 }
@@ -742,7 +746,7 @@ namespace AccountsProj.Common
                 {
                     // Only the Id is handed to the edit form. The list is searched again after the
                     // form closes so the changes show.
-                    AppHelper.Id = ((IList<CustomerSupplierVO>)gvSelect.DataSource)[gvSelect.FocusedRowHandle].Id;
+                    AppHelper.Id = ((CustomerSupplierVO)gvSelect.GetFocusedRow()).Id;
                     frmCustSuppItem frm = new frmCustSuppItem();
                     if (AppHelper.RightToLeft)
                         frm.RightToLeft = RightToLeft.Yes;
@@ -756,7 +760,7 @@ namespace AccountsProj.Common
             {
                 if (gvSelect.FocusedRowHandle > -1)
                 {
-                    AppHelper.Id = ((IList<RepresentativeVO>)gvSelect.DataSource)[gvSelect.FocusedRowHandle].Id;
+                    AppHelper.Id = ((RepresentativeVO)gvSelect.GetFocusedRow()).Id;
                     frmRepresentativeItem rep_item = new AccountsProj.Accounts.Representative.frmRepresentativeItem();
                     if (AppHelper.RightToLeft)
                         rep_item.RightToLeft = this.RightToLeft;
