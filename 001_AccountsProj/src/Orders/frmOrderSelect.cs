@@ -31,6 +31,7 @@ namespace AccountsProj.Orders
         private OrderFDM _fdm = new OrderFDM();
         private bool _isInitialized = false;
         private OrderFDM.Search _search = new OrderFDM.Search();
+        private int _refreshVersion = 0;
 
         IList<OrderItemVO> _orderItems = new List<OrderItemVO>();
 
@@ -90,8 +91,17 @@ namespace AccountsProj.Orders
                     _search.CostCenter = null;
 
                 // async void: the grid is rebound after the await, so callers continue before the
-                // data arrives and exceptions are not caught by their try blocks.
-                _orders = await _fdm.GetOrdersBy(_orderType, _kind, _search, _requestType);
+                // data arrives. A failed query is shown here, and a reply overtaken by a later
+                // refresh is dropped.
+                int version = ++_refreshVersion;
+                try
+                {
+                    var orders = await _fdm.GetOrdersBy(_orderType, _kind, _search, _requestType);
+                    if (version != _refreshVersion)
+                        return;
+                    _orders = orders;
+                }
+                catch (Exception ex) { AppHelper.ShowException(ex); return; }
             }
 
             gcOrder.DataSource = _orders;
@@ -234,13 +244,14 @@ namespace AccountsProj.Orders
                 // Once any order has a CustomerSupplier, the checkboxes and the collected lines
                 // are cleared before the comparison, whether or not it then fails. Only on a
                 // mismatch does the method return early and keep the form open. AppHelper.Orders
-                // is not cleared on that path.
+                // is cleared on that path too.
                 if (AppHelper.Orders.Any(o => o.CustomerSupplier != null))
                 {
                     gvOrderUncheckAll();
                     _orderItems.Clear();
-                    if (AppHelper.Orders.Any(o => o.CustomerSupplier.Id != AppHelper.Orders[0].CustomerSupplier.Id))
+                    if (AppHelper.Orders.Any(o => o.CustomerSupplier?.Id != AppHelper.Orders[0].CustomerSupplier?.Id))
                     {
+                        AppHelper.Orders.Clear();
                         AppHelper.ShowMessage(errorMessage);
                         return;
                     }
@@ -332,9 +343,9 @@ namespace AccountsProj.Orders
             // A line with nothing left to deliver (QuantityLeft <= 0) cannot be ticked: its tick
             // is cleared and the editor is refused.
             if (gvOrderItem.FocusedColumn.Name == "IsSelected" &&
-                (gvOrderItem.DataSource as IList<OrderItemVO>)[gvOrderItem.FocusedRowHandle].QuantityLeft <= 0)
+                (gvOrderItem.DataSource as IList<OrderItemVO>)[gvOrderItem.GetFocusedDataSourceRowIndex()].QuantityLeft <= 0)
             {
-                (gvOrderItem.DataSource as IList<OrderItemVO>)[gvOrderItem.FocusedRowHandle].IsSelected = false;
+                (gvOrderItem.DataSource as IList<OrderItemVO>)[gvOrderItem.GetFocusedDataSourceRowIndex()].IsSelected = false;
                 e.Cancel = true;
             }
         }
@@ -346,7 +357,7 @@ namespace AccountsProj.Orders
             IList<OrderItemVO> orderItem = gvOrderItem.DataSource as IList<OrderItemVO>;
             if (orderItem == null)
                 return;
-            OrderItemVO orderItemVO = orderItem[e.RowHandle];
+            OrderItemVO orderItemVO = orderItem[gvOrderItem.GetDataSourceRowIndex(e.RowHandle)];
             // Whether a line counts as finished depends on the parent order's CompleteType: by
             // remaining quantity for Quantity, otherwise by remaining net total. Either way a
             // value of zero or less counts as finished.
@@ -374,7 +385,9 @@ namespace AccountsProj.Orders
         {
             // Commit a pending checkbox edit so its IsSelected value is visible to the loop.
             gvOrderItem.CloseEditor();
-            foreach (var order in gvOrder.DataSource as IList<OrderVO>)
+            var orders = gvOrder.DataSource as IList<OrderVO>;
+            _orderItems = _orderItems.Where(o => o.IsSelected && orders.Any(p => p.IsSelected && p.Id == o.OrderParent.Id)).ToList();
+            foreach (var order in orders)
             {
                 if (order.IsSelected)
                     foreach (var orderItem in (gvOrderItem.DataSource as IList<OrderItemVO>)
@@ -436,7 +449,7 @@ namespace AccountsProj.Orders
                 if (gvOrder.FocusedRowHandle < 0)
                     throw new Exception("Please select an Order");
 
-                // The same row index is used below to write the Note back into the bound list.
+                // The same row object receives the Note below.
                 var order = (OrderVO)gvOrder.GetRow(gvOrder.FocusedRowHandle);
                 using (frmVoucherFollowupItem frmVoucherFollowupItem = new frmVoucherFollowupItem())
                 {
@@ -445,7 +458,7 @@ namespace AccountsProj.Orders
                     // otherwise the dialog was cancelled.
                     if (frmVoucherFollowupItem._followup != null && frmVoucherFollowupItem._followup.Id != System.Guid.Empty)
                     {
-                        (gvOrder.DataSource as IList<OrderVO>)[gvOrder.FocusedRowHandle].Note = frmVoucherFollowupItem._followup.ToUser.Name
+                        order.Note = frmVoucherFollowupItem._followup.ToUser.Name
                             + " / " + frmVoucherFollowupItem._followup.StatusDescription + " / " + frmVoucherFollowupItem._followup.Note;
                         gvOrder.BestFitColumns(true);
                     }
