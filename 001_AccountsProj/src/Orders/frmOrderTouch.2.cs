@@ -445,8 +445,8 @@ namespace AccountsProj.Orders
         {
             // && binds tighter than ||, so this branch runs in two cases. One is Return on the
             // Name or Code column when the grid has data. The other is Return whenever the search
-            // box has text, whatever column is focused.
-            if (e.KeyCode == Keys.Return && gvOrder.DataSource != null && gvOrder.FocusedColumn != null && (gvOrder.FocusedColumn.Name == "Name" || gvOrder.FocusedColumn.Name == "Code") || (e.KeyCode == Keys.Return && !string.IsNullOrEmpty(searchControl.Text)))
+            // box has text and the grid has data, whatever column is focused.
+            if (e.KeyCode == Keys.Return && gvOrder.DataSource != null && gvOrder.FocusedColumn != null && (gvOrder.FocusedColumn.Name == "Name" || gvOrder.FocusedColumn.Name == "Code") || (e.KeyCode == Keys.Return && gvOrder.DataSource != null && !string.IsNullOrEmpty(searchControl.Text)))
             {
                 // A value being typed in the grid takes priority over the search box text as the
                 // code to look up.
@@ -496,6 +496,8 @@ namespace AccountsProj.Orders
                             {
                                 // currentObj holds the order property id only while the dialog is
                                 // open and is cleared once it closes.
+                                if (_order.OrderProperty == null)
+                                    break;
                                 currentObj = _order.OrderProperty.Id;
                                 new AppServer.BaseForm.AppFormBase().ShowFormDialog<frmOrderProperty>(_order.OrderProperty.Id);
                                 currentObj = null;
