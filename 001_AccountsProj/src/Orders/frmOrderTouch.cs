@@ -25,6 +25,7 @@ namespace AccountsProj.Orders
     public partial class frmOrderTouch : AppFormBase
     {
         private bool _isFirstCellFocused;
+        private bool _isPointPending;
         OrderVO _order;
         string msg = "";
         StoreVO _mainStore;
@@ -190,8 +191,10 @@ namespace AccountsProj.Orders
             {
                 // A zero cell, or the first keypress after a cell takes focus, starts from "0", so
                 // the new digit replaces the old value instead of being appended to it. The flag
-                // is cleared at once, so only that first key restarts the value.
-                if (Convert.ToDecimal(gvOrder.FocusedValue) == 0 || _isFirstCellFocused)
+                // is cleared at once, so only that first key restarts the value. A "0.0" just made
+                // by the "." button is kept, so 0 . 5 gives 0.5.
+                decimal focusedNumber;
+                if ((!_isPointPending && decimal.TryParse(gvOrder.FocusedValue.ToString(), out focusedNumber) && focusedNumber == 0) || _isFirstCellFocused)
                 {
                     currentValue = "0";
                 }
@@ -248,15 +251,16 @@ namespace AccountsProj.Orders
             }
             else
             {
-                // Turns a pending ".0" back into "." before appending the digit. For example,
-                // "12.0" followed by 5 becomes "12.5". Only the first ".0" found at index 1 or
-                // later counts, so a value starting with ".0" is left as it is.
-                if (currentValue.IndexOf(".0") >= 1)
+                // Turns the ".0" placeholder of the "." button pressed just before back into "."
+                // before appending the digit. For example, "12" then "." then 5 becomes "12.5",
+                // while a zero typed after the point stays: "12.0" followed by 5 becomes "12.05".
+                if (_isPointPending && currentValue.EndsWith(".0", StringComparison.Ordinal))
                 {
-                    currentValue = currentValue.Replace(".0", ".");
+                    currentValue = currentValue.Substring(0, currentValue.Length - 1);
                 }
                 currentValue += button.Text;
             }
+            _isPointPending = button.Text == ".";
             // The editor must be open before EditingValue is set, otherwise the assignment has no
             // cell to write into.
             gvOrder.ShowEditor();

@@ -61,6 +61,7 @@ namespace AccountsProj.PointOfSale
         decimal _itemQuantity = 1;
         bool discountIsAuthorised;
         bool isSearchControlLastFocus;
+        bool _isPointPending;
 
         #endregion
         #region // LayoutController
@@ -378,14 +379,15 @@ namespace AccountsProj.PointOfSale
             else
             {
                 // Digit after a decimal point: "12" plus "." becomes "12.0", and pressing 5 then
-                // turns it into "12." + "5" = "12.5". The check uses IndexOf >= 1, so a ".0" at
-                // position 0 is left as it is.
-                if (txt.ToString().IndexOf(".0") >= 1)
+                // turns it into "12." + "5" = "12.5". Only the ".0" that the "." key has just
+                // added is turned back, so a zero typed after the point stays.
+                if (_isPointPending && txt.ToString().EndsWith(".0"))
                 {
-                    txt = txt.ToString().Replace(".0", ".");
+                    txt = txt.ToString().Substring(0, txt.ToString().Length - 1);
                 }
                 txt += btnDym.Text;
             }
+            _isPointPending = btnDym.Text == ".";
 
             if (isSearchControlLastFocus)
             {
