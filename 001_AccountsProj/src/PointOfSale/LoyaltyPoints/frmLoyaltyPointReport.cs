@@ -199,6 +199,7 @@ namespace AccountsProj.PointOfSale.LoyaltyPoints
             if (e.DataField.Name == "Balance")
             {
                 PivotDrillDownDataSource ds = e.CreateDrillDownDataSource();
+                decimal balance = 0;
 
                 for (int i = 0; i < ds.RowCount; i++)
                 {
@@ -210,10 +211,10 @@ namespace AccountsProj.PointOfSale.LoyaltyPoints
 
                     var sum = pointsIn - pointsOut;
 
-                    // This is assigned inside the loop, so each pass replaces the value set by the
-                    // previous row.
-                    e.CustomValue = sum;
+                    // Each row's in-minus-out is added to the running balance.
+                    balance += sum;
                 }
+                e.CustomValue = balance;
             }
         }
 
