@@ -258,6 +258,12 @@ namespace AccountsProj.PointOfSale
             OrderDAO orederDAO = new OrderDAO(); 
             
             if (order.Id != Guid.Empty) order = orederDAO.loadById(order.Id);
+
+            if (order.OrderProperty.PrintAfterSaveOnly && order.Id == Guid.Empty & printLastOrder)
+            {
+                order = orederDAO.GetLastInvoice(order);
+                if (order == null) return;
+            }
             
              ReportMode = order.OrderType.ToString();
             order.OrderItems = order.OrderItems.Where(o => o.Item != null).ToList();
@@ -272,12 +278,8 @@ namespace AccountsProj.PointOfSale
             } 
             #endregion
 
-            if (order.OrderProperty.PrintAfterSaveOnly && order.Id == Guid.Empty & printLastOrder)
-                order = orederDAO.GetLastInvoice(order);
-
-            // Hidden offer lines were filtered from the order's own items before this reload, so
-            // the last order loaded here is printed with all of its lines, hidden offer lines
-            // included.
+            // The last order, when needed, was loaded before filtering, so hidden offer lines and
+            // item-less rows are left out of what is printed.
             currentObj = order?.OrderItems;
 
             if (printClcik) btnPrintClcik(formSender);
@@ -357,8 +359,8 @@ namespace AccountsProj.PointOfSale
                 frm.InvoiceTotal = _order.OrderItems.Sum(o => o.TotalGross);
                 frm.TotalGross = _order.TotalGross;
                 frm.InvoiceTotalNet = _order.OrderTotalNet;
-                // Divides by the order total with no zero check, unlike the invoice overload.
-                frm.TotalGrossPercentage = _order.TotalGross / _order.OrderTotal;
+                // Divides by the order total, using zero when the order total is zero.
+                frm.TotalGrossPercentage = _order.OrderTotal == 0 ? 0 : _order.TotalGross / _order.OrderTotal;
                 frm.ShowDialog();
                 totalDiscount = frm.Discount;
             }
