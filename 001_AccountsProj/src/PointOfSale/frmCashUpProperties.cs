@@ -98,14 +98,16 @@ namespace AccountsProj.PointOfSale
 
                 case "btnEdit":
 
-                    // Guards the indexing below. With an empty result there is no row to edit, so
-                    // the click does nothing.
+                    // With an empty result there is no row to edit, so the click does nothing.
                     if (_cashUpProperties.Count == 0)
                         return;
 
-                    // The focused row handle is used directly as the index into _cashUpProperties,
-                    // so grid rows and list positions must stay aligned.
-                    AppHelper.Obj = _cashUpProperties[gvCashUpProperties.FocusedRowHandle].Id;
+                    // The focused row is read from the view, so sorting or filtering does not
+                    // change which record is edited.
+                    CashUpPropertyVO editRow = gvCashUpProperties.GetFocusedRow() as CashUpPropertyVO;
+                    if (editRow == null)
+                        return;
+                    AppHelper.Obj = editRow.Id;
 
                     ShowFormChild<frmCashUpProperty>(AppHelper.Obj);
                     dgSearch();
@@ -113,14 +115,16 @@ namespace AccountsProj.PointOfSale
 
                 case "btnDelete":
 
-                    // Same guard as Edit: indexing an empty list would throw before the delete is
-                    // attempted.
+                    // Same guard as Edit: with an empty result there is no row to delete.
                     if (_cashUpProperties.Count == 0)
                         return;
 
                     try
                     {
-                        msg = _fdm.Delete(_cashUpProperties[gvCashUpProperties.FocusedRowHandle]);
+                        CashUpPropertyVO deleteRow = gvCashUpProperties.GetFocusedRow() as CashUpPropertyVO;
+                        if (deleteRow == null)
+                            break;
+                        msg = _fdm.Delete(deleteRow);
                         AppHelper.ShowMessage(this, msg);
 
                         // Reloads only when Delete returns without throwing; on an exception the
