@@ -151,23 +151,21 @@ namespace AccountsProj.PointOfSale
             System.Windows.Forms.Button button = (System.Windows.Forms.Button)sender;
             setfocusedLast();
 
-            // Back keeps at least one character: a one-character or empty box becomes "0" and is
-            // not emptied.
+            // Back removes the last character: a one-character or empty box becomes empty.
             if (button.Text == "Back")
             {
                 if (tbfocusedLast.Text.ToString().Length > 1)
                     tbfocusedLast.Text = tbfocusedLast.Text.Substring(0, tbfocusedLast.Text.Length - 1);
                 else
-                    tbfocusedLast.Text = "0";
+                    tbfocusedLast.Text = "";
             }
             else if (button.Text == "C")
             {
-                tbfocusedLast.Text = "0";
+                tbfocusedLast.Text = "";
             }
             else
             {
-                // Digits are appended, so a box showing "0" after Back or C gets the new digit
-                // after the 0, e.g. "0" plus "5" gives "05".
+                // Digits are appended to the box's current text.
                 tbfocusedLast.Text += button.Text;
             }
         }
