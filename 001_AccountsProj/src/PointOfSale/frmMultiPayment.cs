@@ -256,7 +256,9 @@ namespace AccountsProj.PointOfSale
                     // With no credit allowed, cash due is forced to whatever the card leaves.
                     // Setting the text re-enters through tbCustomerCashPaid_TextChanged, so
                     // _customerCashTaken is updated there, not here.
+                    TextBox focusedBefore = tbfocusedLast;
                     tbCustomerCashPaid.Text = AppHelper.ConvertToString(_invoiceTotal - _amountCardPaid);
+                    tbfocusedLast = focusedBefore;
                 }
 
                 if (tbCashPaid.Text == "")
@@ -348,7 +350,7 @@ namespace AccountsProj.PointOfSale
                     CashPaid = Convert.ToDecimal(tbCashPaid.Text);
                     // Change here is not rounded and not clamped, so tendering less than due shows
                     // a negative change.
-                    tbChange.Text = AppHelper.ConvertToString(CashPaid - Convert.ToDecimal(tbCustomerCashPaid.Text));
+                    tbChange.Text = AppHelper.ConvertToString(CashPaid - (String.IsNullOrEmpty(tbCustomerCashPaid.Text) ? 0 : Convert.ToDecimal(tbCustomerCashPaid.Text)));
 
                 }
 
