@@ -63,9 +63,9 @@ namespace AccountsProj.PointOfSale
                     DiscountCalc(AppHelper.CurrentUser.MaxDiscount);
                     MaxDiscount = AppHelper.CurrentUser.MaxDiscount;
 
-                    // GetDiscount returns -1 when the entry exceeds the given limit. _unauthorized
-                    // lets the supervisor login be offered only once per dialog.
-                    if (Discount == -1 && _unauthorized)
+                    // GetDiscount returns -1 when the entry exceeds the given limit. The supervisor
+                    // login is offered for each over-limit entry.
+                    if (Discount == -1)
                     {
                         _unauthorized = false;
                         frmSupervisourLogin frm = new frmSupervisourLogin();
