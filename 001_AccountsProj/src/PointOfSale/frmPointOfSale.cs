@@ -473,7 +473,7 @@ namespace AccountsProj.PointOfSale
             
             // The Tag holds the movement number from the first voucher item that has a
             // TeacherCredit. Both language branches show it, and a double-click opens the voucher.
-            labelStatus.Tag = _invoice.Voucher.VoucherItems.Where(o => o.TeacherCredit != null).ToList()[0].TeacherCredit.MovementNumber;
+            labelStatus.Tag = _invoice.Voucher.VoucherItems.FirstOrDefault(o => o.TeacherCredit != null)?.TeacherCredit.MovementNumber;
             if (RightToLeft == RightToLeft.No)
             {
                 labelStatus.Text += " | Created Date : " + _invoice.Voucher.CreatedDate.ToShortDateString();
@@ -1548,6 +1548,7 @@ namespace AccountsProj.PointOfSale
                 // The shared selection list is cleared on every exit path, so a later dialog never
                 // sees stale favourites.
                 AppHelper.ObjectList = null;
+                _itemQuantity = 1;
             }
         }
 
@@ -1627,6 +1628,7 @@ namespace AccountsProj.PointOfSale
         {
             // The key handler is attached to each new editor instance, so Return inside a cell
             // editor is handled like Return in the grid.
+            gvInvoice.ActiveEditor.KeyDown -= searchControl_KeyDown;
             gvInvoice.ActiveEditor.KeyDown += searchControl_KeyDown;
             GridView view = (GridView)sender;
             LookUpEdit lookUp;
