@@ -637,8 +637,9 @@ namespace SchoolApp.Enrollment {
             // Negative handles (such as the new-item row) are skipped because the handle is used
             // below as an index into the item list.
             if (gvEnrollmentFee.ActiveEditor == null || gvEnrollmentFee.FocusedRowHandle < 0) return;
-            // A KeyDown handler is attached each time an editor is shown, so grid keys work while
-            // a cell is being edited.
+            // A KeyDown handler is attached once to each editor shown, so grid keys work while a
+            // cell is being edited.
+            gvEnrollmentFee.ActiveEditor.KeyDown -= new KeyEventHandler(GvEnrollmentFee_KeyDown);
             gvEnrollmentFee.ActiveEditor.KeyDown += new KeyEventHandler(GvEnrollmentFee_KeyDown);
             GridView view = (GridView)sender;
             LookUpEdit editor;

@@ -441,7 +441,7 @@ namespace AccountsProj.Store
 			}
 			// The account cell also shows the row's customer or supplier when that name differs
 			// from the account text, e.g. "Sales/ Client A".
-			if (column == "ItemAccount" && i.CustomerSupplier is object && e.Value.ToString() != i.CustomerSupplier.Name)
+			if (column == "ItemAccount" && i.CustomerSupplier is object && e.Value?.ToString() != i.CustomerSupplier.Name)
 			{
 				e.DisplayText = $"{e.Value}/ {i.CustomerSupplier.Name}";
 			}
@@ -570,9 +570,10 @@ namespace AccountsProj.Store
 			// return invoice's code.
 			if (_invoice is object && _invoice.ReturnInvoiceItems is object && _invoice.ReturnInvoiceItems.Count > 0)
 			{
-				if (_invoice.ReturnInvoiceItems.Any(o => o.Id == ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[gridViewInvoice.FocusedRowHandle].Id))
+				var focusedItem = gridViewInvoice.GetRow(gridViewInvoice.FocusedRowHandle) as InvoiceItemVO;
+				if (focusedItem is object && _invoice.ReturnInvoiceItems.Any(o => o.Id == focusedItem.Id))
 				{
-					AppHelper.ShowMessage(_fdm.ItemReturn(((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[gridViewInvoice.FocusedRowHandle].Item, _invoice.ReturnInvoiceItems[0].Invoice.Code));
+					AppHelper.ShowMessage(_fdm.ItemReturn(focusedItem.Item, _invoice.ReturnInvoiceItems[0].Invoice.Code));
 					e.Cancel = true;
 				}
 			}
@@ -582,6 +583,7 @@ namespace AccountsProj.Store
 
 		private void gridViewInvoice_ShownEditor(object sender, EventArgs e)
 		{
+			((Control)gridViewInvoice.ActiveEditor).KeyDown -= new KeyEventHandler(gridViewInvoice_KeyDown);
 			((Control)gridViewInvoice.ActiveEditor).KeyDown += new KeyEventHandler(gridViewInvoice_KeyDown);
 			Common.InvoiceHelper.gridViewInvoice_ShownEditor(sender, e, ref _invoice, _fdm, ref stbBranch, ref expiryDateLookUp);
 		}

@@ -761,8 +761,9 @@ namespace AccountsProj.Store.Manufacturing
                 {
                     _invoice = _manufacturingInvoice.SaleInvoice;
                 }
-                // A new KeyDown subscription is added each time an editor is shown. If the same
-                // editor is shown again, the handler runs more than once.
+                // The KeyDown handler is removed before it is added, so an editor shown again keeps
+                // one subscription and the handler runs once.
+                view.ActiveEditor.KeyDown -= gvPurchaseInvoice_KeyDown;
                 view.ActiveEditor.KeyDown += gvPurchaseInvoice_KeyDown;
 
                 InvoiceHelper.gridViewInvoice_ShownEditor(sender, e, ref _invoice, _fdm, ref stbBranch, ref expiryDateLookUp);
