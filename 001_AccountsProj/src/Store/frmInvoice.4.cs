@@ -367,9 +367,10 @@ namespace AccountsProj.Store
                 _requestIsSent = false;
 
                 if (_invoice.Voucher != null && _invoice.Voucher.VoucherItems != null)
-                    _invoice.Voucher.VoucherItems
+                    foreach (var voucherItem in _invoice.Voucher.VoucherItems
                         .Where(o => o.Id == Guid.Empty)
-                        .ToList().Clear();
+                        .ToList())
+                        _invoice.Voucher.VoucherItems.Remove(voucherItem);
 
                 return;
             }
