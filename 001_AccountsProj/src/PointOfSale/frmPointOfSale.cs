@@ -956,6 +956,7 @@ namespace AccountsProj.PointOfSale
 
         private void storeLookUp_EditValueChanged(object sender, EventArgs e)
         {
+            if ((sender as LookUpEdit).EditValue == null) return;
             StoreVO store = ((IList<StoreVO>)storeLookUp.DataSource).Where(o => o.Id == new Guid((sender as LookUpEdit).EditValue.ToString())).ToList()[0];
             ((IList<InvoiceItemVO>)gvInvoice.DataSource)[gvInvoice.FocusedRowHandle].Store = store;
 

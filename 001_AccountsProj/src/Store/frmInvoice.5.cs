@@ -277,16 +277,16 @@ namespace AccountsProj.Store
             if (gvSerialNumber.FocusedRowHandle < 0) return;
 
             // The lookup's EditValue is parsed as a Guid and must match exactly one color in the
-            // lookup source; Single throws if none or several match, and a null EditValue makes
-            // ToString throw.
-            var item = ((IList<ItemAttributeVO>)colorLookUp.DataSource).Single(o => o.Id == new Guid((sender as LookUpEdit).EditValue.ToString()));
+            // lookup source; Single throws if none or several match. A null EditValue gives no
+            // item, which clears the color like an empty id.
+            var item = (sender as LookUpEdit).EditValue == null ? null : ((IList<ItemAttributeVO>)colorLookUp.DataSource).Single(o => o.Id == new Guid((sender as LookUpEdit).EditValue.ToString()));
 
             if (_invoice.Kind == InvoiceVO.Kinds.Purchase || _invoice.Kind == InvoiceVO.Kinds.PurchaseReturn)
             {
                 // An empty Guid id means no color was picked, so the serial row keeps a null
                 // ItemColorIn rather than a placeholder attribute. Only purchase kinds store the
                 // color; other kinds just refresh the row.
-                if (item.Id == System.Guid.Empty)
+                if (item == null || item.Id == System.Guid.Empty)
                 {
                     ((IList<ItemSerialNumberVO>)gvSerialNumber.DataSource)[gvSerialNumber.FocusedRowHandle].ItemColorIn = null;
                 }
@@ -467,6 +467,10 @@ namespace AccountsProj.Store
         {
             // Single throws unless exactly one store has the selected id. The store is written
             // straight onto the focused item row without recalculating totals.
+            if ((sender as LookUpEdit).EditValue == null)
+            {
+                return;
+            }
             var store = ((IList<StoreVO>)storeLookUp.DataSource).Single(o => o.Id == new Guid((sender as LookUpEdit).EditValue.ToString()));
             ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[gridViewInvoice.FocusedRowHandle].Store = store;
         }

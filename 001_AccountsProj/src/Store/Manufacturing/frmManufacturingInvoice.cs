@@ -240,6 +240,7 @@ namespace AccountsProj.Store.Manufacturing
                 {
                     GridView gridView = (upEdit.Parent as GridControl).MainView as GridView;
 
+                    if (upEdit.EditValue == null) return;
                     // The lookup is done against the shared store list, not the sender's own
                     // DataSource.
                     StoreVO selectedStore = ((IList<StoreVO>)storeLookUp.DataSource).Single(o => o.Id == new Guid(((LookUpEdit)sender).EditValue.ToString()));
