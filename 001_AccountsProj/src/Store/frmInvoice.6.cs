@@ -309,7 +309,7 @@ namespace AccountsProj.Store
             Guid storeId = new Reports.frmItemBalanceMini().FormShow(itemIds, true, invoiceFormLocation);
             if (storeId != Guid.Empty)
             {
-                ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[gridViewInvoice.FocusedRowHandle].Store = _fdm.GetStoreById(storeId);
+                ((InvoiceItemVO)gridViewInvoice.GetRow(gridViewInvoice.FocusedRowHandle)).Store = _fdm.GetStoreById(storeId);
             }
         }
 
