@@ -47,16 +47,17 @@ namespace AccountsProj.Store
                         #region "Next"
                         // Next and Previous need a loaded invoice with its property set, because
                         // the data layer steps relative to it. A null result means there is no
-                        // neighbour, and the form keeps showing nothing rather than an invoice.
+                        // neighbour, and the form keeps showing the current invoice.
                         if (_invoice == null || _invoice.InvoiceProperty == null)
                         {
                             return;
                         }
-                        _invoice = _fdm.GetNextInvoice(_invoice);
-                        if (_invoice == null)
+                        var nextInvoice = _fdm.GetNextInvoice(_invoice);
+                        if (nextInvoice == null)
                         {
                             return;
                         }
+                        _invoice = nextInvoice;
                         _invoiceProperty = _invoice.InvoiceProperty;
                         _isNew = false;
                         BeginEdit();
@@ -68,11 +69,12 @@ namespace AccountsProj.Store
                         {
                             return;
                         }
-                        _invoice = _fdm.GetPreviousInvoice(_invoice);
-                        if (_invoice == null)
+                        var previousInvoice = _fdm.GetPreviousInvoice(_invoice);
+                        if (previousInvoice == null)
                         {
                             return;
                         }
+                        _invoice = previousInvoice;
                         _invoiceProperty = _invoice.InvoiceProperty;
                         _isNew = false;
                         BeginEdit();
