@@ -451,7 +451,9 @@ namespace AccountsProj.Store
                         {
                             if (AppHelper.IsToBeDeleted(_invoice.Voucher) == DialogResult.No)
                             {
+                                cbTypeSkip = true;
                                 cbType.SelectedValue = _invoice.Type;
+                                cbTypeSkip = false;
                                 cbType.EndUpdate();
                                 return;
                             }
