@@ -273,7 +273,7 @@ namespace AccountsProj.Store
                     // Quantity 5 and QuantityReturned 5 drops out even if its flag is set. The
                     // kept lines are then loaded again by Id, so the caller gets fresh copies
                     // rather than the grid's rows.
-                    invoiceItems = ((IList<InvoiceItemVO>)gcInvoiceItem.DataSource).Where(o => o.IsSelected && o.Quantity > o.QuantityReturned).ToList();
+                    invoiceItems = (((IList<InvoiceItemVO>)gcInvoiceItem.DataSource) ?? new List<InvoiceItemVO>()).Where(o => o.IsSelected && o.Quantity > o.QuantityReturned).ToList();
                     invoiceItems = _fdm.getInvoiceItemsBy(invoiceItems.Select(o => o.Id).ToList());
                 }
             }
@@ -334,14 +334,14 @@ namespace AccountsProj.Store
             // returned. Such rows are painted pink to red and struck out, and their IsSelected is
             // cleared on every repaint. HighPriority lets this style win over the focused and
             // selected row styles.
-            if (((IList<InvoiceItemVO>)gvInvoiceItem.DataSource)[e.RowHandle].Quantity <= ((IList<InvoiceItemVO>)gvInvoiceItem.DataSource)[e.RowHandle].QuantityReturned)
+            if (((InvoiceItemVO)gvInvoiceItem.GetRow(e.RowHandle)).Quantity <= ((InvoiceItemVO)gvInvoiceItem.GetRow(e.RowHandle)).QuantityReturned)
             {
                 e.Appearance.BackColor = Color.Pink;
                 e.Appearance.BackColor2 = Color.Red;
                 e.Appearance.BorderColor = Color.Red;
                 e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Strikeout);
                 e.HighPriority = true;
-                ((IList<InvoiceItemVO>)gvInvoiceItem.DataSource)[e.RowHandle].IsSelected = false;
+                ((InvoiceItemVO)gvInvoiceItem.GetRow(e.RowHandle)).IsSelected = false;
             }
         }
 
@@ -351,9 +351,9 @@ namespace AccountsProj.Store
             // than QuantityReturned the flag is forced back to false and the editor is cancelled,
             // so a fully returned line can never be ticked. This reads the row by
             // FocusedRowHandle, so it assumes the focused row is a data row.
-            if (gvInvoiceItem.FocusedColumn.Name == "IsSelected" && ((IList<InvoiceItemVO>)gvInvoiceItem.DataSource)[gvInvoiceItem.FocusedRowHandle].Quantity <= ((IList<InvoiceItemVO>)gvInvoiceItem.DataSource)[gvInvoiceItem.FocusedRowHandle].QuantityReturned)
+            if (gvInvoiceItem.FocusedColumn.Name == "IsSelected" && ((InvoiceItemVO)gvInvoiceItem.GetRow(gvInvoiceItem.FocusedRowHandle)).Quantity <= ((InvoiceItemVO)gvInvoiceItem.GetRow(gvInvoiceItem.FocusedRowHandle)).QuantityReturned)
             {
-                ((IList<InvoiceItemVO>)gvInvoiceItem.DataSource)[gvInvoiceItem.FocusedRowHandle].IsSelected = false;
+                ((InvoiceItemVO)gvInvoiceItem.GetRow(gvInvoiceItem.FocusedRowHandle)).IsSelected = false;
                 e.Cancel = true;
             }
         }
@@ -417,7 +417,7 @@ namespace AccountsProj.Store
             {
                 // Fully returned rows are taken back out of the checkbox selection right after
                 // they are picked, so a header click or a range selection cannot include them.
-                if (((IList<InvoiceItemVO>)gvInvoiceItem.DataSource)[rows[index]].Quantity <= ((IList<InvoiceItemVO>)gvInvoiceItem.DataSource)[rows[index]].QuantityReturned)
+                if (((InvoiceItemVO)gvInvoiceItem.GetRow(rows[index])).Quantity <= ((InvoiceItemVO)gvInvoiceItem.GetRow(rows[index])).QuantityReturned)
                 {
                     gvInvoiceItem.SetRowCellValue(rows[index], "DX$CheckboxSelectorColumn", false);
                 }
