@@ -131,16 +131,18 @@ namespace AccountsProj.Store
 
         private void GvItemRow_ShownEditor(object sender, System.EventArgs e)
         {
+            ((Control)gvItemRaw.ActiveEditor).KeyDown -= GvItemRow_KeyDown;
             ((Control)gvItemRaw.ActiveEditor).KeyDown += GvItemRow_KeyDown;
             if (gvItemRaw.FocusedRowHandle < 0)
                 return;
             GridView view = (GridView)sender;
             if (view.FocusedColumn.FieldName == "Unit.Id")
             {
-                // The focused row handle is used as an index into the bound list, which only holds
-                // while the view is not sorted, grouped or filtered.
-                var list = ((IList<ItemRawVO>)gvItemRaw.DataSource).ToList();
-                ItemVO item = list[gvItemRaw.FocusedRowHandle].Item;
+                // The focused row is read through the view, so it matches the row on screen even
+                // while the view is sorted, grouped or filtered.
+                var row = gvItemRaw.GetRow(gvItemRaw.FocusedRowHandle) as ItemRawVO;
+                if (row == null) return;
+                ItemVO item = row.Item;
                 if (item == null) return;
                 var editorUnit = (view.ActiveEditor as DevExpress.XtraEditors.LookUpEdit);
                 if (editorUnit != null)
@@ -158,7 +160,9 @@ namespace AccountsProj.Store
                         // Price is editable only under the FixedValue or FormulaCalculated policy;
                         // every other policy cancels the editor. Keep this test matching the one
                         // in gvItemRaw_CustomDrawCell so locked cells stay the highlighted ones.
-                        ItemRawVO itemRawVO = ((IList<ItemRawVO>)gvItemRaw.DataSource)[gvItemRaw.FocusedRowHandle];
+                        ItemRawVO itemRawVO = gvItemRaw.GetRow(gvItemRaw.FocusedRowHandle) as ItemRawVO;
+                        if (itemRawVO == null)
+                            break;
                         if (itemRawVO.PricePolicy != ItemRawVO.PricePolicies.FixedValue
                             && itemRawVO.PricePolicy != ItemRawVO.PricePolicies.FormulaCalculated)
                             e.Cancel = true;
@@ -218,7 +222,9 @@ namespace AccountsProj.Store
                         break;
                     }
                 case Keys.Control | Keys.Delete:
-                    ((IList<ItemRawVO>)gvItemRaw.DataSource).RemoveAt(gvItemRaw.FocusedRowHandle);
+                    ItemRawVO rawToRemove = gvItemRaw.GetRow(gvItemRaw.FocusedRowHandle) as ItemRawVO;
+                    if (rawToRemove != null)
+                        ((IList<ItemRawVO>)gvItemRaw.DataSource).Remove(rawToRemove);
                     gvItemRaw.RefreshData();
                     break;
 
