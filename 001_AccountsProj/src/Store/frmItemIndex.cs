@@ -33,6 +33,7 @@ namespace AccountsProj.Store
         ItemFDM _fdm = new ItemFDM();
         IList<StoreVO> _groupList = new List<StoreVO>();
         Guid _tvItemGroupSelectedId;
+        int _refreshVersion;
 
         private System.ComponentModel.IContainer components;
         private WinControls.WinToolStripIndex tsItemIndex;
@@ -527,7 +528,7 @@ namespace AccountsProj.Store
             tsItemIndex.Items["tbSearch"].TextChanged += (sender, e) =>
             {
                 // refreshGrid is async and not awaited; quick typing can start overlapping loads,
-                // and whichever finishes last sets _list and the grid.
+                // and only the most recently started one sets _list and the grid.
                 refreshGrid(Guid.Empty);
             };
         }
@@ -647,7 +648,10 @@ namespace AccountsProj.Store
                 // groupId argument is not read, so the focused node and the "All" root decide the
                 // filter through GetAllSubIds.
                 IList<Guid> ids = tvItemList.GetAllSubIds();
-                _list = await _fdm.GetItemListBy(ids, tsItemIndex.Items["tbSearch"].Text);
+                int version = ++_refreshVersion;
+                var loaded = await _fdm.GetItemListBy(ids, tsItemIndex.Items["tbSearch"].Text);
+                if (version != _refreshVersion) return;
+                _list = loaded;
                 gcItems.DataSource = _list;
                 // The count label is always in English.
                 tsLabelCount.Text = string.Format("Count: {0}", _list.Count);
