@@ -57,12 +57,12 @@ namespace AccountsProj.Store
             cbType.EnumDataSource = typeof(StoreVO.NodeTypes);
             cbType.SelectedValue = _store.Type;
             // Once the record has an Id, its type can no longer be changed.
-            if (_store.Id != Guid.Empty) {cbType.Enabled = false;}
+            cbType.Enabled = _store.Id == Guid.Empty;
             tbCode.Text = _store.Code.ToString();
             tbLocalName.Text = _store.LocalName;
             tbEnglishName.Text = _store.EnglishName;
-            if (_store.Parent != null) {stbParent.Text = _store.Parent.Name;  }
-            if (_store.Branch!=null) {stbBranch.Text = _store.Branch.Name;}
+            stbParent.Text = _store.Parent != null ? _store.Parent.Name : "";
+            stbBranch.Text = _store.Branch != null ? _store.Branch.Name : "";
             // An ArgbColor of 0 shows as fully transparent black.
             tbArgbColor.Color = System.Drawing.Color.FromArgb(_store.ArgbColor);
 
@@ -88,6 +88,7 @@ namespace AccountsProj.Store
                         return;
                     }
                     msg = _fdm.Delete(_store);
+                    AppHelper.ShowMessage(this, msg);
                     Close();
                     break;
 
@@ -147,10 +148,11 @@ namespace AccountsProj.Store
                Frm = new frmServerSelect(frmServerSelect.Kinds.storeGroup);
             }
             Frm.ShowDialog();
-            // If AppHelper.Obj is null or not a StoreVO, Parent becomes null and the text box
-            // keeps its old text.
-            _store.Parent = AppHelper.Obj as StoreVO;
-            if (_store.Parent == null) { return; }
+            // If AppHelper.Obj is null or not a StoreVO, the current parent and the text box
+            // stay as they are.
+            StoreVO picked = AppHelper.Obj as StoreVO;
+            if (picked == null) { return; }
+            _store.Parent = picked;
             stbParent.Text = _store.Parent.Name;
         }
 
