@@ -685,7 +685,7 @@ namespace AppServer.AppCode
             if (currentControl.Controls.Count > 0)
             {
                 foreach (var control in currentControl.Controls)
-                    translationControls.AddList(FindControls((Control)control));
+                    FindControls((Control)control);
             }
 
 
@@ -1433,11 +1433,11 @@ namespace AppServer.AppCode
             try
             {
                 string pattern = @"^[a-zA-Z0-9._%+-]+@[a-zA-Z0-9.-]+\.[a-zA-Z]{2,4}$";
-                return Regex.Match(emailaddress, pattern).Success == false;
+                return Regex.Match(emailaddress, pattern).Success;
             }
             catch (FormatException)
             {
-                return true;
+                return false;
             }
         }
 
