@@ -112,7 +112,7 @@ namespace AppServer.AppCode
                 if (checkItemBalance((gridViewInvoice.DataSource as IList<InvoiceItemVO>)[RowHandle]))
                 {
                     RowHandle += 1;
-                    (gridViewInvoice.DataSource as IList<InvoiceItemVO>).Add(new InvoiceItemVO { Invoice = (gridViewInvoice.DataSource as IList<InvoiceItemVO>)[RowHandle].Invoice });
+                    (gridViewInvoice.DataSource as IList<InvoiceItemVO>).Add(new InvoiceItemVO { Invoice = (gridViewInvoice.DataSource as IList<InvoiceItemVO>)[RowHandle - 1].Invoice });
                     gridViewInvoice.RefreshData();
                 }
 
@@ -132,9 +132,10 @@ namespace AppServer.AppCode
             Business.Helpers.Calculations calculations = new Business.Helpers.Calculations();
             if (itemcurrent.SpecialQuantityKind == ItemVO.SpecialQuantityKinds.Multiply)
             {
-                double Specialcurrentquantity = (byte)itemcurrentQuantity / (byte)itemcurrent.SpecialQuantity;
+                double Specialcurrentquantity = Math.Floor(Convert.ToDouble(itemcurrentQuantity) / Convert.ToDouble(itemcurrent.SpecialQuantity));
                 string bycurrency = ""; string Suffix = "0";
-                // "10%" gives Suffix "10" and a row discount of "10%". "25" gives "25". An empty
+                // For each whole multiple of SpecialQuantity, "10%" gives Suffix "10" and a row
+                // discount of "10%". "25" gives "25". An empty
                 // discount leaves Suffix at "0", which clears the row discount.
                 if (itemcurrent.Discount.Contains("%"))
                 {
@@ -145,7 +146,7 @@ namespace AppServer.AppCode
                 {
                     Suffix = itemcurrent.Discount;
                 }
-                Specialcurrentquantity = Convert.ToDouble(Suffix);
+                Specialcurrentquantity *= Convert.ToDouble(Suffix);
                 if (Specialcurrentquantity == 0)
                 {
                     (gridViewInvoice.DataSource as IList<InvoiceItemVO>)[RowHandle].Discount = "";
@@ -230,14 +231,18 @@ namespace AppServer.AppCode
 
                         // When the caller collects quantities and sum exceeds 1, the first row
                         // holding this item gets one more unit. If its quantity then exceeds 1,
-                        // the next row is replaced by a blank one and continue skips the normal
+                        // the next row, when it holds no item, is replaced by a blank one (else a
+                        // blank one is inserted there) and continue skips the normal
                         // advance below.
                         if (isQuantityCollect && sum > 1)
                         {
-                            (gridViewInvoice.DataSource as IList<InvoiceItemVO>).First(o => o.Item.Id == itemSpecialOffer.ItemSpecial.Id).Quantity = (gridViewInvoice.DataSource as IList<InvoiceItemVO>).First(o => o.Item != null && o.Item.Id == itemSpecialOffer.ItemSpecial.Id).Quantity + 1;
-                            if ((gridViewInvoice.DataSource as IList<InvoiceItemVO>).First(o => o.Item.Id == itemSpecialOffer.ItemSpecial.Id).Quantity > 1)
+                            (gridViewInvoice.DataSource as IList<InvoiceItemVO>).First(o => o.Item != null && o.Item.Id == itemSpecialOffer.ItemSpecial.Id).Quantity = (gridViewInvoice.DataSource as IList<InvoiceItemVO>).First(o => o.Item != null && o.Item.Id == itemSpecialOffer.ItemSpecial.Id).Quantity + 1;
+                            if ((gridViewInvoice.DataSource as IList<InvoiceItemVO>).First(o => o.Item != null && o.Item.Id == itemSpecialOffer.ItemSpecial.Id).Quantity > 1)
                             {
-                                (gridViewInvoice.DataSource as IList<InvoiceItemVO>)[++RowHandle] = new InvoiceItemVO();
+                                if ((gridViewInvoice.DataSource as IList<InvoiceItemVO>).Count == ++RowHandle || (gridViewInvoice.DataSource as IList<InvoiceItemVO>)[RowHandle].Item != null)
+                                    (gridViewInvoice.DataSource as IList<InvoiceItemVO>).Insert(RowHandle, new InvoiceItemVO());
+                                else
+                                    (gridViewInvoice.DataSource as IList<InvoiceItemVO>)[RowHandle] = new InvoiceItemVO();
                                 gridViewInvoice.RefreshData();
 
                                 continue;

@@ -436,7 +436,7 @@ namespace AppServer.AppCode
                 RowHandle = RowHandle + 1;
                 ((IList<OrderItemVO>)gvOrder.DataSource).Add(new OrderItemVO()
                 {
-                    OrderParent = ((IList<OrderItemVO>)gvOrder.DataSource)[RowHandle].OrderParent
+                    OrderParent = ((IList<OrderItemVO>)gvOrder.DataSource)[RowHandle - 1].OrderParent
                 });
                 gvOrder.RefreshData();
             }
@@ -476,19 +476,23 @@ namespace AppServer.AppCode
                 InsertTaxForOrderItem(ref gvOrder, itemSpecialOffer.ItemSpecial, RowHandle, taxDefualt, isTaxable);
 
                 // When collecting, a gift item already in the order has its first row's quantity
-                // raised by one. The next row is then blanked instead of adding a separate line.
+                // raised by one. The next row is then blanked (or a blank one inserted there when
+                // it holds an item) instead of adding a separate line.
                 if (isQuantityCollect)
                 {
                     var quantity = ((gvOrder.DataSource as IList<OrderItemVO>).Where(o => o.Item != null && o.Item.Id == itemSpecialOffer.ItemSpecial.Id).Sum(o => o.Quantity));
                     if (quantity > 1)
                     {
-                        (gvOrder.DataSource as IList<OrderItemVO>).Where(o => o.Item.Id == itemSpecialOffer.ItemSpecial.Id)
+                        (gvOrder.DataSource as IList<OrderItemVO>).Where(o => o.Item != null && o.Item.Id == itemSpecialOffer.ItemSpecial.Id)
            .First().Quantity =
                    (gvOrder.DataSource as IList<OrderItemVO>).Where(o => o.Item != null && o.Item.Id == itemSpecialOffer.ItemSpecial.Id).First().Quantity + 1;
 
-                        if ((gvOrder.DataSource as IList<OrderItemVO>).Where(o => o.Item.Id == itemSpecialOffer.ItemSpecial.Id).First().Quantity > 1)
+                        if ((gvOrder.DataSource as IList<OrderItemVO>).Where(o => o.Item != null && o.Item.Id == itemSpecialOffer.ItemSpecial.Id).First().Quantity > 1)
                         {
-                            ((IList<OrderItemVO>)gvOrder.DataSource)[++RowHandle] = new OrderItemVO();
+                            if (((IList<OrderItemVO>)gvOrder.DataSource).Count == ++RowHandle || ((IList<OrderItemVO>)gvOrder.DataSource)[RowHandle].Item != null)
+                                ((IList<OrderItemVO>)gvOrder.DataSource).Insert(RowHandle, new OrderItemVO());
+                            else
+                                ((IList<OrderItemVO>)gvOrder.DataSource)[RowHandle] = new OrderItemVO();
                             gvOrder.RefreshData();
                             continue;
                         }
