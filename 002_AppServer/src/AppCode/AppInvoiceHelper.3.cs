@@ -203,7 +203,7 @@ namespace AppServer.AppCode
             ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[index].DiscountedMoney = orderItem.DiscountedMoney;
             ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[index].CostCenter = orderItem.CostCenter;
 
-            if (((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[index].Item != null ||
+            if (((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[index].Item != null &&
                 ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[index].Item.ItemSpecialOffers.Count > 0)
             {
                 ConfigSpesialItems(ref gridViewInvoice, ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[index].Item.ItemSpecialOffers,
