@@ -334,15 +334,15 @@ namespace AppServer.AppCode
                 }
                 ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].Quantity = itemQuantity;
                 QuantityRound(ref gridViewInvoice, RowHandle, invoice);
-                // This sum counts the current row too, and rows created as special-offer children
+                // This sum leaves out the current row, and rows created as special-offer children
                 // are left out. With quantity collecting on, a second scan of the same item adds
                 // exactly one unit to the first matching row, whatever quantity was scanned. The
                 // current row is then reset to an empty item, and no new row is added or returned.
-                var qty = ((IList<InvoiceItemVO>)gridViewInvoice.DataSource).Where(o => o.Item != null && o.Item.Id == itemcurrent.Id && o.itemSpecialOfferParent == null).Sum(o => o.Quantity);
-                if (invoice.InvoiceProperty.IsQuantityCollect == true && qty > 1 && isConvertFromOrder == false && !itemcurrent.IsSpecialOfferEnable)
+                var qty = ((IList<InvoiceItemVO>)gridViewInvoice.DataSource).Where((o, i) => i != RowHandle && o.Item != null && o.Item.Id == itemcurrent.Id && o.itemSpecialOfferParent == null).Sum(o => o.Quantity);
+                if (invoice.InvoiceProperty.IsQuantityCollect == true && qty > 0 && isConvertFromOrder == false && !itemcurrent.IsSpecialOfferEnable)
                 {
-                    ((IList<InvoiceItemVO>)gridViewInvoice.DataSource).First(o => o.Item.Id == itemcurrent.Id && o.itemSpecialOfferParent == null).Quantity = ((IList<InvoiceItemVO>)gridViewInvoice.DataSource).First(o => o.Item != null && o.Item.Id == itemcurrent.Id && o.itemSpecialOfferParent == null).Quantity + 1;
-                    if (qty > 1)
+                    ((IList<InvoiceItemVO>)gridViewInvoice.DataSource).Where((o, i) => i != RowHandle).First(o => o.Item != null && o.Item.Id == itemcurrent.Id && o.itemSpecialOfferParent == null).Quantity = ((IList<InvoiceItemVO>)gridViewInvoice.DataSource).Where((o, i) => i != RowHandle).First(o => o.Item != null && o.Item.Id == itemcurrent.Id && o.itemSpecialOfferParent == null).Quantity + 1;
+                    if (qty > 0)
                     {
                         ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle] = new InvoiceItemVO();
                         gridViewInvoice.RefreshData();
@@ -384,11 +384,11 @@ namespace AppServer.AppCode
                     }
                 }
 
-                // With cost enforcement on a sales invoice, a price below cost removes the row.
+                // With cost enforcement on a sales invoice, a price below cost clears the row.
                 // RowHandle is not advanced, so the next item fills the same index.
                 if (invoice.Kind == InvoiceVO.Kinds.Sales && invoice.InvoiceProperty.EnforceInsertSalePriceMoreCost && ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].ItemPrice != itemcurrent.CostPrice && ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].ItemPrice < itemcurrent.CostPrice)
                 {
-                    ((IList<InvoiceItemVO>)gridViewInvoice.DataSource).RemoveAt(RowHandle);
+                    ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle] = new InvoiceItemVO();
                     continue;
                 }
                 else
