@@ -16,7 +16,8 @@ namespace AppServer.AppCode
     public partial class AppInvoiceHelper
     {
         /// <summary>
-        /// The row handle is used as an index into the grid's IList&lt;InvoiceItemVO&gt; source.
+        /// The row is read through its row handle with GetRow, so a sorted or grouped grid shows
+        /// each row's own dates.
         /// The row's item is returned through itemSubscription.
         /// </summary>
         public static void gvInvoice_CustomDrawCell(ref DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e, ref GridView gridViewInvoice, ref ItemVO itemSubscription)
@@ -25,7 +26,7 @@ namespace AppServer.AppCode
             switch (e.Column.Name)
             {
                 case nameof(InvoiceItemVO.SubscriptionFromDate):
-                    itemSubscription = ((gridViewInvoice.DataSource as System.Collections.Generic.IList<InvoiceItemVO>)[e.RowHandle].Item);
+                    itemSubscription = (gridViewInvoice.GetRow(e.RowHandle) as InvoiceItemVO)?.Item;
                     // Returning leaves the grid's default display text.
                     if (itemSubscription == null)
                         return;
@@ -35,27 +36,27 @@ namespace AppServer.AppCode
                     itemSubscription.ItemClass = itemSubscription.ItemClass?.Unproxy();
 
                     if (itemSubscription.ItemClass == null || !itemSubscription.ItemClass.Subscription 
-                        || (gridViewInvoice.DataSource as System.Collections.Generic.IList<InvoiceItemVO>)[e.RowHandle].InvoiceItemSubscription == null)
+                        || (gridViewInvoice.GetRow(e.RowHandle) as InvoiceItemVO).InvoiceItemSubscription == null)
                         return;
                     else if (itemSubscription.ItemClass.SubscriptionDateTime)
-                        e.DisplayText = $"{(gridViewInvoice.DataSource as System.Collections.Generic.IList<InvoiceItemVO>)[e.RowHandle].InvoiceItemSubscription.SubscriptionFromDate:dd/MM/yyyy HH:mm}";
+                        e.DisplayText = $"{(gridViewInvoice.GetRow(e.RowHandle) as InvoiceItemVO).InvoiceItemSubscription.SubscriptionFromDate:dd/MM/yyyy HH:mm}";
                     else
-                        e.DisplayText = $"{(gridViewInvoice.DataSource as System.Collections.Generic.IList<InvoiceItemVO>)[e.RowHandle].InvoiceItemSubscription.SubscriptionFromDate:dd/MM/yyyy}";
+                        e.DisplayText = $"{(gridViewInvoice.GetRow(e.RowHandle) as InvoiceItemVO).InvoiceItemSubscription.SubscriptionFromDate:dd/MM/yyyy}";
                     break;
 
                 case nameof(InvoiceItemVO.SubscriptionToDate):
-                    itemSubscription = ((gridViewInvoice.DataSource as System.Collections.Generic.IList<InvoiceItemVO>)[e.RowHandle].Item);
+                    itemSubscription = (gridViewInvoice.GetRow(e.RowHandle) as InvoiceItemVO)?.Item;
                     if (itemSubscription == null || itemSubscription.ItemClass == null || !itemSubscription.ItemClass.Subscription 
-                        || (gridViewInvoice.DataSource as System.Collections.Generic.IList<InvoiceItemVO>)[e.RowHandle].InvoiceItemSubscription == null)
+                        || (gridViewInvoice.GetRow(e.RowHandle) as InvoiceItemVO).InvoiceItemSubscription == null)
                         return;
                     else if (itemSubscription.ItemClass.SubscriptionDateTime)
-                        e.DisplayText = $"{(gridViewInvoice.DataSource as System.Collections.Generic.IList<InvoiceItemVO>)[e.RowHandle].InvoiceItemSubscription.SubscriptionToDate:dd/MM/yyyy HH:mm}";
+                        e.DisplayText = $"{(gridViewInvoice.GetRow(e.RowHandle) as InvoiceItemVO).InvoiceItemSubscription.SubscriptionToDate:dd/MM/yyyy HH:mm}";
                     else
-                        e.DisplayText = $"{(gridViewInvoice.DataSource as System.Collections.Generic.IList<InvoiceItemVO>)[e.RowHandle].InvoiceItemSubscription.SubscriptionToDate:dd/MM/yyyy}";
+                        e.DisplayText = $"{(gridViewInvoice.GetRow(e.RowHandle) as InvoiceItemVO).InvoiceItemSubscription.SubscriptionToDate:dd/MM/yyyy}";
                     break;
                 case nameof(InvoiceItemVO.ItemExpiryDateOut):
-                    if ((gridViewInvoice.DataSource as System.Collections.Generic.IList<InvoiceItemVO>)[e.RowHandle].ItemExpiryDateOut != null)
-                        e.DisplayText = string.Format("{0:" + AppHelper.FormatDate + "}", (gridViewInvoice.DataSource as System.Collections.Generic.IList<InvoiceItemVO>)[e.RowHandle].ItemExpiryDateOut.ExpiryDateOut);
+                    if ((gridViewInvoice.GetRow(e.RowHandle) as InvoiceItemVO)?.ItemExpiryDateOut != null)
+                        e.DisplayText = string.Format("{0:" + AppHelper.FormatDate + "}", (gridViewInvoice.GetRow(e.RowHandle) as InvoiceItemVO).ItemExpiryDateOut.ExpiryDateOut);
                     break;
                 default:
                     break;
@@ -71,23 +72,24 @@ namespace AppServer.AppCode
                 // data.
                 invoice = fdm.GetInvoiceById(invoice.Id, null, null);
             }
-            invoice.InvoiceItems = invoice.InvoiceItems.Where(o => o.Item != null).ToList();
-            // Items without an Item are dropped, and with none left a message is returned instead
-            // of a path.
-            if (invoice.InvoiceItems.Count == 0)
+            // With no line that has an Item, a message is returned instead of a path.
+            if (!invoice.InvoiceItems.Any(o => o.Item != null))
             {
                 return "There is NO Items";
             }
-            // Identity and voucher are cleared so a loaded template becomes a new invoice.
-            invoice.Id = Guid.Empty;
-            invoice.Voucher = null;
-            invoice.CostCentersIgnore = true;
 
             var templatePath = GetInvoiceTemplatePath(invoice.Kind);
             // "Canceled" is a sentinel meaning the folder dialog was dismissed, and it is returned
-            // to the caller as is.
+            // to the caller as is, before the invoice (the caller's own, as the shared session
+            // gives it back on reload) is changed.
             if (templatePath.Equals("Canceled"))
                 return templatePath;
+            // Items without an Item are dropped, and identity and voucher are cleared so a loaded
+            // template becomes a new invoice.
+            invoice.InvoiceItems = invoice.InvoiceItems.Where(o => o.Item != null).ToList();
+            invoice.Id = Guid.Empty;
+            invoice.Voucher = null;
+            invoice.CostCentersIgnore = true;
             invoice.IsOnHold = false;
 
             string jsonData = null;
