@@ -87,9 +87,10 @@ namespace AppServer.AppCode
         {
             Data.VO.Store.ItemVO item = ((IList<Data.VO.Store.InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].Item;
             // ItemClass is unproxied before its flags are read.
-            item.ItemClass = Data.CommonMethods.TypeExtenions.Unproxy(item.ItemClass);
-            if (item == null || item.ItemClass == null ||
-                !item.ItemClass.Subscription ||
+            if (item != null)
+                item.ItemClass = Data.CommonMethods.TypeExtenions.Unproxy(item.ItemClass);
+            if (item != null && item.ItemClass != null &&
+                item.ItemClass.Subscription &&
                 ((IList<Data.VO.Store.InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].InvoiceItemSubscription.SubscriptionFromDate.HasValue)
             {
                 if (((IList<Data.VO.Store.InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].InvoiceItemSubscription != null &&
@@ -147,6 +148,8 @@ namespace AppServer.AppCode
         /// </summary>
         private static void ExpiryDateLookUp_EditValueChanged(Object sender, EventArgs e, ref DevExpress.XtraGrid.Views.Grid.GridView gridViewInvoice)
         {
+            if (((DevExpress.XtraEditors.LookUpEdit)sender).EditValue == null)
+                return;
             Guid id = new Guid(((DevExpress.XtraEditors.LookUpEdit)sender).EditValue.ToString());
             // The column editor is cleared before the stock check, so it is also cleared when the
             // batch is rejected.
@@ -268,11 +271,12 @@ namespace AppServer.AppCode
                     invoiceTotal = ((IList<Data.VO.Store.InvoiceItemVO>)gridViewInvoice.DataSource).Where(o => o.Item != null && itemGroups.Any(x => x.Id == o.Item.ItemGroup.Id)).Sum(o => o.TotalGross);
                 ((IList<Data.VO.Store.InvoiceItemVO>)gridViewInvoice.DataSource)[0].Invoice.DiscountItem = discountItem;
             }
-            // i advances once for each line that has an item, and it is used both as the
-            // data-source index and as the grid row handle.
+            // i is set to the grid row handle of each line that has an item, found from the
+            // line's data-source index.
             int i = 0;
             foreach (Data.VO.Store.InvoiceItemVO item in ((IList<Data.VO.Store.InvoiceItemVO>)gridViewInvoice.DataSource).Where(o => o.Item != null).ToList())
             {
+                i = gridViewInvoice.GetRowHandle(((IList<Data.VO.Store.InvoiceItemVO>)gridViewInvoice.DataSource).IndexOf(item));
 
                 if (itemGroups != null && itemGroups.Count > 0)
                 {
@@ -281,7 +285,7 @@ namespace AppServer.AppCode
                         // Each matching line gets its share of the discount by gross. A discount
                         // of 20 over a group total of 200 gives a line grossing 50 a discount of
                         // 5.
-                        discountValue = totalDiscount * ((IList<Data.VO.Store.InvoiceItemVO>)gridViewInvoice.DataSource)[i].TotalGross / invoiceTotal;
+                        discountValue = totalDiscount * item.TotalGross / invoiceTotal;
                         // The same value, rounded to AppHelper.Fraction places, goes into both
                         // Discount and DiscountedMoney.
                         gridViewInvoice.SetRowCellValue(i, gridViewInvoice.Columns["Discount"], System.Math.Round(discountValue, AppServer.AppCode.AppHelper.Fraction));
@@ -296,7 +300,7 @@ namespace AppServer.AppCode
                     // isStillCalculating stays true while lines are written and is cleared after
                     // the loop.
                     isStillCalculating = true;
-                    discountValue = totalDiscount * ((IList<Data.VO.Store.InvoiceItemVO>)gridViewInvoice.DataSource)[i].TotalCost;
+                    discountValue = totalDiscount * item.TotalCost;
                     gridViewInvoice.SetRowCellValue(i, gridViewInvoice.Columns["Discount"], System.Math.Round(discountValue, AppServer.AppCode.AppHelper.Fraction));
                     gridViewInvoice.SetRowCellValue(i, gridViewInvoice.Columns["DiscountedMoney"], System.Math.Round(discountValue, AppServer.AppCode.AppHelper.Fraction));
                     i++;
