@@ -20,6 +20,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Business.Store;
 using TaxService;
@@ -29,6 +30,7 @@ namespace AppServer.AppCode
 {
     public partial class AppInvoiceHelper
     {
+        private static readonly ConditionalWeakTable<GridView, Dictionary<object, Tuple<RowFilterEventHandler, RowStyleEventHandler>>> specialOfferHandlers = new ConditionalWeakTable<GridView, Dictionary<object, Tuple<RowFilterEventHandler, RowStyleEventHandler>>>();
 
         public static void AddSpecialItems(ItemVO itemcurrent, ref GridView gridViewInvoice, IList<ItemSpecialOfferVO> itemSpecialOffers, ref int RowHandle, StoreVO mainStore, bool isQuantityCollect, TaxVO taxDefualt, bool isTaxable, bool showSpecialOfferNotification)
         {
@@ -206,9 +208,10 @@ namespace AppServer.AppCode
                 RowHandle++;
             }
 
-            // Every call subscribes another pair of handlers to the view. Each pair keeps its own
-            // itemSpecialOffers and itemcurrent and runs on every later filter and paint pass.
-            gridViewInvoice.CustomRowFilter += (sender, e) =>
+            // Each item keeps one pair of handlers on the view; a later call for the same item
+            // replaces its earlier pair. Each pair keeps its own itemSpecialOffers and itemcurrent
+            // and runs on every later filter and paint pass.
+            RowFilterEventHandler rowFilter = (sender, e) =>
             {
                 var view = sender as GridView;
                 // Rows without a parent offer or an item are left to the grid's normal filtering.
@@ -228,7 +231,7 @@ namespace AppServer.AppCode
                 }
             };
 
-            gridViewInvoice.RowStyle += (sender, e) =>
+            RowStyleEventHandler rowStyle = (sender, e) =>
             {
                 // Negative handles belong to group or new-item rows, which have no data-source
                 // index.
@@ -251,6 +254,17 @@ namespace AppServer.AppCode
                     e.HighPriority = true;
                 }
             };
+
+            var handlers = specialOfferHandlers.GetOrCreateValue(gridViewInvoice);
+            Tuple<RowFilterEventHandler, RowStyleEventHandler> previous;
+            if (handlers.TryGetValue(itemcurrent.Id, out previous))
+            {
+                gridViewInvoice.CustomRowFilter -= previous.Item1;
+                gridViewInvoice.RowStyle -= previous.Item2;
+            }
+            handlers[itemcurrent.Id] = Tuple.Create(rowFilter, rowStyle);
+            gridViewInvoice.CustomRowFilter += rowFilter;
+            gridViewInvoice.RowStyle += rowStyle;
         }
 
         public static bool checkItemBalance(InvoiceItemVO invoiceItem)

@@ -36,6 +36,7 @@ namespace AppServer.AppCode
         /// Shared by all calls for main-unit lookups.
         /// </summary>
         static ItemUnitDAO daoItemUnit = new ItemUnitDAO();
+        static System.Runtime.CompilerServices.ConditionalWeakTable<GridView, Dictionary<object, Tuple<RowFilterEventHandler, RowStyleEventHandler>>> specialOfferHandlers = new System.Runtime.CompilerServices.ConditionalWeakTable<GridView, Dictionary<object, Tuple<RowFilterEventHandler, RowStyleEventHandler>>>();
 
         #region Method
 
@@ -564,9 +565,9 @@ namespace AppServer.AppCode
                 RowHandle = RowHandle + 1;
 
             }
-            // Every call attaches new CustomRowFilter and RowStyle handlers, and nothing here
-            // detaches them. All attached handlers run on each filter and paint pass.
-            gvOrder.CustomRowFilter += delegate(object sender, RowFilterEventArgs e)
+            // Each item keeps one pair of CustomRowFilter and RowStyle handlers on the view; a later
+            // call for the same item replaces its earlier pair.
+            RowFilterEventHandler rowFilter = delegate(object sender, RowFilterEventArgs e)
             {
                 var view = sender as GridView;
                 if ((view.DataSource as IList<OrderItemVO>)[e.ListSourceRow].itemSpecialOfferParent != null && (view.DataSource as IList<OrderItemVO>)[e.ListSourceRow].Item != null)
@@ -582,7 +583,7 @@ namespace AppServer.AppCode
                 }
             };
 
-            gvOrder.RowStyle += delegate(object sender, RowStyleEventArgs e)
+            RowStyleEventHandler rowStyle = delegate(object sender, RowStyleEventArgs e)
             {
                 // Negative handles are group or special rows with no list entry.
                 if (e.RowHandle < 0)
@@ -599,6 +600,16 @@ namespace AppServer.AppCode
                 }
 
             };
+            var handlers = specialOfferHandlers.GetOrCreateValue(gvOrder);
+            Tuple<RowFilterEventHandler, RowStyleEventHandler> previous;
+            if (handlers.TryGetValue(itemcurrent.Id, out previous))
+            {
+                gvOrder.CustomRowFilter -= previous.Item1;
+                gvOrder.RowStyle -= previous.Item2;
+            }
+            handlers[itemcurrent.Id] = Tuple.Create(rowFilter, rowStyle);
+            gvOrder.CustomRowFilter += rowFilter;
+            gvOrder.RowStyle += rowStyle;
         }
 
         private static void AddSpecialItemDiscount(ItemVO itemcurrent, ref GridView gvOrder, decimal itemcurrentQuantity, ref int RowHandle)
