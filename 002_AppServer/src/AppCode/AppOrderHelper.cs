@@ -518,13 +518,13 @@ namespace AppServer.AppCode
         {
             if (order.OrderProperty.RemoveRowKind == InvoicePropertiesVO.RemoveRowKinds.Bin)
             {
-                (gvOrder.DataSource as IList<OrderItemVO>).RemoveAt(gvOrder.FocusedRowHandle);
+                (gvOrder.DataSource as IList<OrderItemVO>).RemoveAt(gvOrder.GetDataSourceRowIndex(gvOrder.FocusedRowHandle));
             }
             else
             {
-                // Indexes order.OrderItems with the grid's focused handle, so both lists must line
-                // up row for row.
-                order.OrderItems[gvOrder.FocusedRowHandle].RowStatus = InvoiceItemVO.RowStatuses.Deleted;
+                // Indexes order.OrderItems with the focused row's data-source index, so both lists
+                // must line up row for row.
+                order.OrderItems[gvOrder.GetDataSourceRowIndex(gvOrder.FocusedRowHandle)].RowStatus = InvoiceItemVO.RowStatuses.Deleted;
             }
             gvOrder.RefreshData();
         }
@@ -620,9 +620,8 @@ namespace AppServer.AppCode
             Calculations calculations = new Calculations();
             if (itemcurrent.SpecialQuantityKind == ItemVO.SpecialQuantityKinds.Single)
             {
-                // The byte casts truncate, so 7.5 reads as 7. Quantities above 255 throw
-                // OverflowException.
-                double itemDiscountCalc = (byte)itemcurrentQuantity / (byte)itemcurrent.SpecialQuantity;
+                // The value is taken from the item's discount below.
+                double itemDiscountCalc = 0;
                 string itemDiscountCalcSign = "";
                 string itemDiscountparam = "0";
                 // "10%" gives parameter "10" and sign "%". A discount without "%" leaves the
