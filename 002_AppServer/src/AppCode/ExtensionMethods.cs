@@ -212,7 +212,7 @@ namespace AppServer.AppCode
 
         public static IList AddEach<TItem>(this IList<TItem> list)
         {
-            foreach (TItem o in list)
+            foreach (TItem o in list.ToList())
                 list.Add(o);
             return list.ToList();
         }
@@ -945,17 +945,17 @@ namespace AppServer.AppCode
         }
 
         /// <summary>
-        /// Blanks the editor value when its text begins with "0". That covers 0 and also values
-        /// such as 0.75, and matches by column Name, not FieldName.
+        /// Blanks the drawn cell text when its value is zero, and matches by column Name, not
+        /// FieldName.
         /// </summary>
         private static void GridView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e, GridColumn gridColumn)
         {
             var gridView = sender as GridView;
             if (gridView != null && e.Column.Name == gridColumn.Name)
             {
-                var val = gridView.EditingValue;
-                if (val != null && val.ToString().StartsWith("0"))
-                    gridView.EditingValue = "";
+                var val = e.CellValue;
+                if (val != null && decimal.TryParse(val.ToString(), out decimal zero) && zero == 0)
+                    e.DisplayText = "";
             }
         }
 
@@ -1492,14 +1492,10 @@ namespace AppServer.AppCode
             gcDiscountList.Height = height - 75;
         }
 
-        /// <summary>
-        /// This overload takes width before height, the reverse of the other two, so positional
-        /// arguments must follow this order.
-        /// </summary>
-        public static void navBarControl_SizeChanged(ref NavBarControl navBarControl, ref PivotGridControl pivotGridControl1, WinToolStripReportIndex tsInvoiceVoucherReport, int width, int height)
+        public static void navBarControl_SizeChanged(ref NavBarControl navBarControl, ref PivotGridControl pivotGridControl1, WinToolStripReportIndex tsInvoiceVoucherReport, int height, int width)
         {
             navBarControl.Left = 0;
-            pivotGridControl1.Width = width - navBarControl.Width + Convert.ToInt16(width * 1.08);
+            pivotGridControl1.Width = width - navBarControl.Width - Convert.ToInt16(width * 0.012);
             pivotGridControl1.Left = navBarControl.Right;
             pivotGridControl1.Height = navBarControl.Height;
         }
