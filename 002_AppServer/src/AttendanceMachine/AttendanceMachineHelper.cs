@@ -56,11 +56,11 @@ namespace AppServer.AttendanceMachine
 
             System.Diagnostics.Process process = new System.Diagnostics.Process();
             process.StartInfo.FileName = "cmd.exe";
-            process.StartInfo.Arguments = "/K " + Command;
+            process.StartInfo.Arguments = "/C " + Command;
             process.StartInfo.CreateNoWindow = true;
             process.StartInfo.UseShellExecute = true;
             process.Start();
-            process.Kill();
+            process.WaitForExit();
 
         }
 
