@@ -263,8 +263,12 @@ namespace AppServer.BaseForm
                     // handler. For the store and template combos, a new choice takes effect on the
                     // next search.
                     winComboBox1.SelectedIndexChanged += winComboBox1_SelectedIndexChanged;
-                    // Returning here also skips the AppHelper.ObjectList reset at the end of Load
-                    // for these three kinds.
+                    // These three kinds return here, so they reset AppHelper.ObjectList
+                    // themselves before returning.
+                    if (_multiSelect)
+                    {
+                        AppCode.AppHelper.ObjectList = new List<object>();
+                    }
                     return;
                 }
                 else if (_kind == Kinds.Item)
@@ -1106,11 +1110,11 @@ namespace AppServer.BaseForm
                     // and the dialog stays open. Indices 1 and 2 depend on the order of the kinds
                     // array built in Load. Changing the index fires
                     // winComboBox1_SelectedIndexChanged, which resets _kind and searches again.
-                    if(acc.IsAccountAllocation == false && acc.AccountType == Data.VO.Accounts.AccountVO.AccountTypes.CustomerProvider && _fdm.GetNumberofAccounts(acc.Id) > 0)
+                    if(winComboBox1.Items.Count > 1 && acc.IsAccountAllocation == false && acc.AccountType == Data.VO.Accounts.AccountVO.AccountTypes.CustomerProvider && _fdm.GetNumberofAccounts(acc.Id) > 0)
                     {
                         winComboBox1.SelectedIndex = 1;
                         return;
-                    }else if (acc.IsAccountAllocation == false && acc.AccountType == Data.VO.Accounts.AccountVO.AccountTypes.Supplise && _fdm.GetNumberofAccounts(acc.Id) > 0)
+                    }else if (winComboBox1.Items.Count > 2 && acc.IsAccountAllocation == false && acc.AccountType == Data.VO.Accounts.AccountVO.AccountTypes.Supplise && _fdm.GetNumberofAccounts(acc.Id) > 0)
                     {
                         winComboBox1.SelectedIndex = 2;
                         return;
