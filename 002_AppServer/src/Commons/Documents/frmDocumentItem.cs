@@ -131,6 +131,10 @@ namespace AppServer.Commons.Documents
             {
                 stbCostCenter.Text = _document.CostCenter.Code + " : " + _document.CostCenter.Name;
             }
+            else
+            {
+                stbCostCenter.Text = "";
+            }
 
             if (_document.Employee != null)
             {
@@ -403,7 +407,7 @@ namespace AppServer.Commons.Documents
             // This removes only the list entry. The copied file stays in the user's folder.
             if (DialogResult.Yes == MessageBox.Show(message, "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation))
             {
-                (gcLinks.DataSource as IList<FileVO>).Remove((gcLinks.DataSource as IList<FileVO>)[gvLinks.FocusedRowHandle]);
+                (gcLinks.DataSource as IList<FileVO>).Remove(gvLinks.GetFocusedRow() as FileVO);
                 gvLinks.RefreshData();
             }
         }
@@ -417,9 +421,9 @@ namespace AppServer.Commons.Documents
         {
             try
             {
-                // With no focused row the index is negative; the resulting exception is caught and
+                // With no focused row there is no file; the resulting exception is caught and
                 // shown as a message.
-                System.Diagnostics.Process.Start((gcLinks.DataSource as IList<FileVO>)[gvLinks.FocusedRowHandle].Path);
+                System.Diagnostics.Process.Start((gvLinks.GetFocusedRow() as FileVO).Path);
             }
             catch (Exception ex)
             {
