@@ -162,7 +162,7 @@ namespace AppServer.Commons
                     return; // we don't want move control
                 }
 
-                var item = (_gvControls.DataSource as IList<EmployeeRequestPropertyDetailVO>)[_gvControls.FocusedRowHandle];
+                var item = (_gvControls.DataSource as IList<EmployeeRequestPropertyDetailVO>)[index];
                 _mainPanel.Controls[item.ControlName].Focus();
             }            
         }
@@ -429,15 +429,12 @@ namespace AppServer.Commons
                     return;
                 }
 
-                if (_gvControls.FocusedRowHandle < 0)
-                {
-                    return;
-                }
-
                 var control = sender as Control;
 
-                (_gvControls.DataSource as IList<EmployeeRequestPropertyDetailVO>)[_gvControls.FocusedRowHandle].X = control.Location.X;
-                (_gvControls.DataSource as IList<EmployeeRequestPropertyDetailVO>)[_gvControls.FocusedRowHandle].Y = control.Location.Y;
+                var movedItem = (_gvControls.DataSource as IList<EmployeeRequestPropertyDetailVO>)
+                    .First(o => o.ControlName.Equals(control.Name));
+                movedItem.X = control.Location.X;
+                movedItem.Y = control.Location.Y;
 
                 // The next new control is placed relative to the last moved one. After a move to
                 // (200,300), the next LocationY read gives 325.
