@@ -88,6 +88,9 @@ namespace AppServer.Commons
                     // becomes "a@x,b@y".
                     if (strmails.EndsWith(","))
                         strmails = strmails.Remove(strmails.Length - 1);
+                    // A report with no recipient is printed only, with no mail and no message.
+                    if (strmails.Length == 0)
+                        return;
 
                     MailMessage msg = newReport.ExportToMail("reports@mailer.example", strmails, focusedReport.Name);
 
@@ -104,6 +107,7 @@ namespace AppServer.Commons
                 }
                 catch (Exception ex)
                 {
+                    AppHelper.ShowMessage(ex.Message);
                 }
 
         }
