@@ -81,7 +81,10 @@ namespace AppServer.Commons.RealEstate
             }
             // The control disposes itself after the handlers run, so a handler must read
             // realEstateSelected during the event.
-            this.Dispose();
+            if (!this.IsDisposed && this.IsHandleCreated)
+            {
+                this.BeginInvoke(new MethodInvoker(this.Dispose));
+            }
         }
 
         private void tvRealEstateIndex_AfterSelect(object sender, TreeViewEventArgs e)
