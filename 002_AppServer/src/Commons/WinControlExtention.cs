@@ -75,7 +75,8 @@ namespace AppServer.Commons
             // A null array yields a null image rather than an exception.
             if (Photo != null)
             {
-                using (MemoryStream ms = new MemoryStream(Photo))
+                // The stream stays open for the lifetime of the image, as GDI+ reads from it lazily.
+                MemoryStream ms = new MemoryStream(Photo);
                 {
                     Image image = Image.FromStream(ms);
 
