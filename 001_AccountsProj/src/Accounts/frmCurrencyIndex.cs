@@ -101,7 +101,8 @@ namespace AccountsProj.Accounts
         {
             if (gvCurrency.RowCount == 0)
             {
-                throw new Exception("There is no data in the grid");
+                AppHelper.ShowException(this, new Exception("There is no data in the grid"));
+                return;
             }
             AppHelper.Id = ((CurrencyVO)gvCurrency.GetRow(gvCurrency.FocusedRowHandle)).Id;
            

@@ -110,9 +110,12 @@ namespace AppServer.Commons
 
         private void beginEdit()
         {
-            // At least one row is needed to read a focused row; on an empty grid this throws.
+            // At least one row is needed to read a focused row; on an empty grid the error is shown.
             if (gvBranch.RowCount == 0)
-                throw new Exception("There is no data in the grid");
+            {
+                AppHelper.ShowException(this, new Exception("There is no data in the grid"));
+                return;
+            }
 
             // The row id reaches frmBranchItem through the shared AppHelper.Id, so it must be set
             // before the dialog opens.
