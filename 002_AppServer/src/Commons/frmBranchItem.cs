@@ -67,6 +67,8 @@ namespace AppServer.Commons
 
                 cbHeaderFull.Checked = _branch.HeaderFull;
 
+                if (_branch.Contact == null)
+                    _branch.Contact = new ContactVO();
                 tbLandPhone.Text = _branch.Contact.LandPhone;
                 tbCellPhone.Text = _branch.Contact.CellPhone;
                 tbFax.Text = _branch.Contact.Fax;
@@ -176,10 +178,11 @@ namespace AppServer.Commons
                 _branch.ZatcaLink = tbZatcaLink.Text;
                 _branch.BinarySecurityToken = tbBinarySecurityToken.Text;
                 _branch.Secret = tbSecret.Text;
-                if (btnEInvoicePath.Text == null)
+                if (string.IsNullOrEmpty(btnEInvoicePath.Text))
                 {
                     _branch.EInvoicePath = null;
                 }
+                else _branch.EInvoicePath = btnEInvoicePath.Text;
 
                 result = _fdm.Persist(_branch);
                 AppHelper.ShowMessage(this, result);
