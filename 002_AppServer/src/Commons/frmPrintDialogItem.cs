@@ -69,9 +69,15 @@ namespace AppServer.Commons
         private void endEdit()
         {
 
-            // Convert.ToInt16 throws on empty or non-numeric text and on values above 32767. That
-            // happens before Persist, so nothing is saved and the dialog stays open.
-            _report.CopiesNumber = Convert.ToInt16(tbCopiesNumber.Text);
+            // Empty or non-numeric text and values above 32767 are rejected before Persist, so
+            // nothing is saved and the dialog stays open.
+            short copiesNumber;
+            if (!short.TryParse(tbCopiesNumber.Text, out copiesNumber))
+            {
+                MessageBox.Show("Copies number must be a whole number.");
+                return;
+            }
+            _report.CopiesNumber = copiesNumber;
             _report.EnglishName = tbEnglishName.Text;
             _report.LocalName = tbLocalName.Text;
             // tbNumber is disabled, so this writes back the number that beginEdit loaded.
