@@ -290,6 +290,8 @@ namespace AppServer.Commons
 
         private void btnAddRecurringTask_Click(object sender, EventArgs e)
         {
+            endEdit();
+            _scheduleRecurring.Amount = tbAmount.Text.ToDecimal();
             // The result is published both on this form and in AppHelper for the caller to read.
             ScheduleRecurring = AppHelper.ScheduleRecurring = _scheduleRecurring;
             Close();
