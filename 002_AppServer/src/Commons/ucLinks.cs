@@ -244,7 +244,7 @@ namespace AppServer.Commons
             {
                 // A negative row handle, such as with no row focused, throws inside the try and
                 // only shows a message.
-                System.Diagnostics.Process.Start(((IList<FileVO>)(gcLinks.DataSource))[gvLinks.FocusedRowHandle].Path);
+                System.Diagnostics.Process.Start(((IList<FileVO>)(gcLinks.DataSource))[gvLinks.GetDataSourceRowIndex(gvLinks.FocusedRowHandle)].Path);
             }
             catch (Exception ex)
             {
@@ -275,9 +275,9 @@ namespace AppServer.Commons
                 if (DialogResult.Yes == MessageBox.Show(question, "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation))
                 {
                     // The store is deleted first, so if it throws, the row stays in the grid.
-                    _fdm.Delete(((IList<FileVO>)(gcLinks.DataSource))[gvLinks.FocusedRowHandle]);
+                    _fdm.Delete(((IList<FileVO>)(gcLinks.DataSource))[gvLinks.GetDataSourceRowIndex(gvLinks.FocusedRowHandle)]);
 
-                    ((IList<FileVO>)(gcLinks.DataSource)).Remove(((IList<FileVO>)(gcLinks.DataSource))[gvLinks.FocusedRowHandle]);
+                    ((IList<FileVO>)(gcLinks.DataSource)).Remove(((IList<FileVO>)(gcLinks.DataSource))[gvLinks.GetDataSourceRowIndex(gvLinks.FocusedRowHandle)]);
                     gvLinks.RefreshData();
                 }
             }
@@ -352,7 +352,7 @@ namespace AppServer.Commons
         {
             try
             {
-                string filepath = ((IList<FileVO>)(gcLinks.DataSource))[gvLinks.FocusedRowHandle].Path;
+                string filepath = ((IList<FileVO>)(gcLinks.DataSource))[gvLinks.GetDataSourceRowIndex(gvLinks.FocusedRowHandle)].Path;
                 new Business.Commons.PDF.PdfBE().convertPdfToExcel(filepath, "");
             }
             catch (Exception ex)
@@ -365,7 +365,7 @@ namespace AppServer.Commons
         {
             try
             {
-                string filepath = ((IList<FileVO>)(gcLinks.DataSource))[gvLinks.FocusedRowHandle].Path;
+                string filepath = ((IList<FileVO>)(gcLinks.DataSource))[gvLinks.GetDataSourceRowIndex(gvLinks.FocusedRowHandle)].Path;
                 new Business.Commons.PDF.PdfBE().ExtractPdfTextToWordDoc(filepath, "");
             }
             catch (Exception ex)
