@@ -31,6 +31,7 @@ namespace AppServer.DashBoard
         private MenuFDM _fdm = new MenuFDM();
         private string msg = "";
         private Guid _menuId = Guid.Empty;
+        private bool _menuLoaded = false;
 
         #endregion private member
 
@@ -57,7 +58,11 @@ namespace AppServer.DashBoard
             if (_menuId != Guid.Empty)
             {
                 // An existing entry keeps its type, so the type box is locked.
-                _menu = _fdm.GetMenu(_menuId);
+                if (!_menuLoaded)
+                {
+                    _menu = _fdm.GetMenu(_menuId);
+                    _menuLoaded = true;
+                }
                 cbMenuType.Enabled = false;
             }
             else if (_parent != null)
@@ -239,8 +244,8 @@ namespace AppServer.DashBoard
                     _menu.Photo = property2.ImageIco;
                     _menu.LocalName = property2.LocalName;
                     _menu.EnglishName = property2.EnglishName;
-                    // Shows the new values and hides the form id box. With a non-empty _menuId it
-                    // first reloads _menu from _fdm.
+                    // Shows the new values and hides the form id box. An entry already loaded from
+                    // _fdm is kept as it is.
                     beginEdit();
                 }
             }
