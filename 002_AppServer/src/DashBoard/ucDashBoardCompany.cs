@@ -149,7 +149,6 @@ namespace AppServer.DashBoard
                 tileItem.Frames.Add(tileItemFrame2);
 
                 tileGroupCompany.Items.Add(tileItem);
-                tileItem.Dispose();
 
                 index++;
             }
