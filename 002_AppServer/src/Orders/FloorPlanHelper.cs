@@ -108,9 +108,9 @@ namespace AppServer.Orders
                 simpleButton.Tag = floorplan_Table;
                 if(  AppHelper.CurrentUser.UserType == UserVO.UserTypes.Admin)
                     simpleButton.Draggable(true);
-                // A table whose level isn't in the tab list gets -1 and is left off. The index is
-                // reset to 0 after each added button, so a table without a level goes on the first
-                // tab.
+                // A table whose level isn't in the tab list gets -1 and is left off. A table
+                // without a level goes on the first tab.
+                currTabIndex = 0;
                 if (floorplan_Table.FloorLevel != null) currTabIndex = floorPlanTable_Tabs.IndexOf(floorplan_Table.FloorLevel);
                 if (currTabIndex >= 0)
                 {
