@@ -103,11 +103,15 @@ namespace AppServer.ReportEngine
                         paramList = GetParametersList(method.GetParameters());
                     }
                 }
+                else
+                {
+                    paramList = GetParametersList(method.GetParameters());
+                }
 
 
-                // Task<T> needs the generic check because its ReturnType is not assignable from
-                // Task. The first test alone matches only Task or its base types.
-                bool methodIsTask = method.ReturnType.IsAssignableFrom(typeof(Task)) ||
+                // The first test matches Task and types derived from it, including Task<T>.
+                // The generic check names Task<T> explicitly.
+                bool methodIsTask = typeof(Task).IsAssignableFrom(method.ReturnType) ||
                                      (method.ReturnType.IsGenericType && method.ReturnType.GetGenericTypeDefinition() == typeof(Task<>));
 
                 Task invokeTask = null;
