@@ -32,16 +32,23 @@ namespace AttendanceService
         /// </summary>
         public async void StartService(string iPAddress, string port = "4370")
         {
-            _timer.Start();
-            // A database session is opened on every pass and closed by SessionDiscounect once the
-            // result is logged.
-            DataBaseConnection(_connection);
-            AttendanceTask attendanceTask = new AttendanceTask();
-            string result = await attendanceTask.FireAttendanceTaskAsync(iPAddress, port);
-            Logger logger = LogManager.GetCurrentClassLogger();
-            logger.Log(LogLevel.Info, result);
-            logger.Log(LogLevel.Info, " Finished at  " + DateTime.Now.ToString() + " \r\n\r\n\r\n\r\n");
-            Connection.SessionDiscounect(false);
+            try
+            {
+                _timer.Start();
+                // A database session is opened on every pass and closed by SessionDiscounect once
+                // the result is logged.
+                DataBaseConnection(_connection);
+                AttendanceTask attendanceTask = new AttendanceTask();
+                string result = await attendanceTask.FireAttendanceTaskAsync(iPAddress, port);
+                Logger logger = LogManager.GetCurrentClassLogger();
+                logger.Log(LogLevel.Info, result);
+                logger.Log(LogLevel.Info, " Finished at  " + DateTime.Now.ToString() + " \r\n\r\n\r\n\r\n");
+                Connection.SessionDiscounect(false);
+            }
+            catch (Exception ex)
+            {
+                LogManager.GetCurrentClassLogger().Log(LogLevel.Error, ex, ex.Message);
+            }
         }
         public void StopService()
         {
