@@ -188,9 +188,10 @@ namespace AppMain.Admin
 
             // The chosen record comes back through AppHelper.Obj; when it is not a MenuVO the text
             // box keeps its old value.
-            _menu.Parent = AppHelper.Obj as MenuVO;
-            if (_menu.Parent == null)
+            MenuVO parent = AppHelper.Obj as MenuVO;
+            if (parent == null)
                 return;
+            _menu.Parent = parent;
             stbParent.Text = _menu.Parent.Name;
         }
 
@@ -224,8 +225,12 @@ namespace AppMain.Admin
 
                     stbProperty.Text = obj.Name;
 
-                    // Run again so the names copied from the property appear in the text boxes.
-                    beginEdit();
+                    // Show the names copied from the property and the new FormID in the controls.
+                    tbLocalName.Text = _menu.LocalName;
+                    tbEnglishName.Text = _menu.EnglishName;
+                    stbFormId.Text = _menu.FormID;
+                    if (!string.IsNullOrEmpty(_menu.PropertyFormID))
+                        stbFormId.Visible = false;
                 }
             }
         }
