@@ -562,7 +562,7 @@ namespace AppMain.Admin
                     if (!_user.FollowupUsers.Any(o => o.SeenUser.Id == users[i].Id))
                     {
                         var seenUser = new FollowupUserVO();
-                        seenUser.OwnerUser = users[i];
+                        seenUser.OwnerUser = _user;
                         seenUser.SeenUser = users[i];
                         _user.FollowupUsers.Add(seenUser);
                     }
@@ -575,7 +575,7 @@ namespace AppMain.Admin
         private void btnDeleteFollowupUser_Click(object sender, EventArgs e)
         {
             if (gvFollowupUsers.FocusedRowHandle < 0) return;
-            ((IList<FollowupUserVO>)gvFollowupUsers.DataSource).RemoveAt(gvFollowupUsers.FocusedRowHandle);
+            ((IList<FollowupUserVO>)gvFollowupUsers.DataSource).RemoveAt(gvFollowupUsers.GetDataSourceRowIndex(gvFollowupUsers.FocusedRowHandle));
             gvFollowupUsers.RefreshData();
         }
         #endregion
@@ -697,7 +697,7 @@ namespace AppMain.Admin
         private void stbScannerPath_SelectClick(object sender, EventArgs e)
         {
             OpenFileDialog fd = new OpenFileDialog { Multiselect = false, InitialDirectory = @"C:\Windows\system32", Filter = "Exe Files (.exe)|*.exe|All Files (*.*)|*.*" };
-            fd.ShowDialog();
+            if (fd.ShowDialog() != DialogResult.OK) return;
 
             string fileName = fd.FileName;
             if (File.Exists(fileName) == false)
