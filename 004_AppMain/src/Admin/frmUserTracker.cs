@@ -172,12 +172,11 @@ namespace AppMain.Admin
                 return;
             }
 
-            if (vo.InvoiceProperty.IsPointOfSale)
+            if (vo.InvoiceProperty.IsPointOfSale && vo.InvoiceProperty.IsTouchScreen)
             {
                 new frmPointOfSaleTouch().ShowForm(vo.InvoiceProperty, vo.Id, true);
             }
-
-            if (vo.InvoiceProperty.IsPointOfSale)
+            else if (vo.InvoiceProperty.IsPointOfSale)
             {
                 new frmPointOfSale().ShowForm(vo.InvoiceProperty, vo.Id, true);
             }
