@@ -91,10 +91,9 @@ namespace AppMain.Admin
                 }
                 AppServer.AppCode.Config objconnection = new AppServer.AppCode.Config();
                 objconnection.Connections = AppServer.AppCode.Config.GetConnections();
-                // The focused row handle is used as an index into a freshly re-read list, so it
-                // points at the right entry only while the grid shows that list in stored order,
-                // unsorted and unfiltered.
-                objconnection.Connections.RemoveAt(gvDataBaseMaintenance.FocusedRowHandle);
+                // The focused row handle is mapped to its data source index, which matches the
+                // freshly re-read list in stored order.
+                objconnection.Connections.RemoveAt(gvDataBaseMaintenance.GetDataSourceRowIndex(gvDataBaseMaintenance.FocusedRowHandle));
                 AppServer.AppCode.Config.Save(objconnection);
                 gcDataBaseMaintenance.DataSource = AppServer.AppCode.Config.GetConnections();
             }
@@ -110,7 +109,7 @@ namespace AppMain.Admin
                 }
                 // The data source is cast to the list type returned by GetConnections, which every
                 // refresh in this control assigns.
-                string Message = Data.Connection.DataBaseUpdate(((IList<Connection>)gcDataBaseMaintenance.DataSource)[gvDataBaseMaintenance.FocusedRowHandle]);
+                string Message = Data.Connection.DataBaseUpdate(((IList<Connection>)gcDataBaseMaintenance.DataSource)[gvDataBaseMaintenance.GetDataSourceRowIndex(gvDataBaseMaintenance.FocusedRowHandle)]);
 
 
                 new MessageBE().UpdateMessages();
@@ -127,8 +126,15 @@ namespace AppMain.Admin
             {
                 AppHelper.ShowMessage(ParentForm, "\n Please be patient, While we Trying to fix the issue");
                 // After any failure the schema update runs once more; an exception from this
-                // second call is not caught here.
-                Data.Connection.DataBaseUpdate(((IList<Connection>)gcDataBaseMaintenance.DataSource)[gvDataBaseMaintenance.FocusedRowHandle]);
+                // second call is shown to the user.
+                try
+                {
+                    Data.Connection.DataBaseUpdate(((IList<Connection>)gcDataBaseMaintenance.DataSource)[gvDataBaseMaintenance.GetDataSourceRowIndex(gvDataBaseMaintenance.FocusedRowHandle)]);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
 
@@ -141,7 +147,7 @@ namespace AppMain.Admin
                 {
                     return;
                 }
-                AppMain.SQLMaintenance.frmSQLBackup frmSQLBackup = new AppMain.SQLMaintenance.frmSQLBackup(((IList<Connection>)gcDataBaseMaintenance.DataSource)[gvDataBaseMaintenance.FocusedRowHandle]);
+                AppMain.SQLMaintenance.frmSQLBackup frmSQLBackup = new AppMain.SQLMaintenance.frmSQLBackup(((IList<Connection>)gcDataBaseMaintenance.DataSource)[gvDataBaseMaintenance.GetDataSourceRowIndex(gvDataBaseMaintenance.FocusedRowHandle)]);
                 frmSQLBackup.ShowDialog();
             }
             catch (Exception ex)
@@ -160,7 +166,7 @@ namespace AppMain.Admin
                 // With no focused row the restore dialog still opens, with a new empty connection.
                 if (gvDataBaseMaintenance.FocusedRowHandle >= 0)
                 {
-                    connection = ((IList<Connection>)gcDataBaseMaintenance.DataSource)[gvDataBaseMaintenance.FocusedRowHandle];
+                    connection = ((IList<Connection>)gcDataBaseMaintenance.DataSource)[gvDataBaseMaintenance.GetDataSourceRowIndex(gvDataBaseMaintenance.FocusedRowHandle)];
                 }
                 AppMain.SQLMaintenance.frmSQLRestore frmSQLRestore = new AppMain.SQLMaintenance.frmSQLRestore(connection);
                 frmSQLRestore.ShowDialog();
