@@ -12,6 +12,18 @@ namespace AppMain.NewDatabase
 {
     public class DataBaseHelper
     {
+        private static Server GetServer(string serverName, string serverUserName, string serverPass, bool integratedSecurity)
+        {
+            Server server = new Server(serverName);
+            if (!integratedSecurity)
+            {
+                server.ConnectionContext.LoginSecure = false;
+                server.ConnectionContext.Login = serverUserName;
+                server.ConnectionContext.Password = serverPass;
+            }
+            return server;
+        }
+
         public static string CreateSQLDataBase(AppMain.NewDatabase.backupFiles.MastersFile master, string serverName, string serverUserName, string serverPass,
                                                 string databaseName, int DBType, bool MSIntergatedSecurity)
         {
@@ -19,7 +31,7 @@ namespace AppMain.NewDatabase
             string DBfolderName = master.Path;
             string message = "The Database is Exist, Please type another name";
             using (var connection = new SqlConnection("Data Source=" + serverName +
-                ";User ID=" + serverUserName + ";Password=" + serverPass))
+                (MSIntergatedSecurity ? ";Integrated Security=True" : ";User ID=" + serverUserName + ";Password=" + serverPass)))
             {
                 connection.Open();
                 var databaseExists = 0;
@@ -52,7 +64,7 @@ namespace AppMain.NewDatabase
                 // made above.
                 if (master.BackupFileName != "EmptyCompany")
                 {
-                    Server server = new Server(serverName);
+                    Server server = GetServer(serverName, serverUserName, serverPass, MSIntergatedSecurity);
 
                     // The folder from master.Path is replaced here; the restore always reads from
                     // the application's NewDatabase\Masters folder, and the .mdf and log files are
@@ -71,6 +83,7 @@ namespace AppMain.NewDatabase
             newdatabase.DataBaseName = databaseName;
             newdatabase.User = serverUserName;
             newdatabase.Password = serverPass;
+            newdatabase.IntegratedSecurity = MSIntergatedSecurity;
 
             Connection con = new Connection();
             con.DBType = DBType;
@@ -83,10 +96,10 @@ namespace AppMain.NewDatabase
             con.DataBaseKind = Connection.DataBaseKinds.SelbedexVoice;
             con.Dialect = "NHibernate.Dialect.MsSql2005Dialect";
             con.Driver = "NHibernate.Driver.SqlClientDriver";
-            // Built from user name and password only, so the saved string carries no
-            // integrated-security setting even when MSIntergatedSecurity is true.
+            // Uses integrated security when MSIntergatedSecurity is true, otherwise the user name
+            // and password.
             con.ConnectionString = "Data Source=" + con.Server + ";" + "Initial Catalog=" + con.DataBaseName + ";" +
-                                   "User ID=" + con.User + ";" + "Password=" + con.Password;
+                                   (MSIntergatedSecurity ? "Integrated Security=True" : "User ID=" + con.User + ";" + "Password=" + con.Password);
             Config config = new Config();
             // Existing connections are loaded first so that saving appends the new one instead of
             // overwriting the list.
@@ -167,7 +180,7 @@ namespace AppMain.NewDatabase
         public static string CreateSQLDataBase(string serverName, string serverUserName, string serverPass,
                                                 string databaseName, int DBType, bool MSIntergatedSecurity)
         {
-            Server server = new Server(serverName);
+            Server server = GetServer(serverName, serverUserName, serverPass, MSIntergatedSecurity);
             Database db = new Database(server, databaseName);
             // Create a database with the name same as our selected restore database
             db.Create();
@@ -200,7 +213,7 @@ namespace AppMain.NewDatabase
             con.Dialect = "NHibernate.Dialect.MsSql2005Dialect";
             con.Driver = "NHibernate.Driver.SqlClientDriver";
             con.ConnectionString = "Data Source=" + con.Server + ";" + "Initial Catalog=" + con.DataBaseName + ";" +
-                                   "User ID=" + con.User + ";" + "Password=" + con.Password;
+                                   (MSIntergatedSecurity ? "Integrated Security=True" : "User ID=" + con.User + ";" + "Password=" + con.Password);
             Config config = new Config();
             config.Connections = Config.GetConnections();
             config.Connections.Add(con);
