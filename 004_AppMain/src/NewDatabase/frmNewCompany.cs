@@ -15,6 +15,7 @@ using System.Data;
 using System.Data.SqlClient;
 using MySql.Data.MySqlClient;
 using Microsoft.SqlServer.Management.Smo;
+using Microsoft.SqlServer.Management.Common;
 using static Data.Connection;
 using static Data.VO.Accounts.CurrencyVO;
 using static Data.VO.Commons.BranchVO;
@@ -245,6 +246,13 @@ namespace AppMain.NewDatabase
         private void wizardControl1_FinishClick(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Steps run in this order. An exception in one leaves the later ones unrun.
+            decimal mainPrice;
+            if (!decimal.TryParse(tbMainPrice.Text, out mainPrice))
+            {
+                e.Cancel = true;
+                MessageBox.Show("Please type a valid price");
+                return;
+            }
             EndEditUserAdmin();
             // update company
             endEditCompany();
@@ -310,8 +318,8 @@ namespace AppMain.NewDatabase
             MainCurrency.LocalSubName = tbMainLocalShortName.Text;
             MainCurrency.ShortName = tbMainLocalShortName.Text;
             // Convert.ToDecimal parses with the current culture and throws FormatException on
-            // empty or non-numeric text. That aborts Finish after the admin, company and financial
-            // year were already sent.
+            // empty or non-numeric text. Finish checks the price first, so that case stops before
+            // the admin, company and financial year are sent.
             MainCurrency.Price = Convert.ToDecimal(tbMainPrice.Text);
             MainCurrency.Type = CurrencyVO.Types.Main;
             _fdm.CurrencyPersist(MainCurrency);
@@ -380,10 +388,9 @@ namespace AppMain.NewDatabase
                     // restore database if not from empty file
                     if (backupFile.BackupFileName != "EmptyCompany")
                     {
-                        // The SMO Server is built from the server name only, so the restore uses
-                        // the default SMO login rather than the user and password typed on the
-                        // page.
-                        Server myServer = new Server(cbServer.Text);
+                        // The SMO Server is given the server, user and password typed on the page,
+                        // so the restore uses the same login as the database creation.
+                        Server myServer = new Server(new ServerConnection(cbServer.Text, tbUser.Text, tbPassword.Text));
                         backupFilePath = AppDomain.CurrentDomain.BaseDirectory + "NewDatabase\\" + "Masters" + "\\";
                         RestoreSQL(myServer, backupFilePath, DatabaseName);
                     }
