@@ -94,7 +94,7 @@ namespace AppMain.SQLMaintenance
             }
         }
 
-        private void btnRestore_Click(object sender, EventArgs e)
+        private async void btnRestore_Click(object sender, EventArgs e)
         {
             try
             {
@@ -119,7 +119,7 @@ namespace AppMain.SQLMaintenance
                 }
                 progressPanel1.Show();
                 progressPanel1.Dock = DockStyle.Fill;
-                var state = RestoreDatabase(_connection.DataBaseName, filePath);
+                var state = await Task.Run(() => RestoreDatabase(_connection.DataBaseName, filePath));
                 progressPanel1.Hide();
                 if (state)
                 {
@@ -370,12 +370,13 @@ namespace AppMain.SQLMaintenance
                 serverConnection.ExecuteNonQuery(script);
 
                 // Both statements have run by this point, so the database is in multi-user mode
-                // again.
-                AppHelper.ShowMessage("All connections to the database '" + databaseName + "' have been terminated.");
+                // again. The restore runs on a pool thread, so the alerts go through the form's
+                // thread.
+                Invoke((Action)(() => AppHelper.ShowMessage("All connections to the database '" + databaseName + "' have been terminated.")));
             }
             catch (Exception ex)
             {
-                AppHelper.ShowException(this, ex);
+                Invoke((Action)(() => AppHelper.ShowException(this, ex)));
             }
             finally
             {
