@@ -171,27 +171,28 @@ namespace Business.Accounts.Allocation
             {
                 amount = difference / accountAllocation.AccountAllocationItems.Count;
                 amount = Math.Abs(amount);
-                // A gap under 0.9 goes in full to the first item in the list, and then the loop
-                // ends.
+                // A gap under 0.9 goes in full to the first non-allocator item in the list, and
+                // then the loop ends.
                 if (Math.Abs(difference)<0.9m)
                 {
                     difference = Math.Abs(difference);
+                    var firstItem = accountAllocation.AccountAllocationItems.FirstOrDefault(o => !o.IsAccountAllocator) ?? accountAllocation.AccountAllocationItems[0];
                     // The allocator's empty side shows which side the other items carry; each is
                     // moved toward balance.
                     if (AccountAllocator.Credit == 0 && sumDebet > sumCredit)
                     {
-                        accountAllocation.AccountAllocationItems[0].Credit += difference;
+                        firstItem.Credit += difference;
                     }
 
                     else if (AccountAllocator.Credit == 0 && sumDebet < sumCredit)
                     {
-                        accountAllocation.AccountAllocationItems[0].Credit -= difference;
+                        firstItem.Credit -= difference;
                     }
                     else if (AccountAllocator.Debit == 0 && sumDebet > sumCredit)
-                    { accountAllocation.AccountAllocationItems[0].Debit -= difference; }
+                    { firstItem.Debit -= difference; }
                     else if (AccountAllocator.Debit == 0 && sumDebet < sumCredit)
                     {
-                        accountAllocation.AccountAllocationItems[0].Debit += difference;
+                        firstItem.Debit += difference;
                     }
                     difference = decimal.Zero;
                     break;
