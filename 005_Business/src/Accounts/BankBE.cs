@@ -16,12 +16,13 @@ namespace Business.Accounts
             // Rows with neither name are dropped and not saved; this list skips the account, code
             // and name checks done for a single bank.
             banks = banks.Where(o => o.LocalName != null || o.EnglishName != null).ToList();
+            var nextNumber = bankDAO.getLastNumber();
             foreach (BankVO b in banks)
             {
                 // Only new banks, marked by an empty Id, get a number; existing ones keep theirs.
                 if (b.Id == Guid.Empty)
                 {
-                    b.Number = bankDAO.getLastNumber();
+                    b.Number = nextNumber++;
                 }
             }
 
