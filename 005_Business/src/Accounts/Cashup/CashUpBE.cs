@@ -437,9 +437,10 @@ namespace Business.Accounts.Cashup
             CashUpDAO daoCashUp = new CashUpDAO();
             cashUp = daoCashUp.GetCashupBy(cashUp.Id);
 
-            // Documents are released only when the cash-up has a voucher. Each invoice, return and
+            // Documents are released when the cash-up has a voucher, or when it was saved without
+            // one because nothing was received and the net total is zero. Each invoice, return and
             // voucher loses its link and its cashed-up flag, and that is saved before the delete.
-            if (cashUp.Voucher != null)
+            if (cashUp.Voucher != null || (cashUp.AmountReceived == 0 && cashUp.CashNetTotal == 0))
             {
                 foreach (InvoiceVO invoice in cashUp.Invoices)
                 {
