@@ -241,7 +241,7 @@ namespace Business.Accounts
 												Id = teacherMonthlyGroup.Key.Id,
 												Account = list.FirstOrDefault((TeacherVO o) => o.Account.Id == teacherMonthlyGroup.Key.Id).Account,
 												LocalCredit = teacherMonthlyGroup.Sum((TeacherVO x) => x.LocalCredit) - getAccountPreviousBalance(accountPreviousBalanceList, teacherMonthlyGroup.Key.Id, isCredit: true),
-												LocalDebit = teacherMonthlyGroup.Sum((TeacherVO x) => x.LocalDebit) - -getAccountPreviousBalance(accountPreviousBalanceList, teacherMonthlyGroup.Key.Id),
+												LocalDebit = teacherMonthlyGroup.Sum((TeacherVO x) => x.LocalDebit) - getAccountPreviousBalance(accountPreviousBalanceList, teacherMonthlyGroup.Key.Id),
 												MovementDate = new DateTime(teacherMonthlyGroup.Key.Year, teacherMonthlyGroup.Key.Month, DateTime.DaysInMonth(teacherMonthlyGroup.Key.Year, teacherMonthlyGroup.Key.Month))
 											}).ToList();
 				foreach (TeacherVO item3 in accountMonthlyResult)
@@ -434,14 +434,14 @@ namespace Business.Accounts
 				{
 					// The opening row is added only when every listed row belongs to this cost
 					// center.
-					if (list.Any((TeacherVO o) => o.CostCenter.Id != (Guid)item3[2]))
+					if (list.Any((TeacherVO o) => o.CostCenter != null && o.CostCenter.Id != (Guid)item3[2]))
 					{
 						continue;
 					}
 					TeacherVO teacher = new TeacherVO();
 					teacher.Id = (Guid)item3[2];
 					teacher.CostCenter = new CostCenterVO();
-					TeacherVO teacherVO = list.FirstOrDefault((TeacherVO o) => o.CostCenter.Id == teacher.Id);
+					TeacherVO teacherVO = list.FirstOrDefault((TeacherVO o) => o.CostCenter != null && o.CostCenter.Id == teacher.Id);
 					teacher.CostCenter = teacherVO?.CostCenter;
 					if (teacher.CostCenter == null)
 					{
@@ -470,22 +470,22 @@ namespace Business.Accounts
 					where o.CostCenter != null
 					orderby o.CostCenter.Code
 					select o).ToList();
-			// Opening rows add to the running balance and are reset to zero amounts, so they show
+			// Opening rows start the running balance and are reset to zero amounts, so they show
 			// only a balance.
 			for (int num3 = 0; num3 < list.Count; num3++)
 			{
 				if (list[num3].MovementType == MovementTypes.Previous_Balance)
 				{
-					num2 += list[num3].LocalDebit - list[num3].LocalCredit;
+					num2 = list[num3].LocalDebit - list[num3].LocalCredit;
 					list[num3].Balance = num2;
 					list[num3].LocalDebit = 0m;
 					list[num3].LocalCredit = 0m;
+					empty = list[num3].CostCenter.Id;
 				}
 				else
 				{
-					// The running balance restarts at zero whenever the cost center changes, and
-					// this also drops any opening amount carried into it. Because empty starts as
-					// Guid.Empty, the first movement always resets it.
+					// The running balance restarts at zero whenever the cost center changes, so it
+					// carries only that cost center's opening amount and movements.
 					if (empty != list[num3].CostCenter.Id)
 					{
 						num2 = 0m;
