@@ -176,7 +176,7 @@ namespace Business.Accounts
             {
                 throw new BEException(custSupp.Number + "", BEException.MessageNumber.NumerExist);
             }
-            else if (!string.IsNullOrEmpty(custSupp.Email) &&  custSupp.Email.IsEmailAddressValid())
+            else if (!string.IsNullOrEmpty(custSupp.Email) &&  !custSupp.Email.IsEmailAddressValid())
             {
                 throw new BEException(custSupp.Number+"",BEException.MessageNumber.InValidEmailAddress);
             }

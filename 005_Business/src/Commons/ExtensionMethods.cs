@@ -46,7 +46,7 @@ namespace Business.Commons
 
         public static IList AddEach<TItem>(this IList<TItem> list)
         {
-            foreach (TItem t in list)
+            foreach (TItem t in list.ToList())
                 list.Add(t);
 
             return list.ToList();
@@ -65,11 +65,11 @@ namespace Business.Commons
             try
             {
                 string patternStrict = @"^[a-zA-Z0-9._%+-]+@[a-zA-Z0-9.-]+\.[a-zA-Z]{2,4}$";
-                return !(Regex.Match(emailaddress, patternStrict)).Success;
+                return (Regex.Match(emailaddress, patternStrict)).Success;
             }
             catch (FormatException)
             {
-                return true;
+                return false;
             }
         }
 

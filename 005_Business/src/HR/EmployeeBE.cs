@@ -208,7 +208,7 @@ namespace Business.HR
             // records through the DAO.
             if (string.IsNullOrEmpty(employee.Name)) throw new BEException(employee.Name, BEException.MessageNumber.EmptyName);
 
-            if (employee.Contact != null && !string.IsNullOrEmpty(employee.Contact.Email) && Commons.ExtensionMethods.IsEmailAddressValid(employee.Contact.Email))
+            if (employee.Contact != null && !string.IsNullOrEmpty(employee.Contact.Email) && !Commons.ExtensionMethods.IsEmailAddressValid(employee.Contact.Email))
                 throw new BEException(employee.Number.ToString(), BEException.MessageNumber.InValidEmailAddress);
 
             if (_dao.IsCodeExist(employee)) throw new BEException(employee.Code + " for " + employee.Name, BEException.MessageNumber.FieldIsExist);
