@@ -830,8 +830,8 @@ namespace Business.Commons
             #region /// define 76 الممثل لا يمكن أن يكون فارغًا ، يرجى تحديد ممثل
             messageVO = new Data.VO.Commons.MessageVO();
             messageVO.Number = 76;
-            messageVO.LocalName = @"Representative can not be Null , Please a Representative";
-            messageVO.EnglishName = @"يرجى تحديد مندوب";
+            messageVO.LocalName = @"يرجى تحديد مندوب";
+            messageVO.EnglishName = @"Representative can not be Null , Please a Representative";
 
             if (messageDAO.isNumerExist(messageVO.Number))
                 messageDAO.Persist(messageVO);
@@ -840,8 +840,8 @@ namespace Business.Commons
             #region /// define 77 Commission can not be Zero, Please type an amount
             messageVO = new Data.VO.Commons.MessageVO();
             messageVO.Number = 77;
-            messageVO.LocalName = @"Commission can not be Zero, Please type an amount";
-            messageVO.EnglishName = @"العمولة لا يمكن أن تكون صفر ، يرجى كتابة المبلغ";
+            messageVO.LocalName = @"العمولة لا يمكن أن تكون صفر ، يرجى كتابة المبلغ";
+            messageVO.EnglishName = @"Commission can not be Zero, Please type an amount";
 
             if (messageDAO.isNumerExist(messageVO.Number))
                 messageDAO.Persist(messageVO);
@@ -851,8 +851,8 @@ namespace Business.Commons
             #region /// define 78 البيان فارغ ، يرجى ملء البيان
             messageVO = new Data.VO.Commons.MessageVO();
             messageVO.Number = 78;
-            messageVO.LocalName = @"Please type Note";
-            messageVO.EnglishName = @"يرجى كتابة البيان";
+            messageVO.LocalName = @"يرجى كتابة البيان";
+            messageVO.EnglishName = @"Please type Note";
 
             if (messageDAO.isNumerExist(messageVO.Number))
                 messageDAO.Persist(messageVO);
@@ -861,8 +861,8 @@ namespace Business.Commons
             #region /// define 79 من تاريخ الحركة ويجب أن تكون أصغر إلى تاريخ الحركة
             messageVO = new Data.VO.Commons.MessageVO();
             messageVO.Number = 79;
-            messageVO.LocalName = @"From the date of movement must be smaller to the date of movement";
-            messageVO.EnglishName = @"من تاريخ الحركة يجب ان يكون أصغر الى تاريخ الحركة";
+            messageVO.LocalName = @"من تاريخ الحركة يجب ان يكون أصغر الى تاريخ الحركة";
+            messageVO.EnglishName = @"From the date of movement must be smaller to the date of movement";
 
             if (messageDAO.isNumerExist(messageVO.Number))
                 messageDAO.Persist(messageVO);
@@ -874,8 +874,8 @@ namespace Business.Commons
             // of days.
             messageVO = new Data.VO.Commons.MessageVO();
             messageVO.Number = 80;
-            messageVO.LocalName = @"Number of Days Must Not Be Longer than";
-            messageVO.EnglishName = @"عدد الأيام يجب ألا يكون أكبر من";
+            messageVO.LocalName = @"عدد الأيام يجب ألا يكون أكبر من";
+            messageVO.EnglishName = @"Number of Days Must Not Be Longer than";
 
             if (messageDAO.isNumerExist(messageVO.Number))
                 messageDAO.Persist(messageVO);
