@@ -25,6 +25,7 @@ namespace Business.Commons.NgeniusPaymentMachine
         private string logFile = "NgeniusTerminal_Log.txt";
         public bool IsConnected { get; private set; }
         private TcpClient tcpClient;
+        private bool saleStarted;
         public string[] typeOfTransaction = new string[] { "eposSale" };
         public string[] parameterType = new string[] { "Numeric", "alphanumeric", "barcode", "boolean" };
         public enum TransactionTypes
@@ -79,10 +80,11 @@ namespace Business.Commons.NgeniusPaymentMachine
                         string result = getStatus(paymentMachine);
                         if (result.Contains("No TXN") || result.Contains("SYSTEM IDLE"))
                         {
-
+                            saleStarted = true;
                         }
                         else
                         {
+                            saleStarted = false;
                             return result;
                         }
                     }
@@ -105,11 +107,11 @@ namespace Business.Commons.NgeniusPaymentMachine
                 while (true)
                 {
                     // ReadLine blocks until a whole line arrives and returns null if the stream
-                    // closes, in which case Contains throws.
+                    // closes.
                     var messageReceived = sReader.ReadLine();
                     // An end-of-day reply triggers a Z report, and the report's reply replaces the
                     // original one.
-                    if (messageReceived.Contains("EOD"))
+                    if (messageReceived != null && messageReceived.Contains("EOD"))
                     {
                         messageReceived = SendReport(paymentMachine);
                     }
@@ -192,7 +194,7 @@ namespace Business.Commons.NgeniusPaymentMachine
             // confirmed first.
             if (!string.IsNullOrEmpty(invoice.Sourceid))
             {
-                result = Send(TransactionTypes.GetResult, "getResult(" + invoice.Sourceid + ")", paymentMachine, false);
+                result = Send(TransactionTypes.GetResult, "getResult(" + invoice.Sourceid + ")", paymentMachine, tcpClient == null || !tcpClient.Connected);
                 updateTransaction(paymentMachine, $"{decimal.Round(invoice.InvoiceTotalNet, 2)}", result, true,invoice.Sourceid);
             }
             var finalList = new ArrayList();
@@ -202,11 +204,11 @@ namespace Business.Commons.NgeniusPaymentMachine
             ngeniusTransaction.type = "eposSale";
             // The amount is sent in minor units: 12.50 rounds to "12.50", and stripping "." and
             // "," gives "1250". This assumes exactly two decimals appear in the formatted text.
-            ngeniusTransaction.amount = $"{decimal.Round(invoice.InvoiceTotalNet,2)}";
+            ngeniusTransaction.amount = $"{decimal.Round(invoice.InvoiceTotalNet,2):0.00}";
             ngeniusTransaction.amount = ngeniusTransaction.amount.Replace(",", "");
             ngeniusTransaction.amount = ngeniusTransaction.amount.Replace(".", "");
             result = Send(TransactionTypes.StartTransaction, $"startTransaction {startTransaction(ngeniusTransaction)}", paymentMachine, true);
-            if (string.IsNullOrEmpty(result) == true)
+            if (string.IsNullOrEmpty(result) == true || !saleStarted)
             {
                 finalList.Add(false);
                 finalList.Add(result);
