@@ -44,7 +44,7 @@ namespace Business.Commons
                     // DayOfWeek.Sunday (0).
                     int gap = (dayOfWeekNumber - (int)recurringTasks[recurringTasks.Count - 1].TaskDate.DayOfWeek + 7) % 7;
                     recurringTask.TaskDate = recurringTasks[recurringTasks.Count - 1].TaskDate.
-                        AddDays(gap == 0 ? 7 * scheduleRecurring.Every : gap * scheduleRecurring.Every);
+                        AddDays(gap == 0 ? 7 * scheduleRecurring.Every : gap);
                 }
                 else if (scheduleRecurring.Kind == Kinds.Monthly)
                 {
@@ -74,9 +74,11 @@ namespace Business.Commons
                     recurringTask.TaskDate = recurringTasks[recurringTasks.Count - 1].TaskDate.
                         AddYears(scheduleRecurring.Every);
 
-                    // YearlyOnDate supplies the month and day; Feb 29 throws in a year that is not
-                    // a leap year.
-                    recurringTask.TaskDate = new System.DateTime(recurringTask.TaskDate.Year, scheduleRecurring.YearlyOnDate.Month, scheduleRecurring.YearlyOnDate.Day);
+                    // YearlyOnDate supplies the month and day; Feb 29 gives Feb 28 in a year that
+                    // is not a leap year.
+                    int year = recurringTask.TaskDate.Year;
+                    int yearlyDay = System.Math.Min(scheduleRecurring.YearlyOnDate.Day, System.DateTime.DaysInMonth(year, scheduleRecurring.YearlyOnDate.Month));
+                    recurringTask.TaskDate = new System.DateTime(year, scheduleRecurring.YearlyOnDate.Month, yearlyDay);
                 }
                 recurringTasks.Add(recurringTask);
             }
