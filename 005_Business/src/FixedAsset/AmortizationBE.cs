@@ -47,6 +47,7 @@ namespace Business.FixedAsset
             {
                 return result;
             }
+            voucher = new VoucherVO();
             foreach (var amortization in amortizations)
             {
                 // PrePersist adds voucher lines for every amortization to the one shared voucher
@@ -75,6 +76,7 @@ namespace Business.FixedAsset
 
         public string Persist(AmortizationVO amort)
         {
+            voucher = new VoucherVO();
             PrePersist(amort);
             return _dao.Merge(amort);
         }
@@ -307,7 +309,7 @@ namespace Business.FixedAsset
 
         private void createDepreciationVoucher(DepreciationVO depreciation)
         {
-            // The shared voucher is created once per BE instance, on the first depreciation; later
+            // The shared voucher is created once per Persist call, on the first depreciation; later
             // depreciations add lines to it.
             if (voucher.VoucherProperty == null)
             {
