@@ -16,6 +16,7 @@ namespace Business.FixedAsset
         private AmortizationDAO _dao = new AmortizationDAO();
         private DepreciationDAO daoDepreciation = new DepreciationDAO();
         private VoucherVO voucher = new VoucherVO();
+        private int lastDepreciationNumber;
         private VoucherPropertiesDAO daoProp = new VoucherPropertiesDAO();
         private VoucherDAO daoVoucher = new VoucherDAO();
         private Accounts.VoucherBE beVoucher = new Accounts.VoucherBE();
@@ -105,7 +106,7 @@ namespace Business.FixedAsset
                 // new regular depreciations are numbered and posted.
                 if (depreciation.Id == Guid.Empty && depreciation.IsPreviousDepreciation == false)
                 {
-                    depreciation.Number = daoDepreciation.GetLastNumber();
+                    depreciation.Number = lastDepreciationNumber = Math.Max(daoDepreciation.GetLastNumber(), lastDepreciationNumber + 1);
                     createDepreciationVoucher(depreciation);
                 }
             }

@@ -184,13 +184,14 @@ namespace Business.FixedAsset
             if (fixedAssetList.Count == 0)
                 return "There is No deprecation has been calculated";
 
+            var nextNumber = depreciationDao.GetLastNumber();
             foreach (FixedAssetVO fixedAsset in fixedAssetList)
             {
                 foreach (DepreciationVO depreciation in fixedAsset.Depreciations)
                 {
                     if (depreciation.Id == Guid.Empty)
                     {
-                        depreciation.Number = depreciationDao.GetLastNumber();
+                        depreciation.Number = nextNumber++;
                         createDepreciationVoucher(depreciation);
                     }
                 }
