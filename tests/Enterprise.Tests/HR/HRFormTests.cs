@@ -448,9 +448,10 @@ namespace Enterprise.Tests.HR
                 System.IO.Directory.Delete(folder, true);
             }
 
-            // In the machine's Action mode a day's first punch opens the entry and its last closes it.
+            // In the machine's Action mode punches pair in their order: 08:00 opens an entry, 12:00
+            // closes it and 17:30 opens the next.
             Assert.Equal(new[] { day1, day2 }, rows.Select(o => o.AttendanceDate.Date));
-            Assert.Equal(new TimeSpan?[] { TimeSpan.FromHours(9.5), TimeSpan.FromHours(8) }, rows.Select(o => o.Hours));
+            Assert.Equal(new TimeSpan?[] { TimeSpan.FromHours(4), TimeSpan.FromHours(8) }, rows.Select(o => o.Hours));
             Assert.All(rows, o => Assert.True(o.IsSaved, o.Note));
             Assert.Equal(TimeSpan.FromHours(8), new global::Data.DAO.HR.Attendance.TimeSheetEmployeeDAO().GetTimeSheetEmployee(worker.Number, day2).Hours);
         }

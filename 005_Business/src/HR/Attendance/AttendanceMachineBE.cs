@@ -140,9 +140,9 @@ namespace Business.HR.Attendance
             else if (machineSettings.LogMode == AttendanceMachineVO.LogModes.Action)
             {
               // In Action mode the punch's own in/out flag is ignored: a punch opens a new entry
-              // when there is none yet or the last one holds neither time, and otherwise closes
+              // when there is none yet or the last one is not an open check-in, and otherwise closes
               // the last one.
-              if (timeSheetEmployee.TimeSheetEmployeeLogs.Count == 0 || (!timeSheetEmployee.TimeSheetEmployeeLogs[timeSheetEmployee.TimeSheetEmployeeLogs.Count - 1].LogIn.HasValue && !timeSheetEmployee.TimeSheetEmployeeLogs[timeSheetEmployee.TimeSheetEmployeeLogs.Count - 1].LogOut.HasValue))
+              if (timeSheetEmployee.TimeSheetEmployeeLogs.Count == 0 || (!timeSheetEmployee.TimeSheetEmployeeLogs[timeSheetEmployee.TimeSheetEmployeeLogs.Count - 1].LogIn.HasValue || timeSheetEmployee.TimeSheetEmployeeLogs[timeSheetEmployee.TimeSheetEmployeeLogs.Count - 1].LogOut.HasValue))
               {
                 setAutoLogin(ref timeSheetEmployeeLog, timeSheetEmployee.Employee.Id, dr.DateTimeRecord);
               }
