@@ -182,7 +182,7 @@ namespace Business.HR.Attendance
 
 		private void validate(AttendanceYearVO attendanceYear)
 		{
-			if (string.IsNullOrEmpty(attendanceYear.LocalName) || _dao.IsNameExist(attendanceYear.GetType(), attendanceYear.Id, attendanceYear.Code))
+			if (string.IsNullOrEmpty(attendanceYear.LocalName) || _dao.IsNameExist(attendanceYear.GetType(), attendanceYear.Id, attendanceYear.LocalName))
 			{
 				throw new BEException(attendanceYear.Code, BEException.MessageNumber.NameIsExist);
 			}
@@ -223,8 +223,8 @@ namespace Business.HR.Attendance
 
 					if (currentIndex > 0)
 					{
-						if (item.AttendanceTimes.Any(o => attendanceTime.LogOut <= o.LogIn && o.Id != attendanceTime.Id) ||
-							item.AttendanceTimes.Any(o => attendanceTime.LogIn <= o.LogOut && o.Id != attendanceTime.Id))
+						if (item.AttendanceTimes.Any(o => o.LogIn < attendanceTime.LogOut && o.Id != attendanceTime.Id &&
+							attendanceTime.LogIn < o.LogOut))
 						{
 							throw new BEException(attendanceYear.Code, BEException.MessageNumber.TimeInOutClashes);
 						}
