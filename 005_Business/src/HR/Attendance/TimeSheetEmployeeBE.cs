@@ -139,12 +139,21 @@ namespace Business.HR.Attendance
                         timeSheetEmployeeLog.LogOut = Convert.ToDateTime(dr["DateTime"]);
                         if (timeSheetEmployee.TimeSheetEmployeeLogs.Any(o => o.LogOut == timeSheetEmployeeLog.LogOut))
                             continue;
+                        var openLog = timeSheetEmployee.TimeSheetEmployeeLogs
+                                      .Where(o => o.LogIn.HasValue && !o.LogOut.HasValue && o.LogIn < timeSheetEmployeeLog.LogOut)
+                                      .OrderBy(o => o.LogIn)
+                                      .LastOrDefault();
+                        if (openLog == null)
+                            continue;
+                        openLog.LogOut = timeSheetEmployeeLog.LogOut;
+                        timeSheetEmployeeLog = openLog;
                     }
 
                     //II.2 Add a new timesheetEmployeeLog
-                    timeSheetEmployee.TimeSheetEmployeeLogs.Add(timeSheetEmployeeLog);
-                    // Only entries with a clock-in are kept, ordered by clock-in. Entries without
-                    // LogIn, including any just added for a clock-out, are dropped here.
+                    if (!timeSheetEmployee.TimeSheetEmployeeLogs.Contains(timeSheetEmployeeLog))
+                        timeSheetEmployee.TimeSheetEmployeeLogs.Add(timeSheetEmployeeLog);
+                    // Only entries with a clock-in are kept, ordered by clock-in. A clock-out is
+                    // set on the latest open clock-in before it; entries without LogIn are dropped here.
                     timeSheetEmployee.TimeSheetEmployeeLogs = timeSheetEmployee.TimeSheetEmployeeLogs
                                                               .Where(o => o.LogIn.HasValue)
                                                               .OrderBy(o => o.LogIn)
