@@ -319,6 +319,7 @@ namespace Business.HR.Salary
                 employeeIds = employeeDAO.GetAllEmployeeIds();
 
             employeeIds.AddRange(employeeIds_Include);
+            employeeIds = employeeIds.Distinct().ToList();
 
             // An empty selection is rejected before any element or once-off data is loaded.
             if (employeeIds.Count == 0)
@@ -557,10 +558,13 @@ namespace Business.HR.Salary
             // Cascade save lets the voucher's new items persist together with it.
             salaryCalculation.EntryVoucher.IsCascadeSave = true;
 
+            // Validation runs before the voucher is saved, so a rejected run leaves no voucher.
+            validate(salaryCalculation);
+
             voucherBE.PersistVoucher(salaryCalculation.EntryVoucher);
 
-            // Persist runs validate, which marks the posted once-off items as calculated. This
-            // only happens once the voucher save has not thrown.
+            // Persist runs validate again and then stores the calculation, only once the voucher
+            // save has not thrown.
             return Persist(salaryCalculation);
         }
 
