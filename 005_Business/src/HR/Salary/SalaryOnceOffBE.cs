@@ -445,6 +445,10 @@ namespace Business.HR.Salary
             else
                 currentAttendanceEmployee.DeductionIsCalculated = timeSheetEmployeeLog.IsCalculated;
 
+            // A voucher with no usable item is not worth saving, as in the absence path.
+            if (!salaryOnceOff.SalaryOnceOffItems.Any(o => o.Amount > 0 && o.Employee != null))
+                return;
+
             // Validation strips the zero-amount template items and throws if nothing remains or
             // the code already exists. Either failure stops the merge, and the exception is not
             // caught here.
