@@ -95,7 +95,7 @@ namespace Business.HR.Vacation
         public string Delete(ReturnVacationVO returnVacation)
         {
             returnVacation.VacationOrder.ReturnDate = null;
-            returnVacation.VacationOrder.Note = null;
+            returnVacation.VacationOrder.ReturnNote = null;
             _dao.Merge(returnVacation);
 
             return _dao.Delete(returnVacation);
