@@ -151,6 +151,10 @@ namespace Business.Maintenance
 
             if (maintenanceContract.OrderRequest.AccountClient == null)
             {
+                if (maintenanceContract.OrderRequest.CustomerSupplier.Parent == null)
+                {
+                    throw new BEException(maintenanceContract.Code, BEException.MessageNumber.AddClient);
+                }
                 maintenanceContract.OrderRequest.AccountClient = maintenanceContract.OrderRequest.CustomerSupplier.Parent.Account;
             }
 
