@@ -137,10 +137,11 @@ namespace Business.Maintenance
                         invoiceItem.DiscountedMoney = stageItem.DiscountedMoney;
                         // The flag is set before the party checks below; if one of them throws,
                         // nothing is merged, so the flag is not stored.
-                        stageItem.IsInvoiced = true;
+                        stageItem.IsInvoiced = stageItem.PaymentKind == MaintenanceStageItemVO.PaymentKinds.Customer
+                            || stageItem.PaymentKind == MaintenanceStageItemVO.PaymentKinds.Insurance;
 
                         // Only Customer and Insurance items reach an invoice; items of any other
-                        // kind, such as Both, are flagged invoiced but billed on neither.
+                        // kind, such as Both, stay not invoiced and are billed on neither.
                         if (stageItem.PaymentKind == MaintenanceStageItemVO.PaymentKinds.Customer)
                         {
                             if (maintenanceJob.Customer == null)
