@@ -57,7 +57,7 @@ namespace Business.Maintenance
             }
             // A module is not added as its own item, and a module already listed is not added
             // twice, matched by Id.
-            if (maintenanceModule_Source != null && maintenanceModule_Source.Id != maintenanceModule_Item.Id && !maintenanceModule_Source.ModuleItems.Any(o => o.Id == maintenanceModule_Item.Id))
+            if (maintenanceModule_Source != null && maintenanceModule_Source.Id != maintenanceModule_Item.Id && !maintenanceModule_Source.ModuleItems.Any(o => o.MaintenanceModuleItem.Id == maintenanceModule_Item.Id))
             {
                 MaintenanceModuleItemVO moduleItem = new MaintenanceModuleItemVO();
                 moduleItem.MaintenanceModuleMain = maintenanceModule_Source;
