@@ -105,8 +105,8 @@ namespace Business.Maintenance
 
         /// <summary>
         /// Undoes the draw made in maintenanceRequest_Contract by subtracting each kind's quantity
-        /// from QuantityDelivered on the matching contract kinds. It does not check
-        /// HasDeductedQuantity, so a request that never drew still subtracts its quantities.
+        /// from QuantityDelivered on the matching contract kinds. Only kinds with
+        /// HasDeductedQuantity set subtract their quantities.
         /// </summary>
         private void RequestReverse(MaintenanceRequestVO maintenanceRequest)
         {
@@ -116,7 +116,7 @@ namespace Business.Maintenance
             }
             foreach (var maintenanceRequestKind in maintenanceRequest.RequestKinds)
             {
-                if (maintenanceRequestKind.MaintenanceKind != null)
+                if (maintenanceRequestKind.MaintenanceKind != null && maintenanceRequestKind.HasDeductedQuantity)
                 {
                     // Any dereferences MaintenanceKind on every contract kind, so a contract kind
                     // with a null MaintenanceKind throws here. The Where below guards against
@@ -149,8 +149,8 @@ namespace Business.Maintenance
 
         /// <summary>
         /// Draws quantities from the contract only when the request status is Confirm. Kinds that
-        /// already drew are removed from the request, so saving again does not draw twice; those
-        /// rows are no longer part of what is merged.
+        /// already drew are skipped, so saving again does not draw twice; those rows stay part
+        /// of what is merged.
         /// </summary>
         private void maintenanceRequest_Contract(MaintenanceRequestVO maintenanceRequest)
         {
@@ -161,19 +161,19 @@ namespace Business.Maintenance
             {
                 return;
             }
-            maintenanceRequest.RequestKinds= maintenanceRequest.RequestKinds.Where(o => o.HasDeductedQuantity == false).ToList();
-            foreach (var maintenanceRequestKind in maintenanceRequest.RequestKinds)
+            var kindsToDeduct = maintenanceRequest.RequestKinds.Where(o => o.HasDeductedQuantity == false).ToList();
+            foreach (var maintenanceRequestKind in kindsToDeduct)
             {
                 if (maintenanceRequestKind.MaintenanceKind != null)
                 {
                     foreach (var maintenanceContractKind in maintenanceRequest.MaintenanceContract.ContractKinds
                         .Where(o => o.MaintenanceKind != null && o.MaintenanceKind.Id == maintenanceRequestKind.MaintenanceKind.Id).ToList())
                     {
-                        // When a matching contract kind has nothing left, the whole draw stops.
-                        // Kinds later in the list are not drawn, and no error is raised.
+                        // When a matching contract kind has nothing left, it is skipped.
+                        // Kinds later in the list are still drawn.
                         if (maintenanceContractKind.QuantityLeft == 0M)
                         {
-                            return;
+                            continue;
                         }
                         else
                         {
