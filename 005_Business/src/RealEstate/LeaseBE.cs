@@ -126,10 +126,10 @@ namespace Business.RealEstate
                 {
                     dataLists = dataList;
                 }
-                first = limit;
+                first += limit;
                 // After each chunk the window moves forward. Whatever is left is fetched as the
                 // last, shorter chunk, and a zero limit ends the loop.
-                limit += 2000;
+                limit = first + 2000;
                 if (limit > leaseIds.Count)
                 {
                     first = limit - 2000;
@@ -137,7 +137,7 @@ namespace Business.RealEstate
                 }
                 else
                 {
-                    limit = 0;
+                    limit = 2000;
                 }
 
             }
@@ -778,7 +778,7 @@ namespace Business.RealEstate
             // The check-out balance posts only when it exceeds the CheckoutAdjustment tolerance in
             // either direction. A balance within plus or minus that amount gets no revenue or
             // tenant lines here.
-            if (lease.BalanceCheckOut > _realEstateSetting.CheckoutAdjustment)
+            if (lease.BalanceCheckOut > realEstateSetting.CheckoutAdjustment)
             {
                 decimal unearnedBalance = 0;
                 decimal earnedBalance = 0;
@@ -804,7 +804,7 @@ namespace Business.RealEstate
                 item.Note = lease.CheckOutNote;
                 lease.EntryVoucherCheckOut.VoucherItems.Add(item);
             }
-            else if (lease.BalanceCheckOut < -_realEstateSetting.CheckoutAdjustment)
+            else if (lease.BalanceCheckOut < -realEstateSetting.CheckoutAdjustment)
             {
 
                 item = new VoucherItemVO();
