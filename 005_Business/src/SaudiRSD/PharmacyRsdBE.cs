@@ -14,6 +14,7 @@ using Data.VO.Store;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 
 namespace Business.SaudiRSD
@@ -334,8 +335,8 @@ namespace Business.SaudiRSD
             jsonParams.PATIENTNATIONALID = null;
             jsonParams.PRESCRIPTIONID = invoice.Code;
             // Dates are written as month/day/year. For example, 5 March 2024 becomes "03/05/2024".
-            // The current culture's date separator replaces "/" here.
-            jsonParams.PRESCRIPTIONDATE = invoice.InvoiceDate.ToString("MM/dd/yyyy");
+            // The separator is always "/" and the calendar Gregorian, whatever the current culture.
+            jsonParams.PRESCRIPTIONDATE = invoice.InvoiceDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
             foreach (var invoiceItem in invoice.InvoiceItems)
             {
                 // The sale keeps only lines that carry an outgoing expiry record. Lines without
@@ -352,7 +353,7 @@ namespace Business.SaudiRSD
                 PRODUCTLIST.SN = invoiceItem.Item.Number;
                 // The batch number is the invoice code for every line, not a per-item batch.
                 PRODUCTLIST.BN = invoice.Code;
-                PRODUCTLIST.XD = invoiceItem.ItemExpiryDateOut.ExpiryDateOut.ToString("MM/dd/yyyy");
+                PRODUCTLIST.XD = invoiceItem.ItemExpiryDateOut.ExpiryDateOut.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
                 jsonParams.PRODUCTLIST.Add(PRODUCTLIST);
             }
 
@@ -391,7 +392,7 @@ namespace Business.SaudiRSD
                 GTIN_Trim(ref PRODUCTLIST);
                 PRODUCTLIST.SN = invoiceItem.Item.Number;
                 PRODUCTLIST.BN = invoice.Code;
-                PRODUCTLIST.XD = invoiceItem.ItemExpiryDateIn.ExpiryDate.ToString("MM/dd/yyyy");
+                PRODUCTLIST.XD = invoiceItem.ItemExpiryDateIn.ExpiryDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
                 jsonParams.PRODUCTLIST.Add(PRODUCTLIST);
             }
 
@@ -410,7 +411,7 @@ namespace Business.SaudiRSD
             jsonParams.DOCTORID = null;
             jsonParams.PATIENTNATIONALID = null;
             jsonParams.PRESCRIPTIONID = invoice.Code;
-            jsonParams.PRESCRIPTIONDATE = invoice.InvoiceDate.ToString("MM/dd/yyyy");
+            jsonParams.PRESCRIPTIONDATE = invoice.InvoiceDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
             foreach (var invoiceItem in invoice.InvoiceItems)
             {
                 if (invoiceItem.ItemExpiryDateIn is null)
@@ -423,7 +424,7 @@ namespace Business.SaudiRSD
                 // In purchases the serial number is the item code, while sales use Item.Number.
                 PRODUCTLIST.SN = invoiceItem.Item.Code;
                 PRODUCTLIST.BN = invoice.Code;
-                PRODUCTLIST.XD = invoiceItem.ItemExpiryDateIn.ExpiryDate.ToString("MM/dd/yyyy");
+                PRODUCTLIST.XD = invoiceItem.ItemExpiryDateIn.ExpiryDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
                 jsonParams.PRODUCTLIST.Add(PRODUCTLIST);
             }
 
@@ -452,7 +453,7 @@ namespace Business.SaudiRSD
                 GTIN_Trim(ref PRODUCTLIST);
                 PRODUCTLIST.SN = invoiceItem.Item.Code;
                 PRODUCTLIST.BN = invoice.Code;
-                PRODUCTLIST.XD = invoiceItem.ItemExpiryDateOut.ExpiryDateOut.ToString("MM/dd/yyyy");
+                PRODUCTLIST.XD = invoiceItem.ItemExpiryDateOut.ExpiryDateOut.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
                 jsonParams.PRODUCTLIST.Add(PRODUCTLIST);
             }
 
