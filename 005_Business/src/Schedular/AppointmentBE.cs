@@ -51,12 +51,12 @@ namespace Business.Schedular
                 newAppointment.UserSelected=appointment.UserSelected;
                 if(i==0)
                 {
-                    // The first occurrence starts at the recurrence start but keeps the parent's
-                    // end time, so its length can differ from the parent's duration.
+                    // The first occurrence starts at the recurrence start and keeps the parent's
+                    // duration.
                     newAppointment.StartTime=appointment.RecurrenceDetails.Start;
-                    newAppointment.EndTime= appointment.EndTime;
+                    newAppointment.EndTime= appointment.RecurrenceDetails.Start+duration;
                     nextStartDate=appointment.RecurrenceDetails.Start;
-                    nextEndDate=appointment.EndTime;
+                    nextEndDate=appointment.RecurrenceDetails.Start+duration;
                 }
                 else
                 {
