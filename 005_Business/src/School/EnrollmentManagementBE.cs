@@ -139,10 +139,10 @@ namespace Business.School
             if (enrollment.Student != null && enrollment.Guardian != null) 
             {
                 Guid guardianId = enrollment.Guardian.Id;
-                if (enrollment.Student.Representatives != null)
+                if (enrollment.Student.Representatives == null)
                 {
-                    // An existing representatives list is replaced by the stored links. A null
-                    // list is left null, and the Count below then throws.
+                    // A representatives list that was not loaded is filled from the stored links.
+                    // An existing list is kept as it is.
                     enrollment.Student.Representatives =  new RepresentativeDAO().getCustSuppRepresentative(enrollment.Student);
                 }
 
