@@ -91,8 +91,8 @@ namespace Business.School
             if (_dao.IsCodeExist(bus.GetType(), bus.Id,bus.Code))
                 throw new BEException(bus.Code, BEException.MessageNumber.CodeExist);
 
-            // The second check compares against the Number column instead of Code.
-            if (_dao.IsCodeExist(bus.GetType(), bus.Id, bus.Code, "Number"))
+            // The second check compares the number against the Number column.
+            if (_dao.IsCodeExist(bus.GetType(), bus.Id, String.Format("{0}", bus.Number), "Number"))
                 throw new BEException(String.Format("{0}", bus.Number), BEException.MessageNumber.NumerExist);
 
             // Uniqueness is checked on LocalName, but the error message reports Name.

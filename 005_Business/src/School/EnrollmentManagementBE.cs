@@ -167,7 +167,7 @@ namespace Business.School
             if (_dao.IsCodeExist(enrollment.GetType(), enrollment.Id, enrollment.Code))
                 throw new BEException(enrollment.Code, BEException.MessageNumber.CodeExist);
 
-            if (_dao.IsCodeExist(enrollment.GetType(), enrollment.Id, enrollment.Code, "Number"))
+            if (_dao.IsCodeExist(enrollment.GetType(), enrollment.Id, String.Format("{0}", enrollment.Number), "Number"))
                 throw new BEException(String.Format("{0}", enrollment.Number), BEException.MessageNumber.NumerExist);
 
             // Every subscription except NoneRiders requires a bus.

@@ -68,7 +68,7 @@ namespace Business.School
             if (_dao.IsCodeExist(gradeFee.GetType(), gradeFee.Id, gradeFee.Code, "Code", String.Format("AND entity.Kind = '{0}'", gradeFee.Kind)))
                 throw new BEException(gradeFee.Code, BEException.MessageNumber.CodeExist);
 
-            if (_dao.IsCodeExist(gradeFee.GetType(), gradeFee.Id, gradeFee.Code, "Number", String.Format("AND entity.Kind = '{0}'", gradeFee.Kind)))
+            if (_dao.IsCodeExist(gradeFee.GetType(), gradeFee.Id, gradeFee.Number.ToString(), "Number", String.Format("AND entity.Kind = '{0}'", gradeFee.Kind)))
                 throw new BEException(String.Format("{0}", gradeFee.Number), BEException.MessageNumber.NumerExist);
 
             // An empty local name is rejected with the same error as a duplicate name.

@@ -41,7 +41,7 @@ namespace Business.HR.Vacation
             {
                 throw new BEException(vacationEmployee.Code, BEException.MessageNumber.NoDuplicate);
             }
-            if (_dao.IsCodeExist(vacationEmployee.GetType(), vacationEmployee.Id, vacationEmployee.Code, "Number"))
+            if (_dao.IsCodeExist(vacationEmployee.GetType(), vacationEmployee.Id, vacationEmployee.Number.ToString(), "Number"))
             {
                 throw new BEException(vacationEmployee.Number.ToString(), BEException.MessageNumber.General);
             }
