@@ -58,7 +58,7 @@ namespace Business.Settings {
         throw new BEException(financialYear.Name, BEException.MessageNumber.FinancialYearDateError);
       }
       // Only accounting years are limited to one current year; other kinds may have several.
-      if(financialYear.Kind == FinancialYearVO.Kinds.Accounting &&  financialYears.Count(o => o.IsCurrent && financialYear.Id != o.Id) > 0) {
+      if(financialYear.Kind == FinancialYearVO.Kinds.Accounting && financialYear.IsCurrent && financialYears.Count(o => o.IsCurrent && financialYear.Id != o.Id) > 0) {
         throw new BEException(financialYear.Name, BEException.MessageNumber.OnlyOneIsDefault);
 
       }
