@@ -145,7 +145,7 @@ namespace Business.Store
             {
                 orderItem.OrderParent.FloorPlan.Status = FloorPlanVO.Statuses.Free;
 
-                _dao.Update(orderItem.OrderParent.FloorPlan, nameof(orderItem.OrderParent.FloorPlan.Status), OrderVO.Statuses.Closed);
+                _dao.Update(orderItem.OrderParent.FloorPlan, nameof(orderItem.OrderParent.FloorPlan.Status), FloorPlanVO.Statuses.Free);
             }
         }
         private void LoyaltyPoint(ref InvoiceVO invoice)
@@ -255,9 +255,9 @@ namespace Business.Store
                     }
                 }
 
-                if (invoice.LoyaltyPoint.ClassificationEarnPoint > 0)
+                if (invoice.LoyaltyPoint.ClassificationEarnPoint > 0 && invoice.LoyaltyPoint.ClassificationForEachPoint > 0)
                 {
-                    pointTotal = pointTotal + (pointTotal / invoice.LoyaltyPoint.ClassificationEarnPoint) * invoice.LoyaltyPoint.ClassificationEarnPoint;
+                    pointTotal = pointTotal + (pointTotal / invoice.LoyaltyPoint.ClassificationForEachPoint) * invoice.LoyaltyPoint.ClassificationEarnPoint;
                 }
             }
         }
