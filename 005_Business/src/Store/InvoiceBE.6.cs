@@ -278,13 +278,13 @@ namespace Business.Store
                 }
 
                 // For items that block selling at zero balance, the stored balance in this row's
-                // store minus this row's quantity must not go below zero. For example, a balance
+                // store minus this row's main-unit quantity must not go below zero. For example, a balance
                 // of 3 with quantity 5 gives -2 and is rejected. Item requests are exempt.
                 if (invoiceItem.Invoice != null && invoiceItem.Invoice.Kind == InvoiceVO.Kinds.Out
                                                 && invoiceItem.Invoice.Type != InvoiceVO.InvoiceTypes.ItemRequests
                                                 && invoiceItem.Item.NoSaleZeroBalance
                                                 && ((daoInvoiceItemMovement.GetItemBalanceBy(invoiceItem.Item, invoiceItem.Store)
-                                                        - invoiceItem.Quantity) < 0))
+                                                        - invoiceItem.Quantity * (invoiceItem.Item.Units.FirstOrDefault(o => o.Unit != null && o.Unit.Id == invoiceItem.Unit?.Id)?.ConversionRate ?? 1)) < 0))
                 {
                     throw new BEException(invoiceItem.Item.Name, BEException.MessageNumber.NoQuantityInStock);
                 }
@@ -442,7 +442,7 @@ namespace Business.Store
                 throw new BEException("", BEException.MessageNumber.ItemUnitCompulsory);
             }
 
-            if (invoice.Kind == InvoiceVO.Kinds.Transport && invoice.Kind == InvoiceVO.Kinds.Travel && invoice.AccountCredit == null)
+            if ((invoice.Kind == InvoiceVO.Kinds.Transport || invoice.Kind == InvoiceVO.Kinds.Travel) && invoice.AccountCredit == null)
             {
                 throw new BEException("", BEException.MessageNumber.FirstAccountIsCompulsory);
             }
