@@ -172,7 +172,7 @@ namespace Business.Store
                                     // An existing line may use the current balance plus what it
                                     // had already sold. The check applies only when the invoice is
                                     // posted.
-                                    if (invoiceItem.Quantity > saleItemDic.FirstOrDefault(o => o.Key == invoiceItem.Id).Value + itemBalance && invoiceItem.Invoice.IsPost)
+                                    if (invoiceItem.MainQuantity > saleItemDic.FirstOrDefault(o => o.Key == invoiceItem.Id).Value + itemBalance && invoiceItem.Invoice.IsPost)
                                     {
                                         throw new BEException(invoiceItem.Item.Name, (int)BEException.ErrorCode.ItemBalanceError);
                                     }
@@ -309,16 +309,15 @@ namespace Business.Store
                     ItemIds.Clear();
                     ItemIds = invoice.InvoiceItemsDeleted.Select(o => o.Item.Id).Distinct().ToList();
 
-                    // OldBalances now holds only the items of the removed lines. The average cost
-                    // step below reads this dictionary, so items still on the invoice fall to the
-                    // no-prior-balance branch.
-                    OldBalances = this.daoInvoiceItemMovement.GetItemsOldBalanceBy(ItemIds, invoice.Id);
+                    // The balances of the removed lines' items are kept apart, so the average cost
+                    // step below still reads the balances of the items on the invoice.
+                    Dictionary<Guid, decimal> deletedOldBalances = this.daoInvoiceItemMovement.GetItemsOldBalanceBy(ItemIds, invoice.Id);
 
                     itemBalanceDic = new Dictionary<Guid, decimal>();
 
                     foreach (var invoiceItemDeleted in invoice.InvoiceItemsDeleted)
                     {
-                        invoiceItemDeleted.Item.TotalBalance = OldBalances.FirstOrDefault(o => o.Key == invoiceItemDeleted.Item.Id).Value;
+                        invoiceItemDeleted.Item.TotalBalance = deletedOldBalances.FirstOrDefault(o => o.Key == invoiceItemDeleted.Item.Id).Value;
                     }
                 }
             }
@@ -369,7 +368,7 @@ namespace Business.Store
                             // removes this item's pre-edit value. What is left is the stock value
                             // before this invoice. If that value is zero or negative, the item
                             // keeps its current average.
-                            oldValue = ((lastAveragePrice / oldCurrency) * (oldBalance + oldItemBalanceBeforeEdit)) - (oldItemValueBeforeEdit * oldCurrency);
+                            oldValue = ((lastAveragePrice / oldCurrency) * (oldBalance + oldItemBalanceBeforeEdit)) - oldItemValueBeforeEdit;
                             if (oldValue <= 0)
                                 continue;
                         }
