@@ -123,16 +123,19 @@ namespace Business.Store
                 ItemExpiryDateOutDetailVO itemExpiryDateOutDetails = null;
                 invoiceItem.ItemExpiryDateOut.InvoiceItem = invoiceItem;
 
-                foreach (ItemExpiryDateInVO itemExpiryDateInVO in itemExpiryDateInDao.GetItemExpiryDateIns(invoiceItem.ItemExpiryDateInIds))
+                List<ItemExpiryDateInVO> itemExpiryDateInList = itemExpiryDateInDao.GetItemExpiryDateIns(invoiceItem.ItemExpiryDateInIds).ToList();
+                decimal quantityToCharge = invoiceItem.Quantity * getConversionRate(invoiceItem);
+                foreach (ItemExpiryDateInVO itemExpiryDateInVO in itemExpiryDateInList)
                 {
                     invoiceItem.ItemExpiryDateOut.ExpiryDateOut = itemExpiryDateInVO.ExpiryDate;
                     itemExpiryDateOutDetails = new ItemExpiryDateOutDetailVO();
 
                     itemExpiryDateOutDetails.ItemExpiryDateOut = invoiceItem.ItemExpiryDateOut;
                     itemExpiryDateOutDetails.InvoiceItemSource = itemExpiryDateInVO.InvoiceItem;
-                    // The full line quantity is charged to every selected batch; it is not split
-                    // between batches.
-                    itemExpiryDateOutDetails.QuantityOut = invoiceItem.Quantity * getConversionRate(invoiceItem);
+                    // The line quantity is split between the selected batches; the last batch
+                    // takes whatever remains.
+                    itemExpiryDateOutDetails.QuantityOut = ReferenceEquals(itemExpiryDateInVO, itemExpiryDateInList[itemExpiryDateInList.Count - 1]) ? quantityToCharge : Math.Min(quantityToCharge, Math.Max(itemExpiryDateInVO.QuantityLeft, 0m));
+                    quantityToCharge -= itemExpiryDateOutDetails.QuantityOut;
                     itemExpiryDateOutDetails.ItemExpiryDateInSource = itemExpiryDateInVO;
                     itemExpiryDateOutDetails.ItemExpiryDateInSource.QuantitySold += itemExpiryDateOutDetails.QuantityOut;
 
@@ -176,9 +179,9 @@ namespace Business.Store
                         if (invoiceItemOld.ItemExpiryDateOut.ItemExpiryDateOutDetails[i].ItemExpiryDateInSource.QuantitySold <= 0)
                             continue;
 
-                        // The full line quantity is returned to each batch, matching how it was
+                        // The quantity charged to each batch is returned to it, matching how it was
                         // charged. The result is floored at 0.
-                        invoiceItemOld.ItemExpiryDateOut.ItemExpiryDateOutDetails[i].ItemExpiryDateInSource.QuantitySold -= invoiceItemOld.Quantity * getConversionRate(invoiceItemOld);
+                        invoiceItemOld.ItemExpiryDateOut.ItemExpiryDateOutDetails[i].ItemExpiryDateInSource.QuantitySold -= invoiceItemOld.ItemExpiryDateOut.ItemExpiryDateOutDetails[i].QuantityOut;
 
                         if (invoiceItemOld.ItemExpiryDateOut.ItemExpiryDateOutDetails[i].ItemExpiryDateInSource.QuantitySold < 0)
                             invoiceItemOld.ItemExpiryDateOut.ItemExpiryDateOutDetails[i].ItemExpiryDateInSource.QuantitySold = 0;
@@ -345,7 +348,7 @@ namespace Business.Store
                 voucherItem.InputDebit = invoiceItem.Total - invoiceItem.TaxAmount;
                 voucherItem.VoucherMain = invoice.Voucher;
 
-
+                int voucherItemsCountBefore = invoice.Voucher.VoucherItems.Count;
                 if (invoiceItem.CostCenter != null)
                 {
                     voucherItem.Account = invoice.AccountDebit;
@@ -390,7 +393,7 @@ namespace Business.Store
                     voucherItem.Note = createInvoiceNote(invoice.KindDescrption, invoice.Code, invoiceItem);
                     invoice.Voucher.VoucherItems.Add(voucherItem);
                 }
-                else if (invoiceItem.CostCenter == null)
+                else if (invoiceItem.CostCenter == null && invoice.Voucher.VoucherItems.Count == voucherItemsCountBefore)
                 {
                     // Lines without a cost center are summed into one debit line. The note
                     // reflects only the last line.
