@@ -98,6 +98,7 @@ namespace Business.Store
             // columns.
             InvoicePropertiesVO newObj = dao.GetBy(invoicePropertyId).DeepClone();
             newObj.Id = Guid.Empty;
+            newObj.IsDefault = 0;
             foreach (InvoicePropertyGridVO Grid in newObj.InvoicePropertyGrid)
             {
                 Grid.Id = Guid.Empty;
