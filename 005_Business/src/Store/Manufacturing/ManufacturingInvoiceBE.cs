@@ -76,8 +76,11 @@ namespace Business.Store.Manufacturing
         public string Persist(ManufacturingInvoiceVO manufacturingInvoice)
         {
             string result=string.Empty;
-            // A code and number are assigned on every save, including edits of existing records.
-            getLastCodeNumber(ref manufacturingInvoice);
+            // A code and number are assigned only when saving a new record.
+            if (manufacturingInvoice.Id == Guid.Empty)
+            {
+                getLastCodeNumber(ref manufacturingInvoice);
+            }
             manufacturingInvoice.PurchaseInvoice.UserEdited = AppBaseEntity.UserCurrentStatic;
             manufacturingInvoice.SaleInvoice.UserEdited = AppBaseEntity.UserCurrentStatic;
             invoiceBE.invoiceValidation(manufacturingInvoice.SaleInvoice);
