@@ -69,8 +69,8 @@ namespace Business.Store.Manufacturing {
       if (_dao.IsCodeExist(manufacturingStage.GetType(), manufacturingStage.Id, manufacturingStage.Code, "Code")) {
         throw new BEException(manufacturingStage.Code, BEException.MessageNumber.CodeExist);
       }
-      // This check passes the code, not the number, with the field name "Number".
-      if (_dao.IsCodeExist(manufacturingStage.GetType(), manufacturingStage.Id, manufacturingStage.Code, "Number")) {
+      // This check passes the number with the field name "Number".
+      if (_dao.IsCodeExist(manufacturingStage.GetType(), manufacturingStage.Id, string.Format("{0}", manufacturingStage.Number), "Number")) {
         throw new BEException(string.Format("{0}", manufacturingStage.Number), BEException.MessageNumber.NumerExist);
       }
       if (_dao.IsNameExist(manufacturingStage.GetType(), manufacturingStage.Id, manufacturingStage.LocalName)) {
