@@ -126,10 +126,10 @@ namespace Business.Store
                 property = GetNew();
                 property.OrderType = orderType;
                 property.OrderKind = kind;
-                // Appends the type and kind names to the base names from GetNew, for example
-                // "طلبية Sale Local" and " OrderSale Local".
-                property.LocalName += property.OrderType.ToString() + " " + Convert.ToString(kind);
-                property.EnglishName += property.OrderType.ToString() + " " + Convert.ToString(kind);
+                // Appends the type and kind names and the code to the base names from GetNew, for
+                // example "طلبية Sale Local 3" and " OrderSale Local 3".
+                property.LocalName += property.OrderType.ToString() + " " + Convert.ToString(kind) + " " + property.Code;
+                property.EnglishName += property.OrderType.ToString() + " " + Convert.ToString(kind) + " " + property.Code;
                 property.IsTouchScreen = isTouchScreen;
                 if (isDefault)
                 {
