@@ -130,9 +130,13 @@ namespace Business.Store
                    
                     if(stockTransfer.Id!= Guid.Empty)
                     {
-                        var transferItem = orderDAO.GetorderItem(item.RequestItemSource.Id);
-                        item.RequestItemSource.QuantityDelivered -= transferItem.Quantity;
-                        item.RequestItemSource.MainQuantityDelivered -= transferItem.MainQuantity;
+                        // The stored line is read apart from the session, which holds the edited one.
+                        var transferItem = RepositoryBase.StatelessSession.Get<StockTransferItemVO>(item.Id);
+                        if (transferItem != null)
+                        {
+                            item.RequestItemSource.QuantityDelivered -= transferItem.Quantity;
+                            item.RequestItemSource.MainQuantityDelivered -= transferItem.MainQuantity;
+                        }
                     }
                     item.RequestItemSource.QuantityDelivered += item.Quantity;
                     item.RequestItemSource.MainUnit = item.MainUnit;
