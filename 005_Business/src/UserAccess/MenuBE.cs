@@ -16,10 +16,10 @@ namespace Business.UserAccess
             int parentNumberOneType0 = 1;
             int parentNumberOneType1 = 0;
             int parentNumberOneType2 = 0;
+            string formId0 = null;
+            string formId1 = null;
             foreach (MenuVO m in menuList)
             {
-                string formId0 = "";
-                string formId1 = "";
                 if (m.MenuType == MenuVO.MenuTypes.Node && formId0 != m.FormID)
                 {
                     // Nodes count from 1 in list order; each node restarts category numbering at 1
