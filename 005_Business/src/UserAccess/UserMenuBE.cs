@@ -106,13 +106,19 @@ namespace Business.UserAccess
                 um.AllowAll = true;
                 um.FetchUserMenu = 1;
                 user.UserMenu = GetMenuItems(user);
-                // True as soon as any row belongs to a different menu, so the user is saved
-                // whenever one other menu exists, even if this menu is already listed.
-                if (user.UserMenu.Any(o=>o.Menu.Id != currentMenu.Id))
+                // If this menu is already listed, that row gets full access; otherwise the new
+                // row is added. The user is then saved.
+                UserMenuVO existing = user.UserMenu.FirstOrDefault(o => o.Menu != null && o.Menu.Id == currentMenu.Id);
+                if (existing != null)
+                {
+                    existing.IsShow = true;
+                    existing.AllowAll = true;
+                }
+                else
                 {
                     user.UserMenu.Add(um);
-                    ube.Persist(user, null);
                 }
+                ube.Persist(user, null);
             }
         }
     }
