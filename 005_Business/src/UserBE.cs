@@ -184,7 +184,7 @@ namespace Business
 
             if (!string.IsNullOrEmpty(user.Email))
             {
-                if (user.Email.IsEmailAddressValid())
+                if (!user.Email.IsEmailAddressValid())
                     throw new BEException(user.Name, BEException.MessageNumber.InValidEmailAddress);
             }
 
