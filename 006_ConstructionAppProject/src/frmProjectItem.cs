@@ -58,8 +58,10 @@ namespace ConstructionApp.Project
             ulinks.OwnerId = _project.Id;
             ulinks.Dock = DockStyle.Fill;
             tabLinks.Controls.Add(ulinks);
+            _links = ulinks;
         }
         IList<ProjectVO> projects;
+        ucLinks _links;
 
         void beginEdit()
         {
@@ -120,10 +122,7 @@ namespace ConstructionApp.Project
 
 
             // Type is editable only while the record is unsaved (Id is Guid.Empty).
-            if (_project.Id != Guid.Empty)
-            {
-                cbType.Enabled = false;
-            }
+            cbType.Enabled = _project.Id == Guid.Empty;
             stbParent.Text = _project.Parent?.Name;
             stbParent.EditValue = _project.Parent?.Id;
 
@@ -134,9 +133,19 @@ namespace ConstructionApp.Project
             }
             else
             {
-                // When there is no photo the previous image is disposed but left assigned to the
-                // control.
-                pictureEdit1.Image?.Dispose();
+                // When there is no photo the previous image is cleared from the control and
+                // disposed.
+                var oldImage = pictureEdit1.Image;
+                pictureEdit1.Image = null;
+                oldImage?.Dispose();
+            }
+
+            if (_links != null)
+            {
+                tabLinks.Controls.Remove(_links);
+                _links.Dispose();
+                _links = null;
+                tabsLoading();
             }
         }
         void endEdit()
