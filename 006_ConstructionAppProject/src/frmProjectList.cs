@@ -171,10 +171,11 @@ namespace ConstructionApp.Project
                     try
                     {
 
-                        // Delete acts on the focused tree node, not the grid row; a null
-                        // FocusedNode reaches the delete call inside this try, so any exception is
-                        // shown to the user.
-                        ProjectVO delProject = (ProjectVO)tvDepartment.GetDataRecordByNode(tvDepartment.FocusedNode);
+                        // Delete acts on the focused tree node when the tree has focus, otherwise on
+                        // the focused grid row; any exception inside this try is shown to the user.
+                        ProjectVO delProject = (tvDepartment.Focused && tvDepartment.FocusedNode != null)
+                            ? (ProjectVO)tvDepartment.GetDataRecordByNode(tvDepartment.FocusedNode)
+                            : (ProjectVO)gvProjectList.GetRow(gvProjectList.FocusedRowHandle);
                         msg = _fdm.Delete(delProject);
 
                         AppHelper.ShowMessage(this, msg);
