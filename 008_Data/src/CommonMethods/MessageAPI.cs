@@ -27,7 +27,7 @@ namespace Data.CommonMethods
             }
             else
             {
-                Process.Start("https://wa.me/" + cellPhone + "?text=" + message);
+                Process.Start("https://wa.me/" + cellPhone + "?text=" + Uri.EscapeDataString(message));
             }
         }
 
