@@ -253,7 +253,7 @@ namespace Data.DAO.Accounts
       IQuery query = Session.CreateQuery(@"
 			SELECT co.Id
 			FROM CostCenterVO as co
-			LEFT JOIN FETCH co.Parent parent
+			LEFT JOIN co.Parent parent
 			WHERE  co.Parent.Id IN (:mainIds)
 			AND co.Type =:type
 			");
