@@ -120,7 +120,7 @@ namespace Data.DAO
             }
             else
             {
-                return (++user.Number).ToString();
+                return (user.Number + 1).ToString();
             }
         }
 

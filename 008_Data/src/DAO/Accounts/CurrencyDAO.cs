@@ -74,7 +74,7 @@ namespace Data.DAO.Accounts
 
     /// <summary>
     /// Numeric counterpart of GetLastCode: returns 1 on an empty table, otherwise the highest
-    /// Number plus one, applied to the loaded entity.
+    /// Number plus one.
     /// </summary>
     public int getLastNumber()
     {
@@ -87,7 +87,7 @@ namespace Data.DAO.Accounts
       {
         return 1;
       }
-      return ++currency.Number;
+      return currency.Number + 1;
     }
 
     public IList<CurrencyVO> GetCurrencies()

@@ -337,8 +337,8 @@ namespace Data.DAO.Accounts
                 customerSupplier.Number = Convert.ToInt32(item[i++]);
                 customerSupplier.Code = Convert.ToString(item[i++]);
                 // The same customer can come back more than once through the representative link
-                // table. Only the first row for each code is kept.
-                if (ListCustomerSupplier.Any(o => o.Code.Equals(customerSupplier.Code)))
+                // table. Only the first row for each id is kept.
+                if (ListCustomerSupplier.Any(o => o.Id == customerSupplier.Id))
                 {
                     continue;
                 }
@@ -809,8 +809,8 @@ namespace Data.DAO.Accounts
         }
 
         /// <summary>
-        /// Returns the next number as text, "1" for an empty kind. The increment is applied to the
-        /// Number of the loaded record.
+        /// Returns the next number as text, "1" for an empty kind. The next number is the Number
+        /// of the loaded record plus one.
         /// </summary>
         public string GetLastCode(CustomerSupplierVO.Kinds kind)
         {
@@ -828,7 +828,7 @@ namespace Data.DAO.Accounts
                 return "1";
             }
              CustomerSupplierVO customerSupplier = customerSuppliers[0];
-            int customerSupplierNumber = ++customerSupplier.Number;
+            int customerSupplierNumber = customerSupplier.Number + 1;
             return customerSupplierNumber.ToString();
         }
 

@@ -44,7 +44,7 @@ namespace Data.DAO.Accounts
 
 		/// <summary>
 		/// Reads the single row with the highest Number and returns that Number plus one, or 1 when
-		/// the table is empty. The ++ also changes the Number held by the loaded entity.
+		/// the table is empty.
 		/// </summary>
 		public int getLastNumber()
 		{
@@ -60,7 +60,7 @@ namespace Data.DAO.Accounts
                 return 1;
             }
 
-            return ++length.Number;
+            return length.Number + 1;
 		}
 
         /// <summary>
