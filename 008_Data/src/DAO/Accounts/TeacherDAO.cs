@@ -42,7 +42,6 @@ namespace Data.DAO.Accounts
             OR t.LocalDebit Like : code
             )
             AND (t.LocalCredit + t.LocalDebit) > 0
-            ORDER BY t.MovementNumber
 			").SetParameter("code", "%" + code + "%")
                   .SetParameter("fromDate", fromDate)
                   .SetParameter("toDate", ToDate)
@@ -56,7 +55,18 @@ namespace Data.DAO.Accounts
                   .SetParameter("AllBranch", branch != null ? 0 : 1)
                   .SetParameter("voucherKind", voucherKind.HasValue ? voucherKind : VoucherVO.VoucherKinds.ChequeVoucher)
                   .SetParameter("AllvoucherKind", voucherKind.HasValue ? 0 : 1);
-            return q.List<TeacherVO>();
+            var result = new List<TeacherVO>();
+            foreach (object[] item in q.List())
+            {
+                result.Add(new TeacherVO()
+                {
+                    LocalDebit = Convert.ToDecimal(item[0]),
+                    LocalCredit = Convert.ToDecimal(item[1]),
+                    MainDebit = Convert.ToDecimal(item[2]),
+                    MainCredit = Convert.ToDecimal(item[3])
+                });
+            }
+            return result;
         }
         public object[] GetAccountSums(Guid id)
         {
@@ -302,7 +312,7 @@ namespace Data.DAO.Accounts
 			( t.CostCenter.Id IN (:costCenterIds) OR 1= :AllcostCenter)
 			AND
 			(
-				 t.Customer.Id IN (:CustomerIds) OR 1= :AllCustomerIds
+				 ( t.Customer.Id IN (:CustomerIds) OR 1= :AllCustomerIds )
 			AND  ( t.Account.Id IN (:ids) OR 1= :AllIds)
 			)
             AND  ( t.MovementDate BETWEEN :fromDate AND :toDate  )
@@ -377,7 +387,7 @@ namespace Data.DAO.Accounts
 			 ( t.CostCenter.Id IN (:costCenterIds) OR 1= :AllcostCenter)
 			AND
 			(
-				 t.Customer.Id IN (:CustomerIds) OR 1= :AllCustomerIds
+				 ( t.Customer.Id IN (:CustomerIds) OR 1= :AllCustomerIds )
 			AND  ( t.Account.Id IN (:ids) OR 1= :AllIds)
 			)
             AND  ( t.MovementDate BETWEEN :fromDate AND :toDate )
