@@ -83,7 +83,7 @@ namespace Data.DAO.BankReconciliation
 			 ( t.CostCenter.Id IN (:costCenterIds) OR 1= :AllcostCenter)
 			AND
 			(
-		    t.Customer.Id IN (:CustomerIds) OR 1= :AllCustomerIds
+		    ( t.Customer.Id IN (:CustomerIds) OR 1= :AllCustomerIds )
 			AND  ( t.Account.Id IN (:ids) OR 1= :AllIds)
 			)
             AND  ( t.MovementDate BETWEEN :fromDate AND :toDate )
