@@ -14,8 +14,7 @@ namespace Data.DAO.Commons
     {
         /// <summary>
         /// Merges the entity inside its own transaction and disposes the session afterwards.
-        /// Returns "OK" both on success and when an exception is caught, so the result cannot tell
-        /// the two apart.
+        /// Returns "OK" on success, or the exception message on failure.
         /// </summary>
         public async Task<string> MergeAsyncTask(CompanyLogVO entity)
         {
@@ -33,9 +32,9 @@ namespace Data.DAO.Commons
 
                 return msg.ToString();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return msg;
+                return ex.Message;
             }
         }
         /// <summary>
