@@ -73,7 +73,7 @@ namespace Data.DAO.Commons
                     return $"Property/Field {propertyPath} has a date value ({dateValue.Value}) less than the minimum allowed date ({MinSqlDateTime}).";
                 }
             }
-            else if (memberType.IsClass && memberType != typeof(string))
+            else if (memberType.IsClass && memberType != typeof(string) && !typeof(IEnumerable).IsAssignableFrom(memberType))
             {
                 // If the member is a nested object (class but not a string), recursively validate the nested object
                 return ValidateObjectDates(memberValue, propertyPath);
