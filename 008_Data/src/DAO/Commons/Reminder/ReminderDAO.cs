@@ -171,6 +171,7 @@ namespace Data.DAO.Commons.Reminder
             AND (reminder.TriggerKind= :TriggerKind)
             AND ( reminder.EntityType= :entityType OR reminder.EntityType IS NULL)
             AND reminder.IsActive = :isActive
+            AND reminder.EmailReminder = :emailReminder
             AND
             (
             reminder.SendToCustomerSupplier = 1
@@ -185,6 +186,7 @@ namespace Data.DAO.Commons.Reminder
             .SetParameter("EntityKind", entityKind)
             .SetParameter("TriggerKind", triggerKind)
             .SetParameter("entityType", entityType)
+            .SetParameter("emailReminder", true)
             .SetCacheable(true)
             .SetReadOnly(true)
             .List();
