@@ -148,7 +148,13 @@ namespace Data.DAO.FixedAsset
 		public IList<AmortizationVO> GetBy(string code, AmortizationVO.NodeTypes NodeType)
 		{
 			IList amortizationList = Session.CreateQuery(@"
-			SELECT amort.Photo, amort.LocalName, amort.EnglishName, amort.Code, amort.Note,amort.Id
+			SELECT amort.Id, amort.Number , amort.Code, amort.LocalName, amort.EnglishName, amort.Note,amort.Photo
+            , amort.StartingDate , amort.DepreciateToDate , amort.LastDepreciationDate, amort.Amount
+            ,(  SELECT SUM ( depreciation.DepreciationAmount )
+                FROM DepreciationVO as depreciation
+                left OUTER join depreciation.Amortization as amort2
+                WHERE amort2.Id= amort.Id)
+            ,parent.LocalName, parent.EnglishName
 
 			FROM AmortizationVO as amort
 			left  join  amort.Parent parent
