@@ -231,23 +231,23 @@ namespace Data.DAO.HR.Attendance
 			    {
 				    attendanceEmployeeSummary.AttendanceYearId=(Guid)objectArray[index++];
 				    // When a once-off kind is present, index stays at 8 while the kind is read,
-				    // then advances as IsCalculated is read. Reading IsCalculated here converts
-				    // column 8, the kind itself, rather than column 9.
+				    // then advances as IsCalculated is read. The index moves past the kind first,
+				    // so IsCalculated is read from column 9.
 				    if (objectArray[index] != null)
 				    {
 					    attendanceEmployeeSummary.SalaryOnceOffKind = (SalaryOnceOffVO.Kinds) objectArray[index];
 					    if (attendanceEmployeeSummary.SalaryOnceOffKind == SalaryOnceOffVO.Kinds.Allowance)
 					    {
-						    attendanceEmployeeSummary.AllowanceIsCalculated = Convert.ToBoolean(objectArray[index++]);
+						    attendanceEmployeeSummary.AllowanceIsCalculated = Convert.ToBoolean(objectArray[++index]);
 					    }
 					    else
 					    {
-						    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(objectArray[index++]);
+						    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(objectArray[++index]);
 					    }
 				    }
 				    else
 				    {
-					    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(objectArray[index++]);
+					    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(objectArray[++index]);
 				    }
 
 				    // This skips one column so the day kind is read from the column after the
@@ -343,7 +343,7 @@ namespace Data.DAO.HR.Attendance
 						    }
 						    else
 						    {
-							    result[index2].DeductionIsCalculated = Convert.ToBoolean(objectArray[index++]);
+							    result[index2].DeductionIsCalculated = Convert.ToBoolean(objectArray[++index]);
 						    }
 
 						    // The log was attached to an existing summary, so adding it again as a
@@ -369,16 +369,16 @@ namespace Data.DAO.HR.Attendance
 					    attendanceEmployeeSummary.SalaryOnceOffKind = (SalaryOnceOffVO.Kinds) objectArray[index];
 					    if (attendanceEmployeeSummary.SalaryOnceOffKind== SalaryOnceOffVO.Kinds.Allowance)
 					    {
-						    attendanceEmployeeSummary.AllowanceIsCalculated = Convert.ToBoolean(objectArray[index++]);
+						    attendanceEmployeeSummary.AllowanceIsCalculated = Convert.ToBoolean(objectArray[++index]);
 					    }
 					    else
 					    {
-						    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(objectArray[index++]);
+						    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(objectArray[++index]);
 					    }
 				    }
 				    else
 				    {
-					    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(objectArray[index++]);
+					    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(objectArray[++index]);
 				    }
 				    result.Add(attendanceEmployeeSummary);
 			    }
@@ -398,6 +398,7 @@ namespace Data.DAO.HR.Attendance
 		public AttendanceEmployeeTimeVO GetAttendanceEmployeeTimeBySalaryOnceOff(Guid salaryOnceOffId)
 	    {
 		    return Session.CreateQuery(@"
+            SELECT attendanceEmployeeTime
             FROM AttendanceEmployeeTimeVO as attendanceEmployeeTime
             LEFT JOIN attendanceEmployeeTime.SalaryOnceOff as salaryOnceOff
 
