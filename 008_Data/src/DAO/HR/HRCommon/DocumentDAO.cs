@@ -56,8 +56,8 @@ namespace Data.DAO.HR.HRCommon
 		{
 			try
 			{
-			   // Because the code conditions include IS NULL alternatives, a document with no
-			   // DocumentCode or no Code matches whatever search text is given.
+			   // A document with no DocumentCode or no Code can still match through its other
+			   // fields.
 			   return Session.CreateQuery(@"
             SELECT doc.Id,doc.Photo,doc.LocalName,doc.EnglishName,doc.Code,doc.DocumentCode,doc.IssuePlace,doc.IssueDate,doc.ExpiryDate,doc.Status
             ,documentType.LocalName,documentType.EnglishName,documentType.Id
@@ -71,8 +71,8 @@ namespace Data.DAO.HR.HRCommon
 			AND doc.NodeType = :nodeType
 			AND
 			(
-				(doc.DocumentCode LIKE :code OR doc.DocumentCode IS NULL)
-				OR (doc.Code LIKE :code  OR doc.Code IS NULL)
+				doc.DocumentCode LIKE :code
+				OR doc.Code LIKE :code
 				OR doc.LocalName LIKE :code
 				OR doc.EnglishName LIKE :code
 			)
