@@ -19,15 +19,14 @@ namespace Data.DAO.HR.Salary
         {
             #region Method 1
 
-            // This count does not require Department to be null. A row holding both an employee
-            // and a department makes the count nonzero, but the direct filter below excludes that
-            // row, so such an employee can get an empty list without falling back to the
-            // department.
+            // This count uses the same conditions as the direct filter below. A row holding both
+            // an employee and a department is not counted, so an employee with only such rows
+            // falls back to the department.
             var employeeCount = Session.CreateQuery(@"
 			SELECT COUNT (onceOffCalculationEmployee.Id)
             FROM OnceOffCalculationEmployeeVO as onceOffCalculationEmployee
             WHERE
-            (onceOffCalculationEmployee.Employee IS NOT NULL AND onceOffCalculationEmployee.Employee.Id =:employeeId )
+            (onceOffCalculationEmployee.Employee IS NOT NULL AND onceOffCalculationEmployee.Department IS NULL AND onceOffCalculationEmployee.Employee.Id =:employeeId )
             ").SetParameter("employeeId", employeeId).
             SetReadOnly(true).
             UniqueResult<long>();
