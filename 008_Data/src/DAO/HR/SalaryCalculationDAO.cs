@@ -54,14 +54,14 @@ namespace Data.DAO.HR
 			AND  (salaryCalc.Note Like : note OR salaryCalc.Note is NULL)
 			AND ( userEdited.Id IN (:userIds) OR 1= :AlluserIds)
 
-            AND ( :departmentId IN
+            AND ( EXISTS
                     (
                         SELECT distinct (department3.Id)
                         FROM SalaryCalcEmployeeVO as salaryCalcEmployee3
                         LEFT  JOIN salaryCalcEmployee3.SalaryCalculation as salaryCalculation3
                         LEFT  JOIN salaryCalcEmployee3.Employee as employee3
                         LEFT  JOIN employee3.Department as department3
-                        WHERE salaryCalculation3.Id = salaryCalc.Id
+                        WHERE salaryCalculation3.Id = salaryCalc.Id AND department3.Id IN (:departmentIds)
                     )
                 OR 1= :AllDepartments
                 )
@@ -86,7 +86,7 @@ namespace Data.DAO.HR
 		.SetParameter("toCode", toCode)
 		.SetParameter("employeeId", employee != null ? employee.Id : Guid.Empty)
 		.SetParameter("AllEmployeeId", employee != null ? 0 : 1)
-		.SetParameter("departmentId", departmentIds.Count > 0 ? departmentIds[0] : Guid.Empty)
+		.SetParameterList("departmentIds", departmentIds.Count == 0 ? new List<Guid> { Guid.Empty } : departmentIds)
 		.SetParameter("AllDepartments", (departmentIds.Count > 0 ? 0 : 1))
 		.SetParameterList("userIds", userIds.Count == 0 ? new List<Guid> { Guid.Empty } : userIds)
 		.SetParameter("AlluserIds", userIds.Count != 0 ? 0 : 1)
@@ -334,7 +334,7 @@ namespace Data.DAO.HR
 
         /// <summary>
         /// Department and branch filters use the employee's current department and branch, not
-        /// values stored on the run. Unlike GetBySearch, every entry in departmentIds is matched
+        /// values stored on the run. As in GetBySearch, every entry in departmentIds is matched
         /// through IN.
         /// </summary>
         public IList GetSalaryElementCalcEmployee(DateTime fromDate, DateTime toDate, int fromCode, int toCode, BranchVO branch, EmployeeVO employee,
@@ -361,7 +361,7 @@ namespace Data.DAO.HR
 
             FROM SalaryElementCalcEmployeeVO as salaryElementCalcEmployee
             LEFT JOIN salaryElementCalcEmployee.SalaryCalcEmployee as salaryCalcEmployee
-            LEFT JOIN salaryCalcEmployee.SalaryElementCalcEmployee as salaryElementCalcEmployee
+            LEFT JOIN salaryCalcEmployee.SalaryElementCalcEmployee as salaryElementCalcEmployee2
             LEFT JOIN salaryElementCalcEmployee.SalaryElement as salaryElement
             LEFT JOIN salaryCalcEmployee.Employee as employee
             LEFT JOIN employee.Department as department
