@@ -201,8 +201,11 @@ namespace Data.DAO.HR
             // SalaryElement.Id in memory. Only items of active records are returned, which matches
             // the active-only filter above.
             List<Guid> ids = salaryElements.Select(o => o.Id).ToList();
-            // An empty salaryElements list gives an empty IN list; how that behaves depends on
-            // NHibernate and the database.
+            // An empty salaryElements list returns here, because an empty IN list is not valid.
+            if (ids.Count == 0)
+            {
+                return salaryElements;
+            }
             IList<SalaryElementItemVO> allSalaryElementItems = GetSalaryElementItemsBy(ids);
 
 
@@ -495,10 +498,13 @@ namespace Data.DAO.HR
 
             foreach (object[] objects in list)
             {
-                // Throws if the query returns the same element name twice, as when an employee has
-                // more than one active record carrying that element; the direct decimal cast also
-                // needs Amount to map to decimal.
-                result.Add(Convert.ToString(objects[0]), (decimal)objects[1]);
+                // Amounts are added together if the query returns the same element name twice, as
+                // when an employee has more than one active record carrying that element; the
+                // direct decimal cast also needs Amount to map to decimal.
+                string name = Convert.ToString(objects[0]);
+                decimal existing;
+                result.TryGetValue(name, out existing);
+                result[name] = existing + (decimal)objects[1];
             }
 
             return result;
