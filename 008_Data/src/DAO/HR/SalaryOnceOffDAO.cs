@@ -179,6 +179,7 @@ namespace Data.DAO.HR
 			AND (salaryOnceOff.Branch.Id = :branch OR 1= :AllBranch)
 			AND (salaryOnceOff.Number BETWEEN :fromCode AND :toCode)
 			AND (salaryOnceOff.Kind =:kind	OR 1= :AllKind)
+			AND ( Employee.Id = :employeeId OR 1= :AllEmployeeId)
 			AND
 			(
 				salaryOnceOff.Code Like : code
@@ -195,6 +196,8 @@ namespace Data.DAO.HR
                                 .SetParameter("AllBranch", branch != null ? 0 : 1)
                         .SetParameter("kind", kind != null ? kind : SalaryOnceOffVO.Kinds.OnceOffAllowance)
                         .SetParameter("AllKind", kind != null ? 0 : 1)
+                        .SetParameter("employeeId", employee != null ? employee.Id : Guid.Empty)
+                        .SetParameter("AllEmployeeId", employee != null ? 0 : 1)
 			;
 
                 return ItemListByQuery.List();
@@ -329,7 +332,7 @@ namespace Data.DAO.HR
             }
             catch (Exception ex)
             {
-                return new List<SalaryOnceOffVO>();
+                throw;
             }
         }
 
