@@ -424,7 +424,7 @@ namespace Data.DAO.HR.Vacation
 				item.MovementDate = Convert.ToDateTime(((object[])detail)[index++]);
 				item.FromDate = Convert.ToDateTime(((object[])detail)[index++]);
 				item.ToDate = Convert.ToDateTime(((object[])detail)[index++]);
-				item.VacationDaysCollected = Convert.ToInt32(((object[])detail)[index++]);
+				item.VacationDaysCollected = Convert.ToDecimal(((object[])detail)[index++]);
 				item.Note = Convert.ToString(((object[])detail)[index++]);
 
 				item.Employee = new EmployeeVO();
