@@ -351,8 +351,9 @@ namespace Data.DAO.HR.Vacation
         }
 
         /// <summary>
-        /// The check finds existing orders whose start or end falls inside the new range. The order
-        /// is excluded by its own Id, so editing an order does not match itself.
+        /// The check finds existing orders whose start or end falls inside the new range, or that
+        /// cover the whole new range. The order is excluded by its own Id, so editing an order
+        /// does not match itself.
         /// </summary>
         public bool AnyIntersection(VacationOrderVO vacationOrder)
         {
@@ -368,6 +369,7 @@ namespace Data.DAO.HR.Vacation
             (
                     (vacationOrder.FromDate BETWEEN :fromDate AND :toDate)
                     OR (vacationOrder.ToDate BETWEEN :fromDate AND :toDate)
+                    OR (vacationOrder.FromDate <= :fromDate AND vacationOrder.ToDate >= :toDate)
             )
 			")
                 .SetParameter("employeeId", vacationOrder.Employee.Id)
@@ -534,11 +536,11 @@ namespace Data.DAO.HR.Vacation
                             // return on the 5th gives 4 days.
                             count = count + returnDate.Value.Day - 1;
                         }
-                        else if (count == 0 && fromDate.Month != salaryMonth.Month && salaryMonth.Month < returnDate.Value.Month
-                            && salaryMonth.Year == returnDate.Value.Year)
+                        else if (count == 0 && fromDate.Month != salaryMonth.Month
+                            && (salaryMonth.Year < returnDate.Value.Year || salaryMonth.Month < returnDate.Value.Month && salaryMonth.Year == returnDate.Value.Year))
                         {
                             // The leave began before this month and the return falls in a later
-                            // month of the same year, so the whole month counts.
+                            // month, so the whole month counts.
                             count = count + month;
                         }
 
@@ -558,24 +560,24 @@ namespace Data.DAO.HR.Vacation
                     else
                     {
                         returnDate = null;
-                        if (count == 0 && fromDate.Month == salaryMonth.Month)
+                        if (count == 0 && fromDate.Month == salaryMonth.Month && fromDate.Year == salaryMonth.Year)
                         {
                             // With no return date recorded, the leave runs from its start to the
                             // end of the month. For example, in a 30-day month a start on the 11th
                             // gives 30 - 10 = 20 days.
                             count = count + month - (fromDate.Day - 1);
                         }
-                        else if (count > 0 && fromDate.Month == salaryMonth.Month)
+                        else if (count > 0 && fromDate.Month == salaryMonth.Month && fromDate.Year == salaryMonth.Year)
                         {
                             count = count + (month - (fromDate.Day - 1));
                         }
-                        else if (salaryMonth.Month > fromDate.Month)
+                        else if (salaryMonth.Month > fromDate.Month && toDate >= new DateTime(salaryMonth.Year, salaryMonth.Month, 1))
                         {
                             // The whole month is returned at once, and any days already counted
                             // from other orders are dropped.
                             return month;
                         }
-                        else if (fromDate.Month == salaryMonth.Month && toDate.Month > salaryMonth.Month)
+                        else if (fromDate.Month == salaryMonth.Month && fromDate.Year == salaryMonth.Year && toDate.Month > salaryMonth.Month)
                         {
                             count = count + (month - fromDate.Day);
                         }
