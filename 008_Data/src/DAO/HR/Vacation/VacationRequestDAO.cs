@@ -217,8 +217,9 @@ namespace Data.DAO.HR.Vacation
 
         /// <summary>
         /// An order counts as overlapping when its own FromDate or ToDate falls inside the
-        /// request's range. BETWEEN includes both ends, so an order ending on the request's first
-        /// day counts. Only orders are checked, not other pending requests.
+        /// request's range, or when it covers the whole range. BETWEEN includes both ends, so an
+        /// order ending on the request's first day counts. Only orders are checked, not other
+        /// pending requests.
         /// </summary>
         public bool AnyIntersection(VacationRequestVO vacationRequest)
         {
@@ -232,6 +233,7 @@ namespace Data.DAO.HR.Vacation
             (
                     (vacationOrder.FromDate BETWEEN :fromDate AND :toDate)
                     OR (vacationOrder.ToDate BETWEEN :fromDate AND :toDate)
+                    OR (vacationOrder.FromDate <= :fromDate AND vacationOrder.ToDate >= :toDate)
             )
 			").SetParameter<Guid>("employeeId", vacationRequest.Employee.Id)
             .SetParameter<DateTime>("fromDate", vacationRequest.FromDate)
