@@ -215,7 +215,7 @@ namespace Data.DAO.Maintenance
             // This counts rows whose Id equals the given id, so the result is 0 or 1.
             var queryOver = Session.QueryOver<ContractCancelVO>()
                 .Where(o => o.Id == contractCancelId)
-                .Select(Projections.Count("ContractCancel.Id"));
+                .Select(Projections.Count("Id"));
 
 
             return queryOver.ReadOnly().SingleOrDefault<int>();
