@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Data.VO.Maintenance;
 using NHibernate.Criterion;
+using NHibernate.Transform;
 
 namespace Data.DAO.Maintenance
 {
@@ -33,7 +34,7 @@ namespace Data.DAO.Maintenance
             // A null search text becomes empty, so the Anywhere match returns every record instead
             // of failing.
             if (code == null) code = "";
-            return Session.QueryOver<MaintenanceContractPropertyVO>().Where(o => o.LocalName.IsLike(code, MatchMode.Anywhere) || o.EnglishName.IsLike(code, MatchMode.Anywhere) || o.Code.IsLike(code, MatchMode.Anywhere)).Fetch(o => o.Branch).Eager.Fetch(o => o.PropertyUsers).Eager.List<MaintenanceContractPropertyVO>();
+            return Session.QueryOver<MaintenanceContractPropertyVO>().Where(o => o.LocalName.IsLike(code, MatchMode.Anywhere) || o.EnglishName.IsLike(code, MatchMode.Anywhere) || o.Code.IsLike(code, MatchMode.Anywhere)).Fetch(o => o.Branch).Eager.Fetch(o => o.PropertyUsers).Eager.TransformUsing(Transformers.DistinctRootEntity).List<MaintenanceContractPropertyVO>();
         }
         public bool isNumberExist(MaintenanceContractPropertyVO maintenanceContractProperty)
         {
