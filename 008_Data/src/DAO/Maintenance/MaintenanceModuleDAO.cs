@@ -14,6 +14,9 @@ namespace Data.DAO.Maintenance
     {
         public IList<MaintenanceModuleVO> GetBy(string text, MaintenanceModuleVO.ModuleTypes moduleType, AccountVO.NodeTypes? nodeType = null)
         {
+            // Without a node type every node type is listed, as the module index and the job
+            // item lists need; Main then only fills the parameter.
+            bool allNodeTypes = !nodeType.HasValue;
             if (!nodeType.HasValue)
                 nodeType = AccountVO.NodeTypes.Main;
 
@@ -24,6 +27,7 @@ namespace Data.DAO.Maintenance
             left  join module.Parent as parent
             WHERE
             module.ModuleType =: moduleType
+            AND (module.NodeType = :nodeType OR 1= :AllNodeTypes)
             AND
             (
                 module.LocalName Like : code
@@ -34,6 +38,8 @@ namespace Data.DAO.Maintenance
             ")
              .SetParameter("code", "%" + text + "%")
              .SetParameter("moduleType", moduleType)
+             .SetParameter("nodeType", nodeType.Value)
+             .SetParameter("AllNodeTypes", allNodeTypes ? 1 : 0)
              .SetCacheable(true)
             .List();
 
