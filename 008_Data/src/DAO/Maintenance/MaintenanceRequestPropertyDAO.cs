@@ -1,5 +1,6 @@
 using Data.VO.Maintenance;
 using NHibernate.Criterion;
+using NHibernate.Transform;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -64,6 +65,7 @@ namespace Data.DAO.Maintenance
                 )
                 .Fetch(o => o.Branch).Eager
                 .Fetch(o => o.PropertyUsers).Eager
+                .TransformUsing(Transformers.DistinctRootEntity)
                 .List();
         }
 
