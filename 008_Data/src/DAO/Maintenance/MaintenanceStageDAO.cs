@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using NHibernate.Criterion;
 using NHibernate.SqlCommand;
+using NHibernate.Transform;
 using System.Data;
 using Data.VO.Maintenance;
 
@@ -45,6 +46,7 @@ namespace Data.DAO.Maintenance
                     || o.Code.IsLike(code, MatchMode.Anywhere))
                 .Fetch(o => o.PropertyUsers).Eager
                 
+                .TransformUsing(Transformers.DistinctRootEntity)
                 .List();
         }
 
