@@ -39,8 +39,8 @@ namespace Data.DAO.RealEstate
                 .UniqueResult<RealEstateTemplateVO>();
             if (tem == null)
                 return "1";
-            // The increment is applied to the loaded entity's Number property.
-            return (++tem.Number).ToString();
+            // The new code is the loaded entity's Number plus one.
+            return (tem.Number + 1).ToString();
         }
         //-------------------------------------------------
         public RealEstateTemplateVO GetById(Guid id)
@@ -72,7 +72,7 @@ namespace Data.DAO.RealEstate
             {
                 return 1;
             }
-            return ++tem.Number;
+            return tem.Number + 1;
         }
         //--------------------------------------------------
         public IList<RealEstateTemplateVO> GetBy(string code, RealEstateTemplateVO.Kinds kind)
