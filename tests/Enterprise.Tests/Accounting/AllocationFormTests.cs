@@ -121,5 +121,39 @@ namespace Enterprise.Tests.Accounting
                 Assert.Equal(1000m, new AccountAllocationFDM().GetAccountBalance(shared).LocalBalanceDebit);
             });
         }
+
+        [Fact]
+        public void EqualSharesCountEveryAccountOfTheAllocator()
+        {
+            AccountVO root = Root();
+            AccountVO hallA = NewAccount(root, "Hall A"), hallB = NewAccount(root, "Hall B"), hallC = NewAccount(root, "Hall C");
+            AccountVO shared = NewAccount(root, "Shared Hall");
+            // The third hall has no percentage, so its row comes with no amount.
+            shared.IsAccountAllocation = true;
+            shared.AccountSubAllocations.Add(new AccountSubVO { Account = hallA, Percentage = 50 });
+            shared.AccountSubAllocations.Add(new AccountSubVO { Account = hallB, Percentage = 50 });
+            shared.AccountSubAllocations.Add(new AccountSubVO { Account = hallC, Percentage = 0 });
+            new AccountFDM().Persist(shared);
+            new VoucherFDM().Persist(NewReceipt(new VoucherItemVO { Account = shared, InputDebit = 900 }, NewAccount(root, "Hall Payer")));
+
+            List<AccountAllocationItemVO> rows = null;
+            var driver = new FormDriver().On("frmServerSelect", select =>
+            {
+                Field<GridView>(select, "gvSelect").FocusedRowHandle = Rows<AccountVO>(select, "gvSelect").FindIndex(o => o.Id == shared.Id);
+                select.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(select, null);
+            }).On("frmAccountAllocationItem", item =>
+            {
+                try
+                {
+                    typeof(WinButtonEdit).GetMethod("OnSelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<WinButtonEdit>(item, "stbAccountAllocation"), new object[] { EventArgs.Empty });
+                    Field<WinComboBox>(item, "cbKind").SelectedValue = AccountAllocationVO.Kinds.ByCount;
+                    rows = Rows<AccountAllocationItemVO>(item, "gvAccountAllocation").Where(o => o.Account != null && !o.IsAccountAllocator).ToList();
+                }
+                finally { item.Close(); }
+            });
+            RunFromMenu<frmAccountAllocationIndex>("frmAccountAllocationIndex", driver, index => FormDriver.Click(index, "tsAccountAllocation", "btnAdd"));
+            // Equal shares: the balance of 900 over all three halls, the one without an amount too.
+            Assert.Equal(new[] { 300m, 300m, 300m }, rows.Select(o => o.Debit));
+        }
     }
 }
