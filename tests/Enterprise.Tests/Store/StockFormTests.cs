@@ -314,6 +314,43 @@ namespace Enterprise.Tests.Store
         }
 
         [Fact]
+        public void StoreKeepsItsParentWhenTheParentPickerIsCancelled()
+        {
+            var driver = new FormDriver();
+            var work = new Queue<Action<Form>>();
+            driver.On("frmStoreItem", f => work.Dequeue()(f));
+            foreach (var (local, english, type) in new[] { ("المخازن", "Depots", StoreVO.NodeTypes.Group), ("الساحة", "Yard", StoreVO.NodeTypes.Sub) })
+                work.Enqueue(f =>
+                {
+                    FormDriver.Find<TextBox>(f, "tbLocalName").Text = local;
+                    FormDriver.Find<TextBox>(f, "tbEnglishName").Text = english;
+                    FormDriver.Find<ComboBox>(f, "cbType").SelectedValue = type;
+                    Click(f, "tsStore", "btnSave");
+                    f.Close();
+                });
+            // The parent's "..." opens the store group list, closed here without a pick.
+            work.Enqueue(f =>
+            {
+                f.GetType().GetMethod("stbParent_SelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                Click(f, "tsStore", "btnSave");
+                f.Close();
+            });
+            var closed = Run<frmStoreIndex>(driver, "frmStoreIndex", index =>
+            {
+                var grid = Field<GridView>(index, "gvIndex");
+                Click(index, "tsIndex", "btnAdd");
+                Assert.True(StoreSteps.Focus(grid, o => ((StoreVO)o).LocalName == "المخازن"), "the group is not listed");
+                Click(index, "tsIndex", "btnAdd");
+                Assert.True(StoreSteps.Focus(grid, o => ((StoreVO)o).LocalName == "الساحة"), "the store is not listed");
+                Click(index, "tsIndex", "btnEdit");
+            });
+            Assert.Empty(work);
+            RepositoryBase.SessionClear();
+            StoreVO yard = new StoreDAO().GetStoreBy("", StoreVO.Kinds.Store, StoreVO.NodeTypes.Sub).Single(o => o.LocalName == "الساحة");
+            Assert.Equal("Depots", yard.Parent?.EnglishName);
+        }
+
+        [Fact]
         public void TransferMovesTheQuantityBetweenTheTwoStores()
         {
             ItemVO box = stockItem("BOX");
