@@ -377,7 +377,8 @@ namespace Enterprise.Tests.AppMain
             var driver = new FormDriver().KeepOpen("frmUsersIndex").On("frmServerSelect", select =>
             {
                 var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(select, "gvSelect");
-                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(i => ((AppBaseEntity)grid.GetRow(i)).Name == "Period Profit");
+                // The cash sale account, or the manager a as a follow-up user.
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(i => grid.GetRow(i) is UserVO u ? u.UserName == "a" : ((AppBaseEntity)grid.GetRow(i)).Name == "Period Profit");
                 Field<Button>(select, "btnAdd").PerformClick();
             }).On("frmUserItem", item =>
             {
@@ -391,6 +392,7 @@ namespace Enterprise.Tests.AppMain
                 else
                 {
                     typeof(WinButtonEdit).GetMethod("OnSelectClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(Field<WinButtonEdit>(item, "stbCashSale"), new object[] { EventArgs.Empty });
+                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(Field<Control>(item, "btnAddFollowupUser"), new object[] { EventArgs.Empty });
                 }
                 FormDriver.Click(item, "tsUserItem", "btnSave");
             });
@@ -411,6 +413,8 @@ namespace Enterprise.Tests.AppMain
             global::Data.DAO.UserDAO.Evict(saved);
             saved = new global::FDM.UserFDM().GetUserById(saved.Id);
             Assert.True(saved.CashSale?.Name == "Period Profit", string.Join(" | ", driver.Closed));
+            // The follow-up user added on the edited user is kept as its own.
+            Assert.Equal(new[] { "a" }, saved.FollowupUsers.Select(f => f.SeenUser.UserName));
             Assert.Equal(users.Count, users.Select(u => u.Number).Distinct().Count());
         }
 
