@@ -155,5 +155,30 @@ namespace Enterprise.Tests.Accounting
             // Equal shares: the balance of 900 over all three halls, the one without an amount too.
             Assert.Equal(new[] { 300m, 300m, 300m }, rows.Select(o => o.Debit));
         }
+
+        [Fact]
+        public void GapLeftByEqualSharesGoesToAnAccountWhenTheAllocatorRowComesFirst()
+        {
+            AccountVO root = Root();
+            AccountVO pool = NewAccount(root, "Cleaning Pool");
+            AccountVO[] shops = { NewAccount(root, "Cleaning A"), NewAccount(root, "Cleaning B"), NewAccount(root, "Cleaning C") };
+            if (new VoucherPropertiesDAO().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher) == null)
+                new VoucherPropertiesFDM().CreateDefualtVouchers();
+            // An allocator without preset shares is listed first, its accounts typed below it:
+            // 1,000 by count gives 333.33 each and leaves a gap of 0.01.
+            AccountAllocationVO allocation = new AccountAllocationFDM().getNewAccountAllocation();
+            allocation.LocalName = allocation.EnglishName = "Cleaning split";
+            allocation.AllocationDate = new DateTime(2022, 12, 31);
+            allocation.AccountAllocator = pool;
+            allocation.Kind = AccountAllocationVO.Kinds.ByCount;
+            allocation.AccountAllocationItems.Add(new AccountAllocationItemVO { Account = pool, Credit = 1000, IsAccountAllocator = true });
+            foreach (AccountVO shop in shops)
+                allocation.AccountAllocationItems.Add(new AccountAllocationItemVO { Account = shop, Debit = 333.33m });
+            new AccountAllocationFDM().Persist(allocation);
+
+            AccountAllocationVO saved = new AccountAllocationFDM().GetByAccountAllocationId(allocation.Id);
+            Assert.Equal(1000m, saved.AllocationAmount);
+            Assert.Equal(new[] { 0m, 333.34m, 333.33m, 333.33m }, saved.AccountAllocationItems.OrderBy(o => o.ItemSequence).Select(o => o.Debit));
+        }
     }
 }
