@@ -10,8 +10,8 @@ using Xunit;
 namespace Enterprise.Tests.Data
 {
     /// <summary>
-    /// An inactive 2023 element (basic 2000), the active 2024 element (basic 3000, housing 500,
-    /// loan 200) and salary run R1 for March 2024.
+    /// An employee of Sales, an inactive 2023 element (basic 2000), the active 2024 element (basic
+    /// 3000, housing 500, loan 200) and salary run R1 for March 2024.
     /// </summary>
     public class SalaryDAOFixture : TestDatabase
     {
@@ -24,7 +24,7 @@ namespace Enterprise.Tests.Data
         public SalaryDAOFixture()
         {
             var dao = new SalaryElementDAO();
-            _employee = new EmployeeVO { Number = 1, Code = "1", LocalName = "Salary", EnglishName = "Salary", JoiningDate = new DateTime(2020, 1, 1), DateOfBirth = new DateTime(1990, 1, 1) };
+            _employee = new EmployeeVO { Number = 1, Code = "1", LocalName = "Salary", EnglishName = "Salary", JoiningDate = new DateTime(2020, 1, 1), DateOfBirth = new DateTime(1990, 1, 1), Department = Element("Sales", HRDictionaryVO.EntityKinds.Department, HRDictionaryVO.SalaryElementKinds.None) };
             dao.Persist(_employee);
             var basic = Element("Basic", HRDictionaryVO.EntityKinds.Allowance, HRDictionaryVO.SalaryElementKinds.BasicSaraly);
             var housing = Element("Housing", HRDictionaryVO.EntityKinds.Allowance, HRDictionaryVO.SalaryElementKinds.None);
@@ -101,6 +101,9 @@ namespace Enterprise.Tests.Data
             Assert.False(dao.HasSalaryCalculated(_employee.Id, run.Id, month));
             var found = dao.GetBySearch(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), 0, 0, null, _employee, "", new List<Guid>(), "", new List<Guid>());
             Assert.Equal(3000m, ((object[])Assert.Single(found.Cast<object>()))[7]);
+            // Runs of any of the departments picked, not only the first one.
+            var departmentIds = new List<Guid> { Guid.NewGuid(), _employee.Department.Id };
+            Assert.Single(dao.GetBySearch(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), 0, 0, null, null, "", new List<Guid>(), "", departmentIds).Cast<object>());
             Assert.Single((IList)dao.GetSalaryMonthlyReport(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), 0, 0, null, _employee, "", new List<Guid>(), "", new List<Guid>())[0]);
         }
     }

@@ -74,6 +74,8 @@ namespace Enterprise.Tests.Data
             var dao = new VacationOrderDAO();
             Assert.True(dao.AnyIntersection(new VacationOrderVO { Employee = _employee, FromDate = new DateTime(2024, 7, 4), ToDate = new DateTime(2024, 7, 10) }));
             Assert.False(dao.AnyIntersection(new VacationOrderVO { Employee = _employee, FromDate = new DateTime(2024, 7, 10), ToDate = new DateTime(2024, 7, 20) }));
+            // Inside the 1-5 July order, neither of its ends in the new range.
+            Assert.True(dao.AnyIntersection(new VacationOrderVO { Employee = _employee, FromDate = new DateTime(2024, 7, 2), ToDate = new DateTime(2024, 7, 3) }));
             Assert.Equal(new DateTime(2024, 9, 2), dao.GetLastVacationOrderToDate(_employee.Id));
         }
     }
