@@ -432,21 +432,36 @@ namespace Enterprise.Tests.Settings
 
         /// <summary>
         /// Loyalty points of 1 for every 10 saved on the Invoices page: a posted sale of 20 pens at
-        /// 5 to a customer earns 10 points.
+        /// 5 to a customer earns 10 points; to a customer of the Gold classification, whose row on
+        /// that page gives 1 more for each 5 points, 12.
         /// </summary>
         [Fact]
         public void LoyaltyPointsSavedOnTheInvoicesPageAreEarnedByASale()
         {
+            var gold = new global::Data.VO.Commons.ClassificationVO { Code = "GOLD", LocalName = "ذهبي", EnglishName = "Gold", ClassificationType = global::Data.VO.Commons.ClassificationVO.ClassificationTypes.Customer, NodeType = AccountVO.NodeTypes.Sub };
+            new global::Data.DAO.Store.StoreDAO().Persist(gold);
             SaveInvoiceSettings(InvoiceSettingsVO.InventorySystems.Periodc, page =>
             {
                 Field<CheckBox>(page, "cbIsLoyaltyPointsEnabled").Checked = true;
                 Field<TextBox>(page, "tbEarnPoint").Text = "1";
                 Field<TextBox>(page, "tbForAmount").Text = "10";
+                var rates = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gvLoyaltyPointSettings");
+                int row = Enumerable.Range(0, rates.RowCount).Single(i => ((LoyaltyPointSettingVO)rates.GetRow(i)).Classification.Id == gold.Id);
+                rates.SetRowCellValue(row, rates.Columns["EarnPoint"], 1m);
+                rates.SetRowCellValue(row, rates.Columns["ForEachPoint"], 5m);
             });
             var property = Shop(new InvoicePropertiesVO { Code = "SL", LocalName = "مبيعات", EnglishName = "Loyal sales", InvoiceKind = InvoiceVO.Kinds.Sale, IsPost = true, IsLoyaltyPointsEnabled = true });
             var customer = new CustomerSupplierVO { Code = "C9", LocalName = "Loyal", EnglishName = "Loyal", Kind = CustomerSupplierVO.Kinds.Customer };
             new global::Data.DAO.Store.StoreDAO().Persist(customer);
+            Assert.Equal(10, Sale(property, customer).LoyaltyPoint.PointsIn);
+            customer = new CustomerSupplierVO { Code = "C10", LocalName = "Golden", EnglishName = "Golden", Kind = CustomerSupplierVO.Kinds.Customer, Classification = gold };
+            new global::Data.DAO.Store.StoreDAO().Persist(customer);
+            Assert.Equal(12, Sale(property, customer).LoyaltyPoint.PointsIn);
+        }
 
+        /// <summary>A posted cash sale of 20 pens at 5, untaxed, to the customer; its points read back.</summary>
+        static InvoiceVO Sale(InvoicePropertiesVO property, CustomerSupplierVO customer)
+        {
             var fdm = new FDM.Store.InvoiceFDM();
             InvoiceVO invoice = fdm.GetNewInvoice(property);
             invoice.CustomerSupplier = customer;
@@ -464,7 +479,7 @@ namespace Enterprise.Tests.Settings
             var closed = FormDriver.CloseDialogsDuring(() => fdm.Persist(invoice));
 
             Assert.True(invoice.LoyaltyPoint != null, string.Join(" | ", closed));
-            Assert.Equal(10, invoice.LoyaltyPoint.PointsIn);
+            return invoice;
         }
 
         [Fact]
