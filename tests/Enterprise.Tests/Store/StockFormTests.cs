@@ -394,6 +394,41 @@ namespace Enterprise.Tests.Store
             Assert.Equal(4m, balance(box, _shop));
         }
     
+        /// <summary>
+        /// A transfer line drawn from a request line of 10: saved with 3, then reloaded as the
+        /// transfer screen reloads it and saved with 4, the request line counts 4 delivered.
+        /// </summary>
+        [Fact]
+        public void TransferOfARequestLineEditedCountsItsNewQuantityDelivered()
+        {
+            ItemVO bolt = stockItem("BOLT");
+            purchase(bolt, 10);
+            var request = new OrderVO { Code = "RQ1", Number = 1, Kind = OrderVO.Kinds.Request, OrderType = OrderVO.OrderTypes.Request, Currency = _local, CurrencyEquivalent = 1 };
+            var wanted = new OrderItemVO { OrderParent = request, Item = bolt, Unit = _unit, MainUnit = _unit, Store = _shop, Quantity = 10, MainQuantity = 10, ItemPrice = 4 };
+            request.OrderItems.Add(wanted);
+            new StoreDAO().Persist(request);
+
+            var fdm = new StockTransferFDM();
+            StockTransferVO moved = fdm.GetNewStockTransfer(_main, null);
+            moved.StoreFrom = _main;
+            moved.StoreTo = _shop;
+            moved.TransferDate = new DateTime(2023, 1, 15);
+            var line = moved.TransferItems[0];
+            line.Item = bolt;
+            line.Unit = _unit;
+            line.StoreFrom = _main;
+            line.StoreTo = _shop;
+            line.Quantity = 3;
+            line.RequestItemSource = wanted;
+            fdm.Persist(moved);
+            Assert.Equal(3m, new OrderDAO().GetorderItem(wanted.Id).QuantityDelivered);
+
+            moved = fdm.GetById(moved.Id);
+            moved.TransferItems.Single().Quantity = 4;
+            fdm.Persist(moved);
+            Assert.Equal(4m, new OrderDAO().GetorderItem(wanted.Id).QuantityDelivered);
+        }
+
         [Fact]
         public void TransferOfATypeWithAVoucherPostsItsTotalToTheTypesAccounts()
         {
