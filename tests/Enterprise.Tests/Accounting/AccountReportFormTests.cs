@@ -221,6 +221,11 @@ namespace Enterprise.Tests.Accounting
                 Assert.Equal(new[] { 300m, 300m }, Rows<TeacherVO>(report, "gvTeacher").Select(o => o.Balance));
                 Assert.Equal(MovementTypes.Teacher_Start_First_Time_Debit, Rows<TeacherVO>(report, "gvTeacher")[1].MovementType);
                 Assert.Equal("Debit = 300.00   Credit = 0.00   Balance = 300.00", Field<LabelControl>(report, "lblTotal").Text);
+                // The account and the customer together: the customer's line is on another account.
+                Field<LookUpEdit>(report, "lkpCustomerSupplier").EditValue = _customer.Id;
+                FormDriver.Click(report, "tsTeacher", "btnRefresh");
+                WaitFor(() => !Field<LabelControl>(report, "lblTotal").Text.StartsWith("Debit = 300.00"));
+                Assert.Equal("Debit = 0.00   Credit = 0.00   Balance = 0.00", Field<LabelControl>(report, "lblTotal").Text);
             });
         }
 
