@@ -319,7 +319,7 @@ namespace FDM
         }
 
         /// <summary>
-        /// OwnRecordDefault reads the modules with the DAO's own default node type.
+        /// OwnRecordDefault reads the modules of every node type, as the DAO does without one.
         /// </summary>
         public IList<MaintenanceModuleVO> GetMaintenanceModule(string text, MaintenanceModuleVO.ModuleTypes moduleType, FDM.Maintenance.TreeListKindOptions option)
         {
