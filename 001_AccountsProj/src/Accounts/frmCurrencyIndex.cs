@@ -70,7 +70,8 @@ namespace AccountsProj.Accounts
                 case "btnDelete":
                     if (gvCurrency.RowCount == 0)
                     {
-                        throw new Exception("There is no data in the grid");
+                        AppHelper.ShowException(this, new Exception("There is no data in the grid"));
+                        break;
                     }
                     // Deletion works on a fresh copy fetched by Id, not the grid row, and silently
                     // stops when that Id no longer loads.
