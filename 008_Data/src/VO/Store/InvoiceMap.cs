@@ -81,7 +81,7 @@ namespace Data.VO.Store
             References(x => x.CustomerSupplier, "CustomerSupplier").Cascade.None();
             References(x => x.CostCenter, "CostCenter").Cascade.None();
             References(x => x.Voucher, "Voucher").Cascade.Merge();
-            References(x => x.LoyaltyPoint, "LoyaltyPoint").Cascade.None();
+            References(x => x.LoyaltyPoint, "LoyaltyPoint").Cascade.Merge();
             References(x => x.Invoice, "Invoice").Cascade.None();
             References(x => x.ShippingAddress, "ShippingAddress").Cascade.None();
             References(x => x.CashUp, "CashUp").Cascade.None();
