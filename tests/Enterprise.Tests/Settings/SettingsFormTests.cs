@@ -479,6 +479,7 @@ namespace Enterprise.Tests.Settings
             var closed = FormDriver.CloseDialogsDuring(() => fdm.Persist(invoice));
 
             Assert.True(invoice.LoyaltyPoint != null, string.Join(" | ", closed));
+            Assert.NotEqual(Guid.Empty, invoice.Id);
             return invoice;
         }
 
