@@ -255,16 +255,25 @@ namespace AppServer.AppCode
                 }
             };
 
-            var handlers = specialOfferHandlers.GetOrCreateValue(gridViewInvoice);
+            ReplaceSpecialOfferHandlers(gridViewInvoice, itemcurrent.Id, rowFilter, rowStyle);
+        }
+
+        /// <summary>
+        /// Hooks the special offer's row filter and style to the grid, in place of the pair an
+        /// earlier call hooked for the same item, so the handlers do not pile up.
+        /// </summary>
+        internal static void ReplaceSpecialOfferHandlers(GridView view, object itemId, RowFilterEventHandler rowFilter, RowStyleEventHandler rowStyle)
+        {
+            var handlers = specialOfferHandlers.GetOrCreateValue(view);
             Tuple<RowFilterEventHandler, RowStyleEventHandler> previous;
-            if (handlers.TryGetValue(itemcurrent.Id, out previous))
+            if (handlers.TryGetValue(itemId, out previous))
             {
-                gridViewInvoice.CustomRowFilter -= previous.Item1;
-                gridViewInvoice.RowStyle -= previous.Item2;
+                view.CustomRowFilter -= previous.Item1;
+                view.RowStyle -= previous.Item2;
             }
-            handlers[itemcurrent.Id] = Tuple.Create(rowFilter, rowStyle);
-            gridViewInvoice.CustomRowFilter += rowFilter;
-            gridViewInvoice.RowStyle += rowStyle;
+            handlers[itemId] = Tuple.Create(rowFilter, rowStyle);
+            view.CustomRowFilter += rowFilter;
+            view.RowStyle += rowStyle;
         }
 
         public static bool checkItemBalance(InvoiceItemVO invoiceItem)

@@ -36,7 +36,6 @@ namespace AppServer.AppCode
         /// Shared by all calls for main-unit lookups.
         /// </summary>
         static ItemUnitDAO daoItemUnit = new ItemUnitDAO();
-        static System.Runtime.CompilerServices.ConditionalWeakTable<GridView, Dictionary<object, Tuple<RowFilterEventHandler, RowStyleEventHandler>>> specialOfferHandlers = new System.Runtime.CompilerServices.ConditionalWeakTable<GridView, Dictionary<object, Tuple<RowFilterEventHandler, RowStyleEventHandler>>>();
 
         #region Method
 
@@ -600,16 +599,7 @@ namespace AppServer.AppCode
                 }
 
             };
-            var handlers = specialOfferHandlers.GetOrCreateValue(gvOrder);
-            Tuple<RowFilterEventHandler, RowStyleEventHandler> previous;
-            if (handlers.TryGetValue(itemcurrent.Id, out previous))
-            {
-                gvOrder.CustomRowFilter -= previous.Item1;
-                gvOrder.RowStyle -= previous.Item2;
-            }
-            handlers[itemcurrent.Id] = Tuple.Create(rowFilter, rowStyle);
-            gvOrder.CustomRowFilter += rowFilter;
-            gvOrder.RowStyle += rowStyle;
+            AppInvoiceHelper.ReplaceSpecialOfferHandlers(gvOrder, itemcurrent.Id, rowFilter, rowStyle);
         }
 
         private static void AddSpecialItemDiscount(ItemVO itemcurrent, ref GridView gvOrder, decimal itemcurrentQuantity, ref int RowHandle)
