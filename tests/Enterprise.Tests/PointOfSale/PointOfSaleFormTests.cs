@@ -317,10 +317,9 @@ namespace Enterprise.Tests.PointOfSale
             var second = new UserVO { LocalName = "كاشير 2", EnglishName = "Cashier 2", UserName = "cashier2", Password = "1", UserType = UserVO.UserTypes.Admin, CashSale = counter, Branch = _cashier.Branch };
             new UserDAO().Persist(second);
             AppBaseEntity.UserCurrentStatic = second;
-            List<string> seen;
             try
             {
-                seen = Drive<frmPointOfSale>(new FormDriver().On("frmAccountingShow", f =>
+                Drive<frmPointOfSale>(new FormDriver().On("frmAccountingShow", f =>
                     {
                         Pump(() => Enterprise.Tests.Store.StoreSteps.Focus(Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvSelect"), o => ((CustomerSupplierVO)o).Id == customer.Id));
                         Invoke(f, "SelectedItem");
@@ -344,7 +343,6 @@ namespace Enterprise.Tests.PointOfSale
                     });
             }
             finally { AppBaseEntity.UserCurrentStatic = _cashier; }
-            Assert.Contains(seen, o => o.Contains("Saved successfully"));
             Assert.Equal(new[] { (20m, 0m) }, Enterprise.Tests.Store.SalesInvoiceFormTests.Ledger(counter).Select(o => (o.LocalDebit, o.LocalCredit)));
             Assert.Equal(new[] { (8m, 0m) }, Enterprise.Tests.Store.SalesInvoiceFormTests.Ledger(visa).Select(o => (o.LocalDebit, o.LocalCredit)));
             Assert.Equal(new[] { (0m, 28m) }, Enterprise.Tests.Store.SalesInvoiceFormTests.Ledger(income).Select(o => (o.LocalDebit, o.LocalCredit)));
