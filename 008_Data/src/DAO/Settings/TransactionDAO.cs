@@ -38,7 +38,7 @@ namespace Data.DAO.Settings
 			WHERE
 			vou.IsDeleted =1
             AND (vou.VoucherDate BETWEEN :fromDate AND :toDate)
-            AND vou.Currency.Id =: currencyId
+            AND (vou.Currency.Id =: currencyId OR 1= :AllCurrency)
             AND (vou.Code BETWEEN :fromCode AND :toCode)
             AND (vou.UserEdited.Id IN (:userIds) OR 1= :AlluserIds)
             AND ( vou.VoucherKind =: voucherKind OR 1=:AllvoucherKind )
@@ -53,6 +53,7 @@ namespace Data.DAO.Settings
 			OR vou.Code Like : code
             OR  vou.Note LIKE :note
             )
+            AND ( vou.Note LIKE :note OR 1= :AllNote)
 
 			")
             .SetParameter("fromDate", fromDate)
@@ -61,10 +62,12 @@ namespace Data.DAO.Settings
             .SetParameter("AllvoucherKind", voucherKind != null ? 0 : 1)
             .SetParameter("fromCode", fromCode)
             .SetParameter("toCode", toCode)
-            .SetParameter("note", "%" + note + "%");
-            // A null currency is bound as Guid.Empty, so the currency filter is always applied and
-            // never skipped.
+            .SetParameter("note", "%" + note + "%")
+            .SetParameter("AllNote", string.IsNullOrEmpty(note) ? 1 : 0);
+            // A null currency is bound as Guid.Empty, and AllCurrency then skips the currency
+            // filter.
             temp.SetParameter("currencyId", currency ?? Guid.Empty);
+            temp.SetParameter("AllCurrency", currency != null ? 0 : 1);
             // The code pattern "%%" matches every non-null value. The OR group can still drop rows
             // whose SpecialNumber, Number, Code and Note are all null.
             temp.SetParameter("code", "%%");
@@ -89,7 +92,7 @@ namespace Data.DAO.Settings
 			WHERE
 			invoice.IsDeleted =1
             AND (invoice.InvoiceDate BETWEEN :fromDate AND :toDate)
-            AND invoice.Currency.Id =: currencyId
+            AND (invoice.Currency.Id =: currencyId OR 1= :AllCurrency)
             AND ( invoice.UserEdited.Id IN (:userIds) OR 1= :AlluserIds)
             AND (  invoice.Kind = :kind OR 1= :AllKind)
             AND (  invoice.Branch.Id = :branch OR 1= :AllBranch)
@@ -101,15 +104,18 @@ namespace Data.DAO.Settings
 			OR invoice.Code Like : code
             OR  invoice.Note LIKE :note
             )
+            AND ( invoice.Note LIKE :note OR 1= :AllNote)
 
 			")
             .SetParameter("fromDate", fromDate)
             .SetParameter("toDate", toDate)
             .SetParameter("currencyId", currency ?? Guid.Empty)
+            .SetParameter("AllCurrency", currency != null ? 0 : 1)
             .SetParameter("code", "%%")
             .SetParameterList("userIds", userIds.Count == 0 ? new List<Guid>() { Guid.Empty } : userIds)
             .SetParameter("AlluserIds", userIds.Count != 0 ? 0 : 1)
             .SetParameter("note", "%" + note + "%")
+            .SetParameter("AllNote", string.IsNullOrEmpty(note) ? 1 : 0)
             .SetParameter("kind", invoiceKind)
             .SetParameter("AllKind", invoiceKind != null ? 0 : 1)
             .SetParameter("branch", branch != null? branch.Id : Guid.Empty)
@@ -129,20 +135,22 @@ namespace Data.DAO.Settings
 			WHERE
 			ord.IsDeleted = 1
             AND (ord.OrderDate BETWEEN :fromDate AND :toDate)
-            AND ord.Currency.Id =: currencyId
+            AND (ord.Currency.Id =: currencyId OR 1= :AllCurrency)
             AND ( ord.UserEdited.Id IN (:userIds) OR 1= :AlluserIds)
 
             AND (  ord.Branch.Id = :branch OR 1= :AllBranch)
 
-			AND ord.Note LIKE :note
+			AND (ord.Note LIKE :note OR 1= :AllNote)
 
 			")
              .SetParameter("fromDate", fromDate)
              .SetParameter("toDate", toDate)
              .SetParameter("currencyId", currency ?? Guid.Empty)
+             .SetParameter("AllCurrency", currency != null ? 0 : 1)
              .SetParameterList("userIds", userIds.Count == 0 ? new List<Guid>() { Guid.Empty } : userIds)
              .SetParameter("AlluserIds", userIds.Count != 0 ? 0 : 1)
              .SetParameter("note", "%" + note + "%")
+             .SetParameter("AllNote", string.IsNullOrEmpty(note) ? 1 : 0)
             .SetParameter("branch", branch != null ? branch.Id : Guid.Empty)
             .SetParameter("AllBranch", (branch != null) ? 0 : 1); ;
 
