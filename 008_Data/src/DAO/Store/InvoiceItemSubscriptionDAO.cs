@@ -118,13 +118,13 @@ namespace Data.DAO.Store
             foreach (object[] dataItem in result)
             {
                 InvoiceItemMovementVO itemMovement = new InvoiceItemMovementVO();
-                // Indexes 0 to 4 come from the left-joined item movement and are cast directly, so
-                // a subscription line without a movement row throws here.
-                itemMovement.MainQuantityIn = (decimal)dataItem[0];
-                itemMovement.SecondaryQuantityIn = (decimal)dataItem[1];
-                itemMovement.MainQuantityOut = (decimal)dataItem[2];
-                itemMovement.SecondaryQuantityOut = (decimal)dataItem[3];
-                itemMovement.MovementDate = (DateTime)dataItem[4];
+                // Indexes 0 to 4 come from the left-joined item movement and are read through
+                // Convert, so a subscription line without a movement row reads as zero quantities.
+                itemMovement.MainQuantityIn = Convert.ToDecimal(dataItem[0]);
+                itemMovement.SecondaryQuantityIn = Convert.ToDecimal(dataItem[1]);
+                itemMovement.MainQuantityOut = Convert.ToDecimal(dataItem[2]);
+                itemMovement.SecondaryQuantityOut = Convert.ToDecimal(dataItem[3]);
+                itemMovement.MovementDate = Convert.ToDateTime(dataItem[4]);
                 itemMovement.Item = new ItemVO();
                 // Item, unit and store names use ToString without a null check, so a null in
                 // indexes 5 to 7 or 10 to 13 throws; item group names use ?. and may stay null.
