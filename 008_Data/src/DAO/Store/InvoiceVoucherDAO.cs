@@ -256,7 +256,7 @@ namespace Data.DAO.Store
             AND " + searchInDateParam + @"
             AND ( invoice.PaymentStatus= :PaymentStatus OR  1= :AllPaymentStatus )
             AND (  invoice.Branch.Id = :branch OR 1= :AllBranch)
-            AND invoice.Currency.Id =: currencyId
+            AND (invoice.Currency.Id =: currencyId OR 1= :AllCurrency)
             AND (  invoice.CostCenter.Id = :costCenter OR 1= :AllcostCenter)
             AND (invoice.ClientName LIKE :clientName OR invoice.ClientName is NULL)
             AND (invoice.BookNumber LIKE :bookNumber OR invoice.BookNumber IS NULL)
@@ -270,6 +270,7 @@ namespace Data.DAO.Store
                     .SetParameter("branch", branch != null ? branch.Id : Guid.Empty)
                     .SetParameter("AllBranch", branch != null ? 0 : 1)
                     .SetParameter("currencyId", currency.HasValue? currency: Guid.Empty)
+                    .SetParameter("AllCurrency", currency.HasValue ? 0 : 1)
                     .SetParameter("costCenter", costCenter != null ? costCenter.Id : Guid.Empty)
                     .SetParameter("AllcostCenter", costCenter != null ? 0 : 1)
                     .SetParameter("clientName", "%" + clientName + "%")
@@ -357,7 +358,7 @@ namespace Data.DAO.Store
             AND ( invoice.InvoiceDate BETWEEN: fromDate AND: toDate )
             AND ( invoice.PaymentStatus= :PaymentStatus OR  1= :AllPaymentStatus )
             AND (  invoice.Branch.Id = :branch OR 1= :AllBranch)
-            AND invoice.Currency.Id =: currencyId
+            AND (invoice.Currency.Id =: currencyId OR 1= :AllCurrency)
             AND (  invoice.CostCenter.Id = :costCenter OR 1= :AllcostCenter)
             AND (invoice.ClientName LIKE :clientName OR invoice.ClientName is NULL)
             AND (invoice.BookNumber LIKE :bookNumber OR invoice.BookNumber IS NULL)
@@ -371,6 +372,7 @@ namespace Data.DAO.Store
                           .SetParameter("branch", branch != null ? branch.Id : Guid.Empty)
                           .SetParameter("AllBranch", branch != null ? 0 : 1)
                           .SetParameter("currencyId", currency.HasValue ? currency : Guid.Empty)
+                          .SetParameter("AllCurrency", currency.HasValue ? 0 : 1)
                           .SetParameter("costCenter", costCenter != null ? costCenter.Id : Guid.Empty)
                           .SetParameter("AllcostCenter", costCenter != null ? 0 : 1)
                           .SetParameter("clientName", "%" + clientName + "%")
@@ -411,6 +413,10 @@ namespace Data.DAO.Store
             {
                 
                     string searchInDateParam = getSearchInDateParam(dateSearch);
+                if (dateSearch == InvoiceVoucherVO.DateSearch.VoucherDate)
+                {
+                    searchInDateParam = "EXISTS (SELECT dateLink.Id FROM InvoiceVoucherVO as dateLink WHERE dateLink.Invoice.Id = invoice.Id AND (dateLink.Voucher.VoucherDate BETWEEN :fromDate AND :toDate))";
+                }
                 string paymentStatusParam = "";
 
                 if(secondPaymentStatus.HasValue && secondPaymentStatus.Value== InvoiceVO.PaymentStatusReport.UnpaidPartially)
@@ -439,7 +445,7 @@ namespace Data.DAO.Store
             WHERE
             ( invoice.Kind= :kind OR  1= :AllKind )
 
-    `       AND invoice.Type <>:Cash
+            AND invoice.Type <>:Cash
             AND invoice.Type <>:WithOutVoucher
             AND invoice.Type <>:CreditCard
 
