@@ -250,6 +250,9 @@ namespace Enterprise.Tests.Store
                 f.Close();
             }), "frmItemClassification", index => Click(index, "tsItemAttributeIndex", "btnAdd"));
             Assert.Contains(closed, o => o.Contains("Saved successfully"));
+            // A new class offers the code after the last one, however often it is opened.
+            var classes = new ItemAttributeFDM();
+            Assert.Equal(classes.GetNewItemAttribute(ItemAttributeVO.Kinds.Class).Code, classes.GetNewItemAttribute(ItemAttributeVO.Kinds.Class).Code);
 
             string picked = null;
             var driver = new FormDriver().On("frmServerSelect", f =>

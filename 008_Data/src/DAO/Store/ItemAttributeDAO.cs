@@ -99,10 +99,7 @@ namespace Data.DAO.Store
 
 			if (att != null)
 			{
-				// This changes the loaded entity, which the session tracks, so a later flush could
-				// write the raised code back to the row.
-				att.Code += 1;
-				return att.Code;
+				return att.Code + 1;
 			}
 
 			return 1;
@@ -179,10 +176,6 @@ namespace Data.DAO.Store
 			.SetParameter("id", item.Id)
 			.List<ItemAttributeVO>();
 
-			// The shared session is disposed here, so this DAO cannot run further queries after
-			// this call.
-			Session.Dispose();
-
 			if (hasCode != null && hasCode.Count == 0)
 			{
 				return false;
@@ -244,8 +237,6 @@ namespace Data.DAO.Store
 			.SetParameter("kind", item.Kind)
 			.SetParameter("id", item.Id)
 			.List<ItemAttributeVO>();
-
-			Session.Dispose();
 
 			if (hasName != null && hasName.Count == 0)
 			{
