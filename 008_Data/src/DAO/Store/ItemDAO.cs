@@ -7,6 +7,7 @@ using Data.VO;
 using Data.VO.Store;
 using Data.DAO.Settings;
 using System.Windows;
+using NHibernate.Transform;
 
 namespace Data.DAO.Store
 {
@@ -300,6 +301,7 @@ namespace Data.DAO.Store
 			item.Code IN (:itemCodes)
 			")
             .SetParameterList("itemCodes", itemCodes)
+            .SetResultTransformer(Transformers.DistinctRootEntity)
             .List<ItemVO>();
         }
         
@@ -331,12 +333,10 @@ namespace Data.DAO.Store
         }
         
         /// <summary>
-        /// Returns the highest ItemSequence plus one; the Session is disposed first, before this
-        /// query runs.
+        /// Returns the highest ItemSequence plus one.
         /// </summary>
         public int GetLastItemSequence()
         {
-            Session.Dispose();
             return Session.CreateQuery(@"
 			Select ItemSequence FROM ItemVO as item
 
@@ -378,11 +378,11 @@ namespace Data.DAO.Store
             .SetParameter("code", "%" + code + "%")
             .SetParameter("groupId", groupId != Guid.Empty ? groupId : Guid.Empty)
             .SetParameter("AllGroup", groupId != Guid.Empty ? 0 : 1)
-            .SetMaxResults(150)
+            .SetResultTransformer(Transformers.DistinctRootEntity)
             .SetParameterList("codes", codes)
             .SetReadOnly(true)
             .SetCacheable(true)
-            .List<ItemVO>();
+            .List<ItemVO>().Take(150).ToList();
         }
 
         
@@ -615,6 +615,7 @@ namespace Data.DAO.Store
 
 			")
             .SetParameter("stockEffect", true)
+            .SetResultTransformer(Transformers.DistinctRootEntity)
             .List<ItemVO>();
 
                     
