@@ -18,9 +18,9 @@ namespace Data.DAO.Store
         /// <returns></returns>
         public IList GetItemPriceChangesByEffectDate(DateTime fromDate, DateTime toDate,ItemVO item)
         {
-            // The start date is moved to noon of its day, so price changes earlier that same day
-            // fall outside the range.
-            fromDate = new DateTime(fromDate.Year, fromDate.Month, fromDate.Day, 12, 0, 0);
+            // The start date is moved to the start of its day, so price changes earlier that same
+            // day fall inside the range.
+            fromDate = new DateTime(fromDate.Year, fromDate.Month, fromDate.Day, 0, 0, 0);
 
             // The item filter is added only when the item has a code, and Code is bound below
             // under the same condition; the two checks must stay in step or the query fails on an
@@ -87,7 +87,7 @@ namespace Data.DAO.Store
         }
 
         /// <summary>
-        /// At most one row is returned; the parameter is bound to the whole object passed in.
+        /// At most one row is returned; the parameter is bound to the code of the object passed in.
         /// </summary>
         public IList GetItemsPriceChangeByCode(ItemPriceChangeVO Code)
         {
@@ -97,7 +97,7 @@ namespace Data.DAO.Store
                                 FROM ItemPriceChangeVO itemPrCh
                                 WHERE 
                                     itemPrCh.Code = :Code
-            ").SetParameter("Code", Code).SetMaxResults(1).SetReadOnly(true).List();
+            ").SetParameter("Code", Code.Code).SetMaxResults(1).SetReadOnly(true).List();
         }
 
         /// <summary>
