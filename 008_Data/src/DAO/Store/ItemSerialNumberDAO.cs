@@ -137,7 +137,7 @@ namespace Data.DAO.Store
 			" + SerialNumberStatusQuery + @"
             AND ( invoiceItemIn.Invoice.UserEdited.Id IN (:userIds) OR 1= :AlluserIds)
             AND invoiceItemIn.Invoice.Code LIKE :code
-            AND invoiceItemIn.Invoice.Note LIKE :note
+            AND (invoiceItemIn.Invoice.Note LIKE :note OR (invoiceItemIn.Invoice.Note is NULL AND :note = '%%'))
             AND (invoiceItemIn.Invoice.ClientName LIKE :clientName OR invoiceItemIn.Invoice.ClientName is NULL)
 			ORDER BY invoiceItemIn.Invoice.Number ASC
 			").SetParameter("fromDate", fromDate)
