@@ -147,19 +147,28 @@ namespace Data.DAO.Store
         }
 
         /// <summary>
-        /// MAX over text barcodes compares as strings, so "9" ranks above "10"; the result is
-        /// parsed, then unitsCount plus 1 is added, for example max "1005" with 2 units gives
-        /// "1008".
+        /// Barcodes are compared as numbers, so "10" ranks above "9", and non-numeric ones are
+        /// skipped; unitsCount plus 1 is added to the largest, for example max "1005" with 2 units
+        /// gives "1008".
         /// </summary>
         public string GetNextBarCode(ItemUnitVO itemUnit, int unitsCount)
         {
             IQuery query = Session.CreateQuery(@"
-			SELECT MAX (BarCode) FROM ItemUnitVO
+			SELECT BarCode FROM ItemUnitVO
 
 			");
             try
             {
-                int barCode = Convert.ToInt32((string)query.UniqueResult()) + unitsCount;
+                long maxBarCode = 0;
+                foreach (string code in query.List<string>())
+                {
+                    long value;
+                    if (long.TryParse(code, out value) && value > maxBarCode)
+                    {
+                        maxBarCode = value;
+                    }
+                }
+                long barCode = maxBarCode + unitsCount;
                 barCode++;
                 return barCode.ToString();
             }
