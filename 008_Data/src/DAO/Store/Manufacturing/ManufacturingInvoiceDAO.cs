@@ -111,11 +111,11 @@ namespace Data.DAO.Store.Manufacturing
         public ManufacturingInvoiceVO GetPrevious(ManufacturingInvoiceVO manufacturingInvoice)
         {
             int number = GetInvoicePreviousNumber(manufacturingInvoice.Number, manufacturingInvoice.ManufacturingProperty.Id, Projections.Max);
-            // Zero means no lower number exists; this falls back to the last invoice, not the
-            // first.
+            // Zero means no lower number exists, so the caller stays on the first invoice
+            // instead of receiving null.
             if (number == 0)
             {
-                return GetLast(manufacturingInvoice);
+                return GetFirst(manufacturingInvoice);
             }
             manufacturingInvoice = GetManufacturingInvoiceBy(manufacturingInvoice, number);
             return manufacturingInvoice;
