@@ -26,8 +26,7 @@ namespace Enterprise.Tests.Data
             Assert.Equal(1, dao.getLastIdNumber());
             dao.Persist(new CashUpPropertyVO { Code = "T1", IdNumber = 1, LocalName = "الصندوق الرئيسي", EnglishName = "Main till", ShowInvoices = true });
             dao.Persist(new CashUpPropertyVO { Code = "T2", IdNumber = 2, LocalName = "صندوق المعرض", EnglishName = "Showroom till" });
-            // getLastIdNumber raises the IdNumber of the entity it loads, so the session is cleared
-            // around it to keep the stored numbers.
+            // The session is cleared around getLastIdNumber, so it reads the stored numbers.
             RepositoryBase.SessionClear();
             Assert.Equal(3, dao.getLastIdNumber());
             RepositoryBase.SessionClear();

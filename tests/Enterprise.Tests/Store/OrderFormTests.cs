@@ -215,6 +215,8 @@ namespace Enterprise.Tests.Store
         [Fact]
         public void TouchOrderScreenOpensForATouchOrderType()
         {
+            // The default types that the main window's order menu makes at a start.
+            Business.Store.OrderPropertiesBE.GetProbertyBy("", _user);
             var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
             var driver = new FormDriver().KeepOpen("frmOrderPropertyIndex").KeepOpen("frmOrderTouch")
                 .On("frmOrderProperty", f =>
@@ -247,6 +249,10 @@ namespace Enterprise.Tests.Store
             }, 60);
             host.Dispose();
             Assert.True(shown, string.Join(" | ", driver.Closed));
+            // Each type has a number of its own: the new one took the next, the last one kept its.
+            RepositoryBase.SessionClear();
+            var numbers = new OrderPropertiesDAO().GetProbertyBy("").Select(o => o.IdNumber).ToList();
+            Assert.Equal(numbers.Count, numbers.Distinct().Count());
         }
     }
 }

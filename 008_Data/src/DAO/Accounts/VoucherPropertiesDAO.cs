@@ -80,7 +80,7 @@ namespace Data.DAO.Accounts
                 return 1;
             }
 
-            return ++length.IdNumber;
+            return length.IdNumber + 1;
         }
 
         /// <summary>

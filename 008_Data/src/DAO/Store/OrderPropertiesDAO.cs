@@ -30,17 +30,19 @@ namespace Data.DAO.Store
 			LEFT JOIN Property.Branch as branch
 
 			WHERE
-			(Property.Id IN (SELECT propertyUser.OrderProperty.Id from PropertyUserVO as propertyUser WHERE propertyUser.UserProperty.Id = :user )
+			((Property.Id IN (SELECT propertyUser.OrderProperty.Id from PropertyUserVO as propertyUser WHERE propertyUser.UserProperty.Id = :user )
             OR 1 =:AllUsers)
             OR
             (
                 (SELECT COUNT(propertyUser.OrderProperty.Id) from PropertyUserVO as propertyUser WHERE propertyUser.OrderProperty.Id = Property.Id) = 0
             )
-            AND (branch.Id= :branchId OR 1=:AllBranchs)
+            AND (branch.Id= :branchId OR 1=:AllBranchs))
+            AND (Property.LocalName LIKE :code OR Property.EnglishName LIKE :code)
 			ORDER BY Property.IdNumber
 			")
             .SetParameter("user", user != null ? user.Id : Guid.Empty)
             .SetParameter("AllUsers", user != null ? 0 : 1)
+            .SetParameter("code", "%" + code + "%")
             .SetReadOnly(true)
             .SetParameter("branchId", user != null && user.Branch != null ? user.Branch.Id : Guid.Empty)
             .SetParameter("AllBranchs", user != null && user.Branch != null ? 0 : 1)
@@ -152,8 +154,8 @@ namespace Data.DAO.Store
             .SetMaxResults(1)
             .UniqueResult<OrderPropertiesVO>();
             if (property == null) { return 1; }
-            // This increments the value on the loaded entity itself, not on a copy.
-            return ++property.IdNumber;
+            // This computes the next value without changing the loaded entity.
+            return property.IdNumber + 1;
         }
       
         /// <summary>
@@ -168,7 +170,7 @@ namespace Data.DAO.Store
             .SetMaxResults(1)
             .UniqueResult<OrderPropertiesVO>();
             if (property == null) { return 1; }
-            return ++property.AutoNumber;
+            return property.AutoNumber + 1;
         }
         public IList<OrderPropertiesVO> GetProbertyBy(string code)
         {

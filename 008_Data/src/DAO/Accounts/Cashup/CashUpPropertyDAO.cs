@@ -11,8 +11,8 @@ namespace Data.DAO.Accounts.Cashup
     public class CashUpPropertyDAO : RepositoryBase
     {
         /// <summary>
-        /// Next IdNumber: the highest plus one, or 1 when the table is empty. Incrementing the
-        /// loaded entity also changes its tracked IdNumber in the session.
+        /// Next IdNumber: the highest plus one, or 1 when the table is empty. The loaded entity
+        /// keeps its own IdNumber.
         /// </summary>
         public int getLastIdNumber()
         {
@@ -28,7 +28,7 @@ namespace Data.DAO.Accounts.Cashup
                 return 1;
             }
 
-            return ++lastCashUp.IdNumber;
+            return lastCashUp.IdNumber + 1;
         }
        
 
