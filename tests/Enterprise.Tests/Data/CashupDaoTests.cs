@@ -36,5 +36,18 @@ namespace Enterprise.Tests.Data
             Assert.Equal("T2", dao.GetCashupPropertiesBy("المعرض")[0].Code);
             Assert.True(dao.GetByIdNumber(1).ShowInvoices);
         }
+
+        [Fact]
+        public void ReceivedCorrectedToTheCashTotalSavesNoSurplus()
+        {
+            // 30 received of a cash total of 28 is 2 over; corrected to 28 before saving, none is.
+            var cashUp = new CashUpVO { CashTotal = 28, AmountReceived = 30 };
+            Assert.Equal(0m, cashUp.AmountShortage);
+            Assert.Equal(2m, cashUp.AmountSurplus);
+            cashUp.AmountReceived = 28;
+            new CashUpDAO().Persist(cashUp);
+            RepositoryBase.SessionClear();
+            Assert.Equal(0m, new CashUpDAO().GetCashupBy(cashUp.Id).AmountSurplus);
+        }
     }
 }

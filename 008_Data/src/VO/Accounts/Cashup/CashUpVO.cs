@@ -89,6 +89,7 @@ public class CashUpVO : AppBaseEntity
                 _amountSurplus = (AmountReceived - CashNetTotal); // مبلغ الزيادة
                 return 0;
             }
+            _amountSurplus = 0;
             return 0;
         }
         set => _amountShortage = value;
