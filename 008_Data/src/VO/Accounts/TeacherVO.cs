@@ -183,9 +183,12 @@ namespace Data.VO.Accounts
             this.ItemOrder = orderItem;
             // The invoice date overwrites the date on the passed voucher object, so the voucher is
             // changed as well, not just this line.
-            if (invoice != null)
+            if (invoice != null && vocher != null)
                 vocher.VoucherDate = invoice.InvoiceDate;
-            this.MovementDate = vocher.VoucherDate;
+            if (vocher != null)
+                this.MovementDate = vocher.VoucherDate;
+            else if (invoice != null)
+                this.MovementDate = invoice.InvoiceDate;
 
             //check data
             if (this.Account == null && localDebit != 0 && this.Voucher == null && this.Invoice == null)
@@ -227,9 +230,12 @@ namespace Data.VO.Accounts
             this.Note = note;
             this.Reference = Reference;
             this.ItemOrder = orderItem;
-            if(invoice!=null)
+            if(invoice!=null && vocher!=null)
             vocher.VoucherDate = invoice.InvoiceDate;
-            this.MovementDate = vocher.VoucherDate;
+            if (vocher != null)
+                this.MovementDate = vocher.VoucherDate;
+            else if (invoice != null)
+                this.MovementDate = invoice.InvoiceDate;
 
             //check data
             if (this.Account == null && localCredit != 0 && this.Voucher == null && this.Invoice == null)
