@@ -233,6 +233,7 @@ namespace Data.VO.Accounts
         public virtual NationalityVO Nationality { get; set; }
         public virtual BranchVO Branch { get; set; }
 
+        [Audited(TargetAuditMode = RelationTargetAuditMode.NotAudited)]
         public virtual DiscountVO Discount { get; set; }
 
         public virtual string DiscountCardNumber { get; set; }

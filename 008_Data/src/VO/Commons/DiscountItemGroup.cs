@@ -17,6 +17,7 @@ namespace Data.VO.Commons
         /// Discount and item group are both loaded eagerly through the Discount and ItemGroup
         /// foreign key columns.
         /// </summary>
+        [Audited(TargetAuditMode = RelationTargetAuditMode.NotAudited)]
         public virtual DiscountVO Discount { get; set; }
         public virtual StoreVO ItemGroup { get; set; }
     }
