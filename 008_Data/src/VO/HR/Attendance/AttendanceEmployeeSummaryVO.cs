@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Data.VO;
 using Data.VO.HR.Salary;
 using Data.VO.Resources;
@@ -154,9 +155,9 @@ namespace Data.VO.HR.Attendance
 				{
 					if (AttendanceHours.Value.Minutes.ToString().Length == 1)
 					{
-						return Convert.ToDecimal(string.Format("{0}.0{1}", AttendanceHours.Value.Hours, Math.Abs(AttendanceHours.Value.Minutes)));
+						return Convert.ToDecimal(string.Format("{0}.0{1}", AttendanceHours.Value.Hours, Math.Abs(AttendanceHours.Value.Minutes)), CultureInfo.InvariantCulture);
 					}
-					return Convert.ToDecimal(string.Format("{0}.{1}", AttendanceHours.Value.Hours, Math.Abs(AttendanceHours.Value.Minutes)));
+					return Convert.ToDecimal(string.Format("{0}.{1}", AttendanceHours.Value.Hours, Math.Abs(AttendanceHours.Value.Minutes)), CultureInfo.InvariantCulture);
 				}
 				return 0;
 			}
@@ -184,9 +185,9 @@ namespace Data.VO.HR.Attendance
 				{
 					if (ActualHours.Value.Minutes.ToString().Length == 1)
 					{
-						return Convert.ToDecimal(string.Format("{0}.0{1}", ActualHours.Value.Hours, Math.Abs(ActualHours.Value.Minutes)));
+						return Convert.ToDecimal(string.Format("{0}.0{1}", ActualHours.Value.Hours, Math.Abs(ActualHours.Value.Minutes)), CultureInfo.InvariantCulture);
 					}
-					return Convert.ToDecimal(string.Format("{0}.{1}", ActualHours.Value.Hours, Math.Abs(ActualHours.Value.Minutes)));
+					return Convert.ToDecimal(string.Format("{0}.{1}", ActualHours.Value.Hours, Math.Abs(ActualHours.Value.Minutes)), CultureInfo.InvariantCulture);
 				}
 				return 0;
 			}
@@ -224,9 +225,9 @@ namespace Data.VO.HR.Attendance
 				{
 					if (Math.Abs(HoursDifference.Value.Minutes).ToString().Length == 1)
 					{
-						return Convert.ToDecimal(string.Format("{0}.0{1}", HoursDifference.Value.Hours, Math.Abs(HoursDifference.Value.Minutes)));
+						return Convert.ToDecimal(string.Format("{0}.0{1}", HoursDifference.Value.Hours, Math.Abs(HoursDifference.Value.Minutes)), CultureInfo.InvariantCulture);
 					}
-					return Convert.ToDecimal(string.Format("{0}.{1}", HoursDifference.Value.Hours, Math.Abs(HoursDifference.Value.Minutes)));
+					return Convert.ToDecimal(string.Format("{0}.{1}", HoursDifference.Value.Hours, Math.Abs(HoursDifference.Value.Minutes)), CultureInfo.InvariantCulture);
 				}
 				return 0;
 			}
