@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Data.DAO.Commons;
 using Data.Mapping;
 using Data.VO.HR.Salary;
@@ -91,8 +92,8 @@ namespace Data.VO.HR.Attendance
                     // 7.05 and 7h 45m gives 7.45. Minutes with one digit are padded with a zero
                     // first.
                     if (Hours.Value.Minutes.ToString().Length == 1)
-                        return Convert.ToDecimal(string.Format("{0}.0{1}", Hours.Value.Hours, Math.Abs(Hours.Value.Minutes)));
-                    return Convert.ToDecimal(string.Format("{0}.{1}", Hours.Value.Hours, Math.Abs(Hours.Value.Minutes)));
+                        return Convert.ToDecimal(string.Format(CultureInfo.InvariantCulture, "{0}.0{1}", Hours.Value.Hours, Math.Abs(Hours.Value.Minutes)), CultureInfo.InvariantCulture);
+                    return Convert.ToDecimal(string.Format(CultureInfo.InvariantCulture, "{0}.{1}", Hours.Value.Hours, Math.Abs(Hours.Value.Minutes)), CultureInfo.InvariantCulture);
                 }
                 return 0;
             }
