@@ -67,6 +67,7 @@ namespace Data.VO.Resources {
 				} else if (pd != null) {
 					ret_value = pd.GetValue(ret_value);
 				}
+				if (ret_value == null) break;
 				string prop_name = props[i];
 				mi = Details.find_member_(ret_value, prop_name, k_all_data, binding_flags);
 				
