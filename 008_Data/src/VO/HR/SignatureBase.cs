@@ -17,7 +17,7 @@ namespace Data.VO.HR
         {
             get
             {
-                // Only the first read shows the dialog; later reads return null.
+                // Only the first read shows the dialog; later reads return the image captured then.
                 if (_frmSignature == null)
                 {
                     _frmSignature = new frmSignature();
@@ -28,7 +28,7 @@ namespace Data.VO.HR
                     }
                     return _frmSignature._image;
                 }
-                return null;
+                return _frmSignature._image;
             }
         }
     }

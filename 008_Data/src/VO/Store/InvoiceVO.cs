@@ -288,7 +288,7 @@ namespace Data.VO.Store
             get
             {
                 // Reading this property opens a modal signature dialog, but only on the first
-                // read. Every later read returns null even if a signature was captured, so any
+                // read. Every later read returns the image captured then, so any
                 // code that reads the property (binding, reports) pulls up the dialog once.
                 // JsonIgnore keeps the serializer from reading it.
                 if (frmSignature == null)
@@ -303,7 +303,7 @@ namespace Data.VO.Store
                     }
                     return frmSignature._image;
                 }
-                return null;
+                return frmSignature._image;
             }
         }
         #endregion
