@@ -249,6 +249,7 @@ namespace FixedAssetApp
 
         private void BeginEdit()
         {
+            _ignoreDepreciationCalc = true;
             if (AppHelper.Id != Guid.Empty)
             {
                 _amortization = _fdm.GetById(AppHelper.Id);
@@ -315,7 +316,11 @@ namespace FixedAssetApp
                 pictureEdit.Image = Image.FromStream(stream);
             }
             else
-                pictureEdit.Image?.Dispose();
+            {
+                Image oldImage = pictureEdit.Image;
+                pictureEdit.Image = null;
+                oldImage?.Dispose();
+            }
 
             saleVisibility();
 
@@ -337,6 +342,7 @@ namespace FixedAssetApp
 
             gvDepreciationRefresh();
             dtToDateDepreciation.Value = _amortization.LastDepreciationDate;
+            _ignoreDepreciationCalc = false;
 
             if (_amortization.ScheduleRecurring != null)
             {
@@ -485,9 +491,9 @@ namespace FixedAssetApp
                     break;
                 case "btnFirst":
                     _amortization = _fdm.GetFirstAmortization();
-                    // The navigation buttons replace _amortization before BeginEdit runs, but
-                    // BeginEdit loads from AppHelper.Id or AppHelper.Obj, which decides what is
-                    // shown.
+                    // The navigation buttons pass the fetched record's Id through AppHelper.Id,
+                    // from which BeginEdit loads what is shown.
+                    if (_amortization != null) AppHelper.Id = _amortization.Id;
                     BeginEdit();
                     break;
                 case "btnNext":
@@ -496,15 +502,18 @@ namespace FixedAssetApp
                     // Navigation moves by Number, so a gap in the numbering returns whatever
                     // GetAmortizationByNumber gives for the missing number.
                     _amortization = _fdm.GetAmortizationByNumber(_amortization.Number + 1); ;
+                    if (_amortization != null) AppHelper.Id = _amortization.Id;
                     BeginEdit();
                     break;
                 case "btnPrevious":
                     if (_amortization == null) return;
                     _amortization = _fdm.GetAmortizationByNumber(_amortization.Number - 1); ;
+                    if (_amortization != null) AppHelper.Id = _amortization.Id;
                     BeginEdit();
                     break;
                 case "btnLast":
                     _amortization = _fdm.GetLastAmortization(); ;
+                    if (_amortization != null) AppHelper.Id = _amortization.Id;
                     BeginEdit();
                     break;
             }
@@ -621,17 +630,18 @@ namespace FixedAssetApp
                 }
                 if (DialogResult.No == MessageBox.Show(mgs, "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Warning)) return;
 
-                // The focused row handle is used as a list index, which matches only while the
-                // grid's visible order matches Depreciations; grouping by Amortization.Code or
-                // filtering can make them differ.
-                _fdm.isLastDepreciation(_amortization.Depreciations[gvDepreciation.FocusedRowHandle]);
-                msg = _fdm.DeleteDepreciation(_amortization.Depreciations[gvDepreciation.FocusedRowHandle]);
+                // The focused row's object is used, so grouping by Amortization.Code or
+                // filtering does not change which depreciation is deleted.
+                DepreciationVO focusedDepreciation = gvDepreciation.GetFocusedRow() as DepreciationVO;
+                if (focusedDepreciation == null) return;
+                _fdm.isLastDepreciation(focusedDepreciation);
+                msg = _fdm.DeleteDepreciation(focusedDepreciation);
 
                 if (_amortization.Depreciations != null && _amortization.Depreciations.Count > 0)
                 {
                     // The row is removed locally only after DeleteDepreciation returns, so an
                     // exception thrown there leaves the list and the grid unchanged.
-                    _amortization.Depreciations.RemoveAt(gvDepreciation.FocusedRowHandle);
+                    _amortization.Depreciations.Remove(focusedDepreciation);
                 }
                 if (_amortization.Depreciations == null || _amortization.Depreciations.Count == 0)
                 {
@@ -662,10 +672,11 @@ namespace FixedAssetApp
                     return;
                 }
 
+                _depreciation = new DepreciationVO();
                 _depreciation.DepreciationDate = dtToDateDepreciation.Value;
                 _depreciation.Amortization = _amortization;
-                // The same _depreciation instance is reused on each change, so its Amortization is
-                // reset each time; the returned object is what gets added to the list.
+                // A fresh _depreciation is created on each change; the returned object is what
+                // gets added to the list.
                 _depreciation = _fdm.DepreciaionCalculation(_depreciation);
                 _amortization.Depreciations.Add(_depreciation);
                 gvDepreciationRefresh();
@@ -683,19 +694,20 @@ namespace FixedAssetApp
 
         private void showDepreciationVoucher()
         {
-            if (_amortization.Depreciations[gvDepreciation.FocusedRowHandle].Voucher != null)
+            DepreciationVO focusedDepreciation = gvDepreciation.GetFocusedRow() as DepreciationVO;
+            if (focusedDepreciation?.Voucher != null)
             {
                 AccountsProj.Accounts.frmEntryVoucher x = new AccountsProj.Accounts.frmEntryVoucher();
                 // The voucher opens only for rows that have one; afterwards its items are limited
                 // to lines with a nonzero credit plus debit total.
-                x.VoucherShowDialog(_amortization.Depreciations[gvDepreciation.FocusedRowHandle].Voucher.Id, _amortization.Depreciations[gvDepreciation.FocusedRowHandle].Voucher.VoucherProperty);
-                _amortization.Depreciations[gvDepreciation.FocusedRowHandle].Voucher.VoucherItems = _amortization.Depreciations[gvDepreciation.FocusedRowHandle].Voucher.VoucherItems.Where(o => o.InputCredit + o.InputDebit > 0).ToList();
+                x.VoucherShowDialog(focusedDepreciation.Voucher.Id, focusedDepreciation.Voucher.VoucherProperty);
+                focusedDepreciation.Voucher.VoucherItems = focusedDepreciation.Voucher.VoucherItems.Where(o => o.InputCredit + o.InputDebit > 0).ToList();
             }
         }
 
         private void cbAutoCalculation_CheckedChanged(object sender, EventArgs e)
         {
-            // The guard flag is still true during and right after loading, so assigning Checked in
+            // The guard flag is true while BeginEdit loads a record, so assigning Checked in
             // BeginEdit does not open the schedule dialog; unchecking never opens it.
             if (_ignoreDepreciationCalc || !cbAutoCalculation.Checked)
                 return;
@@ -737,7 +749,9 @@ namespace FixedAssetApp
 
         private void btnEditRecurringTask_Click(object sender, EventArgs e)
         {
-            AppHelper.Obj = _amortization.ScheduleRecurring.RecurringTasks[gvRecurringTasks.FocusedRowHandle];
+            object focusedTask = gvRecurringTasks.GetFocusedRow();
+            if (_amortization.ScheduleRecurring == null || focusedTask == null) return;
+            AppHelper.Obj = focusedTask;
             AppHelper.ScheduleRecurring = _amortization.ScheduleRecurring;
 
             ShowFormDialog<frmRecurringTask>();
@@ -757,7 +771,9 @@ namespace FixedAssetApp
                 }
                 if (DialogResult.No == MessageBox.Show(mgs, "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Warning)) return;
 
-                _amortization.ScheduleRecurring.RecurringTasks.RemoveAt(gvRecurringTasks.FocusedRowHandle);
+                int index = gvRecurringTasks.GetDataSourceRowIndex(gvRecurringTasks.FocusedRowHandle);
+                if (index >= 0)
+                    _amortization.ScheduleRecurring.RecurringTasks.RemoveAt(index);
                 gvRecurringTasks.RefreshData();
             }
             catch (Exception ex)

@@ -15,6 +15,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Enterprise.Tests.AppServer;
 using Enterprise.Tests.Store;
 using FDM.Accounts;
+using FDM.FixedAsset;
 using FixedAssetApp;
 using FixedAssetApp.Depreciation;
 using NHibernate.Linq;
@@ -220,6 +221,51 @@ namespace Enterprise.Tests.FixedAssets
             Assert.Empty(new FixedAssetDAO().GetById(desk.Id).Depreciations);
             Assert.Contains(refused, o => o.StartsWith("Desk\n") && o.Contains("Greater Than Zero"));
             Assert.Equal(0, deskRows);
+        }
+
+        [Fact]
+        public void AmortizationsMovedThroughShowTheRecordFetched()
+        {
+            // A group and two items under it (a new one cannot be opened on frmAmortization, whose
+            // load reads a list of depreciations that only a stored one has); Rent opened from
+            // frmAmortizationIndex, Next shows Licences and asks for no depreciation.
+            var fdm = new AmortizationFDM();
+            AmortizationVO group = null;
+            foreach (var (name, start) in new[] { ("Prepaid", new DateTime(2023, 1, 1)), ("Rent", new DateTime(2023, 1, 1)), ("Licences", new DateTime(2023, 3, 1)) })
+            {
+                var amortization = fdm.GetNewAmortization(group);
+                amortization.LocalName = amortization.EnglishName = name;
+                amortization.NodeType = group == null ? AmortizationVO.NodeTypes.Main : AmortizationVO.NodeTypes.Normal;
+                amortization.StartingDate = start;
+                amortization.Amount = group == null ? 0 : 1200;
+                amortization.DepreciateToDate = new DateTime(2024, 1, 1);
+                amortization.Depreciations = new List<DepreciationVO>();
+                fdm.Persist(amortization);
+                group = group ?? fdm.GetFirstAmortization();
+            }
+
+            var mdi = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
+            var driver = new FormDriver().KeepOpen("frmAmortizationIndex");
+            string next = null;
+            int pending = -1;
+            driver.Run(mdi, () =>
+            {
+                new frmRunForm().ShowForm("frmAmortizationIndex", mdi);
+                var index = Application.OpenForms.OfType<frmAmortizationIndex>().Single();
+                var grid = Field<GridView>(index, "gvAmortization");
+                grid.FocusedRowHandle = Rows<AmortizationVO>(grid).ToList().FindIndex(o => o.Name == "Rent");
+                driver.On("frmAmortization", form =>
+                {
+                    Click(form, "winToolStripItm1", "btnNext");
+                    next = Field<WinTextBox>(form, "tbEnglishName").Text;
+                    pending = Field<AmortizationVO>(form, "_amortization").Depreciations.Count(o => o.Id == Guid.Empty);
+                    Click(form, "winToolStripItm1", "btnExit");
+                });
+                Click(index, "tsAmortization", "btnEdit");
+                index.Close();
+                mdi.Close();
+            });
+            Assert.Equal(("Licences", 0), (next, pending));
         }
 
         [Fact]
