@@ -234,11 +234,13 @@ namespace FixedAssetApp {
         #region FixedAsset
 
         void BeginEdit() {
+            _ignoreDepreciationCalc = true;
             // A non-empty AppHelper.Id loads that record. When there is no Id, or the lookup
             // yields null or an unsaved object, a new asset is built from the template in
             // AppHelper.Obj.
             if (AppHelper.Id != Guid.Empty) {
                 _fixedAsset = _fdm.GetById(AppHelper.Id);
+                AppHelper.Id = Guid.Empty;
             }
             if (_fixedAsset == null || _fixedAsset.Id == Guid.Empty) {
                 _fixedAsset = _fdm.GetNewFixedAsset((FixedAssetVO)AppHelper.Obj);
@@ -293,7 +295,9 @@ namespace FixedAssetApp {
                 pictureEdit.Image = Image.FromStream(ms);
             }
             else {
-                pictureEdit.Image?.Dispose();
+                Image oldImage = pictureEdit.Image;
+                pictureEdit.Image = null;
+                oldImage?.Dispose();
             }
 
             saleVisibility();
@@ -316,6 +320,7 @@ namespace FixedAssetApp {
             // This assignment raises ValueChanged, and the ignore flag keeps it from producing a
             // depreciation entry.
             dtToDateDepreciation.Value = _fixedAsset.LastDepreciationDate;
+            _ignoreDepreciationCalc = false;
             if (_fixedAsset.ScheduleRecurring != null) {
                 gcRecurringTasks.DataSource = _fixedAsset.ScheduleRecurring.RecurringTasks;
             }
@@ -541,14 +546,14 @@ namespace FixedAssetApp {
                 if (AppHelper.RightToLeft)
                     messageBoxText = ("هل انت متاكد من حذف هذا الاهلاك ؟");
                 if (DialogResult.No != MessageBox.Show(messageBoxText, "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation)) {
-                    // The row at the focused handle is removed from the list by that same handle,
-                    // which assumes the grid order matches the list order. The grid is grouped,
-                    // and a group row yields null here, which then fails on depreciation.Id.
+                    // The focused row object itself is removed from the list. The grid is grouped,
+                    // and a group row yields null here, in which case nothing is deleted.
                     DepreciationVO depreciation = gvDepreciation.GetRow(gvDepreciation.FocusedRowHandle) as DepreciationVO;
+                    if (depreciation == null) return;
                     _fdm.isLastDepreciation(depreciation);
                     msg = _fdm.DeleteDepreciation(depreciation);
                     if (_fixedAsset.Depreciations.Any(o => o.Id == depreciation.Id))
-                        _fixedAsset.Depreciations.RemoveAt(gvDepreciation.FocusedRowHandle);
+                        _fixedAsset.Depreciations.Remove(depreciation);
                     // When no depreciation is left, the accumulated total box is reset to 0, and
                     // the next save writes 0 into PreviousdepreciatedAmount.
                     if (_fixedAsset.Depreciations == null || _fixedAsset.Depreciations.Count == 0) {
@@ -594,7 +599,7 @@ namespace FixedAssetApp {
             frmEntryVoucher.VoucherShowDialog(o.Voucher.Id, o.Voucher.VoucherProperty);
             // After the voucher dialog closes, the in-memory voucher keeps only items whose credit
             // plus debit is positive. Lines that are zero on both sides are dropped from the list.
-            _fixedAsset.Depreciations[gvDepreciation.FocusedRowHandle].Voucher.VoucherItems = _fixedAsset.Depreciations[gvDepreciation.FocusedRowHandle].Voucher.VoucherItems.Where(item => item.InputCredit + item.InputDebit > 0).ToList();
+            o.Voucher.VoucherItems = o.Voucher.VoucherItems.Where(item => item.InputCredit + item.InputDebit > 0).ToList();
         }
 
         /// <summary>
@@ -642,9 +647,11 @@ namespace FixedAssetApp {
         }
 
         private void btnEditRecurringTask_Click(object sender, EventArgs e) {
-            // The focused row handle is used as the list index. With the auto-filter row active, a
-            // filtered view can point this at a different task.
-            AppHelper.Obj = _fixedAsset.ScheduleRecurring.RecurringTasks[gvRecurringTasks.FocusedRowHandle];
+            // The focused row handle is mapped to its index in the task list, so a filtered or
+            // sorted view still picks the task that is shown.
+            int index = gvRecurringTasks.GetDataSourceRowIndex(gvRecurringTasks.FocusedRowHandle);
+            if (_fixedAsset.ScheduleRecurring?.RecurringTasks == null || index < 0 || index >= _fixedAsset.ScheduleRecurring.RecurringTasks.Count) return;
+            AppHelper.Obj = _fixedAsset.ScheduleRecurring.RecurringTasks[index];
             AppHelper.ScheduleRecurring = _fixedAsset.ScheduleRecurring;
             ShowFormDialog<AppServer.Commons.frmRecurringTask>();
             _fixedAsset.ScheduleRecurring = AppHelper.ScheduleRecurring;
@@ -657,7 +664,9 @@ namespace FixedAssetApp {
                 if (AppHelper.RightToLeft)
                     messageBoxText = ("هل انت متاكد من حذف هذا  ؟");
                 if (DialogResult.No != MessageBox.Show(messageBoxText, "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation)) {
-                    _fixedAsset.ScheduleRecurring.RecurringTasks.RemoveAt(gvRecurringTasks.FocusedRowHandle);
+                    int index = gvRecurringTasks.GetDataSourceRowIndex(gvRecurringTasks.FocusedRowHandle);
+                    if (index >= 0)
+                        _fixedAsset.ScheduleRecurring.RecurringTasks.RemoveAt(index);
                     gvRecurringTasks.RefreshData();
                 }
             }

@@ -121,6 +121,8 @@ namespace Enterprise.Tests.FixedAssets
             FixedAssetVO truck = null, desk = null;
             List<string> refused = null;
             int deskRows = -1;
+            string previous = null;
+            int previousInfos = -1;
             driver.Run(mdi, () =>
             {
                 new frmRunForm().ShowForm("frmFixedAssetIndex", mdi);
@@ -200,6 +202,18 @@ namespace Enterprise.Tests.FixedAssets
                     Click(form, "winToolStripItm1", "btnExit");
                 });
                 Click(index, "tsFixedAsset", "btnEdit");
+
+                // Previous on the desk's screen shows the truck, and asks for no depreciation.
+                indexGrid.FocusedRowHandle = Rows<FixedAssetVO>(indexGrid).ToList().FindIndex(o => o.Name == "Desk");
+                driver.On("frmFixedAsset", form =>
+                {
+                    int infos = Application.OpenForms.Cast<Form>().Count(f => f.Text == "Info");
+                    Click(form, "winToolStripItm1", "btnPrevious");
+                    previous = Field<WinTextBox>(form, "tbEnglishName").Text;
+                    previousInfos = Application.OpenForms.Cast<Form>().Count(f => f.Text == "Info") - infos;
+                    Click(form, "winToolStripItm1", "btnExit");
+                });
+                Click(index, "tsFixedAsset", "btnEdit");
                 index.Close();
                 mdi.Close();
             });
@@ -221,6 +235,7 @@ namespace Enterprise.Tests.FixedAssets
             Assert.Empty(new FixedAssetDAO().GetById(desk.Id).Depreciations);
             Assert.Contains(refused, o => o.StartsWith("Desk\n") && o.Contains("Greater Than Zero"));
             Assert.Equal(0, deskRows);
+            Assert.Equal(("Truck", 0), (previous, previousInfos));
         }
 
         [Fact]
