@@ -1010,7 +1010,7 @@ namespace HRApp
                 return;
             }
 
-            (gvSkills.DataSource as IList<EmployeeSkillVO>).RemoveAt(gvSkills.FocusedRowHandle);
+            (gvSkills.DataSource as IList<EmployeeSkillVO>).RemoveAt(gvSkills.GetDataSourceRowIndex(gvSkills.FocusedRowHandle));
 
             gvSkills.RefreshData();
         }
@@ -1116,7 +1116,7 @@ namespace HRApp
                     return;
                 }
 
-                (gvDocument.DataSource as IList<DocumentVO>).RemoveAt(gvDocument.FocusedRowHandle);
+                (gvDocument.DataSource as IList<DocumentVO>).RemoveAt(gvDocument.GetDataSourceRowIndex(gvDocument.FocusedRowHandle));
                 gvDocument.RefreshData();
                 AppHelper.ShowMessage(this, "Deleted");
 

@@ -481,7 +481,7 @@ namespace AccountsProj.Accounts
 
             if (e.Control && e.KeyCode == Keys.Delete)
             {
-                ((IList<AccountSubVO>)gvAccountAllocation.DataSource).RemoveAt(gvAccountAllocation.FocusedRowHandle);
+                ((IList<AccountSubVO>)gvAccountAllocation.DataSource).RemoveAt(gvAccountAllocation.GetDataSourceRowIndex(gvAccountAllocation.FocusedRowHandle));
                 gvAccountAllocation.RefreshData();
             }
 

@@ -433,7 +433,7 @@ public class ucJobStage : UserControl
 			// is changed directly, so the view is refreshed afterwards.
 			if (gvStageItem.FocusedRowHandle >= 0)
 			{
-				((IList<MaintenanceStageItemVO>)gvStageItem.DataSource).RemoveAt(gvStageItem.FocusedRowHandle);
+				((IList<MaintenanceStageItemVO>)gvStageItem.DataSource).RemoveAt(gvStageItem.GetDataSourceRowIndex(gvStageItem.FocusedRowHandle));
 				gvStageItem.RefreshData();
 			}
 			break;

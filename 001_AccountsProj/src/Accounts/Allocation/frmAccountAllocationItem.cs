@@ -518,7 +518,7 @@ namespace AccountsProj.Accounts.Allocation
             else if (e.Control && e.KeyCode == Keys.Delete)
             {
                 IList<AccountAllocationItemVO> list;
-                (list = (IList<AccountAllocationItemVO>)gvAccountAllocation.DataSource).RemoveAt(gvAccountAllocation.FocusedRowHandle);
+                (list = (IList<AccountAllocationItemVO>)gvAccountAllocation.DataSource).RemoveAt(gvAccountAllocation.GetDataSourceRowIndex(gvAccountAllocation.FocusedRowHandle));
                 gvAccountAllocation.RefreshData();
             }
             else if (e.KeyCode == Keys.Return)

@@ -218,7 +218,7 @@ namespace AccountsProj.Accounts.cheques
             {
                 // This removes the row from the in-memory list only and does not delete the bank
                 // from storage; the toolbar Delete does that.
-                _banks.RemoveAt(gvBankIndex.FocusedRowHandle);
+                _banks.RemoveAt(gvBankIndex.GetDataSourceRowIndex(gvBankIndex.FocusedRowHandle));
                 gvBankIndex.RefreshData();
             }
         }

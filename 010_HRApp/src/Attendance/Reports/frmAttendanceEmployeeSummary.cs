@@ -269,7 +269,7 @@ namespace HRApp.Attendance.Reports
                         if (gvTimeSheetEmployeeList.FocusedRowHandle < 0) break;
                         var obj = (AttendanceEmployeeSummaryVO)gvTimeSheetEmployeeList.GetRow(gvTimeSheetEmployeeList.FocusedRowHandle);
                         AppHelper.ShowMessage(this, msg);
-                        ((IList<AttendanceEmployeeSummaryVO>)gvTimeSheetEmployeeList.DataSource).RemoveAt(gvTimeSheetEmployeeList.FocusedRowHandle);
+                        ((IList<AttendanceEmployeeSummaryVO>)gvTimeSheetEmployeeList.DataSource).RemoveAt(gvTimeSheetEmployeeList.GetDataSourceRowIndex(gvTimeSheetEmployeeList.FocusedRowHandle));
                         gvTimeSheetEmployeeList.RefreshData();
 
                     }
@@ -388,8 +388,8 @@ namespace HRApp.Attendance.Reports
                 _search.From = dtFrom.DateTime;
                 _search.To = dtToDate.DateTime;
 
-                // Emptying the employee box is the only way to drop earlier picks; while it holds
-                // text, all ids chosen since the last clear stay in the filter.
+                // Emptying the employee box drops the picked employee; while it holds text, the
+                // employee last picked stays in the filter.
                 if (string.IsNullOrEmpty(stbEmployee.Text))
                     _search.EmployeeIds.Clear();
                 if (string.IsNullOrEmpty(stbBranch.Text))
@@ -441,8 +441,8 @@ namespace HRApp.Attendance.Reports
             // A cancelled pick returns null and leaves the current filter and text unchanged.
             if (ent != null && ent != default)
             {
-                // Adds to the id set rather than replacing it, so several employees can be picked
-                // in turn.
+                // Replaces the id set, so the filter holds only the employee the box shows.
+                _search.EmployeeIds.Clear();
                 _search.EmployeeIds.Add(ent.Id);
                 stbEmployee.Text = ent.Name;
             }
