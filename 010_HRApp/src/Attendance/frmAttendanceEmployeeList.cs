@@ -119,7 +119,7 @@ public class frmAttendanceEmployeeList : AppFormBase
                         // reported instead.
                         msg = _fdm.Delete(value);
                         AppHelper.ShowMessage(this, msg);
-                        ((IList<AttendanceEmployeeYearVO>)gvAttendanceEmployeeList.DataSource).RemoveAt(gvAttendanceEmployeeList.FocusedRowHandle);
+                        ((IList<AttendanceEmployeeYearVO>)gvAttendanceEmployeeList.DataSource).Remove(value);
                         gvAttendanceEmployeeList.RefreshData();
                     }
                 }
