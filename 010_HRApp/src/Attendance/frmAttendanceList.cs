@@ -125,7 +125,7 @@ namespace HRApp.Attendance
                         // The row is removed locally rather than reloaded, so the grid updates
                         // without another server call.
                         var data1 = (IList<AttendanceYearVO>)this.gvAttendanceList.DataSource;
-                        data1.RemoveAt(this.gvAttendanceList.FocusedRowHandle);
+                        data1.Remove(delObj);
                         gvAttendanceList.RefreshData();
                     }
                     catch (Exception ex)
