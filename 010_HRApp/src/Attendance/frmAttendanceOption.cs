@@ -144,7 +144,7 @@ namespace HRApp.Attendance
             // The times grid is bound to the focused day's own AttendanceTimes list, so edits in
             // that grid change that day object directly.
             AttendanceDayVO row = (AttendanceDayVO)gvAttendanceDays.GetRow(gvAttendanceDays.FocusedRowHandle);
-            gcAttendanceTimes.DataSource = row.AttendanceTimes;
+            gcAttendanceTimes.DataSource = row != null ? row.AttendanceTimes : null;
             gvAttendanceTimes.RefreshData();
         }
 
