@@ -157,9 +157,10 @@ namespace HRApp.Attendance
                 // current time, so the close time is recorded when the cell is opened.
                 if (e.CellValue == null && e.Column.Name.Equals("TimeLogOut"))
                 {
-                    if (((IList<TimeSheetEmployeeLogVO>)gcTimeSheetEmployeeLog.DataSource)[e.RowHandle].TimeLogIn != null)
+                    var row = gvTimeSheetEmployeeLog.GetRow(e.RowHandle) as TimeSheetEmployeeLogVO;
+                    if (row?.TimeLogIn != null)
                     {
-                        ((IList<TimeSheetEmployeeLogVO>)gcTimeSheetEmployeeLog.DataSource)[e.RowHandle].TimeLogOut = DateTime.Now.TimeOfDay;
+                        row.TimeLogOut = DateTime.Now.TimeOfDay;
                         // The value is written to the bound row and also to the focused cell, so
                         // the open editor shows the same time as the data.
                         gvTimeSheetEmployeeLog.SetFocusedValue(DateTime.Now.TimeOfDay);
@@ -274,10 +275,10 @@ namespace HRApp.Attendance
             _timeSheetEmployee.Employee = (sender as WinControls.WinButtonEdit)
                 .ShowEntitySelect(AppServer.BaseForm.frmServerSelect.Kinds.Employee) as EmployeeVO ?? default;
 
-            // beginEdit rebuilds every field from the current object, so unsaved edits to code,
-            // note or dates are overwritten after an employee is picked.
+            // Only the employee box is refreshed, so unsaved edits to code, note or dates are
+            // kept after an employee is picked.
             if (_timeSheetEmployee.Employee != null)
-                beginEdit();
+                stbEmployee.Text = _timeSheetEmployee.Employee.Name;
         }
 
         private void gvTimeSheetEmployeeLog_KeyDown(object sender, KeyEventArgs e)
@@ -329,7 +330,7 @@ namespace HRApp.Attendance
                     // cell, so the entry type is left as it is.
                     if (gvTimeSheetEmployeeLog.ActiveEditor == null)
                         return;
-                    ((IList<TimeSheetEmployeeLogVO>)gcTimeSheetEmployeeLog.DataSource)[gvTimeSheetEmployeeLog.FocusedRowHandle].EntryType = TimeSheetEmployeeLogVO.EntryTypes.Clock;
+                    (gvTimeSheetEmployeeLog.GetRow(gvTimeSheetEmployeeLog.FocusedRowHandle) as TimeSheetEmployeeLogVO).EntryType = TimeSheetEmployeeLogVO.EntryTypes.Clock;
                     gvTimeSheetEmployeeLog.RefreshData();
                     break;
             }
@@ -339,7 +340,7 @@ namespace HRApp.Attendance
         {
             // Rows with a SalaryOnceOff set cannot be edited; any attempt to open an editor on
             // them is cancelled.
-            if (((IList<TimeSheetEmployeeLogVO>)gcTimeSheetEmployeeLog.DataSource)[gvTimeSheetEmployeeLog.FocusedRowHandle].SalaryOnceOff != null)
+            if ((gvTimeSheetEmployeeLog.GetRow(gvTimeSheetEmployeeLog.FocusedRowHandle) as TimeSheetEmployeeLogVO)?.SalaryOnceOff != null)
                 e.Cancel = true;
         }
 
