@@ -230,9 +230,9 @@ namespace HRApp.Attendance
             {
                 _search.From = dtFrom.DateTime;
                 _search.To = dtToDate.DateTime;
-                // Employee IDs collect in _search across selections and are cleared only when the
-                // employee box is empty. Picking a second employee adds to the filter instead of
-                // replacing the first.
+                // The employee ID stays in _search across searches and is cleared only when the
+                // employee box is empty. Picking a second employee replaces the first in the
+                // filter.
                 if (string.IsNullOrEmpty(stbEmployee.Text))
                     _search.EmployeeIds.Clear();
                 // The branch filter is cleared only when the branch box is empty. Otherwise the
@@ -265,7 +265,10 @@ namespace HRApp.Attendance
             var employee = ((WinControls.WinButtonEdit)sender).ShowEntitySelect(AppServer.BaseForm.frmServerSelect.Kinds.Employee) as Data.VO.HR.EmployeeVO;
             // A cancelled selection returns null and leaves the collected IDs unchanged.
             if (employee != null)
+            {
+                _search.EmployeeIds.Clear();
                 _search.EmployeeIds.Add(employee.Id);
+            }
         }
         private void stbBranch_SelectClick(object sender, EventArgs e)
         {

@@ -119,6 +119,7 @@ namespace HRApp.Attendance.Reports
             var ent = stbEmployee.ShowEntitySelect(frmServerSelect.Kinds.Employee) as EmployeeVO;
             if (ent != null)
             {
+                _search.EmployeeIds.Clear();
                 _search.EmployeeIds.Add(ent.Id);
                 stbEmployee.Text = ent.Name;
             }
