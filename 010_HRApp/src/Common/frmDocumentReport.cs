@@ -93,8 +93,9 @@ namespace HRApp.Common
             _navBarControl1Height = navBarControl1.Height;
             _gridTop = gcDocumentList.Top;
             // The net From date is now minus one month, then minus one year. For example, 20 June
-            // 2025 gives 20 May 2024. The To date keeps its designer value.
+            // 2025 gives 20 May 2024. The To date is now.
             dtFrom.DateTime = dtFrom.DateTime.AddYears(-1);
+            dtToDate.DateTime = System.DateTime.Now;
         }
 
 		private void dgSearch()
@@ -103,11 +104,15 @@ namespace HRApp.Common
             _search.From = dtFrom.DateTime;
             _search.To = dtToDate.DateTime;
             // Convert.ToInt32 throws FormatException on text that is not a whole number. An empty
-            // box skips the assignment.
+            // box resets the value to its default.
             if (tbFromNumber.Text != "")
                 _search.FromCode = Convert.ToInt32(tbFromNumber.Text);
+            else
+                _search.FromCode = default;
             if (tbToNumber.Text != "")
                 _search.ToCode = Convert.ToInt32(tbToNumber.Text);
+            else
+                _search.ToCode = default;
 			// This is a reference comparison with the boxed string "All". Any other selection must
 			// be a Statuses value, or the cast throws.
 			if (cbStatuses.SelectedValue == (object)"All")
