@@ -77,6 +77,8 @@ namespace HRApp.Common
                 _search.Code = tbCode.Text;
                 if (!string.IsNullOrEmpty(tbFromNumber.Text))
                     _search.FromNumber = Convert.ToInt32(tbFromNumber.Text);
+                else
+                    _search.FromNumber = new EmployeeRequestFDM.Search().FromNumber;
                 if (!string.IsNullOrEmpty(tbToNumber.Text))
                     _search.ToNumber = Convert.ToInt32(tbToNumber.Text);
                 else
