@@ -187,6 +187,7 @@ namespace HRApp.Common
                 _property.StartCode=tbStartCode.Text;
                 _property.StartNumber=Convert.ToInt32(tbStartNumber.Text);
                 _property.Note=tbNote.Text;
+                _property.AutoSize=cbAutoSize.Checked;
                 _property.FormWidth = Convert.ToInt32(tbFormWidth.Text);
                 _property.FormHeight = Convert.ToInt32(tbFormHeight.Text);
                 // Ending the active cell edit first pushes a pending grid value into the bound

@@ -509,6 +509,7 @@ namespace Enterprise.Tests.HR
             {
                 Field<TextBox>(f, "tbLocalName").Text = "شهادة راتب";
                 Field<TextBox>(f, "tbEnglishName").Text = "Salary Certificate";
+                Field<CheckBox>(f, "cbAutoSize").Checked = false;
                 Click(f, "tsEmployeeRequestPropertyDetails1", "btnSave");
             }).On("frmEmployeeRequest", f =>
             {
@@ -533,6 +534,8 @@ namespace Enterprise.Tests.HR
                 list.Close();
             });
             Assert.True(rows == 1, string.Join(" | ", closed));
+            global::Data.DAO.RepositoryBase.SessionClear();
+            Assert.False(global::Data.DAO.RepositoryBase.Session.Query<global::Data.VO.HR.HRCommon.EmployeeRequestPropertyVO>().Single(o => o.EnglishName == "Salary Certificate").AutoSize);
         }
 
         [Fact]
