@@ -162,9 +162,10 @@ namespace HRApp.Common
                 case "btnNext":
                     if (_employeeServiceEnd == null)
                         return;
-                    _employeeServiceEnd = _fdm.GetNextEmployeeServiceEnd(_employeeServiceEnd);
-                    if (_employeeServiceEnd?.Id == Guid.Empty)
+                    var nextServiceEnd = _fdm.GetNextEmployeeServiceEnd(_employeeServiceEnd);
+                    if (nextServiceEnd?.Id == Guid.Empty)
                         return;
+                    _employeeServiceEnd = nextServiceEnd;
                     beginEdit();
                     break;
                 case "btnFirst":
@@ -174,9 +175,10 @@ namespace HRApp.Common
                 case "btnPrevious":
                     if (_employeeServiceEnd == null)
                         return;
-                    _employeeServiceEnd = _fdm.GetPreviousEmployeeServiceEnd(_employeeServiceEnd);
-                    if (_employeeServiceEnd?.Id == Guid.Empty)
+                    var previousServiceEnd = _fdm.GetPreviousEmployeeServiceEnd(_employeeServiceEnd);
+                    if (previousServiceEnd?.Id == Guid.Empty)
                         return;
+                    _employeeServiceEnd = previousServiceEnd;
                     beginEdit();
                     break;
                 case "btnLast":
@@ -213,6 +215,7 @@ namespace HRApp.Common
             _employeeServiceEnd.Employee = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Employee) as EmployeeVO;
             if(_employeeServiceEnd.Employee != null)
             {
+                _employeeServiceEnd.DeductedVacationOrders = null;
                 gvVacationsDeductedRefresh();
                 setWorkingDays();
                 AmountCalaculate();
