@@ -73,7 +73,7 @@ namespace HRApp.Common
 		private void InitializeSearch()
 		{
 			// The default window runs from one month back to six months ahead, and dgSearch then
-			// extends the end by one month more.
+			// extends the end to the close of that day.
 			dtFrom.DateTime = DateTime.Now.AddMonths(-1);
 			dtToDate.DateTime = DateTime.Now.AddMonths(6);
             tsServiceEndList.AddCustomization();
@@ -90,9 +90,9 @@ namespace HRApp.Common
                 // The time of day is dropped so the whole first day is included; the date edits
                 // start from DateTime.Now, which carries a time.
                 _search.FromDate = new DateTime(dtFrom.DateTime.Year, dtFrom.DateTime.Month, dtFrom.DateTime.Day);
-                // The upper bound is pushed one month past the chosen date, so records up to a
-                // month after it also match. Example: a To Date of 1 March searches up to 1 April.
-                _search.ToDate = dtToDate.DateTime.AddMonths(1);
+                // The upper bound is the last moment of the chosen day, so the whole To Date is
+                // included. Example: a To Date of 1 March searches up to the end of 1 March.
+                _search.ToDate = dtToDate.DateTime.Date.AddDays(1).AddTicks(-1);
                 // An empty box sends 0. Text that is not a whole number makes Convert.ToInt32
                 // throw, and the catch below shows the error instead of searching.
                 _search.FromCode = !string.IsNullOrEmpty(tbFromNumber.Text) ? Convert.ToInt32(tbFromNumber.Text) : 0;
