@@ -328,12 +328,11 @@ namespace HRApp.Salary
                     break;
                 case "btnNext":
                     if (_salaryCalculation == null) return;
-                    _salaryCalculation = _fdm.GetNextSalaryCalculation(_salaryCalculation.Number);
-                    if (_salaryCalculation?.Id != Guid.Empty)
-                        beginCalculataion();
+                    showStoredCalculation(_fdm.GetNextSalaryCalculation(_salaryCalculation.Number));
                     break;
                 case "btnFirst":
                     _salaryCalculation = _fdm.GetFirstSalaryCalculation();
+                    AppHelper.Id = _salaryCalculation?.Id ?? Guid.Empty;
                     beginCalculataion();
                     break;
                 case "btnPrevious":
@@ -344,19 +343,29 @@ namespace HRApp.Salary
                     int curNumber = _salaryCalculation.Number;
                     if (curNumber == 0)
                         curNumber = Convert.ToInt16(tbCode.Text);
-                    _salaryCalculation = _fdm.GetPreviousSalaryCalculation(curNumber);
-                    if (_salaryCalculation?.Id != Guid.Empty)
-                        beginCalculataion();
+                    showStoredCalculation(_fdm.GetPreviousSalaryCalculation(curNumber));
                     break;
                 case "btnLast":
                     _salaryCalculation = _fdm.GetLastSalaryCalculation();
+                    AppHelper.Id = _salaryCalculation?.Id ?? Guid.Empty;
                     beginCalculataion();
                     break;
                 case "tbSearch":
                     _salaryCalculation = _fdm.GetSalaryCalculationBy(tsSalaryCalculationItem.Items["tbSearch"].Text);
+                    AppHelper.Id = _salaryCalculation?.Id ?? Guid.Empty;
                     beginCalculataion();
                     break;
             }
+        }
+        /// <summary>
+        /// Shows a stored run without recalculating it. A missing run leaves the current one shown.
+        /// </summary>
+        private void showStoredCalculation(SalaryCalculationVO salaryCalculation)
+        {
+            if (salaryCalculation == null || salaryCalculation.Id == Guid.Empty) { return; }
+            _salaryCalculation = salaryCalculation;
+            AppHelper.Id = salaryCalculation.Id;
+            beginCalculataion();
         }
         /// <summary>
         /// Posts the current run to accounting as an entry voucher.
@@ -491,6 +500,7 @@ namespace HRApp.Salary
             SalaryCalcEmployeeVO currentRow = (SalaryCalcEmployeeVO)gvEmpoyeeIndex.GetFocusedRow();
             if (currentRow == null) { return; }
             ((IList<SalaryCalcEmployeeVO>)gvEmpoyeeIndex.DataSource).Remove(currentRow);
+            _employeeIds_Include.Remove(currentRow.Employee?.Id ?? Guid.Empty);
             _salaryCalculation.SalaryCalcEmployees = (IList<SalaryCalcEmployeeVO>)gvEmpoyeeIndex.DataSource;
             gvEmpoyeeIndex_Refresh();
         }

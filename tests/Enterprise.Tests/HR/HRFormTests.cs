@@ -213,6 +213,21 @@ namespace Enterprise.Tests.HR
             global::Data.DAO.RepositoryBase.SessionClear();
             var dora = new EmployeeDAO().GetEmployeeBy(new EmployeeDAO().GetEmployeeBy("Dora", new List<Guid>(), false, false, EmployeeVO.EmployeeStatuses.All).Single().Id);
             Assert.True(dora.Documents.Any(o => o.EnglishName == "Passport"), string.Join(" | ", closed));
+            Assert.Null(dora.ServiceEndDate);
+        }
+
+        [Fact]
+        public void ServiceEndDateTypedOnTheEmployeeIsSaved()
+        {
+            var closed = AddEmployee(f =>
+            {
+                Field<TextBox>(f, "tbLocalName").Text = Field<TextBox>(f, "tbEnglishName").Text = "Leaver";
+                Field<DevExpress.XtraEditors.DateEdit>(f, "dtServiceEndDate").DateTime = new DateTime(2030, 1, 31);
+                Click(f, "tsEmployeeItem", "btnSave");
+                f.Close();
+            });
+            var leaver = new EmployeeDAO().GetEmployeeBy(new EmployeeDAO().GetEmployeeBy("Leaver", new List<Guid>(), false, false, EmployeeVO.EmployeeStatuses.All).Single().Id);
+            Assert.True(leaver.ServiceEndDate == new DateTime(2030, 1, 31), string.Join(" | ", closed));
         }
 
         [Fact]
@@ -302,6 +317,105 @@ namespace Enterprise.Tests.HR
             Assert.Equal(new[] { 30m, 3000m, 600m, 300m, 3300m }, new[] { row.WorkingDays, row.BasicSalary, row.AllowanceTotal, row.DeductionTotal, row.NetSalaryTotal });
             Assert.True(decimal.Parse(net) >= 3300m, net);
             Assert.True(new SalaryCalculationDAO().HasSalaryCalculated(karim.Id, Guid.Empty, month), string.Join(" | ", closed));
+        }
+
+        [Fact]
+        public void MonthlySalaryReportShowsEachMonthOnItsOwnRow()
+        {
+            var february = new DateTime(2022, 2, 1);
+            var rana = Salaried("Rana", february);
+            RunSalary(february, rana, out _, out var closed, false);
+            RunSalary(february.AddMonths(1), rana, out _, out var run, false);
+            closed.AddRange(run);
+            int rows = -1;
+            closed.AddRange(WithMainWindow(new FormDriver(), main =>
+            {
+                var report = Open<HRApp.Salary.frmSalaryMonthlyReport>(main, "frmSalaryMonthlyReport");
+                Field<DevExpress.XtraEditors.DateEdit>(report, "dtFrom").DateTime = february;
+                Field<DevExpress.XtraEditors.DateEdit>(report, "dtToDate").DateTime = february.AddMonths(1);
+                Click(report, "tsSalaryCalculationIndex", "btnRefresh");
+                var grid = Field<DataGridView>(Field<DevExpress.XtraPivotGrid.PivotGridControl>(report, "pivotGridControl1"), "grid");
+                rows = grid.Rows.Cast<DataGridViewRow>().Count(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "Rana")));
+                report.Close();
+            }));
+            Assert.True(rows == 2, rows + ": " + string.Join(" | ", closed));
+        }
+
+        [Fact]
+        public void SalaryElementOpenedFromItsListStepsToTheNextEntry()
+        {
+            var month = new DateTime(2021, 5, 1);
+            var nadia = Employee("Nadia");
+            var omar = Employee("Omar");
+            Salaried("Nadia", month, nadia);
+            Salaried("Omar", month, omar);
+            string shown = null;
+            var closed = WithMainWindow(new FormDriver().KeepOpen("frmSalaryElementIndex").On("frmSalaryElement", f =>
+            {
+                Click(f, "tsSalaryElement", "btnNext");
+                shown = Field<WinButtonEdit>(f, "stbEmployee").Text;
+                f.Close();
+            }), main =>
+            {
+                var index = Open<HRApp.Salary.frmSalaryElementIndex>(main, "frmSalaryElementIndex");
+                Field<DevExpress.XtraEditors.DateEdit>(index, "dtFrom").DateTime = month.AddMonths(-1);
+                Click(index, "tsSalaryElementIndex", "btnRefresh");
+                var grid = Field<GridView>(index, "gvSalaryElementIndex");
+                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(i => ((SalaryElementVO)grid.GetRow(i)).Employee.Name == "Nadia");
+                Click(index, "tsSalaryElementIndex", "btnEdit");
+                index.Close();
+            });
+            Assert.True(shown == "Omar", shown + ": " + string.Join(" | ", closed));
+        }
+
+        [Fact]
+        public void EmployeeAddedThenDeletedIsLeftOutOfTheRun()
+        {
+            var kept = Employee("Kept");
+            Employee("Dropped");
+            var pick = new Queue<string>(new[] { "Kept", "Dropped" });
+            List<Guid> ids = null;
+            var closed = WithMainWindow(new FormDriver().KeepOpen("frmSalaryCalculationIndex").On("frmServerSelect", f => Pick(f, pick.Dequeue())).On("frmSalaryCalculationItem", f =>
+            {
+                Field<DevExpress.XtraEditors.DateEdit>(f, "dtSalaryMonth").DateTime = new DateTime(2022, 4, 1);
+                Select(f, "stbEmployee");
+                Field<DevExpress.XtraTab.XtraTabControl>(f, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(f, "tabPageEmployees");
+                Field<Button>(f, "btnAddEmployee").PerformClick();
+                Field<GridView>(f, "gvEmpoyeeIndex").FocusedRowHandle = 0;
+                Field<Button>(f, "btnDeleteEmployee").PerformClick();
+                Click(f, "tsSalaryCalculationItem", "btnCalculate");
+                var grid = Field<GridView>(f, "gvEmpoyeeIndex");
+                ids = Enumerable.Range(0, grid.RowCount).Select(i => ((SalaryCalcEmployeeVO)grid.GetRow(i)).Employee.Id).ToList();
+                f.Close();
+            }), main =>
+            {
+                var index = Open<frmSalaryCalculationIndexAlias>(main, "frmSalaryCalculationIndex");
+                Click(index, "tsSalaryCalculationIndex", "btnAdd");
+                index.Close();
+            });
+            Assert.True(ids != null, string.Join(" | ", closed));
+            Assert.Equal(new[] { kept.Id }, ids);
+        }
+
+        [Fact]
+        public void FirstRunIsShownAsStoredNotRecalculated()
+        {
+            RunSalary(new DateTime(2022, 5, 1), Employee("Stored"), out _, out var closed, false);
+            DateTime? shown = null;
+            closed.AddRange(WithMainWindow(new FormDriver().KeepOpen("frmSalaryCalculationIndex").On("frmSalaryCalculationItem", f =>
+            {
+                Field<DevExpress.XtraEditors.DateEdit>(f, "dtSalaryMonth").DateTime = new DateTime(2001, 1, 1);
+                Click(f, "tsSalaryCalculationItem", "btnFirst");
+                shown = Field<DevExpress.XtraEditors.DateEdit>(f, "dtSalaryMonth").DateTime;
+                f.Close();
+            }), main =>
+            {
+                var index = Open<frmSalaryCalculationIndexAlias>(main, "frmSalaryCalculationIndex");
+                Click(index, "tsSalaryCalculationIndex", "btnAdd");
+                index.Close();
+            }));
+            global::Data.DAO.RepositoryBase.SessionClear();
+            Assert.Equal(new SalaryCalculationDAO().GetFirstSalaryCalculation().SalaryMonth, shown);
         }
 
         /// <summary>Types text into the grid cell and presses Enter in its editor.</summary>
@@ -619,21 +733,41 @@ namespace Enterprise.Tests.HR
             Assert.Equal(5m, request[0].RequestDays);
             Assert.Equal(16m, Balance(traveller, annual));
 
-            // The entitlement reopened from Employee Vacations, its dates changed and saved again.
+            // The entitlement reopened from Employee Vacations, its dates changed and saved again;
+            // then reopened once more and saved unchanged, which keeps its dates.
             var until = new DateTime(DateTime.Today.Year, 12, 31);
-            closed = WithMainWindow(new FormDriver().KeepOpen("frmVacationEmployeeIndex").On("frmVacationCalculation", f =>
+            int opened = 0;
+            closed = WithMainWindow(new FormDriver().KeepOpen("frmVacationEmployeeIndex").KeepOpen("frmVacationRequestList").On("frmVacationCalculation", f =>
             {
-                Field<DevExpress.XtraEditors.DateEdit>(f, "dtCalcDate").DateTime = Field<DevExpress.XtraEditors.DateEdit>(f, "dtCalculateTo").DateTime = until;
-                Click(f, "tsSalaryCalculationItem", "btnCalculate");
+                if (opened++ == 0)
+                {
+                    Field<DevExpress.XtraEditors.DateEdit>(f, "dtCalcDate").DateTime = Field<DevExpress.XtraEditors.DateEdit>(f, "dtCalculateTo").DateTime = until;
+                    Click(f, "tsSalaryCalculationItem", "btnCalculate");
+                }
                 Click(f, "tsSalaryCalculationItem", "btnSave");
                 Settle();
                 f.Close();
             }), main =>
             {
+                // Both lists show today's request and entitlement up to the end of the To Date's
+                // day, and nothing when the To Date is yesterday.
+                Func<Form, string, string, DateTime, bool> listed = (f, strip, view, to) =>
+                {
+                    Field<DevExpress.XtraEditors.DateEdit>(f, "dtToDate").DateTime = to;
+                    Click(f, strip, "btnRefresh");
+                    return Field<GridView>(f, view).RowCount > 0;
+                };
+                var requests = Open<HRApp.Vacation.frmVacationRequestList>(main, "frmVacationRequestList");
+                Assert.Equal(new[] { false, true }, new[] { DateTime.Today.AddDays(-1), DateTime.Today }.Select(d => listed(requests, "tsVacationRequestList", "gvVacationRequestList", d)));
+                requests.Close();
                 var list = Open<HRApp.Vacation.frmVacationEmployeeIndex>(main, "frmVacationEmployeeIndex");
                 var grid = Field<GridView>(list, "gvVacationEmployeeList");
-                grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(i => ((global::Data.VO.HR.Vacation.VacationEmployeeDetailVO)grid.GetRow(i)).VacationEmployee.Code == "1");
-                Click(list, "tsVacationEmployeeList", "btnEdit");
+                for (int n = 0; n < 2; n++)
+                {
+                    grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(i => ((global::Data.VO.HR.Vacation.VacationEmployeeDetailVO)grid.GetRow(i)).VacationEmployee.Code == "1");
+                    Click(list, "tsVacationEmployeeList", "btnEdit");
+                }
+                Assert.Equal(new[] { false, true }, new[] { DateTime.Today.AddDays(-1), DateTime.Today }.Select(d => listed(list, "tsVacationEmployeeList", "gvVacationEmployeeList", d)));
                 list.Close();
             });
             global::Data.DAO.RepositoryBase.SessionClear();
