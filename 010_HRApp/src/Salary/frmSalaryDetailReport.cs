@@ -103,9 +103,10 @@ namespace HRApp.Salary
             // tsSalaryCalculationIndex_ItemClicked.
             this.tsSalaryCalculationIndex.Items.Insert(6, toolStripButton1);
 
-            // The first search covers the previous month through the designer value of dtToDate,
+            // The first search covers the previous month through the current month,
             // since dgSearch runs right after this on load.
             dtFrom.DateTime = DateTime.Now.AddMonths(-1);
+            dtToDate.DateTime = DateTime.Now;
 
             cbDepartment.BindHRDictionary(HRDictionaryVO.EntityKinds.Department);
             // Each user becomes an unchecked item with the user Id in Tag. dgSearch reads that Tag
