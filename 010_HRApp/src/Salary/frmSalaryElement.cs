@@ -129,12 +129,13 @@ namespace HRApp.Salary
         {
             #region Header
 
-            // AppHelper.Id, when set by the caller, wins over everything else and reloads that
-            // record; the save and New paths clear it first so that beginEdit does not reload the
-            // same record.
+            // AppHelper.Id, when set by the caller, wins over everything else and loads that
+            // record once; it is then cleared, as the save and New paths do, so that later calls
+            // (navigation among them) do not reload the same record.
             if (AppHelper.Id != Guid.Empty)
             {
                 _salaryElement = _fdm.GetBy(AppHelper.Id);
+                AppHelper.Id = Guid.Empty;
             }
             else if (_salaryElement.Id == Guid.Empty)
             {
@@ -177,10 +178,21 @@ namespace HRApp.Salary
                 tsSalaryElement.Items["btnSave"].Enabled = false;
                 tsSalaryElement.Items["btnDelete"].Visible = false;
             }
+            else
+            {
+                gHeader.Enabled = true;
+                gvSalaryElement.OptionsBehavior.Editable = true;
+                tsSalaryElement.Items["btnSave"].Enabled = true;
+                tsSalaryElement.Items["btnDelete"].Visible = true;
+            }
             // Once saved, the employee of an entry cannot be changed.
             if (_salaryElement.Id != Guid.Empty)
             {
                 stbEmployee.Enabled = false;
+            }
+            else
+            {
+                stbEmployee.Enabled = true;
             }
         }
         private void endEdit()
@@ -202,6 +214,7 @@ namespace HRApp.Salary
         private void stbEmployee_SelectClick(object sender, EventArgs e)
         {
             _salaryElement.Employee = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Employee) as EmployeeVO;
+            // HasAnyActiveSalaryElement answers false when the employee already has an active entry.
             if (!_fdm.HasAnyActiveSalaryElement(_salaryElement.Employee))
             {
                 msg = !AppHelper.RightToLeft ? "there is an active Salalry elelemnts for this Employee" : "يوجد لهذا الموظف بدلات و حسومات فعالة";
@@ -261,6 +274,7 @@ namespace HRApp.Salary
 
                         if (isNew)
                         {
+                            _salaryElement = new SalaryElementVO();
                             beginEdit();
                         }
                     }
@@ -276,6 +290,7 @@ namespace HRApp.Salary
 
                     AppHelper.Obj = null;
                     AppHelper.Id = Guid.Empty;
+                    _salaryElement = new SalaryElementVO();
                     beginEdit();
                     break;
 
@@ -343,12 +358,13 @@ namespace HRApp.Salary
 
                 case "btnNext":
                     if (_salaryElement == null) return;
-                    _salaryElement = _fdm.GetNextSalaryElement(_salaryElement.Number);
+                    var next = _fdm.GetNextSalaryElement(_salaryElement.Number);
 
-                    // The server signals "no further record" with an entity whose Id is empty; the
-                    // form then keeps showing the current one.
-                    if (_salaryElement?.Id == Guid.Empty)
+                    // The server signals "no further record" with null or an entity whose Id is
+                    // empty; the form then keeps showing the current one.
+                    if ((next?.Id ?? Guid.Empty) == Guid.Empty)
                     { return; }
+                    _salaryElement = next;
                     beginEdit();
 
                     break;
@@ -371,10 +387,11 @@ namespace HRApp.Salary
                         number = Convert.ToInt16(tbCode.Text);
                     }
 
-                    _salaryElement = _fdm.GetPreviousSalaryElement(number);
+                    var previous = _fdm.GetPreviousSalaryElement(number);
 
-                    if (_salaryElement?.Id == Guid.Empty)
+                    if ((previous?.Id ?? Guid.Empty) == Guid.Empty)
                     { return; }
+                    _salaryElement = previous;
                     beginEdit();
 
                     break;
@@ -415,7 +432,9 @@ namespace HRApp.Salary
 
             // Rows of the Employee kind choose from allowances; every other kind chooses from
             // deductions.
-            if (((IList<SalaryElementItemVO>)gvSalaryElement.DataSource)[gvSalaryElement.FocusedRowHandle].ElementKind == SalaryElementItemVO.ElementKinds.Employee)
+            var focusedItem = gvSalaryElement.GetFocusedRow() as SalaryElementItemVO;
+            if (focusedItem == null) return;
+            if (focusedItem.ElementKind == SalaryElementItemVO.ElementKinds.Employee)
             {
                 frm = new frmServerSelect(frmServerSelect.Kinds.HRDictionary, HRDictionaryVO.EntityKinds.Allowance);
             }
@@ -438,7 +457,7 @@ namespace HRApp.Salary
 
                     return;
                 }
-                ((IList<SalaryElementItemVO>)gvSalaryElement.DataSource)[gvSalaryElement.FocusedRowHandle].Element = AppHelper.Obj as HRDictionaryVO;
+                focusedItem.Element = AppHelper.Obj as HRDictionaryVO;
 
                 gvSalaryElement.RefreshData();
             }
