@@ -144,7 +144,14 @@ namespace HRApp.Salary
 						AppHelper.ShowPrintDefault(gcSalaryElementIndex);
 					break;
 				case "btnRefresh":
-					dgSearch();
+					try
+					{
+						dgSearch();
+					}
+					catch (Exception ex)
+					{
+						AppHelper.ShowException(this, ex);
+					}
 					break;
 				case "btnImport":
 					try
@@ -356,9 +363,9 @@ namespace HRApp.Salary
 			tsSalaryElementIndex.AddCustomization();
 				
 			
-			// The default range starts one month back; the to-date keeps whatever value it already
-			// holds.
+			// The default range starts one month back and ends today.
 			dtFrom.DateTime = DateTime.Now.AddMonths(-1);
+			dtToDate.DateTime = DateTime.Now;
 
 			cbElementKind.EnumDataSource = typeof(SalaryElementItemVO.ElementKinds);		
 
@@ -393,13 +400,11 @@ namespace HRApp.Salary
 			 * =====================
 			 */
 			_search.From = new DateTime(dtFrom.DateTime.Year, dtFrom.DateTime.Month , dtFrom.DateTime.Day);
-			// The end bound is the picked to-date plus one hour, while the start is cut to
-			// midnight; how the query compares To decides whether later entries on that day are
-			// included.
-			_search.To = dtToDate.DateTime.AddHours(1);
+			// The end bound is the last moment of the picked to-day, while the start is cut to
+			// midnight, so entries later on that day are included.
+			_search.To = dtToDate.DateTime.Date.AddDays(1).AddTicks(-1);
 			// An empty box sends 0 for the code bound; non-numeric text makes Convert.ToInt32
-			// throw, and dgSearch has no catch of its own, so the refresh button shows an
-			// unhandled error.
+			// throw, and dgSearch has no catch of its own, so its callers report the error.
 			_search.FromCode = !string.IsNullOrEmpty(tbFromCode.Text)? Convert.ToInt32(tbFromCode.Text):0;
 			_search.ToCode = !string.IsNullOrEmpty(tbToCode.Text)? Convert.ToInt32(tbToCode.Text) : 0;
 			// The employee and branch criteria are set only by the select buttons; clearing the
