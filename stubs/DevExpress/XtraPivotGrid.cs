@@ -19,7 +19,7 @@ namespace DevExpress.XtraPivotGrid
     public enum PivotArea { RowArea, ColumnArea, FilterArea, DataArea }
     public enum PivotGridScrolling { Control, CellsArea }
     public enum PivotSortOrder { Ascending, Descending }
-    public enum PivotGroupInterval { Default, Date, DateDay, DateDayOfWeek, DateDayOfYear, DateWeekOfMonth, DateWeekOfYear, DateMonth, DateQuarter, DateYear, YearAge, MonthAge, WeekAge, DayAge, Alphabetical, Numeric, Hour, Custom }
+    public enum PivotGroupInterval { Default, Date, DateDay, DateDayOfWeek, DateDayOfYear, DateWeekOfMonth, DateWeekOfYear, DateMonth, DateMonthYear, DateQuarter, DateYear, YearAge, MonthAge, WeekAge, DayAge, Alphabetical, Numeric, Hour, Custom }
     public class PivotGridFieldAppearances
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
@@ -166,6 +166,7 @@ namespace DevExpress.XtraPivotGrid
                     case PivotGroupInterval.DateDay: return d.Day;
                     case PivotGroupInterval.DateDayOfWeek: return d.DayOfWeek;
                     case PivotGroupInterval.DateMonth: return d.Month;
+                    case PivotGroupInterval.DateMonthYear: return d.ToString("yyyy-MM");
                     case PivotGroupInterval.DateQuarter: return (d.Month - 1) / 3 + 1;
                     case PivotGroupInterval.DateYear: return d.Year;
                 }

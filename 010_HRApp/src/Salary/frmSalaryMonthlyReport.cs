@@ -143,9 +143,9 @@ namespace HRApp.Salary
             PivotGridField fDepartment = new PivotGridField(nameof(SalaryMonthlyReportVO.SalaryCalculation) + "." + nameof(SalaryMonthlyReportVO.SalaryCalculation.SalaryMonth), PivotArea.RowArea);
             fDepartment.Caption = HelperName.Month ;
             fDepartment.Width = 75;
-            // The month field is grouped by year, so row headers show one value per year, and
-            // months inside a year are not shown as separate rows.
-            fDepartment.GroupInterval = PivotGroupInterval.DateYear;
+            // The month field is grouped by month and year, so row headers show one value per
+            // month, and months inside a year are shown as separate rows.
+            fDepartment.GroupInterval = PivotGroupInterval.DateMonthYear;
             fDepartment.GroupIntervalNumericRange = 1;
             pivotGridControl1.Fields.Add(fDepartment);
             PivotGridField fCode = new PivotGridField(nameof(SalaryMonthlyReportVO.SalaryCalculation) + "." + nameof(SalaryMonthlyReportVO.SalaryCalculation.Code), PivotArea.RowArea);
@@ -203,7 +203,8 @@ namespace HRApp.Salary
                     AppHelper.ShowPivotGridPrintDefault(pivotGridControl1);
                     break;
                 case nameof(tsSalaryCalculationIndex.btnRefresh):
-                    dgSearch();
+                    try { dgSearch(); }
+                    catch (Exception ex) { AppHelper.ShowException(this, ex); }
                     break;
                 case nameof(tsSalaryCalculationIndex.btnShowCustomization):
                     AppHelper.ShowCustomizationPivotGridControl(pivotGridControl1, Name);
