@@ -131,12 +131,12 @@ namespace HRApp.Salary
                     ShowFormDialog<frmSalaryOnceOffItem>();
                     // The dialog is modal, so the search reruns only after it closes and shows any
                     // saved change.
-                    this.dgSearch();
+                    this.searchFromToolbar();
                     break;
 
                 case "btnEdit":
                     this.beginEdit();
-                    this.dgSearch();
+                    this.searchFromToolbar();
                     break;
 
                 case "btnDelete":
@@ -183,7 +183,7 @@ namespace HRApp.Salary
                     break;
 
                 case "btnRefresh":
-                    dgSearch();
+                    searchFromToolbar();
                     break;
 
                 case "btnShowCustomization":
@@ -200,6 +200,18 @@ namespace HRApp.Salary
         private string GetFormName()
         {
             return this.Name;
+        }
+
+        private void searchFromToolbar()
+        {
+            try
+            {
+                dgSearch();
+            }
+            catch (Exception ex)
+            {
+                AppHelper.ShowException(this, ex);
+            }
         }
 
 
@@ -437,9 +449,9 @@ namespace HRApp.Salary
             // whatever time the picker holds; on first load that time comes from DateTime.Now one
             // month back.
             this._search.From = new DateTime(this.dtFrom.DateTime.Year, this.dtFrom.DateTime.Month, this.dtFrom.DateTime.Day);
-            // To keeps the picker's time and only adds one hour, so it is not widened to the end
-            // of the day; a To of 10:30 searches up to 11:30.
-            this._search.To = this.dtToDate.DateTime.AddHours(1);
+            // To is moved to the last moment of the chosen day, so the whole last day is included
+            // whatever time the picker holds.
+            this._search.To = this.dtToDate.DateTime.Date.AddDays(1).AddTicks(-1);
 
             // An empty box sends 0; any text that is not a whole number makes Convert.ToInt32
             // throw, and from Load that lands in the catch there.
