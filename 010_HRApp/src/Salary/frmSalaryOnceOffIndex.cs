@@ -130,7 +130,14 @@ namespace HRApp.Salary
                     AppHelper.ShowPrintDefault(gcSalaryOnceOffIndex);
                     break;
                 case "btnRefresh":
-                    dgSearch();
+                    try
+                    {
+                        dgSearch();
+                    }
+                    catch (Exception ex)
+                    {
+                        AppHelper.ShowException(this, ex);
+                    }
                     break;
                 case "AddMultipleDeductionsAndAllowances":
                     {
@@ -274,9 +281,9 @@ namespace HRApp.Salary
 
             // Time of day is dropped so the range starts at midnight of the chosen From day.
             _search.From = new DateTime(dtFrom.DateTime.Year, dtFrom.DateTime.Month, dtFrom.DateTime.Day);
-            // The upper bound is the picked To value plus one hour; a To value of the 5th at 00:00
-            // gives a bound of the 5th at 01:00.
-            _search.To = dtToDate.DateTime.AddHours(1);
+            // The upper bound is the last moment of the picked To day; a To value of the 5th at 00:00
+            // gives a bound at the end of the 5th.
+            _search.To = dtToDate.DateTime.Date.AddDays(1).AddTicks(-1);
             // An empty box gives 0 for the code bound; text that is not a whole number makes
             // Convert.ToInt32 throw a FormatException.
             _search.FromCode = !string.IsNullOrEmpty(tbFromCode.Text) ? Convert.ToInt32(tbFromCode.Text) : 0;

@@ -418,9 +418,9 @@ namespace MaintenanceApp.MaintenanceContract
             {
                 _search.Code = tsMaintenanceContractList.Items["tbSearch"].Text;
                 _search.From = dtFrom.DateTime;
-                // The upper bound is the chosen To date plus one hour. For a To date of 10 March
-                // at midnight, contracts dated up to 10 March 01:00 are included.
-                _search.To = dtToDate.DateTime.AddHours(1);
+                // The upper bound is the end of the chosen To day. For a To date of 10 March
+                // at midnight, contracts dated up to the end of 10 March are included.
+                _search.To = dtToDate.DateTime.Date.AddDays(1).AddTicks(-1);
 
                 // An empty code box sends 0 for that bound. Text that is not a whole number makes
                 // int.Parse throw. The catch below reports it, and the grid keeps its previous

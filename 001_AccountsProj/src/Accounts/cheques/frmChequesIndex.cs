@@ -213,9 +213,9 @@ namespace AccountsProj.Accounts.cheques
                 // The start date is cut to midnight, so every cheque on the first chosen day is
                 // included whatever time the picker holds.
                 _search.From = new DateTime(dtFrom.DateTime.Year, dtFrom.DateTime.Month, dtFrom.DateTime.Day);
-                // The end date keeps its time and gains one hour instead of being cut to a day.
-                // For example, a picker holding 27th 15:25 sends 27th 16:25 as the upper bound.
-                _search.To = dtToDate.DateTime.AddHours(1);
+                // The end date is moved to the last moment of its day, so every cheque on the
+                // last chosen day is included whatever time the picker holds.
+                _search.To = dtToDate.DateTime.Date.AddDays(1).AddTicks(-1);
                 _search.Code = "";
 
                 if (tbFromNumber.Text != "")

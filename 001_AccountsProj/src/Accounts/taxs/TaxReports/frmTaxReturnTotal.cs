@@ -193,10 +193,10 @@ namespace AccountsProj.Accounts.taxs.TaxReports
             // Rebuilds the start date from its year, month and day so any time part is dropped.
             // The range then starts at midnight of the chosen day.
             _search.From = new DateTime(dtFrom.DateTime.Year, dtFrom.DateTime.Month, dtFrom.DateTime.Day);
-            // The end date is widened by one hour rather than set to the end of the day. For
-            // example, if the editor holds 26 July at 00:00, the search runs to 26 July at 01:00.
+            // The end date is set to the end of the chosen day. For example, if the editor holds
+            // 26 July at 00:00, the search runs to the end of 26 July.
             // This value is also what gets printed as the "to" date.
-            _search.To = dtToDate.DateTime.AddHours(1);
+            _search.To = dtToDate.DateTime.Date.AddDays(1).AddTicks(-1);
             if (string.IsNullOrEmpty(stbBranch.Text))
                 _search.Branch = null;
             _list = _fdm.GetTaxReturnTotalBy(_search);
