@@ -239,9 +239,9 @@ namespace HRApp.Vacation.Reports
         {
             try
             {
-                // The search end is one month past the chosen date, so a date of 31 March sends 30
-                // April. On load that gives today plus six months plus one month.
-                _search.To = dtToDate.DateTime.AddMonths(1);
+                // The search end is the end of the chosen day. On load that gives today plus six
+                // months.
+                _search.To = dtToDate.DateTime.Date.AddDays(1).AddTicks(-1);
                 // Non-numeric text makes Convert.ToInt32 throw. The catch at the end of this
                 // method then shows the error, and the grid keeps its previous data.
                 _search.FromCode = (!string.IsNullOrEmpty(tbFromNumber.Text)) ? Convert.ToInt32(tbFromNumber.Text) : 0;
