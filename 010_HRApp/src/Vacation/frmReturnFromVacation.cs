@@ -127,7 +127,7 @@ namespace HRApp.Vacation
                 // A non-empty Guid in currentObj loads that record. Otherwise the record on hand
                 // is kept, and a new one is made only when none exists. The order picker stays
                 // disabled until an employee is chosen.
-                if (currentObj is Guid && (Guid)currentObj != Guid.Empty)
+                if (_ReturnVacation == null && currentObj is Guid && (Guid)currentObj != Guid.Empty)
                     _ReturnVacation = _fdm.GetReturnVacationBy((Guid)currentObj);
                 else if (_ReturnVacation == null)
                 {
@@ -212,6 +212,8 @@ namespace HRApp.Vacation
                 stbVacationOrder.Enabled = true;
                 stbVacationOrder.Clear();
             }
+            else
+                stbVacationOrder.Enabled = false;
         }
 
         private void stbVacationOrder_SelectClick(object sender, EventArgs e)
