@@ -212,10 +212,9 @@ namespace HRApp.Salary
         {
             //Search
             _search.From = new DateTime(dtFrom.DateTime.Year, dtFrom.DateTime.Month, dtFrom.DateTime.Day);
-            // The end date is pushed one month past the picked date and keeps its time of day. For
-            // example, a To Date of 15 Mar returns runs up to 15 Apr, so a run dated in the month
-            // after the picked day still shows.
-            _search.To = dtToDate.DateTime.AddMonths(1);
+            // The end date is the end of the picked day. For example, a To Date of 15 Mar returns
+            // runs up to the end of 15 Mar.
+            _search.To = dtToDate.DateTime.Date.AddDays(1).AddTicks(-1);
             // Empty code boxes send 0. Any other text must parse as an Int32, or Convert.ToInt32
             // throws a FormatException or an OverflowException.
             _search.FromCode = !string.IsNullOrEmpty(tbFromCode.Text) ? Convert.ToInt32(tbFromCode.Text) : 0;

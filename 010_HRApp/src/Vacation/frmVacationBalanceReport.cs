@@ -283,9 +283,9 @@ namespace HRApp.Vacation
                 // Rebuilding the date from year, month and day drops the time of day. This keeps
                 // the start at midnight, so movements earlier on the chosen day are still matched.
                 this._search.From = new DateTime(this.dtFrom.DateTime.Year, this.dtFrom.DateTime.Month, this.dtFrom.DateTime.Day);
-                // The upper bound is the chosen date plus one month, keeping its time of day. For
-                // example, choosing 10 March searches up to 10 April.
-                this._search.To = this.dtToDate.DateTime.AddMonths(1);
+                // The upper bound is the end of the chosen day, so movements later on that day are
+                // still matched. For example, choosing 10 March searches up to the end of 10 March.
+                this._search.To = this.dtToDate.DateTime.Date.AddDays(1).AddTicks(-1);
                 // Convert.ToInt32 throws on non-numeric text, and the catch below reports it. An
                 // empty box means 0.
                 this._search.FromCode = !string.IsNullOrEmpty(this.tbFromNumber.Text) ? Convert.ToInt32(this.tbFromNumber.Text) : 0;
@@ -366,7 +366,13 @@ namespace HRApp.Vacation
 
                     try
                     {
-                        var vacationOrder = _fdm.GetById(((VacationBalanceReportVO)gvVacationOrderList.GetRow(gvVacationOrderList.FocusedRowHandle)).Id);
+                        var selectedRow = (VacationBalanceReportVO)gvVacationOrderList.GetRow(gvVacationOrderList.FocusedRowHandle);
+                        // Only order rows are deleted here; other movement kinds hold ids of other records.
+                        if (selectedRow.MovmenetKind != VacationBalanceReportVO.MovmenetKinds.Order)
+                        {
+                            return;
+                        }
+                        var vacationOrder = _fdm.GetById(selectedRow.Id);
                         this.msg = this._fdm.Delete(vacationOrder);
                         AppHelper.ShowMessage(this, this.msg);
                         this.dgSearch();
