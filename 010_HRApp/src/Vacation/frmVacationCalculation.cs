@@ -149,8 +149,10 @@ namespace HRApp.Vacation
             {
                 Guid currentId = (Guid)currentObj;
                 _vacationEmployee = _fdm.GetById(currentId);
-                // Runs before the editors are filled, so for a stored record the dates it copies
-                // come from the pickers as they stand, not from the loaded record.
+                // The date pickers are set from the loaded record first, so the dates it copies
+                // back are the stored ones.
+                dtCalcDate.DateTime = _vacationEmployee.CalculationDate;
+                dtCalculateTo.DateTime = _vacationEmployee.CalculateTo;
                 beginCalculataion();
             }
             else
@@ -264,9 +266,9 @@ namespace HRApp.Vacation
                     break;
                 case "btnNew":
                     // Clearing currentObj marks the form as no longer bound to a stored record
-                    // before calculating a new one.
+                    // before starting a new one.
                     currentObj = Guid.Empty;
-                    beginCalculataion();
+                    beginEdit();
                     break;
                 case "btnDelete":
                     try
@@ -293,11 +295,13 @@ namespace HRApp.Vacation
                     // The FDM signals "no further record" with an object whose Id is Guid.Empty;
                     // the loop stops there and leaves that empty object as the current one.
                     if (_vacationEmployee?.Id == System.Guid.Empty) break;
-                    beginCalculataion();
+                    currentObj = _vacationEmployee?.Id ?? Guid.Empty;
+                    beginEdit();
                     break;
                 case "btnFirst":
                     _vacationEmployee = _fdm.GetFirstVacationCalculation();
-                    beginCalculataion();
+                    currentObj = _vacationEmployee?.Id ?? Guid.Empty;
+                    beginEdit();
                     break;
                 case "btnPrevious":
                     if (_vacationEmployee == null) break;
@@ -308,11 +312,13 @@ namespace HRApp.Vacation
                         prevNo = Convert.ToInt16(tbCode.Text);
                     _vacationEmployee = _fdm.GetPreviousVacationCalculation(prevNo);
                     if (_vacationEmployee?.Id == System.Guid.Empty) break;
-                    beginCalculataion();
+                    currentObj = _vacationEmployee?.Id ?? Guid.Empty;
+                    beginEdit();
                     break;
                 case "btnLast":
                     _vacationEmployee = _fdm.GetLastVacationCalculation();
-                    beginCalculataion();
+                    currentObj = _vacationEmployee?.Id ?? Guid.Empty;
+                    beginEdit();
                     break;
             }
         }
