@@ -108,13 +108,12 @@ namespace HRApp.Vacation
             // Drop the time of day so records from the whole first day are included, whatever the
             // clock time when the form loaded.
             _search.From = new DateTime(dtFrom.DateTime.Year, dtFrom.DateTime.Month, dtFrom.DateTime.Day);
-            // The upper bound is one month past the picked To Date, so a To Date of the 10th
-            // searches up to the 10th of the following month.
-            _search.To = dtToDate.DateTime.AddMonths(1); ;
+            // The upper bound is the end of the picked To Date, so the whole day is included.
+            _search.To = dtToDate.DateTime.Date.AddDays(1).AddTicks(-1);
 
 
-            _search.FromNumber = !string.IsNullOrEmpty(tbFromNumber.Text) ? Convert.ToInt32(tbFromNumber.Text) : 0;
-            _search.ToNumber = !string.IsNullOrEmpty(tbToNumber.Text) ? Convert.ToInt32(tbToNumber.Text) : 0;
+            _search.FromNumber = !string.IsNullOrEmpty(tbFromNumber.Text) ? tbFromNumber.Text.ToInt() : 0;
+            _search.ToNumber = !string.IsNullOrEmpty(tbToNumber.Text) ? tbToNumber.Text.ToInt() : 0;
             if (stbEmployee.Text.Equals(""))
                 _search.Employee = null;
             if (stbBranch.Text.Equals(""))
