@@ -237,6 +237,7 @@ namespace HRApp.Salary
                 case "btnNew":
                     AppHelper.Obj = null;
                     AppHelper.Id = Guid.Empty;
+                    _salaryOnceOff = null;
                     beginEdit();
                     break;
                 case "btnDelete":

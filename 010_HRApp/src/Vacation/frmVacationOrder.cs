@@ -303,6 +303,8 @@ namespace HRApp.Vacation
                     // Clearing currentObj marks the screen as a new order for code that reads it
                     // later.
                     currentObj = Guid.Empty;
+                    _vacationOrder = _fdm.GetNewVacationOrder();
+                    beginEdit();
                     beginCalculataion();
                     break;
 
@@ -329,16 +331,19 @@ namespace HRApp.Vacation
                 case "btnNext":
                     if (_vacationOrder == null)
                         return;
-                    _vacationOrder = _fdm.GetNextVacationOrder(_vacationOrder.Number);
+                    VacationOrderVO nextOrder = _fdm.GetNextVacationOrder(_vacationOrder.Number);
                     // The service returns an order with an empty Id when there is no further
                     // order; the form then leaves the screen as it is without recalculating.
-                    if (_vacationOrder?.Id == Guid.Empty)
+                    if (nextOrder == null || nextOrder.Id == Guid.Empty)
                         return;
+                    _vacationOrder = nextOrder;
+                    beginEdit();
                     beginCalculataion();
                     break;
 
                 case "btnFirst":
-                    _vacationOrder = _fdm.GetFirstVacationOrder();
+                    _vacationOrder = _fdm.GetFirstVacationOrder() ?? _vacationOrder;
+                    beginEdit();
                     beginCalculataion();
                     break;
 
@@ -353,16 +358,19 @@ namespace HRApp.Vacation
                         ? Convert.ToInt16(tbCode.Text)
                         : _vacationOrder.Number;
 
-                    _vacationOrder = _fdm.GetPreviousVacationOrder(number);
+                    VacationOrderVO previousOrder = _fdm.GetPreviousVacationOrder(number);
 
-                    if (_vacationOrder?.Id == Guid.Empty)
+                    if (previousOrder == null || previousOrder.Id == Guid.Empty)
                         return;
+                    _vacationOrder = previousOrder;
 
+                    beginEdit();
                     beginCalculataion();
                     break;
 
                 case "btnLast":
-                    _vacationOrder = _fdm.GetLastVacationOrder();
+                    _vacationOrder = _fdm.GetLastVacationOrder() ?? _vacationOrder;
+                    beginEdit();
                     beginCalculataion();
                     break;
             }
