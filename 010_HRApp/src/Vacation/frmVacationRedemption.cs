@@ -44,12 +44,13 @@ public partial class frmVacationRedemption : AppFormBase
         {
             _vacationRedemption = _fdm.getNewVacation();
         }
-        else if (!ignoreFetchData)
+        else
         {
             // The object from Show holds only the Id, so the full record is loaded here, and
             // employee, vacation and the allowance flag are locked for an existing record.
             // Navigation passes ignoreFetchData because its objects are already loaded.
-            _vacationRedemption = _fdm.GetBy(_vacationRedemption.Id);
+            if (!ignoreFetchData)
+                _vacationRedemption = _fdm.GetBy(_vacationRedemption.Id);
             cbCreateOnceOffAllowance.Enabled = false;
             stbVacation.Enabled = false;
             stbEmployee.Enabled = false;
