@@ -129,15 +129,16 @@ namespace HRApp.Salary
         }
 
         /// <summary>
-        /// Loads the record and fills the header and grid from it. A non-empty AppHelper.Id always
-        /// wins. Otherwise the record in memory is kept, unless it is null or unsaved, in which
-        /// case a new one of kind Kind is fetched.
+        /// Loads the record and fills the header and grid from it. A non-empty AppHelper.Id wins
+        /// and is cleared, so that navigation moves on. Otherwise the record in memory is kept,
+        /// unless it is null or unsaved, in which case a new one of kind Kind is fetched.
         /// </summary>
         private void beginEdit()
         {
             if (AppHelper.Id != Guid.Empty)
             {
                 _salaryOnceOff = _fdm.GetById(AppHelper.Id);
+                AppHelper.Id = Guid.Empty;
             }
             else if (_salaryOnceOff == null || _salaryOnceOff.Id == Guid.Empty)
             {

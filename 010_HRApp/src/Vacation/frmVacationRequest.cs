@@ -162,10 +162,10 @@ public class frmVacationRequest : AppFormBase
 		try
 		{
 			object obj = AppFormBase.currentObj;
-			// A non-empty Guid in the shared currentObj takes priority and reloads that record,
-			// even after navigation has already set _VacationRequest. Otherwise the current record
+			// A non-empty Guid in the shared currentObj loads that record when no record is
+			// current yet. Otherwise the current record
 			// is kept, and a new one is created only when there is none.
-			if (obj is Guid id && id != Guid.Empty)
+			if (_VacationRequest == null && obj is Guid id && id != Guid.Empty)
 			{
 				_VacationRequest = _fdm.GetVacationRequestBy(id);
 			}
@@ -174,7 +174,7 @@ public class frmVacationRequest : AppFormBase
 				_VacationRequest = _fdm.GetNew();
 				((Control)stbVacation).Enabled = false;
 			}
-			((Control)tbCode).Text = Convert.ToString(_VacationRequest.Number);
+			((Control)tbCode).Text = _VacationRequest.Code;
 			((Control)tbNumber).Text = Convert.ToString(_VacationRequest.Number);
 			((Control)stbEmployee).Text = ((Data.AppBaseEntity)_VacationRequest.Employee)?.Name;
 			((Control)stbVacation).Text = ((Data.AppBaseEntity)_VacationRequest.Vacation)?.Name;
