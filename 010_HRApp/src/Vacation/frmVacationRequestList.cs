@@ -217,10 +217,8 @@ namespace HRApp.Vacation
                 _search.From = new DateTime(((DateTime)dtFrom.DateTime).Year,
                               ((DateTime)dtFrom.DateTime).Month,
                               ((DateTime)dtFrom.DateTime).Day);
-                // The upper bound is the chosen end date plus one month, so requests up to a month
-                // past the picker's date are also returned; e.g. an end date of 10 March searches
-                // up to 10 April.
-                _search.To = dtToDate.DateTime.AddMonths(1);
+                // The upper bound is the end of the chosen day, so the whole end date is included.
+                _search.To = dtToDate.DateTime.Date.AddDays(1).AddTicks(-1);
                 // Convert.ToInt32 throws on non-numeric text; the catch below then shows the error
                 // and the grid keeps its previous data.
                 _search.FromCode = !string.IsNullOrEmpty(tbFromNumber.Text) ? Convert.ToInt32(tbFromNumber.Text) : 0;
