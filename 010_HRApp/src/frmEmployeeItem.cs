@@ -190,10 +190,10 @@ namespace HRApp
             _links.Dock = DockStyle.Fill;
             tabPageLinks.Controls.Add(_links);
 
-            _links.refresgLinksGrid();
             // OwnerId ties the attachments control to this employee's Id. For a new record, that
             // Id is still empty.
             _links.OwnerId = _employee.Id;
+            _links.refresgLinksGrid();
 
             // Each returned entry names a tab that this user must not see on this form.
             IList<UserFormTabVO> UserFormTabVOs = _fdm.GetUserFormTab(this.Name, AppHelper.CurrentUser.Id);
@@ -764,6 +764,8 @@ namespace HRApp
             gcVacationOrderRefresh();
 
             gcSalaryElementIndexRefresh();
+            _links.OwnerId = _employee.Id;
+            _links.refresgLinksGrid();
             gcDocument.DataSource = _employee.Documents;
             OnceOffCalculationEmployee_gridRefresh();
 
@@ -811,10 +813,11 @@ namespace HRApp
                 deduction = _employee.SalaryElements.Where(o => o.ElementKind == SalaryElementItemVO.ElementKinds.Deduction).Sum(o => o.Amount);
                 tbTotalDeduction.Text = AppHelper.ConvertToString(deduction);
             }
+            tbTotalAllowance.Text = AppHelper.ConvertToString(allowance);
+            tbTotalDeduction.Text = AppHelper.ConvertToString(deduction);
 
             // When there are no salary elements, allowance and deduction stay 0, so the total
-            // equals the basic salary. The two total boxes then keep whatever text they had
-            // before.
+            // equals the basic salary. The two total boxes then show 0.
             tbSalaryTotal.Text = AppHelper.ConvertToString(_employee.BasicSalary + allowance - deduction);
         }
 
@@ -853,6 +856,10 @@ namespace HRApp
                 _employee.Number = int.Parse(tbNumber.Text);
                 _employee.DateOfBirth = dtDateOfBirth.DateTime;
                 _employee.JoiningDate = dtJoiningDate.DateTime;
+                if (dtServiceEndDate.DateTime.Date != DateTime.MinValue.Date)
+                    _employee.ServiceEndDate = dtServiceEndDate.DateTime.Date;
+                else
+                    _employee.ServiceEndDate = null;
 
                 object oc = cbClassification.EditValue;
                 // The classification is only changed when the lookup holds a non-empty Guid.
@@ -934,7 +941,7 @@ namespace HRApp
         {
             // When elements exist, the dialog opens the salary element that owns the first of
             // them. Otherwise it opens empty and receives this employee to start a new one.
-            if (_employee.SalaryElements == null || _employee.SalaryElements.Count > 0)
+            if (_employee.SalaryElements != null && _employee.SalaryElements.Count > 0)
             {
                 AppHelper.Id = _employee.SalaryElements[0].SalaryElement.Id;
             }

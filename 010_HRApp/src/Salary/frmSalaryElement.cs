@@ -53,10 +53,9 @@ namespace HRApp.Salary
         {
             _links.Dock = DockStyle.Fill;
             tabPageLinks.Controls.Add(_links);
-            _links.refresgLinksGrid();
-            // OwnerId is set after the refresh, so the links grid is loaded before it knows which
-            // record owns it.
+            // beginEdit sets OwnerId again after a save or after moving to another record.
             _links.OwnerId = _salaryElement.Id;
+            _links.refresgLinksGrid();
         }
         private void createGrid()
         {
@@ -161,6 +160,8 @@ namespace HRApp.Salary
             // Appends an empty item so the user always has a blank row to type into; every call to
             // beginEdit adds one more to the bound list.
             gridViewAddNewRow();
+            _links.OwnerId = _salaryElement.Id;
+            _links.refresgLinksGrid();
 
             isElelemtActive();
 

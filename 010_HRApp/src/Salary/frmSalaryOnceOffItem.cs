@@ -56,10 +56,10 @@ namespace HRApp.Salary
         {
             _links.Dock = DockStyle.Fill;
             tabPageLinks.Controls.Add(_links);
-            _links.refresgLinksGrid();
-            // For a new record this Id can still be Guid.Empty. OwnerId is not updated here after
-            // a save or after moving to another record.
+            // For a new record this Id can still be Guid.Empty. beginEdit sets OwnerId again after
+            // a new record is saved or after moving to another record.
             _links.OwnerId = _salaryOnceOff.Id;
+            _links.refresgLinksGrid();
         }
 
         private void createGrid()
@@ -167,6 +167,8 @@ namespace HRApp.Salary
             // This appends a blank row that carries the record as SalaryOnceOff, which gives the
             // user a row to type into. Each call adds one more row.
             gridViewAddNewRow();
+            _links.OwnerId = _salaryOnceOff.Id;
+            _links.refresgLinksGrid();
         }
 
         /// <summary>
