@@ -287,10 +287,9 @@ namespace MaintenanceApp.MaintenanceContract
         {
             try
             {
-                // A non-empty id always reloads from the data layer, even while the navigation
-                // buttons have set _maintenanceContract to another record. Navigating therefore
-                // reshows the contract the form was opened with.
-                if (_maintenanceContractId != Guid.Empty)
+                // A non-empty id loads from the data layer only when no contract is held yet, so
+                // a record set by the navigation buttons is shown as it is.
+                if (_maintenanceContract == null && _maintenanceContractId != Guid.Empty)
                 {
                     _maintenanceContract = _fdm.GetMaintenanceContractById(_maintenanceContractId, _maintenanceContractProperty.RequestProperty);
                 }
@@ -441,7 +440,7 @@ namespace MaintenanceApp.MaintenanceContract
                 
                
                 // These casts need a selected value in each combo. A null value would throw, and
-                // the catch below would then swallow the exception.
+                // the catch below would then pass the exception on to the caller.
                 _maintenanceContract.RentalKind = (RentPriceVO.RentalKinds)(cbRentalKind.SelectedValue);
                 _maintenanceContract.Status = (MaintenanceContractVO.Statuses)(cbstatus.SelectedValue);
                 _maintenanceContract.Level = (MaintenanceContractVO.Levels)(cbLevel.SelectedValue);
@@ -478,9 +477,9 @@ namespace MaintenanceApp.MaintenanceContract
                 gvOrderIndex.CloseEditor();
                 gvInvoices.CloseEditor();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                AppHelper.ShowException(this, ex);
+                throw;
             }
         }
         #endregion
@@ -656,8 +655,8 @@ namespace MaintenanceApp.MaintenanceContract
             string recordResult = "";
             try
             {
-                // EndEdit reports its own errors and returns normally, so Persist goes on to save
-                // the contract even if copying the fields failed.
+                // EndEdit passes its errors on, so Persist does not save the contract when copying
+                // the fields failed.
                 EndEdit();
 
 
@@ -962,9 +961,13 @@ namespace MaintenanceApp.MaintenanceContract
         private void gvOrderIndex_DoubleClick(object sender, EventArgs e)
         {
             OrderHelper.OrderEdit(ref this.gvOrderIndex);
-            // The contract is reloaded from storage after editing an order, which discards any
-            // unsaved edits made on this form.
-            this._maintenanceContract = _fdm.GetMaintenanceContractById(_maintenanceContractId, this._maintenanceContractProperty.RequestProperty);
+            // The contract's orders are reloaded from storage after editing an order, and other
+            // unsaved edits made on this form are kept.
+            var reloadedContract = _fdm.GetMaintenanceContractById(this._maintenanceContract.Id, this._maintenanceContractProperty.RequestProperty);
+            if (reloadedContract != null)
+            {
+                this._maintenanceContract.ContractOrders = reloadedContract.ContractOrders;
+            }
             this.gvOrderIndexRefresh();
         }
 
