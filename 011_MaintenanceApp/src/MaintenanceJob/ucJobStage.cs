@@ -315,7 +315,8 @@ public class ucJobStage : UserControl
 	{
 		// Single throws unless exactly one listed store has the chosen Id. The store is written
 		// straight into the bound list at the focused row handle.
-		StoreVO store = ((IEnumerable<StoreVO>)(object)storeLookUp.DataSource).Single((StoreVO o) => ((EntityBase)(object)o).Id == new Guid(((BaseEdit)(sender as DevExpress.XtraEditors.LookUpEdit)).EditValue.ToString()));
+		object editValue = ((BaseEdit)(sender as DevExpress.XtraEditors.LookUpEdit)).EditValue;
+		StoreVO store = (editValue == null) ? null : ((IEnumerable<StoreVO>)(object)storeLookUp.DataSource).Single((StoreVO o) => ((EntityBase)(object)o).Id == new Guid(editValue.ToString()));
 		((IList<MaintenanceStageItemVO>)gvStageItem.DataSource)[gvStageItem.FocusedRowHandle].Store = store;
 	}
 
