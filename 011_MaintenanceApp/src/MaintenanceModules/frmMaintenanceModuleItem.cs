@@ -420,7 +420,7 @@ namespace MaintenanceApp.MaintenanceModules
         {
             // The current text is placed in AppHelper.Code before the selection dialog opens.
             AppHelper.Code = stbMaintenanceModel.Text;
-            appBaseEntity = stbMaintenanceModel.ShowEntitySelect(AppServer.BaseForm.frmServerSelect.Kinds.Piece);
+            appBaseEntity = stbMaintenanceModel.ShowEntitySelect(AppServer.BaseForm.frmServerSelect.Kinds.MaintenanceModel);
             if (appBaseEntity != null)
             {
                 // The hard cast throws if the selection is a different entity type.
