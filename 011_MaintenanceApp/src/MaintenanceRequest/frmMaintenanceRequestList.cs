@@ -220,8 +220,8 @@ namespace MaintenanceApp.MaintenanceRequest
 
             // By default the date range starts three months before now.
             dtFrom.DateTime = DateTime.Now.AddMonths(-3);
-            // The To date is the editor's current value moved an hour later.
-            dtToDate.DateTime = dtToDate.DateTime.AddHours(1);
+            // The To date is the current time moved an hour later.
+            dtToDate.DateTime = DateTime.Now.AddHours(1);
 
             cbStatus.EnumDataSource = typeof(MaintenanceContractVO.Statuses);
             // The status filter opens on Ongoing, so the first load is already filtered by status.
