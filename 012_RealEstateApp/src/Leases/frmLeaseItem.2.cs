@@ -43,7 +43,7 @@ namespace RealEstateApp.Leases
                         }
                     }
                 }
-                else if (_lease.Kind != LeaseVO.Kinds.Special)
+                else if (_lease != null && _lease.Kind != LeaseVO.Kinds.Special)
                 {
                     if (AppHelper.Id != Guid.Empty)
                     {
@@ -408,7 +408,7 @@ namespace RealEstateApp.Leases
             }
             else
             {
-                RealEstatepictureEdit1.Image?.Dispose();
+                RealEstatepictureEdit1.Image?.Dispose(); RealEstatepictureEdit1.Image = null;
             }
             // Each time a unit is loaded, the posting accounts are copied again from the unit's
             // property, replacing whatever the lease held.
@@ -434,10 +434,13 @@ namespace RealEstateApp.Leases
             stbManagementTaxAccount.Text = _lease.ManagementTaxAccount?.Name;
 
         }
+        private bool _endEditFailed;
+
         private void endEdit()
         {
             try
             {
+                _endEditFailed = false;
                 // An empty management value becomes "0" so the decimal.Parse below does not throw.
                 if (string.IsNullOrEmpty(tbManagementRevenueValue.Text))
 
@@ -446,7 +449,7 @@ namespace RealEstateApp.Leases
 
                 _lease.Code = tbLeaseCode.Text;
                 // The parses throw on bad input; the catch shows the error and the lease stays
-                // partly updated, yet Save and Create still carry on afterwards.
+                // partly updated, so Save, Create and Check-out then stop.
                 _lease.Number = int.Parse(tbLeaseNumber.Text);
                 _lease.Note = tbLeaseNote.Text;
                 _lease.RentalValue = tbLeaseTotalRentalFee.Text.ToDecimal();
@@ -479,6 +482,7 @@ namespace RealEstateApp.Leases
             }
             catch (Exception ex)
             {
+                _endEditFailed = true;
                 AppHelper.ShowException(this, ex);
             }
         }
@@ -515,11 +519,15 @@ namespace RealEstateApp.Leases
 
                 case "btnSave":
                     endEdit();
+                    if (_endEditFailed)
+                        return;
                     Persist();
                     return;
 
                 case "btnLeaseCreate":
                     endEdit();
+                    if (_endEditFailed)
+                        return;
 
                     createLease();
                     return;
@@ -530,6 +538,8 @@ namespace RealEstateApp.Leases
                     if (LeaseHelper.IsToBeCheckOut(_lease) == DialogResult.Yes)
                     {
                         endEdit();
+                        if (_endEditFailed)
+                            return;
                         CheckOutLease();
                         return;
                     }
@@ -583,6 +593,7 @@ namespace RealEstateApp.Leases
                     new frmWhatsAppMessage().ShowWhatsAppForm(_lease.Tenant?.CellPhone);
                     return;
                 case "btnFirst":
+                    AppHelper.Id = Guid.Empty;
                     _lease = _fdm.GetFirstLease();
 
                     beginEdit();
@@ -595,6 +606,7 @@ namespace RealEstateApp.Leases
                     }
                     // Browsing steps by lease number, so a gap in numbering gives null, and
                     // beginEdit then closes the form.
+                    AppHelper.Id = Guid.Empty;
                     _lease = _fdm.GetLeaseByNumber(_lease.Number + 1);
 
                     beginEdit();
@@ -605,12 +617,14 @@ namespace RealEstateApp.Leases
                     {
                         return;
                     }
+                    AppHelper.Id = Guid.Empty;
                     _lease = _fdm.GetLeaseByNumber(_lease.Number - 1);
 
                     beginEdit();
                     return;
 
                 case "btnLast":
+                    AppHelper.Id = Guid.Empty;
                     _lease = _fdm.GetLastLease();
 
                     beginEdit();

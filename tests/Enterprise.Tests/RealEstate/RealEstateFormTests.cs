@@ -367,10 +367,21 @@ namespace Enterprise.Tests.RealEstate
             Assert.Equal(12000m, entry.Where(o => o.Account.Id == leaseData().Revenue.Id).Sum(o => o.InputCredit));
             Assert.Equal(13000m, entry.Sum(o => o.InputCredit));
 
-            // Reopened from Leases > Edit, its note and other fee changed and saved: its one entry
-            // voucher rebuilt, its rent kept.
+            // Reopened from Leases > Edit, its note changed and its other fee emptied: Save shows
+            // the error and stores nothing. Then its note and other fee changed and saved: its one
+            // entry voucher rebuilt, its rent kept.
+            string emptied = null;
             seen = Run<frmLeaseList>(new FormDriver().On("frmLeaseItem", lease =>
             {
+                if (emptied == null)
+                {
+                    Field<TextBox>(lease, "tbLeaseNote").Text = "Empty fee";
+                    Field<TextBox>(lease, "tbOtherFee").Text = "";
+                    Click(lease, "tsLeaseItem", "btnSave");
+                    lease.Close();
+                    emptied = leasesOf("Shop 1").Single().Note ?? "";
+                    return;
+                }
                 Field<TextBox>(lease, "tbLeaseNote").Text = "Corner shop";
                 Field<TextBox>(lease, "tbOtherFee").Text = "250";
                 Click(lease, "tsLeaseItem", "btnSave");
@@ -379,13 +390,50 @@ namespace Enterprise.Tests.RealEstate
             {
                 Field<DateTimePicker>(list, "dtFrom").Value = new DateTime(2023, 1, 1);
                 Click(list, "tsMain", "btnRefresh");
-                Assert.True(Focus(Field<GridView>(list, "gvMain"), o => ((LeaseVO)o).RealEstateUnit.Name == "Shop 1"));
-                Click(list, "tsMain", "btnEdit");
+                for (var i = 0; i < 2; i++)
+                {
+                    Assert.True(Focus(Field<GridView>(list, "gvMain"), o => ((LeaseVO)o).RealEstateUnit.Name == "Shop 1"));
+                    Click(list, "tsMain", "btnEdit");
+                }
             });
             var changed = leasesOf("Shop 1").Single();
+            Assert.NotEqual("Empty fee", emptied);
             Assert.True(changed.Note == "Corner shop", string.Join(" | ", seen));
             Assert.Equal(leased.EntryVoucher.Id, changed.EntryVoucher.Id);
             Assert.Equal(new[] { changed.FinalTotal, 250m, 12000m }, new[] { changed.EntryVoucher.VoucherItems.Sum(o => o.InputCredit), changed.EntryVoucher.VoucherItems.Where(o => o.Account.Name == "Other fees").Sum(o => o.InputCredit), changed.RentalValue });
+        }
+
+        /// <summary>
+        /// Two contract-only leases made one after the other: the first, opened from Leases > Edit,
+        /// shows the second on Next.
+        /// </summary>
+        [Fact]
+        public void OpenedLeaseBrowsesToTheNext()
+        {
+            foreach (var name in new[] { "Shop 5", "Shop 6" })
+            {
+                shop(name);
+                Run<frmLeaseItem>(leaseDriver(), Menu("frmLeaseItem"), lease =>
+                {
+                    fillLease(lease, name);
+                    Field<WinLookUpEdit>(lease, "cbLeaseType").EditValue = LeaseVO.LeaseTypes.ContractOnly;
+                    Click(lease, "tsLeaseItem", "btnLeaseCreate");
+                });
+            }
+            string shown = null;
+            var seen = Run<frmLeaseList>(new FormDriver().On("frmLeaseItem", lease =>
+            {
+                Click(lease, "tsLeaseItem", "btnNext");
+                shown = Field<TextBox>(lease, "tbLeaseNumber").Text;
+                lease.Close();
+            }), Menu("frmLeaseList"), list =>
+            {
+                Field<DateTimePicker>(list, "dtFrom").Value = new DateTime(2023, 1, 1);
+                Click(list, "tsMain", "btnRefresh");
+                Assert.True(Focus(Field<GridView>(list, "gvMain"), o => ((LeaseVO)o).RealEstateUnit.Name == "Shop 5"));
+                Click(list, "tsMain", "btnEdit");
+            });
+            Assert.True(leasesOf("Shop 6").Single().Number.ToString() == shown, string.Join(" | ", seen));
         }
 
         /// <summary>
