@@ -63,6 +63,7 @@ namespace RealEstateApp.Leases
             // derived amounts are left as they were.
             if (propertyTax == null) return;
             _lease.PropertyTax = propertyTax;
+            readTaxSelectionBoxes();
             tbPropertyTaxPercentage.Text = propertyTax.PercentageTax.ConvertToString();
             _lease.PropertyTaxPercentage = propertyTax.PercentageTax;
             getRealOnlyValues();
@@ -83,8 +84,8 @@ namespace RealEstateApp.Leases
             _lease.ManagementTax = managementTax;
             _lease.ManagementTaxAccount = managementTax?.AccountTax;
             readTaxSelectionBoxes();
-            // The percentage text box is not written here, so it only shows the new rate after the
-            // lease is read back into the form.
+            // The percentage text box is written here so it shows the new rate at once.
+            tbManagementTaxPercentage.Text = managementTax.PercentageTax.ConvertToString();
             _lease.ManagementTaxPercentage = managementTax.PercentageTax;
             getRealOnlyValues();
         }
