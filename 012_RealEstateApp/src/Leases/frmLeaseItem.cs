@@ -468,10 +468,10 @@ namespace RealEstateApp.Leases
             {
                 if (tabPaneLease.Pages.Any(o => o.Name == userFormTab.FormTabItem.TabId))
                 {
-                    // Any tab page whose name matches a listed tab id is hidden, whatever its
-                    // IsShow value. Single throws if two pages share that name. The Any check
+                    // Any tab page whose name matches a listed tab id takes its visibility from
+                    // IsShow. Single throws if two pages share that name. The Any check
                     // above only guards against a missing match.
-                    tabPaneLease.Pages.Single(o => o.Name == userFormTab.FormTabItem.TabId).PageVisible = false;
+                    tabPaneLease.Pages.Single(o => o.Name == userFormTab.FormTabItem.TabId).PageVisible = userFormTab.IsShow;
                 }
                 else if (userFormTab.FormTabItem.TabId.Equals("btnLeaseCreate"))
                 {
