@@ -239,7 +239,8 @@ namespace FixedAssetApp
                 TabFixedAsset.TabPages[3].Text = "ملفات";
             }
 
-            // The links control takes the Id at load time; for a new record that Id is Guid.Empty.
+            // The links control takes the Id at load time; BeginEdit updates it whenever another
+            // record is shown.
             ucLinks ucLinks = new ucLinks();
             ucLinks.OwnerId = _amortization.Id;
             ucLinks.Dock = DockStyle.Fill;
@@ -347,6 +348,12 @@ namespace FixedAssetApp
             if (_amortization.ScheduleRecurring != null)
             {
                 gcRecurringTasks.DataSource = _amortization.ScheduleRecurring.RecurringTasks;
+            }
+            var links = TabPageLinks.Controls.OfType<ucLinks>().FirstOrDefault();
+            if (links != null)
+            {
+                links.OwnerId = _amortization.Id;
+                links.refresgLinksGrid();
             }
 
 

@@ -223,8 +223,8 @@ namespace FixedAssetApp {
                 TabFixedAsset.TabPages[3].Text = ("ملفات");
             }
 
-            // The links control gets the asset Id that exists when the form loads. For a new asset
-            // this is the empty Id, and it is not updated after saving.
+            // The links control gets the asset Id that exists when the form loads; BeginEdit
+            // updates it whenever another asset is shown.
             AppServer.Commons.ucLinks ucAdd = new AppServer.Commons.ucLinks { OwnerId = _fixedAsset.Id };
             ucAdd.Dock = DockStyle.Fill;
             TabPageLinks.Controls.Add(ucAdd);
@@ -323,6 +323,11 @@ namespace FixedAssetApp {
             _ignoreDepreciationCalc = false;
             if (_fixedAsset.ScheduleRecurring != null) {
                 gcRecurringTasks.DataSource = _fixedAsset.ScheduleRecurring.RecurringTasks;
+            }
+            var links = TabPageLinks.Controls.OfType<AppServer.Commons.ucLinks>().FirstOrDefault();
+            if (links != null) {
+                links.OwnerId = _fixedAsset.Id;
+                links.refresgLinksGrid();
             }
         }
         void tabpPageVisibility() {

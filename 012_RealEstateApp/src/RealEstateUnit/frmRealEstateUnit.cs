@@ -204,7 +204,7 @@ namespace RealEstateApp.RealEstateUnit
             }
             ucLinks ucLinks = new ucLinks();
             // The attachments control is created once with the Id of the unit shown at load time;
-            // browsing to another unit later does not change this OwnerId.
+            // beginEdit points it, and its list of files, at each unit shown later.
             ucLinks.OwnerId = _realEstateUnit.Id;
             ucLinks.Dock = DockStyle.Fill;
             tabLinks.Controls.Add(ucLinks);
@@ -253,6 +253,12 @@ namespace RealEstateApp.RealEstateUnit
                 stbCostCenter.Text = _realEstateUnit.CostCenter?.Name;
                 stbUnitType.Text = _realEstateUnit.UnitType?.Name;
                 stbClassification.Text = _realEstateUnit.Classification?.Name;
+                var links = tabLinks.Controls.OfType<ucLinks>().FirstOrDefault();
+                if (links != null)
+                {
+                    links.OwnerId = _realEstateUnit.Id;
+                    links.refresgLinksGrid();
+                }
 
                 // The stream is left open because GDI+ needs the source stream for the lifetime of
                 // an Image created from it.
@@ -263,10 +269,14 @@ namespace RealEstateApp.RealEstateUnit
                 }
                 else
                 {
-                    // With no photo the previous unit's image is disposed but remains assigned to
-                    // the editor.
+                    // With no photo the previous unit's image is cleared from the editor and
+                    // disposed.
                     if (pictureEdit1.Image != null)
-                        pictureEdit1.Image.Dispose();
+                    {
+                        var oldImage = pictureEdit1.Image;
+                        pictureEdit1.Image = null;
+                        oldImage.Dispose();
+                    }
                 }
 
                 // Once a cost center is linked the create option is locked; it is not re-enabled
@@ -330,7 +340,7 @@ namespace RealEstateApp.RealEstateUnit
 
                 case "btnFirst":
                     _realEstateUnit = _fdm.GetFirstRealEstateUnit();
-                    beginEdit(ignoreEdit: false);
+                    beginEdit(ignoreEdit: true);
 
                     break;
 
@@ -341,7 +351,7 @@ namespace RealEstateApp.RealEstateUnit
                     // beginEdit then sees null and shows a new blank unit rather than staying on
                     // the current one.
                     _realEstateUnit = _fdm.GetRealEstateUnitByNumber(_realEstateUnit.Number + 1);
-                    beginEdit(ignoreEdit: false);
+                    beginEdit(ignoreEdit: true);
 
                     break;
 
@@ -349,13 +359,13 @@ namespace RealEstateApp.RealEstateUnit
                     if (_realEstateUnit == null)
                         return;
                     _realEstateUnit = _fdm.GetRealEstateUnitByNumber(_realEstateUnit.Number - 1);
-                    beginEdit(ignoreEdit: false);
+                    beginEdit(ignoreEdit: true);
 
                     break;
 
                 case "btnLast":
                     _realEstateUnit = _fdm.GetLastRealEstateUnit();
-                    beginEdit(ignoreEdit: false);
+                    beginEdit(ignoreEdit: true);
                     break;
 
                 case "btnImport":

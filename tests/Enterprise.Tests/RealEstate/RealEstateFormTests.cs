@@ -437,6 +437,33 @@ namespace Enterprise.Tests.RealEstate
         }
 
         /// <summary>
+        /// Two units made one after the other: the first, opened from the property's unit list,
+        /// shows the second on Next.
+        /// </summary>
+        [Fact]
+        public void OpenedUnitBrowsesToTheNext()
+        {
+            shop("Shop 7");
+            shop("Shop 8");
+            string shown = null;
+            var seen = Run<RealEstateApp.RealEstateUnit.frmRealEstateUnitList>(new FormDriver().On("frmRealEstateUnit", unit =>
+            {
+                Click(unit, "tsRealEstateUnit", "btnNext");
+                shown = Field<TextBox>(unit, "tbEnglishName").Text;
+                unit.Close();
+            }), main =>
+            {
+                global::AppServer.AppCode.AppHelper.Obj = leaseData().Property;
+                Menu("frmRealEstateUnitList")(main);
+            }, units =>
+            {
+                Assert.True(Focus(Field<GridView>(units, "gvMain"), o => ((RealEstateUnitVO)o).Name == "Shop 7"));
+                Click(units, "tsMain", "btnEdit");
+            });
+            Assert.True("Shop 8" == shown, string.Join(" | ", seen));
+        }
+
+        /// <summary>
         /// Under the CurrentMonth setting the lease's rent is split as LeaseBE computes it: a daily
         /// fee of 12000 / 365 = 32.88, the start month's 30 days (its end less the start) earned
         /// and the other 335 days unearned; the entry voucher posts the two parts.
