@@ -32,9 +32,16 @@ namespace ReminderService
             DataBaseConnection(_connection);
 
             ReminderTask reminderTask = new ReminderTask();
-            // This call is not awaited, so the logging and disconnect below can run while
-            // reminders are still being sent.
-            reminderTask.FireReminderAsync();
+            // This call is waited on, so the logging and disconnect below run only after
+            // reminders have been sent.
+            try
+            {
+                reminderTask.FireReminderAsync().GetAwaiter().GetResult();
+            }
+            catch (Exception ex)
+            {
+                LogManager.GetCurrentClassLogger().Log(LogLevel.Error, ex, " Reminders failed at  " + System.DateTime.Now.ToString());
+            }
 
             LogManager.GetCurrentClassLogger().Log(LogLevel.Info, " Finished at  " + System.DateTime.Now.ToString() + " \r\n\r\n\r\n\r\n");
             Connection.SessionDiscounect(false);
