@@ -43,11 +43,11 @@ namespace Settings.AttendanceMachine
             // The list is emptied so that config.xml holds a single connection, carrying this
             // device's address and port.
             config.Connections.Clear();
-            var connection = Connection.CurrentConnection;
+            var connection = CopyConnection(Connection.CurrentConnection);
             connection.DefaultExpiration = attendanceMachine.IntervalMinute.ToString();
-            Connection.CurrentConnection.IPAddress = attendanceMachine.IpAddress ;
-            Connection.CurrentConnection.MachinePort = attendanceMachine.Port.ToInt();
-            config.Connections.Add(Connection.CurrentConnection);
+            connection.IPAddress = attendanceMachine.IpAddress ;
+            connection.MachinePort = attendanceMachine.Port.ToInt();
+            config.Connections.Add(connection);
             var x = new XmlSerializer(typeof(Config));
             using (var writer = new StreamWriter(serviceDirectory + "/config.xml"))
             {
@@ -71,10 +71,21 @@ namespace Settings.AttendanceMachine
             // Start does not wait for the install to finish, so the message below can appear while
             // it is still running.
             process.Start();
-            var attendanceName = AppHelper.getAttendanceName(Connection.CurrentConnection);
+            var attendanceName = AppHelper.getAttendanceName(connection);
             var registrySubkey = Registry.LocalMachine.OpenSubKey(string.Format(@"SYSTEM\CurrentControlSet\Services\{0}", attendanceName ), true);
             }
             AppHelper.ShowMessage("The Service has been registered for " + attendanceMachine.Name);
+        }
+
+        private static Connection CopyConnection(Connection source)
+        {
+            var serializer = new XmlSerializer(typeof(Connection));
+            using (var stream = new MemoryStream())
+            {
+                serializer.Serialize(stream, source);
+                stream.Position = 0;
+                return (Connection)serializer.Deserialize(stream);
+            }
         }
     }
 }
