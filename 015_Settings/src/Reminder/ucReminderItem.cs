@@ -263,6 +263,11 @@ namespace Settings.Reminder
         {
             var entity = (sender as WinControls.WinButtonEdit).ShowEntitySelect(AppServer.BaseForm.frmServerSelect.Kinds.ReminderEntity) as ReminderEntityVO;
             if (entity == null) return;
+            if (entity.EntityName != _reminder.EntityName)
+            {
+                _reminder.EntityKind = null;
+                _reminder.EntityType = null;
+            }
             _reminder.EntityName = entity.EntityName;
             _reminder.LocalName = entity.LocalName;
             _reminder.EnglishName = entity.EnglishName;

@@ -293,6 +293,34 @@ namespace Enterprise.Tests.Settings
             Assert.Equal(1, new global::Data.DAO.Commons.Reminder.ReminderDAO().GetReminderEntity("LeaseVO", null, null, global::Data.VO.Commons.Reminder.ReminderVO.TriggerKinds.BeforeBy, true).Count);
         }
 
+        /// <summary>
+        /// A saved reminder on receipt vouchers, opened again and moved to the orders: the voucher
+        /// kind is not read as an order kind, and it saves.
+        /// </summary>
+        [Fact]
+        public void SavedVoucherReminderMovedToOrders()
+        {
+            var reminder = new global::Data.VO.Commons.Reminder.ReminderVO { LocalName = "Receipts", EnglishName = "Receipts", EntityName = "VoucherVO", EntityKind = "Receipt", TriggerKind = global::Data.VO.Commons.Reminder.ReminderVO.TriggerKinds.Add };
+            new global::Data.DAO.Commons.Reminder.ReminderDAO().Persist(reminder);
+            var form = new global::Settings.Reminder.ucReminderItem(reminder);
+            var driver = new FormDriver().On("frmServerSelect", f =>
+            {
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvSelect");
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => ((global::Data.VO.Commons.Reminder.ReminderEntityVO)view.GetRow(i)).EntityName == "OrderVO");
+                f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(f, null);
+            }).Run(form, () =>
+            {
+                typeof(WinControls.WinButtonEdit).GetMethod("OnSelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(FormDriver.Find<WinControls.WinButtonEdit>(form, "stbEntityName"), new object[] { EventArgs.Empty });
+                FormDriver.Click(form, "tsReminderItem", "btnSave");
+            }, 60);
+            form.Dispose();
+
+            var saved = new global::Data.DAO.Commons.Reminder.ReminderDAO().GetReminder(reminder.Id);
+            global::Data.DAO.RepositoryBase.RefreshEntity(saved);
+            Assert.True(saved.EntityName == "OrderVO", string.Join(" | ", driver.Closed));
+            Assert.NotEqual("Receipt", saved.EntityKind);
+        }
+
         [Fact]
         public void HijriMonthLengthsSavedForTheirYear()
         {
