@@ -120,8 +120,14 @@ namespace TaxService.SaudiTax
         public string DecodedBase64(string base64)
         {
             byte[] base64EncodedBytes = System.Convert.FromBase64String(base64);
-            string[] separator = new string[] { "\u0001\n", "\u0002", "\u0003", "\u0004", "\u0005", "\u0007" };
-            var listValue = Encoding.UTF8.GetString(base64EncodedBytes).Split(separator, 6, StringSplitOptions.RemoveEmptyEntries).ToList();
+            var listValue = new List<string>();
+            int pos = 0;
+            while (pos + 1 < base64EncodedBytes.Length)
+            {
+                int valueLength = Math.Min(base64EncodedBytes[pos + 1], base64EncodedBytes.Length - pos - 2);
+                listValue.Add(Encoding.UTF8.GetString(base64EncodedBytes, pos + 2, valueLength));
+                pos += 2 + valueLength;
+            }
             string invoiceTotal = "";
             string QRResult = "";
             var idx = 0;
