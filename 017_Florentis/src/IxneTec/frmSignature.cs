@@ -74,7 +74,10 @@ namespace IxneTec
                     using (var tmpStream = new System.IO.FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                     {
                         // One Image instance is both shown in sigImage and kept in _image.
-                        this.sigImage.Image = this._image= System.Drawing.Image.FromStream(tmpStream);
+                        using (var loaded = System.Drawing.Image.FromStream(tmpStream))
+                        {
+                            this.sigImage.Image = this._image = new System.Drawing.Bitmap(loaded);
+                        }
                         tmpStream.Close();
                     }
 
