@@ -29,7 +29,8 @@ namespace Common.Forms
             set
             {               
                 base.ReadOnly = false;
-                DataGridView.EditingControl.Enabled = true;
+                if (DataGridView != null && DataGridView.EditingControl != null)
+                    DataGridView.EditingControl.Enabled = true;
             }
         }
 
