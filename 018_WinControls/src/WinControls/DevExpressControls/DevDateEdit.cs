@@ -128,12 +128,12 @@ namespace WinControls.DevExpressControls {
                     tbLabel.Font = new Font("Arial", 10, FontStyle.Bold);
                     tbLabel.Text = _labelArabic;
                 } else {
-                    //check if we have an arabic caption as well
-                    if (!string.IsNullOrEmpty(_labelArabic)) {
+                    //check if we have an english caption
+                    if (!string.IsNullOrEmpty(_label)) {
                         //get left of control
                         tbLabel.Left = ComLib.GetEnglishLabelLeft(Left, Width, _label.Length);
-                        // In left-to-right layout, the position and text are updated only when an
-                        // Arabic caption also exists.
+                        // In left-to-right layout, the position and text come from the English
+                        // caption.
                         tbLabel.Text = _label;
                     }
                 }
