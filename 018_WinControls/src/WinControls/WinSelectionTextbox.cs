@@ -56,14 +56,13 @@ namespace WinControls
 
         /// <summary>
         /// Runs before any property initializers set by a designer, so IsAsync is always its
-        /// default true here and the button is built on a thread-pool thread.
+        /// default true here; the button is built on the creating thread either way.
         /// </summary>
         public WinSelectionTextbox()
         {
             if (_isAsync)
             {
-                Task.Run(() => buttonEvenet()
-                );
+                buttonEvenet();
             }
             else
             {
