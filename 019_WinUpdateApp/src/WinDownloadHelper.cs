@@ -62,7 +62,7 @@ namespace WinUpdateApp
 
             clientNew.Credentials = new NetworkCredential(username, password);
             clientNew.Connect();
-            clientNew.DownloadFile(baseDirectory + "\\" + zipFilePath, "/public_html/" + zipFilePath, FtpLocalExists.Resume, FtpVerify.Retry, UploadProgress);
+            clientNew.DownloadFile(baseDirectory + "\\" + zipFilePath, "/public_html/" + zipFilePath, FtpLocalExists.Overwrite, FtpVerify.Retry, UploadProgress);
             clientNew.Disconnect();
             string directoryX = baseDirectory + "\\Extract";
 
