@@ -55,10 +55,10 @@ namespace Zatca
                 mainBillObject.InvoiceLines = new List<InvoiceLineData>();
                 foreach (InvoiceD invoiceD in sender.customClassList)
                 {
-                    // Quantity is rounded to a whole number, but the line amount uses the
-                    // unrounded quantity times price; any field that fails to parse throws and
+                    // Quantity is reported as given, and the line amount uses the same
+                    // quantity times price; any field that fails to parse throws and
                     // aborts the whole invoice.
-                    mainBillObject.InvoiceLines.Add(new InvoiceLineData(num.ToString(), decimal.Round(decimal.Parse(invoiceD.Quantity)), decimal.Parse(invoiceD.ItemPrice) * decimal.Parse(invoiceD.Quantity), decimal.Parse(invoiceD.TaxAmount), decimal.Parse(invoiceD.TotalNet), invoiceD.ItemName, decimal.Parse(invoiceD.ItemPrice), decimal.Parse(invoiceD.PercentageTax), invoiceD.TaxCategory, decimal.Parse(invoiceD.DiscountedMoney)));
+                    mainBillObject.InvoiceLines.Add(new InvoiceLineData(num.ToString(), decimal.Parse(invoiceD.Quantity), decimal.Parse(invoiceD.ItemPrice) * decimal.Parse(invoiceD.Quantity), decimal.Parse(invoiceD.TaxAmount), decimal.Parse(invoiceD.TotalNet), invoiceD.ItemName, decimal.Parse(invoiceD.ItemPrice), decimal.Parse(invoiceD.PercentageTax), invoiceD.TaxCategory, decimal.Parse(invoiceD.DiscountedMoney)));
                     num++;
                 }
                 @object = SaudiElectronicBillController.calldeveloperportalcompliance(mainBillObject);
