@@ -66,7 +66,7 @@ namespace Zatca
         {
 
 
-            client = new HttpClient();
+            var client = new HttpClient();
 
             // A fresh client is built on every call because headers are added with Add, which
             // would stack duplicate Accept-Version and Authorization values on a reused client.
@@ -95,13 +95,17 @@ namespace Zatca
             dynamic test = JsonConvert.DeserializeObject<Entity.ErrorData>(ComplianceInvoicesResult_JsonString);
             string Log_ComplianceURLErrorMessage = "";
             // Messages are joined with no separator; with no validation results or an empty list,
-            // the error text stays an empty string.
+            // the error text is the HTTP status on a failed reply and an empty string otherwise.
             if (test?.validationResults?.errorMessages != null && test.validationResults.errorMessages.Count > 0)
             {
                 foreach (dynamic ValidationResultseerror in test.validationResults.errorMessages)
                 {
                     Log_ComplianceURLErrorMessage += ValidationResultseerror.message;
                 }
+            }
+            if (!ComplianceInvoicesResult.IsSuccessStatusCode && Log_ComplianceURLErrorMessage == "")
+            {
+                Log_ComplianceURLErrorMessage = ((int)ComplianceInvoicesResult.StatusCode).ToString() + " " + ComplianceInvoicesResult.ReasonPhrase;
             }
 
             return new
@@ -114,7 +118,7 @@ namespace Zatca
         }
         private static object clearanceInvoice(dynamic ResponseProductionsCsid, EInvoice.SDK.Contracts.Models.InvoiceRequest invoiceRequest)
         {
-            client = new HttpClient();
+            var client = new HttpClient();
 
             client.BaseAddress = ResponseProductionsCsid.ZatcaUrl;
 
@@ -144,6 +148,10 @@ namespace Zatca
                     Log_ComplianceURLErrorMessage += ValidationResultseerror.message;
 
                 }
+            }
+            if (!ComplianceInvoicesResult.IsSuccessStatusCode && Log_ComplianceURLErrorMessage == "")
+            {
+                Log_ComplianceURLErrorMessage = ((int)ComplianceInvoicesResult.StatusCode).ToString() + " " + ComplianceInvoicesResult.ReasonPhrase;
             }
 
 
