@@ -298,6 +298,9 @@ namespace SchoolApp.Enrollment {
                     _mainStore = ((IList<StoreVO>)_invoiceObjectList[2]).SingleOrDefault(o => o.IsMain);
                 }
             }
+            else {
+                setGridProperty();
+            }
         }
 
 
@@ -449,9 +452,11 @@ namespace SchoolApp.Enrollment {
 
         #endregion
         private void stbBus_SelectClick(object sender, EventArgs e) {
-            // A cancelled pick sets Bus to null; bus_bind then returns and leaves the old bus text
-            // in place.
-            _enrollment.Bus = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.SchoolBus) as BusVO;
+            // A cancelled pick keeps the current bus and its text.
+            var bus = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.SchoolBus) as BusVO;
+            if (bus != null) {
+                _enrollment.Bus = bus;
+            }
             bus_bind();
             stbBus_Status();
         }
@@ -479,21 +484,23 @@ namespace SchoolApp.Enrollment {
         /// bytes are converted again from the shown image.
         /// </summary>
         private void pictureEditGurdian_ImageChanged(object sender, EventArgs e) {
+            if (_enrollment.Guardian == null) return;
             _enrollment.Guardian.Photo = _fdm.ConvertImageToArray(pictureEditGurdian.Image);
         }
 
         private void pictureEditStudent_ImageChanged(object sender, EventArgs e) {
+            if (_enrollment.Student == null) return;
             _enrollment.Student.Photo = _fdm.ConvertImageToArray(pictureEditStudent.Image);
         }
 
         private void pictureEditGurdian_DoubleClick(object sender, EventArgs e) {
             // Double click opens the image loader only when there is no photo yet.
-            if (_enrollment.Guardian.Photo == null)
+            if (_enrollment.Guardian != null && _enrollment.Guardian.Photo == null)
                 pictureEditGurdian.LoadImage();
         }
 
         private void pictureEditStudent_DoubleClick(object sender, EventArgs e) {
-            if (_enrollment.Student.Photo == null)
+            if (_enrollment.Student != null && _enrollment.Student.Photo == null)
                 pictureEditStudent.LoadImage();
         }
         #endregion
@@ -750,6 +757,8 @@ namespace SchoolApp.Enrollment {
                 if (_enrollment.Id == Guid.Empty) {
                     if (!endEdit(false)) return;
                     _enrollment = _fdm.getEnrollmentBy(_enrollment.Code);
+                    _invoice = _enrollment.Invoice;
+                    GvEnrollmentFee_Refresh();
                 }
                 string titleText = this.Text;
                 string noteText = _enrollment.Note;
@@ -823,9 +832,10 @@ namespace SchoolApp.Enrollment {
                 if (gcVoucherChequeIsFocused) {
                     delatedPayment = ((VoucherChequeVO)gvVoucherCheque.GetRow(gvVoucherCheque.FocusedRowHandle)).VoucherMain;
                     resultMessage = _fdm.RemoveToRecycle(delatedPayment);
-                    // Cheque rows are removed from the flattened list only; gvPaymentsRefresh
-                    // below rebuilds that list from _enrollment.Vouchers.
+                    // The voucher is removed from _enrollment.Vouchers as well, since
+                    // gvPaymentsRefresh below rebuilds the cheque list from it.
                     voucherChequeList.Remove((VoucherChequeVO)gvVoucherCheque.GetRow(gvVoucherCheque.FocusedRowHandle));
+                    _enrollment.Vouchers.Remove(delatedPayment);
                 }
                 else if ((gvPayments.FocusedRowHandle) >= 0) {
                     delatedPayment = (VoucherVO)gvPayments.GetRow(gvPayments.FocusedRowHandle);

@@ -150,6 +150,57 @@ namespace Enterprise.Tests.School
         }
 
         /// <summary>
+        /// A double click on the guardian's or the student's photo of a new enrollment, before
+        /// either is picked, leaves the screen open and working.
+        /// </summary>
+        [Fact]
+        public void PhotoDoubleClickedBeforeAGuardianOrStudentIsPickedDoesNothing()
+        {
+            Exception error = null;
+            var driver = new FormDriver().On("frmEnrollmentItem", form =>
+            {
+                try
+                {
+                    foreach (var photo in new[] { "pictureEditGurdian", "pictureEditStudent" })
+                        typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(form, photo), new object[] { EventArgs.Empty });
+                }
+                catch (Exception ex) { error = ex.InnerException ?? ex; }
+                finally { form.Close(); }
+            });
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            driver.Run(host, () => { new frmRunForm().ShowForm("frmEnrollmentItem", host); host.Close(); }, 120);
+            host.Dispose();
+            Assert.Null(error);
+        }
+
+        /// <summary>
+        /// The bus picked on the enrollment screen stays its bus when the bus picker is opened again
+        /// and closed without a pick.
+        /// </summary>
+        [Fact]
+        public void BusStaysWhenItsPickerIsClosedWithoutAPick()
+        {
+            var bus = new BusVO { Code = "B1", Number = 1, LocalName = "Bus 1", EnglishName = "Bus 1" };
+            new StoreDAO().Persist(bus);
+            BusVO kept = null;
+            var driver = new FormDriver().On("frmServerSelect", f => { if (_picks.Count > 0) Pick(f); else f.Close(); }).On("frmEnrollmentItem", form =>
+            {
+                try
+                {
+                    _picks.Enqueue("Bus 1");
+                    Select(Field<WinButtonEdit>(form, "stbBus"));
+                    Select(Field<WinButtonEdit>(form, "stbBus"));
+                    kept = Field<EnrollmentManagementVO>(form, "_enrollment").Bus;
+                }
+                finally { form.Close(); }
+            });
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            driver.Run(host, () => { new frmRunForm().ShowForm("frmEnrollmentItem", host); host.Close(); }, 120);
+            host.Dispose();
+            Assert.Equal(bus.Id, kept?.Id);
+        }
+
+        /// <summary>
         /// The enrollment screen opens on a company with no invoice types yet (the school's
         /// invoice type then is the default sales type, made as the Invoice Types screen makes
         /// them) and fills the grade fee of a student in a division of the grade; saved, it is
