@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Enterprise.Tests.AppServer;
 using Enterprise.Tests.Store;
 using FDM.Accounts;
-using FDM.FixedAsset;
 using FixedAssetApp;
 using FixedAssetApp.Depreciation;
 using NHibernate.Linq;
@@ -241,32 +240,41 @@ namespace Enterprise.Tests.FixedAssets
         [Fact]
         public void AmortizationsMovedThroughShowTheRecordFetched()
         {
-            // A group and two items under it (a new one cannot be opened on frmAmortization, whose
-            // load reads a list of depreciations that only a stored one has); Rent opened from
-            // frmAmortizationIndex, Next shows Licences and asks for no depreciation.
-            var fdm = new AmortizationFDM();
-            AmortizationVO group = null;
-            foreach (var (name, start) in new[] { ("Prepaid", new DateTime(2023, 1, 1)), ("Rent", new DateTime(2023, 1, 1)), ("Licences", new DateTime(2023, 3, 1)) })
+            // A group and two items under it added on frmAmortization from frmAmortizationIndex's
+            // Add (a new one stays open after its save, under the group chosen in the list); Rent
+            // opened from the list, Next shows Licences and asks for no depreciation.
+            Action<Form, string, AmortizationVO.NodeTypes, string, DateTime> save = (form, name, type, amount, start) =>
             {
-                var amortization = fdm.GetNewAmortization(group);
-                amortization.LocalName = amortization.EnglishName = name;
-                amortization.NodeType = group == null ? AmortizationVO.NodeTypes.Main : AmortizationVO.NodeTypes.Normal;
-                amortization.StartingDate = start;
-                amortization.Amount = group == null ? 0 : 1200;
-                amortization.DepreciateToDate = new DateTime(2024, 1, 1);
-                amortization.Depreciations = new List<DepreciationVO>();
-                fdm.Persist(amortization);
-                group = group ?? fdm.GetFirstAmortization();
-            }
-
+                Field<WinTextBox>(form, "tbLocalName").Text = Field<WinTextBox>(form, "tbEnglishName").Text = name;
+                Field<WinComboBox>(form, "cbType").SelectedValue = type;
+                Field<WinDateTime>(form, "dtStartingDate").Value = start;
+                Field<WinDateTime>(form, "dtDepreciateToDate").Value = new DateTime(2024, 1, 1);
+                Field<WinTextBox>(form, "tbAmount").Text = amount;
+                Click(form, "winToolStripItm1", "btnSave");
+            };
             var mdi = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
-            var driver = new FormDriver().KeepOpen("frmAmortizationIndex");
+            var driver = new FormDriver().On("frmServerSelect", Pick).KeepOpen("frmAmortizationIndex");
             string next = null;
             int pending = -1;
             driver.Run(mdi, () =>
             {
                 new frmRunForm().ShowForm("frmAmortizationIndex", mdi);
                 var index = Application.OpenForms.OfType<frmAmortizationIndex>().Single();
+                driver.On("frmAmortization", form =>
+                {
+                    save(form, "Prepaid", AmortizationVO.NodeTypes.Main, "0", new DateTime(2023, 1, 1));
+                    Click(form, "winToolStripItm1", "btnExit");
+                });
+                Click(index, "tsAmortization", "btnAdd");
+                _picks.Enqueue("Prepaid");
+                Select(Field<WinButtonEdit>(index, "stbParent"));
+                driver.On("frmAmortization", form =>
+                {
+                    save(form, "Rent", AmortizationVO.NodeTypes.Normal, "1200", new DateTime(2023, 1, 1));
+                    save(form, "Licences", AmortizationVO.NodeTypes.Normal, "1200", new DateTime(2023, 3, 1));
+                    Click(form, "winToolStripItm1", "btnExit");
+                });
+                Click(index, "tsAmortization", "btnAdd");
                 var grid = Field<GridView>(index, "gvAmortization");
                 grid.FocusedRowHandle = Rows<AmortizationVO>(grid).ToList().FindIndex(o => o.Name == "Rent");
                 driver.On("frmAmortization", form =>

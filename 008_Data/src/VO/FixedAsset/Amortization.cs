@@ -162,7 +162,7 @@ namespace Data.VO.FixedAsset
         public virtual LeaseVO Lease { get; set; }
         public virtual BranchVO Branch { get; set; }
         public virtual ScheduleRecurringVO ScheduleRecurring { get; set; }
-        public virtual IList<DepreciationVO> Depreciations { get; set; }  
+        public virtual IList<DepreciationVO> Depreciations { get; set; } = new List<DepreciationVO>();
     }
     public class AmortizationMap : EntityWithNameAndUserEditedMapping<AmortizationVO>
     {
