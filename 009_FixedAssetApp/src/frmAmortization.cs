@@ -299,8 +299,8 @@ namespace FixedAssetApp
                 tabpPageVisibility();
             }
             stbBranch.Text = _amortization.Branch?.Name;
-            stbAccountCredit.Text = _amortization.AccountCredit?.Code + " : " + _amortization.AccountCredit?.Name;
-            stbAccountDebit.Text = _amortization.AccountDebit?.Code + " : " + _amortization.AccountDebit?.Name;
+            stbAccountCredit.Text = _amortization.AccountCredit == null ? null : _amortization.AccountCredit.Code + " : " + _amortization.AccountCredit.Name;
+            stbAccountDebit.Text = _amortization.AccountDebit == null ? null : _amortization.AccountDebit.Code + " : " + _amortization.AccountDebit.Name;
             stbCostCenterDebit.Text = _amortization?.CostCenterDebit?.Name;
             stbCostCenterCredit.Text = _amortization?.CostCenterCredit?.Name;
 
