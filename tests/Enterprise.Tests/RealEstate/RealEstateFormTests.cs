@@ -148,6 +148,24 @@ namespace Enterprise.Tests.RealEstate
         }
 
         /// <summary>
+        /// Leases > from 1 Jan 2023 > Refresh, then the lease of the unit focused and Edit pressed
+        /// that many times; the driver handles the lease screen. Returns what the driver closed.
+        /// </summary>
+        static List<string> EditLease(FormDriver driver, string unit, int times = 1)
+        {
+            return Run<frmLeaseList>(driver, Menu("frmLeaseList"), list =>
+            {
+                Field<DateTimePicker>(list, "dtFrom").Value = new DateTime(2023, 1, 1);
+                Click(list, "tsMain", "btnRefresh");
+                for (var i = 0; i < times; i++)
+                {
+                    Assert.True(Focus(Field<GridView>(list, "gvMain"), o => ((LeaseVO)o).RealEstateUnit.Name == unit));
+                    Click(list, "tsMain", "btnEdit");
+                }
+            });
+        }
+
+        /// <summary>
         /// A unit type made from the menu's template entry (no tax kind), a building and a property
         /// under it with its posting accounts (frmRealEstateItem), a unit of the type with its
         /// yearly rent, listed with its amount; a building added on "All" stands at the root. The
@@ -371,7 +389,7 @@ namespace Enterprise.Tests.RealEstate
             // the error and stores nothing. Then its note and other fee changed and saved: its one
             // entry voucher rebuilt, its rent kept.
             string emptied = null;
-            seen = Run<frmLeaseList>(new FormDriver().On("frmLeaseItem", lease =>
+            seen = EditLease(new FormDriver().On("frmLeaseItem", lease =>
             {
                 if (emptied == null)
                 {
@@ -386,16 +404,7 @@ namespace Enterprise.Tests.RealEstate
                 Field<TextBox>(lease, "tbOtherFee").Text = "250";
                 Click(lease, "tsLeaseItem", "btnSave");
                 lease.Close();
-            }), Menu("frmLeaseList"), list =>
-            {
-                Field<DateTimePicker>(list, "dtFrom").Value = new DateTime(2023, 1, 1);
-                Click(list, "tsMain", "btnRefresh");
-                for (var i = 0; i < 2; i++)
-                {
-                    Assert.True(Focus(Field<GridView>(list, "gvMain"), o => ((LeaseVO)o).RealEstateUnit.Name == "Shop 1"));
-                    Click(list, "tsMain", "btnEdit");
-                }
-            });
+            }), "Shop 1", 2);
             var changed = leasesOf("Shop 1").Single();
             Assert.NotEqual("Empty fee", emptied);
             Assert.True(changed.Note == "Corner shop", string.Join(" | ", seen));
@@ -421,18 +430,12 @@ namespace Enterprise.Tests.RealEstate
                 });
             }
             string shown = null;
-            var seen = Run<frmLeaseList>(new FormDriver().On("frmLeaseItem", lease =>
+            var seen = EditLease(new FormDriver().On("frmLeaseItem", lease =>
             {
                 Click(lease, "tsLeaseItem", "btnNext");
                 shown = Field<TextBox>(lease, "tbLeaseNumber").Text;
                 lease.Close();
-            }), Menu("frmLeaseList"), list =>
-            {
-                Field<DateTimePicker>(list, "dtFrom").Value = new DateTime(2023, 1, 1);
-                Click(list, "tsMain", "btnRefresh");
-                Assert.True(Focus(Field<GridView>(list, "gvMain"), o => ((LeaseVO)o).RealEstateUnit.Name == "Shop 5"));
-                Click(list, "tsMain", "btnEdit");
-            });
+            }), "Shop 5");
             Assert.True(leasesOf("Shop 6").Single().Number.ToString() == shown, string.Join(" | ", seen));
         }
 
@@ -518,18 +521,12 @@ namespace Enterprise.Tests.RealEstate
                 Accounting.AccountingSteps.FocusRow<VoucherPropertiesVO>(index, "gvVoucherPropertyIndex", o => o.EnglishName == "EntryVoucher");
                 Click(index, "tsVoucherPropertyIndex", "btnEdit");
             });
-            var seen = Run<frmLeaseList>(Accounting.AccountingSteps.Answering(() => "Yes").On("frmLeaseItem", lease =>
+            var seen = EditLease(Accounting.AccountingSteps.Answering(() => "Yes").On("frmLeaseItem", lease =>
             {
                 Field<DateTimePicker>(lease, "dtCheckOutDate").Value = new DateTime(2023, 2, 15);
                 Click(lease, "tsLeaseItem", "btnCheckOut");
                 lease.Close();
-            }), Menu("frmLeaseList"), list =>
-            {
-                Field<DateTimePicker>(list, "dtFrom").Value = new DateTime(2023, 1, 1);
-                Click(list, "tsMain", "btnRefresh");
-                Assert.True(Focus(Field<GridView>(list, "gvMain"), o => ((LeaseVO)o).RealEstateUnit.Name == "Shop 4"));
-                Click(list, "tsMain", "btnEdit");
-            });
+            }), "Shop 4");
             var checkedOut = leasesOf("Shop 4").Single();
             Assert.True(checkedOut.EntryVoucherCheckOut != null, string.Join(" | ", seen));
             Assert.Equal(new DateTime(2023, 2, 15), checkedOut.EntryVoucherCheckOut.VoucherDate);
