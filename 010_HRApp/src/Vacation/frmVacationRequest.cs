@@ -88,8 +88,8 @@ public class frmVacationRequest : AppFormBase
 	{
 		if (AppHelper.RightToLeft)
 		{
-			((Control)tabVacationRequest).Text = Data.CommonMethods.HelperName.VacationRequest;
-			((Control)tabPageLinks).Text = Data.CommonMethods.HelperName.Links;
+			tabVacationRequest.Text = Data.CommonMethods.HelperName.VacationRequest;
+			tabPageLinks.Text = Data.CommonMethods.HelperName.Links;
 			base.Text = Data.CommonMethods.HelperName.VacationRequest;
 		}
 	}
@@ -161,34 +161,34 @@ public class frmVacationRequest : AppFormBase
 	{
 		try
 		{
-			object obj = AppFormBase.currentObj;
+			object currentObject = AppFormBase.currentObj;
 			// A non-empty Guid in the shared currentObj loads that record when no record is
 			// current yet. Otherwise the current record
 			// is kept, and a new one is created only when there is none.
-			if (_VacationRequest == null && obj is Guid id && id != Guid.Empty)
+			if (_VacationRequest == null && currentObject is Guid id && id != Guid.Empty)
 			{
 				_VacationRequest = _fdm.GetVacationRequestBy(id);
 			}
 			else if (_VacationRequest == null)
 			{
 				_VacationRequest = _fdm.GetNew();
-				((Control)stbVacation).Enabled = false;
+				stbVacation.Enabled = false;
 			}
-			((Control)tbCode).Text = _VacationRequest.Code;
-			((Control)tbNumber).Text = Convert.ToString(_VacationRequest.Number);
-			((Control)stbEmployee).Text = ((Data.AppBaseEntity)_VacationRequest.Employee)?.Name;
-			((Control)stbVacation).Text = ((Data.AppBaseEntity)_VacationRequest.Vacation)?.Name;
-			((Control)tbVacationBalance).Text = Convert.ToString(_VacationRequest.Balance);
+			tbCode.Text = _VacationRequest.Code;
+			tbNumber.Text = Convert.ToString(_VacationRequest.Number);
+			stbEmployee.Text = _VacationRequest.Employee?.Name;
+			stbVacation.Text = _VacationRequest.Vacation?.Name;
+			tbVacationBalance.Text = Convert.ToString(_VacationRequest.Balance);
 			tbVacationBalance.ReadOnly = true;
-			((Control)tbDaysNumber).Text = Convert.ToString(_VacationRequest.RequestDays);
+			tbDaysNumber.Text = Convert.ToString(_VacationRequest.RequestDays);
 			// This runs before the stored dates are written into the editors, so the count it
 			// computes comes from the editors' previous dates. The stored RequestDays shown on the
 			// line above can be overwritten this way.
 			getToDate_FromDate_Difference();
-			((DateEdit)dtRequestDate).DateTime = _VacationRequest.RequestDate;
-			((DateEdit)dtRequestedFromDate).DateTime = _VacationRequest.FromDate;
-			((DateEdit)dtRequestedToDate).DateTime = _VacationRequest.ToDate;
-			((Control)tbNote).Text = _VacationRequest.Note;
+			dtRequestDate.DateTime = _VacationRequest.RequestDate;
+			dtRequestedFromDate.DateTime = _VacationRequest.FromDate;
+			dtRequestedToDate.DateTime = _VacationRequest.ToDate;
+			tbNote.Text = _VacationRequest.Note;
 			gvVacationOrderList_RefreshData();
 		}
 		catch (Exception ex)
@@ -210,26 +210,26 @@ public class frmVacationRequest : AppFormBase
 	{
 		try
 		{
-			_VacationRequest.Code = ((Control)tbCode).Text;
+			_VacationRequest.Code = tbCode.Text;
 			// Convert.ToInt32 throws on empty or non-numeric text. The catch below shows the
 			// error, and the form stays open without saving.
-			_VacationRequest.Number = Convert.ToInt32(((Control)tbNumber).Text);
+			_VacationRequest.Number = Convert.ToInt32(tbNumber.Text);
 			// Clearing the box detaches the entity. A non-empty box keeps whatever entity was last
 			// selected, because the text is never parsed back.
-			if (string.IsNullOrEmpty(((Control)stbEmployee).Text))
+			if (string.IsNullOrEmpty(stbEmployee.Text))
 			{
 				_VacationRequest.Employee = null;
 			}
-			if (string.IsNullOrEmpty(((Control)stbVacation).Text))
+			if (string.IsNullOrEmpty(stbVacation.Text))
 			{
 				_VacationRequest.Vacation = null;
 			}
-			_VacationRequest.Balance = Convert.ToDecimal(((Control)tbVacationBalance).Text);
-			_VacationRequest.RequestDays = Convert.ToDecimal(((Control)tbDaysNumber).Text);
-			_VacationRequest.RequestDate = ((DateEdit)dtRequestDate).DateTime;
-			_VacationRequest.FromDate = ((DateEdit)dtRequestedFromDate).DateTime;
-			_VacationRequest.ToDate = ((DateEdit)dtRequestedToDate).DateTime;
-			_VacationRequest.Note = ((Control)tbNote).Text;
+			_VacationRequest.Balance = Convert.ToDecimal(tbVacationBalance.Text);
+			_VacationRequest.RequestDays = Convert.ToDecimal(tbDaysNumber.Text);
+			_VacationRequest.RequestDate = dtRequestDate.DateTime;
+			_VacationRequest.FromDate = dtRequestedFromDate.DateTime;
+			_VacationRequest.ToDate = dtRequestedToDate.DateTime;
+			_VacationRequest.Note = tbNote.Text;
 			msg = _fdm.Persist(_VacationRequest);
 			AppHelper.ShowMessage(this, msg);
 			Close();
@@ -245,14 +245,14 @@ public class frmVacationRequest : AppFormBase
 		// Only typing by the user drives the end date. Programmatic changes made by
 		// getToDate_FromDate_Difference are ignored here, which stops the two handlers from
 		// feeding each other.
-		if (!((Control)tbDaysNumber).Focused)
+		if (!tbDaysNumber.Focused)
 		{
 			return;
 		}
 		try
 		{
-            ((Control)dtRequestedToDate).Focus();
-            ((DateEdit)dtRequestedToDate).DateTime = ((DateEdit)dtRequestedFromDate).DateTime.AddDays(Convert.ToDouble(tbDaysNumber.Value - 1));
+            dtRequestedToDate.Focus();
+            dtRequestedToDate.DateTime = dtRequestedFromDate.DateTime.AddDays(Convert.ToDouble(tbDaysNumber.Value - 1));
 		}
 		catch (Exception ex)
 		{
@@ -269,13 +269,13 @@ public class frmVacationRequest : AppFormBase
 	{
 		try
 		{
-			if (((DateEdit)dtRequestedToDate).DateTime >= ((DateEdit)dtRequestedFromDate).DateTime)
+			if (dtRequestedToDate.DateTime >= dtRequestedFromDate.DateTime)
 			{
 				// Inclusive day count: from the 1st to the 3rd of a month gives 2 days of
 				// difference plus 1, so 3. The time of day is ignored only when both editors hold
 				// the same time, because .Days truncates. When the to date is before the from
 				// date, the count keeps its old value.
-				tbDaysNumber.Value = ((DateEdit)dtRequestedToDate).DateTime.Subtract(((DateEdit)dtRequestedFromDate).DateTime).Days + 1;
+				tbDaysNumber.Value = dtRequestedToDate.DateTime.Subtract(dtRequestedFromDate.DateTime).Days + 1;
 			}
 		}
 		catch (Exception ex)
@@ -289,8 +289,8 @@ public class frmVacationRequest : AppFormBase
 		_VacationRequest.Employee = (sender as WinButtonEdit).ShowEntitySelect(Kinds.Employee) as Data.VO.HR.EmployeeVO;
 		if (_VacationRequest.Employee != null)
 		{
-			((Control)stbVacation).Enabled = true;
-			((TextEdit)stbVacation).Clear();
+			stbVacation.Enabled = true;
+			stbVacation.Clear();
 			gvVacationOrderList_RefreshData();
 		}
 	}
@@ -300,14 +300,14 @@ public class frmVacationRequest : AppFormBase
 		_VacationRequest.Vacation = (sender as WinButtonEdit).ShowEntitySelect(Kinds.Vacation) as VacationVO;
 		if (_VacationRequest.Vacation != null)
 		{
-			((Control)tbVacationBalance).Text = AppHelper.ConvertToString(_fdm.GetVacationBalance(_VacationRequest).Balance);
+			tbVacationBalance.Text = AppHelper.ConvertToString(_fdm.GetVacationBalance(_VacationRequest).Balance);
 			gvVacationOrderList_RefreshData();
 		}
 	}
 
 	private void tabControlVacationRequest_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
 	{
-		if (((Control)tabControlVacationRequest.SelectedTabPage).Name == ((Control)tabPageLinks).Name)
+		if (tabControlVacationRequest.SelectedTabPage.Name == tabPageLinks.Name)
 		{
 			loadLinks();
 		}
@@ -317,10 +317,10 @@ public class frmVacationRequest : AppFormBase
 	{
 		// The control is added once, on the first visit to the tab. Later visits only rebind it to
 		// the current request's Id.
-		if (!((Control)tabPageLinks).Controls.Contains(_links))
+		if (!tabPageLinks.Controls.Contains(_links))
 		{
-			((Control)_links).Dock = DockStyle.Fill;
-			((Control)tabPageLinks).Controls.Add(_links);
+			_links.Dock = DockStyle.Fill;
+			tabPageLinks.Controls.Add(_links);
 			_links.refresgLinksGrid();
 		}
 		_links.OwnerId = _VacationRequest.Id;
