@@ -101,11 +101,11 @@ public class ucJobStage : UserControl
 		// The dialog returns its pick through AppHelper.Obj. Anything that is not a
 		// RepresentativeVO leaves the representative unchanged.
 		new frmServerSelect(frmServerSelect.Kinds.Representative).ShowDialog();
-		RepresentativeVO obj = AppHelper.Obj as RepresentativeVO;
-		if (obj != null)
+		RepresentativeVO representative = AppHelper.Obj as RepresentativeVO;
+		if (representative != null)
 		{
-			_maintenanceJobStage.Representative = obj;
-			((Control)(object)stbRepresentative).Text = obj.Name;
+			_maintenanceJobStage.Representative = representative;
+			stbRepresentative.Text = representative.Name;
 		}
 	}
 
@@ -307,7 +307,7 @@ public class ucJobStage : UserControl
 	{
 		// The lookup's value member is Id, so EditValue holds the tax Id. The matching TaxVO is
 		// applied to the focused row by the helper.
-		TaxVO tax = ((IEnumerable<TaxVO>)(object)taxLookUp.DataSource).Where((TaxVO o) => ((EntityBase)(object)o).Id == new Guid(((BaseEdit)(sender as DevExpress.XtraEditors.LookUpEdit)).EditValue.ToString())).ToList()[0];
+		TaxVO tax = ((IEnumerable<TaxVO>)taxLookUp.DataSource).Where((TaxVO o) => o.Id == new Guid((sender as DevExpress.XtraEditors.LookUpEdit).EditValue.ToString())).ToList()[0];
 		AppJobStageHelper.insertTax(tax, gvStageItem.FocusedRowHandle, _itemMode: true, ref gvStageItem);
 	}
 
@@ -315,8 +315,8 @@ public class ucJobStage : UserControl
 	{
 		// Single throws unless exactly one listed store has the chosen Id. The store is written
 		// straight into the bound list at the focused row handle.
-		object editValue = ((BaseEdit)(sender as DevExpress.XtraEditors.LookUpEdit)).EditValue;
-		StoreVO store = (editValue == null) ? null : ((IEnumerable<StoreVO>)(object)storeLookUp.DataSource).Single((StoreVO o) => ((EntityBase)(object)o).Id == new Guid(editValue.ToString()));
+		object editValue = (sender as DevExpress.XtraEditors.LookUpEdit).EditValue;
+		StoreVO store = (editValue == null) ? null : ((IEnumerable<StoreVO>)storeLookUp.DataSource).Single((StoreVO o) => o.Id == new Guid(editValue.ToString()));
 		((IList<MaintenanceStageItemVO>)gvStageItem.DataSource)[gvStageItem.FocusedRowHandle].Store = store;
 	}
 
@@ -342,7 +342,7 @@ public class ucJobStage : UserControl
 		{
 			dtEndDate.IsNull = true;
 		}
-		((Control)(object)tbNote).Text = _maintenanceJobStage.Note;
+		tbNote.Text = _maintenanceJobStage.Note;
 		gcJobItems.DataSource = _maintenanceJobItems;
 		// Appends an empty row so the grid always has a line for typing a new item code. This runs
 		// on every Load, so each load adds another blank row.
@@ -366,7 +366,7 @@ public class ucJobStage : UserControl
 		{
 			_maintenanceJobStage.StartDate = (dtStartDate.Value = DateTime.Now);
 			dtStartTime.Value = DateTime.Now;
-			((Control)(object)dtStartDate).Select();
+			dtStartDate.Select();
 			// Alt+Down opens the drop-down of the focused picker. Select comes first so the keys
 			// reach the date picker.
 			SendKeys.Send("%{DOWN}");
@@ -381,7 +381,7 @@ public class ucJobStage : UserControl
 		{
 			dtEndDate.Value = DateTime.Now;
 			dtEndTime.Value = DateTime.Now;
-			((Control)(object)dtEndDate).Select();
+			dtEndDate.Select();
 			SendKeys.Send("%{DOWN}");
 		}
 	}
@@ -390,7 +390,7 @@ public class ucJobStage : UserControl
 	{
 		// Ids are compared as strings, so a null Id becomes "" rather than throwing. Rows from
 		// other stages are hidden. Handled must be true or the grid ignores Visible.
-		if (Convert.ToString((sender as ColumnView).GetListSourceRowCellValue(e.ListSourceRow, "MaintenanceJobStage.MaintenanceStage.Id")) != Convert.ToString(((EntityBase)(object)_maintenanceJobStage.MaintenanceStage).Id))
+		if (Convert.ToString((sender as ColumnView).GetListSourceRowCellValue(e.ListSourceRow, "MaintenanceJobStage.MaintenanceStage.Id")) != Convert.ToString(_maintenanceJobStage.MaintenanceStage.Id))
 		{
 			e.Visible = false;
 			e.Handled = true;
@@ -427,7 +427,7 @@ public class ucJobStage : UserControl
 			{
 				AppHelper.Code = "";
 			}
-			itemInsert(((ColumnView)gvStageItem).FocusedRowHandle);
+			itemInsert(gvStageItem.FocusedRowHandle);
 			break;
 		case Keys.Delete | Keys.Control:
 			// Negative handles, such as the new-item or group rows, have no list index. The list
