@@ -242,7 +242,7 @@ namespace HRApp.Salary
                 {
                     // Tag holds the user Id Guid set in InitializeSearch. The cast relies on every
                     // item being added there.
-                    _search.UserIds.Add((Guid)((DevExpress.XtraEditors.Controls.ListBoxItem)cbUsers.Properties.Items[i]).Tag);
+                    _search.UserIds.Add((Guid)cbUsers.Properties.Items[i].Tag);
                 }
             }
 

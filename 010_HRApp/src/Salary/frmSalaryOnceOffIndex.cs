@@ -308,7 +308,7 @@ namespace HRApp.Salary
                 {
                     // Tag holds the user id set in InitializeSearch, so the cast to Guid depends
                     // on that.
-                    _search.UserIds.Add((Guid)((CheckedListBoxItem)cbUsers.Properties.Items[i]).Tag);
+                    _search.UserIds.Add((Guid)cbUsers.Properties.Items[i].Tag);
                 }
             }
             _search.isEffectiveDate = cbEffectiveDate.Checked;
