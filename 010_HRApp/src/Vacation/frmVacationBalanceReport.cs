@@ -319,7 +319,7 @@ namespace HRApp.Vacation
                     if (this.cbUsers.Properties.Items[i].CheckState == CheckState.Checked)
                     {
                         // add the id into the list
-                        this._search.UserIds.Add((Guid)((CheckedListBoxItem)this.cbUsers.Properties.Items[i]).Tag);
+                        this._search.UserIds.Add((Guid)this.cbUsers.Properties.Items[i].Tag);
                     }
                 }
 
@@ -415,10 +415,10 @@ namespace HRApp.Vacation
             switch (selectedVacationOrder.MovmenetKind)
             {
                 case VacationBalanceReportVO.MovmenetKinds.Calculation:
-                    ShowFormDialog<frmVacationCalculation>((object)selectedVacationOrder.Id, false);
+                    ShowFormDialog<frmVacationCalculation>(selectedVacationOrder.Id, false);
                     break;
                 case VacationBalanceReportVO.MovmenetKinds.Order:
-                    ShowFormDialog<frmVacationOrder>((object)selectedVacationOrder.Id, false);
+                    ShowFormDialog<frmVacationOrder>(selectedVacationOrder.Id, false);
                     break;
                 case VacationBalanceReportVO.MovmenetKinds.Redemption:
                     new frmVacationRedemption().Show(selectedVacationOrder.Id);
