@@ -214,9 +214,9 @@ namespace HRApp.Vacation
             {
                 // Rebuilt from year, month and day so the lower bound starts at midnight and drops
                 // the picker's time of day.
-                _search.From = new DateTime(((DateTime)dtFrom.DateTime).Year,
-                              ((DateTime)dtFrom.DateTime).Month,
-                              ((DateTime)dtFrom.DateTime).Day);
+                _search.From = new DateTime(dtFrom.DateTime.Year,
+                              dtFrom.DateTime.Month,
+                              dtFrom.DateTime.Day);
                 // The upper bound is the end of the chosen day, so the whole end date is included.
                 _search.To = dtToDate.DateTime.Date.AddDays(1).AddTicks(-1);
                 // Convert.ToInt32 throws on non-numeric text; the catch below then shows the error
