@@ -136,7 +136,7 @@ namespace HRApp.Vacation
                 }
 
                 tbNumber.Text = Convert.ToString(_ReturnVacation.Number);
-                tbCode.Text = Convert.ToString(_ReturnVacation.Code);
+                tbCode.Text = _ReturnVacation.Code;
 
                 stbEmployee.Text = _ReturnVacation.Employee?.Name;
                 stbVacationOrder.Text = _ReturnVacation.VacationOrder?.Vacation?.Name;
@@ -203,8 +203,8 @@ namespace HRApp.Vacation
         #region Select Entities
         private void stbEmployee_SelectClick(object sender, EventArgs e)
         {
-            var obj = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Employee, default(Guid)) as EmployeeVO;
-            _ReturnVacation.Employee = obj;
+            var employee = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Employee, default(Guid)) as EmployeeVO;
+            _ReturnVacation.Employee = employee;
             if (_ReturnVacation.Employee != null)
             {
                 // A new employee invalidates the chosen order, so its text is cleared; the stale
@@ -218,8 +218,8 @@ namespace HRApp.Vacation
 
         private void stbVacationOrder_SelectClick(object sender, EventArgs e)
         {
-            var obj = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.VacationOrder, _ReturnVacation.Employee.Id) as VacationOrderVO;
-            _ReturnVacation.VacationOrder = obj;
+            var vacationOrder = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.VacationOrder, _ReturnVacation.Employee.Id) as VacationOrderVO;
+            _ReturnVacation.VacationOrder = vacationOrder;
             if (_ReturnVacation.VacationOrder != null)
             {
                 // The expected return date always follows the selected order's end date.
