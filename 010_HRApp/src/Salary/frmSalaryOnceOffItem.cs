@@ -505,7 +505,7 @@ namespace HRApp.Salary
                         continue;
                     }
 
-                    ((IList<Data.VO.HR.Salary.SalaryOnceOffItemVO>)gvSalaryOnceOff.DataSource)[gvSalaryOnceOff.FocusedRowHandle].Amount = Convert.ToDecimal(item.Element.Amount);
+                    ((IList<Data.VO.HR.Salary.SalaryOnceOffItemVO>)gvSalaryOnceOff.DataSource)[gvSalaryOnceOff.FocusedRowHandle].Amount = item.Element.Amount;
                 }
             }
 
