@@ -447,9 +447,9 @@ namespace HRApp.Salary
             // frmServerSelect returns its choice through the shared AppHelper.Obj rather than a
             // return value; anything that is not an HRDictionaryVO, such as a cancelled dialog, is
             // ignored.
-            var s = AppHelper.Obj;
+            var selected = AppHelper.Obj;
 
-            if (s is HRDictionaryVO element)
+            if (selected is HRDictionaryVO element)
             {
                 // An element already present in any row is rejected silently, which keeps one row
                 // per element id.
