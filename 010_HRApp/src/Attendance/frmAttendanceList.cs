@@ -99,10 +99,10 @@ namespace HRApp.Attendance
                     break;
                 case "btnEdit":
                     {
-                        var id = this.gvAttendanceList.GetFocusedRow();
-                        if (id == null)
+                        var focusedRow = this.gvAttendanceList.GetFocusedRow();
+                        if (focusedRow == null)
                             break;
-                        var Id = ((AttendanceYearVO)id).Id;
+                        var Id = ((AttendanceYearVO)focusedRow).Id;
                         // The focused record's Id is passed so the dialog opens that record for
                         // editing.
                         ShowFormDialog<frmAttendanceItem>(params1: Id, show: false);

@@ -81,7 +81,7 @@ namespace HRApp.Common
                 // property needs at least one detail row. The helper numbers the next added
                 // control one past the highest existing sequence; for example, sequences 1, 2 and
                 // 5 give 6.
-                helper._controlIndex = _property.EmployeeRequestPropertyDetails.Max(obj => obj.ControlSequence) + 1;
+                helper._controlIndex = _property.EmployeeRequestPropertyDetails.Max(detail => detail.ControlSequence) + 1;
                 helper.SetControlsLastLocation(_property.EmployeeRequestPropertyDetails);
                 // The form size comes from the loaded property, so this has to run after _property
                 // is assigned and before the width and height boxes are filled.

@@ -267,7 +267,7 @@ namespace HRApp.Attendance.Reports
                     try
                     {
                         if (gvTimeSheetEmployeeList.FocusedRowHandle < 0) break;
-                        var obj = (AttendanceEmployeeSummaryVO)gvTimeSheetEmployeeList.GetRow(gvTimeSheetEmployeeList.FocusedRowHandle);
+                        var focusedRow = (AttendanceEmployeeSummaryVO)gvTimeSheetEmployeeList.GetRow(gvTimeSheetEmployeeList.FocusedRowHandle);
                         AppHelper.ShowMessage(this, msg);
                         ((IList<AttendanceEmployeeSummaryVO>)gvTimeSheetEmployeeList.DataSource).RemoveAt(gvTimeSheetEmployeeList.GetDataSourceRowIndex(gvTimeSheetEmployeeList.FocusedRowHandle));
                         gvTimeSheetEmployeeList.RefreshData();
