@@ -57,7 +57,6 @@ namespace HRApp.Attendance
             // Visible indexes start at 1 and rise by one for each column added.
             byte i = 1;
             DevExpress.XtraGrid.Columns.GridColumn col = new DevExpress.XtraGrid.Columns.GridColumn();
-            col = new DevExpress.XtraGrid.Columns.GridColumn();
             col.VisibleIndex = i++;
             col.Name = "Name";
             col.FieldName = "Name";
