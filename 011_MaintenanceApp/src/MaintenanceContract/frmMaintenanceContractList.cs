@@ -351,13 +351,13 @@ namespace MaintenanceApp.MaintenanceContract
                 return;
             }
 
-            MaintenanceContractVO obj = (MaintenanceContractVO)gvMaintenanceContractList.GetRow(gvMaintenanceContractList.FocusedRowHandle);
-            if (obj == null)
+            MaintenanceContractVO contract = (MaintenanceContractVO)gvMaintenanceContractList.GetRow(gvMaintenanceContractList.FocusedRowHandle);
+            if (contract == null)
             {
                 return;
             }
             // The grid is not reloaded after editing. Changes show after the next refresh.
-            new frmMaintenanceContract().ShowForm(obj.Id);
+            new frmMaintenanceContract().ShowForm(contract.Id);
         }
 
         void maintenanceDelete()
@@ -374,10 +374,10 @@ namespace MaintenanceApp.MaintenanceContract
 
                 // The message returned by DeleteById is shown after the reload, so the grid
                 // already reflects the result.
-                string ms = _fdm.DeleteById(entity.Id);
+                string message = _fdm.DeleteById(entity.Id);
 
                 refreshGrid();
-                AppHelper.ShowMessage(this, ms);
+                AppHelper.ShowMessage(this, message);
 
             }
             catch (Exception ex)
