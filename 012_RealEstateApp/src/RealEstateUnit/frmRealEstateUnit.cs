@@ -144,7 +144,6 @@ namespace RealEstateApp.RealEstateUnit
         {
             var gridCol = new GridColumn();
 
-            gridCol = new GridColumn();
             gridCol.VisibleIndex = 1;
             gridCol.Name = "RentalKindDescription";
             gridCol.FieldName = "RentalKindDescription";

@@ -313,8 +313,7 @@ namespace RealEstateApp.RealEstates
                             // through GetRow instead.
                             id = _listSub[gvRealEstate.FocusedRowHandle].Id;
                         }
-                        var obj = _fdm.GetById(id);
-                        msg = _fdm.Delete(obj);
+                        msg = _fdm.Delete(_fdm.GetById(id));
                         AppHelper.ShowMessage(this, msg);
                         tvRefresh();
                     }
