@@ -213,8 +213,7 @@ namespace SchoolApp.Enrollment {
                         // Delete closes the form after showing the result message. Exceptions are
                         // shown, and the form stays open.
                         if (_enrollment == null) return;
-                        string str = _fdm.Delete(_enrollment);
-                        this.ShowMessage(str);
+                        this.ShowMessage(_fdm.Delete(_enrollment));
                         this.Close();
                     }
                     catch (Exception ex) {
