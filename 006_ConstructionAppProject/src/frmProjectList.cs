@@ -213,7 +213,7 @@ namespace ConstructionApp.Project
             }
             else if (gvProjectList.FocusedRowHandle >= 0)
             {
-                Guid depId = ((ProjectVO)((ProjectVO)gvProjectList.GetRow(gvProjectList.FocusedRowHandle))).Id;
+                Guid depId = ((ProjectVO)gvProjectList.GetRow(gvProjectList.FocusedRowHandle)).Id;
                 frmProjectItem frm = new frmProjectItem();
 
                 frm.ShowProject(depId, null);
