@@ -101,21 +101,18 @@ namespace FixedAssetApp
         {
             GridColumn girdColNumber = new GridColumn();
 
-            girdColNumber = new GridColumn();
             girdColNumber.VisibleIndex = 1;
             girdColNumber.Name = "Number";
             girdColNumber.FieldName = "Number";
             gvDepreciation.Columns.Add(girdColNumber);
 
             GridColumn girdColDepreciationDate = new GridColumn();
-            girdColDepreciationDate = new GridColumn();
             girdColDepreciationDate.VisibleIndex = 2;
             girdColDepreciationDate.Name = "DepreciationDate";
             girdColDepreciationDate.FieldName = "DepreciationDate";
             gvDepreciation.Columns.Add(girdColDepreciationDate);
 
             GridColumn girdColDepreciationAmount = new GridColumn();
-            girdColDepreciationAmount = new GridColumn();
             girdColDepreciationAmount.VisibleIndex = 3;
             girdColDepreciationAmount.Name = "DepreciationAmount";
             girdColDepreciationAmount.FieldName = "DepreciationAmount";
@@ -124,14 +121,12 @@ namespace FixedAssetApp
             
 
             GridColumn girdColAssetNetAmount = new GridColumn();
-            girdColAssetNetAmount = new GridColumn();
             girdColAssetNetAmount.VisibleIndex = 4;
             girdColAssetNetAmount.Name = "AssetNetAmount";
             girdColAssetNetAmount.FieldName = "AssetNetAmount";
             gvDepreciation.Columns.Add(girdColAssetNetAmount);
 
             GridColumn girdColDepreciationDays = new GridColumn();
-            girdColDepreciationDays = new GridColumn();
             girdColDepreciationDays.VisibleIndex = 5;
             girdColDepreciationDays.Name = "DepreciationDaysNumber";
             girdColDepreciationDays.FieldName = "DepreciationDaysNumber";
@@ -139,14 +134,12 @@ namespace FixedAssetApp
 
 
             GridColumn girdColAmortizationCode = new GridColumn();
-            girdColAmortizationCode = new GridColumn();
             girdColAmortizationCode.VisibleIndex = 6;
             girdColAmortizationCode.Name = "Amortization.Code";
             girdColAmortizationCode.FieldName = "Amortization.Code";
             gvDepreciation.Columns.Add(girdColAmortizationCode);
 
             GridColumn girdColVoucherCode = new GridColumn();
-            girdColVoucherCode = new GridColumn();
             girdColVoucherCode.VisibleIndex = 7;
             girdColVoucherCode.Name = "Voucher.Code";
             girdColVoucherCode.FieldName = "Voucher.Code";
@@ -704,10 +697,10 @@ namespace FixedAssetApp
             DepreciationVO focusedDepreciation = gvDepreciation.GetFocusedRow() as DepreciationVO;
             if (focusedDepreciation?.Voucher != null)
             {
-                AccountsProj.Accounts.frmEntryVoucher x = new AccountsProj.Accounts.frmEntryVoucher();
+                AccountsProj.Accounts.frmEntryVoucher voucherForm = new AccountsProj.Accounts.frmEntryVoucher();
                 // The voucher opens only for rows that have one; afterwards its items are limited
                 // to lines with a nonzero credit plus debit total.
-                x.VoucherShowDialog(focusedDepreciation.Voucher.Id, focusedDepreciation.Voucher.VoucherProperty);
+                voucherForm.VoucherShowDialog(focusedDepreciation.Voucher.Id, focusedDepreciation.Voucher.VoucherProperty);
                 focusedDepreciation.Voucher.VoucherItems = focusedDepreciation.Voucher.VoucherItems.Where(o => o.InputCredit + o.InputDebit > 0).ToList();
             }
         }
