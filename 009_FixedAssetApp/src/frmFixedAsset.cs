@@ -389,8 +389,8 @@ namespace FixedAssetApp {
                 // An unsaved depreciation has an empty Id. Answering No returns before Persist, so
                 // nothing is saved and the calculated entries stay in memory.
                 if (_fixedAsset.Depreciations.Any(o => o.Id == Guid.Empty)) {
-                    string s = ("Are you sure of adding a new dereciation ? \n تم إحتساب إهلاك جديد. هل تريد تسجيل هذا الاهلاك ؟");
-                    if (DialogResult.No == MessageBox.Show(s, "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation)) {
+                    string question = ("Are you sure of adding a new dereciation ? \n تم إحتساب إهلاك جديد. هل تريد تسجيل هذا الاهلاك ؟");
+                    if (DialogResult.No == MessageBox.Show(question, "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation)) {
                         return;
                     }
                 }
@@ -509,23 +509,23 @@ namespace FixedAssetApp {
         }
 
         private void btnAddLink_Click(object sender, EventArgs e) {
-            FileVO f = new FileVO();
+            FileVO fileVO = new FileVO();
             OpenFileDialog file = new OpenFileDialog();
             file.ShowDialog();
             // An empty file name means the dialog was closed without choosing a file.
             if (file.FileName == "")
                 return;
-            var x = new System.IO.FileInfo(file.FileName);
+            var info = new System.IO.FileInfo(file.FileName);
 
             // ContentType is set to the type name of FileInfo, not a MIME type. ArrayContent is
             // only allocated at the file's length here and is not filled from the file.
-            f.ContentType = x.GetType().ToString();
-            f.LocalName = file.SafeFileName;
-            f.FileName = file.FileName;
-            f.OwnerId = _fixedAsset.Id;
-            f.OwnerType = _fixedAsset.GetType().Name.ToString();
-            f.ArrayContent = new byte[x.Length];
-            frmFile1.fileSave(f);
+            fileVO.ContentType = info.GetType().ToString();
+            fileVO.LocalName = file.SafeFileName;
+            fileVO.FileName = file.FileName;
+            fileVO.OwnerId = _fixedAsset.Id;
+            fileVO.OwnerType = _fixedAsset.GetType().Name.ToString();
+            fileVO.ArrayContent = new byte[info.Length];
+            frmFile1.fileSave(fileVO);
         }
 
         private void btnDelete_Click(object sender, EventArgs e) {
