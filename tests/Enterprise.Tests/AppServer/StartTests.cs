@@ -11,7 +11,7 @@ using Xunit;
 namespace Enterprise.Tests.AppServer
 {
     /// <summary>
-    /// The start of issue 2 without the main window: a connection added through frmConnection
+    /// The program's start without the main window: a connection added through frmConnection
     /// (MySQL kind), its database updated, user 'a' logged in, and the licence check answering on
     /// the fresh database.
     /// </summary>
