@@ -10,8 +10,7 @@ namespace Business.Accounts
     {
         public virtual AccountFinalVO GetNewCodeAccountFinal()
         {
-            AccountFinalVO rValue = new AccountFinalVO();
-            return rValue;
+            return new AccountFinalVO();
         }
 
         /// <summary>
@@ -20,9 +19,8 @@ namespace Business.Accounts
         public virtual void PersistDefault()
         {
             RepositoryBase repositoryBase = new AccountFinalDAO();
-            AccountFinalVO newBalancePrent = new AccountFinalVO();
             AccountFinalVO parent = new AccountFinalVO();
-            newBalancePrent = GetNewCodeAccountFinal();
+            AccountFinalVO newBalancePrent = GetNewCodeAccountFinal();
             // The suffix is added to whatever code GetNewCodeAccountFinal returns, giving for
             // example "01", "02" and "03" when that code is null or empty.
             newBalancePrent.Code = newBalancePrent.Code + "01";
@@ -34,9 +32,6 @@ namespace Business.Accounts
             newBalancePrent.Kind = AccountFinalVO.Kinds.Balance;
             repositoryBase.Persist(newBalancePrent);
 
-            newBalancePrent = new AccountFinalVO();
-            // The new instance from the line above is replaced at once, so only the object
-            // returned by GetNewCodeAccountFinal is saved.
             newBalancePrent = GetNewCodeAccountFinal();
             newBalancePrent.Code = newBalancePrent.Code + "02";
             newBalancePrent.LocalName = "الارباح و الخسائر - قائمة الدخل";
@@ -49,7 +44,6 @@ namespace Business.Accounts
             parent = newBalancePrent;
             repositoryBase.Persist(newBalancePrent);
 
-            newBalancePrent = new AccountFinalVO();
             newBalancePrent = GetNewCodeAccountFinal();
             newBalancePrent.Code = newBalancePrent.Code + "03";
             newBalancePrent.LocalName = "التشغيل";
@@ -65,8 +59,7 @@ namespace Business.Accounts
         {
             AccountFinalDAO accountFinalDAO = new AccountFinalDAO();
 
-            IList<AccountFinalVO> result=new List<AccountFinalVO>();
-            result = accountFinalDAO.GetAll();
+            IList<AccountFinalVO> result = accountFinalDAO.GetAll();
             // An empty table is the only trigger for seeding, so the defaults are created once and
             // never re-added after the user edits them.
             if (result.Count == 0)
