@@ -59,9 +59,9 @@ namespace Business.Accounts
             return defaultAccountVOs;
         }
 
-        internal AccountVO GetBy(AccountDefaultVO.DefaultAccountsTypes lose)
+        internal AccountVO GetBy(AccountDefaultVO.DefaultAccountsTypes defaultAccountType)
         {
-            return new AccountDefaultDAO().GetAccountByDefaultTypes(lose);
+            return new AccountDefaultDAO().GetAccountByDefaultTypes(defaultAccountType);
         }
     }
 }

@@ -17,12 +17,12 @@ namespace Business.Accounts
             // and name checks done for a single bank.
             banks = banks.Where(o => o.LocalName != null || o.EnglishName != null).ToList();
             var nextNumber = bankDAO.getLastNumber();
-            foreach (BankVO b in banks)
+            foreach (BankVO bank in banks)
             {
                 // Only new banks, marked by an empty Id, get a number; existing ones keep theirs.
-                if (b.Id == Guid.Empty)
+                if (bank.Id == Guid.Empty)
                 {
-                    b.Number = nextNumber++;
+                    bank.Number = nextNumber++;
                 }
             }
 

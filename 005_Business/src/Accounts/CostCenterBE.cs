@@ -202,14 +202,14 @@ namespace Business.Accounts
             System.Collections.Generic.IList<Data.VO.Accounts.CostCenterVO> costCenterList = new System.Collections.Generic.List<Data.VO.Accounts.CostCenterVO>();
             // Each result row is read by position: Id, Number, Code, LocalName, EnglishName. The
             // casts throw if the data layer returns other types or a different order.
-            foreach (object[] obj in resultSet)
+            foreach (object[] row in resultSet)
             {
                 Data.VO.Accounts.CostCenterVO costCenter = new Data.VO.Accounts.CostCenterVO();
-                costCenter.Id = (System.Guid)obj[0];
-                costCenter.Number = (int)obj[1];
-                costCenter.Code = (string)obj[2];
-                costCenter.LocalName = (string)obj[3];
-                costCenter.EnglishName = (string)obj[4];
+                costCenter.Id = (System.Guid)row[0];
+                costCenter.Number = (int)row[1];
+                costCenter.Code = (string)row[2];
+                costCenter.LocalName = (string)row[3];
+                costCenter.EnglishName = (string)row[4];
                 costCenterList.Add(costCenter);
             }
             return costCenterList;

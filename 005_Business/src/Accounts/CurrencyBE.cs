@@ -10,12 +10,12 @@ namespace Business.Accounts
     {
         public CurrencyVO GetNew()
         {
-            CurrencyVO Currency = new CurrencyVO();
+            CurrencyVO currency = new CurrencyVO();
             CurrencyDAO currencyDAO = new CurrencyDAO();
 
-            Currency.Code = currencyDAO.GetLastCode();
+            currency.Code = currencyDAO.GetLastCode();
 
-            return Currency;
+            return currency;
         }
 
         public string Delete(CurrencyVO currency)

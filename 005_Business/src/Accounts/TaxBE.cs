@@ -8,24 +8,24 @@ namespace Business.Accounts
     {
         public TaxVO GetNewTax()
         {
-            TaxVO o = new TaxVO();
+            TaxVO tax = new TaxVO();
 
             TaxDAO dao = new TaxDAO();
 
-            o.Number = dao.getMaxNumber();
+            tax.Number = dao.getMaxNumber();
             // The code starts as the text of the number, keeping the two in step until the user
             // edits it.
-            o.Code = o.Number.ToString();
+            tax.Code = tax.Number.ToString();
 
-            return o;
+            return tax;
         }
 
         public string Persist(TaxVO tax)
         {
-            TaxDAO d = new TaxDAO();
+            TaxDAO dao = new TaxDAO();
             // Validation runs before the save, so any failed rule throws and nothing is persisted.
-            taxValidation(tax, d);
-            return d.Persist(tax);
+            taxValidation(tax, dao);
+            return dao.Persist(tax);
         }
 
         private void taxValidation(TaxVO tax, TaxDAO dao)
@@ -47,8 +47,8 @@ namespace Business.Accounts
         }
         public string Delete(TaxVO tax)
         {
-            TaxDAO d = new TaxDAO();
-            return d.Delete(tax);
+            TaxDAO dao = new TaxDAO();
+            return dao.Delete(tax);
         }
     }
 }
