@@ -19,11 +19,10 @@ namespace Business.Accounts
 		/// </summary>
 		public IList<TeacherVO> GetByVoucherId(Guid voucherId)
 		{
-			IList<TeacherVO> list = new List<TeacherVO>();
-			list = new TeacherDAO().GetByVoucherId(voucherId);
+			IList<TeacherVO> list = new TeacherDAO().GetByVoucherId(voucherId);
 			// Counted before any header is inserted. The credit header position below relies on
 			// all debit lines coming ahead of the credit lines in the list the DAO returns.
-			int num = list.Where((TeacherVO o) => o.LocalDebit > 0m).ToList().Count;
+			int debitLineCount = list.Where((TeacherVO o) => o.LocalDebit > 0m).ToList().Count;
 			if (list.Count == 0)
 			{
 				return null;
@@ -47,7 +46,7 @@ namespace Business.Accounts
 			// The offset of 2 covers the title row and the debit header already inserted. For
 			// example, with 3 debit lines the credit header lands at index 5, right after the last
 			// debit line.
-			list.Insert(num + 2, teacherVO);
+			list.Insert(debitLineCount + 2, teacherVO);
 			teacherVO = new TeacherVO();
 			teacherVO.Account = new AccountVO();
 			// Code 1 marks this row as the total row.
@@ -56,8 +55,8 @@ namespace Business.Accounts
 			teacherVO.Account.EnglishName = " .........  Total .........  ";
 			// The header rows added above carry zero amounts, so summing the whole list gives the
 			// voucher's debit and credit totals.
-			teacherVO.LocalCredit = Convert.ToDecimal(list.Sum((TeacherVO o) => o.LocalCredit));
-			teacherVO.LocalDebit = Convert.ToDecimal(list.Sum((TeacherVO o) => o.LocalDebit));
+			teacherVO.LocalCredit = list.Sum((TeacherVO o) => o.LocalCredit);
+			teacherVO.LocalDebit = list.Sum((TeacherVO o) => o.LocalDebit);
 			list.Add(teacherVO);
 			return list;
 		}
@@ -65,8 +64,7 @@ namespace Business.Accounts
 		public async Task<IList<TeacherVO>> GetGeneralLedgerBy(string code, List<Guid> accountIds, List<Guid> customerIds, List<Guid> costCenterIds, DateTime from, DateTime toDate, CurrencyVO currency, int fromCode, int toCode, BranchVO branch, VoucherVO.VoucherKinds? voucherKind, bool previousBalance, CostCenterVO.RangeKinds rangeKind, bool groupByDate, Guid propertyID)
 		{
 			TeacherDAO dao = new TeacherDAO();
-			IList<TeacherVO> list = new List<TeacherVO>();
-			list = await dao.GetTeacherBy(code, accountIds, customerIds, costCenterIds, from, toDate, currency, fromCode, toCode, branch, voucherKind, false, "", "", propertyID, "");
+			IList<TeacherVO> list = await dao.GetTeacherBy(code, accountIds, customerIds, costCenterIds, from, toDate, currency, fromCode, toCode, branch, voucherKind, false, "", "", propertyID, "");
 			// Primary currency uses the Main columns and Other uses the Other columns. Local keeps
 			// the DAO's Local columns unchanged.
 			if (currency.Type == CurrencyVO.Types.Primary)
@@ -79,10 +77,10 @@ namespace Business.Accounts
 			}
 			else if (currency.Type == CurrencyVO.Types.Other)
 			{
-				foreach (TeacherVO item2 in list)
+				foreach (TeacherVO item in list)
 				{
-					item2.LocalCredit = item2.OtherCredit;
-					item2.LocalDebit = item2.OtherDebit;
+					item.LocalCredit = item.OtherCredit;
+					item.LocalDebit = item.OtherDebit;
 				}
 			}
 			return list;
@@ -91,8 +89,7 @@ namespace Business.Accounts
 		public async Task<IList<TeacherVO>> GetTeacherBy(string code, List<Guid> accountIds, List<Guid> customerIds, List<Guid> costCenterIds, DateTime from, DateTime toDate, CurrencyVO currency, int fromCode, int toCode, BranchVO branch, VoucherVO.VoucherKinds? voucherKind, bool previousBalance, CostCenterVO.RangeKinds rangeKind, bool groupByDate, bool aggregationAccounts, bool isFullFetched, string note, string reference, bool aggregationEntryVouchers, string bookNumber)
 		{
 			TeacherDAO dao = new TeacherDAO();
-			IList<TeacherVO> list = new List<TeacherVO>();
-			int num = 0;
+			IList<TeacherVO> list;
 			if (isFullFetched)
 			{
 				list = await dao.GetFullFetchedTeacherBy(code, accountIds, customerIds, costCenterIds, from, toDate, currency, fromCode, toCode, branch, voucherKind, aggregationAccounts, note, reference);
@@ -131,16 +128,16 @@ namespace Business.Accounts
 			{
 				// The opening balance covers everything up to 23:59:59 on the day before the
 				// report starts, counted from 1999-01-01.
-				DateTime dateTime = from.AddDays(-1.0);
-				dateTime = new DateTime(dateTime.Year, dateTime.Month, dateTime.Day, 23, 59, 59);
+				DateTime previousDayEnd = from.AddDays(-1.0);
+				previousDayEnd = new DateTime(previousDayEnd.Year, previousDayEnd.Month, previousDayEnd.Day, 23, 59, 59);
 				// Each row holds debit at index 0, credit at index 1 and the account id at index
 				// 2.
-				foreach (object[] item2 in dao.GetPreviousBalance(code, accountIds, customerIds, costCenterIds, new DateTime(1999, 1, 1), dateTime, currency, fromCode, toCode, branch, voucherKind, true))
+				foreach (object[] balanceRow in dao.GetPreviousBalance(code, accountIds, customerIds, costCenterIds, new DateTime(1999, 1, 1), previousDayEnd, currency, fromCode, toCode, branch, voucherKind, true))
 				{
 					TeacherVO dr = new TeacherVO();
-					dr.Id = (Guid)item2[2];
+					dr.Id = (Guid)balanceRow[2];
 					dr.Account = new AccountVO();
-					TeacherVO teacherVO = list.FirstOrDefault((TeacherVO o) => o.Account != null && o.Account.Id == (Guid)item2[2]);
+					TeacherVO teacherVO = list.FirstOrDefault((TeacherVO o) => o.Account != null && o.Account.Id == (Guid)balanceRow[2]);
 					// Reuses the account object already loaded for this account, and falls back to
 					// a lookup when the account has no movement in the range.
 					dr.Account = teacherVO?.Account;
@@ -148,9 +145,9 @@ namespace Business.Accounts
 					{
 						dr.Account = dao.GetAccount_ForTeacherBy(dr.Id);
 					}
-					dr.LocalDebit = (decimal)item2[0];
-					dr.LocalCredit = (decimal)item2[1];
-					dr.Balance = (decimal)item2[0] - (decimal)item2[1];
+					dr.LocalDebit = (decimal)balanceRow[0];
+					dr.LocalCredit = (decimal)balanceRow[1];
+					dr.Balance = (decimal)balanceRow[0] - (decimal)balanceRow[1];
 					dr.MovementDate = from;
 					dr.MovementType = MovementTypes.Previous_Balance;
 					// The raw opening debit and credit are kept here, because the running-balance
@@ -179,47 +176,46 @@ namespace Business.Accounts
 				}
 			}
 			decimal mainBalance = 0m;
-			num = 0;
-			Guid empty = Guid.Empty;
+			Guid previousAccountId = Guid.Empty;
 			// Rows without an account are dropped here, so later code can read Account.Id without
 			// checking for null.
 			list = list.Where((TeacherVO o) => o.Account != null).OrderBy((TeacherVO o) => o.Account.Code).ToList();
-			aggregationTeacherList(ref list, empty, aggregationAccounts, aggregationEntryVouchers);
-			int num2 = 0;
-			while (num2 < list.Count)
+			aggregationTeacherList(ref list, previousAccountId, aggregationAccounts, aggregationEntryVouchers);
+			int i = 0;
+			while (i < list.Count)
 			{
 				// An opening row restarts the running balance at its net amount and is reduced to
 				// one side. For example, debit 300 and credit 100 become debit 200, credit 0,
 				// balance 200.
-				if (list[num2].MovementType == MovementTypes.Previous_Balance)
+				if (list[i].MovementType == MovementTypes.Previous_Balance)
 				{
 					mainBalance = 0m;
-					mainBalance += list[num2].LocalDebit - list[num2].LocalCredit;
-					list[num2].Balance = mainBalance;
+					mainBalance += list[i].LocalDebit - list[i].LocalCredit;
+					list[i].Balance = mainBalance;
 					if (mainBalance > 0m)
 					{
-						list[num2].LocalDebit = mainBalance;
-						list[num2].LocalCredit = 0m;
+						list[i].LocalDebit = mainBalance;
+						list[i].LocalCredit = 0m;
 					}
 					else
 					{
-						list[num2].LocalDebit = 0m;
-						list[num2].LocalCredit = Math.Abs(mainBalance);
+						list[i].LocalDebit = 0m;
+						list[i].LocalCredit = Math.Abs(mainBalance);
 					}
-					empty = list[num2].Account.Id;
+					previousAccountId = list[i].Account.Id;
 				}
 				else
 				{
 					// The running balance restarts whenever the account changes, so it never
 					// carries over from one account to the next.
-					if (empty != list[num2].Account.Id && empty != Guid.Empty)
+					if (previousAccountId != list[i].Account.Id && previousAccountId != Guid.Empty)
 					{
 						mainBalance = 0m;
 					}
-					list[num2].Balance = (mainBalance += list[num2].LocalDebit - list[num2].LocalCredit);
-					empty = list[num2].Account.Id;
+					list[i].Balance = (mainBalance += list[i].LocalDebit - list[i].LocalCredit);
+					previousAccountId = list[i].Account.Id;
 				}
-				num2++;
+				i++;
 			}
 			if (groupByDate)
 			{
@@ -244,27 +240,27 @@ namespace Business.Accounts
 												LocalDebit = teacherMonthlyGroup.Sum((TeacherVO x) => x.LocalDebit) - getAccountPreviousBalance(accountPreviousBalanceList, teacherMonthlyGroup.Key.Id),
 												MovementDate = new DateTime(teacherMonthlyGroup.Key.Year, teacherMonthlyGroup.Key.Month, DateTime.DaysInMonth(teacherMonthlyGroup.Key.Year, teacherMonthlyGroup.Key.Month))
 											}).ToList();
-				foreach (TeacherVO item3 in accountMonthlyResult)
+				foreach (TeacherVO monthSummary in accountMonthlyResult)
 				{
-					item3.Balance = item3.LocalDebit - item3.LocalCredit;
-					item3.LocalCredit = (item3.LocalDebit = 0m);
-					if (item3.Balance > 0m)
+					monthSummary.Balance = monthSummary.LocalDebit - monthSummary.LocalCredit;
+					monthSummary.LocalCredit = (monthSummary.LocalDebit = 0m);
+					if (monthSummary.Balance > 0m)
 					{
-						item3.Reference = DataHelper.GetDescriptionResource(MovementTypes.Teacher_Start_First_Time_Debit) ?? "";
+						monthSummary.Reference = DataHelper.GetDescriptionResource(MovementTypes.Teacher_Start_First_Time_Debit) ?? "";
 					}
 					else
 					{
-						item3.Reference = DataHelper.GetDescriptionResource(MovementTypes.Teacher_Start_First_Time_Credit) ?? "";
+						monthSummary.Reference = DataHelper.GetDescriptionResource(MovementTypes.Teacher_Start_First_Time_Credit) ?? "";
 					}
-					item3.MovementType = MovementTypes.TeacherJournalEntryGroupDate;
+					monthSummary.MovementType = MovementTypes.TeacherJournalEntryGroupDate;
 					// The summary goes after the account's earliest row dated before the month
 					// end. When there is no such row, IndexOf returns -1 and the summary is
 					// inserted at index 0.
 					TeacherVO teacherVO = (from o in list
 										   orderby o.MovementDate
-										   select o).FirstOrDefault((TeacherVO o) => o.Account.Id == item3.Account.Id && o.MovementDate < item3.MovementDate);
+										   select o).FirstOrDefault((TeacherVO o) => o.Account.Id == monthSummary.Account.Id && o.MovementDate < monthSummary.MovementDate);
 					int index = list.IndexOf(teacherVO);
-					list.Insert(index + 1, item3);
+					list.Insert(index + 1, monthSummary);
 				}
 				// Re-sorting by date places each summary row by its month-end date.
 				list = (from o in list
@@ -287,28 +283,28 @@ namespace Business.Accounts
 										 LocalDebit = teacherAccountBalance.Where((TeacherVO x) => x.MovementType != MovementTypes.Previous_Balance).Sum((TeacherVO x) => x.LocalDebit),
 										 MovementDate = @from
 									 }).ToList();
-				foreach (TeacherVO item4 in oldResultDtos)
+				foreach (TeacherVO closingRow in oldResultDtos)
 				{
-					if (accountPreviousBalanceList.Any((AccountPreviousBalance x) => x.AccountId == item4.Account.Id))
+					if (accountPreviousBalanceList.Any((AccountPreviousBalance x) => x.AccountId == closingRow.Account.Id))
 					{
-						item4.Balance = item4.LocalDebit + accountPreviousBalanceList.First((AccountPreviousBalance x) => x.AccountId == item4.Account.Id).LocalDebit - (item4.LocalCredit + accountPreviousBalanceList.First((AccountPreviousBalance x) => x.AccountId == item4.Account.Id).LocalCredit);
+						closingRow.Balance = closingRow.LocalDebit + accountPreviousBalanceList.First((AccountPreviousBalance x) => x.AccountId == closingRow.Account.Id).LocalDebit - (closingRow.LocalCredit + accountPreviousBalanceList.First((AccountPreviousBalance x) => x.AccountId == closingRow.Account.Id).LocalCredit);
 					}
 					else
 					{
-						item4.Balance = item4.LocalDebit - item4.LocalCredit;
+						closingRow.Balance = closingRow.LocalDebit - closingRow.LocalCredit;
 					}
 					// Closing rows are dated at the end of the report range and appended after all
 					// movements.
-					item4.MovementDate = toDate;
-					if (item4.Balance > 0m)
+					closingRow.MovementDate = toDate;
+					if (closingRow.Balance > 0m)
 					{
-						item4.MovementType = MovementTypes.Teacher_Start_First_Time_Debit;
+						closingRow.MovementType = MovementTypes.Teacher_Start_First_Time_Debit;
 					}
 					else
 					{
-						item4.MovementType = MovementTypes.Teacher_Start_First_Time_Credit;
+						closingRow.MovementType = MovementTypes.Teacher_Start_First_Time_Credit;
 					}
-					list.Insert(list.Count, item4);
+					list.Insert(list.Count, closingRow);
 				}
 			}
 			return list;
@@ -341,10 +337,10 @@ namespace Business.Accounts
 			{
 				return;
 			}
-			int num = 0;
+			int movementNumber = 0;
 			// These starting values keep the first row from matching any earlier row.
 			MovementTypes movementTypes = MovementTypes.TeacherJournalEntryGroupDate;
-			IList<TeacherVO> list2 = new List<TeacherVO>();
+			IList<TeacherVO> absorbedRows = new List<TeacherVO>();
 			for (int i = 0; i < list.Count; i++)
 			{
 				// Journal vouchers are merged only when aggregationEntryVouchers is set, and other
@@ -358,58 +354,56 @@ namespace Business.Accounts
 				{
 					continue;
 				}
-				string text = list[i].Note;
+				string note = list[i].Note;
 				if (list[i].Voucher == null)
 				{
-					text = list[i].Note;
+					note = list[i].Note;
 				}
 				else if (list[i].Voucher != null && list[i].Invoice == null)
 				{
-					text = list[i].Voucher.Note;
+					note = list[i].Voucher.Note;
 					list[i].Note = list[i].Voucher.Note;
 				}
 				else if (list[i].Invoice != null)
 				{
-					text = list[i].Invoice.Note;
+					note = list[i].Invoice.Note;
 				}
-				if (accountId == list[i].Account.Id && num == list[i].MovementNumber && movementTypes == list[i].MovementType)
+				if (accountId == list[i].Account.Id && movementNumber == list[i].MovementNumber && movementTypes == list[i].MovementType)
 				{
-					if (list[i].LocalCredit > 0m && list.First((TeacherVO o) => o.Account.Id == accountId && o.MovementType == movementTypes && o.MovementNumber == num).LocalCredit > 0m)
+					if (list[i].LocalCredit > 0m && list.First((TeacherVO o) => o.Account.Id == accountId && o.MovementType == movementTypes && o.MovementNumber == movementNumber).LocalCredit > 0m)
 					{
-						list.First((TeacherVO o) => o.Account.Id == accountId && o.MovementType == movementTypes && o.MovementNumber == num).LocalCredit += list[i].LocalCredit;
-						list2.Add(list[i]);
-						if (!string.IsNullOrEmpty(text))
+						list.First((TeacherVO o) => o.Account.Id == accountId && o.MovementType == movementTypes && o.MovementNumber == movementNumber).LocalCredit += list[i].LocalCredit;
+						absorbedRows.Add(list[i]);
+						if (!string.IsNullOrEmpty(note))
 						{
-							list.First((TeacherVO o) => o.Account.Id == accountId && o.MovementType == movementTypes && o.MovementNumber == num).Note = text;
+							list.First((TeacherVO o) => o.Account.Id == accountId && o.MovementType == movementTypes && o.MovementNumber == movementNumber).Note = note;
 						}
 						continue;
 					}
-					if (list[i].LocalDebit > 0m && list.First((TeacherVO o) => o.Account.Id == accountId && o.MovementType == movementTypes && o.MovementNumber == num).LocalDebit > 0m)
+					if (list[i].LocalDebit > 0m && list.First((TeacherVO o) => o.Account.Id == accountId && o.MovementType == movementTypes && o.MovementNumber == movementNumber).LocalDebit > 0m)
 					{
-						list.First((TeacherVO o) => o.Account.Id == accountId && o.MovementType == movementTypes && o.MovementNumber == num).LocalDebit += list[i].LocalDebit;
-						list2.Add(list[i]);
-						if (!string.IsNullOrEmpty(text))
+						list.First((TeacherVO o) => o.Account.Id == accountId && o.MovementType == movementTypes && o.MovementNumber == movementNumber).LocalDebit += list[i].LocalDebit;
+						absorbedRows.Add(list[i]);
+						if (!string.IsNullOrEmpty(note))
 						{
-							list.First((TeacherVO o) => o.Account.Id == accountId && o.MovementType == movementTypes && o.MovementNumber == num).Note = text;
+							list.First((TeacherVO o) => o.Account.Id == accountId && o.MovementType == movementTypes && o.MovementNumber == movementNumber).Note = note;
 						}
 						continue;
 					}
 				}
 				accountId = list[i].Account.Id;
-				num = list[i].MovementNumber;
+				movementNumber = list[i].MovementNumber;
 				movementTypes = list[i].MovementType;
 			}
 			// Removes the absorbed rows by reference, so the amounts survive only in the first row
 			// of each run.
-			list = list.Except(list2).ToList();
+			list = list.Except(absorbedRows).ToList();
 		}
 
 		public async Task<IList<TeacherVO>> GetCostCenterTeacherBy(string code, List<Guid> accountIds, List<Guid> customerIds, List<Guid> costCenterIds, DateTime from, DateTime toDate, CurrencyVO currency, int fromCode, int toCode, BranchVO branch, VoucherVO.VoucherKinds? voucherKind, bool previousBalance, CostCenterVO.RangeKinds rangeKind, bool groupByDate)
 		{
 			TeacherDAO dao = new TeacherDAO();
-			IList<TeacherVO> list = new List<TeacherVO>();
-			int num = 0;
-			list = await dao.GetTeacherBy(code, accountIds, customerIds, costCenterIds, from, toDate, currency, fromCode, toCode, branch, voucherKind, aggregationAccounts: false, "", "", Guid.Empty, "");
+			IList<TeacherVO> list = await dao.GetTeacherBy(code, accountIds, customerIds, costCenterIds, from, toDate, currency, fromCode, toCode, branch, voucherKind, aggregationAccounts: false, "", "", Guid.Empty, "");
 			if (currency.Type == CurrencyVO.Types.Primary)
 			{
 				foreach (TeacherVO item in list)
@@ -420,26 +414,26 @@ namespace Business.Accounts
 			}
 			else if (currency.Type == CurrencyVO.Types.Other)
 			{
-				foreach (TeacherVO item2 in list)
+				foreach (TeacherVO item in list)
 				{
-					item2.LocalCredit = item2.OtherCredit;
-					item2.LocalDebit = item2.OtherDebit;
+					item.LocalCredit = item.OtherCredit;
+					item.LocalDebit = item.OtherDebit;
 				}
 			}
 			if (previousBalance)
 			{
 				// Unlike the account ledger, this opening balance runs up to from itself, not to
 				// the end of the previous day.
-				foreach (object[] item3 in dao.GetPreviousBalance(code, accountIds, customerIds, costCenterIds, new DateTime(1999, 1, 1), from, currency, fromCode, toCode, branch, voucherKind, false))
+				foreach (object[] balanceRow in dao.GetPreviousBalance(code, accountIds, customerIds, costCenterIds, new DateTime(1999, 1, 1), from, currency, fromCode, toCode, branch, voucherKind, false))
 				{
 					// The opening row is added only when every listed row belongs to this cost
 					// center.
-					if (list.Any((TeacherVO o) => o.CostCenter != null && o.CostCenter.Id != (Guid)item3[2]))
+					if (list.Any((TeacherVO o) => o.CostCenter != null && o.CostCenter.Id != (Guid)balanceRow[2]))
 					{
 						continue;
 					}
 					TeacherVO teacher = new TeacherVO();
-					teacher.Id = (Guid)item3[2];
+					teacher.Id = (Guid)balanceRow[2];
 					teacher.CostCenter = new CostCenterVO();
 					TeacherVO teacherVO = list.FirstOrDefault((TeacherVO o) => o.CostCenter != null && o.CostCenter.Id == teacher.Id);
 					teacher.CostCenter = teacherVO?.CostCenter;
@@ -447,9 +441,9 @@ namespace Business.Accounts
 					{
 						teacher.CostCenter = dao.GetEntityById<CostCenterVO>(teacher.Id);
 					}
-					teacher.LocalDebit = (decimal)item3[0];
-					teacher.LocalCredit = (decimal)item3[1];
-					teacher.Balance = (decimal)item3[0] - (decimal)item3[1];
+					teacher.LocalDebit = (decimal)balanceRow[0];
+					teacher.LocalCredit = (decimal)balanceRow[1];
+					teacher.Balance = (decimal)balanceRow[0] - (decimal)balanceRow[1];
 					teacher.MovementDate = from;
 					teacher.MovementType = MovementTypes.Previous_Balance;
 					if (teacher.LocalDebit - teacher.LocalCredit > 0m)
@@ -463,35 +457,34 @@ namespace Business.Accounts
 					list.Insert(0, teacher);
 				}
 			}
-			decimal num2 = 0m;
-			num = 0;
-			Guid empty = Guid.Empty;
+			decimal balance = 0m;
+			Guid previousCostCenterId = Guid.Empty;
 			list = (from o in list
 					where o.CostCenter != null
 					orderby o.CostCenter.Code
 					select o).ToList();
 			// Opening rows start the running balance and are reset to zero amounts, so they show
 			// only a balance.
-			for (int num3 = 0; num3 < list.Count; num3++)
+			for (int i = 0; i < list.Count; i++)
 			{
-				if (list[num3].MovementType == MovementTypes.Previous_Balance)
+				if (list[i].MovementType == MovementTypes.Previous_Balance)
 				{
-					num2 = list[num3].LocalDebit - list[num3].LocalCredit;
-					list[num3].Balance = num2;
-					list[num3].LocalDebit = 0m;
-					list[num3].LocalCredit = 0m;
-					empty = list[num3].CostCenter.Id;
+					balance = list[i].LocalDebit - list[i].LocalCredit;
+					list[i].Balance = balance;
+					list[i].LocalDebit = 0m;
+					list[i].LocalCredit = 0m;
+					previousCostCenterId = list[i].CostCenter.Id;
 				}
 				else
 				{
 					// The running balance restarts at zero whenever the cost center changes, so it
 					// carries only that cost center's opening amount and movements.
-					if (empty != list[num3].CostCenter.Id)
+					if (previousCostCenterId != list[i].CostCenter.Id)
 					{
-						num2 = 0m;
+						balance = 0m;
 					}
-					list[num3].Balance = (num2 += list[num3].LocalDebit - list[num3].LocalCredit);
-					empty = list[num3].CostCenter.Id;
+					list[i].Balance = (balance += list[i].LocalDebit - list[i].LocalCredit);
+					previousCostCenterId = list[i].CostCenter.Id;
 				}
 			}
 			if (groupByDate)
@@ -515,25 +508,25 @@ namespace Business.Accounts
 														LocalDebit = teacherMonthlyGroup.Sum((TeacherVO x) => x.LocalDebit),
 														MovementDate = new DateTime(teacherMonthlyGroup.Key.Year, teacherMonthlyGroup.Key.Month, DateTime.DaysInMonth(teacherMonthlyGroup.Key.Year, teacherMonthlyGroup.Key.Month))
 													}).ToList();
-				foreach (TeacherVO item4 in accountCostCenterDailyResult)
+				foreach (TeacherVO monthSummary in accountCostCenterDailyResult)
 				{
-					item4.Balance = item4.LocalDebit - item4.LocalCredit;
-					item4.LocalCredit = (item4.LocalDebit = 0m);
-					if (item4.Balance > 0m)
+					monthSummary.Balance = monthSummary.LocalDebit - monthSummary.LocalCredit;
+					monthSummary.LocalCredit = (monthSummary.LocalDebit = 0m);
+					if (monthSummary.Balance > 0m)
 					{
-						item4.Reference = DataHelper.GetDescriptionResource(MovementTypes.Teacher_Start_First_Time_Debit) ?? "";
+						monthSummary.Reference = DataHelper.GetDescriptionResource(MovementTypes.Teacher_Start_First_Time_Debit) ?? "";
 					}
 					else
 					{
-						item4.Reference = DataHelper.GetDescriptionResource(MovementTypes.Teacher_Start_First_Time_Credit) ?? "";
+						monthSummary.Reference = DataHelper.GetDescriptionResource(MovementTypes.Teacher_Start_First_Time_Credit) ?? "";
 					}
-					item4.MovementType = MovementTypes.TeacherJournalEntryGroupDate;
+					monthSummary.MovementType = MovementTypes.TeacherJournalEntryGroupDate;
 					// As in the account ledger, an IndexOf of -1 puts the summary at index 0.
 					TeacherVO teacherVO = (from o in list
 										   orderby o.MovementDate
-										   select o).FirstOrDefault((TeacherVO o) => o.CostCenter.Id == item4.CostCenter.Id && o.MovementDate < item4.MovementDate);
+										   select o).FirstOrDefault((TeacherVO o) => o.CostCenter.Id == monthSummary.CostCenter.Id && o.MovementDate < monthSummary.MovementDate);
 					int index = list.IndexOf(teacherVO);
-					list.Insert(index + 1, item4);
+					list.Insert(index + 1, monthSummary);
 				}
 				list = (from o in list
 						orderby o.MovementDate
@@ -555,40 +548,40 @@ namespace Business.Accounts
 													 MovementDate = @from
 												 }).ToList();
 				// The labels follow the UI direction and are Arabic when RightToLeft is set.
-				string text = "App. Cost:";
-				string text2 = "Within Range:";
-				string text3 = "Out of Range:";
+				string approximateCostCaption = "App. Cost:";
+				string withinRangeCaption = "Within Range:";
+				string outOfRangeCaption = "Out of Range:";
 				if (AppBaseEntity.RightToLeft)
 				{
-					text = "الكلفة:";
-					text2 = "ضمن الموازنه:";
-					text3 = "خارج الموازنه:";
+					approximateCostCaption = "الكلفة:";
+					withinRangeCaption = "ضمن الموازنه:";
+					outOfRangeCaption = "خارج الموازنه:";
 				}
-				foreach (TeacherVO item5 in oldResultDtos)
+				foreach (TeacherVO costCenterTotal in oldResultDtos)
 				{
-					item5.Balance = item5.LocalDebit - item5.LocalCredit;
+					costCenterTotal.Balance = costCenterTotal.LocalDebit - costCenterTotal.LocalCredit;
 					// The remaining budget is ApproximateCost minus the absolute balance. For
 					// example, 1000 - 750 = 250 is shown as within range, while a result of zero
 					// or below is shown as out of range. Values are rounded to 2 places.
-					num2 = item5.CostCenter.ApproximateCost - Math.Abs(item5.Balance);
-					if (num2 > 0m)
+					balance = costCenterTotal.CostCenter.ApproximateCost - Math.Abs(costCenterTotal.Balance);
+					if (balance > 0m)
 					{
-						item5.Reference = text2 + decimal.Round(num2, 2);
+						costCenterTotal.Reference = withinRangeCaption + decimal.Round(balance, 2);
 					}
 					else
 					{
-						item5.Reference = text3 + decimal.Round(num2, 2);
+						costCenterTotal.Reference = outOfRangeCaption + decimal.Round(balance, 2);
 					}
-					item5.Note = text + decimal.Round(item5.CostCenter.ApproximateCost, 2);
-					if (item5.Balance > 0m)
+					costCenterTotal.Note = approximateCostCaption + decimal.Round(costCenterTotal.CostCenter.ApproximateCost, 2);
+					if (costCenterTotal.Balance > 0m)
 					{
-						item5.MovementType = MovementTypes.Teacher_Start_First_Time_Debit;
+						costCenterTotal.MovementType = MovementTypes.Teacher_Start_First_Time_Debit;
 					}
 					else
 					{
-						item5.MovementType = MovementTypes.Teacher_Start_First_Time_Credit;
+						costCenterTotal.MovementType = MovementTypes.Teacher_Start_First_Time_Credit;
 					}
-					list.Insert(list.Count, item5);
+					list.Insert(list.Count, costCenterTotal);
 				}
 			}
 			return list;
@@ -597,8 +590,7 @@ namespace Business.Accounts
 		public async Task<IList<TeacherVO>> GetCostCenterAccountTeacherBy(string code, List<Guid> accountIds, List<Guid> customerIds, List<Guid> costCenterIds, DateTime from, DateTime toDate, CurrencyVO currency, int fromCode, int toCode, BranchVO branch, VoucherVO.VoucherKinds? voucherKind, bool previousBalance, CostCenterVO.RangeKinds rangeKind, bool groupByDate)
 		{
 			TeacherDAO dao = new TeacherDAO();
-			IList<TeacherVO> list = new List<TeacherVO>();
-			list = await dao.GetTeacherBy(code, accountIds, customerIds, costCenterIds, from, toDate, currency, fromCode, toCode, branch, voucherKind, aggregationAccounts: false, "", "", Guid.Empty, "");
+			IList<TeacherVO> list = await dao.GetTeacherBy(code, accountIds, customerIds, costCenterIds, from, toDate, currency, fromCode, toCode, branch, voucherKind, aggregationAccounts: false, "", "", Guid.Empty, "");
 			// Each row's Balance is set to its own net amount (debit minus credit) and is not a
 			// running balance.
 			if (currency.Type == CurrencyVO.Types.Local)
@@ -610,20 +602,20 @@ namespace Business.Accounts
 			}
 			else if (currency.Type == CurrencyVO.Types.Primary)
 			{
-				foreach (TeacherVO item2 in list)
+				foreach (TeacherVO item in list)
 				{
-					item2.LocalCredit = item2.MainCredit;
-					item2.LocalDebit = item2.MainDebit;
-					item2.Balance = item2.LocalDebit - item2.LocalCredit;
+					item.LocalCredit = item.MainCredit;
+					item.LocalDebit = item.MainDebit;
+					item.Balance = item.LocalDebit - item.LocalCredit;
 				}
 			}
 			else if (currency.Type == CurrencyVO.Types.Other)
 			{
-				foreach (TeacherVO item3 in list)
+				foreach (TeacherVO item in list)
 				{
-					item3.LocalCredit = item3.OtherCredit;
-					item3.LocalDebit = item3.OtherDebit;
-					item3.Balance = item3.LocalDebit - item3.LocalCredit;
+					item.LocalCredit = item.OtherCredit;
+					item.LocalDebit = item.OtherDebit;
+					item.Balance = item.LocalDebit - item.LocalCredit;
 				}
 			}
 			return list;
