@@ -24,22 +24,22 @@ namespace Business.Accounts.Allocation
             var allocationList = new List<AccountAllocationVO>();
             // Each row's column order and types must match the DAO query. A mismatched cast throws
             // InvalidCastException, and column 7 must be a long.
-            foreach (object[] och in Allocations)
+            foreach (object[] row in Allocations)
             {
                 var allocation = new AccountAllocationVO
                 {
-                    Id = (Guid)och[0],
-                    Number = (int)och[1],
-                    Code = (string)och[2],
-                    LocalName = (string)och[3],
-                    EnglishName = (string)och[4],
-                    AllocationDate = (DateTime)och[5],
-                    AllocationAmount = (Decimal)och[6],
+                    Id = (Guid)row[0],
+                    Number = (int)row[1],
+                    Code = (string)row[2],
+                    LocalName = (string)row[3],
+                    EnglishName = (string)row[4],
+                    AllocationDate = (DateTime)row[5],
+                    AllocationAmount = (Decimal)row[6],
                     AccountAllocator = new AccountVO
                     {
-                        Code = (long)och[7],
-                        LocalName = (string)och[8],
-                        EnglishName = (string)och[9]
+                        Code = (long)row[7],
+                        LocalName = (string)row[8],
+                        EnglishName = (string)row[9]
                     }
                 };
                 allocationList.Add(allocation);
@@ -79,7 +79,7 @@ namespace Business.Accounts.Allocation
             CreateAllocationVoucher(ref accountAllocation);
 
             // ItemSequence numbers the items 1, 2, 3 in list order.
-            byte i = (byte)1;
+            byte i = 1;
             foreach (AccountAllocationItemVO accountAllocationItem in accountAllocation.AccountAllocationItems)
             {
                 accountAllocationItem.AccountAllocationParent = accountAllocation;
@@ -145,7 +145,7 @@ namespace Business.Accounts.Allocation
         {
             // Items whose Credit + Debit is zero or less are dropped; if none remain, exAmount is
             // thrown.
-            foreach (var empty in accountAllocation.AccountAllocationItems.Where(o => o.Credit + o.Debit <= decimal.Zero).ToList()) accountAllocation.AccountAllocationItems.Remove(empty);
+            foreach (var zeroItem in accountAllocation.AccountAllocationItems.Where(o => o.Credit + o.Debit <= decimal.Zero).ToList()) accountAllocation.AccountAllocationItems.Remove(zeroItem);
             if (accountAllocation.AccountAllocationItems.Count == 0)
             {
                 throw new BEException(accountAllocation.Code, (int)BEException.enumExceptionTypes.exAmount);
