@@ -48,7 +48,6 @@ namespace Business.Accounts
             voucher.Cheque = voucherCheque;
 
             VoucherItemVO item = new VoucherItemVO();
-            item = new VoucherItemVO();
             // Item order is opposite account, then bank, then discount. Amounts are left for the
             // caller to enter.
             item.Account = voucherCheque.VoucherMain.OppositeAccount;
