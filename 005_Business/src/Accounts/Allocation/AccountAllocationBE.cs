@@ -20,11 +20,11 @@ namespace Business.Accounts.Allocation
 
         public IList<AccountAllocationVO> GetAccountAllocations(DateTime fromDate, DateTime toDate, int fromCode, int toCode, string code)
         {
-            var Allocations = _dao.GetAccountAllocations(fromDate, toDate, fromCode, toCode, code);
+            var allocations = _dao.GetAccountAllocations(fromDate, toDate, fromCode, toCode, code);
             var allocationList = new List<AccountAllocationVO>();
             // Each row's column order and types must match the DAO query. A mismatched cast throws
             // InvalidCastException, and column 7 must be a long.
-            foreach (object[] row in Allocations)
+            foreach (object[] row in allocations)
             {
                 var allocation = new AccountAllocationVO
                 {
@@ -155,7 +155,7 @@ namespace Business.Accounts.Allocation
                 throw new BEException(accountAllocation.Code, (int)DataEnums.AccountAllocationExceptions.exAccountItem);
             }
             // SingleOrDefault throws if more than one item is marked as allocator.
-            var AccountAllocator = accountAllocation.AccountAllocationItems.Where(o => o.IsAccountAllocator).SingleOrDefault();
+            var accountAllocator = accountAllocation.AccountAllocationItems.Where(o => o.IsAccountAllocator).SingleOrDefault();
             decimal sumDebet = accountAllocation.AccountAllocationItems.Sum(o => o.Debit);
             decimal sumCredit = accountAllocation.AccountAllocationItems.Sum(o => o.Credit);
   
@@ -179,18 +179,18 @@ namespace Business.Accounts.Allocation
                     var firstItem = accountAllocation.AccountAllocationItems.FirstOrDefault(o => !o.IsAccountAllocator) ?? accountAllocation.AccountAllocationItems[0];
                     // The allocator's empty side shows which side the other items carry; each is
                     // moved toward balance.
-                    if (AccountAllocator.Credit == 0 && sumDebet > sumCredit)
+                    if (accountAllocator.Credit == 0 && sumDebet > sumCredit)
                     {
                         firstItem.Credit += difference;
                     }
 
-                    else if (AccountAllocator.Credit == 0 && sumDebet < sumCredit)
+                    else if (accountAllocator.Credit == 0 && sumDebet < sumCredit)
                     {
                         firstItem.Credit -= difference;
                     }
-                    else if (AccountAllocator.Debit == 0 && sumDebet > sumCredit)
+                    else if (accountAllocator.Debit == 0 && sumDebet > sumCredit)
                     { firstItem.Debit -= difference; }
-                    else if (AccountAllocator.Debit == 0 && sumDebet < sumCredit)
+                    else if (accountAllocator.Debit == 0 && sumDebet < sumCredit)
                     {
                         firstItem.Debit += difference;
                     }
@@ -201,15 +201,15 @@ namespace Business.Accounts.Allocation
                     {
 
 
-                        if (AccountAllocator.Credit == 0 && sumDebet > sumCredit) { allocationItem.Credit += amount; }
+                        if (accountAllocator.Credit == 0 && sumDebet > sumCredit) { allocationItem.Credit += amount; }
 
-                        else if (AccountAllocator.Credit == 0 && sumDebet < sumCredit)
+                        else if (accountAllocator.Credit == 0 && sumDebet < sumCredit)
                         {
                             allocationItem.Credit -= amount;
                         }
-                        else if (AccountAllocator.Debit == 0 && sumDebet > sumCredit)
+                        else if (accountAllocator.Debit == 0 && sumDebet > sumCredit)
                         { allocationItem.Debit -= amount; }
-                        else if (AccountAllocator.Debit == 0 && sumDebet < sumCredit)
+                        else if (accountAllocator.Debit == 0 && sumDebet < sumCredit)
                         { allocationItem.Debit += amount; }
                     }
 

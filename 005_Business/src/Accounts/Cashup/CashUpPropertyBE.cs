@@ -31,16 +31,16 @@ namespace Business.Accounts.Cashup
         public CashUpPropertyVO GetNew()
         {
             CashUpPropertyDAO dao = new CashUpPropertyDAO();
-            CashUpPropertyVO CashUpProperty = new CashUpPropertyVO();
+            CashUpPropertyVO cashUpProperty = new CashUpPropertyVO();
             AccountDefaultDAO daoAccountDefault = new AccountDefaultDAO();
             // Code is the value from getLastIdNumber after two zeros, e.g. 7 gives "007" and 12
             // gives "0012".
-            CashUpProperty.Code = "00" + dao.getLastIdNumber().ToString();
-            CashUpProperty.ShowInvoices = true;
-            CashUpProperty.AccountSurplus = daoAccountDefault.GetAccountByDefaultTypes(AccountDefaultVO.DefaultAccountsTypes.accSurplus);
-            CashUpProperty.AccountShortage = daoAccountDefault.GetAccountByDefaultTypes(AccountDefaultVO.DefaultAccountsTypes.accShortage);
-            CashUpProperty.AccountCash = daoAccountDefault.GetAccountByDefaultTypes(AccountDefaultVO.DefaultAccountsTypes.accCash);
-            return CashUpProperty;
+            cashUpProperty.Code = "00" + dao.getLastIdNumber().ToString();
+            cashUpProperty.ShowInvoices = true;
+            cashUpProperty.AccountSurplus = daoAccountDefault.GetAccountByDefaultTypes(AccountDefaultVO.DefaultAccountsTypes.accSurplus);
+            cashUpProperty.AccountShortage = daoAccountDefault.GetAccountByDefaultTypes(AccountDefaultVO.DefaultAccountsTypes.accShortage);
+            cashUpProperty.AccountCash = daoAccountDefault.GetAccountByDefaultTypes(AccountDefaultVO.DefaultAccountsTypes.accCash);
+            return cashUpProperty;
         }
 
         public string Persist(CashUpPropertyVO cashUpProperty)
