@@ -46,9 +46,9 @@ namespace Business.Accounts.Cashup
                 if (listOnhold.Count > 0)
                 {
                     StringBuilder strNos = new StringBuilder();
-                    for (int item = 0; item < listOnhold.Count; item++)
+                    for (int i = 0; i < listOnhold.Count; i++)
                     {
-                        strNos.Append(listOnhold[item].ToString());
+                        strNos.Append(listOnhold[i].ToString());
                         strNos.Append(" , ");
                     }
                     throw new BEException(String.Format("{0} Invoices are On Hold", strNos), BEException.MessageNumber.IsOnHold);
@@ -261,13 +261,11 @@ namespace Business.Accounts.Cashup
             {
                 // This is a count, not an end index, because GetRange takes (start, count). For
                 // example, 4500 ids give (0,2000), (2000,2000) and (4000,500).
-                int to = Math.Min(2000, ids.Count - from);
-                List<Guid> idLimit = ids.GetRange(from, to).ToList();
-                IList<InvoiceVO> _invoiceItems = daoInvoice.GetInvoicesBy(idLimit);
+                int count = Math.Min(2000, ids.Count - from);
+                List<Guid> idLimit = ids.GetRange(from, count).ToList();
+                invoices.AddList(daoInvoice.GetInvoicesBy(idLimit));
 
-                invoices.AddList(_invoiceItems);
-
-                from += to;
+                from += count;
             }
 
             return  invoices ;
@@ -452,10 +450,10 @@ namespace Business.Accounts.Cashup
                     invoice.ReturnSaleCashUp = null;
                     invoice.IsCashedUp = false;
                 }
-                foreach (VoucherVO Voucher in cashUp.Vouchers)
+                foreach (VoucherVO voucher in cashUp.Vouchers)
                 {
-                    Voucher.VoucherCashUp = null;
-                    Voucher.IsCashedUp = false;
+                    voucher.VoucherCashUp = null;
+                    voucher.IsCashedUp = false;
                 }
 
                 msg = (daoCashUp.Merge(cashUp));
