@@ -433,8 +433,7 @@ namespace Business.Accounts
         {
             var teacherDAO = new Data.DAO.Accounts.TeacherDAO();
 
-            IList<CustomerSupplierVO> results = new List<CustomerSupplierVO>();
-            results = dao.GetAllAsync(code, parentId, kind, repIds: repIds);
+            IList<CustomerSupplierVO> results = dao.GetAllAsync(code, parentId, kind, repIds: repIds);
             List<Guid> customerNoAccount = results.Where(o => o.Account == null).Select(o => o.Id).ToList();
             List<Guid> customerWithAccountIds = results.Where(o => o.Account != null).Select(o => o.Account.Id).ToList();
             // A random id is added so the loop runs at least once. Without it, the balances of
