@@ -333,20 +333,20 @@ namespace Business.Accounts
             String loggMessage = "to be Saved later";
             voucherValidation(voucher);
 
-            Int32 num = 0;
+            Int32 lastFollowupNumber = 0;
             // The first unsaved follow-up takes the DAO's last number, and each later unsaved one
             // takes the next number. For example, 17, 18, 19. Follow-ups that are already saved
             // keep their numbers.
             foreach (FollowupVO follow in voucher.VoucherFollowups)
             {
-                if (follow.Id == Guid.Empty && num == 0)
+                if (follow.Id == Guid.Empty && lastFollowupNumber == 0)
                 {
                     follow.Number = followupDAO.getLastNumber();
-                    num = follow.Number; ;
+                    lastFollowupNumber = follow.Number; ;
                 }
-                else if (follow.Id == Guid.Empty && num > 0)
+                else if (follow.Id == Guid.Empty && lastFollowupNumber > 0)
                 {
-                    follow.Number = ++num;
+                    follow.Number = ++lastFollowupNumber;
                 }
             }
 
@@ -509,8 +509,7 @@ namespace Business.Accounts
                 // A maintenance voucher linked to this voucher is moved to the recycle bin, and
                 // its link record is deleted before this voucher.
                 MaintenanceContractDAO maintenanceContractDAO = new MaintenanceContractDAO();
-                MaintenanceContractVoucherVO maintenanceContractVoucherVO = new MaintenanceContractVoucherVO();
-                maintenanceContractVoucherVO = maintenanceContractDAO.getMaintenanceContractVoucherByVoucherId(voucher.Id);
+                MaintenanceContractVoucherVO maintenanceContractVoucherVO = maintenanceContractDAO.getMaintenanceContractVoucherByVoucherId(voucher.Id);
                 if (maintenanceContractVoucherVO != null)
                 {
                     VoucherBE voucherBE = new VoucherBE();
@@ -550,11 +549,11 @@ namespace Business.Accounts
                     if (voucherCheque.Vouchers != null)
                     {
                         voucher.VoucherCheques = voucher.VoucherCheques.Where(o => o.LocalAmount > 0).ToList();
-                        foreach (VoucherVO voucherCheques in voucherCheque.Vouchers)
+                        foreach (VoucherVO chequeVoucher in voucherCheque.Vouchers)
                         {
-                            if (voucherCheques != null)
+                            if (chequeVoucher != null)
                             {
-                                voucherPost(voucherCheques, teacherItemsDelete);
+                                voucherPost(chequeVoucher, teacherItemsDelete);
                             }
                         }
                         voucherCheque.IsDeleted = false;
@@ -929,14 +928,14 @@ namespace Business.Accounts
                     voucher.VoucherDate = Convert.ToDateTime(dr["VoucherDate"]);
 
                     VoucherItemVO voucherItem = new VoucherItemVO();
-                    decimal d;
+                    decimal amount;
                     // An amount that does not parse becomes 0. voucherValidation then drops that
                     // row, and the voucher fails as empty if no row is left.
-                    decimal.TryParse(Convert.ToString(dr["Credit"]), out d);
-                    voucherItem.InputCredit = d;
+                    decimal.TryParse(Convert.ToString(dr["Credit"]), out amount);
+                    voucherItem.InputCredit = amount;
 
-                    decimal.TryParse(Convert.ToString(dr["Debit"]), out d);
-                    voucherItem.InputDebit = d;
+                    decimal.TryParse(Convert.ToString(dr["Debit"]), out amount);
+                    voucherItem.InputDebit = amount;
 
                     voucherItem.Note = Convert.ToString(dr["RowNote"]);
                     voucherItem.Reference = Convert.ToString(dr["Reference"]);
@@ -1068,7 +1067,7 @@ namespace Business.Accounts
 
             // Cheques with no positive amount are dropped. New cheques are numbered upward from
             // the DAO's last number, and cheques flagged as deleted are queued for removal.
-            foreach (var empty in voucher.VoucherCheques.Where(o => o.LocalAmount <= 0).ToList()) voucher.VoucherCheques.Remove(empty);
+            foreach (var zeroCheque in voucher.VoucherCheques.Where(o => o.LocalAmount <= 0).ToList()) voucher.VoucherCheques.Remove(zeroCheque);
 
             if (voucher.VoucherCheques.Count == 0) return;
 
@@ -1165,20 +1164,18 @@ namespace Business.Accounts
         {
             TeacherDAO teacherDAO = new TeacherDAO();
             AccountDAO accountDAO = new AccountDAO();
-            List<AccountVO> accountList = new List<AccountVO>();
-            List<Guid> accountIdList = new List<Guid>();
-            accountList = voucher.VoucherItems.Where(o => o.Account != null).Select(o => o.Account).ToList();
+            List<AccountVO> accountList = voucher.VoucherItems.Where(o => o.Account != null).Select(o => o.Account).ToList();
             accountList.AddRange(voucher.VoucherItems.Where(o => o.Account != null).Select(o => o.Account).ToList());
-            accountIdList = accountList.Select(o => o.Id).ToList();
+            List<Guid> accountIdList = accountList.Select(o => o.Id).ToList();
             IList sumAccounts = teacherDAO.GetAccountSums(accountIdList);
             Object[] objects = new Object[5];
-            foreach (Object[] objs in sumAccounts)
+            foreach (Object[] accountSums in sumAccounts)
             {
-                Guid accountId = (Guid)objs[4];
-                accountList.Single(o => o.Id == accountId).LocalDebit = (Decimal)objs[0];
-                accountList.Single(o => o.Id == accountId).LocalCredit = (Decimal)objs[1];
-                accountList.Single(o => o.Id == accountId).MainDebit = (Decimal)objs[2];
-                accountList.Single(o => o.Id == accountId).MainCredit = (Decimal)objs[3];
+                Guid accountId = (Guid)accountSums[4];
+                accountList.Single(o => o.Id == accountId).LocalDebit = (Decimal)accountSums[0];
+                accountList.Single(o => o.Id == accountId).LocalCredit = (Decimal)accountSums[1];
+                accountList.Single(o => o.Id == accountId).MainDebit = (Decimal)accountSums[2];
+                accountList.Single(o => o.Id == accountId).MainCredit = (Decimal)accountSums[3];
             }
 
             accountDAO.PersistList(accountList);
@@ -1192,15 +1189,15 @@ namespace Business.Accounts
         /// </summary>
         private void voucherChequesRemoveToRecycle(VoucherVO voucher)
         {
-            foreach (var empty in voucher.VoucherCheques.Where(o => o.LocalAmount <= 0).ToList()) voucher.VoucherCheques.Remove(empty);
+            foreach (var zeroCheque in voucher.VoucherCheques.Where(o => o.LocalAmount <= 0).ToList()) voucher.VoucherCheques.Remove(zeroCheque);
             foreach (VoucherChequeVO voucherCheque in voucher.VoucherCheques)
             {
-                foreach (VoucherVO v in voucherCheque?.Vouchers)
+                foreach (VoucherVO chequeVoucher in voucherCheque?.Vouchers)
                 {
-                    if (v != null)
+                    if (chequeVoucher != null)
                     {
-                        voucherUnpost(v);
-                        v.IsDeleted = true;
+                        voucherUnpost(chequeVoucher);
+                        chequeVoucher.IsDeleted = true;
                         voucherCheque.IsDeleted = true;
                     }
                 }
@@ -1541,7 +1538,7 @@ namespace Business.Accounts
                 counter++;
                 foreach (DataRow dr in group.ToList())
                 {
-                    decimal dvalue = 0;
+                    decimal amount = 0;
                     // VoucherOrCheque 0 marks a voucher row and any other value marks a cheque
                     // row. Voucher type is set only by voucher rows, so a cheque row read before
                     // any voucher row in its group is judged against the type GetNewVoucher gave.
@@ -1570,14 +1567,14 @@ namespace Business.Accounts
 
                         VoucherItemVO voucherItem = new VoucherItemVO();
 
-                        decimal.TryParse(Convert.ToString(dr["Amount"]), out dvalue);
+                        decimal.TryParse(Convert.ToString(dr["Amount"]), out amount);
                         if (voucher.VoucherKind == VoucherVO.VoucherKinds.Payment)
                         {
-                            voucherItem.InputCredit = dvalue;
+                            voucherItem.InputCredit = amount;
                         }
                         else if (voucher.VoucherKind == VoucherVO.VoucherKinds.Receipt)
                         {
-                            voucherItem.InputDebit = dvalue;
+                            voucherItem.InputDebit = amount;
                         }
                         voucherItem.Note = Convert.ToString(dr["RowNote"]);
                         voucherItem.Reference = Convert.ToString(dr["Reference"]);
@@ -1610,10 +1607,10 @@ namespace Business.Accounts
                                 voucher.VoucherCheques = new List<VoucherChequeVO>();
                             VoucherChequeVO voucherCheque = new VoucherChequeVO();
 
-                            decimal.TryParse(Convert.ToString(dr["ChequeAmount"]), out dvalue);
-                            if (dvalue != 0)
+                            decimal.TryParse(Convert.ToString(dr["ChequeAmount"]), out amount);
+                            if (amount != 0)
                             {
-                                voucherCheque.LocalAmount = dvalue;
+                                voucherCheque.LocalAmount = amount;
                                 voucherCheque.ChequeNumber = Convert.ToString(dr["ChequeNumber"]);
                                 voucherCheque.Bank = lstBank.FirstOrDefault(o => o.Code == Convert.ToString(dr["ChequeBankCode"]));
                                 if (!String.IsNullOrEmpty(Convert.ToString(dr["ChequeDate"])))
@@ -1661,44 +1658,44 @@ namespace Business.Accounts
         {
             ArrayList dashboardDetail = new ArrayList();
 
-            IList VoucherChqList = new VoucherChequeDAO().GetVoucherPDC(fromdate, todate);
-            IList<VoucherChequeVO> PdcChartList = new List<VoucherChequeVO>();
-            bindPDClist(VoucherChqList, ref PdcChartList);
-            dashboardDetail.Add(PdcChartList);
+            IList resultSet = new VoucherChequeDAO().GetVoucherPDC(fromdate, todate);
+            IList<VoucherChequeVO> chequeChartList = new List<VoucherChequeVO>();
+            bindPDClist(resultSet, ref chequeChartList);
+            dashboardDetail.Add(chequeChartList);
 
-            VoucherChqList = new VoucherChequeDAO().GetVoucherPaymentReciveCheq(fromdate, todate, VoucherVO.VoucherKinds.Payment);
-            PdcChartList = new List<VoucherChequeVO>();
-            bindVouchersRecivelist(VoucherChqList, ref PdcChartList);
-            dashboardDetail.Add(PdcChartList);
+            resultSet = new VoucherChequeDAO().GetVoucherPaymentReciveCheq(fromdate, todate, VoucherVO.VoucherKinds.Payment);
+            chequeChartList = new List<VoucherChequeVO>();
+            bindVouchersRecivelist(resultSet, ref chequeChartList);
+            dashboardDetail.Add(chequeChartList);
 
-            VoucherChqList = new VoucherChequeDAO().GetVoucherPaymentReciveCheq(fromdate, todate, VoucherVO.VoucherKinds.Receipt);
-            PdcChartList = new List<VoucherChequeVO>();
-            bindVouchersRecivelist(VoucherChqList, ref PdcChartList);
-            dashboardDetail.Add(PdcChartList);
+            resultSet = new VoucherChequeDAO().GetVoucherPaymentReciveCheq(fromdate, todate, VoucherVO.VoucherKinds.Receipt);
+            chequeChartList = new List<VoucherChequeVO>();
+            bindVouchersRecivelist(resultSet, ref chequeChartList);
+            dashboardDetail.Add(chequeChartList);
 
-            VoucherChqList = new TeacherDAO().GetAccountStatmentSummary(fromdate, todate, AccountVO.AccountTypes.Expenses);
+            resultSet = new TeacherDAO().GetAccountStatmentSummary(fromdate, todate, AccountVO.AccountTypes.Expenses);
             IList<TeacherVO> ExpensesChartList = new List<TeacherVO>();
-            bindExpensesRevenseDetaillist(VoucherChqList, ref ExpensesChartList);
+            bindExpensesRevenseDetaillist(resultSet, ref ExpensesChartList);
             dashboardDetail.Add(ExpensesChartList);
 
-            VoucherChqList = new TeacherDAO().GetAccountStatmentSummary(fromdate, todate, AccountVO.AccountTypes.Revenue);
+            resultSet = new TeacherDAO().GetAccountStatmentSummary(fromdate, todate, AccountVO.AccountTypes.Revenue);
             IList<TeacherVO> RevenseChartList = new List<TeacherVO>();
-            bindExpensesRevenseDetaillist(VoucherChqList, ref RevenseChartList);
+            bindExpensesRevenseDetaillist(resultSet, ref RevenseChartList);
             dashboardDetail.Add(RevenseChartList);
 
-            VoucherChqList = new TeacherDAO().GetRevenseIncomeSummary(fromdate, todate);
+            resultSet = new TeacherDAO().GetRevenseIncomeSummary(fromdate, todate);
             IList<TeacherVO> IncomeChartList = new List<TeacherVO>();
-            bindExpensesRevenseDetaillist(VoucherChqList, ref IncomeChartList);
+            bindExpensesRevenseDetaillist(resultSet, ref IncomeChartList);
             dashboardDetail.Add(IncomeChartList);
 
-            VoucherChqList = new TeacherDAO().GetCustomerSupplierBalance(fromdate, todate, CustomerSupplierVO.Kinds.Customer);
+            resultSet = new TeacherDAO().GetCustomerSupplierBalance(fromdate, todate, CustomerSupplierVO.Kinds.Customer);
             IList<TeacherVO> CustomerChartList = new List<TeacherVO>();
-            CustomerBalanceSupplierlist(VoucherChqList, ref CustomerChartList, CustomerSupplierVO.Kinds.Customer);
+            CustomerBalanceSupplierlist(resultSet, ref CustomerChartList, CustomerSupplierVO.Kinds.Customer);
             dashboardDetail.Add(CustomerChartList);
 
-            VoucherChqList = new TeacherDAO().GetCustomerSupplierBalance(fromdate, todate, CustomerSupplierVO.Kinds.Supplier);
+            resultSet = new TeacherDAO().GetCustomerSupplierBalance(fromdate, todate, CustomerSupplierVO.Kinds.Supplier);
             IList<TeacherVO> SupplierChartList = new List<TeacherVO>();
-            CustomerBalanceSupplierlist(VoucherChqList, ref SupplierChartList, CustomerSupplierVO.Kinds.Supplier);
+            CustomerBalanceSupplierlist(resultSet, ref SupplierChartList, CustomerSupplierVO.Kinds.Supplier);
             dashboardDetail.Add(SupplierChartList);
 
             return dashboardDetail;
@@ -1759,25 +1756,25 @@ namespace Business.Accounts
         {
             foreach (Object[] objects in (IList)list)
             {
-                TeacherVO vouchersReceiverChq = new TeacherVO { Account = new AccountVO() };
-                vouchersReceiverChq.Account.AccountType = (AccountVO.AccountTypes)objects[0];
-                vouchersReceiverChq.Account.EnglishName = (String)objects[1];
-                if (vouchersReceiverChq.Account.AccountType == AccountVO.AccountTypes.Revenue)
+                TeacherVO accountSummary = new TeacherVO { Account = new AccountVO() };
+                accountSummary.Account.AccountType = (AccountVO.AccountTypes)objects[0];
+                accountSummary.Account.EnglishName = (String)objects[1];
+                if (accountSummary.Account.AccountType == AccountVO.AccountTypes.Revenue)
                 {
                     // Revenue totals are negated so they show as positive. For example, -500
                     // becomes 500. Rows whose balance is 0 are left out.
-                    vouchersReceiverChq.Balance = -1 * Convert.ToDecimal(objects[2]);
-                    vouchersReceiverChq.LocalCredit = -1 * Convert.ToDecimal(objects[2]);
+                    accountSummary.Balance = -1 * Convert.ToDecimal(objects[2]);
+                    accountSummary.LocalCredit = -1 * Convert.ToDecimal(objects[2]);
                 }
                 else
                 {
-                    vouchersReceiverChq.Balance = Convert.ToDecimal(objects[2]);
-                    vouchersReceiverChq.LocalDebit = Convert.ToDecimal(objects[2]);
+                    accountSummary.Balance = Convert.ToDecimal(objects[2]);
+                    accountSummary.LocalDebit = Convert.ToDecimal(objects[2]);
                 }
 
-                if (vouchersReceiverChq.Balance != 0)
+                if (accountSummary.Balance != 0)
                 {
-                    ExpensesDetail.Add(vouchersReceiverChq);
+                    ExpensesDetail.Add(accountSummary);
                 }
             }
             return ExpensesDetail;
@@ -1786,16 +1783,16 @@ namespace Business.Accounts
         {
             foreach (Object[] objects in (IList)list)
             {
-                TeacherVO vouchersReceiverChq = new TeacherVO { Customer = new CustomerSupplierVO() };
-                vouchersReceiverChq.LocalDebit = Convert.ToDecimal(objects[0]);
-                vouchersReceiverChq.LocalCredit = Convert.ToDecimal(objects[1]);
-                vouchersReceiverChq.MovementDate = Convert.ToDateTime(objects[2]);
-                vouchersReceiverChq.Customer.Kind = (CustomerSupplierVO.Kinds)objects[3];
+                TeacherVO customerBalance = new TeacherVO { Customer = new CustomerSupplierVO() };
+                customerBalance.LocalDebit = Convert.ToDecimal(objects[0]);
+                customerBalance.LocalCredit = Convert.ToDecimal(objects[1]);
+                customerBalance.MovementDate = Convert.ToDateTime(objects[2]);
+                customerBalance.Customer.Kind = (CustomerSupplierVO.Kinds)objects[3];
                 // Customers and suppliers are both kept only when their debit is positive.
-                if (((vouchersReceiverChq.LocalDebit) > 0 && (vouchersReceiverChq.Customer.Kind) == (CustomerSupplierVO.Kinds.Customer))
-                    || ((vouchersReceiverChq.LocalDebit) > 0 && (vouchersReceiverChq.Customer.Kind) == (CustomerSupplierVO.Kinds.Supplier)))
+                if (((customerBalance.LocalDebit) > 0 && (customerBalance.Customer.Kind) == (CustomerSupplierVO.Kinds.Customer))
+                    || ((customerBalance.LocalDebit) > 0 && (customerBalance.Customer.Kind) == (CustomerSupplierVO.Kinds.Supplier)))
                 {
-                    CustomerBalanceSupplier.Add(vouchersReceiverChq);
+                    CustomerBalanceSupplier.Add(customerBalance);
                 }
             }
             return CustomerBalanceSupplier;
