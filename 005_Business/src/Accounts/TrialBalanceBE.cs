@@ -72,9 +72,7 @@ namespace Business.Accounts
 
         public IList<TrialBalanceVO> GetYearlyTrialBalance(TrialBalanceVO.Types type, int numbers, DateTime fromDate, DateTime toDate, CurrencyVO currency, BranchVO branch, bool showParent, bool showZeroAccount, int accountLevel, AccountVO accountMain)
         {
-            IList<TrialBalanceVO> list = new List<TrialBalanceVO>();
-
-            list = new TrialBalanceDAO().GetYearlyTrialBalance(type, numbers, fromDate, toDate, currency, branch);
+            IList<TrialBalanceVO> list = new TrialBalanceDAO().GetYearlyTrialBalance(type, numbers, fromDate, toDate, currency, branch);
 
             list = addTheRestOfAccounts(list, accountMain);
 
@@ -134,7 +132,7 @@ namespace Business.Accounts
         /// </summary>
         private TrialBalanceVO geYearlyTrialBalance(IList<TrialBalanceVO> list)
         {
-            TrialBalanceVO trialBalanceTotal = new TrialBalanceVO()
+            return new TrialBalanceVO()
             {
                 LocalName = "الاجمالي",
                 EnglishName = "Total",
@@ -145,7 +143,6 @@ namespace Business.Accounts
                 Year3Credit = list.Where(o => o.NodeType == AccountVO.NodeTypes.Deposit).Sum(o => o.Year3Credit),
                 Year3Debit = list.Where(o => o.NodeType == AccountVO.NodeTypes.Deposit).Sum(o => o.Year3Debit)
             };
-            return trialBalanceTotal;
         }
         #endregion
 
@@ -224,26 +221,26 @@ namespace Business.Accounts
             IList trialBalance = await new TrialBalanceDAO().GetCustomerSupplierBalanceBy(fromDate, toDate, customerIds, accountIds, showZeroAccount, clientKind, branch, currency, costCenterIds,parentIds);
             IList<TrialBalanceVO> trialBalances = new List<TrialBalanceVO>();
             // A new object is created after each Add, so every entry is a separate instance.
-            TrialBalanceVO obj = new TrialBalanceVO();
+            TrialBalanceVO balanceRow = new TrialBalanceVO();
             int i = 0;
             foreach (object[] objBefore in (IList)trialBalance[0])
             {
                 i = 0;
-                obj.BeforeSelectedPeriodDebit = (Decimal)objBefore[i++];
-                obj.BeforeSelectedPeriodCredit = (Decimal)objBefore[i++];
-                obj.Customer = new CustomerSupplierVO();
-                obj.Customer.Id = (Guid)objBefore[i++];
-                obj.Customer.Code = Convert.ToString(objBefore[i++]);
-                obj.Customer.Number = Convert.ToInt32(objBefore[i++]);
-                obj.Customer.LocalName = Convert.ToString(objBefore[i++]);
-                obj.Customer.EnglishName = Convert.ToString(objBefore[i++]);
-                obj.Id = (Guid)objBefore[i++];
-                obj.AccountCode = Convert.ToInt64(objBefore[i++]);
-                obj.LocalName = Convert.ToString(objBefore[i++]);
-                obj.EnglishName = Convert.ToString(objBefore[i++]);
+                balanceRow.BeforeSelectedPeriodDebit = (Decimal)objBefore[i++];
+                balanceRow.BeforeSelectedPeriodCredit = (Decimal)objBefore[i++];
+                balanceRow.Customer = new CustomerSupplierVO();
+                balanceRow.Customer.Id = (Guid)objBefore[i++];
+                balanceRow.Customer.Code = Convert.ToString(objBefore[i++]);
+                balanceRow.Customer.Number = Convert.ToInt32(objBefore[i++]);
+                balanceRow.Customer.LocalName = Convert.ToString(objBefore[i++]);
+                balanceRow.Customer.EnglishName = Convert.ToString(objBefore[i++]);
+                balanceRow.Id = (Guid)objBefore[i++];
+                balanceRow.AccountCode = Convert.ToInt64(objBefore[i++]);
+                balanceRow.LocalName = Convert.ToString(objBefore[i++]);
+                balanceRow.EnglishName = Convert.ToString(objBefore[i++]);
 
-                trialBalances.Add(obj);
-                obj = new TrialBalanceVO();
+                trialBalances.Add(balanceRow);
+                balanceRow = new TrialBalanceVO();
             }
             int index = 0;
             foreach (object[] objDuringPeriod in (IList)trialBalance[1])
@@ -374,11 +371,10 @@ namespace Business.Accounts
         public IList<TrialBalanceVO> BalanceSheet(bool showParent, bool showZeroAccount, CurrencyVO currency, BranchVO branch, int accountLevel, DateTime fromDate, DateTime toDate, IList<int> accountTypes, AccountVO accountMain, IList<int> accountTypesIncomeStatment, int accountTypeReport, List<Guid> costCenterIds)
         {
 
-            IList<TrialBalanceVO> list = new List<TrialBalanceVO>();
             TrialBalanceDAO dao = new TrialBalanceDAO();
 
             IList balanceSheetGeneralTrialBalances = dao.GetBalanceSheet(showZeroAccount, currency, branch, fromDate, toDate, accountTypes, accountTypesIncomeStatment, accountTypeReport, costCenterIds);
-            list = dao.getTrialBalances((IList)balanceSheetGeneralTrialBalances[0]);
+            IList<TrialBalanceVO> list = dao.getTrialBalances((IList)balanceSheetGeneralTrialBalances[0]);
 
             // Single throws if more than one row has Guid.Empty. This is the only removal, so at
             // most one such row is expected.
@@ -544,8 +540,7 @@ namespace Business.Accounts
             int accountLevel, DateTime fromDate, DateTime toDate, AccountVO accountMain)
         {
 
-            IList<TrialBalanceVO> list = new List<TrialBalanceVO>();
-            list = await new TrialBalanceDAO().GetGeneralTrialBalance(showZeroAccount, currency, branch, fromDate, toDate);
+            IList<TrialBalanceVO> list = await new TrialBalanceDAO().GetGeneralTrialBalance(showZeroAccount, currency, branch, fromDate, toDate);
 
             assignPeriodProfit_Loss(ref list);
 
@@ -556,19 +551,18 @@ namespace Business.Accounts
 
         private async void checkDiff(IList<TrialBalanceVO> list, bool showZeroAccount, CurrencyVO currency, BranchVO branch, DateTime fromDate, DateTime toDate)
         {
-            IList<TrialBalanceVO> listBefore = new List<TrialBalanceVO>();
-            listBefore = list.Where(o => o.NodeType == AccountVO.NodeTypes.Deposit).ToList();
+            IList<TrialBalanceVO> listBefore = list.Where(o => o.NodeType == AccountVO.NodeTypes.Deposit).ToList();
             IList<TrialBalanceVO> billancCenter = await new TrialBalanceDAO().GetGeneralTrialBalance(showZeroAccount, currency, branch, fromDate, toDate);
-            TrialBalanceVO left;
-            decimal x = 0;
-            decimal y = 0;
+            TrialBalanceVO generalRow;
+            decimal missingCreditGeneral = 0;
+            decimal missingDebitGeneral = 0;
             foreach (TrialBalanceVO trialBalance in listBefore)
             {
-                left = billancCenter.SingleOrDefault(o => o.Id == trialBalance.Id);
-                if (left == null)
+                generalRow = billancCenter.SingleOrDefault(o => o.Id == trialBalance.Id);
+                if (generalRow == null)
                 {
-                    x += trialBalance.BalanceCreditGeneral;
-                    y += trialBalance.BalanceDebitGeneral;
+                    missingCreditGeneral += trialBalance.BalanceCreditGeneral;
+                    missingDebitGeneral += trialBalance.BalanceDebitGeneral;
                 }
             }
 
@@ -735,13 +729,13 @@ namespace Business.Accounts
 
         private void getDifference(IList<TrialBalanceVO> list)
         {
-            decimal x = list.Where(o => o.NodeType == AccountVO.NodeTypes.Deposit).Sum(o => o.BalanceDebitGeneral);
-            decimal y = list.Where(o => o.NodeType == AccountVO.NodeTypes.Deposit).Sum(o => o.BalanceCreditGeneral);
+            decimal debitGeneral = list.Where(o => o.NodeType == AccountVO.NodeTypes.Deposit).Sum(o => o.BalanceDebitGeneral);
+            decimal creditGeneral = list.Where(o => o.NodeType == AccountVO.NodeTypes.Deposit).Sum(o => o.BalanceCreditGeneral);
         }
 
         private TrialBalanceVO getBalanceSheetFinalAccount(TrialBalanceVO total)
         {
-            AccountVO account = null; ;
+            AccountVO account;
 
             if (total.Balance < 0)
             {
@@ -769,9 +763,7 @@ namespace Business.Accounts
 
         public IList<TrialBalanceVO> GetMonthlyComparisonTrialBalance(TrialBalanceVO.Types type, int numbers, DateTime fromDate, DateTime toDate, CurrencyVO currency, BranchVO branch, bool showParent, bool showZeroAccount, int accountLevel, AccountVO accountMain)
         {
-            IList<TrialBalanceVO> list = new List<TrialBalanceVO>();
-
-            list = new TrialBalanceDAO().GetMonthlyComparisonTrialBalance(type, numbers, fromDate, toDate, currency, branch);
+            IList<TrialBalanceVO> list = new TrialBalanceDAO().GetMonthlyComparisonTrialBalance(type, numbers, fromDate, toDate, currency, branch);
 
             list = addTheRestOfAccounts(list, accountMain);
             list = FilterMonthlyComparisonTrialBalance(list, showParent, showZeroAccount, accountLevel, accountMain);
@@ -782,9 +774,7 @@ namespace Business.Accounts
 
         public IList<TrialBalanceVO> GetMonthlyTrialBalance(TrialBalanceVO.Types type, int numbers, DateTime fromDate, DateTime toDate, CurrencyVO currency, BranchVO branch, bool showParent, bool showZeroAccount, int accountLevel, AccountVO accountMain)
         {
-            IList<TrialBalanceVO> list = new List<TrialBalanceVO>();
-
-            list = new TrialBalanceDAO().GetMonthlyTrialBalance(type, numbers, fromDate, toDate, currency, branch);
+            IList<TrialBalanceVO> list = new TrialBalanceDAO().GetMonthlyTrialBalance(type, numbers, fromDate, toDate, currency, branch);
 
             list = addTheRestOfAccounts(list, accountMain);
             list = FilterMonthlyTrialBalance(list, showParent, showZeroAccount, accountLevel, accountMain);
@@ -816,7 +806,7 @@ namespace Business.Accounts
             // With parents shown, the total sums only Deposit rows so that subtree totals are not
             // counted twice. Without parents, every remaining row is a leaf and is summed
             // directly.
-            TrialBalanceVO total = new TrialBalanceVO();
+            TrialBalanceVO total;
             if (showParent)
             {
                 total = new TrialBalanceVO()
@@ -932,7 +922,7 @@ namespace Business.Accounts
 
         private TrialBalanceVO getMonthlyComparisonTrialBalance(IList<TrialBalanceVO> list)
         {
-            TrialBalanceVO trialBalanceTotal = new TrialBalanceVO()
+            return new TrialBalanceVO()
             {
                 LocalName = "الاجمالي",
                 EnglishName = "Total",
@@ -963,7 +953,6 @@ namespace Business.Accounts
                 MonthCreditTotal = list.Where(o => o.NodeType == AccountVO.NodeTypes.Deposit).Sum(o => o.MonthCreditTotal),
                 MonthDebitTotal = list.Where(o => o.NodeType == AccountVO.NodeTypes.Deposit).Sum(o => o.MonthDebitTotal),
             };
-            return trialBalanceTotal;
         }
         #endregion
 
@@ -977,8 +966,7 @@ namespace Business.Accounts
         private IList<TrialBalanceVO> addTheRestOfAccounts(IList<TrialBalanceVO> list, AccountVO accountMain)
         {
             AccountDAO dao = new AccountDAO();
-            List<Guid> guids = new List<Guid>();
-            guids = list.Select(o => o.Id).ToList();
+            List<Guid> guids = list.Select(o => o.Id).ToList();
             int min = 0;
             int take = guids.Count;
             // Ids are sent to GetAllExceptacc in chunks of at most 2000.
@@ -1265,11 +1253,10 @@ namespace Business.Accounts
         /// </summary>
         public IList<TrialBalanceVO> GetTaxReturnTotalBy(CurrencyVO currency, BranchVO branch, DateTime fromDate, DateTime toDate)
         {
-            IList<TrialBalanceVO> list = new List<TrialBalanceVO>();
             TrialBalanceDAO dao = new TrialBalanceDAO();
             List<Guid> accounts = new TaxDAO().getTaxs("").Select(o => o.AccountTax.Id).ToList();
 
-            list = dao.GetTaxReturnTotalBy(currency, branch, fromDate, toDate, accounts);
+            IList<TrialBalanceVO> list = dao.GetTaxReturnTotalBy(currency, branch, fromDate, toDate, accounts);
             list = TrialBalanceFilter(list, false, false, 10, null, false);
 
             return list;
