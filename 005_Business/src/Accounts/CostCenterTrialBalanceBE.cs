@@ -93,10 +93,8 @@ namespace Business.Accounts
         #region General Functions
         public IList<TrialBalanceVO> GetGeneralTrialBalance(bool showParent, bool showZeroAccount, CurrencyVO currency, BranchVO branch, int treeLevel, DateTime fromDate, DateTime toDate, CostCenterVO costCenterMain)
         {
-            IList<TrialBalanceVO> retVal = new List<TrialBalanceVO>();
-
             // Amounts come from the DAO, then the tree is completed, then it is filtered.
-            retVal = _dao.GetCostCenterGeneralTrialBalance(showZeroAccount, currency, branch, fromDate, toDate,null);
+            IList<TrialBalanceVO> retVal = _dao.GetCostCenterGeneralTrialBalance(showZeroAccount, currency, branch, fromDate, toDate,null);
 
             // Bring The Rest Of Account
             retVal = addTheRestOfAccounts(retVal, costCenterMain);
@@ -110,30 +108,29 @@ namespace Business.Accounts
         {
             AccountDAO accountDao = new AccountDAO();
 
-            List<Guid> accIdsList = new List<Guid>();
             List<CostCenterVO> accounts = new List<CostCenterVO>();
             // Ids already present, passed on so only the missing nodes are fetched.
-            accIdsList = list.Select(o => o.Id).ToList<Guid>();
+            List<Guid> accIdsList = list.Select(o => o.Id).ToList<Guid>();
 
             // Nodes the DAO returned no figures for are added with default amounts. This keeps the
             // tree complete, so parents still have all their children.
-            foreach (CostCenterVO acc in _dao.GetAllExceptacc(accIdsList))
+            foreach (CostCenterVO costCenter in _dao.GetAllExceptacc(accIdsList))
             {
-                TrialBalanceVO _tb = new TrialBalanceVO();
-                _tb.Code = acc.Code;
-                _tb.LocalName = acc.LocalName;
-                _tb.EnglishName = acc.EnglishName;
-                _tb.TreeLevel = acc.TreeLevel;
-                _tb.NodeType = (AccountVO.NodeTypes)acc.Type;
-                _tb.Id = acc.Id;
+                TrialBalanceVO trialBalance = new TrialBalanceVO();
+                trialBalance.Code = costCenter.Code;
+                trialBalance.LocalName = costCenter.LocalName;
+                trialBalance.EnglishName = costCenter.EnglishName;
+                trialBalance.TreeLevel = costCenter.TreeLevel;
+                trialBalance.NodeType = (AccountVO.NodeTypes)costCenter.Type;
+                trialBalance.Id = costCenter.Id;
                 // Only nodes with a parent get ParentId and ParentTreeLevel. Others keep the
                 // defaults of TrialBalanceVO.
-                if (acc.Parent != null)
+                if (costCenter.Parent != null)
                 {
-                    _tb.ParentId = acc.Parent.Id;
-                    _tb.ParentTreeLevel = acc.Parent.TreeLevel;
+                    trialBalance.ParentId = costCenter.Parent.Id;
+                    trialBalance.ParentTreeLevel = costCenter.Parent.TreeLevel;
                 }
-                list.Add(_tb);
+                list.Add(trialBalance);
             }
             // The tree is rooted at the chosen cost center, or at Guid.Empty when none is given.
             // Only that subtree is returned.
@@ -436,18 +433,17 @@ namespace Business.Accounts
                 totalRow.BalanceCredit = list.Where(o => o.NodeType == AccountVO.NodeTypes.Parent && o.TreeLevel == 0).Sum(o => o.BalanceCredit);
                 totalRow.IsBalanceSheetTotal = true;
                 totalRow.NodeType = Data.VO.Accounts.AccountVO.NodeTypes.Parent;
-                TrialBalanceVO totalRowObj = totalRow;
                 // The total goes last. Insert at Count is the same as appending.
-                list.Insert(list.Count, totalRowObj);
+                list.Insert(list.Count, totalRow);
 
                 // The cost center header row repeats the totals and is placed first.
                 if (costCenterMain != null)
                 {
                     TrialBalanceVO costCenterRow = new TrialBalanceVO();
-                    costCenterRow.Debit = totalRowObj.Debit;
-                    costCenterRow.Credit = totalRowObj.Credit;
-                    costCenterRow.BalanceDebit = totalRowObj.BalanceDebit;
-                    costCenterRow.BalanceCredit = totalRowObj.BalanceCredit;
+                    costCenterRow.Debit = totalRow.Debit;
+                    costCenterRow.Credit = totalRow.Credit;
+                    costCenterRow.BalanceDebit = totalRow.BalanceDebit;
+                    costCenterRow.BalanceCredit = totalRow.BalanceCredit;
                     costCenterRow.LocalName = costCenterMain.LocalName;
                     costCenterRow.EnglishName = costCenterMain.EnglishName;
                     costCenterRow.TreeLevel = 0;
@@ -469,8 +465,7 @@ namespace Business.Accounts
                 totalRow.BalanceCredit = list.Where(o => o.NodeType == AccountVO.NodeTypes.leaf).Sum(o => o.BalanceCredit);
                 totalRow.IsBalanceSheetTotal = true;
                 totalRow.NodeType = Data.VO.Accounts.AccountVO.NodeTypes.Parent;
-                TrialBalanceVO totalRowObj = totalRow;
-                list.Insert(list.Count, totalRowObj);
+                list.Insert(list.Count, totalRow);
             }
             return list;
         }
@@ -479,11 +474,9 @@ namespace Business.Accounts
         #region Monthly Comparison Trial Balance
         public IList<TrialBalanceVO> GetMonthlyComparisonTrialBalance(TrialBalanceVO.Types type, int numbers, DateTime fromDate, DateTime toDate, CurrencyVO currency, BranchVO branch, bool showParent, bool showZeroAccount, int treeLevel, CostCenterVO costCenterMain)
         {
-            IList<TrialBalanceVO> retVal = new List<TrialBalanceVO>();
-
             // Rows for the chosen period type and count, before the tree is completed and
             // filtered.
-            retVal = _dao.GetMonthlyComparisonTrialBalance(type, numbers, fromDate, toDate, currency, branch);
+            IList<TrialBalanceVO> retVal = _dao.GetMonthlyComparisonTrialBalance(type, numbers, fromDate, toDate, currency, branch);
 
             // Bring The Rest Of Account
             retVal = addTheRestOfAccounts(retVal, costCenterMain);
@@ -626,9 +619,7 @@ namespace Business.Accounts
         #region Monthly Trial Balance
         public IList<TrialBalanceVO> GetMonthlyTrialBalance(TrialBalanceVO.Types type, int numbers, DateTime fromDate, DateTime toDate, CurrencyVO currency, BranchVO branch, bool showParent, bool showZeroAccount, int treeLevel, CostCenterVO costCenterMain)
         {
-            IList<TrialBalanceVO> retVal = new List<TrialBalanceVO>();
-
-            retVal = _dao.GetMonthlyTrialBalance(type, numbers, fromDate, toDate, currency, branch);
+            IList<TrialBalanceVO> retVal = _dao.GetMonthlyTrialBalance(type, numbers, fromDate, toDate, currency, branch);
 
             // Bring The Rest Of Account
             retVal = addTheRestOfAccounts(retVal, costCenterMain);
@@ -662,7 +653,7 @@ namespace Business.Accounts
             list = list.Where(o => o.TreeLevel <= treeLevel).ToList();
 
             //Total Row
-            TrialBalanceVO totalRow = new TrialBalanceVO();
+            TrialBalanceVO totalRow;
             // With parents in the list, only leaves are summed so parents are not counted twice. A
             // header row is added only in this branch.
             if (showParent)
@@ -712,9 +703,7 @@ namespace Business.Accounts
         #region Gent Yearly Trial Balance
         public IList<TrialBalanceVO> GetYearlyTrialBalance(TrialBalanceVO.Types type, int numbers, DateTime fromDate, DateTime toDate, CurrencyVO currency, BranchVO branch, bool showParent, bool showZeroAccount, int treeLevel, CostCenterVO costCenterMain)
         {
-            IList<TrialBalanceVO> retVal = new List<TrialBalanceVO>();
-
-            retVal = _dao.GetYearlyTrialBalance(type, numbers, fromDate, toDate, currency, branch);
+            IList<TrialBalanceVO> retVal = _dao.GetYearlyTrialBalance(type, numbers, fromDate, toDate, currency, branch);
 
             // Bring The Rest Of Account
             retVal = addTheRestOfAccounts(retVal, costCenterMain);
