@@ -43,15 +43,15 @@ namespace Business.Accounts
             // Each row of the first list carries the period's net income as credit at index 0 and
             // debit at index 1. Both values go into the Period fields and the NetIncome fields, so
             // the operating-adjustment total counts this row through its Period columns.
-            foreach (object[] obj in (IList)lists[0])
+            foreach (object[] row in (IList)lists[0])
             {
                 cashFlowVO = new CashFlowVO();
 
                 cashFlowVO.PeriodCredit =
-                    cashFlowVO.NetIncomeCredit = Convert.ToDecimal(obj[0]);
+                    cashFlowVO.NetIncomeCredit = Convert.ToDecimal(row[0]);
 
                 cashFlowVO.PeriodDebit =
-                    cashFlowVO.NetIncomeDebit = Convert.ToDecimal(obj[1]);
+                    cashFlowVO.NetIncomeDebit = Convert.ToDecimal(row[1]);
 
                 decimal netIncomeBalance = cashFlowVO.NetIncomeBalance;
 
@@ -178,44 +178,42 @@ namespace Business.Accounts
         /// </summary>
         private void addCashFlows_BeforePeriod_OperatingAdjustments(ref IList<CashFlowVO> cashFlows, IList list, IList<int> accountTypesList, CashFlowVO.ParentIndexs parentIndex)
         {
-            AccountVO accountVO = new AccountVO();
-
-            accountVO = new AccountDefaultBE().GetBy(AccountDefaultVO.DefaultAccountsTypes.CollectReceivablesChangesAccount);
+            AccountVO accountVO = new AccountDefaultBE().GetBy(AccountDefaultVO.DefaultAccountsTypes.CollectReceivablesChangesAccount);
 
             IList addedItems = new List<object>();
 
             if (accountVO != null && accountVO.Type == AccountVO.NodeTypes.Account)
             {
-                foreach (object[] obj in list)
+                foreach (object[] row in list)
                 {
-                    if (accountVO.Id == (Guid)obj[5])
+                    if (accountVO.Id == (Guid)row[5])
                     {
-                        addBeforePeriod(ref cashFlows, obj, parentIndex, false);
-                        addedItems.Add(obj);
+                        addBeforePeriod(ref cashFlows, row, parentIndex, false);
+                        addedItems.Add(row);
                     }
                 }
 
                 // The removal runs after the loop, because removing items from a list while
                 // foreach walks it throws an exception.
-                foreach (object[] obj in addedItems)
+                foreach (object[] row in addedItems)
                 {
-                    list.Remove(obj);
+                    list.Remove(row);
                 }
             }
             else if (accountVO != null && accountVO.Type == AccountVO.NodeTypes.Group)
             {
-                foreach (object[] obj in list)
+                foreach (object[] row in list)
                 {
-                    if (accountVO.Id == (Guid)obj[9])
+                    if (accountVO.Id == (Guid)row[9])
                     {
-                        addBeforePeriod(ref cashFlows, obj, parentIndex, false);
-                        addedItems.Add(obj);
+                        addBeforePeriod(ref cashFlows, row, parentIndex, false);
+                        addedItems.Add(row);
                     }
                 }
 
-                foreach (object[] obj in addedItems)
+                foreach (object[] row in addedItems)
                 {
-                    list.Remove(obj);
+                    list.Remove(row);
                 }
             }
 
@@ -225,21 +223,21 @@ namespace Business.Accounts
 
             if (accountVO != null && accountVO.Type == AccountVO.NodeTypes.Account)
             {
-                foreach (object[] obj in list)
+                foreach (object[] row in list)
                 {
-                    if (accountVO.Id == (Guid)obj[5])
+                    if (accountVO.Id == (Guid)row[5])
                     {
-                        addBeforePeriod(ref cashFlows, obj, parentIndex, false);
+                        addBeforePeriod(ref cashFlows, row, parentIndex, false);
                     }
                 }
             }
             else if (accountVO != null && accountVO.Type == AccountVO.NodeTypes.Group)
             {
-                foreach (object[] obj in list)
+                foreach (object[] row in list)
                 {
-                    if (accountVO.Id == (Guid)obj[9])
+                    if (accountVO.Id == (Guid)row[9])
                     {
-                        addBeforePeriod(ref cashFlows, obj, parentIndex, false);
+                        addBeforePeriod(ref cashFlows, row, parentIndex, false);
                     }
                 }
             }
@@ -252,27 +250,25 @@ namespace Business.Accounts
         /// </summary>
         private void addCashFlows_CurrentBalance_OperatingAdjustments(ref IList<CashFlowVO> cashFlows, IList list, IList<int> accountTypesList, CashFlowVO.ParentIndexs parentIndex)
         {
-            AccountVO accountVO = new AccountVO();
-
-            accountVO = new AccountDefaultBE().GetBy(AccountDefaultVO.DefaultAccountsTypes.CollectReceivablesChangesAccount);
+            AccountVO accountVO = new AccountDefaultBE().GetBy(AccountDefaultVO.DefaultAccountsTypes.CollectReceivablesChangesAccount);
 
             if (accountVO != null && accountVO.Type == AccountVO.NodeTypes.Account)
             {
-                foreach (object[] obj in list)
+                foreach (object[] row in list)
                 {
-                    if (accountVO.Id == (Guid)obj[5])
+                    if (accountVO.Id == (Guid)row[5])
                     {
-                        addCurrentBalance(ref cashFlows, obj, parentIndex, false);
+                        addCurrentBalance(ref cashFlows, row, parentIndex, false);
                     }
                 }
             }
             else if (accountVO != null && accountVO.Type == AccountVO.NodeTypes.Group)
             {
-                foreach (object[] obj in list)
+                foreach (object[] row in list)
                 {
-                    if (accountVO.Id == (Guid)obj[9])
+                    if (accountVO.Id == (Guid)row[9])
                     {
-                        addCurrentBalance(ref cashFlows, obj, parentIndex, false);
+                        addCurrentBalance(ref cashFlows, row, parentIndex, false);
                     }
                 }
             }
@@ -282,21 +278,21 @@ namespace Business.Accounts
             // Pay accounts changes
             if (accountVO != null && accountVO.Type == AccountVO.NodeTypes.Account)
             {
-                foreach (object[] obj in list)
+                foreach (object[] row in list)
                 {
-                    if (accountVO.Id == (Guid)obj[5])
+                    if (accountVO.Id == (Guid)row[5])
                     {
-                        addCurrentBalance(ref cashFlows, obj, parentIndex, false);
+                        addCurrentBalance(ref cashFlows, row, parentIndex, false);
                     }
                 }
             }
             else if (accountVO != null && accountVO.Type == AccountVO.NodeTypes.Group)
             {
-                foreach (object[] obj in list)
+                foreach (object[] row in list)
                 {
-                    if (accountVO.Id == (Guid)obj[9])
+                    if (accountVO.Id == (Guid)row[9])
                     {
-                        addCurrentBalance(ref cashFlows, obj, parentIndex, false);
+                        addCurrentBalance(ref cashFlows, row, parentIndex, false);
                     }
                 }
             }
@@ -564,27 +560,27 @@ namespace Business.Accounts
                 beforeOpeningBalanceItem = cashFlows.Count - 1;
             }
 
-            foreach (object[] obj in list)
+            foreach (object[] row in list)
             {
-                if (parentIndex == CashFlowVO.ParentIndexs.OpeningBalance && accountTypesList.Contains(Convert.ToInt32(obj[6])))
+                if (parentIndex == CashFlowVO.ParentIndexs.OpeningBalance && accountTypesList.Contains(Convert.ToInt32(row[6])))
                 {
                     if (showOpeningBalanceAccounts)
                     {
-                        addBeforePeriod(ref cashFlows, obj, parentIndex, isPeriodMinusBefore);
+                        addBeforePeriod(ref cashFlows, row, parentIndex, isPeriodMinusBefore);
                     }
 
                     // This accumulates into the header whether or not the account line is shown.
                     // That keeps the opening total the same either way.
-                    cashFlows[beforeOpeningBalanceItem].BeforeCredit += Convert.ToDecimal(obj[0]);
-                    cashFlows[beforeOpeningBalanceItem].BeforeDebit += Convert.ToDecimal(obj[1]);
+                    cashFlows[beforeOpeningBalanceItem].BeforeCredit += Convert.ToDecimal(row[0]);
+                    cashFlows[beforeOpeningBalanceItem].BeforeDebit += Convert.ToDecimal(row[1]);
                 }
-                else if (accountTypesList.Contains(Convert.ToInt32(obj[6])) || (parentIndex == CashFlowVO.ParentIndexs.OperatingActivties && ((AccountVO.CashFlows)obj[8]) == AccountVO.CashFlows.OperatingIncome || (parentIndex == CashFlowVO.ParentIndexs.InvestingActivities && ((AccountVO.CashFlows)obj[8]) == AccountVO.CashFlows.InvestIncome || (parentIndex == CashFlowVO.ParentIndexs.FinancingActivities && ((AccountVO.CashFlows)obj[8]) == AccountVO.CashFlows.FinancingIncome))))
+                else if (accountTypesList.Contains(Convert.ToInt32(row[6])) || (parentIndex == CashFlowVO.ParentIndexs.OperatingActivties && ((AccountVO.CashFlows)row[8]) == AccountVO.CashFlows.OperatingIncome || (parentIndex == CashFlowVO.ParentIndexs.InvestingActivities && ((AccountVO.CashFlows)row[8]) == AccountVO.CashFlows.InvestIncome || (parentIndex == CashFlowVO.ParentIndexs.FinancingActivities && ((AccountVO.CashFlows)row[8]) == AccountVO.CashFlows.FinancingIncome))))
                 {
                     // The exclusion list applies only to the financing section. A null list
                     // excludes nothing.
-                    if (parentIndex != CashFlowVO.ParentIndexs.FinancingActivities || accountDefaultList == null || !accountDefaultList.Contains((Guid)obj[5]))
+                    if (parentIndex != CashFlowVO.ParentIndexs.FinancingActivities || accountDefaultList == null || !accountDefaultList.Contains((Guid)row[5]))
                     {
-                        addBeforePeriod(ref cashFlows, obj, parentIndex, isPeriodMinusBefore);
+                        addBeforePeriod(ref cashFlows, row, parentIndex, isPeriodMinusBefore);
                     }
                 }
             }
@@ -602,18 +598,18 @@ namespace Business.Accounts
         /// Adds one row holding only before-period amounts. Period fields stay at their defaults
         /// until addCurrentBalance merges in the same account.
         /// </summary>
-        private void addBeforePeriod(ref IList<CashFlowVO> cashFlows, object[] obj, CashFlowVO.ParentIndexs parentIndex, bool isPeriodMinusBefore)
+        private void addBeforePeriod(ref IList<CashFlowVO> cashFlows, object[] row, CashFlowVO.ParentIndexs parentIndex, bool isPeriodMinusBefore)
         {
             CashFlowVO cashFlowVO = new CashFlowVO();
-            cashFlowVO.BeforeCredit = Convert.ToDecimal(obj[0]);
-            cashFlowVO.BeforeDebit = Convert.ToDecimal(obj[1]);
+            cashFlowVO.BeforeCredit = Convert.ToDecimal(row[0]);
+            cashFlowVO.BeforeDebit = Convert.ToDecimal(row[1]);
             cashFlowVO.Account = new AccountVO();
-            cashFlowVO.Account.Code = Convert.ToInt64(obj[2]);
-            cashFlowVO.Account.LocalName = Convert.ToString(obj[3]);
-            cashFlowVO.Account.EnglishName = Convert.ToString(obj[4]);
-            cashFlowVO.Account.Id = (Guid)obj[5];
-            cashFlowVO.Account.AccountType = (AccountVO.AccountTypes)obj[6];
-            cashFlowVO.Account.AccountLevel = Convert.ToInt32(obj[7]);
+            cashFlowVO.Account.Code = Convert.ToInt64(row[2]);
+            cashFlowVO.Account.LocalName = Convert.ToString(row[3]);
+            cashFlowVO.Account.EnglishName = Convert.ToString(row[4]);
+            cashFlowVO.Account.Id = (Guid)row[5];
+            cashFlowVO.Account.AccountType = (AccountVO.AccountTypes)row[6];
+            cashFlowVO.Account.AccountLevel = Convert.ToInt32(row[7]);
             cashFlowVO.TreeLevel = parentIndex;
             cashFlowVO.ParentIndex = parentIndex;
 
@@ -628,23 +624,23 @@ namespace Business.Accounts
         /// </summary>
         private void addCashFlows_CurrentBalance(ref IList<CashFlowVO> cashFlows, IList list, IList<int> accountTypesList, CashFlowVO.ParentIndexs parentIndex, bool isPeriodMinusBefore = false, IList accountDefaultList = null)
         {
-            foreach (object[] obj in list)
+            foreach (object[] row in list)
             {
-                if (accountTypesList.Contains(Convert.ToInt32(obj[6])) || (parentIndex == CashFlowVO.ParentIndexs.OperatingActivties && ((AccountVO.CashFlows)obj[8]) == AccountVO.CashFlows.OperatingIncome || (parentIndex == CashFlowVO.ParentIndexs.InvestingActivities && ((AccountVO.CashFlows)obj[8]) == AccountVO.CashFlows.InvestIncome || (parentIndex == CashFlowVO.ParentIndexs.FinancingActivities && ((AccountVO.CashFlows)obj[8]) == AccountVO.CashFlows.FinancingIncome))))
+                if (accountTypesList.Contains(Convert.ToInt32(row[6])) || (parentIndex == CashFlowVO.ParentIndexs.OperatingActivties && ((AccountVO.CashFlows)row[8]) == AccountVO.CashFlows.OperatingIncome || (parentIndex == CashFlowVO.ParentIndexs.InvestingActivities && ((AccountVO.CashFlows)row[8]) == AccountVO.CashFlows.InvestIncome || (parentIndex == CashFlowVO.ParentIndexs.FinancingActivities && ((AccountVO.CashFlows)row[8]) == AccountVO.CashFlows.FinancingIncome))))
                 {
-                    if (parentIndex != CashFlowVO.ParentIndexs.FinancingActivities || accountDefaultList == null || !accountDefaultList.Contains((Guid)obj[5]))
+                    if (parentIndex != CashFlowVO.ParentIndexs.FinancingActivities || accountDefaultList == null || !accountDefaultList.Contains((Guid)row[5]))
                     {
-                        addCurrentBalance(ref cashFlows, obj, parentIndex, isPeriodMinusBefore);
+                        addCurrentBalance(ref cashFlows, row, parentIndex, isPeriodMinusBefore);
                     }
                 }
             }
         }
 
-        private void addCurrentBalance(ref IList<CashFlowVO> cashFlows, object[] obj, CashFlowVO.ParentIndexs parentIndex, bool isPeriodMinusBefore)
+        private void addCurrentBalance(ref IList<CashFlowVO> cashFlows, object[] row, CashFlowVO.ParentIndexs parentIndex, bool isPeriodMinusBefore)
         {
             CashFlowVO cashFlow = new CashFlowVO();
             cashFlow.Account = new AccountVO();
-            cashFlow.Account.Id = (Guid)obj[5];
+            cashFlow.Account.Id = (Guid)row[5];
           
             // Merging is by account Id across the whole result list, not just this section. If an
             // account already has a row in an earlier section, its period amounts land there.
@@ -652,28 +648,26 @@ namespace Business.Accounts
             // defaults to.
             if (cashFlows.Any(o => o.Account.Id == cashFlow.Account.Id))
             {
-                CashFlowVO currentCashFlowVO = new CashFlowVO();
-
-                currentCashFlowVO = cashFlows.FirstOrDefault(o => o.Account.Id == cashFlow.Account.Id);
+                CashFlowVO currentCashFlowVO = cashFlows.FirstOrDefault(o => o.Account.Id == cashFlow.Account.Id);
 
                 int index = cashFlows.IndexOf(currentCashFlowVO);
 
                 // This overwrites rather than adds. A second period row for the same account
                 // replaces the first one's amounts.
-                cashFlows[index].PeriodCredit = Convert.ToDecimal(obj[0]);
-                cashFlows[index].PeriodDebit = Convert.ToDecimal(obj[1]);
+                cashFlows[index].PeriodCredit = Convert.ToDecimal(row[0]);
+                cashFlows[index].PeriodDebit = Convert.ToDecimal(row[1]);
 
                 calcCashFlowBalance(cashFlows[index], isPeriodMinusBefore);
             }
             else
             {
-                cashFlow.PeriodCredit = Convert.ToDecimal(obj[0]);
-                cashFlow.PeriodDebit = Convert.ToDecimal(obj[1]);
-                cashFlow.Account.Code = Convert.ToInt64(obj[2]);
-                cashFlow.Account.LocalName = Convert.ToString(obj[3]);
-                cashFlow.Account.EnglishName = Convert.ToString(obj[4]);
-                cashFlow.Account.AccountType = (AccountVO.AccountTypes)obj[6];
-                cashFlow.Account.AccountLevel = Convert.ToInt32(obj[7]);
+                cashFlow.PeriodCredit = Convert.ToDecimal(row[0]);
+                cashFlow.PeriodDebit = Convert.ToDecimal(row[1]);
+                cashFlow.Account.Code = Convert.ToInt64(row[2]);
+                cashFlow.Account.LocalName = Convert.ToString(row[3]);
+                cashFlow.Account.EnglishName = Convert.ToString(row[4]);
+                cashFlow.Account.AccountType = (AccountVO.AccountTypes)row[6];
+                cashFlow.Account.AccountLevel = Convert.ToInt32(row[7]);
                 cashFlow.TreeLevel = parentIndex;
                 cashFlow.ParentIndex = parentIndex;
 
