@@ -24,7 +24,7 @@ namespace Data.DAO.HR.Attendance
 	    /// </summary>
 	    public IList<AttendanceEmployeeYearVO> GetAttendanceEmployeeYears(string code)
 	    {
-		    var objects =  Session.CreateQuery(@"
+		    var rows =  Session.CreateQuery(@"
 			SELECT attendanceEmployeeYear.Id,attendanceYear.Code,attendanceYear.LocalName,attendanceYear.EnglishName
             ,employee.Id,employee.Code,employee.LocalName,employee.EnglishName
 
@@ -53,11 +53,11 @@ namespace Data.DAO.HR.Attendance
 		    IList<AttendanceEmployeeYearVO> result= new List<AttendanceEmployeeYearVO>();
 		    int index = 0;
 		    AttendanceEmployeeVO employee = null;
-		    foreach (object[] objArray in objects)
+		    foreach (object[] row in rows)
 		    {
 			    var attendanceEmployeeYear = new AttendanceEmployeeYearVO();
 			    index = 0;
-			    attendanceEmployeeYear.Id= (Guid) objArray[index++];
+			    attendanceEmployeeYear.Id= (Guid) row[index++];
 			    // This is a linear search for each row, so the grouping costs grows with rows
 			    // times distinct years.
 			    if(result.Any(o=>o.Id==attendanceEmployeeYear.Id))
@@ -68,26 +68,26 @@ namespace Data.DAO.HR.Attendance
 				    // Year name columns 1 to 3 were already stored from the first row of this
 				    // year, so reading jumps straight to the employee columns at index 4.
 				    index = 4;
-				    employee.Employee.Id= (Guid) objArray[index++];
-				    employee.Employee.Code= Convert.ToString(objArray[index++]);
-				    employee.Employee.LocalName= Convert.ToString(objArray[index++]);
-				    employee.Employee.EnglishName= Convert.ToString(objArray[index++]);
+				    employee.Employee.Id= (Guid) row[index++];
+				    employee.Employee.Code= Convert.ToString(row[index++]);
+				    employee.Employee.LocalName= Convert.ToString(row[index++]);
+				    employee.Employee.EnglishName= Convert.ToString(row[index++]);
 				    attendanceEmployeeYear.AttendanceEmployees.Add(employee);
 
 			    }
 			    else
 			    {
 				    attendanceEmployeeYear.AttendanceYear=new AttendanceYearVO();
-				    attendanceEmployeeYear.AttendanceYear.Code= Convert.ToString(objArray[index++]);
-				    attendanceEmployeeYear.AttendanceYear.LocalName= Convert.ToString(objArray[index++]);
-				    attendanceEmployeeYear.AttendanceYear.EnglishName= Convert.ToString(objArray[index++]);
+				    attendanceEmployeeYear.AttendanceYear.Code= Convert.ToString(row[index++]);
+				    attendanceEmployeeYear.AttendanceYear.LocalName= Convert.ToString(row[index++]);
+				    attendanceEmployeeYear.AttendanceYear.EnglishName= Convert.ToString(row[index++]);
 				    attendanceEmployeeYear.AttendanceEmployees = new List<AttendanceEmployeeVO>();
 				    employee = new AttendanceEmployeeVO();
 				    employee.Employee=new EmployeeVO();
-				    employee.Employee.Id= (Guid) objArray[index++];
-				    employee.Employee.Code= Convert.ToString(objArray[index++]);
-				    employee.Employee.LocalName= Convert.ToString(objArray[index++]);
-				    employee.Employee.EnglishName= Convert.ToString(objArray[index++]);
+				    employee.Employee.Id= (Guid) row[index++];
+				    employee.Employee.Code= Convert.ToString(row[index++]);
+				    employee.Employee.LocalName= Convert.ToString(row[index++]);
+				    employee.Employee.EnglishName= Convert.ToString(row[index++]);
 				    attendanceEmployeeYear.AttendanceEmployees.Add(employee);
 				    result.Add(attendanceEmployeeYear);
 				    
@@ -133,7 +133,7 @@ namespace Data.DAO.HR.Attendance
 	        // Both queries run in a single round trip. results[0] and results[1] follow the order
 	        // in which they are added.
 	        var multiQuery = Session.CreateMultiQuery();
-	        var query1 = Session.CreateQuery(@"
+	        var attendanceTimesQuery = Session.CreateQuery(@"
             SELECT employee.Id,employee.Code,employee.LocalName,employee.EnglishName
             ,attendanceEmployeeTime.Id,attendanceEmployeeTime.LogIn,attendanceEmployeeTime.LogOut
             ,attendanceEmployeeYear.Id
@@ -174,10 +174,10 @@ namespace Data.DAO.HR.Attendance
 					.SetReadOnly(true)
 	        ;
 
-			multiQuery.Add(query1);
+			multiQuery.Add(attendanceTimesQuery);
 
 			
-			var query2 = Session.CreateQuery(@"
+			var timeSheetLogsQuery = Session.CreateQuery(@"
             SELECT employee.Id,employee.Code,employee.LocalName,employee.EnglishName
             ,timeSheetEmployeeLog.Id,timeSheetEmployeeLog.LogIn,timeSheetEmployeeLog.LogOut
             ,timeSheetEmployee.Id
@@ -204,69 +204,69 @@ namespace Data.DAO.HR.Attendance
 				.SetParameter("AllBranch", branch != null ? 0 : 1)		        
 						.SetReadOnly(true)
 		        ;
-			multiQuery.Add(query2);
+			multiQuery.Add(timeSheetLogsQuery);
 			var results = multiQuery.List();
 			int index = 0;
 		    IList<AttendanceEmployeeSummaryVO> result = new List<AttendanceEmployeeSummaryVO>();
 		    AttendanceEmployeeSummaryVO attendanceEmployeeSummary=null;
-		    // Column layout of query1: 0-3 employee, 4 time id, 5 login, 6 logout, 7 year id, 8
+		    // Column layout of attendanceTimesQuery: 0-3 employee, 4 time id, 5 login, 6 logout, 7 year id, 8
 		    // once-off kind, 9 IsCalculated, 10 day kind.
-		    foreach (object[] objectArray in (IList)results[0])
+		    foreach (object[] row in (IList)results[0])
 		    {
 			    index = 0;
 			    attendanceEmployeeSummary=new AttendanceEmployeeSummaryVO();
 			    attendanceEmployeeSummary.Employee=new EmployeeVO();
-			    attendanceEmployeeSummary.Employee.Id=(Guid)objectArray[index++];
-			    attendanceEmployeeSummary.Employee.Code=Convert.ToString(objectArray[index++]);
-			    attendanceEmployeeSummary.Employee.LocalName=Convert.ToString(objectArray[index++]);
-			    attendanceEmployeeSummary.Employee.EnglishName=Convert.ToString(objectArray[index++]);
-			    attendanceEmployeeSummary.AttendanceEmployeeTimeId=(Guid)objectArray[index++];
+			    attendanceEmployeeSummary.Employee.Id=(Guid)row[index++];
+			    attendanceEmployeeSummary.Employee.Code=Convert.ToString(row[index++]);
+			    attendanceEmployeeSummary.Employee.LocalName=Convert.ToString(row[index++]);
+			    attendanceEmployeeSummary.Employee.EnglishName=Convert.ToString(row[index++]);
+			    attendanceEmployeeSummary.AttendanceEmployeeTimeId=(Guid)row[index++];
 			    // Convert.ToDateTime turns a null login or logout into DateTime.MinValue, so the
 			    // .Value reads in the duplicate check below never see null.
-			    attendanceEmployeeSummary.AttendanceLogInDate=Convert.ToDateTime(objectArray[index++]);
-			    attendanceEmployeeSummary.AttendanceLogOutDate=Convert.ToDateTime(objectArray[index++]);
+			    attendanceEmployeeSummary.AttendanceLogInDate=Convert.ToDateTime(row[index++]);
+			    attendanceEmployeeSummary.AttendanceLogOutDate=Convert.ToDateTime(row[index++]);
 			    // A time already listed for the same employee with identical login and logout is
 			    // skipped. The join through the employee subquery can repeat rows.
 			    if(!result.Any(o=>o.AttendanceLogInDate.Value.Equals(attendanceEmployeeSummary.AttendanceLogInDate.Value) && o.AttendanceLogOutDate.Value.Equals(attendanceEmployeeSummary.AttendanceLogOutDate.Value) && o.Employee.Id==attendanceEmployeeSummary.Employee.Id))
 			    {
-				    attendanceEmployeeSummary.AttendanceYearId=(Guid)objectArray[index++];
+				    attendanceEmployeeSummary.AttendanceYearId=(Guid)row[index++];
 				    // When a once-off kind is present, index stays at 8 while the kind is read,
 				    // then advances as IsCalculated is read. The index moves past the kind first,
 				    // so IsCalculated is read from column 9.
-				    if (objectArray[index] != null)
+				    if (row[index] != null)
 				    {
-					    attendanceEmployeeSummary.SalaryOnceOffKind = (SalaryOnceOffVO.Kinds) objectArray[index];
+					    attendanceEmployeeSummary.SalaryOnceOffKind = (SalaryOnceOffVO.Kinds) row[index];
 					    if (attendanceEmployeeSummary.SalaryOnceOffKind == SalaryOnceOffVO.Kinds.Allowance)
 					    {
-						    attendanceEmployeeSummary.AllowanceIsCalculated = Convert.ToBoolean(objectArray[++index]);
+						    attendanceEmployeeSummary.AllowanceIsCalculated = Convert.ToBoolean(row[++index]);
 					    }
 					    else
 					    {
-						    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(objectArray[++index]);
+						    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(row[++index]);
 					    }
 				    }
 				    else
 				    {
-					    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(objectArray[++index]);
+					    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(row[++index]);
 				    }
 
 				    // This skips one column so the day kind is read from the column after the
 				    // flag. It depends on the branch above having advanced index by exactly one.
 				    index++;
-				    attendanceEmployeeSummary.Kind = (AttendanceDayVO.Kinds) objectArray[index++];
+				    attendanceEmployeeSummary.Kind = (AttendanceDayVO.Kinds) row[index++];
 				    result.Add(attendanceEmployeeSummary);
 			    }
 		    }
 
 		    Guid employeeId = Guid.Empty;
 		    DateTime actualLogInDate;
-		    // Column layout of query2: 0-3 employee, 4 log id, 5 login, 6 logout, 7 timesheet
+		    // Column layout of timeSheetLogsQuery: 0-3 employee, 4 log id, 5 login, 6 logout, 7 timesheet
 		    // employee id, 8 once-off kind, 9 IsCalculated.
-		    foreach (object[] objectArray in (IList)results[1])
+		    foreach (object[] row in (IList)results[1])
 		    {
 			    index = 0;
-			    employeeId=(Guid)objectArray[0];
-			    actualLogInDate=Convert.ToDateTime(objectArray[5]);
+			    employeeId=(Guid)row[0];
+			    actualLogInDate=Convert.ToDateTime(row[5]);
 			    attendanceEmployeeSummary =
 				    result.FirstOrDefault(o => o.Employee.Id == employeeId && o.AttendanceLogInDate.HasValue && o.AttendanceLogInDate.Value.Date == actualLogInDate.Date);
 			    // No attendance time exists that day for this employee, so the log becomes a
@@ -277,30 +277,30 @@ namespace Data.DAO.HR.Attendance
 				    attendanceEmployeeSummary=new AttendanceEmployeeSummaryVO();
 				    attendanceEmployeeSummary.Employee=new EmployeeVO();
 				    attendanceEmployeeSummary.Employee.Id=employeeId;
-				    attendanceEmployeeSummary.Employee.Code=Convert.ToString(objectArray[index++]);
-				    attendanceEmployeeSummary.Employee.LocalName=Convert.ToString(objectArray[index++]);
-				    attendanceEmployeeSummary.Employee.EnglishName=Convert.ToString(objectArray[index++]);
-				    attendanceEmployeeSummary.TimeSheetEmployeeLogId=(Guid)objectArray[index++];
-				    attendanceEmployeeSummary.ActualLogInDate=Convert.ToDateTime(objectArray[index++]);
-				    attendanceEmployeeSummary.ActualLogOutDate=Convert.ToDateTime(objectArray[index++]);
-				    attendanceEmployeeSummary.Id=(Guid)objectArray[index++];
+				    attendanceEmployeeSummary.Employee.Code=Convert.ToString(row[index++]);
+				    attendanceEmployeeSummary.Employee.LocalName=Convert.ToString(row[index++]);
+				    attendanceEmployeeSummary.Employee.EnglishName=Convert.ToString(row[index++]);
+				    attendanceEmployeeSummary.TimeSheetEmployeeLogId=(Guid)row[index++];
+				    attendanceEmployeeSummary.ActualLogInDate=Convert.ToDateTime(row[index++]);
+				    attendanceEmployeeSummary.ActualLogOutDate=Convert.ToDateTime(row[index++]);
+				    attendanceEmployeeSummary.Id=(Guid)row[index++];
 				    // The post-increment already moved past the kind column, so the kind is read
 				    // at index - 1 and the flag at column 9.
-				    if (objectArray[index++] != null)
+				    if (row[index++] != null)
 				    {
-					    attendanceEmployeeSummary.SalaryOnceOffKind = (SalaryOnceOffVO.Kinds)objectArray[index - 1];
+					    attendanceEmployeeSummary.SalaryOnceOffKind = (SalaryOnceOffVO.Kinds)row[index - 1];
 					    if (attendanceEmployeeSummary.SalaryOnceOffKind== SalaryOnceOffVO.Kinds.Allowance)
 					    {
-						    attendanceEmployeeSummary.AllowanceIsCalculated = Convert.ToBoolean(objectArray[index++]);
+						    attendanceEmployeeSummary.AllowanceIsCalculated = Convert.ToBoolean(row[index++]);
 					    }
 					    else
 					    {
-						    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(objectArray[index++]);
+						    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(row[index++]);
 					    }
 				    }
 				    else
 				    {
-					    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(objectArray[index++]);
+					    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(row[index++]);
 				    }
 				    result.Add(attendanceEmployeeSummary);
 			    }
@@ -315,35 +315,35 @@ namespace Data.DAO.HR.Attendance
 					                          && o.AttendanceLogInDate.HasValue
 					                          && o.AttendanceLogInDate.Value.Date == actualLogInDate.Date
 					                          && (o.AttendanceLogInDate.Value>=actualLogInDate || o.AttendanceLogInDate.Value<=actualLogInDate));
-				    var index2 = result.IndexOf(attendanceEmployeeSummary);
-				    if (index2 > -1)
+				    var matchedSummaryIndex = result.IndexOf(attendanceEmployeeSummary);
+				    if (matchedSummaryIndex > -1)
 				    {
 					    // The log fills the matched attendance summary only if that summary has no
 					    // actual times yet. Otherwise the code falls through and adds it as a new
 					    // row.
-					    if (!result[index2].ActualLogInDate.HasValue &&
-					        result[index2].AttendanceLogInDate.Value.Date >= actualLogInDate.Date)
+					    if (!result[matchedSummaryIndex].ActualLogInDate.HasValue &&
+					        result[matchedSummaryIndex].AttendanceLogInDate.Value.Date >= actualLogInDate.Date)
 					    {
 						    index = 4;
-						    result[index2].TimeSheetEmployeeLogId = (Guid) objectArray[index++];
-						    result[index2].ActualLogInDate = Convert.ToDateTime(objectArray[index++]);
-						    result[index2].ActualLogOutDate = Convert.ToDateTime(objectArray[index++]);
-						    result[index2].Id = (Guid) objectArray[index++];
-						    if (objectArray[index] != null)
+						    result[matchedSummaryIndex].TimeSheetEmployeeLogId = (Guid) row[index++];
+						    result[matchedSummaryIndex].ActualLogInDate = Convert.ToDateTime(row[index++]);
+						    result[matchedSummaryIndex].ActualLogOutDate = Convert.ToDateTime(row[index++]);
+						    result[matchedSummaryIndex].Id = (Guid) row[index++];
+						    if (row[index] != null)
 						    {
-							    result[index2].SalaryOnceOffKind = (SalaryOnceOffVO.Kinds) objectArray[index++];
-							    if (result[index2].SalaryOnceOffKind== SalaryOnceOffVO.Kinds.Allowance)
+							    result[matchedSummaryIndex].SalaryOnceOffKind = (SalaryOnceOffVO.Kinds) row[index++];
+							    if (result[matchedSummaryIndex].SalaryOnceOffKind== SalaryOnceOffVO.Kinds.Allowance)
 							    {
-								    result[index2].AllowanceIsCalculated = Convert.ToBoolean(objectArray[index++]);
+								    result[matchedSummaryIndex].AllowanceIsCalculated = Convert.ToBoolean(row[index++]);
 							    }
 							    else
 							    {
-								    result[index2].DeductionIsCalculated = Convert.ToBoolean(objectArray[index++]);
+								    result[matchedSummaryIndex].DeductionIsCalculated = Convert.ToBoolean(row[index++]);
 							    }
 						    }
 						    else
 						    {
-							    result[index2].DeductionIsCalculated = Convert.ToBoolean(objectArray[++index]);
+							    result[matchedSummaryIndex].DeductionIsCalculated = Convert.ToBoolean(row[++index]);
 						    }
 
 						    // The log was attached to an existing summary, so adding it again as a
@@ -356,29 +356,29 @@ namespace Data.DAO.HR.Attendance
 				    // reads here depend on that path.
 				    attendanceEmployeeSummary=new AttendanceEmployeeSummaryVO();
 				    attendanceEmployeeSummary.Employee=new EmployeeVO();
-				    attendanceEmployeeSummary.Employee.Id=(Guid)objectArray[index++];
-				    attendanceEmployeeSummary.Employee.Code=Convert.ToString(objectArray[index++]);
-				    attendanceEmployeeSummary.Employee.LocalName=Convert.ToString(objectArray[index++]);
-				    attendanceEmployeeSummary.Employee.EnglishName=Convert.ToString(objectArray[index++]);
-				    attendanceEmployeeSummary.TimeSheetEmployeeLogId=(Guid)objectArray[index++];
-				    attendanceEmployeeSummary.ActualLogInDate=Convert.ToDateTime(objectArray[index++]);
-				    attendanceEmployeeSummary.ActualLogOutDate=Convert.ToDateTime(objectArray[index++]);
-				    attendanceEmployeeSummary.Id=(Guid)objectArray[index++];
-				    if (objectArray[index] != null)
+				    attendanceEmployeeSummary.Employee.Id=(Guid)row[index++];
+				    attendanceEmployeeSummary.Employee.Code=Convert.ToString(row[index++]);
+				    attendanceEmployeeSummary.Employee.LocalName=Convert.ToString(row[index++]);
+				    attendanceEmployeeSummary.Employee.EnglishName=Convert.ToString(row[index++]);
+				    attendanceEmployeeSummary.TimeSheetEmployeeLogId=(Guid)row[index++];
+				    attendanceEmployeeSummary.ActualLogInDate=Convert.ToDateTime(row[index++]);
+				    attendanceEmployeeSummary.ActualLogOutDate=Convert.ToDateTime(row[index++]);
+				    attendanceEmployeeSummary.Id=(Guid)row[index++];
+				    if (row[index] != null)
 				    {
-					    attendanceEmployeeSummary.SalaryOnceOffKind = (SalaryOnceOffVO.Kinds) objectArray[index];
+					    attendanceEmployeeSummary.SalaryOnceOffKind = (SalaryOnceOffVO.Kinds) row[index];
 					    if (attendanceEmployeeSummary.SalaryOnceOffKind== SalaryOnceOffVO.Kinds.Allowance)
 					    {
-						    attendanceEmployeeSummary.AllowanceIsCalculated = Convert.ToBoolean(objectArray[++index]);
+						    attendanceEmployeeSummary.AllowanceIsCalculated = Convert.ToBoolean(row[++index]);
 					    }
 					    else
 					    {
-						    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(objectArray[++index]);
+						    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(row[++index]);
 					    }
 				    }
 				    else
 				    {
-					    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(objectArray[++index]);
+					    attendanceEmployeeSummary.DeductionIsCalculated = Convert.ToBoolean(row[++index]);
 				    }
 				    result.Add(attendanceEmployeeSummary);
 			    }
