@@ -18,7 +18,7 @@ namespace Data.DAO.HR.Attendance
             // parameter, so one fixed query serves every mix of filters. With no employees,
             // AllEmployeeIds is 1 and the IN test no longer matters. With no branch, AllBranch is
             // 1.
-            var logList = Session.CreateQuery(@"
+            var rows = Session.CreateQuery(@"
 			SELECT timeSheetEmployee.Id,timeSheetEmployee.Code,timeSheetEmployee.Number,timeSheetEmployee.CapturingDate,timeSheetEmployee.AttendanceDate
             ,timeSheetEmployee.Hours,timeSheetEmployee.RowsCount,timeSheetEmployee.Note,
             employee.Id,employee.EmployeeID,employee.Number,employee.LocalName,employee.EnglishName
@@ -53,37 +53,37 @@ namespace Data.DAO.HR.Attendance
 
             // Each row is an object array whose positions follow the SELECT list exactly.
             // Reordering or adding a selected column means updating every index read below.
-            foreach (object[] obj in logList)
+            foreach (object[] row in rows)
             {
                 // The index restarts for each row because columns are read by position.
                 i = 0;
                 TimeSheetEmployeeVO timeSheetEmployee = new TimeSheetEmployeeVO();
-                timeSheetEmployee.Id = (Guid)obj[i++];
-                timeSheetEmployee.Code = Convert.ToString(obj[i++]);
-                timeSheetEmployee.Number = Convert.ToInt32(obj[i++]);
-                timeSheetEmployee.CapturingDate = Convert.ToDateTime(obj[i++]);
-                timeSheetEmployee.AttendanceDate = Convert.ToDateTime(obj[i++]);
+                timeSheetEmployee.Id = (Guid)row[i++];
+                timeSheetEmployee.Code = Convert.ToString(row[i++]);
+                timeSheetEmployee.Number = Convert.ToInt32(row[i++]);
+                timeSheetEmployee.CapturingDate = Convert.ToDateTime(row[i++]);
+                timeSheetEmployee.AttendanceDate = Convert.ToDateTime(row[i++]);
                 // Hours and RowsCount may be null. A null is skipped by stepping the index past it
                 // and leaving the property at its default. Without the step, every later column
                 // would be read one position too early.
-                if (obj[i] == null)
+                if (row[i] == null)
                     i++;
                 else
-                    timeSheetEmployee.Hours = (TimeSpan)obj[i++];
-                if (obj[i] == null)
+                    timeSheetEmployee.Hours = (TimeSpan)row[i++];
+                if (row[i] == null)
                     i++;
                 else
-                    timeSheetEmployee.RowsCount = Convert.ToInt32(obj[i++]);
-                timeSheetEmployee.Note = Convert.ToString(obj[i++]);
+                    timeSheetEmployee.RowsCount = Convert.ToInt32(row[i++]);
+                timeSheetEmployee.Note = Convert.ToString(row[i++]);
                 // Only the employee columns in the SELECT are filled in. Other employee fields
                 // stay at their defaults, so this object must not be saved back as a full
                 // employee.
                 timeSheetEmployee.Employee = new EmployeeVO();
-                timeSheetEmployee.Employee.Id = (Guid)obj[i++];
-                timeSheetEmployee.Employee.EmployeeID = Convert.ToString(obj[i++]);
-                timeSheetEmployee.Employee.Number = Convert.ToInt32(obj[i++]);
-                timeSheetEmployee.Employee.LocalName = Convert.ToString(obj[i++]);
-                timeSheetEmployee.Employee.EnglishName = Convert.ToString(obj[i++]);
+                timeSheetEmployee.Employee.Id = (Guid)row[i++];
+                timeSheetEmployee.Employee.EmployeeID = Convert.ToString(row[i++]);
+                timeSheetEmployee.Employee.Number = Convert.ToInt32(row[i++]);
+                timeSheetEmployee.Employee.LocalName = Convert.ToString(row[i++]);
+                timeSheetEmployee.Employee.EnglishName = Convert.ToString(row[i++]);
 
 
                 timeSheetEmployeeList.Add(timeSheetEmployee);
@@ -156,29 +156,29 @@ namespace Data.DAO.HR.Attendance
 
             // Row positions follow the SELECT list. The log columns come first, then the timesheet
             // columns, then the employee columns.
-            foreach (object[] obj in logList)
+            foreach (object[] row in logList)
             {
                 i = 0;
                 timeSheetEmployeeLog = new TimeSheetEmployeeLogVO();
-                timeSheetEmployeeLog.Id = (Guid)obj[i++];
-                timeSheetEmployeeLog.Number = Convert.ToInt32(obj[i++]);
-                timeSheetEmployeeLog.LogIn = (Convert.ToDateTime(obj[i++]));
-                timeSheetEmployeeLog.LogOut = (Convert.ToDateTime(obj[i++]));
-                timeSheetEmployeeLog.Note = Convert.ToString(obj[i++]);
+                timeSheetEmployeeLog.Id = (Guid)row[i++];
+                timeSheetEmployeeLog.Number = Convert.ToInt32(row[i++]);
+                timeSheetEmployeeLog.LogIn = (Convert.ToDateTime(row[i++]));
+                timeSheetEmployeeLog.LogOut = (Convert.ToDateTime(row[i++]));
+                timeSheetEmployeeLog.Note = Convert.ToString(row[i++]);
                 timeSheetEmployeeLog.TimeSheetEmployee = new TimeSheetEmployeeVO();
-                timeSheetEmployeeLog.TimeSheetEmployee.Id = (Guid)obj[i++];
-                timeSheetEmployeeLog.TimeSheetEmployee.Code = Convert.ToString(obj[i++]);
-                timeSheetEmployeeLog.TimeSheetEmployee.Number = Convert.ToInt32(obj[i++]);
-                timeSheetEmployeeLog.TimeSheetEmployee.CapturingDate = Convert.ToDateTime(obj[i++]);
-                timeSheetEmployeeLog.TimeSheetEmployee.AttendanceDate = Convert.ToDateTime(obj[i++]);
-                timeSheetEmployeeLog.TimeSheetEmployee.Note = Convert.ToString(obj[i++]);
+                timeSheetEmployeeLog.TimeSheetEmployee.Id = (Guid)row[i++];
+                timeSheetEmployeeLog.TimeSheetEmployee.Code = Convert.ToString(row[i++]);
+                timeSheetEmployeeLog.TimeSheetEmployee.Number = Convert.ToInt32(row[i++]);
+                timeSheetEmployeeLog.TimeSheetEmployee.CapturingDate = Convert.ToDateTime(row[i++]);
+                timeSheetEmployeeLog.TimeSheetEmployee.AttendanceDate = Convert.ToDateTime(row[i++]);
+                timeSheetEmployeeLog.TimeSheetEmployee.Note = Convert.ToString(row[i++]);
                 timeSheetEmployeeLog.TimeSheetEmployee.Employee = new EmployeeVO();
-                timeSheetEmployeeLog.TimeSheetEmployee.Employee.Id = (Guid)obj[i++];
-                timeSheetEmployeeLog.TimeSheetEmployee.Employee.Code = Convert.ToString(obj[i++]);
-                timeSheetEmployeeLog.TimeSheetEmployee.Employee.EmployeeID = Convert.ToString(obj[i++]);
-                timeSheetEmployeeLog.TimeSheetEmployee.Employee.Number = Convert.ToInt32(obj[i++]);
-                timeSheetEmployeeLog.TimeSheetEmployee.Employee.LocalName = Convert.ToString(obj[i++]);
-                timeSheetEmployeeLog.TimeSheetEmployee.Employee.EnglishName = Convert.ToString(obj[i++]);
+                timeSheetEmployeeLog.TimeSheetEmployee.Employee.Id = (Guid)row[i++];
+                timeSheetEmployeeLog.TimeSheetEmployee.Employee.Code = Convert.ToString(row[i++]);
+                timeSheetEmployeeLog.TimeSheetEmployee.Employee.EmployeeID = Convert.ToString(row[i++]);
+                timeSheetEmployeeLog.TimeSheetEmployee.Employee.Number = Convert.ToInt32(row[i++]);
+                timeSheetEmployeeLog.TimeSheetEmployee.Employee.LocalName = Convert.ToString(row[i++]);
+                timeSheetEmployeeLog.TimeSheetEmployee.Employee.EnglishName = Convert.ToString(row[i++]);
 
                 timeSheetEmployeeLogList.Add(timeSheetEmployeeLog);
             }
