@@ -29,28 +29,28 @@ namespace Data.DAO.HR.HRCommon
             // Adds one extra column, so callers must expect rows one element longer when jsonData
             // is true.
             string selectJsonData = jsonData ? ",emp.JsonData" : "";
-            string refIds = "";
+            string joins = "";
             string queryWhere = "";
             if (branch != null)
             {
-                refIds += " LEFT JOIN emp.Branch";
+                joins += " LEFT JOIN emp.Branch";
                 queryWhere += " AND emp.Branch.Id = :BranchId";
             }
             if (department != null)
             {
-                refIds += " LEFT JOIN emp.Department";
+                joins += " LEFT JOIN emp.Department";
                 queryWhere += " AND emp.Department.Id = :DepartmentId";
             }
             if (employee != null)
             {
-                refIds += " LEFT JOIN emp.Employee";
+                joins += " LEFT JOIN emp.Employee";
                 queryWhere += " AND emp.Employee.Id = :EmployeeId";
             }
             // The property filter applies only together with jsonData; the same condition must
             // guard the parameter below.
             if (property != null & jsonData)
             {
-                refIds += " LEFT JOIN emp.EmployeeRequestProperty";
+                joins += " LEFT JOIN emp.EmployeeRequestProperty";
                 queryWhere += " AND emp.EmployeeRequestProperty.Id = :PropertyId";
             }
             if (status != null)
@@ -91,7 +91,7 @@ namespace Data.DAO.HR.HRCommon
 
             // Each parameter set below must follow the same conditions as its clause above, or the
             // query fails on a missing or unused parameter.
-            var criteriaObj = Session.CreateQuery(@"
+            var query = Session.CreateQuery(@"
                                 SELECT 
                                     emp.Id,
                                     emp.Code,
@@ -106,7 +106,7 @@ namespace Data.DAO.HR.HRCommon
                                     emp.EmployeeRequestProperty 
                                     " + selectJsonData + @"
                                 FROM EmployeeRequestVO as emp
-                                " + refIds + @"
+                                " + joins + @"
                                 WHERE 
                                     emp.RequestDate BETWEEN :fromDate AND :toDate 
                                     " + queryWhere + @"
@@ -118,57 +118,54 @@ namespace Data.DAO.HR.HRCommon
 
             if (branch != null)
             {
-                criteriaObj.SetParameter<Guid>("BranchId", branch.Id);
+                query.SetParameter<Guid>("BranchId", branch.Id);
             }
             if (department != null)
             {
-                criteriaObj.SetParameter<Guid>("DepartmentId", department.Id);
+                query.SetParameter<Guid>("DepartmentId", department.Id);
             }
             if (employee != null)
             {
-                criteriaObj.SetParameter<Guid>("EmployeeId", employee.Id);
+                query.SetParameter<Guid>("EmployeeId", employee.Id);
             }
             if (property != null & jsonData)
             {
-                criteriaObj.SetParameter<Guid>("PropertyId", property.Id);
+                query.SetParameter<Guid>("PropertyId", property.Id);
             }
             if (status != null)
             {
-                criteriaObj.SetParameter<EmployeeRequestVO.Statuses?>("Status", status);
+                query.SetParameter<EmployeeRequestVO.Statuses?>("Status", status);
             }
             if (!string.IsNullOrEmpty(name))
             {
                 // Text filters match anywhere inside the field.
-                criteriaObj.SetParameter<String>("Name", "%" + name + "%");
+                query.SetParameter<String>("Name", "%" + name + "%");
             }
             if (!string.IsNullOrEmpty(code))
             {
-                criteriaObj.SetParameter<String>("Code", "%" + code + "%");
+                query.SetParameter<String>("Code", "%" + code + "%");
             }
             if (!string.IsNullOrEmpty(specialNumber))
             {
-                criteriaObj.SetParameter<String>("SpecialNumber", "%" + specialNumber + "%");
+                query.SetParameter<String>("SpecialNumber", "%" + specialNumber + "%");
             }
             if (!string.IsNullOrEmpty(description))
             {
-                criteriaObj.SetParameter<String>("Description", "%" + description + "%");
+                query.SetParameter<String>("Description", "%" + description + "%");
             }
             if (!string.IsNullOrEmpty(note))
             {
-                criteriaObj.SetParameter<String>("Note", "%" + note + "%");
+                query.SetParameter<String>("Note", "%" + note + "%");
             }
 
-            var result = criteriaObj.List();
-
-            return result;
+            return query.List();
         }
 
         public EmployeeRequestVO GetEmployeeRequestByID(Guid employeeRequestID)
         {
-            var result = Session.QueryOver<EmployeeRequestVO>()
+            return Session.QueryOver<EmployeeRequestVO>()
                                .Where(employeeRequest => employeeRequest.Id == employeeRequestID)
                            .SingleOrDefault<EmployeeRequestVO>();
-            return result;
         }
         /// <summary>
         /// Highest code as a string, so the comparison is textual; null when the property has no
