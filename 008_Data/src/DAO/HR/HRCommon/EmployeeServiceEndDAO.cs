@@ -26,8 +26,8 @@ namespace Data.DAO.HR.HRCommon
 		public EmployeeServiceEndVO GetPreviousEmployeeServiceEnd(EmployeeServiceEndVO employeeServiceEnd)
 		{
 			// Max over numbers below the current one gives the record directly before it.
-			int id = GetEmployeeServiceEndNumber(employeeServiceEnd.Number, Projections.Max);
-			return GetEmployeeServiceEndByNumber(id);
+			int previousNumber = GetEmployeeServiceEndNumber(employeeServiceEnd.Number, Projections.Max);
+			return GetEmployeeServiceEndByNumber(previousNumber);
 		}
 
 		/// <summary>
@@ -53,8 +53,8 @@ namespace Data.DAO.HR.HRCommon
 		public EmployeeServiceEndVO GetNextEmployeeServiceEnd(EmployeeServiceEndVO employeeServiceEnd)
 		{
 			// Min over numbers above the current one gives the record directly after it.
-			int id = GetEmployeeServiceEndNextNumber(employeeServiceEnd.Number, Projections.Min);
-			return GetEmployeeServiceEndByNumber(id);
+			int nextNumber = GetEmployeeServiceEndNextNumber(employeeServiceEnd.Number, Projections.Min);
+			return GetEmployeeServiceEndByNumber(nextNumber);
 		}
 
 		/// <summary>
@@ -152,30 +152,30 @@ namespace Data.DAO.HR.HRCommon
 		/// </summary>
 		private IList<EmployeeServiceEndVO> EmployeeServiceEndList(IList list)
 		{
-			IList<EmployeeServiceEndVO> listEVO = new List<EmployeeServiceEndVO>();
+			IList<EmployeeServiceEndVO> employeeServiceEnds = new List<EmployeeServiceEndVO>();
 			int i = 0;
-			foreach (object[] array in list)
+			foreach (object[] row in list)
 			{
-				EmployeeServiceEndVO EmployeeServiceEndVO = new EmployeeServiceEndVO();
-				EmployeeServiceEndVO.Employee = new EmployeeVO();
+				EmployeeServiceEndVO employeeServiceEnd = new EmployeeServiceEndVO();
+				employeeServiceEnd.Employee = new EmployeeVO();
 				// The index is reset for each row so it counts across that row's columns only.
 				i = 0;
-				EmployeeServiceEndVO.Id = (Guid)array[i++];
-				EmployeeServiceEndVO.CreatedDate = Convert.ToDateTime(array[i++]);
-				EmployeeServiceEndVO.Code = Convert.ToString(array[i++]);
-				EmployeeServiceEndVO.Number = Convert.ToInt32(array[i++]);
-				EmployeeServiceEndVO.ActualServiceEndDate = Convert.ToDateTime(array[i++]);
-				EmployeeServiceEndVO.SubmissionDate = Convert.ToDateTime(array[i++]);
-				EmployeeServiceEndVO.TransactionDate = Convert.ToDateTime(array[i++]);
-				EmployeeServiceEndVO.Note = Convert.ToString(array[i++]);
-				EmployeeServiceEndVO.Employee.Code = Convert.ToString(array[i++]);
-				EmployeeServiceEndVO.Employee.LocalName = Convert.ToString(array[i++]);
-				EmployeeServiceEndVO.Employee.EnglishName = Convert.ToString(array[i++]);
+				employeeServiceEnd.Id = (Guid)row[i++];
+				employeeServiceEnd.CreatedDate = Convert.ToDateTime(row[i++]);
+				employeeServiceEnd.Code = Convert.ToString(row[i++]);
+				employeeServiceEnd.Number = Convert.ToInt32(row[i++]);
+				employeeServiceEnd.ActualServiceEndDate = Convert.ToDateTime(row[i++]);
+				employeeServiceEnd.SubmissionDate = Convert.ToDateTime(row[i++]);
+				employeeServiceEnd.TransactionDate = Convert.ToDateTime(row[i++]);
+				employeeServiceEnd.Note = Convert.ToString(row[i++]);
+				employeeServiceEnd.Employee.Code = Convert.ToString(row[i++]);
+				employeeServiceEnd.Employee.LocalName = Convert.ToString(row[i++]);
+				employeeServiceEnd.Employee.EnglishName = Convert.ToString(row[i++]);
 
 
-				listEVO.Add(EmployeeServiceEndVO);
+				employeeServiceEnds.Add(employeeServiceEnd);
 			}
-			return listEVO;
+			return employeeServiceEnds;
 		}
 	}
 }
