@@ -148,9 +148,9 @@ namespace Data.DAO.HR.HRCommon
 
 				// The date range applies to the expiry date by default, or to the issue date when
 				// isIssueDate is set; only these two fixed names are joined into the query text.
-				string expiryDate = "ExpiryDate";
+				string dateColumn = "ExpiryDate";
 				if (isIssueDate)
-					expiryDate = "IssueDate";
+					dateColumn = "IssueDate";
 
 				// Optional filters use the pattern "field = :value OR 1 = :All": the All flag is 1
 				// when the filter is unset, so the placeholder value bound beside it never decides
@@ -174,7 +174,7 @@ namespace Data.DAO.HR.HRCommon
 
 			WHERE
 			(doc.NodeType = :nodeType)
-			AND (doc."+ expiryDate +@" BETWEEN :fromDate AND :toDate)
+			AND (doc."+ dateColumn +@" BETWEEN :fromDate AND :toDate)
 			AND (doc.Number BETWEEN :fromCode AND :toCode)
 			AND (doc.Status =:status OR 1= :AllStatus)
 			AND (employee.Id =:EmployeeId OR 1=:AllEmployee )
@@ -310,52 +310,52 @@ namespace Data.DAO.HR.HRCommon
 		/// </summary>
 		private IList<DocumentVO> ConvertListToDocument(IList list)
 		{
-			IList<DocumentVO> listVO = new List<DocumentVO>();
+			IList<DocumentVO> documents = new List<DocumentVO>();
 			foreach (var item in list)
 			{
-				object[] array = (object[])item;
+				object[] row = (object[])item;
 				DocumentVO vo = new DocumentVO();
-				vo.Id = (Guid)array[0];
-				vo.Photo= (byte[])array[1];
-				vo.LocalName= (string)array[2];
-				vo.EnglishName = (string)array[3];
-				vo.Code = (string)array[4];
-				vo.DocumentCode = (string)array[5];
-				vo.IssuePlace = (string)array[6];
+				vo.Id = (Guid)row[0];
+				vo.Photo= (byte[])row[1];
+				vo.LocalName= (string)row[2];
+				vo.EnglishName = (string)row[3];
+				vo.Code = (string)row[4];
+				vo.DocumentCode = (string)row[5];
+				vo.IssuePlace = (string)row[6];
 				// Casting straight to DateTime assumes issue and expiry dates are never null in
 				// these rows.
-				vo.IssueDate = (DateTime)array[7];
-				vo.ExpiryDate = (DateTime)array[8];
-				vo.Status = (DocumentVO.Statuses)array[9];
+				vo.IssueDate = (DateTime)row[7];
+				vo.ExpiryDate = (DateTime)row[8];
+				vo.Status = (DocumentVO.Statuses)row[9];
                 
 				// A null type name is taken to mean the left join found no document type, so no
 				// type object is made.
-				if (array[10] != null)
+				if (row[10] != null)
 				{
 					vo.DocumentType = new HRDictionaryVO();
-					vo.DocumentType.LocalName = (string)array[10];
-					vo.DocumentType.EnglishName = (string)array[11];
-					vo.DocumentType.Id = (Guid)array[12];
+					vo.DocumentType.LocalName = (string)row[10];
+					vo.DocumentType.EnglishName = (string)row[11];
+					vo.DocumentType.Id = (Guid)row[12];
 				}
 
-				if (array[13] != null)
+				if (row[13] != null)
 				{
 					vo.Employee = new EmployeeVO();
-					vo.Employee.LocalName = (string)array[13];
-					vo.Employee.EnglishName = (string)array[14];
+					vo.Employee.LocalName = (string)row[13];
+					vo.Employee.EnglishName = (string)row[14];
                     // The contact is created only when an email is present, so a contact with only
                     // a cell phone is dropped.
-                    if (array[15] != null)
+                    if (row[15] != null)
                     {
                         vo.Employee.Contact = new Data.VO.Commons.ContactVO();
-                        vo.Employee.Contact.Email = (string)array[15];
-                        vo.Employee.Contact.CellPhone = (string)array[16];
+                        vo.Employee.Contact.Email = (string)row[15];
+                        vo.Employee.Contact.CellPhone = (string)row[16];
                     }
 				}
 
-				listVO.Add(vo);
+				documents.Add(vo);
 			}
-			return listVO;
+			return documents;
 		}
 	}
 }
