@@ -103,14 +103,14 @@ namespace Data.DAO.HR
 					.SetParameter<int>("toCode", toCode)
 					.SetParameter<Guid>("employeeId", (employee != null ? employee.Id : Guid.Empty))
 					.SetParameter<int>("AllEmployeeId", (employee != null ? 0 : 1))
-					.SetParameter<ElementKinds?>("elementKind", (elementKind != null ? elementKind : (ElementKinds?)ElementKinds.Allowance))
+					.SetParameter<ElementKinds?>("elementKind", (elementKind != null ? elementKind : ElementKinds.Allowance))
 					.SetParameter<int>("AllelementKind", (elementKind != null ? 0 : 1))
 					.SetParameter<HRDictionaryVO.SalaryElementKinds>("salaryElementKind", HRDictionaryVO.SalaryElementKinds.BasicSaraly)
 					.SetParameter<HRDictionaryVO.SalaryElementKinds>("salaryElementKind_None", HRDictionaryVO.SalaryElementKinds.None)
 					.SetParameter<ElementKinds>("AllowanceSum", ElementKinds.Allowance)
 					.SetParameter<ElementKinds>("DeductionSum", ElementKinds.Deduction)
 					.SetParameter<bool>("isActive", elementStatus == ElementStatus.Active ? true : false)
-					.SetParameter<int>("AllStatus", (int)elementStatus == 0 ? 1 : 0)
+					.SetParameter<int>("AllStatus", elementStatus == ElementStatus.All ? 1 : 0)
 					.List();
             }
             catch (Exception)
@@ -161,39 +161,39 @@ namespace Data.DAO.HR
 			int i = 0;
 			// The index order must follow the SELECT column order exactly; adding or moving a
 			// column in the query means changing these reads in the same order.
-			foreach (object[] objects in list)
+			foreach (object[] row in list)
 			{
 				i = 0;
 				SalaryElementVO salaryElement = new SalaryElementVO();
-				salaryElement.Id = (Guid)objects[i++];
-				salaryElement.Code = (string)objects[i++];
-				salaryElement.Number = (int)objects[i++];
-				salaryElement.ElementDate = (DateTime)objects[i++];
-				salaryElement.LocalName = (string)objects[i++];
-				salaryElement.EnglishName = (string)objects[i++];
-				salaryElement.IsActive = (bool)objects[i++];
-				salaryElement.Note = (string)objects[i++];
+				salaryElement.Id = (Guid)row[i++];
+				salaryElement.Code = (string)row[i++];
+				salaryElement.Number = (int)row[i++];
+				salaryElement.ElementDate = (DateTime)row[i++];
+				salaryElement.LocalName = (string)row[i++];
+				salaryElement.EnglishName = (string)row[i++];
+				salaryElement.IsActive = (bool)row[i++];
+				salaryElement.Note = (string)row[i++];
 				salaryElement.Employee = new EmployeeVO()
 				{
-					Id = (Guid)objects[i++],
-					Code = (string)objects[i++],
-					Number = (int)objects[i++],
-					LocalName = (string)objects[i++],
-					EnglishName = (string)objects[i++],
+					Id = (Guid)row[i++],
+					Code = (string)row[i++],
+					Number = (int)row[i++],
+					LocalName = (string)row[i++],
+					EnglishName = (string)row[i++],
 				};
 				// Convert is used for the joined columns because the left joins can yield null;
 				// Convert.ToString gives an empty string and Convert.ToDateTime gives
 				// DateTime.MinValue for null.
-				salaryElement.Employee.JoiningDate = Convert.ToDateTime(objects[i++]);
+				salaryElement.Employee.JoiningDate = Convert.ToDateTime(row[i++]);
 				salaryElement.Employee.Branch = new BranchVO();
-				salaryElement.Employee.Branch.LocalName = Convert.ToString(objects[i++]);
-				salaryElement.Employee.Branch.EnglishName = Convert.ToString(objects[i++]);
+				salaryElement.Employee.Branch.LocalName = Convert.ToString(row[i++]);
+				salaryElement.Employee.Branch.EnglishName = Convert.ToString(row[i++]);
 				salaryElement.Employee.Department = new HRDictionaryVO();
-				salaryElement.Employee.Department.LocalName = Convert.ToString(objects[i++]);
-				salaryElement.Employee.Department.EnglishName = Convert.ToString(objects[i++]);
+				salaryElement.Employee.Department.LocalName = Convert.ToString(row[i++]);
+				salaryElement.Employee.Department.EnglishName = Convert.ToString(row[i++]);
 				salaryElement.Employee.Profession = new HRDictionaryVO();
-				salaryElement.Employee.Profession.LocalName = Convert.ToString(objects[i++]);
-				salaryElement.Employee.Profession.EnglishName = Convert.ToString(objects[i++]);
+				salaryElement.Employee.Profession.LocalName = Convert.ToString(row[i++]);
+				salaryElement.Employee.Profession.EnglishName = Convert.ToString(row[i++]);
 				salaryElements.Add(salaryElement);
 			}
 
@@ -243,22 +243,22 @@ namespace Data.DAO.HR
 
             IList<SalaryElementItemVO> salaryElementItems = new List<SalaryElementItemVO>();
             int i = 0;
-            foreach (object[] objects in list)
+            foreach (object[] row in list)
             {
                 i = 0;
                 SalaryElementItemVO salaryElementItem = new SalaryElementItemVO();
-                salaryElementItem.Id = (Guid)objects[i++];
-                salaryElementItem.Amount = Convert.ToDecimal(objects[i++]);
-                salaryElementItem.ElementKind = (ElementKinds)objects[i++];
-                salaryElementItem.Note = Convert.ToString(objects[i++]);
+                salaryElementItem.Id = (Guid)row[i++];
+                salaryElementItem.Amount = Convert.ToDecimal(row[i++]);
+                salaryElementItem.ElementKind = (ElementKinds)row[i++];
+                salaryElementItem.Note = Convert.ToString(row[i++]);
                 salaryElementItem.SalaryElement = new SalaryElementVO();
-                salaryElementItem.SalaryElement.Id = (Guid)objects[i++];
-                salaryElementItem.SalaryElement.LocalName = Convert.ToString(objects[i++]);
-                salaryElementItem.SalaryElement.EnglishName = Convert.ToString(objects[i++]);
-                salaryElementItem.SalaryElement.IsActive = Convert.ToBoolean(objects[i++]);
-                salaryElementItem.SalaryElement.ElementDate = Convert.ToDateTime(objects[i++]);
+                salaryElementItem.SalaryElement.Id = (Guid)row[i++];
+                salaryElementItem.SalaryElement.LocalName = Convert.ToString(row[i++]);
+                salaryElementItem.SalaryElement.EnglishName = Convert.ToString(row[i++]);
+                salaryElementItem.SalaryElement.IsActive = Convert.ToBoolean(row[i++]);
+                salaryElementItem.SalaryElement.ElementDate = Convert.ToDateTime(row[i++]);
                 salaryElementItem.Element = new HRDictionaryVO();
-                salaryElementItem.Element.SalaryElementKind = (HRDictionaryVO.SalaryElementKinds)objects[i++];
+                salaryElementItem.Element.SalaryElementKind = (HRDictionaryVO.SalaryElementKinds)row[i++];
                 salaryElementItems.Add(salaryElementItem);
             }
 
@@ -322,22 +322,22 @@ namespace Data.DAO.HR
 
 			IList<SalaryElementItemVO> salaryElementItems = new List<SalaryElementItemVO>();
 			int i = 0;
-			foreach (object[] objects in list)
+			foreach (object[] row in list)
 			{
 				i = 0;
 				SalaryElementItemVO salaryElementItem = new SalaryElementItemVO();
-				salaryElementItem.Id = (Guid)objects[i++];
-				salaryElementItem.Amount = Convert.ToDecimal(objects[i++]);
-				salaryElementItem.ElementKind = (ElementKinds)objects[i++];
-				salaryElementItem.Note = Convert.ToString(objects[i++]);
+				salaryElementItem.Id = (Guid)row[i++];
+				salaryElementItem.Amount = Convert.ToDecimal(row[i++]);
+				salaryElementItem.ElementKind = (ElementKinds)row[i++];
+				salaryElementItem.Note = Convert.ToString(row[i++]);
 				salaryElementItem.SalaryElement = new SalaryElementVO();
-				salaryElementItem.SalaryElement.Id = (Guid)objects[i++];
-				salaryElementItem.SalaryElement.IsActive = Convert.ToBoolean(objects[i++]);
-				salaryElementItem.SalaryElement.ElementDate = Convert.ToDateTime(objects[i++]);
+				salaryElementItem.SalaryElement.Id = (Guid)row[i++];
+				salaryElementItem.SalaryElement.IsActive = Convert.ToBoolean(row[i++]);
+				salaryElementItem.SalaryElement.ElementDate = Convert.ToDateTime(row[i++]);
 				salaryElementItem.Element = new HRDictionaryVO();
-				salaryElementItem.Element.SalaryElementKind = (HRDictionaryVO.SalaryElementKinds)objects[i++];
-				salaryElementItem.Element.LocalName = Convert.ToString(objects[i++]);
-				salaryElementItem.Element.EnglishName = Convert.ToString(objects[i++]);
+				salaryElementItem.Element.SalaryElementKind = (HRDictionaryVO.SalaryElementKinds)row[i++];
+				salaryElementItem.Element.LocalName = Convert.ToString(row[i++]);
+				salaryElementItem.Element.EnglishName = Convert.ToString(row[i++]);
 				salaryElementItems.Add(salaryElementItem);
 			}
 
@@ -496,15 +496,15 @@ namespace Data.DAO.HR
 					.List();
             Dictionary<string, decimal> result = new Dictionary<string, decimal>();
 
-            foreach (object[] objects in list)
+            foreach (object[] row in list)
             {
                 // Amounts are added together if the query returns the same element name twice, as
                 // when an employee has more than one active record carrying that element; the
                 // direct decimal cast also needs Amount to map to decimal.
-                string name = Convert.ToString(objects[0]);
+                string name = Convert.ToString(row[0]);
                 decimal existing;
                 result.TryGetValue(name, out existing);
-                result[name] = existing + (decimal)objects[1];
+                result[name] = existing + (decimal)row[1];
             }
 
             return result;
@@ -538,21 +538,21 @@ namespace Data.DAO.HR
 
 			IList<SalaryElementItemVO> salaryElementItems = new List<SalaryElementItemVO>();
 			int i = 0;
-			foreach (object[] objects in list)
+			foreach (object[] row in list)
 			{
 				i = 0;
 				SalaryElementItemVO salaryElementItem = new SalaryElementItemVO();
-				salaryElementItem.Id = (Guid)objects[i++];
-				salaryElementItem.Amount = Convert.ToDecimal(objects[i++]);
-				salaryElementItem.ElementKind = (ElementKinds)objects[i++];
-				salaryElementItem.Note = Convert.ToString(objects[i++]);
+				salaryElementItem.Id = (Guid)row[i++];
+				salaryElementItem.Amount = Convert.ToDecimal(row[i++]);
+				salaryElementItem.ElementKind = (ElementKinds)row[i++];
+				salaryElementItem.Note = Convert.ToString(row[i++]);
                 salaryElementItem.SalaryElement = new SalaryElementVO();
-                salaryElementItem.SalaryElement.LocalName = Convert.ToString(objects[i++]);
-                salaryElementItem.SalaryElement.EnglishName =Convert.ToString(objects[i++]); 
-                salaryElementItem.SalaryElement.IsActive =Convert.ToBoolean(objects[i++]);
-                salaryElementItem.SalaryElement.ElementDate =Convert.ToDateTime(objects[i++]);
+                salaryElementItem.SalaryElement.LocalName = Convert.ToString(row[i++]);
+                salaryElementItem.SalaryElement.EnglishName =Convert.ToString(row[i++]); 
+                salaryElementItem.SalaryElement.IsActive =Convert.ToBoolean(row[i++]);
+                salaryElementItem.SalaryElement.ElementDate =Convert.ToDateTime(row[i++]);
                 salaryElementItem.Element= new HRDictionaryVO();
-                salaryElementItem.Element.SalaryElementKind = (HRDictionaryVO.SalaryElementKinds)objects[i++];
+                salaryElementItem.Element.SalaryElementKind = (HRDictionaryVO.SalaryElementKinds)row[i++];
 
                 salaryElementItems.Add(salaryElementItem);
             }
