@@ -39,7 +39,7 @@ namespace Data.DAO.HR
                 // calculated item count. Each optional filter pairs a value with a flag: when the
                 // flag is 1, "1 = :All..." is true and that filter is ignored. An employee filter
                 // keeps headers that have at least one item for that employee.
-                IQuery ItemListByQuery = Session.CreateQuery(@"
+                IQuery headersQuery = Session.CreateQuery(@"
 			SELECT salaryOnceOff.Id,salaryOnceOff.Code, salaryOnceOff.Number , salaryOnceOff.OnceOffDate ,salaryOnceOff.EffectiveDate,salaryOnceOff.Note,salaryOnceOff.Kind
 			,branch.LocalName,branch.EnglishName
 			,(SELECT SUM (salaryOnceOffItem.Amount) FROM SalaryOnceOffItemVO as salaryOnceOffItem WHERE salaryOnceOffItem.SalaryOnceOff.Id = salaryOnceOff.Id)
@@ -88,7 +88,7 @@ namespace Data.DAO.HR
                 // One row per item with the header id and employee names, filtered like the header
                 // query. Here the employee filter is applied to each item directly rather than
                 // through a subquery.
-                IQuery ItemCountQuery = Session.CreateQuery(@"
+                IQuery itemsQuery = Session.CreateQuery(@"
 			SELECT salaryOnceOffItem.Id,salaryOnceOff.Id
 			,employee.LocalName,employee.EnglishName
 
@@ -125,8 +125,8 @@ namespace Data.DAO.HR
                 // same order as the Add calls.
                 IMultiQuery multi = Session.CreateMultiQuery();
 
-                multi.Add(ItemListByQuery);
-                multi.Add(ItemCountQuery);
+                multi.Add(headersQuery);
+                multi.Add(itemsQuery);
 
                 return multi.List();
             }
@@ -154,7 +154,7 @@ namespace Data.DAO.HR
                     dateColumn = "EffectiveDate";
                 }
 
-                IQuery ItemListByQuery = Session.CreateQuery(@"
+                IQuery itemsQuery = Session.CreateQuery(@"
 			SELECT salaryOnceOff.Id,salaryOnceOff.Code, salaryOnceOff.Number , salaryOnceOff.OnceOffDate ,salaryOnceOff.EffectiveDate,salaryOnceOff.Note,salaryOnceOff.Kind
 			,branch.LocalName,branch.EnglishName
 
@@ -200,7 +200,7 @@ namespace Data.DAO.HR
                         .SetParameter("AllEmployeeId", employee != null ? 0 : 1)
 			;
 
-                return ItemListByQuery.List();
+                return itemsQuery.List();
             }
             catch (Exception ex)
             {
@@ -235,30 +235,30 @@ namespace Data.DAO.HR
             int i = 0;
             // The index order must match the SELECT column order exactly; adding or moving a
             // column shifts every later read.
-            foreach (Object[] objects in list)
+            foreach (Object[] row in list)
             {
                 i = 0;
 
                 detailVO = new SalaryOnceOffItemVO();
-                detailVO.Id = (Guid)objects[i++];
-                detailVO.Amount = System.Convert.ToDecimal(objects[i++]);
-                detailVO.Quantity = System.Convert.ToDecimal(objects[i++]);
-                detailVO.IsCalculated = System.Convert.ToBoolean(objects[i++]);
-                detailVO.Note = System.Convert.ToString(objects[i++]);
+                detailVO.Id = (Guid)row[i++];
+                detailVO.Amount = System.Convert.ToDecimal(row[i++]);
+                detailVO.Quantity = System.Convert.ToDecimal(row[i++]);
+                detailVO.IsCalculated = System.Convert.ToBoolean(row[i++]);
+                detailVO.Note = System.Convert.ToString(row[i++]);
 
                 detailVO.Element = new HRDictionaryVO();
-                detailVO.Element.Code = System.Convert.ToString(objects[i++]);
-                detailVO.Element.LocalName = System.Convert.ToString(objects[i++]);
-                detailVO.Element.EnglishName = System.Convert.ToString(objects[i++]);
+                detailVO.Element.Code = System.Convert.ToString(row[i++]);
+                detailVO.Element.LocalName = System.Convert.ToString(row[i++]);
+                detailVO.Element.EnglishName = System.Convert.ToString(row[i++]);
 
                 detailVO.SalaryOnceOff = new SalaryOnceOffVO();
-                detailVO.SalaryOnceOff.Code = System.Convert.ToString(objects[i++]);
-                detailVO.SalaryOnceOff.Number = System.Convert.ToInt32(objects[i++]);
+                detailVO.SalaryOnceOff.Code = System.Convert.ToString(row[i++]);
+                detailVO.SalaryOnceOff.Number = System.Convert.ToInt32(row[i++]);
                 // Kind is cast directly from the query value rather than converted, so it needs
                 // the mapped enum type.
-                detailVO.SalaryOnceOff.Kind = (SalaryOnceOffVO.Kinds)objects[i++];
-                detailVO.SalaryOnceOff.EffectiveDate = Convert.ToDateTime(objects[i++]);
-                detailVO.SalaryOnceOff.Note = System.Convert.ToString(objects[i++]);
+                detailVO.SalaryOnceOff.Kind = (SalaryOnceOffVO.Kinds)row[i++];
+                detailVO.SalaryOnceOff.EffectiveDate = Convert.ToDateTime(row[i++]);
+                detailVO.SalaryOnceOff.Note = System.Convert.ToString(row[i++]);
 
                 detailList.Add(detailVO);
             }
@@ -385,7 +385,7 @@ namespace Data.DAO.HR
         {
             // The highest number is taken across all kinds. SetMaxResults(1) keeps UniqueResult
             // from failing when several kinds share that number.
-            SalaryOnceOffVO result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM SalaryOnceOffVO as salaryOnceOff
 			WHERE salaryOnceOff.Number =
 			(	SELECt MAX (salaryOnceOff2.Number) FROM SalaryOnceOffVO as salaryOnceOff2	)
@@ -393,8 +393,6 @@ namespace Data.DAO.HR
 			")
             .SetMaxResults(1)
             .UniqueResult<SalaryOnceOffVO>();
-
-            return result;
         }
 
         /// <summary>
@@ -420,7 +418,7 @@ namespace Data.DAO.HR
         {
             // The lowest number is taken across all kinds. As with the last record, only one row
             // is kept when several kinds share that number.
-            SalaryOnceOffVO result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM SalaryOnceOffVO as salaryOnceOff
 			WHERE salaryOnceOff.Number =
 			(	SELECt MIN (salaryOnceOff2.Number) FROM SalaryOnceOffVO as salaryOnceOff2	)
@@ -428,8 +426,6 @@ namespace Data.DAO.HR
 			")
                 .SetMaxResults(1)
             .UniqueResult<SalaryOnceOffVO>();
-
-            return result;
         }
 
         /// <summary>
