@@ -143,10 +143,10 @@ namespace Data.DAO.HR
 
                 // Photo and email are nullable from the outer join; each branch advances the index
                 // by exactly one so later columns keep their position.
-                var phtot = item[i] as byte[];
-                if (phtot != null)
+                var photo = item[i] as byte[];
+                if (photo != null)
                 {
-                    vo.Contact.Photo = phtot;
+                    vo.Contact.Photo = photo;
                     i++;
                 }
                 else
