@@ -82,33 +82,33 @@ namespace Data.DAO.HR.Vacation
             foreach (var row in list)
             {
                 var vo = new VacationEmployeeDetailVO();
-                object[] arrayFields = row as object[];
+                object[] columns = row as object[];
                 index = 0;
                 // Id and the entitlement Id are unboxed directly. This throws if the column comes
                 // back null, which can happen through the LEFT JOIN.
-                vo.Id = (Guid)arrayFields[index++];
-                vo.CalculateFrom = Convert.ToDateTime(arrayFields[index++]);
-                vo.CalculateTo = Convert.ToDateTime(arrayFields[index++]);
-                vo.VacationDays = Convert.ToDecimal(arrayFields[index++]);
+                vo.Id = (Guid)columns[index++];
+                vo.CalculateFrom = Convert.ToDateTime(columns[index++]);
+                vo.CalculateTo = Convert.ToDateTime(columns[index++]);
+                vo.VacationDays = Convert.ToDecimal(columns[index++]);
 
                 vo.Employee = new EmployeeVO();
-                vo.Employee.Code = Convert.ToString(arrayFields[index++]);
-                vo.Employee.LocalName = Convert.ToString(arrayFields[index++]);
-                vo.Employee.EnglishName = Convert.ToString(arrayFields[index++]);
+                vo.Employee.Code = Convert.ToString(columns[index++]);
+                vo.Employee.LocalName = Convert.ToString(columns[index++]);
+                vo.Employee.EnglishName = Convert.ToString(columns[index++]);
 
                 vo.VacationEmployee = new VacationEmployeeVO();
-                vo.VacationEmployee.Id = (Guid)arrayFields[index++];
-                vo.VacationEmployee.Code = Convert.ToString(arrayFields[index++]);
+                vo.VacationEmployee.Id = (Guid)columns[index++];
+                vo.VacationEmployee.Code = Convert.ToString(columns[index++]);
                 // A direct unbox, so the mapped Number must arrive as a boxed int. A null or a
                 // long here throws InvalidCastException.
-                vo.VacationEmployee.Number = (int)arrayFields[index++];
-                vo.VacationEmployee.CalculationDate = Convert.ToDateTime(arrayFields[index++]);
-                vo.VacationEmployee.Note = Convert.ToString(arrayFields[index++]);
+                vo.VacationEmployee.Number = (int)columns[index++];
+                vo.VacationEmployee.CalculationDate = Convert.ToDateTime(columns[index++]);
+                vo.VacationEmployee.Note = Convert.ToString(columns[index++]);
 
                 vo.VacationEmployee.Vacation = new VacationVO();
-                vo.VacationEmployee.Vacation.Code = Convert.ToString(arrayFields[index++]);
-                vo.VacationEmployee.Vacation.LocalName = Convert.ToString(arrayFields[index++]);
-                vo.VacationEmployee.Vacation.EnglishName = Convert.ToString(arrayFields[index++]);
+                vo.VacationEmployee.Vacation.Code = Convert.ToString(columns[index++]);
+                vo.VacationEmployee.Vacation.LocalName = Convert.ToString(columns[index++]);
+                vo.VacationEmployee.Vacation.EnglishName = Convert.ToString(columns[index++]);
                 result.Add(vo);
             }
             return result;
@@ -162,7 +162,7 @@ namespace Data.DAO.HR.Vacation
         /// </summary>
         public DateTime GetLastCalculateFromForEmployee(Guid employeeId, Guid vacationId)
         {
-            var result = Session.CreateQuery(""
+            return Session.CreateQuery(""
                         + "\r\n\t\t\tSELECT MAX(vacationEmployeeDetail.CalculateTo)"
                         + "\r\n"
                         + "\r\n            FROM VacationEmployeeDetailVO as vacationEmployeeDetail"
@@ -175,7 +175,6 @@ namespace Data.DAO.HR.Vacation
                         .SetParameter("employeeId", employeeId)
                         .SetParameter("vacationId", vacationId)
                     .UniqueResult<DateTime>();
-            return result;
         }
 
         /// <summary>
@@ -187,7 +186,7 @@ namespace Data.DAO.HR.Vacation
         /// </summary>
         public decimal getVacationBalance(VacationOrderVO vacationOrder)
         {
-            decimal EmpVacation = Session.CreateQuery(""
+            decimal grantedDays = Session.CreateQuery(""
                         + "\r\n\t\t\tSELECT SUM(vacationEmployeeDetail.VacationDays)"
                         + "\r\n            FROM VacationEmployeeDetailVO as vacationEmployeeDetail"
                         + "\r\n            LEFT JOIN vacationEmployeeDetail.VacationEmployee as vacationEmployee"
@@ -200,7 +199,7 @@ namespace Data.DAO.HR.Vacation
                         .SetParameter("vacationId", vacationOrder.Vacation.Id)
                         .SetReadOnly(true)
                         .UniqueResult<decimal>();
-            decimal TakenVacation = Session.CreateQuery(""
+            decimal takenDays = Session.CreateQuery(""
                     + "\r\n            SELECT SUM(vacationOrder.VacationDays)"
                     + "\r\n            FROM VacationOrderVO as vacationOrder"
                     + "\r\n\t\t\tWHERE"
@@ -214,8 +213,7 @@ namespace Data.DAO.HR.Vacation
 
             // A negative result is possible when orders exceed what was granted. No clamping is
             // done.
-            decimal vacationBalance = EmpVacation - TakenVacation;
-            return vacationBalance;
+            return grantedDays - takenDays;
         }
 
         // get vacation employee by Id
