@@ -13,7 +13,7 @@ namespace Data.DAO.HR.Vacation
     {
         public VacationOrderVO GetById(Guid vacationOrderId)
         {
-            var planning = Session.CreateQuery(
+            return Session.CreateQuery(
                     @"
 			FROM VacationOrderVO as vacationOrder
 			WHERE
@@ -21,8 +21,6 @@ namespace Data.DAO.HR.Vacation
 			")
                 .SetParameter("vacationOrderId", vacationOrderId)
                 .UniqueResult<VacationOrderVO>();
-
-            return planning;
         }
         public IList<VacationOrderVO> GetBySearch(string code, DateTime fromDate, DateTime toDate, int fromCode, int toCode,
             List<Guid> userIds, List<Guid> employeeIds, BranchVO branch, VacationVO vacation)
@@ -118,59 +116,59 @@ namespace Data.DAO.HR.Vacation
         /// </summary>
         private IList<VacationOrderVO> VacationOrderList(IList list)
         {
-            IList<VacationOrderVO> planningList = new List<VacationOrderVO>();
+            IList<VacationOrderVO> vacationOrders = new List<VacationOrderVO>();
             var i = 0;
             foreach (var item in list)
             {
-                var obj = (Object[])item;
+                var row = (Object[])item;
 
                 var vacationOrder = new VacationOrderVO();
 
                 i = 0;
-                vacationOrder.Id = (Guid)obj[i++];
-                vacationOrder.Code = Convert.ToString(obj[i++]);
-                vacationOrder.Number = Convert.ToInt32(obj[i++]);
-                vacationOrder.OrderDate = Convert.ToDateTime(obj[i++]);
-                vacationOrder.FromDate = Convert.ToDateTime(obj[i++]);
-                vacationOrder.ToDate = Convert.ToDateTime(obj[i++]);
-                vacationOrder.VacationDays = Convert.ToInt32(obj[i++]);
-                vacationOrder.Balance = Convert.ToDecimal(obj[i++]);
-                vacationOrder.Remaining = Convert.ToDecimal(obj[i++]);
-                vacationOrder.Note = Convert.ToString(obj[i++]);
-                vacationOrder.ReturnDate = Convert.ToDateTime(obj[i++]);
+                vacationOrder.Id = (Guid)row[i++];
+                vacationOrder.Code = Convert.ToString(row[i++]);
+                vacationOrder.Number = Convert.ToInt32(row[i++]);
+                vacationOrder.OrderDate = Convert.ToDateTime(row[i++]);
+                vacationOrder.FromDate = Convert.ToDateTime(row[i++]);
+                vacationOrder.ToDate = Convert.ToDateTime(row[i++]);
+                vacationOrder.VacationDays = Convert.ToInt32(row[i++]);
+                vacationOrder.Balance = Convert.ToDecimal(row[i++]);
+                vacationOrder.Remaining = Convert.ToDecimal(row[i++]);
+                vacationOrder.Note = Convert.ToString(row[i++]);
+                vacationOrder.ReturnDate = Convert.ToDateTime(row[i++]);
                 // An unset return date arrives as a near-minimum date after conversion. Any year
                 // below 20 is treated as "not returned yet" and stored as null.
                 if (vacationOrder.ReturnDate.Value.Year < 20)
                     vacationOrder.ReturnDate = null;
-                vacationOrder.ReturnNote = Convert.ToString(obj[i++]);
+                vacationOrder.ReturnNote = Convert.ToString(row[i++]);
 
                 vacationOrder.Employee = new EmployeeVO();
-                vacationOrder.Employee.Code = Convert.ToString(obj[i++]);
-                vacationOrder.Employee.LocalName = Convert.ToString(obj[i++]);
-                vacationOrder.Employee.EnglishName = Convert.ToString(obj[i++]);
+                vacationOrder.Employee.Code = Convert.ToString(row[i++]);
+                vacationOrder.Employee.LocalName = Convert.ToString(row[i++]);
+                vacationOrder.Employee.EnglishName = Convert.ToString(row[i++]);
 
                 vacationOrder.Employee.Profession = new HRDictionaryVO();
-                vacationOrder.Employee.Profession.Code = Convert.ToString(obj[i++]);
-                vacationOrder.Employee.Profession.LocalName = Convert.ToString(obj[i++]);
-                vacationOrder.Employee.Profession.EnglishName = Convert.ToString(obj[i++]);
+                vacationOrder.Employee.Profession.Code = Convert.ToString(row[i++]);
+                vacationOrder.Employee.Profession.LocalName = Convert.ToString(row[i++]);
+                vacationOrder.Employee.Profession.EnglishName = Convert.ToString(row[i++]);
 
                 vacationOrder.Employee.Department = new HRDictionaryVO();
-                vacationOrder.Employee.Department.Code = Convert.ToString(obj[i++]);
-                vacationOrder.Employee.Department.LocalName = Convert.ToString(obj[i++]);
-                vacationOrder.Employee.Department.EnglishName = Convert.ToString(obj[i++]);
+                vacationOrder.Employee.Department.Code = Convert.ToString(row[i++]);
+                vacationOrder.Employee.Department.LocalName = Convert.ToString(row[i++]);
+                vacationOrder.Employee.Department.EnglishName = Convert.ToString(row[i++]);
 
                 vacationOrder.Employee.Contact = new ContactVO();
-                vacationOrder.Employee.Contact.WorkAdrees = Convert.ToString(obj[i++]);
+                vacationOrder.Employee.Contact.WorkAdrees = Convert.ToString(row[i++]);
 
                 vacationOrder.Vacation = new VacationVO();
-                vacationOrder.Vacation.Code = Convert.ToString(obj[i++]);
-                vacationOrder.Vacation.LocalName = Convert.ToString(obj[i++]);
-                vacationOrder.Vacation.EnglishName = Convert.ToString(obj[i++]);
+                vacationOrder.Vacation.Code = Convert.ToString(row[i++]);
+                vacationOrder.Vacation.LocalName = Convert.ToString(row[i++]);
+                vacationOrder.Vacation.EnglishName = Convert.ToString(row[i++]);
 
-                planningList.Add(vacationOrder);
+                vacationOrders.Add(vacationOrder);
             }
 
-            return planningList;
+            return vacationOrders;
         }
 
         /// <summary>
@@ -314,25 +312,25 @@ namespace Data.DAO.HR.Vacation
         /// </summary>
         private IList<VacationOrderVO> EmployeeVacationOrderList(IList list)
         {
-            IList<VacationOrderVO> planningList = new List<VacationOrderVO>();
+            IList<VacationOrderVO> vacationOrders = new List<VacationOrderVO>();
             var i = 0;
             foreach (var item in list)
             {
-                var obj = (Object[])item;
+                var row = (Object[])item;
 
                 var vacationOrder = new VacationOrderVO();
 
                 i = 0;
-                vacationOrder.Id = (Guid)obj[i++];
-                vacationOrder.Code = Convert.ToString(obj[i++]);
-                vacationOrder.Number = Convert.ToInt32(obj[i++]);
-                vacationOrder.OrderDate = Convert.ToDateTime(obj[i++]);
-                vacationOrder.FromDate = Convert.ToDateTime(obj[i++]);
-                vacationOrder.ToDate = Convert.ToDateTime(obj[i++]);
-                vacationOrder.VacationDays = Convert.ToInt32(obj[i++]);
-                vacationOrder.Balance = Convert.ToDecimal(obj[i++]);
-                vacationOrder.Remaining = Convert.ToDecimal(obj[i++]);
-                vacationOrder.Note = Convert.ToString(obj[i++]);
+                vacationOrder.Id = (Guid)row[i++];
+                vacationOrder.Code = Convert.ToString(row[i++]);
+                vacationOrder.Number = Convert.ToInt32(row[i++]);
+                vacationOrder.OrderDate = Convert.ToDateTime(row[i++]);
+                vacationOrder.FromDate = Convert.ToDateTime(row[i++]);
+                vacationOrder.ToDate = Convert.ToDateTime(row[i++]);
+                vacationOrder.VacationDays = Convert.ToInt32(row[i++]);
+                vacationOrder.Balance = Convert.ToDecimal(row[i++]);
+                vacationOrder.Remaining = Convert.ToDecimal(row[i++]);
+                vacationOrder.Note = Convert.ToString(row[i++]);
 
                 vacationOrder.Vacation = new VacationVO();
                 // This skips vacation.Code in the row. The vacation's code is set from the order's
@@ -341,13 +339,13 @@ namespace Data.DAO.HR.Vacation
                 vacationOrder.Vacation.Code = vacationOrder.Code;
                 // The display name combines the leave start date with the vacation name, and the
                 // same assignment also sets Vacation.LocalName.
-                vacationOrder.LocalName = vacationOrder.FromDate.ToShortDateString() + ", " + (vacationOrder.Vacation.LocalName = Convert.ToString(obj[i++]));
-                vacationOrder.EnglishName = vacationOrder.FromDate.ToShortDateString() + ", " + (vacationOrder.Vacation.EnglishName = Convert.ToString(obj[i++]));
+                vacationOrder.LocalName = vacationOrder.FromDate.ToShortDateString() + ", " + (vacationOrder.Vacation.LocalName = Convert.ToString(row[i++]));
+                vacationOrder.EnglishName = vacationOrder.FromDate.ToShortDateString() + ", " + (vacationOrder.Vacation.EnglishName = Convert.ToString(row[i++]));
 
-                planningList.Add(vacationOrder);
+                vacationOrders.Add(vacationOrder);
             }
 
-            return planningList;
+            return vacationOrders;
         }
 
         /// <summary>
@@ -454,9 +452,9 @@ namespace Data.DAO.HR.Vacation
             // This is the number of days in the salary month, not a month number. For example, it
             // is 29 for February 2024. fromDate and toDate are then reused as loop variables for
             // each order.
-            var month = DateTime.DaysInMonth(salaryMonth.Year, salaryMonth.Month);
+            var daysInMonth = DateTime.DaysInMonth(salaryMonth.Year, salaryMonth.Month);
             var fromDate = new DateTime(salaryMonth.Year, salaryMonth.Month, 1);
-            var toDate = new DateTime(salaryMonth.Year, salaryMonth.Month, month);
+            var toDate = new DateTime(salaryMonth.Year, salaryMonth.Month, daysInMonth);
             DateTime? returnDate = null;
 
 
@@ -499,14 +497,14 @@ namespace Data.DAO.HR.Vacation
             if (orders.Count > 0)
             {
                 var count = 0;
-                foreach (Object[] obj in orders)
+                foreach (Object[] row in orders)
                 {
 
-                    fromDate = Convert.ToDateTime(obj[0]);
-                    toDate = Convert.ToDateTime(obj[1]);
-                    if (obj[2] != null)
+                    fromDate = Convert.ToDateTime(row[0]);
+                    toDate = Convert.ToDateTime(row[1]);
+                    if (row[2] != null)
                     {
-                        returnDate = Convert.ToDateTime(obj[2]);
+                        returnDate = Convert.ToDateTime(row[2]);
                         returnDate = new DateTime(returnDate.Value.Year, returnDate.Value.Month, returnDate.Value.Day);
 
                         // Each return date is cut to its calendar date before counting, so a time
@@ -525,7 +523,7 @@ namespace Data.DAO.HR.Vacation
                             // Days from the start of the leave to the month's last day, inclusive.
                             // For example, in a 31-day month a start on the 20th gives 31 - 20 + 1
                             // = 12 days.
-                            count = count + month - fromDate.Day + 1;
+                            count = count + daysInMonth - fromDate.Day + 1;
                         }
 
                         else if (count == 0 && fromDate.Month != salaryMonth.Month && salaryMonth.Month == returnDate.Value.Month
@@ -541,12 +539,12 @@ namespace Data.DAO.HR.Vacation
                         {
                             // The leave began before this month and the return falls in a later
                             // month, so the whole month counts.
-                            count = count + month;
+                            count = count + daysInMonth;
                         }
 
                         else if (fromDate.Month == salaryMonth.Month && salaryMonth.Month < returnDate.Value.Month && salaryMonth.Year == returnDate.Value.Year)
                         {
-                            count = count + month - fromDate.Day + 1;
+                            count = count + daysInMonth - fromDate.Day + 1;
                         }
 
                         else if (fromDate.Month == salaryMonth.Month && toDate.Month == salaryMonth.Month)
@@ -565,25 +563,25 @@ namespace Data.DAO.HR.Vacation
                             // With no return date recorded, the leave runs from its start to the
                             // end of the month. For example, in a 30-day month a start on the 11th
                             // gives 30 - 10 = 20 days.
-                            count = count + month - (fromDate.Day - 1);
+                            count = count + daysInMonth - (fromDate.Day - 1);
                         }
                         else if (count > 0 && fromDate.Month == salaryMonth.Month && fromDate.Year == salaryMonth.Year)
                         {
-                            count = count + (month - (fromDate.Day - 1));
+                            count = count + (daysInMonth - (fromDate.Day - 1));
                         }
                         else if (salaryMonth.Month > fromDate.Month && toDate >= new DateTime(salaryMonth.Year, salaryMonth.Month, 1))
                         {
                             // The whole month is returned at once, and any days already counted
                             // from other orders are dropped.
-                            return month;
+                            return daysInMonth;
                         }
                         else if (fromDate.Month == salaryMonth.Month && fromDate.Year == salaryMonth.Year && toDate.Month > salaryMonth.Month)
                         {
-                            count = count + (month - fromDate.Day);
+                            count = count + (daysInMonth - fromDate.Day);
                         }
                         else if (toDate.Month == salaryMonth.Month && fromDate.Month < salaryMonth.Month)
                         {
-                            count = count + (month - toDate.Day);
+                            count = count + (daysInMonth - toDate.Day);
                         }
                     }
 
