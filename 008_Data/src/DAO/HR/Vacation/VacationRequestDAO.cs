@@ -18,14 +18,14 @@ namespace Data.DAO.HR.Vacation
         /// </summary>
         public Int32 GetLastCode()
         {
-            var lasVacationRequest = Session.CreateQuery(@"
+            var lastNumber = Session.CreateQuery(@"
 			SELECT MAX (vacationRequest.Number) FROM VacationRequestVO as vacationRequest
 			").SetMaxResults(1).UniqueResult<int>();
-            if (lasVacationRequest != 0)
+            if (lastNumber != 0)
             {
-                lasVacationRequest = lasVacationRequest + 1;
+                lastNumber = lastNumber + 1;
 
-                return lasVacationRequest;
+                return lastNumber;
             }
             return 1;
 
@@ -47,7 +47,7 @@ namespace Data.DAO.HR.Vacation
             try
             {
 
-                var dataValList = Session.CreateQuery(@"
+                var rows = Session.CreateQuery(@"
                  SELECT vacationRequest.Id,vacationRequest.Code,vacationRequest.FromDate,vacationRequest.ToDate,vacationRequest.RequestDate,vacationRequest.RequestDays,vacationRequest.Balance,
                         vacation.Id,vacation.LocalName,vacation.EnglishName,vacation.VacationKind,
                         employee.Id,employee.LocalName,employee.EnglishName
@@ -67,7 +67,7 @@ namespace Data.DAO.HR.Vacation
                     SetParameter("AllEmployeeIds", employeeId == Guid.Empty ? 1 : 0).
                     SetReadOnly(true).List();
 
-                return EmployeeVacationRequestList(dataValList);
+                return EmployeeVacationRequestList(rows);
 
 
             }
@@ -128,9 +128,9 @@ namespace Data.DAO.HR.Vacation
         public VacationRequestVO GetNextVacationRequest(VacationRequestVO vacationRequest)
         {
 
-            var index = GetVacationRequestNextNumber(vacationRequest.Number, Projections.Min);
+            var nextNumber = GetVacationRequestNextNumber(vacationRequest.Number, Projections.Min);
 
-            return GetVacationRequestByNumber(index);
+            return GetVacationRequestByNumber(nextNumber);
         }
         /// <summary>
         /// If the query throws, the current number is returned, so the caller reloads the same
@@ -160,9 +160,9 @@ namespace Data.DAO.HR.Vacation
         public VacationRequestVO GetPreviousVacationRequest(VacationRequestVO vacationRequest)
         {
 
-            var index = GetVacationRequestPreviousNumber(vacationRequest.Number, Projections.Max);
+            var previousNumber = GetVacationRequestPreviousNumber(vacationRequest.Number, Projections.Max);
 
-            return GetVacationRequestByNumber(index);
+            return GetVacationRequestByNumber(previousNumber);
         }
         /// <summary>
         /// On an exception this falls back to currentNumber, the same as the next-number lookup.
@@ -254,7 +254,7 @@ namespace Data.DAO.HR.Vacation
         /// </summary>
         public Decimal getVacationBalance(VacationRequestVO vacationRequest)
         {
-            var vacationBalance = Session.CreateQuery(@"
+            var entitledDays = Session.CreateQuery(@"
 			SELECT SUM(vacationEmployeeDetail.VacationDays)
             FROM VacationEmployeeDetailVO as vacationEmployeeDetail
             LEFT JOIN vacationEmployeeDetail.VacationEmployee as vacationEmployee
@@ -278,7 +278,7 @@ namespace Data.DAO.HR.Vacation
             .UniqueResult<decimal>();
 
 
-            return vacationBalance - consumedVacationDays;
+            return entitledDays - consumedVacationDays;
         }
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace Data.DAO.HR.Vacation
                 {
                     toCode = int.MaxValue;
                 }
-                var dataValList = Session.CreateQuery(@"
+                var rows = Session.CreateQuery(@"
              SELECT vacationRequest.Id, vacationRequest.Code, vacationRequest.Number, vacationRequest.RequestDate, vacationRequest.FromDate, vacationRequest.ToDate,vacationRequest.Balance,vacationRequest.RequestDays, vacationRequest.Note,
                     vacation.LocalName,vacation.EnglishName,
                     employee.Code,employee.LocalName,employee.EnglishName
@@ -327,7 +327,7 @@ namespace Data.DAO.HR.Vacation
                 SetParameter("AllVacationIds", vacation != null ? 0 : 1).
                 List();
 
-                return VacationRequestList(dataValList);
+                return VacationRequestList(rows);
 
 
 
