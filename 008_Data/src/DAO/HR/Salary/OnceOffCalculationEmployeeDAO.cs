@@ -39,7 +39,7 @@ namespace Data.DAO.HR.Salary
                 // Employee, so the joined employee and department aliases stay null for them.
                 filter = @"(onceOffCalculationEmployee.Employee IS NULL AND onceOffCalculationEmployee.Department IS NOT NULL AND onceOffCalculationEmployee.Department.Id = (SELECT  emp.Department.Id FROM EmployeeVO as emp WHERE emp.Id =:employeeId))";
             }
-            var dataValList = Session.CreateQuery(@"
+            var rows = Session.CreateQuery(@"
 			SELECT onceOffCalculationSetting.Id, onceOffCalculationSetting.Type, onceOffCalculationSetting.FromMinute, onceOffCalculationSetting.ToMinute,
             onceOffCalculationSetting.MathEquation, onceOffCalculationSetting.Amount, onceOffCalculationSetting.IsFixedAmount
             ,element.Id,element.LocalName,element.EnglishName
@@ -58,7 +58,7 @@ namespace Data.DAO.HR.Salary
 
             IList<OnceOffCalculationEmployeeVO> onceOffCalculationEmployees = new List<OnceOffCalculationEmployeeVO>();
             int i = 0;
-            foreach (object[] row in dataValList)
+            foreach (object[] row in rows)
             {
                 var onceOffCalculationEmployee = new OnceOffCalculationEmployeeVO();
                 i = 0;
