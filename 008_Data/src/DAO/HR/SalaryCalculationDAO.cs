@@ -427,7 +427,7 @@ string code, List<Guid> userIds, string note, List<Guid> departmentIds)
 
                 // Element columns come through left joins, so they can be null when a calculated
                 // item has no element item or element.
-                var query = Session.CreateQuery(@"
+                var calculatedItemsQuery = Session.CreateQuery(@"
 			SELECT
             salaryCalcEmployee.SalaryCalculation.Id , salaryCalcEmployee.SalaryCalculation.Code ,salaryCalcEmployee.SalaryCalculation.SalaryMonth
             ,salaryCalculatedElementItem.Amount,salaryCalculatedElementItem.Note
@@ -475,11 +475,11 @@ string code, List<Guid> userIds, string note, List<Guid> departmentIds)
             .SetParameterList("departmentIds", departmentIds.Count == 0 ? new List<Guid> { Guid.Empty } : departmentIds)
 		    .SetParameter("AllDepartments", departmentIds.Count > 0 ? 0 : 1);
 
-                multiQuery.Add(query);
+                multiQuery.Add(calculatedItemsQuery);
 
                 // The once-off rows put Kind before Amount, while the first query puts Amount
                 // first. The two lists therefore have different column positions.
-                var query2 = Session.CreateQuery(@"
+                var onceOffItemsQuery = Session.CreateQuery(@"
 			SELECT
             salaryCalcEmployee.SalaryCalculation.Id , salaryCalcEmployee.SalaryCalculation.Code ,salaryCalcEmployee.SalaryCalculation.SalaryMonth
             ,salaryOnceOffItem.SalaryOnceOff.Kind,salaryOnceOffItem.Amount,salaryOnceOffItem.Note
@@ -524,7 +524,7 @@ string code, List<Guid> userIds, string note, List<Guid> departmentIds)
             .SetParameterList("departmentIds", departmentIds.Count == 0 ? new List<Guid> { Guid.Empty } : departmentIds)
 		    .SetParameter("AllDepartments", departmentIds.Count > 0 ? 0 : 1);
 
-                multiQuery.Add(query2);
+                multiQuery.Add(onceOffItemsQuery);
 
                 return multiQuery.List();
             }
