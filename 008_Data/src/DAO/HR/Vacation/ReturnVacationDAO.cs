@@ -25,7 +25,7 @@ namespace Data.DAO.HR.Vacation
             if (lastCode != 0)
             {
 
-                return lastCode = lastCode + 1;
+                return lastCode + 1;
 
             }
             else
@@ -79,8 +79,8 @@ namespace Data.DAO.HR.Vacation
         /// </summary>
         public ReturnVacationVO GetPreviousReturnVacation(ReturnVacationVO returnVacation)
         {
-            int nextNumber = GetReturnVacationPreviousNumber(returnVacation.Number, ((p) => Projections.Max(p)));
-            return GetReturnVacationByNumber(nextNumber);
+            int previousNumber = GetReturnVacationPreviousNumber(returnVacation.Number, ((p) => Projections.Max(p)));
+            return GetReturnVacationByNumber(previousNumber);
         }
 
         public ReturnVacationVO GetReturnVacationBy(Guid guid)
@@ -159,7 +159,7 @@ namespace Data.DAO.HR.Vacation
                 if (toCode == 0)
                     toCode = int.MaxValue;
 
-                IQuery q = Session.CreateQuery(@"
+                IQuery query = Session.CreateQuery(@"
                      SELECT returnVacation.Id,returnVacation.Code,returnVacation.Number,returnVacation.ReturnDate
                     , employee.LocalName, employee.EnglishName
                     , vacation.LocalName, vacation.EnglishName,returnVacation.Note
@@ -189,9 +189,7 @@ namespace Data.DAO.HR.Vacation
              .SetParameter<string>("code", ("%" + code + "%"));
 
 
-                IList result = q.List();
-
-                return ReturnVacationList(result);
+                return ReturnVacationList(query.List());
             }
 
             catch (Exception ex)
@@ -207,7 +205,7 @@ namespace Data.DAO.HR.Vacation
             IList<ReturnVacationVO> returnVacationList = new List<ReturnVacationVO>();
 
             int i = 0;
-            foreach (object[] data in list)
+            foreach (object[] row in list)
             {
                 // Only the projected columns are filled in. The employee, order and vacation
                 // objects are new, unsaved shells that carry names only, with no ids.
@@ -218,15 +216,15 @@ namespace Data.DAO.HR.Vacation
                 i = 0;
                 // The column order must match the SELECT list in GetReturnVacationBySearch: id,
                 // code, number, return date, employee names, vacation names, note.
-                returnVacation.Id = (Guid)data[i++];
-                returnVacation.Code = Convert.ToString(data[i++]);
-                returnVacation.Number = Convert.ToInt32(data[i++]);
-                returnVacation.ReturnDate = Convert.ToDateTime(data[i++]);
-                returnVacation.Employee.LocalName = Convert.ToString(data[i++]);
-                returnVacation.Employee.EnglishName = Convert.ToString(data[i++]);
-                returnVacation.VacationOrder.Vacation.LocalName = Convert.ToString(data[i++]);
-                returnVacation.VacationOrder.Vacation.EnglishName = Convert.ToString(data[i++]);
-                returnVacation.Note = Convert.ToString(data[i++]);
+                returnVacation.Id = (Guid)row[i++];
+                returnVacation.Code = Convert.ToString(row[i++]);
+                returnVacation.Number = Convert.ToInt32(row[i++]);
+                returnVacation.ReturnDate = Convert.ToDateTime(row[i++]);
+                returnVacation.Employee.LocalName = Convert.ToString(row[i++]);
+                returnVacation.Employee.EnglishName = Convert.ToString(row[i++]);
+                returnVacation.VacationOrder.Vacation.LocalName = Convert.ToString(row[i++]);
+                returnVacation.VacationOrder.Vacation.EnglishName = Convert.ToString(row[i++]);
+                returnVacation.Note = Convert.ToString(row[i++]);
                 returnVacationList.Add(returnVacation);
             }
             return returnVacationList;
@@ -239,7 +237,7 @@ namespace Data.DAO.HR.Vacation
         /// </summary>
         public bool HasVacationReturn(VacationOrderVO vacationOrder)
         {
-            long vacationReturn = Session.CreateQuery(@"
+            long returnCount = Session.CreateQuery(@"
 			SELECT COUNT(returnVacation.Id)
 
             FROM ReturnVacationVO as returnVacation
@@ -249,7 +247,7 @@ namespace Data.DAO.HR.Vacation
             WHERE
             vacationOrder.Id= :vacationOrderId
 			").SetParameter<Guid>("vacationOrderId", vacationOrder.Id).UniqueResult<Int64>();
-            if (vacationReturn > 0)
+            if (returnCount > 0)
                 return true;
             else
                 return false;
