@@ -24,11 +24,11 @@ namespace Data.DAO.HR.Vacation
 			if (toCode == 0)
 				toCode = int.MaxValue;
 
-			IMultiQuery mQuery = Session.CreateMultiQuery();
+			IMultiQuery multiQuery = Session.CreateMultiQuery();
 			// An empty userIds or employeeIds list is replaced by a one-item list of Guid.Empty,
 			// because an empty IN list cannot be bound; the matching All flag set to 1 then makes
 			// that filter always true. A null vacation sets AllVacationIds to 1 in the same way.
-			var collectionQuery = Session.CreateQuery(@"
+			var entitlementQuery = Session.CreateQuery(@"
 			SELECT vacationEmployeeDetail.CalculateFrom,vacationEmployeeDetail.CalculateTo,vacationEmployeeDetail.VacationDays
             ,employee.Code,employee.LocalName,employee.EnglishName
             ,vacationEmployee.Id,vacationEmployee.Code,vacationEmployee.Number,vacationEmployee.CalculationDate,vacationEmployee.Note
@@ -61,9 +61,9 @@ namespace Data.DAO.HR.Vacation
 
 			// This must stay the first query added, because VacationOrderList reads list[0] as
 			// entitlement detail rows.
-			mQuery.Add(collectionQuery);
+			multiQuery.Add(entitlementQuery);
 
-			IQuery unpaidVacationQuery = Session.CreateQuery(@"
+			IQuery ordersQuery = Session.CreateQuery(@"
 			SELECT vacationOrder.Id,vacationOrder.Code,vacationOrder.Number,vacationOrder.OrderDate,vacationOrder.FromDate,vacationOrder.ToDate
             ,vacationOrder.VacationDays,vacationOrder.Note
             ,employee.Code,employee.LocalName,employee.EnglishName
@@ -96,7 +96,7 @@ namespace Data.DAO.HR.Vacation
 
 			// This must stay the second query added, because VacationOrderList reads list[1] as
 			// order rows with this column layout.
-			mQuery.Add(unpaidVacationQuery);
+			multiQuery.Add(ordersQuery);
 
 
 
@@ -104,7 +104,7 @@ namespace Data.DAO.HR.Vacation
 			// Both queries run in one round trip; the result holds one list per added query in the
 			// order added, so multiList[0] is the entitlement rows and multiList[1] the order
 			// rows.
-			IList multiList = mQuery.List();
+			IList multiList = multiQuery.List();
 
 			return VacationOrderList(multiList);
 		}
@@ -126,8 +126,8 @@ namespace Data.DAO.HR.Vacation
 				if (toCode == 0)
 					toCode = int.MaxValue;
 
-				IMultiQuery mQuery = Session.CreateMultiQuery();
-				var collectionQuery = Session.CreateQuery(@"
+				IMultiQuery multiQuery = Session.CreateMultiQuery();
+				var entitlementQuery = Session.CreateQuery(@"
 			SELECT
             employee.Code,employee.LocalName,employee.EnglishName
             ,vacation.Code,vacation.LocalName,vacation.EnglishName
@@ -160,9 +160,9 @@ namespace Data.DAO.HR.Vacation
 				  .SetParameter("AllVacationIds", vacation == null ? 1 : 0);
 
 
-				mQuery.Add(collectionQuery);
+				multiQuery.Add(entitlementQuery);
 
-				IQuery unpaidVacationQuery = Session.CreateQuery(@"
+				IQuery ordersQuery = Session.CreateQuery(@"
 			SELECT
             employee.Code,employee.LocalName,employee.EnglishName
             ,vacation.Code,vacation.LocalName,vacation.EnglishName
@@ -194,7 +194,7 @@ namespace Data.DAO.HR.Vacation
 				  .SetParameter("AllVacationIds", vacation == null ? 1 : 0);
 
 
-				mQuery.Add(unpaidVacationQuery);
+				multiQuery.Add(ordersQuery);
 
 
 
@@ -202,7 +202,7 @@ namespace Data.DAO.HR.Vacation
 				// list[0] holds the entitlement sums and list[1] the order sums.
 				// VacationOrderSummaryList depends on this order and on both selects having seven
 				// columns in the same sequence.
-				IList multiList = mQuery.List();
+				IList multiList = multiQuery.List();
 
 				return VacationOrderSummaryList(multiList);
 			}
@@ -223,8 +223,8 @@ namespace Data.DAO.HR.Vacation
 		{
 			try
 			{
-				IMultiQuery mQuery = Session.CreateMultiQuery();
-				var collectionQuery = Session.CreateQuery(@"
+				IMultiQuery multiQuery = Session.CreateMultiQuery();
+				var entitlementQuery = Session.CreateQuery(@"
 			SELECT
             employee.Code,employee.LocalName,employee.EnglishName
             ,vacation.Code,vacation.LocalName,vacation.EnglishName
@@ -244,9 +244,9 @@ namespace Data.DAO.HR.Vacation
 			")
 			.SetParameter("employeeId", employeeId)
 			.SetReadOnly(true);
-				mQuery.Add(collectionQuery);
+				multiQuery.Add(entitlementQuery);
 
-				IQuery unpaidVacationQuery = Session.CreateQuery(@"
+				IQuery ordersQuery = Session.CreateQuery(@"
 			SELECT employee.Code,employee.LocalName,employee.EnglishName
             , vacation.Code,vacation.LocalName,vacation.EnglishName
             , SUM(vacationOrder.VacationDays)
@@ -264,10 +264,10 @@ namespace Data.DAO.HR.Vacation
 			")
 			.SetParameter("employeeId", employeeId)
 			.SetReadOnly(true);
-				mQuery.Add(unpaidVacationQuery);
+				multiQuery.Add(ordersQuery);
 
 
-				IList multiList = mQuery.List();
+				IList multiList = multiQuery.List();
 
 
 				return VacationOrderSummaryList(multiList);
@@ -320,13 +320,12 @@ namespace Data.DAO.HR.Vacation
 			{
 				index = 0;
 				int currentIndex = 0;
-				VacationBalanceReportVO item = null;
 
 
 				// Matching uses string equality on the codes, so a null code in an earlier line
 				// would throw. The search is linear, so the merge grows quadratically with the
 				// number of lines.
-				item = resultList.FirstOrDefault(o => o.Employee.Code.Equals(Convert.ToString(((object[])detail)[0])) && o.Vacation.Code.Equals(Convert.ToString(((object[])detail)[3])));
+				VacationBalanceReportVO item = resultList.FirstOrDefault(o => o.Employee.Code.Equals(Convert.ToString(((object[])detail)[0])) && o.Vacation.Code.Equals(Convert.ToString(((object[])detail)[3])));
 				if (item == null)
 				{
 					item = new VacationBalanceReportVO();
