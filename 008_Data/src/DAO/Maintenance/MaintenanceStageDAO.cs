@@ -19,10 +19,10 @@ namespace Data.DAO.Maintenance
                 .SingleOrDefault();
         }
 
-        public MaintenanceStageVO GetMaintenanceStageById(Guid maintenanceJobId)
+        public MaintenanceStageVO GetMaintenanceStageById(Guid maintenanceStageId)
         {
             return Session.QueryOver<MaintenanceStageVO>()
-                .Where(o => o.Id == maintenanceJobId)
+                .Where(o => o.Id == maintenanceStageId)
                 .Fetch(o => o.PropertyUsers).Eager
                 .SingleOrDefault();
         }
@@ -118,12 +118,12 @@ namespace Data.DAO.Maintenance
 
         public MaintenanceStageVO getNext(int number)
         {
-            return this.GetMaintenanceStageByNumber(number = number+1);
+            return this.GetMaintenanceStageByNumber(number+1);
         }
 
         public MaintenanceStageVO getPrevious(int number)
         {
-            return this.GetMaintenanceStageByNumber(number = number-1);
+            return this.GetMaintenanceStageByNumber(number-1);
         }
 
         public bool IsExistName(MaintenanceStageVO maintenanceStage)
@@ -159,7 +159,7 @@ namespace Data.DAO.Maintenance
 
             if (currentUser.UserType == UserVO.UserTypes.Admin)
                 currentUser = null;
-            var lst = Session.CreateQuery(@"
+            var rows = Session.CreateQuery(@"
             SELECT maintenanceStage.Id,maintenanceStage.Code,maintenanceStage.Number,maintenanceStage.LocalName,maintenanceStage.EnglishName
 			FROM MaintenanceStageVO as maintenanceStage
 
@@ -181,15 +181,15 @@ namespace Data.DAO.Maintenance
             IList<MaintenanceStageVO> elements = new List<MaintenanceStageVO>();
             MaintenanceStageVO element;
 
-            foreach (IList o in lst)
+            foreach (IList row in rows)
             {
                 element = new MaintenanceStageVO();
 
-                element.Id = (Guid)o[0];
-                element.Code = Convert.ToString(o[1]);
-                element.Number = Convert.ToInt32(o[2]);
-                element.LocalName = Convert.ToString(o[3]);
-                element.EnglishName = Convert.ToString(o[4]);
+                element.Id = (Guid)row[0];
+                element.Code = Convert.ToString(row[1]);
+                element.Number = Convert.ToInt32(row[2]);
+                element.LocalName = Convert.ToString(row[3]);
+                element.EnglishName = Convert.ToString(row[4]);
 
                 elements.Add(element);
             }
