@@ -20,7 +20,7 @@ namespace Data.DAO.Maintenance
             if (!nodeType.HasValue)
                 nodeType = AccountVO.NodeTypes.Main;
 
-            var lst = Session.CreateQuery(@"
+            var rows = Session.CreateQuery(@"
             SELECT module.Id, module.Code, module.LocalName, module.EnglishName, module.NodeType, module.Photo,
             parent.Id
             FROM MaintenanceModuleVO as module
@@ -48,23 +48,23 @@ namespace Data.DAO.Maintenance
 
             int i = 0;
 
-            foreach (object[] o in lst)
+            foreach (object[] row in rows)
             {
                 i = 0;
                 element = new MaintenanceModuleVO();
 
-                element.Id = (Guid)o[i++];
-                element.Code = Convert.ToString(o[i++]);
-                element.LocalName = Convert.ToString(o[i++]);
-                element.EnglishName = Convert.ToString(o[i++]);
-                element.NodeType = (AccountVO.NodeTypes)o[i++];
-                element.Photo = (byte[])o[i++];
+                element.Id = (Guid)row[i++];
+                element.Code = Convert.ToString(row[i++]);
+                element.LocalName = Convert.ToString(row[i++]);
+                element.EnglishName = Convert.ToString(row[i++]);
+                element.NodeType = (AccountVO.NodeTypes)row[i++];
+                element.Photo = (byte[])row[i++];
 
-                if (o[i] != null)
+                if (row[i] != null)
                 {
                     element.Parent = new MaintenanceModuleVO();
 
-                    element.Parent.Id = (Guid)o[i++];
+                    element.Parent.Id = (Guid)row[i++];
                 }
 
                 elements.Add(element);
