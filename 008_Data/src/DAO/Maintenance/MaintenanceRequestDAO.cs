@@ -102,8 +102,7 @@ namespace Data.DAO.Maintenance
             .SetParameter("allMaintenanceModel", (maintenanceModel != null) is false ? 1 : 0)
             .SetParameter("maintenanceRequestPropertyId", (maintenanceRequestProperty != null) ? maintenanceRequestProperty.Id : Guid.Empty)
             .SetParameter("allMaintenanceRequestProperty", (maintenanceRequestProperty != null) is false ? 1 : 0);
-            var list = query.List();
-            return getMaintenanceRequestList(list);
+            return getMaintenanceRequestList(query.List());
         }
         #endregion GetMaintenanceRequestsBy
 
@@ -133,8 +132,7 @@ namespace Data.DAO.Maintenance
 
             .SetParameter("code", "%" + code + "%")
             .SetParameter("status", MaintenanceContractVO.Statuses.InProgress);
-            var list = query.List();
-            return getMaintenanceRequestList_ForSelect(list);
+            return getMaintenanceRequestList_ForSelect(query.List());
         }
 
         /// <summary>
@@ -188,7 +186,7 @@ namespace Data.DAO.Maintenance
         /// </summary>
         public MaintenanceRequestVO getNext(int number, Guid maintenanceRequestPropertyId)
         {
-            return GetmaintenanceRequestByNumber(number = number + 1, maintenanceRequestPropertyId);
+            return GetmaintenanceRequestByNumber(number + 1, maintenanceRequestPropertyId);
         }
 
         /// <summary>
@@ -197,7 +195,7 @@ namespace Data.DAO.Maintenance
         /// </summary>
         public MaintenanceRequestVO getPrevious(int number, Guid maintenanceRequestPropertyId)
         {
-            return GetmaintenanceRequestByNumber(number = number - 1, maintenanceRequestPropertyId);
+            return GetmaintenanceRequestByNumber(number - 1, maintenanceRequestPropertyId);
         }
 
         public MaintenanceRequestVO getLast(Guid maintenanceRequestPropertyId)
@@ -361,9 +359,9 @@ namespace Data.DAO.Maintenance
         /// <summary>
         /// Get Last Maintenance Code
         /// </summary>
-        /// <param name="invoicePropertyId">the maintenance request property whose last code is read</param>
+        /// <param name="maintenanceRequestPropertyId">the maintenance request property whose last code is read</param>
         /// <returns></returns>
-        public string GetMaintenanceJobCode(Guid invoicePropertyId)
+        public string GetMaintenanceJobCode(Guid maintenanceRequestPropertyId)
         {
             // Reads the code of the request holding the highest number in the property. MAX over
             // Code only picks one value if several rows share that number; with no rows the result
@@ -375,7 +373,7 @@ namespace Data.DAO.Maintenance
 			AND maintenanceRequest.Number = (SELECT MAX ( maintenanceRequest2.Number ) FROM MaintenanceRequestVO as maintenanceRequest2 WHERE maintenanceRequest2.MaintenanceRequestProperty.Id = :propertyId)
 			";
             var query = Session.CreateQuery(hql);
-            query.SetParameter("propertyId", invoicePropertyId);
+            query.SetParameter("propertyId", maintenanceRequestPropertyId);
             query.SetReadOnly(true);
             return query.UniqueResult<string>();
         }
