@@ -27,10 +27,10 @@ namespace Data.DAO.Maintenance
                 .SingleOrDefault();
         }
 
-        public MaintenanceRequestPropertyVO GetMaintenanceRequestById(Guid maintenanceRequestId)
+        public MaintenanceRequestPropertyVO GetMaintenanceRequestById(Guid maintenanceRequestPropertyId)
         {
             return Session.QueryOver<MaintenanceRequestPropertyVO>()
-                .Where(o => o.Id == maintenanceRequestId)
+                .Where(o => o.Id == maintenanceRequestPropertyId)
                 .Fetch(o => o.Branch).Eager
                 .Fetch(o => o.PropertyUsers).Eager
                 .SingleOrDefault();
@@ -147,7 +147,7 @@ namespace Data.DAO.Maintenance
         /// </summary>
         public MaintenanceRequestPropertyVO getNext(int number)
         {
-            return GetMaintenanceRequestByNumber(number += 1);
+            return GetMaintenanceRequestByNumber(number + 1);
         }
         /// <summary>
         /// Steps to exactly number - 1, with the same gap behaviour as getNext.
@@ -155,7 +155,7 @@ namespace Data.DAO.Maintenance
         public MaintenanceRequestPropertyVO getPrevious(int number)
         {
 
-            return GetMaintenanceRequestByNumber(number -= 1);
+            return GetMaintenanceRequestByNumber(number - 1);
         }
         public bool IsExistName(MaintenanceRequestPropertyVO maintenanceRequestProperty)
         {
@@ -231,12 +231,12 @@ namespace Data.DAO.Maintenance
                 .SetParameter("AllBranchs", currentUser != null && currentUser.Branch != null ? 0 : 1)
                .SetReadOnly(true);
 
-            IList data = query.List();
+            IList rows = query.List();
             IList<MaintenanceRequestPropertyVO> maintenanceRequestsProperty = new List<MaintenanceRequestPropertyVO>();
 
             // Row indexes follow the SELECT column order, so reordering the select list requires
             // changing these casts.
-            foreach (IList row in data)
+            foreach (IList row in rows)
             {
                 MaintenanceRequestPropertyVO maintenanceRequestProperty = new MaintenanceRequestPropertyVO();
                 maintenanceRequestProperty.Id = (Guid)row[0];
