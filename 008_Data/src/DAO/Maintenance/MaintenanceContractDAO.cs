@@ -174,11 +174,11 @@ namespace Data.DAO.Maintenance
         /// </summary>
         public void LoadMaintenanceContract(ref MaintenanceContractVO maintenanceContract)
         {
-            Guid mId = maintenanceContract.Id;
+            Guid maintenanceContractId = maintenanceContract.Id;
 
             maintenanceContract = Session
             .QueryOver<MaintenanceContractVO>()
-            .Where(o => o.Id == mId)
+            .Where(o => o.Id == maintenanceContractId)
             .SingleOrDefault();
         }
 
@@ -268,7 +268,7 @@ namespace Data.DAO.Maintenance
             // rental kind) is never compared. When the flag is 0, only the real value decides. The
             // column order in this SELECT must match the reads in getMaintenanceContractList
             // exactly. Each SUM subquery yields null when the contract has no linked rows.
-            IQuery q = Session
+            IQuery query = Session
             .CreateQuery(
             @"
             SELECT maintenanceContract.Id,maintenanceContract.Code,maintenanceContract.RentalKind,maintenanceContract.ContractDate,
@@ -354,8 +354,7 @@ namespace Data.DAO.Maintenance
             .SetParameter("maintenanceContractPropertyId", maintenanceContractProperty == null ? Guid.Empty : maintenanceContractProperty.Id)
             .SetParameter("allMaintenanceContractProperty", maintenanceContractProperty == null ? 1 : 0);
             // Each result row is an object[] of projected columns, not an entity.
-            IList list = q.List();
-            return getMaintenanceContractList(list);
+            return getMaintenanceContractList(query.List());
         }
 
         /// <summary>
@@ -368,81 +367,81 @@ namespace Data.DAO.Maintenance
         {
             IList<MaintenanceContractVO> contracts = new List<MaintenanceContractVO>();
             int index = 0;
-            foreach (object[] o in list)
+            foreach (object[] row in list)
             {
                 // The position resets for every row, since all rows have the same shape.
                 index = 0;
                 MaintenanceContractVO contract = new MaintenanceContractVO();
-                contract.Id = (Guid)o[index++];
-                contract.Code = Convert.ToString(o[index++]);
-                contract.RentalKind = (RentPriceVO.RentalKinds)o[index++];
-                contract.ContractDate = Convert.ToDateTime(o[index++]);
-                contract.StartDate = Convert.ToDateTime(o[index++]);
-                contract.EndDate = Convert.ToDateTime(o[index++]);
-                contract.ContractValue = Convert.ToDecimal(o[index++]);
-                contract.Status = (MaintenanceContractVO.Statuses)o[index++];
+                contract.Id = (Guid)row[index++];
+                contract.Code = Convert.ToString(row[index++]);
+                contract.RentalKind = (RentPriceVO.RentalKinds)row[index++];
+                contract.ContractDate = Convert.ToDateTime(row[index++]);
+                contract.StartDate = Convert.ToDateTime(row[index++]);
+                contract.EndDate = Convert.ToDateTime(row[index++]);
+                contract.ContractValue = Convert.ToDecimal(row[index++]);
+                contract.Status = (MaintenanceContractVO.Statuses)row[index++];
                 // A null CanceledDate leaves the property at its default, but the position must
                 // still advance by one.
-                if (o[index] != null)
-                    contract.CanceledDate = Convert.ToDateTime(o[index++]);
+                if (row[index] != null)
+                    contract.CanceledDate = Convert.ToDateTime(row[index++]);
                 else index++;
                 // Customer is always created, even when the join found no customer. In that case
                 // both names convert to empty strings.
                 contract.Customer = new CustomerSupplierVO();
-                contract.Customer.LocalName = Convert.ToString(o[index++]);
-                contract.Customer.EnglishName = Convert.ToString(o[index++]);
+                contract.Customer.LocalName = Convert.ToString(row[index++]);
+                contract.Customer.EnglishName = Convert.ToString(row[index++]);
 
                 // Only the LocalName column is tested for null. When it is null, the whole pair is
                 // skipped by advancing two positions, and the reference stays null.
-                if (o[index] != null)
+                if (row[index] != null)
                 {
                     contract.InsuranceCompany = new CustomerSupplierVO();
-                    contract.InsuranceCompany.LocalName = Convert.ToString(o[index++]);
-                    contract.InsuranceCompany.EnglishName = Convert.ToString(o[index++]);
+                    contract.InsuranceCompany.LocalName = Convert.ToString(row[index++]);
+                    contract.InsuranceCompany.EnglishName = Convert.ToString(row[index++]);
                 }
                 else index += 2;
-                if (o[index] != null)
+                if (row[index] != null)
                 {
                     contract.MaintenanceCompany = new CustomerSupplierVO();
-                    contract.MaintenanceCompany.LocalName = Convert.ToString(o[index++]);
-                    contract.MaintenanceCompany.EnglishName = Convert.ToString(o[index++]);
+                    contract.MaintenanceCompany.LocalName = Convert.ToString(row[index++]);
+                    contract.MaintenanceCompany.EnglishName = Convert.ToString(row[index++]);
                 }
                 else index += 2;
-                if (o[index] != null)
+                if (row[index] != null)
                 {
                     contract.Representative = new RepresentativeVO();
-                    contract.Representative.LocalName = Convert.ToString(o[index++]);
-                    contract.Representative.EnglishName = Convert.ToString(o[index++]);
+                    contract.Representative.LocalName = Convert.ToString(row[index++]);
+                    contract.Representative.EnglishName = Convert.ToString(row[index++]);
                 }
                 else index += 2;
 
-                if (o[index] != null)
+                if (row[index] != null)
                 {
                     contract.MaintenanceElement = new MaintenanceModuleVO();
-                    contract.MaintenanceElement.LocalName = Convert.ToString(o[index++]);
-                    contract.MaintenanceElement.EnglishName = Convert.ToString(o[index++]);
+                    contract.MaintenanceElement.LocalName = Convert.ToString(row[index++]);
+                    contract.MaintenanceElement.EnglishName = Convert.ToString(row[index++]);
                 }
                 else index += 2;
 
-                if (o[index] != null)
+                if (row[index] != null)
                 {
                     contract.MaintenanceModel = new MaintenanceModuleVO();
-                    contract.MaintenanceModel.LocalName = Convert.ToString(o[index++]);
-                    contract.MaintenanceModel.EnglishName = Convert.ToString(o[index++]);
+                    contract.MaintenanceModel.LocalName = Convert.ToString(row[index++]);
+                    contract.MaintenanceModel.EnglishName = Convert.ToString(row[index++]);
                 }
                 else index += 2;
 
-                if (o[index] != null)
+                if (row[index] != null)
                 {
                     contract.RealEstateUnit = new RealEstateUnitVO();
-                    contract.RealEstateUnit.LocalName = Convert.ToString(o[index++]);
-                    contract.RealEstateUnit.EnglishName = Convert.ToString(o[index++]);
+                    contract.RealEstateUnit.LocalName = Convert.ToString(row[index++]);
+                    contract.RealEstateUnit.EnglishName = Convert.ToString(row[index++]);
                 }
                 else index += 2;
 
                 // Rows from GetMaintenanceContract end after the unit names at position 23. They
                 // have no cost center or totals, so reading further would go past the array.
-                if (o.Length <= index)
+                if (row.Length <= index)
                 {
                     contracts.Add(contract);
                     continue;
@@ -451,32 +450,32 @@ namespace Data.DAO.Maintenance
 
                 // The cost center takes three columns (code and two names), so skipping it
                 // advances by three.
-                if (o[index] != null)
+                if (row[index] != null)
                 {
                     contract.CostCenter = new CostCenterVO();
-                    contract.CostCenter.Code = Convert.ToString(o[index++]);
-                    contract.CostCenter.LocalName = Convert.ToString(o[index++]);
-                    contract.CostCenter.EnglishName = Convert.ToString(o[index++]);
+                    contract.CostCenter.Code = Convert.ToString(row[index++]);
+                    contract.CostCenter.LocalName = Convert.ToString(row[index++]);
+                    contract.CostCenter.EnglishName = Convert.ToString(row[index++]);
                 }
                 else index += 3;
 
                 // A null sum means no linked orders. The total keeps its default instead of being
                 // read as zero.
-                if (o[index] != null)
+                if (row[index] != null)
                 {
-                    contract.SumOrderTotal = Convert.ToDecimal(o[index++]);
+                    contract.SumOrderTotal = Convert.ToDecimal(row[index++]);
                 }
                 else index++;
 
-                if (o[index] != null)
+                if (row[index] != null)
                 {
-                    contract.SumInvoiceTotal = Convert.ToDecimal(o[index++]);
+                    contract.SumInvoiceTotal = Convert.ToDecimal(row[index++]);
                 }
                 else index++;
 
-                if (o[index] != null)
+                if (row[index] != null)
                 {
-                    contract.SumVoucherTotal = Convert.ToDecimal(o[index++]);
+                    contract.SumVoucherTotal = Convert.ToDecimal(row[index++]);
                 }
                 else index++;
                 contracts.Add(contract);
@@ -492,15 +491,15 @@ namespace Data.DAO.Maintenance
         {
             IList<MaintenanceContractVO> contracts = new List<MaintenanceContractVO>();
             int index = 0;
-            foreach (object[] o in list)
+            foreach (object[] row in list)
             {
                 index = 0;
                 MaintenanceContractVO contract = new MaintenanceContractVO();
-                contract.Id = (Guid)o[index++];
-                contract.Code = Convert.ToString(o[index++]);
-                contract.Number = Convert.ToInt32(o[index++]);
-                contract.RentalKind = (RentPriceVO.RentalKinds)o[index++];
-                contract.Status = (MaintenanceContractVO.Statuses)o[index++];
+                contract.Id = (Guid)row[index++];
+                contract.Code = Convert.ToString(row[index++]);
+                contract.Number = Convert.ToInt32(row[index++]);
+                contract.RentalKind = (RentPriceVO.RentalKinds)row[index++];
+                contract.Status = (MaintenanceContractVO.Statuses)row[index++];
 
                 // This advance has no effect, because index is reset at the start of the next row.
                 index++;
