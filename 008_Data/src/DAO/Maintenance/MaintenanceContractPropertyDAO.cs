@@ -21,9 +21,9 @@ namespace Data.DAO.Maintenance
         {
             return Session.QueryOver<MaintenanceContractPropertyVO>().Where(o => o.IsDefault == 1).Fetch(o => o.Branch).Eager.Fetch(o => o.PropertyUsers).Eager.SingleOrDefault<MaintenanceContractPropertyVO>();
         }
-        public MaintenanceContractPropertyVO GetMaintenanceContractById(Guid maintenanceContractId)
+        public MaintenanceContractPropertyVO GetMaintenanceContractById(Guid maintenanceContractPropertyId)
         {
-            return Session.QueryOver<MaintenanceContractPropertyVO>().Where(o => o.Id == maintenanceContractId).Fetch(o => o.Branch).Eager.Fetch(o => o.PropertyUsers).Eager.SingleOrDefault<MaintenanceContractPropertyVO>();
+            return Session.QueryOver<MaintenanceContractPropertyVO>().Where(o => o.Id == maintenanceContractPropertyId).Fetch(o => o.Branch).Eager.Fetch(o => o.PropertyUsers).Eager.SingleOrDefault<MaintenanceContractPropertyVO>();
         }
         MaintenanceContractPropertyVO GetMaintenanceContractByNumber(int number)
         {
@@ -40,14 +40,14 @@ namespace Data.DAO.Maintenance
         {
             // Counts other rows with the same Number. Excluding the record's own Id lets an edited
             // record keep its number.
-            string _query = @"
+            string hql = @"
             SELECT COUNT (maintenanceContractProperty.Id)
 			FROM MaintenanceContractPropertyVO as maintenanceContractProperty
 
             WHERE maintenanceContractProperty.Number= :number
 			AND maintenanceContractProperty.Id <> :id
 			";
-            if (Session.CreateQuery(_query)
+            if (Session.CreateQuery(hql)
                 .SetParameter("number", maintenanceContractProperty.Number)
                 .SetParameter("id", maintenanceContractProperty.Id).UniqueResult<long>() > 0)
             {
@@ -60,14 +60,14 @@ namespace Data.DAO.Maintenance
         /// </summary>
         public bool isCodeExist(MaintenanceContractPropertyVO maintenanceContractProperty)
         {
-            string _query = @"
+            string hql = @"
             SELECT COUNT (maintenanceContractProperty.Id)
 			FROM MaintenanceContractPropertyVO as maintenanceContractProperty
 
             WHERE maintenanceContractProperty.Code= :code
 			AND maintenanceContractProperty.Id <> :id
 			";
-            if (Session.CreateQuery(_query)
+            if (Session.CreateQuery(hql)
                 .SetParameter("code", maintenanceContractProperty.Code)
                 .SetParameter("id", maintenanceContractProperty.Id).UniqueResult<long>() > 0)
             {
@@ -119,7 +119,7 @@ namespace Data.DAO.Maintenance
         {
             // The single name parameter is matched against both LocalName and EnglishName of the
             // other rows.
-            string _query = @"
+            string hql = @"
             SELECT COUNT (maintenanceContractProperty.Id)
 			FROM MaintenanceContractPropertyVO as maintenanceContractProperty
 
@@ -127,7 +127,7 @@ namespace Data.DAO.Maintenance
             ( maintenanceContractProperty.LocalName= :name OR maintenanceContractProperty.EnglishName= :name)
 			AND maintenanceContractProperty.Id <> :id
 			";
-            if (Session.CreateQuery(_query)
+            if (Session.CreateQuery(hql)
                 .SetParameter("name", maintenanceContractProperty.LocalName)
                 .SetParameter("id", maintenanceContractProperty.Id).UniqueResult<long>() > 0)
             {
@@ -151,7 +151,7 @@ namespace Data.DAO.Maintenance
             // PropertyUserVO rows at all. The 1 and 0 flags switch each filter off without needing
             // a second query. Only four columns are selected, so each row comes back as a list,
             // not an entity.
-            IList tickets = Session.CreateQuery(@"
+            IList rows = Session.CreateQuery(@"
             SELECT maintenanceContractProperty.Id,maintenanceContractProperty.LocalName,maintenanceContractProperty.EnglishName,maintenanceContractProperty.ImageIco
 			FROM MaintenanceContractPropertyVO as maintenanceContractProperty
 
@@ -175,17 +175,17 @@ namespace Data.DAO.Maintenance
                 .SetParameter("AllBranchs", (currentUser != null && currentUser.Branch != null) ? 0 : 1)
                 .SetReadOnly(true).List();
             IList<MaintenanceContractPropertyVO> list = new List<MaintenanceContractPropertyVO>();
-            MaintenanceContractPropertyVO contract;
+            MaintenanceContractPropertyVO contractProperty;
             // Each row holds Id, LocalName, EnglishName and ImageIco in the order of the SELECT
             // list, so the indexes below must follow that order.
-            foreach (IList ticket in tickets)
+            foreach (IList row in rows)
             {
-                contract = new MaintenanceContractPropertyVO();
-                contract.Id = (Guid)ticket[0];
-                contract.LocalName = Convert.ToString(ticket[1]);
-                contract.EnglishName = Convert.ToString(ticket[2]);
-                contract.ImageIco = (byte[])ticket[3];
-                list.Add(contract);
+                contractProperty = new MaintenanceContractPropertyVO();
+                contractProperty.Id = (Guid)row[0];
+                contractProperty.LocalName = Convert.ToString(row[1]);
+                contractProperty.EnglishName = Convert.ToString(row[2]);
+                contractProperty.ImageIco = (byte[])row[3];
+                list.Add(contractProperty);
             }
             return list;
         }
