@@ -158,60 +158,60 @@ namespace Data.DAO.Maintenance
             // Each row is an object[] whose positions follow the SELECT list order; i is reset per
             // row so every field is read by position, and adding, removing or reordering a
             // selected column shifts every later index.
-            foreach (Object[] obj in list)
+            foreach (Object[] row in list)
             {
                 i = 0;
                 MaintenanceJobVO maintenanceJob = new MaintenanceJobVO();
-                maintenanceJob.Id = (Guid)obj[i++];
-                maintenanceJob.Code = Convert.ToString(obj[i++]);
-                maintenanceJob.Number = Convert.ToInt32(obj[i++]);
-                maintenanceJob.ReceivedDate = Convert.ToDateTime(obj[i++]);
-                maintenanceJob.Note = Convert.ToString(obj[i++]);
-                maintenanceJob.IsDeleted = Convert.ToBoolean(obj[i++]);
-                maintenanceJob.DeletedReason = Convert.ToString(obj[i++]);
+                maintenanceJob.Id = (Guid)row[i++];
+                maintenanceJob.Code = Convert.ToString(row[i++]);
+                maintenanceJob.Number = Convert.ToInt32(row[i++]);
+                maintenanceJob.ReceivedDate = Convert.ToDateTime(row[i++]);
+                maintenanceJob.Note = Convert.ToString(row[i++]);
+                maintenanceJob.IsDeleted = Convert.ToBoolean(row[i++]);
+                maintenanceJob.DeletedReason = Convert.ToString(row[i++]);
                 // Priority and status are cast directly rather than converted, so a null value in
                 // either column throws here.
-                maintenanceJob.Priority = (MaintenanceRequestVO.Priorities)obj[i++];
-                maintenanceJob.Status = (MaintenanceJobVO.Statuses)obj[i++];
-                maintenanceJob.SerialNumber = Convert.ToString(obj[i++]);
-                maintenanceJob.SpecialNumber = Convert.ToString(obj[i++]);
+                maintenanceJob.Priority = (MaintenanceRequestVO.Priorities)row[i++];
+                maintenanceJob.Status = (MaintenanceJobVO.Statuses)row[i++];
+                maintenanceJob.SerialNumber = Convert.ToString(row[i++]);
+                maintenanceJob.SpecialNumber = Convert.ToString(row[i++]);
 
                 // The customer is always given an object, even when the left join finds no
                 // customer, in which case its names and phone become empty strings.
                 maintenanceJob.Customer = new CustomerSupplierVO();
-                maintenanceJob.Customer.LocalName = Convert.ToString(obj[i++]);
-                maintenanceJob.Customer.EnglishName = Convert.ToString(obj[i++]);
-                maintenanceJob.Customer.CellPhone = Convert.ToString(obj[i++]);
+                maintenanceJob.Customer.LocalName = Convert.ToString(row[i++]);
+                maintenanceJob.Customer.EnglishName = Convert.ToString(row[i++]);
+                maintenanceJob.Customer.CellPhone = Convert.ToString(row[i++]);
 
                 // An optional party is detected by its first name column being null; when absent,
                 // both name columns are skipped with i += 2 so the following fields stay aligned.
-                if (obj[i] != null)
+                if (row[i] != null)
                 {
                     maintenanceJob.InsuranceCompany = new CustomerSupplierVO();
-                    maintenanceJob.InsuranceCompany.LocalName = Convert.ToString(obj[i++]);
-                    maintenanceJob.InsuranceCompany.EnglishName = Convert.ToString(obj[i++]);
+                    maintenanceJob.InsuranceCompany.LocalName = Convert.ToString(row[i++]);
+                    maintenanceJob.InsuranceCompany.EnglishName = Convert.ToString(row[i++]);
                 }
                 else
                 {
                     i += 2;
                 }
 
-                if (obj[i] != null)
+                if (row[i] != null)
                 {
                     maintenanceJob.MaintenanceCompany = new CustomerSupplierVO();
-                    maintenanceJob.MaintenanceCompany.LocalName = Convert.ToString(obj[i++]);
-                    maintenanceJob.MaintenanceCompany.EnglishName = Convert.ToString(obj[i++]);
+                    maintenanceJob.MaintenanceCompany.LocalName = Convert.ToString(row[i++]);
+                    maintenanceJob.MaintenanceCompany.EnglishName = Convert.ToString(row[i++]);
                 }
                 else
                 {
                     i += 2;
                 }
 
-                if (obj[i] != null)
+                if (row[i] != null)
                 {
                     maintenanceJob.RealEstateUnit = new RealEstateUnitVO();
-                    maintenanceJob.RealEstateUnit.LocalName = Convert.ToString(obj[i++]);
-                    maintenanceJob.RealEstateUnit.EnglishName = Convert.ToString(obj[i++]);
+                    maintenanceJob.RealEstateUnit.LocalName = Convert.ToString(row[i++]);
+                    maintenanceJob.RealEstateUnit.EnglishName = Convert.ToString(row[i++]);
                 }
                 else
                 {
@@ -221,33 +221,33 @@ namespace Data.DAO.Maintenance
                 // Color, size, kind, model and element are always created, so callers get empty
                 // names rather than null for jobs that have none.
                 maintenanceJob.ItemColor = new ItemAttributeVO();
-                maintenanceJob.ItemColor.LocalName = Convert.ToString(obj[i++]);
-                maintenanceJob.ItemColor.EnglishName = Convert.ToString(obj[i++]);
+                maintenanceJob.ItemColor.LocalName = Convert.ToString(row[i++]);
+                maintenanceJob.ItemColor.EnglishName = Convert.ToString(row[i++]);
 
                 maintenanceJob.ItemSize = new ItemAttributeVO();
-                maintenanceJob.ItemSize.LocalName = Convert.ToString(obj[i++]);
-                maintenanceJob.ItemSize.EnglishName = Convert.ToString(obj[i++]);
+                maintenanceJob.ItemSize.LocalName = Convert.ToString(row[i++]);
+                maintenanceJob.ItemSize.EnglishName = Convert.ToString(row[i++]);
 
                 maintenanceJob.MaintenanceKind = new MaintenanceModuleVO();
-                maintenanceJob.MaintenanceKind.LocalName = Convert.ToString(obj[i++]);
-                maintenanceJob.MaintenanceKind.EnglishName = Convert.ToString(obj[i++]);
+                maintenanceJob.MaintenanceKind.LocalName = Convert.ToString(row[i++]);
+                maintenanceJob.MaintenanceKind.EnglishName = Convert.ToString(row[i++]);
 
                 maintenanceJob.MaintenanceModel = new MaintenanceModuleVO();
-                maintenanceJob.MaintenanceModel.LocalName = Convert.ToString(obj[i++]);
-                maintenanceJob.MaintenanceModel.EnglishName = Convert.ToString(obj[i++]);
+                maintenanceJob.MaintenanceModel.LocalName = Convert.ToString(row[i++]);
+                maintenanceJob.MaintenanceModel.EnglishName = Convert.ToString(row[i++]);
 
                 maintenanceJob.MaintenanceElement = new MaintenanceModuleVO();
-                maintenanceJob.MaintenanceElement.LocalName = Convert.ToString(obj[i++]);
-                maintenanceJob.MaintenanceElement.EnglishName = Convert.ToString(obj[i++]);
+                maintenanceJob.MaintenanceElement.LocalName = Convert.ToString(row[i++]);
+                maintenanceJob.MaintenanceElement.EnglishName = Convert.ToString(row[i++]);
 
                 // SUM over no rows yields null, and Convert.ToDecimal turns null into 0, so a job
                 // with no stage items or vouchers shows zero totals.
-                maintenanceJob.TotalNet = Convert.ToDecimal(obj[i++]);
-                maintenanceJob.TotalNetInvoiced = Convert.ToDecimal(obj[i++]);
-                maintenanceJob.TotalNetNotInvoiced = Convert.ToDecimal(obj[i++]);
-                maintenanceJob.TotalReceipt = Convert.ToDecimal(obj[i++]);
-                maintenanceJob.CheckingNote = Convert.ToString(obj[i++]);
-                maintenanceJob.DeliveryNote = Convert.ToString(obj[i++]);
+                maintenanceJob.TotalNet = Convert.ToDecimal(row[i++]);
+                maintenanceJob.TotalNetInvoiced = Convert.ToDecimal(row[i++]);
+                maintenanceJob.TotalNetNotInvoiced = Convert.ToDecimal(row[i++]);
+                maintenanceJob.TotalReceipt = Convert.ToDecimal(row[i++]);
+                maintenanceJob.CheckingNote = Convert.ToString(row[i++]);
+                maintenanceJob.DeliveryNote = Convert.ToString(row[i++]);
 
                 maintenanceJobList.Add(maintenanceJob);
             }
@@ -280,12 +280,12 @@ namespace Data.DAO.Maintenance
         /// </summary>
         public MaintenanceJobVO getNext(int number, Guid maintenanceJobPropertyId)
         {
-            return GetmaintenanceJobByNumber((number = number + 1), maintenanceJobPropertyId);
+            return GetmaintenanceJobByNumber(number + 1, maintenanceJobPropertyId);
         }
 
         public MaintenanceJobVO getPrevious(int number, Guid maintenanceJobPropertyId)
         {
-            return GetmaintenanceJobByNumber((number = number - 1), maintenanceJobPropertyId);
+            return GetmaintenanceJobByNumber(number - 1, maintenanceJobPropertyId);
         }
         public MaintenanceJobVO getLast(Guid maintenanceJobPropertyId)
         {
@@ -319,7 +319,7 @@ namespace Data.DAO.Maintenance
         /// highest code overall; MAX only picks one code if that number is repeated. With no jobs
         /// the result is null.
         /// </summary>
-        public string GetMaintenanceJobCode(Guid invoicePropertyId)
+        public string GetMaintenanceJobCode(Guid maintenanceJobPropertyId)
         {
             return Session.CreateQuery(@"
 			SELECT MAX (maintenanceJob.Code) FROM MaintenanceJobVO as maintenanceJob
@@ -327,7 +327,7 @@ namespace Data.DAO.Maintenance
 			WHERE maintenanceJob.MaintenanceJobProperty.Id= :propertyId
 			AND maintenanceJob.Number = (SELECT MAX ( maintenanceJob2.Number ) FROM MaintenanceJobVO as maintenanceJob2 WHERE maintenanceJob2.MaintenanceJobProperty.Id = :propertyId)
 			")
-                .SetParameter("propertyId", invoicePropertyId)
+                .SetParameter("propertyId", maintenanceJobPropertyId)
                 .SetReadOnly(true)
                 .UniqueResult<string>();
         }
