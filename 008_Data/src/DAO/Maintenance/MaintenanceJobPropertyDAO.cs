@@ -26,10 +26,10 @@ namespace Data.DAO.Maintenance
                 .SingleOrDefault();
         }
 
-        public MaintenanceJobPropertyVO GetMaintenanceJobById(Guid maintenanceJobId)
+        public MaintenanceJobPropertyVO GetMaintenanceJobById(Guid maintenanceJobPropertyId)
         {
             return Session.QueryOver<MaintenanceJobPropertyVO>()
-                .Where(o => o.Id == maintenanceJobId)
+                .Where(o => o.Id == maintenanceJobPropertyId)
                 .Fetch(o => o.Branch).Eager
                 .Fetch(o => o.PropertyUsers).Eager
                 .SingleOrDefault();
@@ -148,12 +148,12 @@ namespace Data.DAO.Maintenance
         /// </summary>
         public MaintenanceJobPropertyVO getNext(int number)
         {
-            return GetMaintenanceJobByNumber(number += 1);
+            return GetMaintenanceJobByNumber(number + 1);
         }
         public MaintenanceJobPropertyVO getPrevious(int number)
         {
 
-            return GetMaintenanceJobByNumber(number -= 1);
+            return GetMaintenanceJobByNumber(number - 1);
         }
         public bool IsExistName(MaintenanceJobPropertyVO maintenanceJobProperty)
         {
@@ -228,12 +228,12 @@ namespace Data.DAO.Maintenance
                 .SetParameter("AllBranchs", currentUser != null && currentUser.Branch != null ? 0 : 1)
                .SetReadOnly(true);
 
-            IList data = query.List();
+            IList rows = query.List();
             IList<MaintenanceJobPropertyVO> maintenanceJobsProperty = new List<MaintenanceJobPropertyVO>();
 
             // Each row is an object array in SELECT order, so these indexes must follow the column
             // list. Properties that are not selected keep their defaults.
-            foreach (IList row in data)
+            foreach (IList row in rows)
             {
                 MaintenanceJobPropertyVO maintenanceJobProperty = new MaintenanceJobPropertyVO();
                 maintenanceJobProperty.Id = (Guid)row[0];
