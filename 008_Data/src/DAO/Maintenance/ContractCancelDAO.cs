@@ -52,8 +52,7 @@ namespace Data.DAO.Maintenance
             // otherwise it is the current maximum plus one, e.g. 41 gives 42.
             if (number != 0)
             {
-                number = number + 1;
-                return number;
+                return number + 1;
             }
             return 1;
         }
@@ -229,7 +228,7 @@ namespace Data.DAO.Maintenance
                 // A toNumber of 0 means no upper bound, so the number range becomes fromNumber up
                 // to int.MaxValue.
                 if (toNumber == 0) { toNumber = int.MaxValue; }
-                IQuery q = Session.CreateQuery(@"
+                IQuery query = Session.CreateQuery(@"
 			SELECT cc.Id,cc.Code,cc.Number,cc.SpecialNumber,cc.CanceledDate, maintenanceContract.Code, cc.Note
 
             FROM ContractCancelVO as cc
@@ -255,9 +254,7 @@ namespace Data.DAO.Maintenance
                     .SetParameter("dateFrom", dateFrom.Date)
                     .SetParameter("dateTo", dateTo.Date);
 
-                IList list = q.List();
-
-                return GetContractsCanceList(list);
+                return GetContractsCanceList(query.List());
 
             }
             catch (Exception)
@@ -268,29 +265,29 @@ namespace Data.DAO.Maintenance
 
         private IList<ContractCancelVO> GetContractsCanceList(IList list)
         {
-            IList<ContractCancelVO> ContractsCancelColl = new List<ContractCancelVO>();
-            int cnt = 0;
+            IList<ContractCancelVO> contractCancels = new List<ContractCancelVO>();
+            int index = 0;
             // Each row is an object[] whose slots follow the SELECT list order in
             // GetContractsCancelBy (Id, Code, Number, SpecialNumber, CanceledDate, contract Code,
             // Note); changing either side alone shifts every field.
             foreach (object[] row in list)
             {
-                ContractCancelVO contractCancelvo = new ContractCancelVO();
-                cnt = 0;
-                contractCancelvo.Id = (Guid)row[cnt++];
-                contractCancelvo.Code = Convert.ToString(row[cnt++]);
-                contractCancelvo.Number = Convert.ToInt32(row[cnt++]);
-                contractCancelvo.SpecialNumber = Convert.ToString(row[cnt++]);
-                contractCancelvo.CanceledDate = Convert.ToDateTime(row[cnt++]);
+                ContractCancelVO contractCancel = new ContractCancelVO();
+                index = 0;
+                contractCancel.Id = (Guid)row[index++];
+                contractCancel.Code = Convert.ToString(row[index++]);
+                contractCancel.Number = Convert.ToInt32(row[index++]);
+                contractCancel.SpecialNumber = Convert.ToString(row[index++]);
+                contractCancel.CanceledDate = Convert.ToDateTime(row[index++]);
 
                 // MaintenanceContract
-                contractCancelvo.MaintenanceContract = new MaintenanceContractVO();
-                contractCancelvo.MaintenanceContract.Code = Convert.ToString(row[cnt++]);
-                contractCancelvo.Note = Convert.ToString(row[cnt++]);
-                ContractsCancelColl.Add(contractCancelvo);
+                contractCancel.MaintenanceContract = new MaintenanceContractVO();
+                contractCancel.MaintenanceContract.Code = Convert.ToString(row[index++]);
+                contractCancel.Note = Convert.ToString(row[index++]);
+                contractCancels.Add(contractCancel);
 
             }
-            return ContractsCancelColl;
+            return contractCancels;
         }
     }
 }
