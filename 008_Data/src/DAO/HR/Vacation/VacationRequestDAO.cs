@@ -23,9 +23,7 @@ namespace Data.DAO.HR.Vacation
 			").SetMaxResults(1).UniqueResult<int>();
             if (lastNumber != 0)
             {
-                lastNumber = lastNumber + 1;
-
-                return lastNumber;
+                return lastNumber + 1;
             }
             return 1;
 
