@@ -195,7 +195,7 @@ namespace Data.DAO.RealEstate
             return getRealEstateList(list);
         }
         //--------------------------------------------------
-        public IList<RealEstateVO> GetAllRealEstate(string str)
+        public IList<RealEstateVO> GetAllRealEstate(string code)
         {
             string hql = @"
 			FROM RealEstateVO as realEstate
@@ -211,7 +211,7 @@ namespace Data.DAO.RealEstate
 			";
 
             return Session.CreateQuery(hql)
-                .SetParameter("code", "%" + str + "%")
+                .SetParameter("code", "%" + code + "%")
                 .SetMaxResults(1000)
                 .SetCacheable(true)
                 .List<RealEstateVO>();
@@ -276,34 +276,34 @@ namespace Data.DAO.RealEstate
         {
             IList<RealEstateVO> realEstateList = new List<RealEstateVO>();
 
-            foreach (object[] array in list)
+            foreach (object[] row in list)
             {
                 var realEstate = new RealEstateVO();
-                realEstate.Photo = (Byte[])array[0];
-                realEstate.LocalName = array[1]?.ToString();
-                realEstate.EnglishName = array[2]?.ToString();
-                realEstate.Code = array[3]?.ToString();
-                realEstate.Note = array[4]?.ToString();
+                realEstate.Photo = (Byte[])row[0];
+                realEstate.LocalName = row[1]?.ToString();
+                realEstate.EnglishName = row[2]?.ToString();
+                realEstate.Code = row[3]?.ToString();
+                realEstate.Note = row[4]?.ToString();
                 // Id and NodeType are cast directly, so these columns must never be null. Text
                 // columns go through ?.ToString() and may be null.
-                realEstate.Id = (Guid)array[5];
-                realEstate.PropertyZone = (string)array[6];
-                realEstate.PropertySector = (string)array[7];
-                realEstate.PlotNumber = (string)array[8];
-                realEstate.StreetName = (string)array[9];
-                realEstate.PropertyNumber = (int)array[10];
-                realEstate.Landlord = (string)array[11];
-                realEstate.NodeType = (RealEstateVO.NodeTypes)array[12];
+                realEstate.Id = (Guid)row[5];
+                realEstate.PropertyZone = (string)row[6];
+                realEstate.PropertySector = (string)row[7];
+                realEstate.PlotNumber = (string)row[8];
+                realEstate.StreetName = (string)row[9];
+                realEstate.PropertyNumber = (int)row[10];
+                realEstate.Landlord = (string)row[11];
+                realEstate.NodeType = (RealEstateVO.NodeTypes)row[12];
                 // Only CellPhone is copied. The rest of the contact is left at its defaults.
-                realEstate.Contact = new  Data.VO.Commons.ContactVO() {  CellPhone=(string)array[13]  };
-                if (array.Length > 14 && array[14] != null)
+                realEstate.Contact = new  Data.VO.Commons.ContactVO() {  CellPhone=(string)row[13]  };
+                if (row.Length > 14 && row[14] != null)
                 {
                     realEstate.Parent = new RealEstateVO();
-                    realEstate.Parent.Id = (Guid)array[14];
+                    realEstate.Parent.Id = (Guid)row[14];
                     // Convert.ToString turns a null parent name into an empty string rather than
                     // null.
-                    realEstate.Parent.LocalName = Convert.ToString(array[15]);
-                    realEstate.Parent.EnglishName = Convert.ToString(array[16]);
+                    realEstate.Parent.LocalName = Convert.ToString(row[15]);
+                    realEstate.Parent.EnglishName = Convert.ToString(row[16]);
                 }
 
                 realEstateList.Add(realEstate);
