@@ -34,13 +34,13 @@ namespace Data.DAO.RealEstate
 			FROM RealEstateTemplateVO as tem
 			Order BY tem.Number DESC
 			";
-            RealEstateTemplateVO tem = Session.CreateQuery(hql)
+            RealEstateTemplateVO lastTemplate = Session.CreateQuery(hql)
                 .SetMaxResults(1)
                 .UniqueResult<RealEstateTemplateVO>();
-            if (tem == null)
+            if (lastTemplate == null)
                 return "1";
             // The new code is the loaded entity's Number plus one.
-            return (tem.Number + 1).ToString();
+            return (lastTemplate.Number + 1).ToString();
         }
         //-------------------------------------------------
         public RealEstateTemplateVO GetById(Guid id)
@@ -61,18 +61,18 @@ namespace Data.DAO.RealEstate
 			FROM RealEstateTemplateVO as tem
 			Order BY tem.Number DESC
 			";
-            RealEstateTemplateVO tem = Session.CreateQuery(hql)
+            RealEstateTemplateVO lastTemplate = Session.CreateQuery(hql)
                 .SetMaxResults(1)
                 .UniqueResult<RealEstateTemplateVO>();
 
 
             // With no templates the first number is 1; otherwise it is the highest Number plus
             // one.
-            if (tem == null)
+            if (lastTemplate == null)
             {
                 return 1;
             }
-            return tem.Number + 1;
+            return lastTemplate.Number + 1;
         }
         //--------------------------------------------------
         public IList<RealEstateTemplateVO> GetBy(string code, RealEstateTemplateVO.Kinds kind)
