@@ -31,7 +31,7 @@ namespace Data.DAO.RealEstate
             }
             else
             {
-                return number = number + 1;
+                return number + 1;
             }
         }
         public IList<RealEstateUnitVO> GetRealEstateUnit(string text)
@@ -71,14 +71,14 @@ namespace Data.DAO.RealEstate
                 filtervalue = string.Format(@"AND realEstateUnit.Id ='{0}'",
                     realEstateUnitId);
             }
-            var select = new StringBuilder();
+            var reportColumns = new StringBuilder();
             if (IsReport)
             {
                 // Each lease detail is a separate MAX subquery filtered on the Running status.
                 // Several running leases on one unit could therefore mix fields from different
                 // leases in one row. The lease id is cast to string because MAX does not apply to
                 // a Guid column; the reader turns it back with new Guid.
-                select.Append(string.Format(@",(SELECT Max(rentPrice.Price) FROM RentPriceVO as rentPrice WHERE rentPrice.RealEstateUnit.Id = realEstateUnit.Id AND rentPrice.RentalKind = '{0}')
+                reportColumns.Append(string.Format(@",(SELECT Max(rentPrice.Price) FROM RentPriceVO as rentPrice WHERE rentPrice.RealEstateUnit.Id = realEstateUnit.Id AND rentPrice.RentalKind = '{0}')
             ,(SELECT MAX (CAST(lease.Id as string)) FROM LeaseVO as lease WHERE lease.RealEstateUnit.Id= realEstateUnit.Id AND lease.Status='{1}')
             ,(SELECT MAX (lease.Code) FROM LeaseVO as lease WHERE lease.RealEstateUnit.Id= realEstateUnit.Id AND lease.Status='{2}')
             ,(SELECT MAX (lease.RentalKind) FROM LeaseVO as lease WHERE lease.RealEstateUnit.Id= realEstateUnit.Id AND lease.Status='{3}')
@@ -135,7 +135,7 @@ namespace Data.DAO.RealEstate
 			)
             {1}
 			Order BY realEstateUnit.Number ASC
-			", select,filtervalue))
+			", reportColumns,filtervalue))
                 .SetParameter("parentId", parentId)
                                 .SetParameter("parentId", parentId != Guid.Empty ? parentId : Guid.Empty)
                                 .SetParameter("allItem", parentId != Guid.Empty ? 0 : 1)
@@ -278,78 +278,78 @@ namespace Data.DAO.RealEstate
         }
         private IList<RealEstateUnitVO> getRealEstateUnitList(IList list)
         {
-            IList<RealEstateUnitVO> RealEstateUnitVOList = new List<RealEstateUnitVO>();
+            IList<RealEstateUnitVO> realEstateUnits = new List<RealEstateUnitVO>();
             short i = 0;
         
 
             // Each row is an object array read strictly by position, so the field order here must
             // match the SELECT list exactly; adding or reordering a selected column shifts every
             // later value.
-            foreach (object[] o in list)
+            foreach (object[] row in list)
             {
                 i = 0;
                 var realEstateUnit = new RealEstateUnitVO
                 {
-                    Id = (Guid)o[i++],
-                    LocalName = o[i++]?.ToString(),
-                    EnglishName = o[i++]?.ToString(),
-                    Code = o[i++]?.ToString(),
-                    Note = o[i++]?.ToString(),
-                    Photo = (byte[])o[i++],
-                    Status = (RealEstateUnitVO.Statuses)o[i++],
-                    PeopleAllowed = (byte)o[i++],
+                    Id = (Guid)row[i++],
+                    LocalName = row[i++]?.ToString(),
+                    EnglishName = row[i++]?.ToString(),
+                    Code = row[i++]?.ToString(),
+                    Note = row[i++]?.ToString(),
+                    Photo = (byte[])row[i++],
+                    Status = (RealEstateUnitVO.Statuses)row[i++],
+                    PeopleAllowed = (byte)row[i++],
                     RealEstate = new RealEstateVO
                     {
-                        LocalName = o[i++]?.ToString(),
-                        EnglishName = o[i++]?.ToString(),
+                        LocalName = row[i++]?.ToString(),
+                        EnglishName = row[i++]?.ToString(),
                     },
                     UnitType = new RealEstateTemplateVO
                     {
-                        LocalName = o[i++]?.ToString(),
-                        EnglishName = o[i++]?.ToString(),
+                        LocalName = row[i++]?.ToString(),
+                        EnglishName = row[i++]?.ToString(),
                     },
                     CostCenter = new CostCenterVO
                     {
-                        LocalName = o[i++]?.ToString(),
-                        EnglishName = o[i++]?.ToString(),
+                        LocalName = row[i++]?.ToString(),
+                        EnglishName = row[i++]?.ToString(),
                     }
                 };
 
                 // Without the report subqueries a row has exactly 14 columns, so the index has
                 // reached the end and only the base unit and its three name pairs are filled.
-                if (i >= o.Length)
-                    RealEstateUnitVOList.Add(realEstateUnit);
+                if (i >= row.Length)
+                    realEstateUnits.Add(realEstateUnit);
                 else 
                 { 
                     // The report adds the yearly rent price as column 15. Convert.ToDecimal turns
                     // a null subquery result into 0, so a unit with no yearly price reports 0
                     // rather than failing.
-                    realEstateUnit.YearlyRentalPrice = Convert.ToDecimal(o[i++]);
+                    realEstateUnit.YearlyRentalPrice = Convert.ToDecimal(row[i++]);
                     // The lease columns only carry values when a running lease exists; if the
                     // lease id is null the lease block is not read and i is not advanced past
                     // those eight columns.
-                    if (o[i] != null)
+                    if (row[i] != null)
                     {
                         realEstateUnit.Lease = new LeaseVO
                         {
-                            Id = new Guid((o[i++]).ToString()),
-                            Code = o[i++]?.ToString(),
-                            RentalKind = (RentPriceVO.RentalKinds)o[i++],
-                            StartDate = Convert.ToDateTime(o[i++]),
-                            EndDate = Convert.ToDateTime(o[i++]),
-                            RentalValue = Convert.ToDecimal(o[i++]),
+                            Id = new Guid((row[i++]).ToString()),
+                            Code = row[i++]?.ToString(),
+                            RentalKind = (RentPriceVO.RentalKinds)row[i++],
+                            StartDate = Convert.ToDateTime(row[i++]),
+                            EndDate = Convert.ToDateTime(row[i++]),
+                            RentalValue = Convert.ToDecimal(row[i++]),
                             Tenant = new CustomerSupplierVO
                             {
-                                LocalName = o[i++]?.ToString(),
-                                EnglishName = o[i++]?.ToString()
+                                LocalName = row[i++]?.ToString(),
+                                EnglishName = row[i++]?.ToString()
                             },
                         };
                     }
                     // The checks that follow read count and total columns only when the row is
                     // longer than the report layout; with the query shown, a row ends after the
                     // rent price and lease columns.
-                    if (i >= o.Length)
-                        RealEstateUnitVOList.Add(realEstateUnit);
+                    if (i >= row.Length)
+                        realEstateUnits.Add(realEstateUnit);
                     else { 
                         // A lease object is created even when no running lease matched, so the
                         // payment counts and totals always have a target.
@@ -357,44 +357,44 @@ namespace Data.DAO.RealEstate
                             realEstateUnit.Lease = new LeaseVO();
                         // A null value here still moves the index forward so the later columns
                         // stay aligned with their positions.
-                        if (o[i] != null)
-                            realEstateUnit.Lease.PaymentCashCount = Convert.ToInt32(o[i++]);
+                        if (row[i] != null)
+                            realEstateUnit.Lease.PaymentCashCount = Convert.ToInt32(row[i++]);
 
                         else
                             i++;
-                        if (i >= o.Length)
-                            RealEstateUnitVOList.Add(realEstateUnit);
+                        if (i >= row.Length)
+                            realEstateUnits.Add(realEstateUnit);
                         else
                         {
-                            if (o[i] != null)
-                                realEstateUnit.Lease.CashTotal = Convert.ToDecimal(o[i++]);
+                            if (row[i] != null)
+                                realEstateUnit.Lease.CashTotal = Convert.ToDecimal(row[i++]);
                             else
                                 i++;
-                            if (i >= o.Length)
-                                RealEstateUnitVOList.Add(realEstateUnit);
+                            if (i >= row.Length)
+                                realEstateUnits.Add(realEstateUnit);
                             else
                             {
-                                if (o[i] != null)
-                                    realEstateUnit.Lease.PaymentChequeCount = Convert.ToInt32(o[i++]);
+                                if (row[i] != null)
+                                    realEstateUnit.Lease.PaymentChequeCount = Convert.ToInt32(row[i++]);
 
                                 else
                                     i++;
-                                if (i >= o.Length)
-                                    RealEstateUnitVOList.Add(realEstateUnit);
+                                if (i >= row.Length)
+                                    realEstateUnits.Add(realEstateUnit);
                                 else
                                 {
-                                    if (o[i] != null)
-                                        realEstateUnit.Lease.ChequeTotal = Convert.ToDecimal(o[i++]);
+                                    if (row[i] != null)
+                                        realEstateUnit.Lease.ChequeTotal = Convert.ToDecimal(row[i++]);
                                     else
                                         i++;
-                                    RealEstateUnitVOList.Add(realEstateUnit);
+                                    realEstateUnits.Add(realEstateUnit);
                                 }
                             }
                         }
                     } 
                 }
             }
-            return RealEstateUnitVOList;
+            return realEstateUnits;
         }
         public RealEstateUnitVO GetRealEstateUnitByCode(string code)
         {
