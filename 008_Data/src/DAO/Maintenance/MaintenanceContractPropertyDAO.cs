@@ -19,7 +19,7 @@ namespace Data.DAO.Maintenance
         /// </summary>
         public MaintenanceContractPropertyVO GetMaintenanceContractDefault()
         {
-            return Session.QueryOver<MaintenanceContractPropertyVO>().Where(o => o.IsDefault == 1).Fetch(o => o.Branch).Eager.Fetch(o => o.PropertyUsers).Eager.SingleOrDefault<MaintenanceContractPropertyVO>();
+            return Session.QueryOver<MaintenanceContractPropertyVO>().Where(o => o.IsDefault == (int)MaintenanceContractPropertyVO.Defaults.Yes).Fetch(o => o.Branch).Eager.Fetch(o => o.PropertyUsers).Eager.SingleOrDefault<MaintenanceContractPropertyVO>();
         }
         public MaintenanceContractPropertyVO GetMaintenanceContractById(Guid maintenanceContractPropertyId)
         {
