@@ -241,9 +241,9 @@ namespace AccountsProj.Orders
         {
             // Negative handles mean group or special rows, which have no OrderItemVO behind them.
             if (e.RowHandle < 0) return;
-            var satus = ((Data.VO.Store.OrderItemVO)gvOrder.GetRow(e.RowHandle)).RowStatus;
+            var rowStatus = ((Data.VO.Store.OrderItemVO)gvOrder.GetRow(e.RowHandle)).RowStatus;
 
-            if (satus == Data.VO.Store.InvoiceItemVO.RowStatuses.Deleted)
+            if (rowStatus == Data.VO.Store.InvoiceItemVO.RowStatuses.Deleted)
             {
                 e.Appearance.BackColor = System.Drawing.Color.Pink;
                 e.Appearance.BackColor2 = System.Drawing.Color.Red;

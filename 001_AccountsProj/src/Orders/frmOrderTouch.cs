@@ -464,26 +464,26 @@ namespace AccountsProj.Orders
 
 
             // Create and customize a tile element.
-            DevExpress.XtraGrid.Views.Tile.TileViewItemElement elem1 = new DevExpress.XtraGrid.Views.Tile.TileViewItemElement
+            DevExpress.XtraGrid.Views.Tile.TileViewItemElement nameElement = new DevExpress.XtraGrid.Views.Tile.TileViewItemElement
             {
                 Column = tileViewGroup.Columns["Name"],
                 MaxWidth = 100,
             };
-            elem1.Appearance.Normal.FontStyleDelta = FontStyle.Regular;
-            elem1.Appearance.Normal.ForeColor = Color.Black;
-            elem1.Appearance.Normal.FontSizeDelta = 5;
-            elem1.Appearance.Normal.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            elem1.Appearance.Normal.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
-            elem1.Appearance.Normal.TextOptions.Trimming = DevExpress.Utils.Trimming.None;
-            elem1.Appearance.Normal.TextOptions.HotkeyPrefix = DevExpress.Utils.HKeyPrefix.Show;
-            elem1.Appearance.Normal.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            nameElement.Appearance.Normal.FontStyleDelta = FontStyle.Regular;
+            nameElement.Appearance.Normal.ForeColor = Color.Black;
+            nameElement.Appearance.Normal.FontSizeDelta = 5;
+            nameElement.Appearance.Normal.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            nameElement.Appearance.Normal.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            nameElement.Appearance.Normal.TextOptions.Trimming = DevExpress.Utils.Trimming.None;
+            nameElement.Appearance.Normal.TextOptions.HotkeyPrefix = DevExpress.Utils.HKeyPrefix.Show;
+            nameElement.Appearance.Normal.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
 
             // Add the tile element to the view's template.
-            tileViewGroup.TileTemplate.Add(elem1);
+            tileViewGroup.TileTemplate.Add(nameElement);
 
-            elem1.TextLocation = new Point(0, 0);
-            elem1.ImageToTextIndent = 0;
-            elem1.TextAlignment = DevExpress.XtraEditors.TileItemContentAlignment.MiddleCenter;
+            nameElement.TextLocation = new Point(0, 0);
+            nameElement.ImageToTextIndent = 0;
+            nameElement.TextAlignment = DevExpress.XtraEditors.TileItemContentAlignment.MiddleCenter;
 
 
             tileViewGroup.TileTemplate.Add(PhotoElement);
