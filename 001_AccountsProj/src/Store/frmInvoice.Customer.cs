@@ -442,17 +442,17 @@ namespace AccountsProj.Store
             DataTable dtExcel = excelHelper.OpenExcelFile();
             // Serial numbers go to the focused line, so a grid row must be focused before
             // importing.
-            InvoiceItemVO iTEM = ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[gridViewInvoice.FocusedRowHandle];
-            string msgSerial = _fdm.ImportSerialNumbersFromExcel(ref iTEM, dtExcel);
+            InvoiceItemVO focusedItem = ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[gridViewInvoice.FocusedRowHandle];
+            string msgSerial = _fdm.ImportSerialNumbersFromExcel(ref focusedItem, dtExcel);
             // Sales and service purchases use the outgoing serial list. Every other kind uses the
             // incoming list.
-            if (iTEM.Invoice.Kind == InvoiceVO.Kinds.SellItem || iTEM.Invoice.Kind == InvoiceVO.Kinds.BuyService) // تصدير
+            if (focusedItem.Invoice.Kind == InvoiceVO.Kinds.SellItem || focusedItem.Invoice.Kind == InvoiceVO.Kinds.BuyService) // تصدير
             {
-                gcSerialNumber.DataSource = iTEM.ItemSerialNumbersOut;
+                gcSerialNumber.DataSource = focusedItem.ItemSerialNumbersOut;
             }
             else // استيراد
             {
-                gcSerialNumber.DataSource = iTEM.ItemSerialNumbersIn;
+                gcSerialNumber.DataSource = focusedItem.ItemSerialNumbersIn;
             }
             gvSerialNumber.RefreshData(); AppHelper.ShowMessage(this, msgSerial);
         }

@@ -31,30 +31,30 @@ namespace AccountsProj.Store
         {
             if (this.gvSerialNumber.FocusedRowHandle < 0 || this._invoice.Kind == InvoiceVO.Kinds.Sales || this._invoice.Kind == InvoiceVO.Kinds.Buy_Returns)
                 return;
-            var g = (DevExpress.XtraGrid.Views.Grid.GridView)sender;
-            if (g.FocusedColumn.FieldName == "ItemColorIn.Id" && this._invoice.Kind == InvoiceVO.Kinds.Sales)
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)sender;
+            if (view.FocusedColumn.FieldName == "ItemColorIn.Id" && this._invoice.Kind == InvoiceVO.Kinds.Sales)
             {
-                if (g.ActiveEditor is LookUpEdit)
+                if (view.ActiveEditor is LookUpEdit)
                 {
-                    var l = (LookUpEdit)g.ActiveEditor;
+                    var lookUpEdit = (LookUpEdit)view.ActiveEditor;
                     var item = ((IList<ItemSerialNumberVO>)this.gvSerialNumber.DataSource)[this.gridViewInvoice.FocusedRowHandle].Item;
                     if (item == null)
                         return;
 
                     var serialNumber = ((IList<ItemSerialNumberVO>)this.gvSerialNumber.DataSource)[this.gvSerialNumber.FocusedRowHandle].SerialNumber;
                     var storeid = ((IList<InvoiceItemVO>)this.gridViewInvoice.DataSource)[this.gridViewInvoice.FocusedRowHandle].Store.Id;
-                    l.Properties.DataSource = _fdm.GetItemSerialNumberInAttribute(ItemAttributeVO.Kinds.Color, item.Id, storeid, serialNumber);
+                    lookUpEdit.Properties.DataSource = _fdm.GetItemSerialNumberInAttribute(ItemAttributeVO.Kinds.Color, item.Id, storeid, serialNumber);
                 }
             }
-            else if (g.FocusedColumn.Name == "Unit")
+            else if (view.FocusedColumn.Name == "Unit")
             {
                 var item = ((IList<ItemSerialNumberVO>)this.gvSerialNumber.DataSource)[this.gridViewInvoice.FocusedRowHandle].Item;
-                if (g.ActiveEditor is LookUpEdit)
+                if (view.ActiveEditor is LookUpEdit)
                 {
-                    var l = (LookUpEdit)g.ActiveEditor;
+                    var lookUpEdit = (LookUpEdit)view.ActiveEditor;
                     if (item == null)
                         return;
-                    l.Properties.DataSource = _fdm.GetItemUnits(item);
+                    lookUpEdit.Properties.DataSource = _fdm.GetItemUnits(item);
                 }
             }
         }
@@ -197,17 +197,17 @@ namespace AccountsProj.Store
         /// </summary>
         void invoiceProperty()
         {
-            InvoicePropertiesVO p = null;
+            InvoicePropertiesVO properties = null;
             // With no id and no properties passed in, the default properties come from
             // invoiceObjectList[4]. When properties were kept by newInvoice, those are reused
             // instead.
             if (_invoiceProperty == null && _invoiceId == Guid.Empty)
             {
-                p = (InvoicePropertiesVO)invoiceObjectList[4];
+                properties = (InvoicePropertiesVO)invoiceObjectList[4];
             }
             else if (_invoiceProperty != null && _invoiceId == Guid.Empty)
             {
-                p = _invoiceProperty;
+                properties = _invoiceProperty;
             }
             // A revision set in AppHelper replaces whatever _invoice or _invoiceId was given.
             if (AppServer.AppCode.AppHelper.Revision != null)
@@ -221,18 +221,18 @@ namespace AccountsProj.Store
                     this._lease);
                 // A loaded invoice brings its own properties, and the form stops treating it as
                 // new.
-                p = _invoice.InvoiceProperty;
+                properties = _invoice.InvoiceProperty;
                 _isNew = false;
             }
             else if (_isNew == true)
             {
-                if (p == null)
+                if (properties == null)
                 {
-                    p = _invoice.InvoiceProperty;
+                    properties = _invoice.InvoiceProperty;
                 }
                 // The new invoice is created with the date currently shown in the date picker.
-                p.InvoiceDate = dtInvoiceDate.Value;
-                _invoice = _fdm.GetNewInvoice(p);
+                properties.InvoiceDate = dtInvoiceDate.Value;
+                _invoice = _fdm.GetNewInvoice(properties);
                 _isNew = false;
             }
             else if (_invoice == null || _invoice.Id == Guid.Empty || _invoice.InvoiceProperty == null)

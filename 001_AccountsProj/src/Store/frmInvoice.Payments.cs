@@ -48,48 +48,48 @@ namespace AccountsProj.Store
             sbyte i = 1;
             gvInvoiceVoucher.RowHeight = 25;
 
-            GridColumn t;
+            GridColumn column;
 
-            t = new GridColumn();
-            t.VisibleIndex = i++;
-            t.Name = "Invoice.InvoiceTotalNet";
-            t.FieldName = "Invoice.InvoiceTotalNet";
-            t.OptionsColumn.AllowEdit = false;
-            gvInvoiceVoucher.Columns.Add(t);
+            column = new GridColumn();
+            column.VisibleIndex = i++;
+            column.Name = "Invoice.InvoiceTotalNet";
+            column.FieldName = "Invoice.InvoiceTotalNet";
+            column.OptionsColumn.AllowEdit = false;
+            gvInvoiceVoucher.Columns.Add(column);
 
-            t = new GridColumn();
-            t.VisibleIndex = i++;
-            t.Name = "AmountPaid";
-            t.FieldName = "AmountPaid";
-            gvInvoiceVoucher.Columns.Add(t);
+            column = new GridColumn();
+            column.VisibleIndex = i++;
+            column.Name = "AmountPaid";
+            column.FieldName = "AmountPaid";
+            gvInvoiceVoucher.Columns.Add(column);
 
-            t = new GridColumn();
-            t.VisibleIndex = i++;
-            t.Name = "Code";
-            t.FieldName = "Voucher.Code";
-            t.OptionsColumn.AllowEdit = false;
-            gvInvoiceVoucher.Columns.Add(t);
+            column = new GridColumn();
+            column.VisibleIndex = i++;
+            column.Name = "Code";
+            column.FieldName = "Voucher.Code";
+            column.OptionsColumn.AllowEdit = false;
+            gvInvoiceVoucher.Columns.Add(column);
 
             // This column is named "Name" but bound to the voucher date. Captions below are looked
             // up by field name, not by this name.
-            t = new GridColumn();
-            t.VisibleIndex = i++;
-            t.Name = "Name";
-            t.FieldName = "Voucher.VoucherDate";
-            t.OptionsColumn.AllowEdit = false;
-            gvInvoiceVoucher.Columns.Add(t);
+            column = new GridColumn();
+            column.VisibleIndex = i++;
+            column.Name = "Name";
+            column.FieldName = "Voucher.VoucherDate";
+            column.OptionsColumn.AllowEdit = false;
+            gvInvoiceVoucher.Columns.Add(column);
 
-            t = new GridColumn();
-            t.VisibleIndex = i++;
-            t.Name = "Note";
-            t.FieldName = "Note";
-            gvInvoiceVoucher.Columns.Add(t);
+            column = new GridColumn();
+            column.VisibleIndex = i++;
+            column.Name = "Note";
+            column.FieldName = "Note";
+            gvInvoiceVoucher.Columns.Add(column);
 
-            t = new GridColumn();
-            t.VisibleIndex = i++;
-            t.Name = "Reference";
-            t.FieldName = "Reference";
-            gvInvoiceVoucher.Columns.Add(t);
+            column = new GridColumn();
+            column.VisibleIndex = i++;
+            column.Name = "Reference";
+            column.FieldName = "Reference";
+            gvInvoiceVoucher.Columns.Add(column);
 
             // Captions are chosen by the application's right-to-left setting, keyed by field name.
             if (!AppHelper.RightToLeft)
@@ -192,8 +192,8 @@ namespace AccountsProj.Store
             {
                 radialMenu1.ItemAutoSize = DevExpress.XtraBars.Ribbon.RadialMenuItemAutoSize.None;
                 // The menu opens 150 pixels to the right of the cursor.
-                Point p = new Point(MousePosition.X + 150, MousePosition.Y);
-                radialMenu1.ShowPopup(p, true);
+                Point popupLocation = new Point(MousePosition.X + 150, MousePosition.Y);
+                radialMenu1.ShowPopup(popupLocation, true);
             }
         }
         #endregion
@@ -390,19 +390,19 @@ namespace AccountsProj.Store
         {
             // When no account is picked, the customer/supplier held in AppHelper.Obj is used
             // instead, and its account becomes the retention account.
-            var accObj = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.ByAccountId) as AccountVO;
-            if (accObj != null)
+            var account = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.ByAccountId) as AccountVO;
+            if (account != null)
             {
-                _invoice.AccountRetention = accObj;
-                (sender as WinSelectionTextbox).Text = accObj.Name;
+                _invoice.AccountRetention = account;
+                (sender as WinSelectionTextbox).Text = account.Name;
             }
             else
             {
-                var csObj = AppHelper.Obj as CustomerSupplierVO;
-                if (csObj != null)
+                var customerSupplier = AppHelper.Obj as CustomerSupplierVO;
+                if (customerSupplier != null)
                 {
-                    _invoice.AccountRetention = _fdm.GetCustomerSupplierAccount(csObj);
-                    (sender as WinSelectionTextbox).Text = csObj.Name + " / " + _invoice.AccountRetention.Name;
+                    _invoice.AccountRetention = _fdm.GetCustomerSupplierAccount(customerSupplier);
+                    (sender as WinSelectionTextbox).Text = customerSupplier.Name + " / " + _invoice.AccountRetention.Name;
                 }
             }
         }
@@ -411,19 +411,19 @@ namespace AccountsProj.Store
         {
             // This works like the retention selection: an account pick wins, otherwise the
             // customer/supplier account is used.
-            var accObj = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.ByAccountId) as AccountVO;
-            if (accObj != null)
+            var account = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.ByAccountId) as AccountVO;
+            if (account != null)
             {
-                _invoice.AccountAdvance = accObj;
-                (sender as WinSelectionTextbox).Text = accObj.Name;
+                _invoice.AccountAdvance = account;
+                (sender as WinSelectionTextbox).Text = account.Name;
             }
             else
             {
-                var csObj = AppHelper.Obj as CustomerSupplierVO;
-                if (csObj != null)
+                var customerSupplier = AppHelper.Obj as CustomerSupplierVO;
+                if (customerSupplier != null)
                 {
-                    _invoice.AccountAdvance = _fdm.GetCustomerSupplierAccount(csObj);
-                    (sender as WinSelectionTextbox).Text = csObj.Name + " / " + _invoice.AccountAdvance.Name;
+                    _invoice.AccountAdvance = _fdm.GetCustomerSupplierAccount(customerSupplier);
+                    (sender as WinSelectionTextbox).Text = customerSupplier.Name + " / " + _invoice.AccountAdvance.Name;
                 }
             }
         }
@@ -462,10 +462,10 @@ namespace AccountsProj.Store
 
         private void tbContractingRetentionPercentage_TextChanged(object sender, EventArgs e)
         {
-            WinTextBox t = sender as WinTextBox;
+            WinTextBox textBox = sender as WinTextBox;
             // The focus check limits recalculation to user input, as with the other contracting
             // fields.
-            if(t != null && t.Focused)
+            if(textBox != null && textBox.Focused)
                 ConvertPercentagetoNumber_Contracting();
         }
 
@@ -482,8 +482,8 @@ namespace AccountsProj.Store
 
         private void tbContractingVatPercentage_TextChanged(object sender, EventArgs e)
         {
-            WinTextBox t = sender as WinTextBox;
-            if (t != null && t.Focused)
+            WinTextBox textBox = sender as WinTextBox;
+            if (textBox != null && textBox.Focused)
                 ConvertPercentagetoNumber_Contracting();
         }
 

@@ -386,16 +386,16 @@ namespace AccountsProj.Store
         {
             if (_invoice.Kind == InvoiceVO.Kinds.SalesReturn || _invoice.Kind == InvoiceVO.Kinds.PurchaseReturn)
             {
-                var sourceInvoice = _invoice.InvoiceItems.FirstOrDefault(o => o.InvoiceItemReturn != null);
-                if (sourceInvoice != null && sourceInvoice.InvoiceItemReturn != null)
+                var returnItem = _invoice.InvoiceItems.FirstOrDefault(o => o.InvoiceItemReturn != null);
+                if (returnItem != null && returnItem.InvoiceItemReturn != null)
                 {
-                    IList<InvoiceVO> array = new List<InvoiceVO>();
+                    IList<InvoiceVO> sourceInvoices = new List<InvoiceVO>();
                     // The source invoice is unproxied before binding, so the grid gets the plain
                     // object instead of a lazy proxy.
-                    sourceInvoice.InvoiceItemReturn.InvoiceItemSource.Invoice = sourceInvoice.InvoiceItemReturn.InvoiceItemSource.Invoice.Unproxy();
+                    returnItem.InvoiceItemReturn.InvoiceItemSource.Invoice = returnItem.InvoiceItemReturn.InvoiceItemSource.Invoice.Unproxy();
 
-                    array.Add(sourceInvoice.InvoiceItemReturn.InvoiceItemSource.Invoice);
-                    gcReturnInvoice.DataSource = array;
+                    sourceInvoices.Add(returnItem.InvoiceItemReturn.InvoiceItemSource.Invoice);
+                    gcReturnInvoice.DataSource = sourceInvoices;
                 }
             }
             else if (_invoice.Kind == InvoiceVO.Kinds.Sales || _invoice.Kind == InvoiceVO.Kinds.Purchase)
