@@ -193,7 +193,7 @@ namespace AccountsProj.Store
 
                 _property.Groups = tvGroup.GetGroupAllCheckedNodes();
 
-                string result = ""; result = _fdm.Persist(_property);
+                string result = _fdm.Persist(_property);
                 AppHelper.ShowMessage(this, result);
                 // After a save, the form closes only when a FormControl is attached whose Id is
                 // still empty once Persist has run. In every other case it stays open.
@@ -430,13 +430,13 @@ namespace AccountsProj.Store
 
         private void stbPrinterName_SelectClick(object sender, EventArgs e)
         {
-            PrintDialog pd = new PrintDialog();
+            PrintDialog printDialog = new PrintDialog();
 
-            if (pd.ShowDialog() == DialogResult.OK)
+            if (printDialog.ShowDialog() == DialogResult.OK)
             {
                 // The chosen printer name goes into both the textbox and _property at once. A
                 // cancelled dialog changes neither.
-                stbPrinterName.Text = _property.PrinterName = pd.PrinterSettings.PrinterName;
+                stbPrinterName.Text = _property.PrinterName = printDialog.PrinterSettings.PrinterName;
             }
         }
 
