@@ -278,8 +278,8 @@ namespace AccountsProj.Store
                 {
                     // The stream is left open because GDI+ needs the source stream for as long as
                     // the Image is in use.
-                    System.IO.MemoryStream ms = new System.IO.MemoryStream(_item.Photo);
-                    pictureEdit.Image = System.Drawing.Image.FromStream(ms);
+                    System.IO.MemoryStream photoStream = new System.IO.MemoryStream(_item.Photo);
+                    pictureEdit.Image = System.Drawing.Image.FromStream(photoStream);
                 }
 
                 tbAveragePrice.Text = (_item.AveragePrice).ToString();
