@@ -13,19 +13,19 @@ namespace AppServer.AppCode
             {
                 // Only shown entries are kept, so a column without a shown entry stays hidden
                 // after the loop below.
-                IList<Data.VO.Store.InvoicePropertyGridVO> seq = invoiceProperty.InvoicePropertyGrid.Where(o => o.IsShow).OrderBy(o => o.SequenceOrder).ToList();
-                DevExpress.XtraGrid.Views.Grid.GridView grd = gridViewInvoice;
+                IList<Data.VO.Store.InvoicePropertyGridVO> shownFields = invoiceProperty.InvoicePropertyGrid.Where(o => o.IsShow).OrderBy(o => o.SequenceOrder).ToList();
+                DevExpress.XtraGrid.Views.Grid.GridView gridView = gridViewInvoice;
                 for (int i = 0; i < gridViewInvoice.Columns.Count; i++)
                 {
                     gridViewInvoice.Columns[i].Visible = false;
                     // A column whose name contains ExpiryDate and has no entry of its own takes
                     // the ExpiryDate entry's settings. Without that entry it stays hidden.
-                    if (gridViewInvoice.Columns[i].Name.Contains("ExpiryDate") || seq.Any(o => o.FieldId.Equals(grd.Columns[i].Name)))
+                    if (gridViewInvoice.Columns[i].Name.Contains("ExpiryDate") || shownFields.Any(o => o.FieldId.Equals(gridView.Columns[i].Name)))
                     {
-                        Data.VO.Store.InvoicePropertyGridVO field = seq.FirstOrDefault(o => o.FieldId == grd.Columns[i].Name);
+                        Data.VO.Store.InvoicePropertyGridVO field = shownFields.FirstOrDefault(o => o.FieldId == gridView.Columns[i].Name);
                         if (field == null)
                         {
-                            field = seq.FirstOrDefault(o => o.FieldId.Equals("ExpiryDate"));
+                            field = shownFields.FirstOrDefault(o => o.FieldId.Equals("ExpiryDate"));
                             if (field == null)
                                 continue;
                         }
@@ -248,9 +248,9 @@ namespace AppServer.AppCode
                     // A zero Percentage falls back to the original discount text, with null
                     // treated as an empty formula.
                     if (discountItem.Percentage == 0)
-                        totalDiscount = fdm.GetDiscount(InvoiceDiscountOrginal ?? "", invoiceTotal, System.Convert.ToDecimal(maxDiscount));
+                        totalDiscount = fdm.GetDiscount(InvoiceDiscountOrginal ?? "", invoiceTotal, maxDiscount);
                     else
-                        totalDiscount = fdm.GetDiscount(discountItem.Percentage + "%", invoiceTotal, System.Convert.ToDecimal(maxDiscount));
+                        totalDiscount = fdm.GetDiscount(discountItem.Percentage + "%", invoiceTotal, maxDiscount);
                     // A non-positive discount ends the method here, before any line is written.
                     if (totalDiscount <= 0)
                         return;
