@@ -73,23 +73,23 @@ namespace AppServer.AppCode
             _invoice.SpecialNumber = AppHelper.Invoices[0].SpecialNumber;
             _invoice.ShippingAddress = AppHelper.Invoices[0].ShippingAddress;
             _invoice.Representative = AppHelper.Invoices[0].Representative;
-            bool foring = false;
+            bool insertItemSerialNumber = false;
             // Shared by every InsertItem call below, so a flag set while inserting one note's item
             // carries over to the items of later notes.
             for (int j = 0; j <AppHelper.Invoices.Count; ++j)
             {
-                var t = AppHelper.Invoices[j];
+                var note = AppHelper.Invoices[j];
                 // for each good receipt Note we make an invoice is items,we add the items
 
                 if (kind == InvoiceVO.Kinds.GoodsReceiptNote)
                 {
-                    t.GoodsReceiptNoteInvoiceSource = _invoice;
-                    _invoice.GoodsReceiptNote.Add(t);
+                    note.GoodsReceiptNoteInvoiceSource = _invoice;
+                    _invoice.GoodsReceiptNote.Add(note);
                 }
                 else if (kind == InvoiceVO.Kinds.DeliveryNote)
                 {
-                    t.Invoice = _invoice;
-                    _invoice.DeliveryNotes.Add(t);
+                    note.Invoice = _invoice;
+                    _invoice.DeliveryNotes.Add(note);
                 }
 
                 // Each item is inserted at rowHandelBackup, and its fields are then written to the
@@ -102,12 +102,12 @@ namespace AppServer.AppCode
                     AppHelper.Code = gitem.Item.Code;
                     InsertItem(ref gridViewInvoice,
                         ref _invoice,
-                        ref foring,
+                        ref insertItemSerialNumber,
                         rowHandelBackup,
                         gitem.ItemPrice, gitem.Quantity, gitem.Unit, gitem.Store , taxDefualt, isTaxable, invoiceSettings, _fdm);
 
                     ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[rowHandelBackup].InputCode = gitem.InputCode;
-                    ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[rowHandelBackup].Reference = "invoice Code : " + t.Code;
+                    ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[rowHandelBackup].Reference = "invoice Code : " + note.Code;
                     ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[rowHandelBackup].Note = gitem.Note;
                     ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[rowHandelBackup].Discount = gitem.Discount;
                     ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[rowHandelBackup].DiscountedMoney = gitem.DiscountedMoney;
@@ -183,7 +183,7 @@ namespace AppServer.AppCode
             invoice.SpecialNumber = invoiceSelect.SpecialNumber;
             invoice.ShippingAddress = invoiceSelect.ShippingAddress;
             invoice.Representative = invoiceSelect.Representative;
-            bool foring = false;
+            bool insertItemSerialNumber = false;
 
                 foreach (InvoiceItemVO gitem in invoiceSelect.InvoiceItems)
                 {
@@ -191,7 +191,7 @@ namespace AppServer.AppCode
                     AppHelper.Code = gitem.Item.Code;
                     InsertItem(ref gridViewInvoice,
                         ref invoice,
-                        ref foring,
+                        ref insertItemSerialNumber,
                         rowHandelBackup,
                         gitem.ItemPrice, gitem.Quantity, gitem.Unit, gitem.Store, taxDefualt, isTaxable, invoiceSettings, _fdm);
 
@@ -290,11 +290,11 @@ namespace AppServer.AppCode
                         invoiceItem.ItemSerialNumbersIn[k].Item = invoice.InvoiceItems.Single(o => o.Id == invoiceItem.Id).Item;
                     if (invoiceItem.ItemSerialNumbersIn.Count >= invoiceItem.Quantity)
                         break;
-                    ItemSerialNumberVO temp = new ItemSerialNumberVO();
-                    temp.InvoiceItemIn = invoiceItem;
-                    temp.Item = invoiceItem.Item;
+                    ItemSerialNumberVO serialNumber = new ItemSerialNumberVO();
+                    serialNumber.InvoiceItemIn = invoiceItem;
+                    serialNumber.Item = invoiceItem.Item;
 
-                    invoiceItem.ItemSerialNumbersIn.Add(temp);
+                    invoiceItem.ItemSerialNumbersIn.Add(serialNumber);
                 }
                 gcSerialNumber.DataSource = invoiceItem.ItemSerialNumbersIn;
             }
@@ -321,8 +321,8 @@ namespace AppServer.AppCode
                 // 3 blanks.
                 for (int k = invoiceItem.ItemSerialNumbersOut.Count; k < invoiceItem.Quantity; k++)
                 {
-                    ItemSerialNumberVO temp = new ItemSerialNumberVO();
-                    invoiceItem.ItemSerialNumbersOut.Add(temp);
+                    ItemSerialNumberVO serialNumber = new ItemSerialNumberVO();
+                    invoiceItem.ItemSerialNumbersOut.Add(serialNumber);
                 }
                 gcSerialNumber.DataSource = invoiceItem.ItemSerialNumbersOut;
             }

@@ -61,28 +61,28 @@ namespace AppServer.AppCode
                 if (AppHelper.Code.Contains("|"))
                 {
                     IList<ItemQRVO> itemQR = fdm.GetItemQRBy(true);
-                    string[] arr = AppHelper.Code.Split('|');
-                    foreach (var itemQHValue in itemQR)
+                    string[] qrSegments = AppHelper.Code.Split('|');
+                    foreach (var qrField in itemQR)
                     {
-                        switch (itemQHValue.FieldId)
+                        switch (qrField.FieldId)
                         {
                             case "Code":
-                                item = fdm.GetItemByCode(arr[itemQHValue.SequenceOrder]);
+                                item = fdm.GetItemByCode(qrSegments[qrField.SequenceOrder]);
                                 break;
                             case "SerialNumber":
                                 // The serial number replaces the scanned code. If no Code field
                                 // found an item, the later lookups, including the serial-number
                                 // lookup, search by this value.
-                                AppHelper.Code = arr[itemQHValue.SequenceOrder];
+                                AppHelper.Code = qrSegments[qrField.SequenceOrder];
                                 break;
                             case "Quantity":
                                 try
                                 {
-                                    if (arr[itemQHValue.SequenceOrder].Length > 0)
+                                    if (qrSegments[qrField.SequenceOrder].Length > 0)
                                     {
                                         // An empty or unparsable quantity leaves the caller's
                                         // quantity as it was.
-                                        itemQuantity = Convert.ToDecimal(arr[itemQHValue.SequenceOrder]);
+                                        itemQuantity = Convert.ToDecimal(qrSegments[qrField.SequenceOrder]);
                                     }
                                 }
                                 catch (Exception ex)
@@ -91,9 +91,9 @@ namespace AppServer.AppCode
                             case "Unit":
                                 try
                                 {
-                                    if (arr[itemQHValue.SequenceOrder].Length > 0 && item != null)
+                                    if (qrSegments[qrField.SequenceOrder].Length > 0 && item != null)
                                     {
-                                        secondaryUnit = fdm.GetUnitBy(item.Code, arr[itemQHValue.SequenceOrder]);
+                                        secondaryUnit = fdm.GetUnitBy(item.Code, qrSegments[qrField.SequenceOrder]);
                                     }
                                 }
                                 catch (Exception ex)
@@ -102,9 +102,9 @@ namespace AppServer.AppCode
                             case "ItemPrice":
                                 try
                                 {
-                                    if (arr[itemQHValue.SequenceOrder].Length > 0)
+                                    if (qrSegments[qrField.SequenceOrder].Length > 0)
                                     {
-                                        itemPrice = Convert.ToDecimal(arr[itemQHValue.SequenceOrder]);
+                                        itemPrice = Convert.ToDecimal(qrSegments[qrField.SequenceOrder]);
                                     }
                                 }
                                 catch (Exception ex)
@@ -113,7 +113,7 @@ namespace AppServer.AppCode
                             case "Discount":
                                 try
                                 {
-                                    ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].DiscountedMoney = String.IsNullOrEmpty(arr[itemQHValue.SequenceOrder]) ? 0 : decimal.Parse(arr[itemQHValue.SequenceOrder]);
+                                    ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].DiscountedMoney = String.IsNullOrEmpty(qrSegments[qrField.SequenceOrder]) ? 0 : decimal.Parse(qrSegments[qrField.SequenceOrder]);
                                 }
                                 catch (Exception ex)
                                 { }
@@ -121,9 +121,9 @@ namespace AppServer.AppCode
                             case "Store":
                                 try
                                 {
-                                    if (arr[itemQHValue.SequenceOrder].Length > 0)
+                                    if (qrSegments[qrField.SequenceOrder].Length > 0)
                                     {
-                                        mainStore = fdm.GetStoreBy(arr[itemQHValue.SequenceOrder]);
+                                        mainStore = fdm.GetStoreBy(qrSegments[qrField.SequenceOrder]);
                                     }
                                 }
                                 catch (Exception ex)
@@ -132,9 +132,9 @@ namespace AppServer.AppCode
                             case "CostCenter":
                                 try
                                 {
-                                    if(arr[itemQHValue.SequenceOrder].Length > 0)
+                                    if(qrSegments[qrField.SequenceOrder].Length > 0)
                                     {
-                                        ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].CostCenter = fdm.GetCostCenterBy(CostCenterVO.ObjectKinds.None, arr[itemQHValue.SequenceOrder]);
+                                        ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].CostCenter = fdm.GetCostCenterBy(CostCenterVO.ObjectKinds.None, qrSegments[qrField.SequenceOrder]);
                                     }
                                 }
                                 catch(Exception ex)
@@ -143,9 +143,9 @@ namespace AppServer.AppCode
                             case "ItemColor":
                                 try
                                 {
-                                    if (arr[itemQHValue.SequenceOrder].Length > 0)
+                                    if (qrSegments[qrField.SequenceOrder].Length > 0)
                                     {
-                                        ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].ItemColor = fdm.GetItemAttributeBy(arr[itemQHValue.SequenceOrder], ItemAttributeVO.Kinds.Color);
+                                        ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].ItemColor = fdm.GetItemAttributeBy(qrSegments[qrField.SequenceOrder], ItemAttributeVO.Kinds.Color);
                                     }
                                 }
                                 catch (Exception ex)
@@ -154,33 +154,33 @@ namespace AppServer.AppCode
                             case "ItemSize":
                                 try
                                 {
-                                    if (arr[itemQHValue.SequenceOrder].Length > 0)
+                                    if (qrSegments[qrField.SequenceOrder].Length > 0)
                                     {
-                                        ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].ItemSize = fdm.GetItemAttributeBy(arr[itemQHValue.SequenceOrder], ItemAttributeVO.Kinds.Size);
+                                        ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].ItemSize = fdm.GetItemAttributeBy(qrSegments[qrField.SequenceOrder], ItemAttributeVO.Kinds.Size);
                                     }
                                 }
                                 catch (Exception ex)
                                 { }
                                 break;
                             case "Note":
-                                ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].Note = arr[itemQHValue.SequenceOrder];
+                                ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].Note = qrSegments[qrField.SequenceOrder];
                                 break;
                             case "Reference":
-                                ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].Reference = arr[itemQHValue.SequenceOrder];
+                                ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].Reference = qrSegments[qrField.SequenceOrder];
                                 break;
                             case "ExpiryDate":
                                 try
                                 {
                                     if (((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].ItemExpiryDateOut != null)
                                     {
-                                        ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].ItemExpiryDateOut.ExpiryDateOut = Convert.ToDateTime(arr[itemQHValue.SequenceOrder]);
+                                        ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].ItemExpiryDateOut.ExpiryDateOut = Convert.ToDateTime(qrSegments[qrField.SequenceOrder]);
                                     }
                                     else
                                     {
-                                        var itemExpiryDate = fdm.GetItemExpiryDateBy(Convert.ToDateTime(arr[itemQHValue.SequenceOrder]), item.Id);
+                                        var itemExpiryDate = fdm.GetItemExpiryDateBy(Convert.ToDateTime(qrSegments[qrField.SequenceOrder]), item.Id);
                                         if (itemExpiryDate == null || itemExpiryDate.Id == Guid.Empty)
                                         {
-                                            ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].ExpiryDateIn = Convert.ToDateTime(arr[itemQHValue.SequenceOrder]);
+                                            ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[RowHandle].ExpiryDateIn = Convert.ToDateTime(qrSegments[qrField.SequenceOrder]);
                                         }
                                         else
                                         {
@@ -467,11 +467,11 @@ namespace AppServer.AppCode
         /// </summary>
         public static void applayItemDiscount(ref GridView gridViewInvoice, int currentRowHandle, InvoiceFDM fdm)
         {
-            string val1 = ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[currentRowHandle].Discount;
-            decimal val2 = ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[currentRowHandle].TotalExcludeTax;
-            ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[currentRowHandle].Discount = fdm.FormulaCalculation(val1, val2, false).ToString();
+            string discountFormula = ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[currentRowHandle].Discount;
+            decimal totalExcludeTax = ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[currentRowHandle].TotalExcludeTax;
+            ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[currentRowHandle].Discount = fdm.FormulaCalculation(discountFormula, totalExcludeTax, false).ToString();
             ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[currentRowHandle].DiscountedMoney = Convert.ToDecimal(((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[currentRowHandle].Discount);
-            ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[currentRowHandle].DiscountPercentage = AppHelper.ConvertToString((fdm.ConvertNumberToPercentage(((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[currentRowHandle].DiscountedMoney, val2)));
+            ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[currentRowHandle].DiscountPercentage = AppHelper.ConvertToString((fdm.ConvertNumberToPercentage(((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[currentRowHandle].DiscountedMoney, totalExcludeTax)));
         }
     }
 }

@@ -306,7 +306,7 @@ namespace AppServer.AppCode
 
             // The handle goes up by one for each row. With a focused handle of 4 and three table
             // rows, the lines go to handles 4, 5 and 6.
-            int focusedRowHandlee = focusedRowHandle;
+            int rowHandle = focusedRowHandle;
             foreach (DataRow drItemcode in dataTable.Rows)
             {
                 // The item code is passed through the shared AppHelper.Code field, not as an
@@ -317,7 +317,7 @@ namespace AppServer.AppCode
                 itemPrice = Convert.ToDecimal(drItemcode["ItemPrice"]);
                 itemQuantity = Convert.ToDecimal(drItemcode["Quantity"]);
 
-                InsertItem(ref gridViewInvoice, ref invoice,ref insertItemSerialNumber, focusedRowHandlee++,itemPrice,itemQuantity,secondaryUnit, mainStore, taxDefualt, isTaxable, invoiceSettings, fdm);
+                InsertItem(ref gridViewInvoice, ref invoice,ref insertItemSerialNumber, rowHandle++,itemPrice,itemQuantity,secondaryUnit, mainStore, taxDefualt, isTaxable, invoiceSettings, fdm);
             }
         }
 

@@ -131,8 +131,8 @@ namespace AppServer.AppCode
         }
         public static void InsertItem(ref GridView gvItemRow, ref ItemVO itemParent, int RowHandle, ItemFDM fdm)
         {
-            ItemVO itm = null;
-            IList<ItemVO> Itms = new List<ItemVO>();
+            ItemVO item = null;
+            IList<ItemVO> items = new List<ItemVO>();
             if (gvItemRow.EditingValue is not null)
             {
                 AppHelper.Code = gvItemRow.EditingValue.ToString();
@@ -140,24 +140,24 @@ namespace AppServer.AppCode
 
             // Lookup order is item code, then unit barcode, then barcode format, then the picker
             // dialog.
-            if (AppHelper.Code != "" && itm is null)
+            if (AppHelper.Code != "" && item is null)
             {
-                itm = fdm.GetItemByCode(AppHelper.Code, ItemVO.Filters.Ignore);
+                item = fdm.GetItemByCode(AppHelper.Code, ItemVO.Filters.Ignore);
             }
 
-            if (itm is null)
+            if (item is null)
             {
-                itm = fdm.GetItemByUnitBarCode(AppHelper.Code);
-                if (itm is null && !string.IsNullOrEmpty(AppHelper.Code))
+                item = fdm.GetItemByUnitBarCode(AppHelper.Code);
+                if (item is null && !string.IsNullOrEmpty(AppHelper.Code))
                 {
-                    itm = fdm.GetItemBybarcodeFormat(AppHelper.Code);
+                    item = fdm.GetItemBybarcodeFormat(AppHelper.Code);
                 }
-                if (itm is null)
+                if (item is null)
                 {
-                    BaseForm.frmServerSelect bf = new BaseForm.frmServerSelect(frmServerSelect.Kinds.Item);
+                    BaseForm.frmServerSelect itemSelect = new BaseForm.frmServerSelect(frmServerSelect.Kinds.Item);
                     // The picker allows several items, and each becomes its own row.
                     frmServerSelect.MultiSelect = true;
-                    bf.ShowDialog();
+                    itemSelect.ShowDialog();
                     gvItemRow.EditingValue = null;
                     gvItemRow.CloseEditor();
                     if (AppHelper.ObjectList == null || AppHelper.ObjectList.Count == 0)
@@ -167,29 +167,29 @@ namespace AppServer.AppCode
 
                     if (AppHelper.ObjectList != null)
                     {
-                        Itms = AppHelper.ObjectList.Cast<ItemVO>().ToList();
+                        items = AppHelper.ObjectList.Cast<ItemVO>().ToList();
                     }
                 }
             }
-            if (itm is not null)
+            if (item is not null)
             {
-                Itms.Add(itm);
+                items.Add(item);
             }
 
-            foreach (var itmMulti in Itms)
+            foreach (var selectedItem in items)
             {
                 // An item is never added as a component of itself.
-                if (itmMulti.Id != itemParent.Id)
+                if (selectedItem.Id != itemParent.Id)
                 {
-                    ((IList<ItemRawVO>)gvItemRow.DataSource)[RowHandle].Item = itmMulti;
+                    ((IList<ItemRawVO>)gvItemRow.DataSource)[RowHandle].Item = selectedItem;
                     // An existing parent on the row is kept. Only an empty one is set.
                     if (((IList<ItemRawVO>)gvItemRow.DataSource)[RowHandle]
                             .ItemParent is null)
                     {
                         ((IList<ItemRawVO>)gvItemRow.DataSource)[RowHandle].ItemParent = itemParent;
                     }
-                    ((IList<ItemRawVO>)gvItemRow.DataSource)[RowHandle].ItemPrice = itmMulti.SalePrice;
-                    ((IList<ItemRawVO>)gvItemRow.DataSource)[RowHandle].Unit = fdm.GetMainUnit(itmMulti);
+                    ((IList<ItemRawVO>)gvItemRow.DataSource)[RowHandle].ItemPrice = selectedItem.SalePrice;
+                    ((IList<ItemRawVO>)gvItemRow.DataSource)[RowHandle].Unit = fdm.GetMainUnit(selectedItem);
                     // Each accepted item fills the current row and then appends a blank row for
                     // the next one. Starting at row 2 with two items, rows 2 and 3 are filled and
                     // blank rows follow.
@@ -250,9 +250,9 @@ namespace AppServer.AppCode
                 // Serials already on any invoice line are excluded from both the lookup and the
                 // picker, so one serial cannot be sold twice. Empty ids are skipped.
                 List<Guid> currentIds = new List<Guid>();
-                foreach (var ivcItm in invoice.InvoiceItems.Where(o => o.Item is not null && o.ItemSerialNumbersOut is not null).ToList())
+                foreach (var invoiceLine in invoice.InvoiceItems.Where(o => o.Item is not null && o.ItemSerialNumbersOut is not null).ToList())
                 {
-                    currentIds.AddRange(ivcItm.ItemSerialNumbersOut.Where(o => o.Id != Guid.Empty).Select(o => o.Id).ToList());
+                    currentIds.AddRange(invoiceLine.ItemSerialNumbersOut.Where(o => o.Id != Guid.Empty).Select(o => o.Id).ToList());
                 }
                 ItemSerialNumberVO serialNumber = null;
                 if (!string.IsNullOrEmpty(serialCode))

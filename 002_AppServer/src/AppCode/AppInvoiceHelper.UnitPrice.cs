@@ -43,7 +43,7 @@ namespace AppServer.AppCode
             // fdm so that the lookup below has a usable list.
             try
             {
-                var u = ((IList<ItemUnitVO>)invoiceItem.Item.Units).UnproxyList();
+                var units = ((IList<ItemUnitVO>)invoiceItem.Item.Units).UnproxyList();
             }
             catch (Exception)
             {
@@ -100,10 +100,10 @@ namespace AppServer.AppCode
 
 
             //update discount of Item
-            int focusndRowHandle = gridViewInvoice.FocusedRowHandle + 1;
+            int nextRowHandle = gridViewInvoice.FocusedRowHandle + 1;
             // Passes the focused row's item and quantity, along with a row handle one past the
             // focused row, by ref.
-            AddSpecialItemDiscount(((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[gridViewInvoice.FocusedRowHandle].Item, ref gridViewInvoice, ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[gridViewInvoice.FocusedRowHandle].Quantity, ref focusndRowHandle);
+            AddSpecialItemDiscount(((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[gridViewInvoice.FocusedRowHandle].Item, ref gridViewInvoice, ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[gridViewInvoice.FocusedRowHandle].Quantity, ref nextRowHandle);
         }
         #endregion
 

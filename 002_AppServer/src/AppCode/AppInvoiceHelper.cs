@@ -380,13 +380,13 @@ namespace AppServer.AppCode
 
             // The invoice kind is read from the first row that has an invoice. It decides both the
             // account and which item tax applies.
-            InvoiceItemVO invs = invoiceItems.FirstOrDefault(o => o.Invoice != null);
-            if (invs == null)
+            InvoiceItemVO firstInvoicedItem = invoiceItems.FirstOrDefault(o => o.Invoice != null);
+            if (firstInvoicedItem == null)
             {
                 throw new InvalidOperationException("No valid InvoiceItemVO found in the DataSource.");
             }
 
-            InvoiceVO.Kinds Kind = invs.Invoice.Kind;
+            InvoiceVO.Kinds Kind = firstInvoicedItem.Invoice.Kind;
             // Other kinds leave ItemAccount as it was.
             if (Kind == InvoiceVO.Kinds.POS || Kind == InvoiceVO.Kinds.Sale)
             {
@@ -406,9 +406,9 @@ namespace AppServer.AppCode
             // Tax precedence is the invoice property's DefaultTax, then the item's sale or
             // purchase tax for the kind, then taxDefualt only for items marked Inherit. With none
             // found, the row's tax is cleared.
-            if (invs.Invoice.InvoiceProperty.DefaultTax != null)
+            if (firstInvoicedItem.Invoice.InvoiceProperty.DefaultTax != null)
             {
-                tax = invs.Invoice.InvoiceProperty.DefaultTax;
+                tax = firstInvoicedItem.Invoice.InvoiceProperty.DefaultTax;
             }
             if (tax == null)
             {
