@@ -350,9 +350,9 @@ namespace Business.Store
             //Check for Return Invoice 
             if (invoice.Kind == InvoiceVO.Kinds.Purchases || invoice.Kind == InvoiceVO.Kinds.SalesReturn)
             {
-                foreach (var inv in invoice.InvoiceItems)
+                foreach (var invoiceItem in invoice.InvoiceItems)
                 {
-                    if (_dao.GetInvoiceItemSourceCountBy(inv) > 0)
+                    if (_dao.GetInvoiceItemSourceCountBy(invoiceItem) > 0)
                     {
                         //this item has related invoice , cant remove it. 
                         throw new BEException(invoice.Code, BEException.enuErrorCodes.InvoiceItemHasRelatedInvoice);
@@ -372,24 +372,24 @@ namespace Business.Store
         private void createDwfualtInvoiceProperty()
         {
             VoucherPropertiesBE myproperityBE = new VoucherPropertiesBE();
-            CurrencyDAO cDAO = new CurrencyDAO();
-            UserDAO uDAO = new UserDAO();
-            VoucherPropertiesVO vp = new VoucherPropertiesVO();
-            vp.SpecialNumber = 1;
-            vp.VoucherKind = VoucherVO.VoucherKinds.InvoiceVoucher;
+            CurrencyDAO currencyDAO = new CurrencyDAO();
+            UserDAO userDAO = new UserDAO();
+            VoucherPropertiesVO voucherProperty = new VoucherPropertiesVO();
+            voucherProperty.SpecialNumber = 1;
+            voucherProperty.VoucherKind = VoucherVO.VoucherKinds.InvoiceVoucher;
 
-            vp.LocalName = "فاتورة";
-            vp.EnglishName = "Invoice Voucher";
+            voucherProperty.LocalName = "فاتورة";
+            voucherProperty.EnglishName = "Invoice Voucher";
 
 
-            vp.BookNumber = "A";
-            vp.Code = "1";
-            vp.Number = 1;
-            vp.IsDefault = 1;
-            vp.IsPost = true;
-            vp.IdNumber = new VoucherPropertiesDAO().getLastIdNumber();
-            vp.Currency = cDAO.GetCurrencyBy(Data.VO.Accounts.CurrencyVO.Types.LocalCurrency);
-            myproperityBE.Persist(vp);
+            voucherProperty.BookNumber = "A";
+            voucherProperty.Code = "1";
+            voucherProperty.Number = 1;
+            voucherProperty.IsDefault = 1;
+            voucherProperty.IsPost = true;
+            voucherProperty.IdNumber = new VoucherPropertiesDAO().getLastIdNumber();
+            voucherProperty.Currency = currencyDAO.GetCurrencyBy(Data.VO.Accounts.CurrencyVO.Types.LocalCurrency);
+            myproperityBE.Persist(voucherProperty);
         }
 
 
@@ -629,19 +629,19 @@ namespace Business.Store
             // Sources are rebuilt on every call, so re-saving an edited line does not add to the
             // old links.
             invoiceItem.InvoiceItemSources.Clear();
-            foreach (var invItem in invoiceItemList)
+            foreach (var sourceItem in invoiceItemList)
             {
 
-                if (quantity > 0 && invItem.QuantityLeft > 0)
+                if (quantity > 0 && sourceItem.QuantityLeft > 0)
                 {
 
-                    if ((invItem.QuantityLeft - quantity) >= 0)
+                    if ((sourceItem.QuantityLeft - quantity) >= 0)
                     {
                         quantitySold = quantity;
                     }
                     else
                     {
-                        quantitySold = invItem.QuantityLeft;
+                        quantitySold = sourceItem.QuantityLeft;
                     }
 
                     // Under MovingAverage every unit drawn is priced at the item's current
@@ -654,12 +654,12 @@ namespace Business.Store
                     }
                     else
                     {
-                        itemPrice += (invItem.ItemPrice * quantitySold);
+                        itemPrice += (sourceItem.ItemPrice * quantitySold);
                     }
                     quantity -= quantitySold;
 
                     //Add sources
-                    invoiceItem.InvoiceItemSources.Add(new InvoiceItemSourceVO() { InvoiceItem = invoiceItem, InvoiceItemSource = invItem, QuantitySold = quantitySold });
+                    invoiceItem.InvoiceItemSources.Add(new InvoiceItemSourceVO() { InvoiceItem = invoiceItem, InvoiceItemSource = sourceItem, QuantitySold = quantitySold });
                 }
                 else if (quantity == 0)
                 {

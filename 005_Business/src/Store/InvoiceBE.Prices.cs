@@ -73,20 +73,20 @@ namespace Business.Store
 
             bool userNewItem = false;
             // Only the last value in the list is kept; an empty list leaves the flag false.
-            foreach (bool f in (IList)invoiceInfoList[4])
+            foreach (bool isUserNewItem in (IList)invoiceInfoList[4])
             {
-                userNewItem = f;
+                userNewItem = isUserNewItem;
             }
 
             IList<ItemAttributeVO> units = new List<ItemAttributeVO>();
-            foreach (object[] f in (IList)invoiceInfoList[5])
+            foreach (object[] unitRow in (IList)invoiceInfoList[5])
             {
                 ItemAttributeVO itemAttributeVO = new ItemAttributeVO();
-                itemAttributeVO.Id = (Guid)f[0];
-                itemAttributeVO.LocalName = (string)f[1];
-                itemAttributeVO.EnglishName = (string)f[2];
-                itemAttributeVO.Code = (int)f[3];
-                itemAttributeVO.Kind = (ItemAttributeVO.Kinds)f[4];
+                itemAttributeVO.Id = (Guid)unitRow[0];
+                itemAttributeVO.LocalName = (string)unitRow[1];
+                itemAttributeVO.EnglishName = (string)unitRow[2];
+                itemAttributeVO.Code = (int)unitRow[3];
+                itemAttributeVO.Kind = (ItemAttributeVO.Kinds)unitRow[4];
                 units.Add(itemAttributeVO);
             }
 
@@ -97,9 +97,9 @@ namespace Business.Store
             InvoicePropertiesVO invoicePropertyVO = invoiceProperty;
             if (invoiceProperty == null)
             {
-                foreach (InvoicePropertiesVO f in ((IList)invoiceInfoList[7]))
+                foreach (InvoicePropertiesVO property in ((IList)invoiceInfoList[7]))
                 {
-                    invoicePropertyVO = f;
+                    invoicePropertyVO = property;
                 }
             }
 
@@ -160,7 +160,7 @@ namespace Business.Store
 
             if (dataTable == null) return "";
 
-            int x = 0;
+            int insertIndex = 0;
             foreach (DataRow row in dataTable.Rows)
             {
                 InvoiceItemVO invoiceItem = new InvoiceItemVO();
@@ -174,7 +174,7 @@ namespace Business.Store
                     invoiceItem.Store = store;
                     invoiceItem.Quantity = Convert.ToDecimal(row["Quantity"]);
                     invoiceItem.ItemPrice = Convert.ToDecimal(row["ItemPrice"]);
-                    invoice.InvoiceItems.Insert(x++, invoiceItem);
+                    invoice.InvoiceItems.Insert(insertIndex++, invoiceItem);
                 }
             }
             return string.Format("{0} have been imported", dataTable.Rows.Count);
@@ -199,78 +199,78 @@ namespace Business.Store
             // the DAO query must match the order of the assignments below. The index is reset per
             // row; a byte allows up to 255 columns.
             byte i = 0;
-            foreach (object[] obj in invoices)
+            foreach (object[] record in invoices)
             {
                 i = 0;
                 InvoiceItemVO _invoceItem = new InvoiceItemVO
                 {
-                    Id = (Guid)obj[i++],
-                    ItemPrice = Convert.ToDecimal(obj[i++]),
-                    DiscountedMoney = Convert.ToDecimal(obj[i++]),
-                    Quantity = Convert.ToDecimal(obj[i++]),
-                    TaxAmount = Convert.ToDecimal(obj[i++]),
-                    Total = Convert.ToDecimal(obj[i++]),                    
+                    Id = (Guid)record[i++],
+                    ItemPrice = Convert.ToDecimal(record[i++]),
+                    DiscountedMoney = Convert.ToDecimal(record[i++]),
+                    Quantity = Convert.ToDecimal(record[i++]),
+                    TaxAmount = Convert.ToDecimal(record[i++]),
+                    Total = Convert.ToDecimal(record[i++]),                    
                     Item = new ItemVO
                     {
-                        LocalName = Convert.ToString(obj[i++]),
-                        EnglishName = Convert.ToString(obj[i++]),
-                        Code = Convert.ToString(obj[i++]),
+                        LocalName = Convert.ToString(record[i++]),
+                        EnglishName = Convert.ToString(record[i++]),
+                        Code = Convert.ToString(record[i++]),
                     },
                     Invoice = new InvoiceVO
                     {
-                        Id = (Guid)obj[i++],
-                        Code = Convert.ToString(obj[i++]),
-                        InvoiceDate = Convert.ToDateTime(obj[i++]),
-                        Kind = (InvoiceVO.Kinds)obj[i++],
+                        Id = (Guid)record[i++],
+                        Code = Convert.ToString(record[i++]),
+                        InvoiceDate = Convert.ToDateTime(record[i++]),
+                        Kind = (InvoiceVO.Kinds)record[i++],
                         CustomerSupplier = new CustomerSupplierVO
                         {
-                            LocalName = Convert.ToString(obj[i++]),
-                            EnglishName = Convert.ToString(obj[i++])
+                            LocalName = Convert.ToString(record[i++]),
+                            EnglishName = Convert.ToString(record[i++])
                         }
                     },
                     Store = new StoreVO
                     {
-                        LocalName = Convert.ToString(obj[i++]),
-                        EnglishName = Convert.ToString(obj[i++])
+                        LocalName = Convert.ToString(record[i++]),
+                        EnglishName = Convert.ToString(record[i++])
                     }
                 };
                 _invoceItem.Item.ItemGroup = new StoreVO
                 {
-                    LocalName = Convert.ToString(obj[i++]),
-                    EnglishName = Convert.ToString(obj[i++])
+                    LocalName = Convert.ToString(record[i++]),
+                    EnglishName = Convert.ToString(record[i++])
                 };
                 _invoceItem.Unit = new ItemAttributeVO
                 {
-                    LocalName = Convert.ToString(obj[i++]),
-                    EnglishName = Convert.ToString(obj[i++])
+                    LocalName = Convert.ToString(record[i++]),
+                    EnglishName = Convert.ToString(record[i++])
                 };
                 _invoceItem.ItemColor = new ItemAttributeVO
                 {
-                    LocalName = Convert.ToString(obj[i++]),
-                    EnglishName = Convert.ToString(obj[i++])
+                    LocalName = Convert.ToString(record[i++]),
+                    EnglishName = Convert.ToString(record[i++])
                 };
                 _invoceItem.ItemSize = new ItemAttributeVO
                 {
-                    LocalName = Convert.ToString(obj[i++]),
-                    EnglishName = Convert.ToString(obj[i++])
+                    LocalName = Convert.ToString(record[i++]),
+                    EnglishName = Convert.ToString(record[i++])
                 };
                 // The order columns are read only when the first of them is non-null, so invoice
                 // lines with no source order come back with OrderItemSource left unset.
-                if (obj[i] != null)
+                if (record[i] != null)
                 {
                     _invoceItem.OrderItemSource = new OrderItemVO
                     {
-                        Quantity = Convert.ToDecimal(obj[i++]),
-                        QuantityDelivered = Convert.ToDecimal(obj[i++]),
-                        QuantityLeft = Convert.ToDecimal(obj[i++]),
-                        ItemPrice = Convert.ToDecimal(obj[i++]),
+                        Quantity = Convert.ToDecimal(record[i++]),
+                        QuantityDelivered = Convert.ToDecimal(record[i++]),
+                        QuantityLeft = Convert.ToDecimal(record[i++]),
+                        ItemPrice = Convert.ToDecimal(record[i++]),
                         OrderParent = new OrderVO
                         {
-                            Code = Convert.ToString(obj[i++]),
-                            OrderDate = Convert.ToDateTime(obj[i++]),
-                            Kind = (OrderVO.Kinds)obj[i++],
-                            OrderType = (OrderVO.OrderTypes)obj[i++],
-                            Status = (OrderVO.Statuses)obj[i++]
+                            Code = Convert.ToString(record[i++]),
+                            OrderDate = Convert.ToDateTime(record[i++]),
+                            Kind = (OrderVO.Kinds)record[i++],
+                            OrderType = (OrderVO.OrderTypes)record[i++],
+                            Status = (OrderVO.Statuses)record[i++]
                         }
                     };
                 }

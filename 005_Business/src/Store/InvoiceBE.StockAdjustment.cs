@@ -41,11 +41,11 @@ namespace Business.Store
                 // batch, because length becomes 0 once from reaches the end.
                 while (itemCodes.Count >= length && length != 0)
                 {
-                    List<string> itemCodesTemp = itemCodes.GetRange(from, length).ToList();
-                    IList<ItemVO> itemTemp = new ItemDAO().GetItemsBy(itemCodesTemp);
-                    items.AddList(itemTemp);
+                    List<string> batchCodes = itemCodes.GetRange(from, length).ToList();
+                    IList<ItemVO> batchItems = new ItemDAO().GetItemsBy(batchCodes);
+                    items.AddList(batchItems);
 
-                    List<Guid> itemIds = itemTemp.Select(o => o.Id).ToList();
+                    List<Guid> itemIds = batchItems.Select(o => o.Id).ToList();
 
                     // Units are fetched only for items that were actually found in this batch, so
                     // codes with no matching item add no units.
@@ -467,79 +467,79 @@ namespace Business.Store
                 return items;
             }
 
-            foreach (object[] arr in list)
+            foreach (object[] record in list)
             {
                 InvoiceItemVO item = new InvoiceItemVO
                 {
-                    Id = (Guid)arr[0],
-                    ItemPrice = Convert.ToDecimal(arr[1]),
-                    DiscountedMoney = Convert.ToDecimal(arr[2]),
-                    Quantity = Convert.ToDecimal(arr[3]),
-                    TaxAmount = Convert.ToDecimal(arr[4]),
-                    Total = Convert.ToDecimal(arr[5]),
+                    Id = (Guid)record[0],
+                    ItemPrice = Convert.ToDecimal(record[1]),
+                    DiscountedMoney = Convert.ToDecimal(record[2]),
+                    Quantity = Convert.ToDecimal(record[3]),
+                    TaxAmount = Convert.ToDecimal(record[4]),
+                    Total = Convert.ToDecimal(record[5]),
                     Item = new ItemVO
                     {
-                        LocalName = Convert.ToString(arr[6]),
-                        EnglishName = Convert.ToString(arr[7]),
-                        Code = Convert.ToString(arr[8]),
+                        LocalName = Convert.ToString(record[6]),
+                        EnglishName = Convert.ToString(record[7]),
+                        Code = Convert.ToString(record[8]),
                         ItemGroup = new StoreVO
                         {
-                            LocalName = Convert.ToString(arr[13]),
-                            EnglishName = Convert.ToString(arr[14])
+                            LocalName = Convert.ToString(record[13]),
+                            EnglishName = Convert.ToString(record[14])
                         }
                     },
                     Invoice = new InvoiceVO
                     {
-                        Id = (Guid)arr[9],
-                        Code = Convert.ToString(arr[10])
+                        Id = (Guid)record[9],
+                        Code = Convert.ToString(record[10])
                     },
                     Store = new StoreVO
                     {
-                        LocalName = Convert.ToString(arr[11]),
-                        EnglishName = Convert.ToString(arr[12])
+                        LocalName = Convert.ToString(record[11]),
+                        EnglishName = Convert.ToString(record[12])
                     },
                     Unit = new ItemAttributeVO
                     {
-                        LocalName = Convert.ToString(arr[15]),
-                        EnglishName = Convert.ToString(arr[16])
+                        LocalName = Convert.ToString(record[15]),
+                        EnglishName = Convert.ToString(record[16])
                     },
                     ItemColor = new ItemAttributeVO
                     {
-                        LocalName = Convert.ToString(arr[17]),
-                        EnglishName = Convert.ToString(arr[18])
+                        LocalName = Convert.ToString(record[17]),
+                        EnglishName = Convert.ToString(record[18])
                     },
                     ItemSize = new ItemAttributeVO
                     {
-                        LocalName = Convert.ToString(arr[19]),
-                        EnglishName = Convert.ToString(arr[20])
+                        LocalName = Convert.ToString(record[19]),
+                        EnglishName = Convert.ToString(record[20])
                     },
                 };
                 // The cost center is set only when column 21 is not null. Columns 22 and 23 hold
                 // its names.
-                if(arr[21] != null)
+                if(record[21] != null)
                 {
                     item.CostCenter = new CostCenterVO
                     {
-                        Code = Convert.ToString(arr[21]),
-                        LocalName= Convert.ToString(arr[22]),
-                        EnglishName= Convert.ToString(arr[23])
+                        Code = Convert.ToString(record[21]),
+                        LocalName= Convert.ToString(record[22]),
+                        EnglishName= Convert.ToString(record[23])
 
                     };
                 }
                 // Column 24 is converted to a long account code. A value that is not numeric
                 // throws.
-                if (arr[24] != null)
+                if (record[24] != null)
                 {
                     item.ItemAccount = new AccountVO
                     {
-                        Code = Convert.ToInt64(arr[24]),
-                        LocalName = Convert.ToString(arr[25]),
-                        EnglishName = Convert.ToString(arr[26])
+                        Code = Convert.ToInt64(record[24]),
+                        LocalName = Convert.ToString(record[25]),
+                        EnglishName = Convert.ToString(record[26])
 
                     };
                 }
-                item.Invoice.InvoiceDate = Convert.ToDateTime(arr[27]);
-                item.Invoice.InvoiceTime = Convert.ToDateTime(arr[28]);
+                item.Invoice.InvoiceDate = Convert.ToDateTime(record[27]);
+                item.Invoice.InvoiceTime = Convert.ToDateTime(record[28]);
                 items.Add(item);
             }
             return items;
@@ -559,79 +559,79 @@ namespace Business.Store
                 return items;
             }
 
-            foreach (object[] arr in list)
+            foreach (object[] record in list)
             {
                 InvoiceItemVO item = new InvoiceItemVO
                 {
-                    Id = (Guid)arr[0],
-                    ItemPrice = Convert.ToDecimal(arr[1]),
-                    DiscountedMoney = Convert.ToDecimal(arr[2]),
-                    Quantity = Convert.ToDecimal(arr[3]),
-                    TaxAmount = Convert.ToDecimal(arr[4]),
-                    Total = Convert.ToDecimal(arr[5]),
+                    Id = (Guid)record[0],
+                    ItemPrice = Convert.ToDecimal(record[1]),
+                    DiscountedMoney = Convert.ToDecimal(record[2]),
+                    Quantity = Convert.ToDecimal(record[3]),
+                    TaxAmount = Convert.ToDecimal(record[4]),
+                    Total = Convert.ToDecimal(record[5]),
                     Item = new ItemVO
                     {
-                        LocalName = Convert.ToString(arr[6]),
-                        EnglishName = Convert.ToString(arr[7]),
-                        Code = Convert.ToString(arr[8]),
+                        LocalName = Convert.ToString(record[6]),
+                        EnglishName = Convert.ToString(record[7]),
+                        Code = Convert.ToString(record[8]),
                         ItemGroup = new StoreVO
                         {
-                            LocalName = Convert.ToString(arr[13]),
-                            EnglishName = Convert.ToString(arr[14])
+                            LocalName = Convert.ToString(record[13]),
+                            EnglishName = Convert.ToString(record[14])
                         }
                     },
                     Invoice = new InvoiceVO
                     {
-                        Id = (Guid)arr[9],
-                        Code = Convert.ToString(arr[10])
+                        Id = (Guid)record[9],
+                        Code = Convert.ToString(record[10])
                     },
                     Store = new StoreVO
                     {
-                        LocalName = Convert.ToString(arr[11]),
-                        EnglishName = Convert.ToString(arr[12])
+                        LocalName = Convert.ToString(record[11]),
+                        EnglishName = Convert.ToString(record[12])
                     },
                     Unit = new ItemAttributeVO
                     {
-                        LocalName = Convert.ToString(arr[15]),
-                        EnglishName = Convert.ToString(arr[16])
+                        LocalName = Convert.ToString(record[15]),
+                        EnglishName = Convert.ToString(record[16])
                     },
                     ItemColor = new ItemAttributeVO
                     {
-                        LocalName = Convert.ToString(arr[17]),
-                        EnglishName = Convert.ToString(arr[18])
+                        LocalName = Convert.ToString(record[17]),
+                        EnglishName = Convert.ToString(record[18])
                     },
                     ItemSize = new ItemAttributeVO
                     {
-                        LocalName = Convert.ToString(arr[19]),
-                        EnglishName = Convert.ToString(arr[20])
+                        LocalName = Convert.ToString(record[19]),
+                        EnglishName = Convert.ToString(record[20])
                     },
                 };
-                if (arr[21] != null)
+                if (record[21] != null)
                 {
                     item.CostCenter = new CostCenterVO
                     {
-                        Code = Convert.ToString(arr[21]),
-                        LocalName = Convert.ToString(arr[22]),
-                        EnglishName = Convert.ToString(arr[23])
+                        Code = Convert.ToString(record[21]),
+                        LocalName = Convert.ToString(record[22]),
+                        EnglishName = Convert.ToString(record[23])
 
                     };
                 }
-                if (arr[24] != null)
+                if (record[24] != null)
                 {
                     item.ItemAccount = new AccountVO
                     {
-                        Code = Convert.ToInt64(arr[24]),
-                        LocalName = Convert.ToString(arr[25]),
-                        EnglishName = Convert.ToString(arr[26])
+                        Code = Convert.ToInt64(record[24]),
+                        LocalName = Convert.ToString(record[25]),
+                        EnglishName = Convert.ToString(record[26])
 
                     };
                 }
                 // Rows without a 28th column, or with a null there, leave QuantityReturned unset.
-                if (arr.Length > 27)
+                if (record.Length > 27)
                 {
-                    if (arr[27] != null)
+                    if (record[27] != null)
                     {
-                        item.QuantityReturned = Convert.ToDecimal(arr[27]);
+                        item.QuantityReturned = Convert.ToDecimal(record[27]);
                     }
                 }
                

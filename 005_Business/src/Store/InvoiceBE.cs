@@ -29,8 +29,8 @@ namespace Business.Store
         /// </summary>  
         public string DeletePermenant(InvoiceVO invoice)
         {
-            InvoiceDAO nDAO = new InvoiceDAO();
-            var old = false;
+            InvoiceDAO invoiceDAO = new InvoiceDAO();
+            var needsMerge = false;
             if (invoice.Voucher != null)
             {
                 //Remove Teachers
@@ -41,17 +41,17 @@ namespace Business.Store
                     if (i.TeacherCredit != null && i.TeacherCredit.Invoice != null)
                     {
                         i.TeacherCredit.Invoice = null;
-                        old = true;
+                        needsMerge = true;
                     }
                     if (i.TeacherDebit != null && i.TeacherDebit.Invoice != null)
                     {
                         i.TeacherDebit.Invoice = null;
-                        old = true;
+                        needsMerge = true;
                     }
                     if (i.TeacherDiscount != null && i.TeacherDiscount.Invoice != null)
                     {
                         i.TeacherDiscount.Invoice = null;
-                        old = true;
+                        needsMerge = true;
                     }
                 }
             }
@@ -75,7 +75,7 @@ namespace Business.Store
                     foreach (ItemSerialNumberVO serialNumber in ii.ItemSerialNumbersOut)
                     {
                         serialNumber.InvoiceItemOut = null;
-                        old = true;
+                        needsMerge = true;
                     }
                 }
             }
@@ -88,7 +88,7 @@ namespace Business.Store
                 }
                 // The flag is set whenever the collection is non-null, even when it holds no
                 // notes, so an empty list still triggers a merge and reload.
-                old = true;
+                needsMerge = true;
             }
             //Remove invoices
             if (invoice.GoodsReceiptNote != null)
@@ -97,21 +97,21 @@ namespace Business.Store
                 {
                     i.GoodsReceiptNoteInvoiceSource = null;
                 }
-                old = true;
+                needsMerge = true;
             }
             // The flag is set by teacher links, serial numbers, delivery notes and goods receipt
             // notes, but never by the loss-item balance unlinking, so a loss invoice with no other
             // links is deleted without a merge.
-            if (old)
+            if (needsMerge)
             {
                 // Links cleared above exist only in memory until merged; without this merge the
                 // delete would still see the child records pointing at this invoice. The invoice
                 // is then reloaded so the delete works on the persisted state rather than the
                 // detached object.
-                nDAO.Merge(invoice);
+                invoiceDAO.Merge(invoice);
                 invoice = _dao.GetInvoiceById(invoice.Id);
             }
-            return nDAO.Delete(invoice);
+            return invoiceDAO.Delete(invoice);
         }
 
         /// <summary>
@@ -219,34 +219,34 @@ namespace Business.Store
                 itemsList.Add(Convert.ToString(record.Key.Col1));
             }
             IList<ItemVO> items = new ItemDAO().GetItemsBy(itemsList);
-            string v = "";
+            string cellText = "";
             invoiceItemMovementList = new List<InvoiceItemMovementVO>();
 
             foreach (DataRow dr in dataTable.Rows)
             {
-                InvoiceItemMovementVO vO = new InvoiceItemMovementVO();
+                InvoiceItemMovementVO movement = new InvoiceItemMovementVO();
                 // First throws when a row's item code has no matching item, and FirstOrDefault
                 // below returns null when the item has no unit with conversion rate 1, which makes
                 // reading Unit throw.
-                vO.Item = items.First(o => o.Code.Equals(Convert.ToString(dr["ItemCode"])));
-                vO.Unit = vO.Item.Units.FirstOrDefault(o => o.ConversionRate == 1).Unit;
+                movement.Item = items.First(o => o.Code.Equals(Convert.ToString(dr["ItemCode"])));
+                movement.Unit = movement.Item.Units.FirstOrDefault(o => o.ConversionRate == 1).Unit;
                 // A DataRow cell is never null (missing values are DBNull), so this test always
                 // passes; the empty-string check inside is what actually skips blank cells.
                 if (dr["Actual Balance"] != null || !string.IsNullOrEmpty(Convert.ToString(dr["Actual Balance"])))
                 {
-                    v = Convert.ToString(dr["Actual Balance"]);
-                    if (!string.IsNullOrEmpty(v))
-                        vO.ActualItemBalance = Convert.ToDecimal(v);
+                    cellText = Convert.ToString(dr["Actual Balance"]);
+                    if (!string.IsNullOrEmpty(cellText))
+                        movement.ActualItemBalance = Convert.ToDecimal(cellText);
 
                 }
                 if (dr["Balance Total"] != null || !string.IsNullOrEmpty(Convert.ToString(dr["Balance Total"])))
                 {
-                    v = Convert.ToString(dr["Balance Total"]);
-                    if (!string.IsNullOrEmpty(v))
-                        vO.BalanceAfter = Convert.ToDecimal(v);
+                    cellText = Convert.ToString(dr["Balance Total"]);
+                    if (!string.IsNullOrEmpty(cellText))
+                        movement.BalanceAfter = Convert.ToDecimal(cellText);
                 }
 
-                invoiceItemMovementList.Add(vO);
+                invoiceItemMovementList.Add(movement);
                 DateTime dateTime = Convert.ToDateTime(dr["ToDate"]);
                 toDate = dateTime;
                 // Store and branch codes are taken from the first row that has them; codes passed
