@@ -488,7 +488,7 @@ namespace RealEstateApp.Leases
         }
         private void Persist()
         {
-            string str = "";
+            string message = "";
             try
             {
                 // Attached links go with the lease only on the first save; files for an existing
@@ -497,8 +497,8 @@ namespace RealEstateApp.Leases
                 {
                     _lease.Files = _links._fileList;
                 }
-                str = _fdm.Persist(_lease);
-                AppHelper.ShowMessage(this, str);
+                message = _fdm.Persist(_lease);
+                AppHelper.ShowMessage(this, message);
 
                 base.Close();
             }
@@ -668,10 +668,10 @@ namespace RealEstateApp.Leases
         }
         private void CheckOutLease()
         {
-            string str = "";
+            string message = "";
             try
             {
-                str = _fdm.CheckOutLease(_lease);
+                message = _fdm.CheckOutLease(_lease);
                 // The check-out voucher is shown right away, and the buttons switch to the
                 // checked-out set without reloading the form.
                 showEntryVoucherCheckOutInfo();
@@ -679,7 +679,7 @@ namespace RealEstateApp.Leases
                 tsLeaseItem.Items["btnSave"].Enabled = false;
                 tsLeaseItem.Items["btnCheckOut"].Enabled = false;
 
-                AppHelper.ShowMessage(this, str);
+                AppHelper.ShowMessage(this, message);
             }
             catch (Exception ex)
             {
@@ -689,7 +689,7 @@ namespace RealEstateApp.Leases
 
         private void createLease()
         {
-            string str = "";
+            string message = "";
             try
             {
 
@@ -701,8 +701,8 @@ namespace RealEstateApp.Leases
 
                 _lease.EntryVoucherNote = tbEntryVoucherNote.Text;
 
-                str = _fdm.CreateLease(_lease);
-                AppHelper.ShowMessage(this, str);
+                message = _fdm.CreateLease(_lease);
+                AppHelper.ShowMessage(this, message);
 
                 Close();
             }

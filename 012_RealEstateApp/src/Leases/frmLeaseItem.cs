@@ -496,14 +496,14 @@ namespace RealEstateApp.Leases
             {
                 // Payment buttons take the add, edit and delete rights of the receive-voucher
                 // form, not of this form.
-                UserMenuVO m = _fdm.GetCurrentUserMenuFor("frmReceiveVoucher");
+                UserMenuVO receiveVoucherMenu = _fdm.GetCurrentUserMenuFor("frmReceiveVoucher");
                 // With no menu entry for the current user, the three buttons keep whatever Enabled
                 // state the designer gave them.
-                if (m == null) return;
+                if (receiveVoucherMenu == null) return;
 
-                btnAddPayment.Enabled = m.AllowAdd;
-                btnEditPayment.Enabled = m.AllowEdit;
-                btnDeletePayment.Enabled = m.AllowDelete;
+                btnAddPayment.Enabled = receiveVoucherMenu.AllowAdd;
+                btnEditPayment.Enabled = receiveVoucherMenu.AllowEdit;
+                btnDeletePayment.Enabled = receiveVoucherMenu.AllowDelete;
             }
             catch (Exception exce)
             { AppHelper.ShowException(exce); }
