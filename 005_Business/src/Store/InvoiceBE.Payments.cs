@@ -167,11 +167,10 @@ namespace Business.Store
         public ArrayList VerifonePayment(ref InvoiceVO invoice, PaymentMachine paymentMachine)
         {
             Business.Commons.VerifonePaymentBE verifonePayment = new Business.Commons.VerifonePaymentBE();
-            VeriFonePayment.PaymentResponse paymentResponse = new VeriFonePayment.PaymentResponse();
 
             // Pay takes the invoice by ref, so it may change the invoice before the fields below
             // are set.
-            paymentResponse = verifonePayment.Pay(ref invoice, paymentMachine);
+            VeriFonePayment.PaymentResponse paymentResponse = verifonePayment.Pay(ref invoice, paymentMachine);
             if (paymentResponse.IsSuccessful)
             {
                 invoice.ApprovalCode = paymentResponse.ApprovalCode;
