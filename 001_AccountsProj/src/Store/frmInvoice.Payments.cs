@@ -239,18 +239,18 @@ namespace AccountsProj.Store
             // IList<InvoiceVO> source, the list is left empty.
             if (_invoice.ReturnInvoiceItems != null && _invoice.ReturnInvoiceItems.Count == 0)
             {
-                IList<InvoiceVO> _returnInvoice = gcReturnInvoice.DataSource as IList<InvoiceVO>;
-                if (_returnInvoice != null)
+                IList<InvoiceVO> returnInvoices = gcReturnInvoice.DataSource as IList<InvoiceVO>;
+                if (returnInvoices != null)
                 {
-                    IList<InvoiceItemVO> _returnInvoiceItem = new List<InvoiceItemVO>();
-                    foreach (InvoiceVO inv in _returnInvoice)
+                    IList<InvoiceItemVO> returnInvoiceItems = new List<InvoiceItemVO>();
+                    foreach (InvoiceVO returnInvoice in returnInvoices)
                     {
-                        foreach (InvoiceItemVO _invItem in inv.InvoiceItems)
+                        foreach (InvoiceItemVO returnItem in returnInvoice.InvoiceItems)
                         {
-                            _returnInvoiceItem.Add(_invItem);
+                            returnInvoiceItems.Add(returnItem);
                         }
                     }
-                    _invoice.ReturnInvoiceItems = _returnInvoiceItem;
+                    _invoice.ReturnInvoiceItems = returnInvoiceItems;
                 }
             }
 
