@@ -202,7 +202,7 @@ namespace Business.Store
             foreach (object[] record in invoices)
             {
                 i = 0;
-                InvoiceItemVO _invoceItem = new InvoiceItemVO
+                InvoiceItemVO invoiceItem = new InvoiceItemVO
                 {
                     Id = (Guid)record[i++],
                     ItemPrice = Convert.ToDecimal(record[i++]),
@@ -234,22 +234,22 @@ namespace Business.Store
                         EnglishName = Convert.ToString(record[i++])
                     }
                 };
-                _invoceItem.Item.ItemGroup = new StoreVO
+                invoiceItem.Item.ItemGroup = new StoreVO
                 {
                     LocalName = Convert.ToString(record[i++]),
                     EnglishName = Convert.ToString(record[i++])
                 };
-                _invoceItem.Unit = new ItemAttributeVO
+                invoiceItem.Unit = new ItemAttributeVO
                 {
                     LocalName = Convert.ToString(record[i++]),
                     EnglishName = Convert.ToString(record[i++])
                 };
-                _invoceItem.ItemColor = new ItemAttributeVO
+                invoiceItem.ItemColor = new ItemAttributeVO
                 {
                     LocalName = Convert.ToString(record[i++]),
                     EnglishName = Convert.ToString(record[i++])
                 };
-                _invoceItem.ItemSize = new ItemAttributeVO
+                invoiceItem.ItemSize = new ItemAttributeVO
                 {
                     LocalName = Convert.ToString(record[i++]),
                     EnglishName = Convert.ToString(record[i++])
@@ -258,7 +258,7 @@ namespace Business.Store
                 // lines with no source order come back with OrderItemSource left unset.
                 if (record[i] != null)
                 {
-                    _invoceItem.OrderItemSource = new OrderItemVO
+                    invoiceItem.OrderItemSource = new OrderItemVO
                     {
                         Quantity = Convert.ToDecimal(record[i++]),
                         QuantityDelivered = Convert.ToDecimal(record[i++]),
@@ -274,7 +274,7 @@ namespace Business.Store
                         }
                     };
                 }
-                invoiceItems.Add(_invoceItem);
+                invoiceItems.Add(invoiceItem);
             }
 
             return invoiceItems;
