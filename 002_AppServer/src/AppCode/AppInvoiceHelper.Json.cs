@@ -187,30 +187,27 @@ namespace AppServer.AppCode
             // result is an empty string.
             if (ex.HResult == 28 && invoice.Voucher != null)
             {
-                var resultDialogResultFor = true;
+                var isSettlementConfirmed = true;
                 // The confirmation prompt is skipped when the invoice property settles
                 // automatically.
                 if (!invoice.InvoiceProperty.AutoSettlement)
                 {
-                    string msgAddCoordinate = "Settlement of fractions in order to save this Invoice";
+                    string settlementPrompt = "Settlement of fractions in order to save this Invoice";
                     if (AppHelper.RightToLeft)
-                        msgAddCoordinate = "تسوية الكسور من أجل حفظ هذه الفاتورة";
-                    resultDialogResultFor = AppHelper.GetResultDialogResultFor(msgAddCoordinate);
+                        settlementPrompt = "تسوية الكسور من أجل حفظ هذه الفاتورة";
+                    isSettlementConfirmed = AppHelper.GetResultDialogResultFor(settlementPrompt);
                 }
-                decimal totalDebit = 0;
-                decimal totalCredit = 0;
-                decimal totalBalance = 0;
-                totalDebit = invoice.Voucher.VoucherItems.Sum(o => o.LocalDebit);
-                totalCredit = invoice.Voucher.VoucherItems.Sum(o => o.LocalCredit);
-                totalBalance = totalDebit - totalCredit;
+                decimal totalDebit = invoice.Voucher.VoucherItems.Sum(o => o.LocalDebit);
+                decimal totalCredit = invoice.Voucher.VoucherItems.Sum(o => o.LocalCredit);
+                decimal totalBalance = totalDebit - totalCredit;
                 // If the user declines or debit already equals credit, nothing changes and an
                 // empty report is returned.
-                if (resultDialogResultFor && totalBalance != decimal.Zero)
+                if (isSettlementConfirmed && totalBalance != decimal.Zero)
                 {
                     var calc = new Calculations();
 
                     int decimalIndexLocation = 0;
-                    string number;
+                    string taxAmountText;
                     decimal taxAmount;
                     foreach (InvoiceItemVO invItm in invoice.InvoiceItems)
                     {
@@ -220,16 +217,16 @@ namespace AppServer.AppCode
 
                             // The invariant culture keeps '.' as the separator. Trimming zeros
                             // means 1.2500 counts as two decimals and is left alone.
-                            number = invItm.TaxAmount.ToString(CultureInfo.InvariantCulture).TrimEnd('0');
-                            decimalIndexLocation = number.IndexOf('.');
+                            taxAmountText = invItm.TaxAmount.ToString(CultureInfo.InvariantCulture).TrimEnd('0');
+                            decimalIndexLocation = taxAmountText.IndexOf('.');
 
                             // Only amounts with three or more significant decimals are settled.
                             // For example, 12.345 is rounded to 12.34, because decimal.Round
                             // rounds halves to the even digit by default.
-                            if (decimalIndexLocation >= 0 && number.Length - decimalIndexLocation - 1 >= 3)
+                            if (decimalIndexLocation >= 0 && taxAmountText.Length - decimalIndexLocation - 1 >= 3)
                             {
                                 taxAmount = decimal.Round(invItm.TaxAmount, 2);
-                                stringBuilder.Append($"{number} Settled to {taxAmount} \n");
+                                stringBuilder.Append($"{taxAmountText} Settled to {taxAmount} \n");
                                 // Only the tax percentage is recomputed from the rounded amount.
                                 // TaxAmount is not assigned here.
                                 invItm.PercentageTax = calc.ConvertNumberToPercentage(taxAmount, invItm.TotalNetExcludingTax);
