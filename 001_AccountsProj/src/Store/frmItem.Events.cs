@@ -101,10 +101,10 @@ namespace AccountsProj.Store
             frmAccountingShow frm = new frmAccountingShow(frmAccountingShow.Kinds.Supplier);
             frm.ShowDialog();
             // A cancelled dialog or a result of another type leaves the supplier as it was.
-            var accountVO = AppHelper.Obj as CustomerSupplierVO;
-            if (accountVO != null && accountVO is CustomerSupplierVO)
+            var supplier = AppHelper.Obj as CustomerSupplierVO;
+            if (supplier != null && supplier is CustomerSupplierVO)
             {
-                _item.Supplier = accountVO;
+                _item.Supplier = supplier;
                 stbSupplier.Text = _item.Supplier.Name;
             }
         }
@@ -152,8 +152,8 @@ namespace AccountsProj.Store
 
         private void GvItemRaw_ShowingEditor(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            string item = gvItemRaw.FocusedColumn.FieldName;
-            switch (item)
+            string fieldName = gvItemRaw.FocusedColumn.FieldName;
+            switch (fieldName)
             {
                 case "ItemPrice":
                     {
@@ -324,10 +324,10 @@ namespace AccountsProj.Store
             frm.ShowDialog();
             // Brands are chosen from ClassificationVO records; a cancelled dialog leaves the brand
             // as it was.
-            ClassificationVO grouping = AppHelper.Obj as ClassificationVO;
-            if (grouping != null)
+            ClassificationVO brand = AppHelper.Obj as ClassificationVO;
+            if (brand != null)
             {
-                _item.Brand = grouping;
+                _item.Brand = brand;
                 stbBrand.Text = _item.Brand.Name;
             }
         }
