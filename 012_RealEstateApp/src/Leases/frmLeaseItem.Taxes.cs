@@ -175,8 +175,8 @@ namespace RealEstateApp.Leases
             try
             {
                 if (AppHelper.ConfirmBeforeDeleted() != DialogResult.Yes) return;
-                string deleteOrder = OrderHelper.OrderDelete(ref gvOrderIndex, _fdm);
-                AppHelper.ShowMessage(this, deleteOrder);
+                string message = OrderHelper.OrderDelete(ref gvOrderIndex, _fdm);
+                AppHelper.ShowMessage(this, message);
                 gvOrderIndexRefresh();
             }
             catch (Exception ex)
