@@ -50,15 +50,15 @@ namespace AccountsProj.Store
                 return;
             }
 
-            var account = appBaseEntity as CustomerSupplierVO;
+            var customerSupplier = appBaseEntity as CustomerSupplierVO;
 
-            if (account != null)
+            if (customerSupplier != null)
             {
                 // A saved credit invoice (non-empty Id) whose customer is changed to a different
                 // one must have its linked vouchers moved too. The user confirms first, and
                 // answering No leaves the old customer in place.
                 if (_invoice.Id != Guid.Empty && _invoice.CustomerSupplier != null &&
-                    _invoice.CustomerSupplier.Id != account.Id && (InvoiceVO.InvoiceTypes)cbType.SelectedValue == InvoiceVO.InvoiceTypes.Credit)
+                    _invoice.CustomerSupplier.Id != customerSupplier.Id && (InvoiceVO.InvoiceTypes)cbType.SelectedValue == InvoiceVO.InvoiceTypes.Credit)
                 {
                     if (AppHelper.ConfirmCustomerChange_InvoiceVouchers(_invoice) == DialogResult.No)
                         return;
@@ -66,11 +66,11 @@ namespace AccountsProj.Store
                     // The new customer is assigned before the server call because
                     // InvoiceVouchers_SetCustomerAccount takes the invoice by reference and reads
                     // the customer from it.
-                    _invoice.CustomerSupplier = account;
+                    _invoice.CustomerSupplier = customerSupplier;
                     AppHelper.ShowMessage(this, _fdm.InvoiceVouchers_SetCustomerAccount(ref _invoice));
                     gvPaymentsRefresh();
                 }
-                _invoice.CustomerSupplier = account;
+                _invoice.CustomerSupplier = customerSupplier;
             }
 
             if (_invoice.CustomerSupplier != null && (InvoiceVO.InvoiceTypes)cbType.SelectedValue != InvoiceVO.InvoiceTypes.Auto)
@@ -105,17 +105,17 @@ namespace AccountsProj.Store
 
 
             // AccountDebit
-            AccountVO accountAppBase = null;
+            AccountVO customerAccount = null;
             if (_invoice.CustomerSupplier == null)
             {
                 // With no customer or supplier chosen, the selected entity may itself be an
                 // account, and it is used directly.
-                accountAppBase = appBaseEntity as AccountVO;//customer is account
+                customerAccount = appBaseEntity as AccountVO;//customer is account
 
             }
-            if (accountAppBase == null && _invoice.CustomerSupplier != null && _invoice.CustomerSupplier.Account != null)
-                accountAppBase = _invoice.CustomerSupplier.Account;
-            else if (accountAppBase == null && _invoice.CustomerSupplier?.Parent != null)
+            if (customerAccount == null && _invoice.CustomerSupplier != null && _invoice.CustomerSupplier.Account != null)
+                customerAccount = _invoice.CustomerSupplier.Account;
+            else if (customerAccount == null && _invoice.CustomerSupplier?.Parent != null)
             {
                 // Parent and its Account are unproxied before use so the account read below is the
                 // loaded object rather than a lazy proxy. This branch runs only when the customer
@@ -123,7 +123,7 @@ namespace AccountsProj.Store
                 // one with no group keeps no account here.
                 _invoice.CustomerSupplier.Parent = _invoice.CustomerSupplier.Parent.Unproxy();
                 _invoice.CustomerSupplier.Parent.Account = _invoice.CustomerSupplier.Parent.Account.Unproxy();
-                accountAppBase = _invoice.CustomerSupplier.Parent.Account;
+                customerAccount = _invoice.CustomerSupplier.Parent.Account;
             }
 
             // Credit sales, service purchases and service purchases from a purchase request
@@ -133,13 +133,13 @@ namespace AccountsProj.Store
                 || _invoice.Kind == InvoiceVO.Kinds.BuyService || _invoice.Kind == InvoiceVO.Kinds.ServiceBuyInvoiceFromPurchaseRequestWithoutBillOfQty) // "Credit"
                 )
             {
-                _invoice.AccountDebit = accountAppBase;
+                _invoice.AccountDebit = customerAccount;
                 stbAccountDebit.Text = _invoice.AccountDebit?.Code + ":" + _invoice.AccountDebit?.Name + " \\ " +
                                        _invoice.CustomerSupplier?.Name;
             }
             else if ((InvoiceVO.InvoiceTypes)cbType.SelectedValue == InvoiceVO.InvoiceTypes.Credit) // "Credit")
             {
-                _invoice.AccountCredit = accountAppBase;
+                _invoice.AccountCredit = customerAccount;
                 stbAccountCredit.Text = _invoice.AccountCredit?.Code + ":" + _invoice.AccountCredit?.Name + " \\ " + _invoice.CustomerSupplier?.Name;
             }
 
@@ -147,18 +147,18 @@ namespace AccountsProj.Store
             // the caller is used instead. Only SellService and BuyService kinds assign it.
             if ((InvoiceVO.InvoiceTypes)cbType.SelectedValue == InvoiceVO.InvoiceTypes.ForItem)
             {
-                if (accountAppBase == null)
+                if (customerAccount == null)
                 {
-                    accountAppBase = accountCreditOptional;
+                    customerAccount = accountCreditOptional;
                 }
 
                 if (_invoice.Kind == InvoiceVO.Kinds.SellService)
                 {
-                    _invoice.AccountCredit = accountAppBase;
+                    _invoice.AccountCredit = customerAccount;
                 }
                 else if (_invoice.Kind == InvoiceVO.Kinds.BuyService)
                 {
-                    _invoice.AccountDebit = accountAppBase;
+                    _invoice.AccountDebit = customerAccount;
                 }
 
                 stbAccountCredit.Text = _invoice.AccountCredit?.Code + ":" + _invoice.AccountCredit?.Name + " \\ " + _invoice.CustomerSupplier?.Name;
@@ -169,7 +169,7 @@ namespace AccountsProj.Store
             // When a credit invoice has an account but no customer, the customer box shows the
             // account name.
             if (_invoice.CustomerSupplier == null && (InvoiceVO.InvoiceTypes)cbType.SelectedValue == InvoiceVO.InvoiceTypes.Credit)
-                stbCustomer.Text = accountAppBase?.Name;
+                stbCustomer.Text = customerAccount?.Name;
 
               AppInvoiceHelper.InsertSubscriberToInvoiceItem(ref _invoice, ref gridViewInvoice);
         }

@@ -408,7 +408,7 @@ namespace AccountsProj.Store
 				return;
 			}
 
-			var i = ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[e.ListSourceRowIndex];
+			var invoiceItem = ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[e.ListSourceRowIndex];
 
 			string column = e.Column.Name;
 			switch (column)
@@ -432,7 +432,7 @@ namespace AccountsProj.Store
 				case "PercentageTax":
 				case "TaxAmount":
 				case "Tax":
-					if (i.Item is null)
+					if (invoiceItem.Item is null)
 					{
 						e.DisplayText = "";
 						return;
@@ -441,9 +441,9 @@ namespace AccountsProj.Store
 			}
 			// The account cell also shows the row's customer or supplier when that name differs
 			// from the account text, e.g. "Sales/ Client A".
-			if (column == "ItemAccount" && i.CustomerSupplier is object && e.Value?.ToString() != i.CustomerSupplier.Name)
+			if (column == "ItemAccount" && invoiceItem.CustomerSupplier is object && e.Value?.ToString() != invoiceItem.CustomerSupplier.Name)
 			{
-				e.DisplayText = $"{e.Value}/ {i.CustomerSupplier.Name}";
+				e.DisplayText = $"{e.Value}/ {invoiceItem.CustomerSupplier.Name}";
 			}
 		}
 

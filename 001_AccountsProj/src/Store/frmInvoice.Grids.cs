@@ -279,20 +279,20 @@ namespace AccountsProj.Store
             // The lookup's EditValue is parsed as a Guid and must match exactly one color in the
             // lookup source; Single throws if none or several match. A null EditValue gives no
             // item, which clears the color like an empty id.
-            var item = (sender as LookUpEdit).EditValue == null ? null : ((IList<ItemAttributeVO>)colorLookUp.DataSource).Single(o => o.Id == new Guid((sender as LookUpEdit).EditValue.ToString()));
+            var color = (sender as LookUpEdit).EditValue == null ? null : ((IList<ItemAttributeVO>)colorLookUp.DataSource).Single(o => o.Id == new Guid((sender as LookUpEdit).EditValue.ToString()));
 
             if (_invoice.Kind == InvoiceVO.Kinds.Purchase || _invoice.Kind == InvoiceVO.Kinds.PurchaseReturn)
             {
                 // An empty Guid id means no color was picked, so the serial row keeps a null
                 // ItemColorIn rather than a placeholder attribute. Only purchase kinds store the
                 // color; other kinds just refresh the row.
-                if (item == null || item.Id == System.Guid.Empty)
+                if (color == null || color.Id == System.Guid.Empty)
                 {
                     ((IList<ItemSerialNumberVO>)gvSerialNumber.DataSource)[gvSerialNumber.FocusedRowHandle].ItemColorIn = null;
                 }
                 else
                 {
-                    ((IList<ItemSerialNumberVO>)gvSerialNumber.DataSource)[gvSerialNumber.FocusedRowHandle].ItemColorIn = item;
+                    ((IList<ItemSerialNumberVO>)gvSerialNumber.DataSource)[gvSerialNumber.FocusedRowHandle].ItemColorIn = color;
                 }
             }
 
