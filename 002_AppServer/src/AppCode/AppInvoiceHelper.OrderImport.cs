@@ -154,9 +154,9 @@ namespace AppServer.AppCode
                 // at 15% gives 115 / 1.15 = 100, so the tax is 15 and the price is 100 divided by
                 // the quantity. The quantity is never zero here, because only the All type can set
                 // it to 0.
-                decimal amountTaxC = orderItem.TotalNetLeft -
+                decimal taxAmount = orderItem.TotalNetLeft -
                                      (orderItem.TotalNetLeft / (1 + (orderItem.PercentageTax / 100)));
-                itemPrice = (orderItem.TotalNetLeft - amountTaxC) / quantityLeft;
+                itemPrice = (orderItem.TotalNetLeft - taxAmount) / quantityLeft;
             }
             else
                 itemPrice = orderItem.ItemPrice;

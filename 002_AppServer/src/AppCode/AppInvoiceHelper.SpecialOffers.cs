@@ -92,13 +92,13 @@ namespace AppServer.AppCode
             frm.ShowDialog();
             
 
-            List<ItemVO> itemCurrentQuantity = AppHelper.ObjectList.Cast<ItemVO>().ToList();
+            List<ItemVO> pickedItems = AppHelper.ObjectList.Cast<ItemVO>().ToList();
 
 
             Business.Store.InvoiceBE invoiceBE = new Business.Store.InvoiceBE();
             // Each picked item gets quantity 1, the main store and unit, and a price taken from
             // the invoice of the first row, so the list must not be empty.
-            foreach (ItemVO item in itemCurrentQuantity)
+            foreach (ItemVO item in pickedItems)
             {
                 (gridViewInvoice.DataSource as IList<InvoiceItemVO>)[RowHandle].Item = item;
                 (gridViewInvoice.DataSource as IList<InvoiceItemVO>)[RowHandle].Quantity = 1;
@@ -133,27 +133,27 @@ namespace AppServer.AppCode
             if (itemcurrent.SpecialQuantityKind == ItemVO.SpecialQuantityKinds.Multiply)
             {
                 double Specialcurrentquantity = Math.Floor(Convert.ToDouble(itemcurrentQuantity) / Convert.ToDouble(itemcurrent.SpecialQuantity));
-                string bycurrency = ""; string Suffix = "0";
-                // For each whole multiple of SpecialQuantity, "10%" gives Suffix "10" and a row
+                string percentSign = ""; string discountValue = "0";
+                // For each whole multiple of SpecialQuantity, "10%" gives discountValue "10" and a row
                 // discount of "10%". "25" gives "25". An empty
-                // discount leaves Suffix at "0", which clears the row discount.
+                // discount leaves discountValue at "0", which clears the row discount.
                 if (itemcurrent.Discount.Contains("%"))
                 {
-                    Suffix = itemcurrent.Discount.Replace("%", "");
-                    bycurrency = "%";
+                    discountValue = itemcurrent.Discount.Replace("%", "");
+                    percentSign = "%";
                 }
                 else if (!string.IsNullOrEmpty(itemcurrent.Discount))
                 {
-                    Suffix = itemcurrent.Discount;
+                    discountValue = itemcurrent.Discount;
                 }
-                Specialcurrentquantity *= Convert.ToDouble(Suffix);
+                Specialcurrentquantity *= Convert.ToDouble(discountValue);
                 if (Specialcurrentquantity == 0)
                 {
                     (gridViewInvoice.DataSource as IList<InvoiceItemVO>)[RowHandle].Discount = "";
                 }
                 else
                 {
-                    (gridViewInvoice.DataSource as IList<InvoiceItemVO>)[RowHandle].Discount = Specialcurrentquantity.ToString() + bycurrency;
+                    (gridViewInvoice.DataSource as IList<InvoiceItemVO>)[RowHandle].Discount = Specialcurrentquantity.ToString() + percentSign;
                 }
             }
             else if (itemcurrent.SpecialQuantityKind == ItemVO.SpecialQuantityKinds.Single && itemcurrent.SpecialQuantity == itemcurrentQuantity)
