@@ -542,7 +542,7 @@ namespace Business.Store
 
         public string InvoiceVouchers_SetCustomerAccount(ref InvoiceVO invoice)
         {
-            IList<InvoiceVoucherVO> techersDeleted = new List<InvoiceVoucherVO>();
+            IList<InvoiceVoucherVO> vouchersToDelete = new List<InvoiceVoucherVO>();
 
             if (invoice.Id != Guid.Empty)
             {
@@ -560,24 +560,24 @@ namespace Business.Store
                             if (item.Account != null && invoice.CustomerSupplier.Account != null && item.Account.Id != invoice.CustomerSupplier.Account.Id)
                             {
                                 item.Account = invoice.CustomerSupplier.Account;
-                                techersDeleted.Add(invoiceVoucher);
+                                vouchersToDelete.Add(invoiceVoucher);
                             }
                             else if (item.Account != null && invoice.CustomerSupplier.Parent.Account != null && item.Account.Id != invoice.CustomerSupplier.Parent.Account.Id)
                             {
                                 item.Account = invoice.CustomerSupplier.Parent.Account;
-                                techersDeleted.Add(invoiceVoucher);
+                                vouchersToDelete.Add(invoiceVoucher);
                             }
 
                             if (item.CustomerSupplier != null && invoice.CustomerSupplier != null && item.CustomerSupplier.Id != invoice.CustomerSupplier.Id)
                             {
                                 item.CustomerSupplier = invoice.CustomerSupplier;
-                                techersDeleted.Add(invoiceVoucher);
+                                vouchersToDelete.Add(invoiceVoucher);
                             }
 
                         }
                     }
 
-                    return _dao.DeleteList(techersDeleted);
+                    return _dao.DeleteList(vouchersToDelete);
                 }
 
             }
