@@ -284,9 +284,9 @@ namespace Business.Store
                     //عند التعديل يتم معرفة الكميات القديمة أولا
                     if (invoice.Id != System.Guid.Empty)
                     {
-                        var oldItem = daoInvoice.GetInvoiceItemQuantity(invoiceItem.Id);
-                        invoiceItem.OrderItemSource.QuantityDelivered -= oldItem.Item1;
-                        invoiceItem.OrderItemSource.MainQuantityDelivered -= oldItem.Item2;
+                        var oldQuantities = daoInvoice.GetInvoiceItemQuantity(invoiceItem.Id);
+                        invoiceItem.OrderItemSource.QuantityDelivered -= oldQuantities.Item1;
+                        invoiceItem.OrderItemSource.MainQuantityDelivered -= oldQuantities.Item2;
                     }
 
                     invoiceItem.OrderItemSource.QuantityDelivered += invoiceItem.Quantity;
@@ -358,9 +358,9 @@ namespace Business.Store
 
                         if (invoice.IsPost && invoice.Id != Guid.Empty)
                         {
-                            var oldItem = _dao.GetItemValueAndBalanceBeforeEdit(invoiceItem);
-                            decimal oldItemValueBeforeEdit = oldItem.Item1;
-                            decimal oldItemBalanceBeforeEdit = oldItem.Item2;
+                            var oldValueAndBalance = _dao.GetItemValueAndBalanceBeforeEdit(invoiceItem);
+                            decimal oldItemValueBeforeEdit = oldValueAndBalance.Item1;
+                            decimal oldItemBalanceBeforeEdit = oldValueAndBalance.Item2;
 
                             decimal oldCurrency = _dao.GetOldInvoiceCurrencyEquivalent(invoice.Id);
 
