@@ -178,11 +178,11 @@ namespace AccountsProj.Store
                 AppHelper.Code = "";
             var frm = new frmServerSelect(frmServerSelect.Kinds.ItemAttribute, new Guid());
             frm.ShowDialog();
-            var i = AppHelper.Obj as ItemAttributeVO;
+            var size = AppHelper.Obj as ItemAttributeVO;
             // The size is stored only for the inward kinds Buy and Sales_Returns.
             if (_invoice.Kind == InvoiceVO.Kinds.Buy || _invoice.Kind == InvoiceVO.Kinds.Sales_Returns)
             {
-                ((IList<ItemSerialNumberVO>)this.gvSerialNumber.DataSource)[this.gvSerialNumber.FocusedRowHandle].ItemSizeIn = i;
+                ((IList<ItemSerialNumberVO>)this.gvSerialNumber.DataSource)[this.gvSerialNumber.FocusedRowHandle].ItemSizeIn = size;
             }
 
             // Commits the edited row so the grid shows the new size.
