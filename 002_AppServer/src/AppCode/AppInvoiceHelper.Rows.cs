@@ -115,9 +115,9 @@ namespace AppServer.AppCode
                                 CancelItems.Add(((IList<InvoiceItemVO>)gridViewInvoice.DataSource).FirstOrDefault(o => o.Item != null && o.Item.Id == itemSpecialOffer.ItemSpecial.Id));
                             }
 
-                            foreach (InvoiceItemVO itm in CancelItems)
+                            foreach (InvoiceItemVO offerRow in CancelItems)
                             {
-                                ((IList<InvoiceItemVO>)gridViewInvoice.DataSource).Remove(itm);
+                                ((IList<InvoiceItemVO>)gridViewInvoice.DataSource).Remove(offerRow);
                             }
                         }
 
@@ -273,11 +273,11 @@ namespace AppServer.AppCode
                 // insert.
                 if (serialNumber is null && !insertItemSerialNumber)
                 {
-                    frmServerSelect bf = new frmServerSelect(frmServerSelect.Kinds.ItemSerialNumber, Guid.Empty);
+                    frmServerSelect serialNumberSelect = new frmServerSelect(frmServerSelect.Kinds.ItemSerialNumber, Guid.Empty);
                     frmServerSelect.MultiSelect = true;
-                    bf.Ids = currentIds;
-                    bf.itemId = focusedInvoiceItem.Item.Id;
-                    bf.ShowDialog();
+                    serialNumberSelect.Ids = currentIds;
+                    serialNumberSelect.itemId = focusedInvoiceItem.Item.Id;
+                    serialNumberSelect.ShowDialog();
                     // Null entries from the picker are dropped before conversion.
                     serialNumbers = AppHelper.ObjectList.Where(o => o is not null).Cast<ItemSerialNumberVO>().ToList();
                 }
