@@ -200,7 +200,7 @@ namespace AccountsProj.Orders
         #region Order Type
         private void btnOrderType_Click(object sender, EventArgs e)
         {
-            Point location = new Point(((Control)btnOrderType).Left, Control.MousePosition.Y);
+            Point location = new Point(btnOrderType.Left, Control.MousePosition.Y);
         }
 
         #endregion
