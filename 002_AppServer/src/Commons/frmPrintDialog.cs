@@ -153,18 +153,18 @@ namespace AppServer.Commons
 
         private void tsPrintDialogModify()
         {
-            var btn1 = new ToolStripButton
+            var btnDesign = new ToolStripButton
             {
                 Text = "Design"
             };
-            if (RightToLeft == RightToLeft.Yes) btn1.Text = "تصميم";
-            btn1.Name = "btnDesign";
-            btn1.TextImageRelation = TextImageRelation.ImageAboveText;
-            btn1.ImageTransparentColor = Color.Magenta;
-            btn1.Image = Properties.Resources.update16;
+            if (RightToLeft == RightToLeft.Yes) btnDesign.Text = "تصميم";
+            btnDesign.Name = "btnDesign";
+            btnDesign.TextImageRelation = TextImageRelation.ImageAboveText;
+            btnDesign.ImageTransparentColor = Color.Magenta;
+            btnDesign.Image = Properties.Resources.update16;
             // Index 4 assumes the Edit button has already been inserted at index 2 by
             // initControls.
-            tsPrintDialog.Items.Insert(4, btn1);
+            tsPrintDialog.Items.Insert(4, btnDesign);
         }
 
         private void CraeteGrid()
@@ -365,8 +365,8 @@ namespace AppServer.Commons
                     break;
                 case "btnSign":
                     _showDialog = false;
-                    var r = gvPrintDialog.GetRow(gvPrintDialog.FocusedRowHandle);
-                    XtraReport report = XtraReport.FromFile((r as ReportVO).ReportPath, true);
+                    var focusedReport = gvPrintDialog.GetRow(gvPrintDialog.FocusedRowHandle);
+                    XtraReport report = XtraReport.FromFile((focusedReport as ReportVO).ReportPath, true);
                     // No ReportVO is passed, so TimesByQuantity comes from the focused row.
                     FillReportDataSource(ref report, true);
                     break;
@@ -546,17 +546,17 @@ namespace AppServer.Commons
         {
             var rep = (ReportVO)gvPrintDialog.GetRow(gvPrintDialog.FocusedRowHandle);
             var localName = ((AppBaseEntity)rep).LocalName;
-            var p = rep.ReportPath;
-            var b = rep.ReportPath;
-            if (p.IndexOf((_formSender.Name + @"_" + localName)) < 0)
+            var reportPath = rep.ReportPath;
+            var oldReportPath = rep.ReportPath;
+            if (reportPath.IndexOf((_formSender.Name + @"_" + localName)) < 0)
             {
-                File.Copy(b, Application.StartupPath + @"\Reports\" + _formSender.Name + @"_" +
+                File.Copy(oldReportPath, Application.StartupPath + @"\Reports\" + _formSender.Name + @"_" +
                               ((AppBaseEntity)rep).LocalName +
                               ".repx");
                 rep.ReportPath = Application.StartupPath + @"\Reports\" + _formSender.Name + @"_" +
                               ((AppBaseEntity)rep).LocalName +
                               ".repx";
-                File.Delete(b);
+                File.Delete(oldReportPath);
             }
         }
 
@@ -676,15 +676,15 @@ namespace AppServer.Commons
             {
                 if (currentObj is IList)
                 {
-                    var obj = ((IList) currentObj);
+                    var items = ((IList) currentObj);
               
-                    foreach (EntityBase item in obj)
+                    foreach (EntityBase item in items)
                     {
                         item.Company = AppHelper.CurrentUser.Company;
                     }
 
                     if (SearchParameterVO.Instance != null)
-                        (obj as IEnumerable<EntityBase>).ForEach(o => o.SearchParameter = SearchParameterVO.Instance);
+                        (items as IEnumerable<EntityBase>).ForEach(o => o.SearchParameter = SearchParameterVO.Instance);
 
                     bool TimesByQuantity = false;
 
@@ -698,29 +698,28 @@ namespace AppServer.Commons
                         TimesByQuantity = ((ReportVO)this.gvPrintDialog.GetRow(gvPrintDialog.FocusedRowHandle)).TimesByQuantity;
                     }
 
-                    if (TimesByQuantity && obj is IList<InvoiceItemVO>)
+                    if (TimesByQuantity && items is IList<InvoiceItemVO>)
                     {
-                        report.DataSource = ReportHelper.DuplicateRowsByQuantity(obj as IList<InvoiceItemVO>);
+                        report.DataSource = ReportHelper.DuplicateRowsByQuantity(items as IList<InvoiceItemVO>);
                     }
-                    else if (TimesByQuantity && obj is IList<OrderItemVO>)
+                    else if (TimesByQuantity && items is IList<OrderItemVO>)
                     {
-                        report.DataSource = ReportHelper.DuplicateRowsByQuantity_Order(obj as IList<OrderItemVO>);
+                        report.DataSource = ReportHelper.DuplicateRowsByQuantity_Order(items as IList<OrderItemVO>);
                     }
-                    else if (TimesByQuantity && obj is IList<StockTransferItemVO>)
+                    else if (TimesByQuantity && items is IList<StockTransferItemVO>)
                     {
-                        report.DataSource = ReportHelper.DuplicateRowsByQuantity_Transfer(obj as IList<StockTransferItemVO>);
+                        report.DataSource = ReportHelper.DuplicateRowsByQuantity_Transfer(items as IList<StockTransferItemVO>);
                     }
                     else {
-                        report.DataSource = obj;
+                        report.DataSource = items;
                     }
                         // Runs for every list source; trigerSignature decides whether a signature
                         // is triggered.
-                        PrintHelper.SignAndAttachePDFToObject(obj, report, trigerSignature);
+                        PrintHelper.SignAndAttachePDFToObject(items, report, trigerSignature);
                 }
                 else if (currentObj is EntityBase)
                 {
-                    var lst = new List<object> { currentObj };
-                    report.DataSource = lst;
+                    report.DataSource = new List<object> { currentObj };
                 }
             }
             catch (Exception ex)
@@ -826,16 +825,16 @@ namespace AppServer.Commons
             }
             else
             {
-                var btn1 = new ToolStripButton
+                var btnEdit = new ToolStripButton
                 {
                     Text = "Edit"
                 };
-                if (RightToLeft == RightToLeft.Yes) btn1.Text = "تعديل";
-                btn1.Name = "btnEdit";
-                btn1.TextImageRelation = TextImageRelation.ImageAboveText;
-                btn1.ImageTransparentColor = Color.Magenta;
-                btn1.Image = Properties.Resources.edit;
-                tsPrintDialog.Items.Insert(2, btn1);
+                if (RightToLeft == RightToLeft.Yes) btnEdit.Text = "تعديل";
+                btnEdit.Name = "btnEdit";
+                btnEdit.TextImageRelation = TextImageRelation.ImageAboveText;
+                btnEdit.ImageTransparentColor = Color.Magenta;
+                btnEdit.Image = Properties.Resources.edit;
+                tsPrintDialog.Items.Insert(2, btnEdit);
                 tsPrintDialogModify();
             }
             tsPrintDialog.ShowNavigation = false;
