@@ -61,7 +61,6 @@ namespace AppServer.Commons.Documents
         private void createFileGrid()
         {
             var col = new GridColumn();
-            col = new GridColumn();
             col.VisibleIndex = 2;
             col.Name = "Name";
             col.FieldName = "Name";
@@ -337,11 +336,11 @@ namespace AppServer.Commons.Documents
             {
                 try
                 {
-                    foreach (var s in fd.FileNames)
+                    foreach (var selectedPath in fd.FileNames)
                     {
                         _file = new FileVO();
                         _file.OwnerId = _document.Id;
-                        _file.LocalName = System.IO.Path.GetFileName(s);
+                        _file.LocalName = System.IO.Path.GetFileName(selectedPath);
 
                         // On a name clash, a ddMMyyyyHHmmss timestamp is inserted before the first
                         // dot. For example, "a.b.pdf" becomes "a" + timestamp + ".b.pdf". A name
@@ -356,7 +355,7 @@ namespace AppServer.Commons.Documents
                         _file.EmployeeDocument = _document;
 
                         // Overwrites an existing file at the target path.
-                        File.Copy(s, _file.Path, true);
+                        File.Copy(selectedPath, _file.Path, true);
                         // Files copied before a failure stay in the list and on disk.
                         _document.Files.Add(_file);
                         gvLinks.RefreshData();
