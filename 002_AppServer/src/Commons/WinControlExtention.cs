@@ -50,9 +50,9 @@ namespace AppServer.Commons
         /// </summary>
         public static DateTime? CombineDateTime_Nullable(this WinControls.WinDateTime dtDate, WinControls.WinDateTime dtTime)
         {
-            return !dtDate.IsNull ? new DateTime((int)dtDate.Value.Year,
-                                             (int)dtDate.Value.Month,
-                                             (int)dtDate.Value.Day,
+            return !dtDate.IsNull ? new DateTime(dtDate.Value.Year,
+                                             dtDate.Value.Month,
+                                             dtDate.Value.Day,
                                                     dtTime.Value.Hour, dtTime.Value.Minute, dtTime.Value.Second) : null as DateTime?;
         }
         /// <summary>
@@ -61,9 +61,9 @@ namespace AppServer.Commons
         /// </summary>
         public static DateTime CombineDateTime(this DateTime dateTime, WinControls.DevExpressControls.DevDateEdit dtDate, WinControls.WinDateTime dtTime)
         {
-            return new DateTime((int)dtDate.DateTime.Year,
-                                             (int)dtDate.DateTime.Month,
-                                             (int)dtDate.DateTime.Day,
+            return new DateTime(dtDate.DateTime.Year,
+                                             dtDate.DateTime.Month,
+                                             dtDate.DateTime.Day,
                                                     dtTime.Value.Hour, dtTime.Value.Minute, dtTime.Value.Second);
         }
         /// <summary>
@@ -78,9 +78,7 @@ namespace AppServer.Commons
                 // The stream stays open for the lifetime of the image, as GDI+ reads from it lazily.
                 MemoryStream ms = new MemoryStream(Photo);
                 {
-                    Image image = Image.FromStream(ms);
-
-                    return image;
+                    return Image.FromStream(ms);
                 }
             }
             else
@@ -490,10 +488,10 @@ namespace AppServer.Commons
         {
             IList<StoreVO> storeVOs = new List<StoreVO>();
 
-            var dddd = tvGroup.GetAllCheckedNodes();
-            for (int i = 0; i < dddd.Count; i++)
+            var checkedNodes = tvGroup.GetAllCheckedNodes();
+            for (int i = 0; i < checkedNodes.Count; i++)
             {
-                storeVOs.Add((StoreVO)tvGroup.GetDataRecordByNode(dddd[i]));
+                storeVOs.Add((StoreVO)tvGroup.GetDataRecordByNode(checkedNodes[i]));
             }
 
             return storeVOs;
@@ -867,10 +865,10 @@ namespace AppServer.Commons
         }
         private static void selectChildren(DevExpress.XtraTreeList.Nodes.TreeListNode parent, ArrayList selectedNodes, List<Guid> ids, TreeList tvStore)
         {
-            System.Collections.IEnumerator enumerator = parent.Nodes.GetEnumerator();
-            while (enumerator.MoveNext())
+            System.Collections.IEnumerator childEnumerator = parent.Nodes.GetEnumerator();
+            while (childEnumerator.MoveNext())
             {
-                DevExpress.XtraTreeList.Nodes.TreeListNode child = (DevExpress.XtraTreeList.Nodes.TreeListNode)enumerator.Current;
+                DevExpress.XtraTreeList.Nodes.TreeListNode child = (DevExpress.XtraTreeList.Nodes.TreeListNode)childEnumerator.Current;
                 {
                     selectedNodes.Add(child);
                     child.Expand();
