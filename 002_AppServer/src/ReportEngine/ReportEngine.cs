@@ -77,18 +77,18 @@ namespace AppServer.ReportEngine
                         var currencyProperty = searchType.GetProperty("Currency");
                         if (currencyProperty != null)
                         {
-                            var CURR = new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.UNITED_STATES_TEST);
+                            var currency = new CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.UNITED_STATES_TEST);
 
                             // The type is matched by a name substring, so both Guid and Guid? take
                             // this branch. Any other property type is left unset.
                             if (currencyProperty.PropertyType.FullName.Contains("Guid"))
                             {
-                                Guid c_guid = (Guid)CURR.Id;
-                                currencyProperty.SetValue(searchInstance, c_guid);
+                                Guid currencyId = currency.Id;
+                                currencyProperty.SetValue(searchInstance, currencyId);
                             }
                             else if (currencyProperty.PropertyType.FullName.Contains("CurrencyVO"))
                             {
-                                currencyProperty.SetValue(searchInstance, CURR);
+                                currencyProperty.SetValue(searchInstance, currency);
                             }
                         }
 
@@ -187,18 +187,14 @@ namespace AppServer.ReportEngine
         {
             string result = ConvertParametersToString(paramList);
 
-            var obj = method.Invoke(instance, new object[] { result });
-
-            AppFormBase.currentObj = obj;
+            AppFormBase.currentObj = method.Invoke(instance, new object[] { result });
 
             reportPrint(currentReport);
         }
 
         private void invokeNoneAsyncMethod_SearchFDM(string formName, MethodInfo method, object instance,object searchInstance,  ReportVO currentReport)
         {
-            var obj = method.Invoke(instance, new object[] { searchInstance});
-
-            AppFormBase.currentObj = obj;
+            AppFormBase.currentObj = method.Invoke(instance, new object[] { searchInstance});
 
             reportPrint(currentReport);
         }
