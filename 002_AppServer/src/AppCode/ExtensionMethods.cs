@@ -876,9 +876,9 @@ namespace AppServer.AppCode
         /// </summary>
         public static string getFractionDigit(int fraction)
         {
-            string d = fraction.ToString().PadLeft(fraction + 1, '0');
-            d = d.Remove(d.Length - 1);
-            return d;
+            string zeros = fraction.ToString().PadLeft(fraction + 1, '0');
+            zeros = zeros.Remove(zeros.Length - 1);
+            return zeros;
         }
 
         public static void AddValueFormat_HideZeroShowNegative(this PivotGridField pivotGridField)
@@ -953,8 +953,8 @@ namespace AppServer.AppCode
             var gridView = sender as GridView;
             if (gridView != null && e.Column.Name == gridColumn.Name)
             {
-                var val = e.CellValue;
-                if (val != null && decimal.TryParse(val.ToString(), out decimal zero) && zero == 0)
+                var cellValue = e.CellValue;
+                if (cellValue != null && decimal.TryParse(cellValue.ToString(), out decimal number) && number == 0)
                     e.DisplayText = "";
             }
         }
@@ -1145,19 +1145,19 @@ namespace AppServer.AppCode
                         // the same rounding is repeated where the text is appended, so both
                         // lengths agree.
                         decimal roundTotal = decimal.Round(invoiceItem.TotalNet, 2);
-                        string str = invoiceItem.Item.EnglishName;
-                        if (str.Length > 19)
+                        string displayLine = invoiceItem.Item.EnglishName;
+                        if (displayLine.Length > 19)
                         {
                             // Trims only names longer than 19 characters, leaving room for ":" and
                             // the rounded total so the first line fills 20 characters. For a total
                             // of 123.45 (6 characters) the name is cut to 20 - 6 - 1 = 13
                             // characters, giving 13 + 1 + 6 = 20. Names of 19 characters or fewer
                             // are kept whole.
-                            str = str.Substring(0, 20 - roundTotal.ToString().Length - 1);
+                            displayLine = displayLine.Substring(0, 20 - roundTotal.ToString().Length - 1);
                         }
-                        str = str.Insert(str.Length, ":" +
+                        displayLine = displayLine.Insert(displayLine.Length, ":" +
                         decimal.Round(invoiceItem.TotalNet, 2));
-                        vfd.SendData(str);
+                        vfd.SendData(displayLine);
                         // The second line adds this item's net total to the invoice's running net
                         // total, so the pole shows the total including the line just entered.
                         vfd.SendData("Total:" + AppHelper.ConvertToString(invoiceItem.Invoice.InvoiceTotalNet + invoiceItem.TotalNet));
