@@ -76,12 +76,12 @@ namespace AppServer.Commons.Messages
                // leaves the text unchanged.
                var serverSelectEdit = new BaseForm.frmServerSelect(BaseForm.frmServerSelect.Kinds.FieldNames, _fieldNames);
                serverSelectEdit.ShowDialog();
-               string str = AppServer.AppCode.AppHelper.Obj as string;
-               if (str != null)
+               string fieldName = AppServer.AppCode.AppHelper.Obj as string;
+               if (fieldName != null)
                {
                   // Appends the name in square brackets, e.g. "[Name]", the same markers SMS_Send
                   // looks for and SMSHelper replaces.
-                  tbMessage.Text = tbMessage.Text.Insert(tbMessage.Text.Length, "[" + str + "]");
+                  tbMessage.Text = tbMessage.Text.Insert(tbMessage.Text.Length, "[" + fieldName + "]");
 
 
                }
@@ -254,13 +254,13 @@ namespace AppServer.Commons.Messages
          if (_customerSuppliers.Count == 0) return;
          // The property list comes from the first item and is reused for all items of the same
          // type.
-         var params1 = AppServer.AppCode.Reflector2.GetProperties(_customerSuppliers[0]);
+         var properties = AppServer.AppCode.Reflector2.GetProperties(_customerSuppliers[0]);
 
          foreach (CustomerSupplierVO item in _customerSuppliers)
          {
             string smsMessage = SMSdMessage;
 
-            foreach (var param in params1)
+            foreach (var param in properties)
             {
                if (parameters.Contains(param.Name))
                {
@@ -272,8 +272,8 @@ namespace AppServer.Commons.Messages
 
             AccountVO accountVO = item.Account;
 
-            var params2 = AppServer.AppCode.Reflector2.GetProperties(accountVO);
-            foreach (var param in params2)
+            var accountProperties = AppServer.AppCode.Reflector2.GetProperties(accountVO);
+            foreach (var param in accountProperties)
             {
                // Account fields need the "Account." prefix, e.g. "[Account.Name]".
                if (parameters.Contains("Account." + param.Name))
@@ -299,13 +299,13 @@ namespace AppServer.Commons.Messages
          employees = employees.Where(o => o.Contact != null && !string.IsNullOrEmpty(o.Contact.CellPhone)).ToList();
          if (employees.Count == 0) return;
 
-         var params1 = AppServer.AppCode.Reflector2.GetProperties(employees[0]);
+         var properties = AppServer.AppCode.Reflector2.GetProperties(employees[0]);
 
          foreach (EmployeeVO item in employees)
          {
             string smsMessage = SMSdMessage;
 
-            foreach (var param in params1)
+            foreach (var param in properties)
             {
                if (parameters.Contains(param.Name))
                {
@@ -326,13 +326,13 @@ namespace AppServer.Commons.Messages
          if (leases.Count == 0) return;
 
          // Only LeaseVO's own properties are substituted, not those of its Tenant.
-         var params1 = AppServer.AppCode.Reflector2.GetProperties(leases[0]);
+         var properties = AppServer.AppCode.Reflector2.GetProperties(leases[0]);
 
          foreach (LeaseVO item in leases)
          {
             string smsMessage = SMSdMessage;
 
-            foreach (var param in params1)
+            foreach (var param in properties)
             {
                if (parameters.Contains(param.Name))
                {
