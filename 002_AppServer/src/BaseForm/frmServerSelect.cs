@@ -1201,10 +1201,10 @@ namespace AppServer.BaseForm
         /// </summary>
         private void winComboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            object ob = winComboBox1.SelectedValue;
-            if (ob is Data.VO.Accounts.AccountVO.AccountSelectKinds)
+            object selectedKind = winComboBox1.SelectedValue;
+            if (selectedKind is Data.VO.Accounts.AccountVO.AccountSelectKinds)
             {
-                switch ((Data.VO.Accounts.AccountVO.AccountSelectKinds)ob)
+                switch ((Data.VO.Accounts.AccountVO.AccountSelectKinds)selectedKind)
                 {
                     case Data.VO.Accounts.AccountVO.AccountSelectKinds.Customer:
                         _kind = Kinds.Customer;

@@ -149,8 +149,7 @@ namespace AppServer.BaseForm
         private void stbParent_SelectClick(object sender, EventArgs e)
         {
             // A cancelled or non-template result gives null through 'as', which clears Parent.
-            TemplateVO val = (sender as WinControls.WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.TemplateMain) as TemplateVO;
-            _template.Parent = val;
+            _template.Parent = (sender as WinControls.WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.TemplateMain) as TemplateVO;
         }
 
         private void cbType_SelectedIndexChanged(object sender, EventArgs e)
