@@ -61,8 +61,7 @@ namespace AppServer.Commons.School
                     {
                         if (_gradeFee == null)
                             return;
-                        string s = _fdm.Delete(_gradeFee);
-                        AppServer.AppCode.AppHelper.ShowMessage(this, s);
+                        AppServer.AppCode.AppHelper.ShowMessage(this, _fdm.Delete(_gradeFee));
                         this.Close();
                     }
                     catch (Exception ex)

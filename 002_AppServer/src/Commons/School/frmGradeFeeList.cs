@@ -111,9 +111,9 @@ namespace AppServer.Commons.School
                 {
                     return;
                 }
-                var g = (GradeFeeVO)gvGradeFeeList.GetRow(gvGradeFeeList.FocusedRowHandle);
+                var gradeFee = (GradeFeeVO)gvGradeFeeList.GetRow(gvGradeFeeList.FocusedRowHandle);
                 // If Delete throws, the list is not reloaded and the error is shown instead.
-                _fdm.Delete(g);
+                _fdm.Delete(gradeFee);
                 dgSearch();
             }
             catch (Exception ex)
