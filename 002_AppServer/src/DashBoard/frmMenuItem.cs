@@ -233,17 +233,17 @@ namespace AppServer.DashBoard
             var property = winControl.ShowEntitySelect(frmServerSelect.Kinds.ListProperties);
             if (property!= null)
             {
-                var property2 = property as Data.VO.Store.InvoicePropertiesVO;
-                if (property2 != null)
+                var invoiceProperty = property as Data.VO.Store.InvoicePropertiesVO;
+                if (invoiceProperty != null)
                 {
 
-                    _menu.PropertyFormID = property2.Document;
-                    _menu.PropertyID = property2.Id;
+                    _menu.PropertyFormID = invoiceProperty.Document;
+                    _menu.PropertyID = invoiceProperty.Id;
                     // Like a report link, a property link gets a new GUID as its form id.
                     _menu.FormID = Guid.NewGuid().ToString();
-                    _menu.Photo = property2.ImageIco;
-                    _menu.LocalName = property2.LocalName;
-                    _menu.EnglishName = property2.EnglishName;
+                    _menu.Photo = invoiceProperty.ImageIco;
+                    _menu.LocalName = invoiceProperty.LocalName;
+                    _menu.EnglishName = invoiceProperty.EnglishName;
                     // Shows the new values and hides the form id box. An entry already loaded from
                     // _fdm is kept as it is.
                     beginEdit();

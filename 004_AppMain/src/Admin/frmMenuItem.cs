@@ -209,21 +209,21 @@ namespace AppMain.Admin
 
             if (entity != null)
             {
-                InvoicePropertiesVO obj = entity as InvoicePropertiesVO;
-                if (obj != null)
+                InvoicePropertiesVO invoiceProperty = entity as InvoicePropertiesVO;
+                if (invoiceProperty != null)
                 {
-                    _menu.PropertyFormID =  obj.Document;
-                    _menu.PropertyID = obj.Id;
+                    _menu.PropertyFormID =  invoiceProperty.Document;
+                    _menu.PropertyID = invoiceProperty.Id;
 
                     // A property-linked entry gets a fresh Guid string as its FormID instead of a
                     // form file name.
                     _menu.FormID = Guid.NewGuid().ToString();
 
-                    _menu.Photo = obj.ImageIco;
-                    _menu.LocalName = obj.LocalName;
-                    _menu.EnglishName = obj.EnglishName;
+                    _menu.Photo = invoiceProperty.ImageIco;
+                    _menu.LocalName = invoiceProperty.LocalName;
+                    _menu.EnglishName = invoiceProperty.EnglishName;
 
-                    stbProperty.Text = obj.Name;
+                    stbProperty.Text = invoiceProperty.Name;
 
                     // Show the names copied from the property and the new FormID in the controls.
                     tbLocalName.Text = _menu.LocalName;
