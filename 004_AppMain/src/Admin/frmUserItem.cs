@@ -550,9 +550,9 @@ namespace AppMain.Admin
         }
         private void btnAddFollowupUser_Click(object sender, EventArgs e)
         {
-            var f = new frmServerSelect(frmServerSelect.Kinds.User);
+            var userSelect = new frmServerSelect(frmServerSelect.Kinds.User);
             frmServerSelect.MultiSelect = true;
-            f.ShowDialog();
+            userSelect.ShowDialog();
 
             var users = AppHelper.ObjectList.Select(o => o as UserVO).ToList();
             for (var i = 0; i < users.Count(); i++)
@@ -659,8 +659,7 @@ namespace AppMain.Admin
             tvRealEstate.OptionsFilter.AllowFilterEditor = true;
             tvRealEstate.OptionsView.ShowAutoFilterRow = true;
 
-            var l = _fdm.GetUserRealEsates(_user);
-            tvRealEstate.DataSource = l;
+            tvRealEstate.DataSource = _fdm.GetUserRealEsates(_user);
         }
 
         private void tvRealEstate_GetStateImage(object sender, DevExpress.XtraTreeList.GetStateImageEventArgs e)

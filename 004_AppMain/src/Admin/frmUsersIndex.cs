@@ -96,12 +96,12 @@ namespace AppMain.Admin
                         // The user is read again by Id rather than deleting the grid row object,
                         // so a user already removed elsewhere gives null and nothing happens.
                         var id = ((UserVO)gvUsers.GetRow(gvUsers.FocusedRowHandle)).Id;
-                        var o = _fdm.GetUserById(id);
-                        if (o != null)
+                        var user = _fdm.GetUserById(id);
+                        if (user != null)
                         {
                             // The outcome text returned by Delete is shown as is, and the grid
                             // reloads whether or not the delete succeeded.
-                            msg = _fdm.Delete(o);
+                            msg = _fdm.Delete(user);
                             AppHelper.ShowMessage(this, msg);
                             refreshGrid();
                         }
