@@ -72,11 +72,11 @@ namespace AppMain.SQLMaintenance
 
         private void btnBrowse_Click(object sender, EventArgs e)
         {
-            SaveFileDialog sf = new SaveFileDialog();
-            sf.Filter = "Backup (*.bak)|*.bak";
-            sf.FileName = tbBackupTo.Text;
-            if (sf.ShowDialog() == DialogResult.OK)
-                tbBackupTo.Text = sf.FileName;
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Filter = "Backup (*.bak)|*.bak";
+            saveFileDialog.FileName = tbBackupTo.Text;
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                tbBackupTo.Text = saveFileDialog.FileName;
         }
 
         private void btnBackup_Click(object sender, EventArgs e)

@@ -84,13 +84,13 @@ namespace AppMain.SQLMaintenance
 
         private void stbRestoreFrom_SelectClick(object sender, EventArgs e)
         {
-            OpenFileDialog op = new OpenFileDialog();
-            op.ShowDialog();
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.ShowDialog();
             // Cancelling the dialog leaves FileName empty, so any earlier selection is kept.
-            if (!string.IsNullOrEmpty(op.FileName))
+            if (!string.IsNullOrEmpty(openFileDialog.FileName))
             {
-                stbRestoreFrom.Text = filePath = op.FileName;
-                fileName = op.SafeFileName;
+                stbRestoreFrom.Text = filePath = openFileDialog.FileName;
+                fileName = openFileDialog.SafeFileName;
             }
         }
 
@@ -243,10 +243,10 @@ namespace AppMain.SQLMaintenance
             if (cbDBType.SelectedIndex == 1)
             {
                 var builder = new SqlConnectionStringBuilder { DataSource = cbServer.Text, UserID = tbUser.Text, Password = tbPassword.Text };
-                var s = builder.ConnectionString;
+                var checkConnectionString = builder.ConnectionString;
                 try
                 {
-                    using (SqlConnection con = new SqlConnection(s))
+                    using (SqlConnection con = new SqlConnection(checkConnectionString))
                     {
                         con.Open();
                         if (con.State == System.Data.ConnectionState.Open)
@@ -296,7 +296,7 @@ namespace AppMain.SQLMaintenance
 
                     // Create relocate file objects
                     RelocateFile mdfFile = new RelocateFile();
-                    var dd = res.ReadFileList(srv).Rows[0][1].ToString();
+                    var backupDataFilePath = res.ReadFileList(srv).Rows[0][1].ToString();
                     // Row 0 of the backup's file list is used as the data file and row 1 as the
                     // log file, so a backup listing fewer than two files throws here.
                     mdfFile.LogicalFileName = res.ReadFileList(srv).Rows[0][0].ToString();
@@ -306,7 +306,7 @@ namespace AppMain.SQLMaintenance
                     mdfFile.PhysicalFileName = srv.Databases[database].FileGroups[0].Files[0].FileName;
 
                     RelocateFile ldfFile = new RelocateFile();
-                    var dd1 = res.ReadFileList(srv).Rows[1][1].ToString();
+                    var backupLogFilePath = res.ReadFileList(srv).Rows[1][1].ToString();
                     ldfFile.LogicalFileName = res.ReadFileList(srv).Rows[1][0].ToString();
                     ldfFile.PhysicalFileName = srv.Databases[database].LogFiles[0].FileName;
 
