@@ -46,14 +46,14 @@ namespace Zatca
             // the document is handled; normalising it would change the bytes the signature and
             // hash are computed from.
             xmlDocument.PreserveWhitespace = true;
-            var signBillREsult = generator.SignDocument(xmlDocument, mainBillObject.CertificateContent, mainBillObject.PrivateKeyContent);
+            var signResult = generator.SignDocument(xmlDocument, mainBillObject.CertificateContent, mainBillObject.PrivateKeyContent);
 
-            var requestGeneratoreInvoiceGenratorRequest = new RequestGenerator();
-            var invoiceRequest = requestGeneratoreInvoiceGenratorRequest.GenerateRequest(signBillREsult.SignedEInvoice);
+            var requestGenerator = new RequestGenerator();
+            var invoiceRequest = requestGenerator.GenerateRequest(signResult.SignedEInvoice);
 
             // The hash is taken from the signed invoice, not the unsigned XML, and is copied into
             // the request so the gateway gets the hash of the same document it receives.
-            var invoiceHash = new EInvoiceHashGenerator().GenerateEInvoiceHashing(signBillREsult.SignedEInvoice);
+            var invoiceHash = new EInvoiceHashGenerator().GenerateEInvoiceHashing(signResult.SignedEInvoice);
             invoiceRequest.InvoiceRequest.InvoiceHash = invoiceHash.Hash;
 
             return invoiceRequest.InvoiceRequest;
@@ -62,7 +62,7 @@ namespace Zatca
         private static HttpClient client = new HttpClient();
         private static Uri baseAddress = new Uri("https://gw-apic-gov.gazt.gov.sa/e-invoicing/simulation/");
 
-        private static object ReportingInvoice(dynamic ResponseProductionsCsid, EInvoice.SDK.Contracts.Models.InvoiceRequest invoiceRequest)
+        private static object ReportingInvoice(dynamic billObject, EInvoice.SDK.Contracts.Models.InvoiceRequest invoiceRequest)
         {
 
 
@@ -70,7 +70,7 @@ namespace Zatca
 
             // A fresh client is built on every call because headers are added with Add, which
             // would stack duplicate Accept-Version and Authorization values on a reused client.
-            client.BaseAddress = ResponseProductionsCsid.ZatcaUrl;
+            client.BaseAddress = billObject.ZatcaUrl;
 
             client.DefaultRequestHeaders.Add("Accept-Version", "V2");
             client.DefaultRequestHeaders.Add("accept", "application/json");
@@ -78,9 +78,9 @@ namespace Zatca
 
             // Basic authentication joins token and secret as "token:secret" and Base64-encodes the
             // Latin-1 bytes of that text.
-            string base4String = Convert.ToBase64String(Encoding.GetEncoding("ISO-8859-1").GetBytes(ResponseProductionsCsid.BinarySecurityToken + ":" + ResponseProductionsCsid.Secret));
+            string base64Credentials = Convert.ToBase64String(Encoding.GetEncoding("ISO-8859-1").GetBytes(billObject.BinarySecurityToken + ":" + billObject.Secret));
 
-            client.DefaultRequestHeaders.Add("Authorization", ("Basic " + base4String));
+            client.DefaultRequestHeaders.Add("Authorization", ("Basic " + base64Credentials));
 
             StringContent content = new StringContent(
             invoiceRequest.Serialize(),
@@ -92,15 +92,15 @@ namespace Zatca
             var ComplianceInvoicesResult_JsonString = ComplianceInvoicesResult.Content.ReadAsStringAsync().Result;
             // The reply is read as ErrorData whatever the HTTP status is, so a success and a
             // rejection come back in the same shape.
-            dynamic test = JsonConvert.DeserializeObject<Entity.ErrorData>(ComplianceInvoicesResult_JsonString);
+            dynamic reply = JsonConvert.DeserializeObject<Entity.ErrorData>(ComplianceInvoicesResult_JsonString);
             string Log_ComplianceURLErrorMessage = "";
             // Messages are joined with no separator; with no validation results or an empty list,
             // the error text is the HTTP status on a failed reply and an empty string otherwise.
-            if (test?.validationResults?.errorMessages != null && test.validationResults.errorMessages.Count > 0)
+            if (reply?.validationResults?.errorMessages != null && reply.validationResults.errorMessages.Count > 0)
             {
-                foreach (dynamic ValidationResultseerror in test.validationResults.errorMessages)
+                foreach (dynamic errorMessage in reply.validationResults.errorMessages)
                 {
-                    Log_ComplianceURLErrorMessage += ValidationResultseerror.message;
+                    Log_ComplianceURLErrorMessage += errorMessage.message;
                 }
             }
             if (!ComplianceInvoicesResult.IsSuccessStatusCode && Log_ComplianceURLErrorMessage == "")
@@ -110,23 +110,23 @@ namespace Zatca
 
             return new
             {
-                ComplianceInvoicesResult_JsonString = test,
+                ComplianceInvoicesResult_JsonString = reply,
                 InvoiceHash = invoiceRequest.InvoiceHash,
                 Log_ComplianceURLErrorMessage = Log_ComplianceURLErrorMessage
             };
 
         }
-        private static object clearanceInvoice(dynamic ResponseProductionsCsid, EInvoice.SDK.Contracts.Models.InvoiceRequest invoiceRequest)
+        private static object clearanceInvoice(dynamic billObject, EInvoice.SDK.Contracts.Models.InvoiceRequest invoiceRequest)
         {
             var client = new HttpClient();
 
-            client.BaseAddress = ResponseProductionsCsid.ZatcaUrl;
+            client.BaseAddress = billObject.ZatcaUrl;
 
             client.DefaultRequestHeaders.Add("Accept-Version", "V2");
             client.DefaultRequestHeaders.Add("accept", "application/json");
             client.DefaultRequestHeaders.Add("accept-language", "en");
-            string base4String = Convert.ToBase64String(Encoding.GetEncoding("ISO-8859-1").GetBytes(ResponseProductionsCsid.BinarySecurityToken + ":" + ResponseProductionsCsid.Secret));
-            client.DefaultRequestHeaders.Add("Authorization", ("Basic " + base4String));
+            string base64Credentials = Convert.ToBase64String(Encoding.GetEncoding("ISO-8859-1").GetBytes(billObject.BinarySecurityToken + ":" + billObject.Secret));
+            client.DefaultRequestHeaders.Add("Authorization", ("Basic " + base64Credentials));
 
             StringContent content = new StringContent(
             invoiceRequest.Serialize(),
@@ -138,14 +138,14 @@ namespace Zatca
             var ComplianceInvoicesResult_JsonString = ComplianceInvoicesResult.Content.ReadAsStringAsync().Result;
             // Clearance replies are parsed as plain dynamic JSON, so any field the gateway sends
             // is passed through to the caller.
-            dynamic test = JsonConvert.DeserializeObject<dynamic>(ComplianceInvoicesResult_JsonString);
+            dynamic reply = JsonConvert.DeserializeObject<dynamic>(ComplianceInvoicesResult_JsonString);
 
             string Log_ComplianceURLErrorMessage = "";
-            if (test?.validationResults?.errorMessages != null && test.validationResults.errorMessages.Count > 0)
+            if (reply?.validationResults?.errorMessages != null && reply.validationResults.errorMessages.Count > 0)
             {
-                foreach (dynamic ValidationResultseerror in test.validationResults.errorMessages)
+                foreach (dynamic errorMessage in reply.validationResults.errorMessages)
                 {
-                    Log_ComplianceURLErrorMessage += ValidationResultseerror.message;
+                    Log_ComplianceURLErrorMessage += errorMessage.message;
 
                 }
             }
@@ -157,7 +157,7 @@ namespace Zatca
 
             return new
             {
-                ComplianceInvoicesResult_JsonString = test,
+                ComplianceInvoicesResult_JsonString = reply,
                 InvoiceHash = invoiceRequest.InvoiceHash,
                 Log_ComplianceURLErrorMessage = Log_ComplianceURLErrorMessage
             };
