@@ -58,12 +58,12 @@ namespace AppServer.BaseForm
                 IsAudited = cbIsAudited.Checked
 
             };
-            Data.Connection tmp = _connection;
+            Data.Connection connection = _connection;
              _connection.Dialect = "NHibernate.JetDriver.JetDialect,NHibernate.JetDriver";
             _connection.Driver = "NHibernate.JetDriver.JetDriver,NHibernate.JetDriver";
             // The path is the startup folder joined with the directory part and file name of
             // DataBaseName. For "Data\app.mdb" it gives StartupPath\Data\app.mdb.
-            _connection.ConnectionString = string.Format(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=""{0}"";Persist Security Info=True;", System.IO.Path.Combine(Application.StartupPath + @"\", System.IO.Path.GetDirectoryName(tmp.DataBaseName)) + @"\" + System.IO.Path.GetFileName(tmp.DataBaseName));
+            _connection.ConnectionString = string.Format(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=""{0}"";Persist Security Info=True;", System.IO.Path.Combine(Application.StartupPath + @"\", System.IO.Path.GetDirectoryName(connection.DataBaseName)) + @"\" + System.IO.Path.GetFileName(connection.DataBaseName));
             // The file is opened only when _create is off. This method never adds the settings to
             // the saved list.
             if (_create == false)
@@ -73,7 +73,7 @@ namespace AppServer.BaseForm
                 {
                     cn.Open();
                     cn.Close();
-                     MessageBox.Show("Data base Hase been saved.\r\n\r\n" + tmp.DataBaseName);
+                     MessageBox.Show("Data base Hase been saved.\r\n\r\n" + connection.DataBaseName);
                 }
                 catch (Exception ex)
                 {
@@ -105,7 +105,7 @@ namespace AppServer.BaseForm
                 Password = MyPassword.Text,
                 DataBaseKind = Data.Connection.DataBaseKinds.MySQL 
             };
-            Data.Connection tmp = _connection;
+            Data.Connection connection = _connection;
             _connection.Dialect = "NHibernate.Dialect.DB2Dialect"; 
             _connection.Driver = "NHibernate.Driver.OdbcDriver"; 
             // += appends to whatever the new Connection starts with in this field. With server
@@ -113,13 +113,13 @@ namespace AppServer.BaseForm
             // "server = db1; port = 3306; user id = root; pooling = true;
             // password=pw;database=shop".
             _connection.ConnectionStringWithoutDB += string.Format(@"server = {0}; port = 3306; user id = {1}; pooling = true; password={2}",
-                                                  tmp.Server,
-                                                    tmp.User,
-                                                    tmp.Password);
+                                                  connection.Server,
+                                                    connection.User,
+                                                    connection.Password);
 
             // The full string is built from the one without a database, so both always carry the
             // same server and login.
-            _connection.ConnectionString = _connection.ConnectionStringWithoutDB + string.Format(@";database={0}", tmp.DataBaseName);
+            _connection.ConnectionString = _connection.ConnectionStringWithoutDB + string.Format(@";database={0}", connection.DataBaseName);
 
 
 
@@ -131,7 +131,7 @@ namespace AppServer.BaseForm
             {
                 cn.Open();
                 cn.Close();
-                MessageBox.Show("Data base Hase been saved.\r\n\r\n" + tmp.DataBaseName);
+                MessageBox.Show("Data base Hase been saved.\r\n\r\n" + connection.DataBaseName);
 
             }
             catch (Exception ex)
@@ -157,15 +157,15 @@ namespace AppServer.BaseForm
                 Password = MyPassword.Text,
                 DataBaseKind = Data.Connection.DataBaseKinds.MySQL
             };
-            Data.Connection tmp = _connection;
+            Data.Connection connection = _connection;
             _connection.Dialect = "FirebirdSql.Data.FirebirdClient"; 
             _connection.Driver = "FirebirdSql.Data.FirebirdClient";   
             _connection.ConnectionStringWithoutDB += string.Format(@"server = {0}; port = 3306; user id = {1}; pooling = true; password={2}",
-                                                  tmp.Server,
-                                                    tmp.User,
-                                                    tmp.Password);
+                                                  connection.Server,
+                                                    connection.User,
+                                                    connection.Password);
 
-            _connection.ConnectionString = _connection.ConnectionStringWithoutDB + string.Format(@";database={0}", tmp.DataBaseName);
+            _connection.ConnectionString = _connection.ConnectionStringWithoutDB + string.Format(@";database={0}", connection.DataBaseName);
 
 
 
@@ -174,7 +174,7 @@ namespace AppServer.BaseForm
             {
                 cn.Open();
                 cn.Close();
-                MessageBox.Show("Data base Hase been saved.\r\n\r\n" + tmp.DataBaseName);
+                MessageBox.Show("Data base Hase been saved.\r\n\r\n" + connection.DataBaseName);
 
             }
             catch (Exception ex)
@@ -200,15 +200,15 @@ namespace AppServer.BaseForm
                 Password = MyPassword.Text,
                 DataBaseKind = Data.Connection.DataBaseKinds.MySQL
             };
-            Data.Connection tmp = _connection;
+            Data.Connection connection = _connection;
             _connection.Dialect = "NHibernate.Dialect.SQLiteDialect"; 
             _connection.Driver = "NHibernate.Driver.SQLiteDriver"; 
             _connection.ConnectionStringWithoutDB += string.Format(@"server = {0}; port = 3306; user id = {1}; pooling = true; password={2}",
-                                                  tmp.Server,
-                                                    tmp.User,
-                                                    tmp.Password);
+                                                  connection.Server,
+                                                    connection.User,
+                                                    connection.Password);
 
-            _connection.ConnectionString = _connection.ConnectionStringWithoutDB + string.Format(@";database={0}", tmp.DataBaseName);
+            _connection.ConnectionString = _connection.ConnectionStringWithoutDB + string.Format(@";database={0}", connection.DataBaseName);
 
 
 
@@ -217,7 +217,7 @@ namespace AppServer.BaseForm
             {
                 cn.Open();
                 cn.Close();
-                MessageBox.Show("Data base Hase been saved.\r\n\r\n" + tmp.DataBaseName);
+                MessageBox.Show("Data base Hase been saved.\r\n\r\n" + connection.DataBaseName);
 
             }
             catch (Exception ex)
@@ -243,15 +243,15 @@ namespace AppServer.BaseForm
                 Password = MyPassword.Text,
                 DataBaseKind = Data.Connection.DataBaseKinds.MySQL
             };
-            Data.Connection tmp = _connection;
+            Data.Connection connection = _connection;
             _connection.Dialect = "NHibernate.Dialect.PostgreSQLDialect"; 
             _connection.Driver = "NHibernate.Driver.NpgsqlDriver"; 
             _connection.ConnectionStringWithoutDB += string.Format(@"server = {0}; port = 3306; user id = {1}; pooling = true; password={2}",
-                                                  tmp.Server,
-                                                    tmp.User,
-                                                    tmp.Password);
+                                                  connection.Server,
+                                                    connection.User,
+                                                    connection.Password);
 
-            _connection.ConnectionString = _connection.ConnectionStringWithoutDB + string.Format(@";database={0}", tmp.DataBaseName);
+            _connection.ConnectionString = _connection.ConnectionStringWithoutDB + string.Format(@";database={0}", connection.DataBaseName);
 
 
 
@@ -260,7 +260,7 @@ namespace AppServer.BaseForm
             {
                 cn.Open();
                 cn.Close();
-                MessageBox.Show("Data base Hase been saved.\r\n\r\n" + tmp.DataBaseName);
+                MessageBox.Show("Data base Hase been saved.\r\n\r\n" + connection.DataBaseName);
 
             }
             catch (Exception ex)
@@ -289,15 +289,15 @@ namespace AppServer.BaseForm
                 Password = MyPassword.Text,
                 DataBaseKind = Data.Connection.DataBaseKinds.MySQL
             };
-            Data.Connection tmp = _connection;
+            Data.Connection connection = _connection;
             _connection.Dialect = "NHibernate.Dialect.MySQL5Dialect";
             _connection.Driver = "NHibernate.Driver.MySqlDataDriver";
             _connection.ConnectionStringWithoutDB +=  string.Format(@"server = {0}; port = 3306; user id = {1}; pooling = true; password={2}",
-                                                  tmp.Server,
-                                                    tmp.User,
-                                                    tmp.Password);
+                                                  connection.Server,
+                                                    connection.User,
+                                                    connection.Password);
 
-            _connection.ConnectionString =  _connection.ConnectionStringWithoutDB  + string.Format(@";database={0}", tmp.DataBaseName);
+            _connection.ConnectionString =  _connection.ConnectionStringWithoutDB  + string.Format(@";database={0}", connection.DataBaseName);
 
 
 
@@ -306,7 +306,7 @@ namespace AppServer.BaseForm
             {
                 cn.Open();
                 cn.Close();
-                MessageBox.Show("Data base Hase been saved.\r\n\r\n" + tmp.DataBaseName);
+                MessageBox.Show("Data base Hase been saved.\r\n\r\n" + connection.DataBaseName);
 
 
                 AppServer.AppCode.Config _config = new AppServer.AppCode.Config();
@@ -343,29 +343,29 @@ namespace AppServer.BaseForm
                 IntegratedSecurity = MSIntergatedSecurity.Checked,
                 DataBaseKind = Data.Connection.DataBaseKinds.MsSQL 
             };
-            Data.Connection tmp = _connection;
+            Data.Connection connection = _connection;
             _connection.Dialect = "NHibernate.Dialect.MsSql2005Dialect";
             _connection.Driver = "NHibernate.Driver.SqlClientDriver";
 
             // With an empty user name only Data Source is written. This pairs with the Integrated
             // Security check below.
-            if (tmp.User.Length == 0)
+            if (connection.User.Length == 0)
             {
-                _connection.ConnectionStringWithoutDB = string.Format(@"Data Source={0}", tmp.Server);
+                _connection.ConnectionStringWithoutDB = string.Format(@"Data Source={0}", connection.Server);
             }
             else
                 _connection.ConnectionStringWithoutDB = string.Format(@"Data Source={0};User ID={1};Password={2}",
-                                                      tmp.Server,
-                                                        tmp.User,
-                                                        tmp.Password);
+                                                      connection.Server,
+                                                        connection.User,
+                                                        connection.Password);
 
             // Integrated Security is appended after any user and password. For server
             // ".\SQLEXPRESS", an empty user and database "Shop", the result is "Data
             // Source=.\SQLEXPRESS;Integrated Security=True;Initial Catalog=Shop".
-            if (tmp.IntegratedSecurity == true)
+            if (connection.IntegratedSecurity == true)
                 _connection.ConnectionStringWithoutDB += ";Integrated Security=True";
 
-                _connection.ConnectionString =  _connection.ConnectionStringWithoutDB + string.Format(@";Initial Catalog={0}", tmp.DataBaseName);
+                _connection.ConnectionString =  _connection.ConnectionStringWithoutDB + string.Format(@";Initial Catalog={0}", connection.DataBaseName);
 
 
 
@@ -387,7 +387,7 @@ namespace AppServer.BaseForm
 
                 AppServer.AppCode.Config.Save(_config);
 
-                MessageBox.Show("Data base Hase been saved.\r\n\r\n" + tmp.DataBaseName);
+                MessageBox.Show("Data base Hase been saved.\r\n\r\n" + connection.DataBaseName);
                 if (cbUpdateDataBase.Checked)
                 {
                     // runDataBaseUpdate returns as soon as the worker has started, so Close below
@@ -437,15 +437,15 @@ namespace AppServer.BaseForm
                 Password = ORPassword.Text,
                 DataBaseKind = Data.Connection.DataBaseKinds.Oracle
             };
-            Data.Connection tmp = _connection;
+            Data.Connection connection = _connection;
             _connection.Dialect = "NHibernate.Dialect.Oracle9Dialect"; 
             _connection.Driver = "NHibernate.Driver.OracleClientDriver"; 
             _connection.ConnectionStringWithoutDB = string.Format(@"Data Source={0};User ID={1};Password={2}",
-                                                  tmp.Server,
-                                                    tmp.User,
-                                                    tmp.Password);
+                                                  connection.Server,
+                                                    connection.User,
+                                                    connection.Password);
 
-            _connection.ConnectionString =  _connection.ConnectionStringWithoutDB + string.Format(@";Initial Catalog={0}", tmp.DataBaseName);
+            _connection.ConnectionString =  _connection.ConnectionStringWithoutDB + string.Format(@";Initial Catalog={0}", connection.DataBaseName);
 
 
 
@@ -455,7 +455,7 @@ namespace AppServer.BaseForm
             {
                 cn.Open();
                 cn.Close();
-                MessageBox.Show("Data base Hase been saved.\r\n\r\n" + tmp.DataBaseName);
+                MessageBox.Show("Data base Hase been saved.\r\n\r\n" + connection.DataBaseName);
 
 
             }
