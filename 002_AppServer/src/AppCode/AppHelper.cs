@@ -556,20 +556,20 @@ namespace AppServer.AppCode
 
         public static IList<TranslationVO> GetControls(Control.ControlCollection controlCollection)
         {
-            IList<TranslationVO> mylist = new List<TranslationVO>();
+            IList<TranslationVO> translations = new List<TranslationVO>();
             translationControls = new List<TranslationVO>();
             foreach (Control currentControl in controlCollection)
             {
                 if (currentControl != null)
                 {
-                    mylist = FindControls(currentControl);
+                    translations = FindControls(currentControl);
                 }
 
             }
             controlCollection = null;
             translationControls = null;
-            mylist = mylist.Where(o => string.IsNullOrEmpty(o.LocalName) == false).ToList();
-            return mylist;
+            translations = translations.Where(o => string.IsNullOrEmpty(o.LocalName) == false).ToList();
+            return translations;
         }
 
         public static void pivotGridFieldNumberFormat(PivotGridField pivotGridField)
@@ -1103,9 +1103,9 @@ namespace AppServer.AppCode
         private static string GetLocalDataSources()
         {
             string hostName = Environment.MachineName;
-            Microsoft.Win32.RegistryView rv = (Environment.Is64BitOperatingSystem) ? Microsoft.Win32.RegistryView.Registry64 : Microsoft.Win32.RegistryView.Registry32;
+            Microsoft.Win32.RegistryView registryView = (Environment.Is64BitOperatingSystem) ? Microsoft.Win32.RegistryView.Registry64 : Microsoft.Win32.RegistryView.Registry32;
 
-            using (Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, rv))
+            using (Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, registryView))
             using (Microsoft.Win32.RegistryKey instanceKey = regKey.OpenSubKey(@"SOFTWARE\Microsoft\Microsoft SQL Server\Instance Names\SQL", false))
             {
                 if (instanceKey != null)
@@ -1642,12 +1642,12 @@ namespace AppServer.AppCode
                 if (File.Exists(XmlFolderPath() + "\\" + formName + ".xml"))
                 {
                     File.Delete(XmlFolderPath() + "\\" + formName + ".xml");
-                    var fb = Application.OpenForms[formName];
-                    if (fb == null)
-                        fb = Application.OpenForms[Application.OpenForms.Count - 2];
+                    var gridForm = Application.OpenForms[formName];
+                    if (gridForm == null)
+                        gridForm = Application.OpenForms[Application.OpenForms.Count - 2];
                     formName = null;
                     SaveXml = false;
-                    fb.Close();
+                    gridForm.Close();
                 }
                 else
                 {
