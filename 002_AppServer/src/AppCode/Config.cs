@@ -37,7 +37,7 @@ namespace AppServer.AppCode
 
         private static Config Read()
         {
-            Config cnfg = null;
+            Config config = null;
 
             try
             {
@@ -45,15 +45,15 @@ namespace AppServer.AppCode
 
                 using (StreamReader reader = new StreamReader(ConfigFilename))
                 {
-                    cnfg = (serializer.Deserialize(reader) as Config);
+                    config = (serializer.Deserialize(reader) as Config);
                 }
             }
             catch (IOException)
             {
-                cnfg = new Config();
+                config = new Config();
             }
 
-            return cnfg;
+            return config;
         }
 
         public static List<Connection> GetConnections()
@@ -63,11 +63,11 @@ namespace AppServer.AppCode
 
         public static Connection GetFirstConnections()
         {
-            Config cnfg = Read();
+            Config config = Read();
 
-            if (cnfg.Connections != null && cnfg.Connections.Count > 0)
+            if (config.Connections != null && config.Connections.Count > 0)
             {
-                return (cnfg.Connections[0]);
+                return (config.Connections[0]);
             }
             else
             {

@@ -30,10 +30,10 @@ namespace AttendanceService.Settings
         /// </summary>
         public static void Save(Config1 config)
         {
-            XmlSerializer x = new XmlSerializer(typeof(Config1));
+            XmlSerializer serializer = new XmlSerializer(typeof(Config1));
             using (StreamWriter writer = new StreamWriter(ConfigFilename))
             {
-                x.Serialize(writer, config);
+                serializer.Serialize(writer, config);
             }
         }
 
@@ -43,21 +43,21 @@ namespace AttendanceService.Settings
         /// </summary>
         public static List<Connection> GetConnections()
         {
-            Config1 Info = null;
+            Config1 config = null;
             try
             {
-                XmlSerializer x = new XmlSerializer(typeof(Config1));
+                XmlSerializer serializer = new XmlSerializer(typeof(Config1));
                 using (StreamReader reader = new StreamReader(ConfigFilename))
                 {
-                    Info = x.Deserialize(reader) as Config1;
+                    config = serializer.Deserialize(reader) as Config1;
                 }
             }
             catch (IOException)
             {
-                Info = new Config1();
+                config = new Config1();
             }
 
-            return Info.Connections;
+            return config.Connections;
         }
 
         /// <summary>
@@ -66,22 +66,22 @@ namespace AttendanceService.Settings
         /// </summary>
         public static Connection GetFirstConnections()
         {
-            Config1 Info = null;
+            Config1 config = null;
             try
             {
-                XmlSerializer x = new XmlSerializer(typeof(Config1));
+                XmlSerializer serializer = new XmlSerializer(typeof(Config1));
                 using (StreamReader reader = new StreamReader(ConfigFilename))
                 {
-                    Info = x.Deserialize(reader) as Config1;
+                    config = serializer.Deserialize(reader) as Config1;
                 }
             }
             catch (IOException)
             {
-                Info = new Config1();
+                config = new Config1();
             }
-            if (Info.Connections != null && Info.Connections.Count > 0)
+            if (config.Connections != null && config.Connections.Count > 0)
             {
-                return Info.Connections[0];
+                return config.Connections[0];
             }
             else
             {

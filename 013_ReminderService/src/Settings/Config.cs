@@ -40,7 +40,7 @@ namespace ReminderService.Settings
 
         public static List<Connection> GetConnections()
         {
-            Config cnfg = null;
+            Config config = null;
 
             try
             {
@@ -48,21 +48,21 @@ namespace ReminderService.Settings
 
                 using (StreamReader reader = new StreamReader(ConfigFilename))
                 {
-                    cnfg = (serializer.Deserialize(reader) as Config);
+                    config = (serializer.Deserialize(reader) as Config);
                 }
             }
             catch (IOException)
             {
-                cnfg = new Config();
+                config = new Config();
             }
 
             // This may return null if the XML deserializes to something that is not a Config,
-            // because the as cast then gives null and cnfg.Connections throws.
-            return cnfg.Connections;
+            // because the as cast then gives null and config.Connections throws.
+            return config.Connections;
         }
         public static Connection GetFirstConnections()
         {
-            Config cnfg = null;
+            Config config = null;
 
             try
             {
@@ -70,18 +70,18 @@ namespace ReminderService.Settings
 
                 using (StreamReader reader = new StreamReader(ConfigFilename))
                 {
-                    cnfg = (serializer.Deserialize(reader) as Config);
+                    config = (serializer.Deserialize(reader) as Config);
                 }
             }
             catch (IOException)
             {
-                cnfg = new Config();
+                config = new Config();
             }
             // The result is null both when the file is missing and when the list is empty, so
             // callers must check for null.
-            if (cnfg.Connections != null && cnfg.Connections.Count > 0)
+            if (config.Connections != null && config.Connections.Count > 0)
             {
-                return(cnfg.Connections[0]);
+                return(config.Connections[0]);
             }
             else
             {
