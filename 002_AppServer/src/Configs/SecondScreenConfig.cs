@@ -45,10 +45,10 @@ namespace AppServer.Configs
             // Each save writes a new config holding only this one screen, so the file always keeps
             // just the latest choice and any earlier entries are replaced.
             config.Screens.Add(secondScreen);
-            XmlSerializer ser = new XmlSerializer(typeof(SecondScreenConfig));
+            XmlSerializer serializer = new XmlSerializer(typeof(SecondScreenConfig));
             using (System.IO.StreamWriter writer = new System.IO.StreamWriter(ConfigFilename))
             {
-                ser.Serialize(writer, config);
+                serializer.Serialize(writer, config);
             }
         }
 
@@ -57,18 +57,18 @@ namespace AppServer.Configs
             Screen[] screensCollections = Screen.AllScreens;
             List<SecondScreen> screens = new List<SecondScreen>();
             int i = 1;
-            foreach (Screen s in screensCollections)
+            foreach (Screen screen in screensCollections)
             {
-                SecondScreen ss = new SecondScreen();
+                SecondScreen secondScreen = new SecondScreen();
                 // Ids are 1-based positions in Screen.AllScreens order, e.g. 1 and 2 on a
                 // two-monitor setup, not a fixed device identity.
-                ss.Id = i++;
-                ss.DeviceName = s.DeviceName;
+                secondScreen.Id = i++;
+                secondScreen.DeviceName = screen.DeviceName;
                 // Bounds give the full screen size, including any taskbar area.
-                ss.Height = s.Bounds.Height;
-                ss.Width = s.Bounds.Width;
+                secondScreen.Height = screen.Bounds.Height;
+                secondScreen.Width = screen.Bounds.Width;
 
-                screens.Add(ss);
+                screens.Add(secondScreen);
             }
 
             return screens;
@@ -83,11 +83,11 @@ namespace AppServer.Configs
             // other exceptions from reading or deserializing propagate.
             try
             {
-                XmlSerializer ser = new XmlSerializer(typeof(SecondScreenConfig));
+                XmlSerializer serializer = new XmlSerializer(typeof(SecondScreenConfig));
                 using (System.IO.StreamReader reader = new System.IO.StreamReader(ConfigFilename))
                 {
                     config =
-                        ser.Deserialize(reader) as SecondScreenConfig;
+                        serializer.Deserialize(reader) as SecondScreenConfig;
                 }
 
 
@@ -106,11 +106,11 @@ namespace AppServer.Configs
 
             try
             {
-                XmlSerializer ser = new XmlSerializer(typeof(SecondScreenConfig));
+                XmlSerializer serializer = new XmlSerializer(typeof(SecondScreenConfig));
                 using (System.IO.StreamReader reader = new System.IO.StreamReader(ConfigFilename))
                 {
                     config =
-                        ser.Deserialize(reader) as SecondScreenConfig;
+                        serializer.Deserialize(reader) as SecondScreenConfig;
                 }
 
 
