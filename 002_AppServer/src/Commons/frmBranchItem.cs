@@ -275,13 +275,13 @@ namespace AppServer.Commons
 
         private void btnEInvoicePath_SelectClick(object sender, EventArgs e)
         {
-            using (FolderBrowserDialog h = new FolderBrowserDialog())
-                if (h.ShowDialog() == DialogResult.OK)
+            using (FolderBrowserDialog folderDialog = new FolderBrowserDialog())
+                if (folderDialog.ShowDialog() == DialogResult.OK)
                 {
                     if (sender is WinButtonEdit)
                     {
                         // The chosen folder goes to both the box and the record at once.
-                        btnEInvoicePath.Text = _branch.EInvoicePath = ((FolderBrowserDialog)h).SelectedPath;
+                        btnEInvoicePath.Text = _branch.EInvoicePath = folderDialog.SelectedPath;
                     }
                 }
         }

@@ -117,9 +117,9 @@ namespace AppServer.Commons
         }
         private void stbPrinterName_SelectClick(object sender, EventArgs e)
         {
-            System.Windows.Forms.PrintDialog printDlg11 = new System.Windows.Forms.PrintDialog();
-            if (printDlg11.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-                this.stbPrinterName.Text = _report.PrinterName = printDlg11.PrinterSettings.PrinterName;
+            System.Windows.Forms.PrintDialog printDialog = new System.Windows.Forms.PrintDialog();
+            if (printDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                this.stbPrinterName.Text = _report.PrinterName = printDialog.PrinterSettings.PrinterName;
         }
         #region Windows Form Designer generated code
 
