@@ -633,8 +633,8 @@ namespace AppMain.Commons
                     // The invoice kind comes from the loaded property, so this branch needs a
                     // propertyId that resolves. A null result would throw on the next line, and
                     // this branch has no catch.
-                    var pro = new Data.DAO.Store.InvoicePropertiesDAO().GetBy(propertyId);
-                    new AccountsProj.Store.frmInvoice().InvoiceShow(pro.InvoiceKind, pro);
+                    var propInvoice = new Data.DAO.Store.InvoicePropertiesDAO().GetBy(propertyId);
+                    new AccountsProj.Store.frmInvoice().InvoiceShow(propInvoice.InvoiceKind, propInvoice);
                     break;
                 case "frmFloorPlan":
                     // The floor plan is the only entry shown full screen.

@@ -21,62 +21,62 @@ namespace AppMain.NewDatabase.backupFiles
             // install directory with a trailing backslash for the file names appended below.
             string path = AppDomain.CurrentDomain.BaseDirectory + "NewDatabase\\Masters\\";
 
-            MastersFile masterF = new MastersFile();
+            MastersFile masterFile = new MastersFile();
             // RightToLeft picks Arabic or English text for Name and Descrition; BackupFileName and
             // Path stay the same in both languages.
             if (AppServer.AppCode.AppHelper.RightToLeft)
             {
-                masterF.Name = "شركة فارغه";
-                masterF.Descrition = "هذه الشركة تحتوي على البيانات الاساسية من دون تعريق شجرة الحسابات";
+                masterFile.Name = "شركة فارغه";
+                masterFile.Descrition = "هذه الشركة تحتوي على البيانات الاساسية من دون تعريق شجرة الحسابات";
 
             }
             else
             {
-                masterF.Name = "Empty Company";
-                masterF.Descrition = "this company contains the basic information excluding the chart of accounts";
+                masterFile.Name = "Empty Company";
+                masterFile.Descrition = "this company contains the basic information excluding the chart of accounts";
             }
-            masterF.BackupFileName = "EmptyCompany";
-            masterF.Path = path + @"EmptyCompany.bak";
-            list.Add(masterF);
+            masterFile.BackupFileName = "EmptyCompany";
+            masterFile.Path = path + @"EmptyCompany.bak";
+            list.Add(masterFile);
 
 
             // A new instance is needed for each entry; reusing the previous one would make every
             // list item the same object.
-            masterF = new MastersFile();
+            masterFile = new MastersFile();
             if (AppServer.AppCode.AppHelper.RightToLeft)
             {
-                masterF.Name = "دليل المعايير الدولية التجارية";
+                masterFile.Name = "دليل المعايير الدولية التجارية";
                 // In right-to-left mode this entry and the construction one carry an empty
                 // description.
-                masterF.Descrition = "";
+                masterFile.Descrition = "";
 
             }
             else
             {
-                masterF.Name = "International business Standards Company";
-                masterF.Descrition = "International business standards Company";
+                masterFile.Name = "International business Standards Company";
+                masterFile.Descrition = "International business standards Company";
             }
-            masterF.BackupFileName = "Company1";
-            masterF.Path = path + @"Company1.bak";
-            list.Add(masterF);
+            masterFile.BackupFileName = "Company1";
+            masterFile.Path = path + @"Company1.bak";
+            list.Add(masterFile);
 
 
-            masterF = new MastersFile();
+            masterFile = new MastersFile();
             if (AppServer.AppCode.AppHelper.RightToLeft)
             {
-                masterF.Name = "دليل المعايير الدولية مقاولات";
-                masterF.Descrition = "";
+                masterFile.Name = "دليل المعايير الدولية مقاولات";
+                masterFile.Descrition = "";
 
             }
             else
             {
-                masterF.Name = "International Construction Standards Company";
-                masterF.Descrition = "International Construction standards Company";
+                masterFile.Name = "International Construction Standards Company";
+                masterFile.Descrition = "International Construction standards Company";
             }
 
-            masterF.BackupFileName = "Company2";
-            masterF.Path = path + @"Company2.bak";
-            list.Add(masterF);
+            masterFile.BackupFileName = "Company2";
+            masterFile.Path = path + @"Company2.bak";
+            list.Add(masterFile);
 
             return list;
         }
