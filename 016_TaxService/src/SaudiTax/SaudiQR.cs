@@ -128,7 +128,7 @@ namespace TaxService.SaudiTax
                 listValue.Add(Encoding.UTF8.GetString(base64EncodedBytes, pos + 2, valueLength));
                 pos += 2 + valueLength;
             }
-            string invoiceTotal = "";
+            string entryText = "";
             string QRResult = "";
             var idx = 0;
             var sb = new StringBuilder();
@@ -142,11 +142,11 @@ namespace TaxService.SaudiTax
                 {
                     sb.Append("\n Invoice total: ");
 
-                    invoiceTotal = entry;
-                    invoiceTotal = System.Text.RegularExpressions.Regex.Replace(invoiceTotal, @"[^\u0020-\u007E]", string.Empty);
+                    entryText = entry;
+                    entryText = System.Text.RegularExpressions.Regex.Replace(entryText, @"[^\u0020-\u007E]", string.Empty);
 
-                    if (!string.IsNullOrEmpty(invoiceTotal))
-                        sb.Append(invoiceTotal + Environment.NewLine);
+                    if (!string.IsNullOrEmpty(entryText))
+                        sb.Append(entryText + Environment.NewLine);
 
                     idx++;
                     continue;
@@ -157,11 +157,11 @@ namespace TaxService.SaudiTax
                 {
                     sb.Append("\n Vat total: ");
 
-                    invoiceTotal = entry;
-                    invoiceTotal = System.Text.RegularExpressions.Regex.Replace(invoiceTotal, @"[^\u0020-\u007E]", string.Empty);
+                    entryText = entry;
+                    entryText = System.Text.RegularExpressions.Regex.Replace(entryText, @"[^\u0020-\u007E]", string.Empty);
 
-                    if (!string.IsNullOrEmpty(invoiceTotal))
-                        sb.Append(invoiceTotal + Environment.NewLine);
+                    if (!string.IsNullOrEmpty(entryText))
+                        sb.Append(entryText + Environment.NewLine);
 
                     idx++;
                     continue;
@@ -171,29 +171,29 @@ namespace TaxService.SaudiTax
 
 
 
-                invoiceTotal = entry;
+                entryText = entry;
                 // Keeps only the leading control characters, which are then removed from the entry
                 // to leave the text value.
-                invoiceTotal = new string(invoiceTotal.TakeWhile(char.IsControl).ToArray());
+                entryText = new string(entryText.TakeWhile(char.IsControl).ToArray());
 
 
 
 
-                if (!string.IsNullOrEmpty(invoiceTotal))
+                if (!string.IsNullOrEmpty(entryText))
                 {
                     QRResult = entry;
-                    QRResult = QRResult.Replace(invoiceTotal, "");
+                    QRResult = QRResult.Replace(entryText, "");
                     sb.Append(QRResult + Environment.NewLine);
                 }
 
                 else
                 {
-                    invoiceTotal = entry;
+                    entryText = entry;
 
-                    invoiceTotal = System.Text.RegularExpressions.Regex.Replace(invoiceTotal, "^[0 - 9]([.,][0 - 9]{ 1,3})?$", "");
+                    entryText = System.Text.RegularExpressions.Regex.Replace(entryText, "^[0 - 9]([.,][0 - 9]{ 1,3})?$", "");
 
-                    if (!string.IsNullOrEmpty(invoiceTotal))
-                        sb.Append(invoiceTotal + Environment.NewLine);
+                    if (!string.IsNullOrEmpty(entryText))
+                        sb.Append(entryText + Environment.NewLine);
 
                 }
             }
