@@ -14,7 +14,7 @@ namespace WinUpdateApp
 {
     public class WinDownloadHelper
     {
-        private static ProgressBar _progressBar1;
+        private static ProgressBar _progressBar;
 
         public static bool IsZipValid(string zipFilePath)
         {
@@ -37,7 +37,7 @@ namespace WinUpdateApp
 
         public async Task<string> DownloadFiles(ProgressBar progressBar1)
         {
-            _progressBar1 = progressBar1;
+            _progressBar = progressBar1;
 
 
             // Replace with your FTP server details
@@ -52,7 +52,7 @@ namespace WinUpdateApp
             string username = "your-ftp-user";
             string password = "your-ftp-password";
         
-            FtpClient clientNew = new FtpClient(ftpUrl);
+            FtpClient ftpClient = new FtpClient(ftpUrl);
             string zipFilePath = "ERP32.zip";
 
             if (Environment.Is64BitOperatingSystem)
@@ -60,20 +60,20 @@ namespace WinUpdateApp
                 zipFilePath = "ERP64.zip";
             }
 
-            clientNew.Credentials = new NetworkCredential(username, password);
-            clientNew.Connect();
-            clientNew.DownloadFile(baseDirectory + "\\" + zipFilePath, "/public_html/" + zipFilePath, FtpLocalExists.Overwrite, FtpVerify.Retry, UploadProgress);
-            clientNew.Disconnect();
-            string directoryX = baseDirectory + "\\Extract";
+            ftpClient.Credentials = new NetworkCredential(username, password);
+            ftpClient.Connect();
+            ftpClient.DownloadFile(baseDirectory + "\\" + zipFilePath, "/public_html/" + zipFilePath, FtpLocalExists.Overwrite, FtpVerify.Retry, UploadProgress);
+            ftpClient.Disconnect();
+            string extractDirectory = baseDirectory + "\\Extract";
 
-            if (Directory.Exists(directoryX))
+            if (Directory.Exists(extractDirectory))
             {
-                Directory.Delete(directoryX, true);
-                Directory.CreateDirectory(directoryX);
+                Directory.Delete(extractDirectory, true);
+                Directory.CreateDirectory(extractDirectory);
             }
-            ZipFile.ExtractToDirectory(baseDirectory + "\\" + zipFilePath, directoryX ?? "");
+            ZipFile.ExtractToDirectory(baseDirectory + "\\" + zipFilePath, extractDirectory ?? "");
 
-            return directoryX;
+            return extractDirectory;
         }
 
 
@@ -82,11 +82,11 @@ namespace WinUpdateApp
         {
             if (progress.Progress != 1.0f)
             {
-                _progressBar1.Invoke(new Action(() =>
+                _progressBar.Invoke(new Action(() =>
                 {
-                    _progressBar1.Value = (int)progress.Progress;
+                    _progressBar.Value = (int)progress.Progress;
                 }));
-                _progressBar1.CreateGraphics().DrawString(_progressBar1.Value + "%", SystemFonts.DefaultFont, System.Drawing.Brushes.Black, new System.Drawing.PointF(_progressBar1.Width / 2 - 10, _progressBar1.Height / 2 - 7));
+                _progressBar.CreateGraphics().DrawString(_progressBar.Value + "%", SystemFonts.DefaultFont, System.Drawing.Brushes.Black, new System.Drawing.PointF(_progressBar.Width / 2 - 10, _progressBar.Height / 2 - 7));
             }
         }
 
