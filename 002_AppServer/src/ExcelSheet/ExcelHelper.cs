@@ -18,9 +18,9 @@ namespace AppServer.ExcelSheet
 
         public List<string> NamesOfSheets()
         {
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
-            openFileDialog1.ShowDialog();
-            string filePath = openFileDialog1.FileName;
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.ShowDialog();
+            string filePath = openFileDialog.FileName;
             if (!File.Exists(filePath))
             {
                 MessageBox.Show("File not found");
@@ -75,9 +75,9 @@ namespace AppServer.ExcelSheet
         /// </summary>
         public DataTable OpenExcelFile(bool useHeaderRow = true)
         {
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
-            openFileDialog1.ShowDialog();
-            string filePath = openFileDialog1.FileName;
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.ShowDialog();
+            string filePath = openFileDialog.FileName;
             if (!File.Exists(filePath))
             {
                 MessageBox.Show("File not found");
@@ -101,8 +101,8 @@ namespace AppServer.ExcelSheet
                 for (int i = 0; i < readLines.Length; i++)
                 {
                     DataRow excelDataRow = excelDataTable.NewRow();
-                    excelDataRow[0] = Convert.ToString(readLines[i].Split('\t')[0]);
-                    excelDataRow[1] = Convert.ToDateTime(readLines[i].Split('\t')[1].ToString() + ' ' + readLines[i].Split(' ')[2].ToString());
+                    excelDataRow[0] = readLines[i].Split('\t')[0];
+                    excelDataRow[1] = Convert.ToDateTime(readLines[i].Split('\t')[1] + ' ' + readLines[i].Split(' ')[2]);
                     excelDataRow[2] = Convert.ToInt32(readLines[i].Split('\t')[4]);
                     excelDataTable.Rows.Add(excelDataRow);
                 }
