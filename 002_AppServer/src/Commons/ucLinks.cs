@@ -115,37 +115,37 @@ namespace AppServer.Commons
             int j = 1;
             new GridColumn();
 
-            GridColumn gridColumn1 = new GridColumn();
-            gridColumn1.VisibleIndex = j++;
-            gridColumn1.Name = "Name";
-            gridColumn1.FieldName = "Name";
-            gridColumn1.OptionsColumn.AllowEdit = false;
+            GridColumn colName = new GridColumn();
+            colName.VisibleIndex = j++;
+            colName.Name = "Name";
+            colName.FieldName = "Name";
+            colName.OptionsColumn.AllowEdit = false;
 
-            gvLinks.Columns.Add(gridColumn1);
+            gvLinks.Columns.Add(colName);
 
-            GridColumn gridColumn2 = new GridColumn();
-            gridColumn2.VisibleIndex = j++;
-            gridColumn2.Name = "Path";
-            gridColumn2.FieldName = "Path";
-            gridColumn2.OptionsColumn.AllowEdit = false;
-            gvLinks.Columns.Add(gridColumn2);
+            GridColumn colPath = new GridColumn();
+            colPath.VisibleIndex = j++;
+            colPath.Name = "Path";
+            colPath.FieldName = "Path";
+            colPath.OptionsColumn.AllowEdit = false;
+            gvLinks.Columns.Add(colPath);
 
-            GridColumn gridColumn6 = new GridColumn();
-            gridColumn6.VisibleIndex = j++;
-            gridColumn6.Name = "Note";
-            gridColumn6.FieldName = "Note";
-            gridColumn6.Caption = Data.CommonMethods.HelperName.Note;
-            gridColumn6.OptionsColumn.AllowEdit = true;
-            gvLinks.Columns.Add(gridColumn6);
+            GridColumn colNote = new GridColumn();
+            colNote.VisibleIndex = j++;
+            colNote.Name = "Note";
+            colNote.FieldName = "Note";
+            colNote.Caption = Data.CommonMethods.HelperName.Note;
+            colNote.OptionsColumn.AllowEdit = true;
+            gvLinks.Columns.Add(colNote);
 
-            GridColumn gridColumn8 = new GridColumn();
-            gridColumn8.VisibleIndex = j++;
-            gridColumn8.Name = "UploadDate";
-            gridColumn8.FieldName = "UploadDate";
-            gridColumn8.Caption = Data.CommonMethods.HelperName.UploadDate;
-            gridColumn8.AddDateTimeFormat();
-            gridColumn8.OptionsColumn.AllowEdit = false;
-            gvLinks.Columns.Add(gridColumn8);
+            GridColumn colUploadDate = new GridColumn();
+            colUploadDate.VisibleIndex = j++;
+            colUploadDate.Name = "UploadDate";
+            colUploadDate.FieldName = "UploadDate";
+            colUploadDate.Caption = Data.CommonMethods.HelperName.UploadDate;
+            colUploadDate.AddDateTimeFormat();
+            colUploadDate.OptionsColumn.AllowEdit = false;
+            gvLinks.Columns.Add(colUploadDate);
 
             // Name and Path captions follow the layout direction. Note and UploadDate take theirs
             // from HelperName.
@@ -175,21 +175,21 @@ namespace AppServer.Commons
                 MessageBox.Show("Info: " + message);
                 return;
             }
-            var openFileDialog1 = new OpenFileDialog();
-            openFileDialog1.RestoreDirectory = true;
-            openFileDialog1.ReadOnlyChecked = true;
-            openFileDialog1.ShowReadOnly = true;
-            openFileDialog1.Multiselect = true;
-            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            var openFileDialog = new OpenFileDialog();
+            openFileDialog.RestoreDirectory = true;
+            openFileDialog.ReadOnlyChecked = true;
+            openFileDialog.ShowReadOnly = true;
+            openFileDialog.Multiselect = true;
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 IList<FileVO> tempList = new List<FileVO>();
                 try
                 {
-                    foreach (string openFileDialog1FileName in openFileDialog1.FileNames)
+                    foreach (string selectedPath in openFileDialog.FileNames)
                     {
                         _file = new FileVO();
                         _file.OwnerId = _ownerId;
-                        _file.LocalName = System.IO.Path.GetFileName(openFileDialog1FileName);
+                        _file.LocalName = System.IO.Path.GetFileName(selectedPath);
                         // On a name clash the ddMMyyyyHHmmss stamp goes before the first dot, so
                         // "a.b.pdf" becomes "a" + stamp + ".b.pdf".
                         if (File.Exists(AppCode.AppHelper.CurrentUser.FilesPath + "\\" + _file.LocalName))
@@ -201,7 +201,7 @@ namespace AppServer.Commons
                         _file.Path = AppCode.AppHelper.CurrentUser.FilesPath + "\\" + _file.LocalName;
                         // Overwrite is on, so a stamped name that already exists in the same
                         // second is replaced.
-                        File.Copy(openFileDialog1FileName, _file.Path, true);
+                        File.Copy(selectedPath, _file.Path, true);
 
                         // _fileList is the grid's DataSource, so the new row appears after
                         // RefreshData.
