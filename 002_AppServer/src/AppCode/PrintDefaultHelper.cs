@@ -29,9 +29,9 @@ namespace AppServer.AppCode
             var lines = (tupleList ?? new List<Tuple<string, string>>())
                 .Select(o => AppHelper.RightToLeft ? o.Item1 : o.Item2)
                 .Where(o => !string.IsNullOrEmpty(o));
-            string text = string.Join(Environment.NewLine, lines);
+            string titleText = string.Join(Environment.NewLine, lines);
             tupleList = new List<Tuple<string, string>>();
-            return text;
+            return titleText;
         }
 
         public void ShowPrintDefault(GridControl gridControl)
