@@ -196,10 +196,10 @@ namespace WinControls
         private void buttonFind_Click(object sender, EventArgs e)
         {
             string caption = AppBaseEntity.RightToLeft ? "بحث" : "Find";
-            string text = Microsoft.VisualBasic.Interaction.InputBox(caption, caption, _findText ?? string.Empty);
-            if (string.IsNullOrEmpty(text))
+            string searchText = Microsoft.VisualBasic.Interaction.InputBox(caption, caption, _findText ?? string.Empty);
+            if (string.IsNullOrEmpty(searchText))
                 return;
-            _findText = text;
+            _findText = searchText;
             FindFrom(0, -1);
         }
 

@@ -141,8 +141,7 @@ namespace Common.Forms
             // follow one path.
             if (ptCurrentCell.X > ((this.Size.Width - 17)))
             {
-                KeyEventArgs ev = new KeyEventArgs(Keys.F4);
-                OnKeyDown(ev, RowIndex);
+                OnKeyDown(new KeyEventArgs(Keys.F4), RowIndex);
             }           
         }
 
