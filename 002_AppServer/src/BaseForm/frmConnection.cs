@@ -616,21 +616,21 @@ namespace AppServer.BaseForm
                 Data.Connection.DataBaseUpdate(this.Connection);
                 new Business.Commons.MessageBE().UpdateMessages();
 
-                Data.DAO.UserDAO _userDAO = new Data.DAO.UserDAO();
+                Data.DAO.UserDAO userDAO = new Data.DAO.UserDAO();
                 // A Manager account is created only when GetUserAdmin finds none, so a second
                 // update does not add another. The new account also becomes the current static
                 // user before it is persisted.
-                if (_userDAO.GetUserAdmin() == null)
+                if (userDAO.GetUserAdmin() == null)
                 {
-                    UserVO _uSER = new UserVO();
-                    _uSER.LocalName = "a";
-                    _uSER.UserName = "a";
-                    _uSER.Password = "a";
-                    _uSER.Code = "a";
-                    _uSER.Number = 1;
-                    _uSER.UserType = UserVO.UserTypes.Manager;
-                    AppBaseEntity.UserCurrentStatic = _uSER;
-                    _userDAO.Persist(_uSER);
+                    UserVO managerUser = new UserVO();
+                    managerUser.LocalName = "a";
+                    managerUser.UserName = "a";
+                    managerUser.Password = "a";
+                    managerUser.Code = "a";
+                    managerUser.Number = 1;
+                    managerUser.UserType = UserVO.UserTypes.Manager;
+                    AppBaseEntity.UserCurrentStatic = managerUser;
+                    userDAO.Persist(managerUser);
                 }
                 
             }
