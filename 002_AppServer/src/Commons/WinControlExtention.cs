@@ -299,8 +299,8 @@ namespace AppServer.Commons
         {
             if (appBaseEntity != null)
             {
-                EntityDeletedReasonDAO _Cdao = new EntityDeletedReasonDAO();
-                if (_Cdao.IsEntityDeletedReason(appBaseEntity.GetType().Name))
+                EntityDeletedReasonDAO deletedReasonDAO = new EntityDeletedReasonDAO();
+                if (deletedReasonDAO.IsEntityDeletedReason(appBaseEntity.GetType().Name))
                 {
                     using (frmAppDeleteConfirmation frm = new frmAppDeleteConfirmation())
                     {
@@ -429,8 +429,8 @@ namespace AppServer.Commons
             ImageList myImageList = new ImageList();
             myImageList.TransparentColor = Color.Transparent;
 
-            Image _img = Image.FromFile(image_path);
-            myImageList.Images.Add(_img);
+            Image image = Image.FromFile(image_path);
+            myImageList.Images.Add(image);
             myImageList.Images.SetKeyName(0, "folder.png");
             tvRealEstateIndex.ImageList = myImageList;
 
@@ -535,34 +535,34 @@ namespace AppServer.Commons
         /// </summary>
         public static List<Guid> GetIdsAllCheckedNodes(this TreeList tvGroup, WinLookUpEdit cbGroup)
         {
-            List<Guid> storeVOs = new List<Guid>();
-            object _value = cbGroup.EditValue;
-            if (_value is Guid)
+            List<Guid> ids = new List<Guid>();
+            object editValue = cbGroup.EditValue;
+            if (editValue is Guid)
             {
-                Guid id = (Guid)_value;
+                Guid id = (Guid)editValue;
                 if (id != Guid.Empty)
-                    storeVOs.Add(id);
+                    ids.Add(id);
             }
 
-            List<TreeListNode> CheckedNodes = tvGroup.GetAllCheckedNodes();
+            List<TreeListNode> checkedNodes = tvGroup.GetAllCheckedNodes();
             // More than 2099 checked nodes returns an empty list, which also discards the lookup
             // value.
-            if (CheckedNodes.Count > 2099)
+            if (checkedNodes.Count > 2099)
             {
-                storeVOs.Clear();
-                return storeVOs;
+                ids.Clear();
+                return ids;
             }
-            for (int i = 0; i < CheckedNodes.Count; i++)
+            for (int i = 0; i < checkedNodes.Count; i++)
             {
-                storeVOs.Add((Guid)CheckedNodes[i].GetValue("Id"));
-                tvGroup.GetDataRecordByNode(CheckedNodes[i]);
+                ids.Add((Guid)checkedNodes[i].GetValue("Id"));
+                tvGroup.GetDataRecordByNode(checkedNodes[i]);
             }
             // Empty Guids are removed, so a checked entry without an Id never reaches the result.
-            if (storeVOs.Any(o => o == Guid.Empty))
+            if (ids.Any(o => o == Guid.Empty))
             {
-                storeVOs = storeVOs.Where(o => o != Guid.Empty).ToList();
+                ids = ids.Where(o => o != Guid.Empty).ToList();
             }
-            return storeVOs;
+            return ids;
         }
 
         /// <summary>
@@ -571,24 +571,24 @@ namespace AppServer.Commons
         /// </summary>
         public static List<Guid> GetIdsAllCheckedNodes(this TreeList tvGroup)
         {
-            List<Guid> storeVOs = new List<Guid>();
+            List<Guid> ids = new List<Guid>();
 
-            List<TreeListNode> CheckedNodes = tvGroup.GetAllCheckedNodes();
-            if (CheckedNodes.Count > 2099)
+            List<TreeListNode> checkedNodes = tvGroup.GetAllCheckedNodes();
+            if (checkedNodes.Count > 2099)
             {
-                storeVOs.Clear();
-                return storeVOs;
+                ids.Clear();
+                return ids;
             }
-            for (int i = 0; i < CheckedNodes.Count; i++)
+            for (int i = 0; i < checkedNodes.Count; i++)
             {
-                storeVOs.Add((Guid)CheckedNodes[i].GetValue("Id"));
+                ids.Add((Guid)checkedNodes[i].GetValue("Id"));
             }
 
-            if (storeVOs.Any(o => o == Guid.Empty))
+            if (ids.Any(o => o == Guid.Empty))
             {
-                storeVOs = storeVOs.Where(o => o != Guid.Empty).ToList();
+                ids = ids.Where(o => o != Guid.Empty).ToList();
             }
-            return storeVOs;
+            return ids;
         }
         #endregion GetSelected
 
@@ -601,10 +601,10 @@ namespace AppServer.Commons
         public static void CreateStoreTreeList(this TreeList tvStore, StoreVO.Kinds Kind, bool isFullView = true, bool isForSearch = false)
         {
             ImageCollection myImageList = new ImageCollection();
-            Image _img = Image.FromFile("images/BOFolder_32x32.png");
-            myImageList.Images.Add(_img);
-            _img = Image.FromFile("images/alignverticalright_32x32.png");
-            myImageList.Images.Add(_img);
+            Image image = Image.FromFile("images/BOFolder_32x32.png");
+            myImageList.Images.Add(image);
+            image = Image.FromFile("images/alignverticalright_32x32.png");
+            myImageList.Images.Add(image);
             tvStore.StateImageList = myImageList;
 
             IList<StoreVO> storeVOs = new StoreDAO().GetMainBy("", Kind);
@@ -729,13 +729,13 @@ namespace AppServer.Commons
         public static void CreateCustomerParentTreeList(this TreeList tvCustomerParent, CustomerSupplierVO.Kinds Kind, bool isFullView = true, bool isForSearch = false)
         {
             ImageCollection myImageList = new ImageCollection();
-            Image _img = Image.FromFile("images/BOFolder_32x32.png");
-            myImageList.Images.Add(_img);
-            _img = Image.FromFile("images/alignverticalright_32x32.png");
-            myImageList.Images.Add(_img);
+            Image image = Image.FromFile("images/BOFolder_32x32.png");
+            myImageList.Images.Add(image);
+            image = Image.FromFile("images/alignverticalright_32x32.png");
+            myImageList.Images.Add(image);
             tvCustomerParent.StateImageList = myImageList;
 
-            IList<CustomerSupplierVO> storeVOs = new CustomerSupplierDAO().GetCustomerSuppliersBy("", Kind, CustomerSupplierVO.NodeTypes.GroupNode, Guid.Empty);
+            IList<CustomerSupplierVO> customerSuppliers = new CustomerSupplierDAO().GetCustomerSuppliersBy("", Kind, CustomerSupplierVO.NodeTypes.GroupNode, Guid.Empty);
             DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             treeListColumn.Caption = "Parent Id";
 
@@ -779,7 +779,7 @@ namespace AppServer.Commons
             tvCustomerParent.OptionsView.ShowAutoFilterRow = true;
             tvCustomerParent.OptionsBehavior.Editable = false;
             tvCustomerParent.GetStateImage += new DevExpress.XtraTreeList.GetStateImageEventHandler(TvCustomerParent_GetStateImage);
-            tvCustomerParent.DataSource = storeVOs;
+            tvCustomerParent.DataSource = customerSuppliers;
             tvCustomerParent.ExpandToLevel(0);
             tvCustomerParent.BestFitColumns();
         }
@@ -853,15 +853,15 @@ namespace AppServer.Commons
         /// </summary>
         public static List<Guid> GetAllSelectedChildren(this TreeList tvStore)
         {
-            List<Guid> storeVOs = new List<Guid>();
+            List<Guid> storeIds = new List<Guid>();
             StoreVO storeVO = (StoreVO)tvStore.GetDataRecordByNode(tvStore.FocusedNode);
             tvStore.FocusedNode.Expand();
-            storeVOs.Add(storeVO.Id);
+            storeIds.Add(storeVO.Id);
 
             ArrayList selection = new ArrayList();
-            selectChildren(tvStore.FocusedNode, selection, storeVOs, tvStore);
+            selectChildren(tvStore.FocusedNode, selection, storeIds, tvStore);
             tvStore.Selection.Set(selection);
-            return storeVOs;
+            return storeIds;
         }
         private static void selectChildren(DevExpress.XtraTreeList.Nodes.TreeListNode parent, ArrayList selectedNodes, List<Guid> ids, TreeList tvStore)
         {
