@@ -962,10 +962,10 @@ namespace AppServer.AppCode
         {
             TimeSpan ageInDays = DateTime.Now - (dateOfBirth);
 
-            DateTime _age = DateTime.MinValue + ageInDays;
-            int years = _age.Year - 1;
-            int months = _age.Month - 1;
-            int days = _age.Day - 1;
+            DateTime age = DateTime.MinValue + ageInDays;
+            int years = age.Year - 1;
+            int months = age.Month - 1;
+            int days = age.Day - 1;
 
 
             if (RightToLeft)
