@@ -85,8 +85,7 @@ namespace AppServer.BaseForm
                         // grid or a group row, so there is nothing to delete.
                         if (gvTemplate.FocusedRowHandle < 0) return;
                         TemplateVO _template = (TemplateVO)gvTemplate.GetRow(gvTemplate.FocusedRowHandle);
-                        string _msg = _fdm.Delete(_template.Id);
-                        AppHelper.ShowMessage(this, _msg);
+                        AppHelper.ShowMessage(this, _fdm.Delete(_template.Id));
                         refreshGrid();
                     }
                     catch (Exception ex)

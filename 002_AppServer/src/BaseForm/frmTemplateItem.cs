@@ -121,8 +121,7 @@ namespace AppServer.BaseForm
                 _template.Parent = null;
             }
 
-            string _msg = _fdm.Persist(_template);
-            AppHelper.ShowMessage(this, _msg);
+            AppHelper.ShowMessage(this, _fdm.Persist(_template));
             this.Close();
         }
 

@@ -68,8 +68,7 @@ namespace AppServer.BaseForm
                     {
                         if (gvTemplates.FocusedRowHandle < 0) return;
                         TemplateVO item = (TemplateVO)gvTemplates.GetRow(gvTemplates.FocusedRowHandle);
-                        string _msg = _fdm.Delete(item.Id);
-                        AppHelper.ShowMessage(this, _msg);
+                        AppHelper.ShowMessage(this, _fdm.Delete(item.Id));
                         dgSearch();
                     }
                     catch (Exception ex)
@@ -105,8 +104,7 @@ namespace AppServer.BaseForm
                 // Reads the bound list back from the grid; Persist saves the whole list, not only
                 // changed rows.
                 _list = (IList<TemplateVO>)gcTemplates.DataSource;
-                string _msg = _fdm.Persist(_list);
-                AppHelper.ShowMessage(this, _msg);
+                AppHelper.ShowMessage(this, _fdm.Persist(_list));
                 dgSearch();
             }
             catch (Exception ex)
