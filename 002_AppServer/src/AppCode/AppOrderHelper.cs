@@ -639,8 +639,8 @@ namespace AppServer.AppCode
         private static void getDiscountPerChaningUnit(ref GridView gvOrder)
         {
             // Plus one because AddSpecialItemDiscount steps back one row.
-            int RowHandleTest = gvOrder.FocusedRowHandle + 1;
-            AddSpecialItemDiscount(((IList<OrderItemVO>)gvOrder.DataSource)[gvOrder.FocusedRowHandle].Item, ref gvOrder, ((IList<OrderItemVO>)gvOrder.DataSource)[gvOrder.FocusedRowHandle].Quantity, ref RowHandleTest);
+            int nextRowHandle = gvOrder.FocusedRowHandle + 1;
+            AddSpecialItemDiscount(((IList<OrderItemVO>)gvOrder.DataSource)[gvOrder.FocusedRowHandle].Item, ref gvOrder, ((IList<OrderItemVO>)gvOrder.DataSource)[gvOrder.FocusedRowHandle].Quantity, ref nextRowHandle);
         }
         public static void SetItemPriceForSecondUnit(ref GridView gvOrder, FDMBase fdm, ItemAttributeVO previousUnit, ItemAttributeVO secondaryUnit)
         {
@@ -771,8 +771,8 @@ namespace AppServer.AppCode
                         if ((orderItem.Item != null) && (invoiceSettings != null && invoiceSettings.IsSpecialOfferEnable && orderItem.Item.IsSpecialOfferEnable))
                         {
                             // Plus one because AddSpecialItems expects the row after the parent.
-                            int RowHandleTest = gvOrder.FocusedRowHandle + 1;
-                            AddSpecialItems(orderItem.Item, ref gvOrder, orderItem.Item.ItemSpecialOffers, ref RowHandleTest, mainStore, false, taxDefualt, isTaxable, invoiceSettings.ShowSpecialOfferNotification);
+                            int nextRowHandle = gvOrder.FocusedRowHandle + 1;
+                            AddSpecialItems(orderItem.Item, ref gvOrder, orderItem.Item.ItemSpecialOffers, ref nextRowHandle, mainStore, false, taxDefualt, isTaxable, invoiceSettings.ShowSpecialOfferNotification);
                         }
                     }
                     QuantityRound(ref gvOrder, gvOrder.FocusedRowHandle, order);
