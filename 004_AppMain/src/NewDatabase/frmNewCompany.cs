@@ -620,10 +620,10 @@ namespace AppMain.NewDatabase
             // The test runs only for SQL Server. Other types do nothing.
             if (cbDBType.SelectedIndex == 1)
             {
-                string con = "Data Source=" + cbServer.Text + ";User ID=" + tbUser.Text + ";Password=" + tbPassword.Text;
+                string checkConnectionString = "Data Source=" + cbServer.Text + ";User ID=" + tbUser.Text + ";Password=" + tbPassword.Text;
                 try
                 {
-                    using (SqlConnection sqlConnection = new SqlConnection(con))
+                    using (SqlConnection sqlConnection = new SqlConnection(checkConnectionString))
                     {
                         sqlConnection.Open();
                         if (sqlConnection.State == ConnectionState.Open)
