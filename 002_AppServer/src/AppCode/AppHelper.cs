@@ -723,9 +723,9 @@ namespace AppServer.AppCode
                         continue;
                     }
 
-                    if (((Control)currentControl).Controls.Count > 1)
+                    if (currentControl.Controls.Count > 1)
                     {
-                        AppHelper.setLabelsSubControl(((Control)currentControl).Controls, translationControlAndToolControls);
+                        AppHelper.setLabelsSubControl(currentControl.Controls, translationControlAndToolControls);
                     }
 
                     // A tool strip's rows are its items, by their own names.
@@ -863,7 +863,7 @@ namespace AppServer.AppCode
                 {
                     if (string.IsNullOrEmpty(currentControl.Name) == false)
                     {
-                        if (((Control)currentControl).Controls.Count > 1)
+                        if (currentControl.Controls.Count > 1)
                         {
                             setFormLayoutSubControl(currentControl.Controls, controlDesignList);
                         }
@@ -907,8 +907,8 @@ namespace AppServer.AppCode
                 control.Width = currentControl.Width;
                 control.Height = currentControl.Height;
                 control.Visible = currentControl.IsShow;
-                (control as TextBoxBase).Multiline = true;
-                (control as TextBoxBase).ReadOnly = currentControl.IsReadOnly;
+                control.Multiline = true;
+                control.ReadOnly = currentControl.IsReadOnly;
                 return;
             }
 

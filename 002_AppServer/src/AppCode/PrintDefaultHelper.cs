@@ -37,7 +37,7 @@ namespace AppServer.AppCode
         public void ShowPrintDefault(GridControl gridControl)
         {
             string caption = title();
-            var view = gridControl.MainView as BaseView;
+            var view = gridControl.MainView;
             if (view != null && !string.IsNullOrEmpty(caption)) view.ViewCaption = caption;
             gridControl.ShowRibbonPrintPreview();
         }
