@@ -1041,8 +1041,8 @@ namespace AppServer.BaseForm
                     {
                         if (gvSelect.GetFocusedRow() is Data.VO.Store.ItemVO)
                         {
-                            AppCode.AppHelper.ObjectList.Add(((FDMBase)_fdm).GetItemByCode(((Data.VO.Store.ItemVO)gvSelect.GetRow(index)).Code, default(Data.VO.Store.ItemVO.Filters)));
-                            ObjectList.Add(((FDMBase)_fdm).GetItemByCode(((Data.VO.Store.ItemVO)gvSelect.GetRow(index)).Code, default(Data.VO.Store.ItemVO.Filters)));
+                            AppCode.AppHelper.ObjectList.Add(_fdm.GetItemByCode(((Data.VO.Store.ItemVO)gvSelect.GetRow(index)).Code, default(Data.VO.Store.ItemVO.Filters)));
+                            ObjectList.Add(_fdm.GetItemByCode(((Data.VO.Store.ItemVO)gvSelect.GetRow(index)).Code, default(Data.VO.Store.ItemVO.Filters)));
                         }
                         else
                         {
@@ -1085,8 +1085,8 @@ namespace AppServer.BaseForm
                     {
                         if (gvSelect.GetFocusedRow() is Data.VO.Store.ItemVO)
                         {
-                            AppCode.AppHelper.ObjectList.Add(((FDMBase)_fdm).GetItemByCode(((Data.VO.Store.ItemVO)gvSelect.GetFocusedRow()).Code, default(Data.VO.Store.ItemVO.Filters)));
-                            ObjectList.Add(((FDMBase)_fdm).GetItemByCode(((Data.VO.Store.ItemVO)gvSelect.GetFocusedRow()).Code, default(Data.VO.Store.ItemVO.Filters)));
+                            AppCode.AppHelper.ObjectList.Add(_fdm.GetItemByCode(((Data.VO.Store.ItemVO)gvSelect.GetFocusedRow()).Code, default(Data.VO.Store.ItemVO.Filters)));
+                            ObjectList.Add(_fdm.GetItemByCode(((Data.VO.Store.ItemVO)gvSelect.GetFocusedRow()).Code, default(Data.VO.Store.ItemVO.Filters)));
                             // Items close right away. Other rows fall through to the Close() at
                             // the end of the method.
                             Close();
@@ -1141,12 +1141,12 @@ namespace AppServer.BaseForm
                 else if (row is Data.UserVO)
                 {
                     Data.UserVO user = row as Data.UserVO;
-                    AppCode.AppHelper.Obj = ((FDMBase)_fdm).GetUserById(user.Id);
+                    AppCode.AppHelper.Obj = _fdm.GetUserById(user.Id);
                 }
                 else if (row is Data.VO.Maintenance.MaintenanceContractVO)
                 {
                     Data.VO.Maintenance.MaintenanceContractVO MaintenanceContract = row as Data.VO.Maintenance.MaintenanceContractVO;
-                    AppCode.AppHelper.Obj = ((FDMBase)_fdm).GetMaintenanceContractById(MaintenanceContract.Id);
+                    AppCode.AppHelper.Obj = _fdm.GetMaintenanceContractById(MaintenanceContract.Id);
                 }
                 else
                 {
