@@ -492,8 +492,8 @@ namespace AppServer.Commons
         /// </summary>
         private void gvPrintDialog_RowUpdated(object sender, RowObjectEventArgs e)
         {
-            if (((AppBaseEntity)((IList<ReportVO>)gvPrintDialog.DataSource)[e.RowHandle]).LocalName == null ||
-                ((AppBaseEntity)((IList<ReportVO>)gvPrintDialog.DataSource)[e.RowHandle]).LocalName == "")
+            if (((IList<ReportVO>)gvPrintDialog.DataSource)[e.RowHandle].LocalName == null ||
+                ((IList<ReportVO>)gvPrintDialog.DataSource)[e.RowHandle].LocalName == "")
             {
                 alert.Show(this, "Error", "Please set a Name for the report ", ".......", Properties.Resources.close16);
                 gvPrintDialog.FocusedRowHandle = e.RowHandle;
@@ -506,13 +506,13 @@ namespace AppServer.Commons
             mdiController = form.DesignMdiController;
             mdiController.DesignPanelLoaded += mdiController_DesignPanelLoaded;
 
-            if (((EntityBase)((IList<ReportVO>)gvPrintDialog.DataSource)[e.RowHandle]).Id == Guid.Empty)
+            if (((IList<ReportVO>)gvPrintDialog.DataSource)[e.RowHandle].Id == Guid.Empty)
             {
                 ((IList<ReportVO>)gvPrintDialog.DataSource)[e.RowHandle].Mode = _mode;
                 // New rows get a file named after the sender form and the layout name, for example
                 // frmInvoice with "A4" gives Reports\frmInvoice_A4.repx under the startup folder.
                 _reportPath = Application.StartupPath + @"\Reports\" + _formSender.Name + @"_" +
-                              ((AppBaseEntity)((IList<ReportVO>)gvPrintDialog.DataSource)[e.RowHandle]).LocalName +
+                              ((IList<ReportVO>)gvPrintDialog.DataSource)[e.RowHandle].LocalName +
                               ".repx";
                 ((IList<ReportVO>)gvPrintDialog.DataSource)[e.RowHandle].ReportPath = _reportPath;
 
@@ -530,7 +530,7 @@ namespace AppServer.Commons
 
             // If the designer was closed without saving, an empty layout is written so the new
             // row's path points to an existing file.
-            if (!File.Exists(_reportPath) && ((EntityBase)((IList<ReportVO>)gvPrintDialog.DataSource)[e.RowHandle]).Id == Guid.Empty)
+            if (!File.Exists(_reportPath) && ((IList<ReportVO>)gvPrintDialog.DataSource)[e.RowHandle].Id == Guid.Empty)
             {
                 var report = new XtraReport();
                 report.SaveLayoutToXml(_reportPath);
@@ -545,16 +545,16 @@ namespace AppServer.Commons
         private void checkReportName()
         {
             var rep = (ReportVO)gvPrintDialog.GetRow(gvPrintDialog.FocusedRowHandle);
-            var localName = ((AppBaseEntity)rep).LocalName;
+            var localName = rep.LocalName;
             var reportPath = rep.ReportPath;
             var oldReportPath = rep.ReportPath;
             if (reportPath.IndexOf((_formSender.Name + @"_" + localName)) < 0)
             {
                 File.Copy(oldReportPath, Application.StartupPath + @"\Reports\" + _formSender.Name + @"_" +
-                              ((AppBaseEntity)rep).LocalName +
+                              rep.LocalName +
                               ".repx");
                 rep.ReportPath = Application.StartupPath + @"\Reports\" + _formSender.Name + @"_" +
-                              ((AppBaseEntity)rep).LocalName +
+                              rep.LocalName +
                               ".repx";
                 File.Delete(oldReportPath);
             }
