@@ -329,7 +329,6 @@ namespace AppMain.Admin
 
             TreeListColumn gridColumn;
             gridColumn = new TreeListColumn();
-            gridColumn = new TreeListColumn();
             gridColumn.Caption = "Tab";
             gridColumn.FieldName = "FormTabItem.Name";
             gridColumn.OptionsColumn.AllowEdit = false;
