@@ -90,10 +90,10 @@ namespace AppServer.Commons.Documents
         private void tvLoad()
         {
                 var itemList = _fdm.GetDocumentsBy(AccountVO.NodeTypes.Group, "");
-                // m_List refers to the same list as itemList, so the "All" entry inserted at index
+                // nodeList refers to the same list as itemList, so the "All" entry inserted at index
                 // 0 is part of the bound data and becomes the first node.
-                IList<DocumentVO> m_List = itemList;
-                m_List.Insert(0, new DocumentVO()
+                IList<DocumentVO> nodeList = itemList;
+                nodeList.Insert(0, new DocumentVO()
                 {
                     LocalName = "الكل",
                     EnglishName = "All"
@@ -369,14 +369,14 @@ namespace AppServer.Commons.Documents
                     {
                         return;
                     }
-                    var documentVIew = _fdm.GetEmployeeDocumentBy(((DocumentVO)gvDocumentList.GetRow(gvDocumentList.FocusedRowHandle)).Id);
-                    new frmDocumentItem().DocumentFormShow(documentVIew, null, null, null, Guid.Empty, true, true);
+                    var documentToRenew = _fdm.GetEmployeeDocumentBy(((DocumentVO)gvDocumentList.GetRow(gvDocumentList.FocusedRowHandle)).Id);
+                    new frmDocumentItem().DocumentFormShow(documentToRenew, null, null, null, Guid.Empty, true, true);
                     dgSearch();
                     break;
                 case "btnAdd":
-                    var documentADD = _fdm.GetEmployeeDocumentBy(((DocumentVO)tvDocument.GetDataRecordByNode(tvDocument.FocusedNode)).Id);
+                    var selectedFolder = _fdm.GetEmployeeDocumentBy(((DocumentVO)tvDocument.GetDataRecordByNode(tvDocument.FocusedNode)).Id);
                     // A null result is taken to mean that no folder is selected.
-                    if (documentADD == null)
+                    if (selectedFolder == null)
                     {
                         string message = "Please select a folder";
                         if (AppHelper.RightToLeft)
@@ -387,7 +387,7 @@ namespace AppServer.Commons.Documents
                         return;
                     }
 
-                        new frmDocumentItem().DocumentFormShow(null, documentADD, null, null, Guid.Empty, false, true);
+                        new frmDocumentItem().DocumentFormShow(null, selectedFolder, null, null, Guid.Empty, false, true);
                     dgSearch();
                     break;
                 case "btnEdit":
