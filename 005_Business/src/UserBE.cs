@@ -270,8 +270,7 @@ namespace Business
 
         private IList<FormTabItemVO> GetFirstTimeFormTab()
         {
-            IList<FormTabItemVO> formTabs = new List<FormTabItemVO>();
-            formTabs = this.dao.GetFormTab();
+            IList<FormTabItemVO> formTabs = this.dao.GetFormTab();
             bool isToBeSaved = false;
             #region Lease
             FormTabItemVO formParent = new FormTabItemVO();
@@ -941,30 +940,30 @@ namespace Business
 
             BranchVO branch = new BranchVO();
 
-            foreach (object[] obj in (IList)list[i])
+            foreach (object[] row in (IList)list[i])
             {
                 byte index = 0;
 
-                branch.Id = (Guid)obj[index++];
-                branch.Code = (string)obj[index++];
-                branch.Number = (int)obj[index++];
-                branch.LocalName = (string)obj[index++];
-                branch.EnglishName = (string)obj[index++];
-                branch.ImageIco = (byte[])obj[index++];
-                branch.HeaderFull = Convert.ToBoolean(obj[index++]);
-                branch.TaxAgent = (string)obj[index++];
-                branch.TaxAgentNumber = (string)obj[index++];
-                branch.TaxNumber = (string)obj[index++];
+                branch.Id = (Guid)row[index++];
+                branch.Code = (string)row[index++];
+                branch.Number = (int)row[index++];
+                branch.LocalName = (string)row[index++];
+                branch.EnglishName = (string)row[index++];
+                branch.ImageIco = (byte[])row[index++];
+                branch.HeaderFull = Convert.ToBoolean(row[index++]);
+                branch.TaxAgent = (string)row[index++];
+                branch.TaxAgentNumber = (string)row[index++];
+                branch.TaxNumber = (string)row[index++];
                 branch.Contact = new ContactVO()
                 {
-                    LocalName = (string)obj[index++],
-                    EnglishName = (string)obj[index++],
-                    HomeAdrees = (string)obj[index++],
-                    WorkAdrees = (string)obj[index++],
-                    LandPhone = (string)obj[index++],
-                    CellPhone = (string)obj[index++],
-                    Email = (string)obj[index++],
-                    Fax = (string)obj[index++],
+                    LocalName = (string)row[index++],
+                    EnglishName = (string)row[index++],
+                    HomeAdrees = (string)row[index++],
+                    WorkAdrees = (string)row[index++],
+                    LandPhone = (string)row[index++],
+                    CellPhone = (string)row[index++],
+                    Email = (string)row[index++],
+                    Fax = (string)row[index++],
                 };
             }
 
@@ -974,8 +973,8 @@ namespace Business
 
             bool isAutoTranslater = false;
 
-            foreach (bool c in (IList)list[i])
-                isAutoTranslater = c;
+            foreach (bool isAutoTranslaterValue in (IList)list[i])
+                isAutoTranslater = isAutoTranslaterValue;
 
             alUserLogin.Add(isAutoTranslater);
 
@@ -983,31 +982,31 @@ namespace Business
 
             int round = 2;
 
-            foreach (int c in (IList)list[i])
-                round = c;
+            foreach (int fraction in (IList)list[i])
+                round = fraction;
 
             alUserLogin.Add(round);
 
             i++;
 
-            foreach (bool c in (IList)list[i])
-                AppBaseEntity.IsAutoPost = c;
+            foreach (bool isAutoPost in (IList)list[i])
+                AppBaseEntity.IsAutoPost = isAutoPost;
 
             i++;
 
             branch = null;
 
-            foreach (object[] obj in (IList)list[i])
+            foreach (object[] row in (IList)list[i])
             {
-                if (obj[0] != null)
+                if (row[0] != null)
                 {
                     byte index = 0;
 
                     branch = new BranchVO();
-                    branch.Id = (Guid)obj[index++];
-                    branch.Code = (string)obj[index++];
-                    branch.LocalName = (string)obj[index++];
-                    branch.EnglishName = (string)obj[index++];
+                    branch.Id = (Guid)row[index++];
+                    branch.Code = (string)row[index++];
+                    branch.LocalName = (string)row[index++];
+                    branch.EnglishName = (string)row[index++];
                     branch.IsBranchEnabled = false;
                 }
             }
@@ -1019,24 +1018,24 @@ namespace Business
         #region GetAll/For DropDpwnList
         public IList<StoreVO> GetGroupsForUser(string code, StoreVO.Kinds kind, UserVO user)
         {
-            IList<StoreVO> userItemGroups =
+            IList<StoreVO> groups =
                 new StoreDAO().GetMainBy(code, kind);
-            IList<UserItemGroupVO> UserItemGroups = dao.GetUserItemGroupBy(user);
+            IList<UserItemGroupVO> userItemGroups = dao.GetUserItemGroupBy(user);
 
-            if (UserItemGroups.Count == 0)
-                return userItemGroups;
+            if (userItemGroups.Count == 0)
+                return groups;
             else
             {
-                foreach (StoreVO i in userItemGroups)
+                foreach (StoreVO group in groups)
                 {
-                    foreach (UserItemGroupVO c in UserItemGroups)
+                    foreach (UserItemGroupVO userItemGroup in userItemGroups)
                     {
-                        if (c.ItemGroup.Id == i.Id)
-                            i.IsShow = true;
+                        if (userItemGroup.ItemGroup.Id == group.Id)
+                            group.IsShow = true;
                     }
                 }
 
-                return userItemGroups;
+                return groups;
             }
         }
         #endregion
