@@ -32,18 +32,18 @@ namespace Business.Commons
             // Rows are positional: Id, Code, LocalName, EnglishName, Amount, Percentage,
             // DiscountType, ApprovalNeeded. DiscountType is a direct cast, so that column must
             // already hold the enum's type.
-            foreach (object[] obj in list)
+            foreach (object[] row in list)
             {
                 DiscountVO discount = new DiscountVO();
                 i = 0;
-                discount.Id = (Guid)obj[i++];
-                discount.Code = Convert.ToString(obj[i++]);
-                discount.LocalName = Convert.ToString(obj[i++]);
-                discount.EnglishName = Convert.ToString(obj[i++]);
-                discount.Amount = Convert.ToDecimal(obj[i++]);
-                discount.Percentage = Convert.ToDecimal(obj[i++]);
-                discount.DiscountType = (DiscountVO.DiscountTypes)obj[i++];
-                discount.ApprovalNeeded = Convert.ToBoolean(obj[i++]);
+                discount.Id = (Guid)row[i++];
+                discount.Code = Convert.ToString(row[i++]);
+                discount.LocalName = Convert.ToString(row[i++]);
+                discount.EnglishName = Convert.ToString(row[i++]);
+                discount.Amount = Convert.ToDecimal(row[i++]);
+                discount.Percentage = Convert.ToDecimal(row[i++]);
+                discount.DiscountType = (DiscountVO.DiscountTypes)row[i++];
+                discount.ApprovalNeeded = Convert.ToBoolean(row[i++]);
                 discounts.Add(discount);
             }
             return discounts;

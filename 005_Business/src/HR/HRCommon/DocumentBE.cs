@@ -126,50 +126,50 @@ namespace Business.HR.HRCommon
         private IList<DocumentVO> documentList(IList list)
         {
             IList<DocumentVO> _documents = new List<DocumentVO>();
-            foreach (object[] obj in list)
+            foreach (object[] row in list)
             {
                 DocumentVO _document = new DocumentVO();
-                _document.Id = (Guid)obj[0];
-                _document.Photo = (byte[])obj[1];
-                _document.LocalName = (string)obj[2];
-                _document.EnglishName = (string)obj[3];
-                _document.Code = (string)obj[4];
-                _document.DocumentCode = (string)obj[5];
-                _document.IssuePlace = (string)obj[6];
-                _document.IssueDate = (DateTime)obj[7];
-                _document.ExpiryDate = (DateTime)obj[8];
-                _document.Status = (DocumentVO.Statuses)obj[9];
+                _document.Id = (Guid)row[0];
+                _document.Photo = (byte[])row[1];
+                _document.LocalName = (string)row[2];
+                _document.EnglishName = (string)row[3];
+                _document.Code = (string)row[4];
+                _document.DocumentCode = (string)row[5];
+                _document.IssuePlace = (string)row[6];
+                _document.IssueDate = (DateTime)row[7];
+                _document.ExpiryDate = (DateTime)row[8];
+                _document.Status = (DocumentVO.Statuses)row[9];
                 // A null type name means the document has no type; columns 11 and 12 are read only
                 // when it is present.
-                if(obj[10] != null)
+                if(row[10] != null)
                 {
                     _document.DocumentType = new HRDictionaryVO();
-                    _document.DocumentType.LocalName = (string)obj[10];
-                    _document.DocumentType.EnglishName = (string)obj[11];
-                    _document.DocumentType.Id = (Guid)obj[12];
+                    _document.DocumentType.LocalName = (string)row[10];
+                    _document.DocumentType.EnglishName = (string)row[11];
+                    _document.DocumentType.Id = (Guid)row[12];
                 }
                 // Shorter rows carry no employee columns, so Employee stays unset.
-                if (obj.Length > 13)
+                if (row.Length > 13)
                 {
                     _document.Employee = new EmployeeVO();
-                    _document.Employee.Code= (string)obj[13];
-                    _document.Employee.Number= Convert.ToInt32(obj[14]);
-                    _document.Employee.LocalName= (string)obj[15];
-                    _document.Employee.EnglishName= (string)obj[16];
+                    _document.Employee.Code= (string)row[13];
+                    _document.Employee.Number= Convert.ToInt32(row[14]);
+                    _document.Employee.LocalName= (string)row[15];
+                    _document.Employee.EnglishName= (string)row[16];
                     _document.Employee.Profession = new HRDictionaryVO();
-                    _document.Employee.Profession.LocalName= Convert.ToString(obj[17]);
-                    _document.Employee.Profession.EnglishName= Convert.ToString(obj[18]);
+                    _document.Employee.Profession.LocalName= Convert.ToString(row[17]);
+                    _document.Employee.Profession.EnglishName= Convert.ToString(row[18]);
                     _document.Employee.Nationality = new NationalityVO();
-                    _document.Employee.Nationality.LocalName= Convert.ToString(obj[19]);
-                    _document.Employee.Nationality.EnglishName= Convert.ToString(obj[20]);
+                    _document.Employee.Nationality.LocalName= Convert.ToString(row[19]);
+                    _document.Employee.Nationality.EnglishName= Convert.ToString(row[20]);
                     _document.CostCenter = new CostCenterVO();
-                    _document.CostCenter.Code= Convert.ToString(obj[21]);
-                    _document.CostCenter.LocalName= Convert.ToString(obj[22]);
-                    _document.CostCenter.EnglishName= Convert.ToString(obj[23]);
+                    _document.CostCenter.Code= Convert.ToString(row[21]);
+                    _document.CostCenter.LocalName= Convert.ToString(row[22]);
+                    _document.CostCenter.EnglishName= Convert.ToString(row[23]);
                     // A missing service end date leaves the employee's default value.
-                    if (obj[24] != null)
+                    if (row[24] != null)
                     {
-                        _document.Employee.ServiceEndDate = Convert.ToDateTime(obj[24]);
+                        _document.Employee.ServiceEndDate = Convert.ToDateTime(row[24]);
                     }
 
                 }

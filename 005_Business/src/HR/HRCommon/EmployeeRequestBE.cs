@@ -37,22 +37,22 @@ namespace Business.HR.HRCommon
 
             // Rows are read by position; column order must match the DAO query. A null column
             // makes ToString throw.
-            foreach (object[] arry in list)
+            foreach (object[] row in list)
             {
                 counter = 0;
 
                 EmployeeRequestVO employeeRequest = new EmployeeRequestVO();
-                employeeRequest.Id = ((Guid)arry[counter++]);
-                employeeRequest.Code = arry[counter++].ToString();
-                employeeRequest.EnglishName = arry[counter++].ToString();
-                employeeRequest.LocalName = arry[counter++].ToString();
-                employeeRequest.Number = Convert.ToInt32(arry[counter++]);
-                employeeRequest.SpecialNumber = arry[counter++].ToString();
-                employeeRequest.Description = arry[counter++].ToString();
-                employeeRequest.Note = arry[counter++].ToString();
-                employeeRequest.RequestDate = Convert.ToDateTime(arry[counter++]);
-                employeeRequest.Status = (EmployeeRequestVO.Statuses)arry[counter++];
-                employeeRequest.EmployeeRequestProperty = (EmployeeRequestPropertyVO)arry[counter++];
+                employeeRequest.Id = ((Guid)row[counter++]);
+                employeeRequest.Code = row[counter++].ToString();
+                employeeRequest.EnglishName = row[counter++].ToString();
+                employeeRequest.LocalName = row[counter++].ToString();
+                employeeRequest.Number = Convert.ToInt32(row[counter++]);
+                employeeRequest.SpecialNumber = row[counter++].ToString();
+                employeeRequest.Description = row[counter++].ToString();
+                employeeRequest.Note = row[counter++].ToString();
+                employeeRequest.RequestDate = Convert.ToDateTime(row[counter++]);
+                employeeRequest.Status = (EmployeeRequestVO.Statuses)row[counter++];
+                employeeRequest.EmployeeRequestProperty = (EmployeeRequestPropertyVO)row[counter++];
                 employeerequests.Add(employeeRequest);
 
             }
@@ -78,47 +78,47 @@ namespace Business.HR.HRCommon
             int counter = 0;
 
             //fill the list
-            foreach (object[] arry in list)
+            foreach (object[] row in list)
             {
                 counter = 0;
                 DataRow dr;
                 dr = employeeRequestList.NewRow();
 
-                dr["Id"] = ((Guid)arry[counter++]);
-                dr["Code"] = arry[counter++].ToString();
+                dr["Id"] = ((Guid)row[counter++]);
+                dr["Code"] = row[counter++].ToString();
 
                 // Each row holds the English then the local name; the layout direction decides
                 // which one fills Name while the other is skipped.
                 if (AppBaseEntity.RightToLeft)
                 {
                     counter++; //addvince to name local or name en
-                    dr["Name"] = arry[counter++].ToString();
+                    dr["Name"] = row[counter++].ToString();
                 }
                 else
                 {
-                    dr["Name"] = arry[counter++].ToString();
+                    dr["Name"] = row[counter++].ToString();
                     counter++; //addvince to name local or name en
                 }
 
-                dr["Number"] = Convert.ToInt32(arry[counter++]);
-                dr["SpecialNumber"] = arry[counter++].ToString();
-                dr["Description"] = arry[counter++].ToString();
-                dr["Note"] = arry[counter++].ToString();
-                dr["RequestDate"] = Convert.ToDateTime(arry[counter++]);
+                dr["Number"] = Convert.ToInt32(row[counter++]);
+                dr["SpecialNumber"] = row[counter++].ToString();
+                dr["Description"] = row[counter++].ToString();
+                dr["Note"] = row[counter++].ToString();
+                dr["RequestDate"] = Convert.ToDateTime(row[counter++]);
 
 
-                dr["Status"] = arry[counter++];
+                dr["Status"] = row[counter++];
 
 
-                dr["EmployeeRequestProperty.Name"] = ((EmployeeRequestPropertyVO)arry[counter++]).Name;
+                dr["EmployeeRequestProperty.Name"] = ((EmployeeRequestPropertyVO)row[counter++]).Name;
 
                 //pridect list
                 IList<DynamicControlData> PredictValueList = new List<DynamicControlData>();
                 // The dynamic field values arrive as a JSON array; "[]" means none, and the
                 // counter is not advanced then.
-                if (!arry[counter].ToString().Equals("[]"))
+                if (!row[counter].ToString().Equals("[]"))
                 {
-                    PredictValueList = JsonConvert.DeserializeObject<List<DynamicControlData>>(arry[counter++].ToString());
+                    PredictValueList = JsonConvert.DeserializeObject<List<DynamicControlData>>(row[counter++].ToString());
                 }
 
                 if (PredictValueList.Count > 0)
@@ -142,21 +142,20 @@ namespace Business.HR.HRCommon
                     string columnName = "";
                     foreach (IList rs in result)
                     {
-                        foreach (object[] arr in rs)
+                        foreach (object[] entityRow in rs)
                         {
                             int ct = 0;
 
-                            AppBaseEntity sc = new AppBaseEntity();
-                            sc.Id = (Guid)arr[ct++];
-                            sc.EnglishName = arr[ct++].ToString();
-                            sc.LocalName = arr[ct++].ToString();
-                            Guid result2 = sc.Id;
-                            object objID = result2.ToString();
+                            AppBaseEntity entity = new AppBaseEntity();
+                            entity.Id = (Guid)entityRow[ct++];
+                            entity.EnglishName = entityRow[ct++].ToString();
+                            entity.LocalName = entityRow[ct++].ToString();
+                            object objID = entity.Id.ToString();
                             // The matching control is found by comparing its data with the Id as a
                             // string; if none matches, FirstOrDefault returns null and this
                             // throws.
                             columnName = PredictValueList.Where(w => (w.ControlData != null) && (w.ControlData.Equals(objID))).FirstOrDefault().ControlName;
-                            dr[columnName] = sc.Name;
+                            dr[columnName] = entity.Name;
                         }
                     }
                 }

@@ -116,19 +116,19 @@ namespace Business.HR.HRCommon
             int i = 0;
             // Each row is positional: Id, Code, Number, EnglishName, LocalName, Note, CreatedDate.
             // The DAO query must return columns in exactly this order.
-            foreach (object[] obj in list)
+            foreach (object[] row in list)
             {
                 // The index is reset per row, so every row is read from column zero.
                 i = 0;
-                EmployeeRequestPropertyVO area = new EmployeeRequestPropertyVO();
-                area.Id = (Guid)obj[i++];
-                area.Code = Convert.ToString(obj[i++]);
-                area.Number = Convert.ToInt32(obj[i++]);
-                area.EnglishName = Convert.ToString(obj[i++]);
-                area.LocalName = Convert.ToString(obj[i++]);
-                area.Note = Convert.ToString(obj[i++]);
-                area.CreatedDate = Convert.ToDateTime(obj[i++]);
-                employeeRequestProperties.Add(area);
+                EmployeeRequestPropertyVO property = new EmployeeRequestPropertyVO();
+                property.Id = (Guid)row[i++];
+                property.Code = Convert.ToString(row[i++]);
+                property.Number = Convert.ToInt32(row[i++]);
+                property.EnglishName = Convert.ToString(row[i++]);
+                property.LocalName = Convert.ToString(row[i++]);
+                property.Note = Convert.ToString(row[i++]);
+                property.CreatedDate = Convert.ToDateTime(row[i++]);
+                employeeRequestProperties.Add(property);
             }
             return employeeRequestProperties;
         }
