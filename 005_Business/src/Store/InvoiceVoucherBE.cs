@@ -85,22 +85,22 @@ namespace Business.Store
                 return;
             // Add throws if the DAO returns the same invoice id twice.
             Dictionary<Guid, InvoiceVO.PaymentStatuses> dic = new Dictionary<Guid, InvoiceVO.PaymentStatuses>();
-            foreach (object[] parameter in list)
+            foreach (object[] row in list)
             {
                 // Fully paid only on exact decimal equality. For example, 100 and 100 is full, 100
                 // and 99.99 falls to semi-paid.
-                if ((decimal)parameter[1] == (decimal)parameter[2])
+                if ((decimal)row[1] == (decimal)row[2])
                 {
-                    dic.Add((Guid)parameter[0], InvoiceVO.PaymentStatuses.FullPaymented);
+                    dic.Add((Guid)row[0], InvoiceVO.PaymentStatuses.FullPaymented);
                 }
                 else
                 {
                     // Any positive amount in column 2 short of equality means semi-paid. Zero or a
                     // negative amount means not paid.
-                    if ((decimal)parameter[2] > decimal.Zero)
-                        dic.Add((Guid)parameter[0], InvoiceVO.PaymentStatuses.SemiPaymented);
+                    if ((decimal)row[2] > decimal.Zero)
+                        dic.Add((Guid)row[0], InvoiceVO.PaymentStatuses.SemiPaymented);
                     else
-                        dic.Add((Guid)parameter[0], InvoiceVO.PaymentStatuses.NotPaid);
+                        dic.Add((Guid)row[0], InvoiceVO.PaymentStatuses.NotPaid);
 
                 }
             }
@@ -118,42 +118,42 @@ namespace Business.Store
                                                                     InvoiceVO.PaymentStatuses? paymentStatus)
         {
             IList<InvoiceVoucherVO> list = new List<InvoiceVoucherVO>();
-            IList list1 = dao.GetInvoiceVouchersReportBy(dateSearch, from, to, kind,
+            IList rows = dao.GetInvoiceVouchersReportBy(dateSearch, from, to, kind,
                                                          branch, currency, costCenter, clientName, bookNumber, document, note,
                                                          paymentStatus);
             // A null DAO result gives an empty list, never null.
-            if (list1 == null) return list;
+            if (rows == null) return list;
 
             InvoiceVoucherVO invoiceVoucher;
             byte i = 0;
-            foreach (object[] parameter in list1)
+            foreach (object[] row in rows)
             {
                 // The column index restarts for every row. The casts throw if a column's type
                 // differs from the one expected.
                 i = 0;
                 invoiceVoucher = new InvoiceVoucherVO();
-                invoiceVoucher.Id = (Guid)parameter[i++];
-                invoiceVoucher.AmountPaid = Convert.ToDecimal(parameter[i++]);
-                invoiceVoucher.AmountLeft = Convert.ToDecimal(parameter[i++]);
+                invoiceVoucher.Id = (Guid)row[i++];
+                invoiceVoucher.AmountPaid = Convert.ToDecimal(row[i++]);
+                invoiceVoucher.AmountLeft = Convert.ToDecimal(row[i++]);
                 invoiceVoucher.Voucher = new VoucherVO {
-                    Id = (Guid)parameter[i++],
-                    Code = (int)parameter[i++],
-                    LocalTotal = Convert.ToDecimal(parameter[i++]),
-                    VoucherDate = Convert.ToDateTime(parameter[i++]),
-                    VoucherKind = (VoucherVO.VoucherKinds)parameter[i++],
-                    VoucherType = (VoucherVO.VoucherTypes)parameter[i++]
+                    Id = (Guid)row[i++],
+                    Code = (int)row[i++],
+                    LocalTotal = Convert.ToDecimal(row[i++]),
+                    VoucherDate = Convert.ToDateTime(row[i++]),
+                    VoucherKind = (VoucherVO.VoucherKinds)row[i++],
+                    VoucherType = (VoucherVO.VoucherTypes)row[i++]
                 };
                 invoiceVoucher.Invoice = new InvoiceVO {
-                    Id = (Guid)parameter[i++],
-                    DueDate = Convert.ToDateTime(parameter[i++]),
-                    InvoiceDate = Convert.ToDateTime(parameter[i++]),
-                    Code = Convert.ToString(parameter[i++]),
-                    ClientName = Convert.ToString(parameter[i++]),
-                    Kind = (InvoiceVO.Kinds)parameter[i++],
-                    PaymentStatus = (InvoiceVO.PaymentStatuses)parameter[i++],
-                    InvoiceTotal = Convert.ToDecimal(parameter[i++]),
-                    DiscountedMoney = Convert.ToDecimal(parameter[i++]),
-                    InvoiceVoucherAmountPaid = Convert.ToDecimal(parameter[i++]),
+                    Id = (Guid)row[i++],
+                    DueDate = Convert.ToDateTime(row[i++]),
+                    InvoiceDate = Convert.ToDateTime(row[i++]),
+                    Code = Convert.ToString(row[i++]),
+                    ClientName = Convert.ToString(row[i++]),
+                    Kind = (InvoiceVO.Kinds)row[i++],
+                    PaymentStatus = (InvoiceVO.PaymentStatuses)row[i++],
+                    InvoiceTotal = Convert.ToDecimal(row[i++]),
+                    DiscountedMoney = Convert.ToDecimal(row[i++]),
+                    InvoiceVoucherAmountPaid = Convert.ToDecimal(row[i++]),
                 };
                 list.Add(invoiceVoucher);
             }
@@ -170,18 +170,18 @@ namespace Business.Store
                                                                     int daysPeriodAging, int countPeriod)
         {
             IList<InvoiceVoucherVO> list = new List<InvoiceVoucherVO>();
-            IList list1 = dao.GetInvoiceVouchersAgingReportBy(dateSearch, from, to, kind,
+            IList periodRows = dao.GetInvoiceVouchersAgingReportBy(dateSearch, from, to, kind,
                                                          branch, currency, costCenter, clientName, bookNumber, document, note,
                                                          paymentStatus, daysPeriodAging, countPeriod);
-            if (list1 == null) return list;
+            if (periodRows == null) return list;
 
             InvoiceVoucherVO invoiceVoucher;
             byte i = 0;
             // Row lists from 0 to countPeriod - 1 are fixed-width periods. Index countPeriod holds
             // everything older.
-            for (int j = 0; j < list1.Count; j++)
+            for (int j = 0; j < periodRows.Count; j++)
             {
-                foreach (object[] parameter in (IList)list1[j])
+                foreach (object[] row in (IList)periodRows[j])
                 {
                     i = 0;
                     invoiceVoucher = new InvoiceVoucherVO();
@@ -197,23 +197,23 @@ namespace Business.Store
                     invoiceVoucher.DaysPeriod = daysPeriodAging;
                     invoiceVoucher.Invoice = new InvoiceVO
                     {
-                        Id = (Guid)parameter[i++],
-                        DueDate = Convert.ToDateTime(parameter[i++]),
-                        InvoiceDate = Convert.ToDateTime(parameter[i++]),
-                        Code = Convert.ToString(parameter[i++]),
-                        ClientName = Convert.ToString(parameter[i++]),
-                        Kind = (InvoiceVO.Kinds)parameter[i++],
+                        Id = (Guid)row[i++],
+                        DueDate = Convert.ToDateTime(row[i++]),
+                        InvoiceDate = Convert.ToDateTime(row[i++]),
+                        Code = Convert.ToString(row[i++]),
+                        ClientName = Convert.ToString(row[i++]),
+                        Kind = (InvoiceVO.Kinds)row[i++],
                     };
                     // Payment status may be null here. The index still advances so that the
                     // remaining columns stay aligned.
-                    if (parameter[i] != null)
-                        invoiceVoucher.Invoice.PaymentStatus = (InvoiceVO.PaymentStatuses)parameter[i++];
+                    if (row[i] != null)
+                        invoiceVoucher.Invoice.PaymentStatus = (InvoiceVO.PaymentStatuses)row[i++];
                     else
                         i++;
-                    invoiceVoucher.Invoice.InvoiceTotal = Convert.ToDecimal(parameter[i++]);
-                    invoiceVoucher.Invoice.DiscountedMoney = Convert.ToDecimal(parameter[i++]);
+                    invoiceVoucher.Invoice.InvoiceTotal = Convert.ToDecimal(row[i++]);
+                    invoiceVoucher.Invoice.DiscountedMoney = Convert.ToDecimal(row[i++]);
                     // This is the last column, so the index is not advanced.
-                    invoiceVoucher.Invoice.InvoiceVoucherAmountPaid = Convert.ToDecimal(parameter[i]);
+                    invoiceVoucher.Invoice.InvoiceVoucherAmountPaid = Convert.ToDecimal(row[i]);
                     invoiceVoucher.InvoiceTotalNetPeriod = invoiceVoucher.Invoice.InvoiceTotalNet;
                     invoiceVoucher.VoucherLocalTotalPeriod = invoiceVoucher.Invoice.InvoiceVoucherAmountPaid;
                     list.Add(invoiceVoucher);
@@ -232,29 +232,29 @@ namespace Business.Store
                                                                     List<Guid> userIds)
         {
             IList<InvoiceVoucherReportVO> list = new List<InvoiceVoucherReportVO>();
-            IList list1 = dao.GetInvoicePaymentSummary(dateSearch, from, to, kind,
+            IList rows = dao.GetInvoicePaymentSummary(dateSearch, from, to, kind,
                                                          branch, currency, costCenter, clientName, bookNumber, document, note,
                                                          paymentStatus, secondPaymentStatus, userIds);
-            if (list1 == null) return list;
+            if (rows == null) return list;
 
             byte i = 0;
             InvoiceVoucherReportVO invoiceVoucher;
-            foreach (object[] parameter in list1)
+            foreach (object[] row in rows)
             {
                 i = 0;
                 invoiceVoucher = new InvoiceVoucherReportVO
                 {
-                    InvoiceId = (Guid)parameter[i++],
-                    SpecialNumber = Convert.ToString(parameter[i++]),
-                    Document = Convert.ToString(parameter[i++]),
-                    DueDate= Convert.ToDateTime(parameter[i++]),
-                    InvoiceDate= Convert.ToDateTime(parameter[i++]),
-                    InvoiceCode= Convert.ToString(parameter[i++]),
-                    CustomerName= Convert.ToString(parameter[i++]),
-                    Kind = (InvoiceVO.Kinds)parameter[i++],
-                    PaymentStatus = (InvoiceVO.PaymentStatuses)parameter[i++],
-                    InvoiceTotalNet= Convert.ToDecimal(parameter[i++]),
-                    AmountPaid= Convert.ToDecimal(parameter[i++])
+                    InvoiceId = (Guid)row[i++],
+                    SpecialNumber = Convert.ToString(row[i++]),
+                    Document = Convert.ToString(row[i++]),
+                    DueDate= Convert.ToDateTime(row[i++]),
+                    InvoiceDate= Convert.ToDateTime(row[i++]),
+                    InvoiceCode= Convert.ToString(row[i++]),
+                    CustomerName= Convert.ToString(row[i++]),
+                    Kind = (InvoiceVO.Kinds)row[i++],
+                    PaymentStatus = (InvoiceVO.PaymentStatuses)row[i++],
+                    InvoiceTotalNet= Convert.ToDecimal(row[i++]),
+                    AmountPaid= Convert.ToDecimal(row[i++])
                 };
                 list.Add(invoiceVoucher);
             }
@@ -287,11 +287,8 @@ namespace Business.Store
         public IList<InvoiceItemVoucherVO> GetInvoiceItemVouchers(InvoiceVO invoice, InvoiceVoucherVO invoiceVoucher)
         {
 
-            IList<InvoiceItemVoucherVO> invoiceItemVouchers = new List<InvoiceItemVoucherVO>();
-
-            // Replaces the empty list created above with the DAO result. New rows are appended to
-            // that result.
-            invoiceItemVouchers = dao.getInvoiceItemVoucherBy(invoiceVoucher.Id);
+            // New rows are appended to the DAO result.
+            IList<InvoiceItemVoucherVO> invoiceItemVouchers = dao.getInvoiceItemVoucherBy(invoiceVoucher.Id);
 
             // Created empty so that the Any check below never runs on null. The new rows are not
             // added to this collection.
