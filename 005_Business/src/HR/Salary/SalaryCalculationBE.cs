@@ -169,13 +169,13 @@ namespace Business.HR.Salary
         /// </summary>
         public IList<SalaryCalcEmployeeVO> GetSalaryCalcEmployeeBy(DateTime from, DateTime to, int fromCode, int toCode, BranchVO branch, EmployeeVO employee, string code, List<Guid> userIds, string note, List<Guid> departmentIds)
         {
-            IList<SalaryCalcEmployeeVO> lst = new List<SalaryCalcEmployeeVO>();
-            var arr = _dao.GetSalaryElementCalcEmployee(from, to, fromCode, toCode, branch, employee, code, userIds, note, departmentIds);
-            if (arr == null)
-                return lst;
+            IList<SalaryCalcEmployeeVO> salaryCalcEmployees = new List<SalaryCalcEmployeeVO>();
+            var rows = _dao.GetSalaryElementCalcEmployee(from, to, fromCode, toCode, branch, employee, code, userIds, note, departmentIds);
+            if (rows == null)
+                return salaryCalcEmployees;
 
             int i = 0;
-            foreach (object[] item in arr)
+            foreach (object[] item in rows)
             {
                 i = 0;
                 SalaryCalcEmployeeVO salaryCalcEmployeeVO = new SalaryCalcEmployeeVO();
@@ -205,9 +205,9 @@ namespace Business.HR.Salary
                     Code = (string)item[i++]
                 };
                 salaryCalcEmployeeVO.SalaryElementCalcEmployee.Id = (Guid)item[i++];
-                lst.Add(salaryCalcEmployeeVO);
+                salaryCalcEmployees.Add(salaryCalcEmployeeVO);
             }
-            return lst;
+            return salaryCalcEmployees;
         }
 
         /// <summary>
@@ -219,11 +219,11 @@ namespace Business.HR.Salary
             var salaryElementSIDs = salaryCalcEmployeeList.Select(o => o.SalaryElementCalcEmployee.SalaryElement.Id).ToList();
             var salaryCalcEmployeeSIDs = salaryCalcEmployeeList.Select(o => o.Id).ToList();
 
-            var arr = _dao.GetSalaryElementItems_OnceOffItems(salaryElementSIDs, salaryCalcEmployeeSIDs);
-            if (arr == null)
+            var resultSets = _dao.GetSalaryElementItems_OnceOffItems(salaryElementSIDs, salaryCalcEmployeeSIDs);
+            if (resultSets == null)
                 return;
 
-            foreach (System.Collections.IList item in (System.Collections.IList)arr[0])
+            foreach (System.Collections.IList item in (System.Collections.IList)resultSets[0])
             {
                 SalaryOnceOffItemVO salaryOnceOffItem = new SalaryOnceOffItemVO();
                 salaryOnceOffItem.Id = (Guid)item[0];
@@ -522,8 +522,7 @@ namespace Business.HR.Salary
 
             if (salaryCalculation.EntryVoucher == null)
             {
-                VoucherPropertiesVO voucherProperty = new VoucherPropertiesVO();
-                voucherProperty = new VoucherPropertiesDAO().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher);
+                VoucherPropertiesVO voucherProperty = new VoucherPropertiesDAO().GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher);
                 // The default entry voucher type is made by the voucher types list (frmVoucherPropertyIndex).
                 if (voucherProperty == null)
                     throw new BEException("Entry Voucher", BEException.MessageNumber.PropertyIsNull);
