@@ -79,7 +79,7 @@ namespace Business.Store
 
             stockTransfer.Number = dao.getLastNumber(stockTransfer.StockTransferProperty);
             stockTransfer.Code = dao.GetLastCode(stockTransfer.StockTransferProperty);
-            stockTransfer.Code = StringLib.GetLastDigit(Convert.ToString(stockTransfer.Code));
+            stockTransfer.Code = StringLib.GetLastDigit(stockTransfer.Code);
             while (dao.isCodeExist(stockTransfer))
             {
                 stockTransfer.Code = StringLib.GetLastDigit(stockTransfer.Code);
@@ -197,34 +197,34 @@ namespace Business.Store
 
             if (stockTransfer.Voucher.Id != Guid.Empty)
             {
-                var voucherItem1 = stockTransfer.Voucher.VoucherItems.Single(o => o.InputDebit > 0);
-                voucherItem1.Account = stockTransfer.AccountDebit;
-                voucherItem1.InputDebit = stockTransfer.Total;
-                voucherItem1.Note = stockTransfer.Note;
-                voucherItem1.VoucherMain = stockTransfer.Voucher;
+                var debitVoucherItem = stockTransfer.Voucher.VoucherItems.Single(o => o.InputDebit > 0);
+                debitVoucherItem.Account = stockTransfer.AccountDebit;
+                debitVoucherItem.InputDebit = stockTransfer.Total;
+                debitVoucherItem.Note = stockTransfer.Note;
+                debitVoucherItem.VoucherMain = stockTransfer.Voucher;
 
-                var voucherItem2 = stockTransfer.Voucher.VoucherItems.Single(o => o.InputCredit > 0);
-                voucherItem2.Account = stockTransfer.AccountCredit;
-                voucherItem2.InputCredit = stockTransfer.Total;
-                voucherItem2.Note = stockTransfer.Note;
-                voucherItem2.VoucherMain = stockTransfer.Voucher;
+                var creditVoucherItem = stockTransfer.Voucher.VoucherItems.Single(o => o.InputCredit > 0);
+                creditVoucherItem.Account = stockTransfer.AccountCredit;
+                creditVoucherItem.InputCredit = stockTransfer.Total;
+                creditVoucherItem.Note = stockTransfer.Note;
+                creditVoucherItem.VoucherMain = stockTransfer.Voucher;
             }
             else
             {
                 stockTransfer.Voucher.VoucherItems.Clear();
-                VoucherItemVO voucherItem1 = new VoucherItemVO();
-                voucherItem1.Account = stockTransfer.AccountDebit;
-                voucherItem1.InputDebit = stockTransfer.Total;
-                voucherItem1.Note = stockTransfer.Note;
-                voucherItem1.VoucherMain = stockTransfer.Voucher;
-                stockTransfer.Voucher.VoucherItems.Add(voucherItem1);
+                VoucherItemVO debitVoucherItem = new VoucherItemVO();
+                debitVoucherItem.Account = stockTransfer.AccountDebit;
+                debitVoucherItem.InputDebit = stockTransfer.Total;
+                debitVoucherItem.Note = stockTransfer.Note;
+                debitVoucherItem.VoucherMain = stockTransfer.Voucher;
+                stockTransfer.Voucher.VoucherItems.Add(debitVoucherItem);
 
-                VoucherItemVO voucherItem2 = new VoucherItemVO();
-                voucherItem2.Account = stockTransfer.AccountCredit;
-                voucherItem2.InputCredit = stockTransfer.Total;
-                voucherItem2.Note = stockTransfer.Note;
-                voucherItem2.VoucherMain = stockTransfer.Voucher;
-                stockTransfer.Voucher.VoucherItems.Add(voucherItem2);
+                VoucherItemVO creditVoucherItem = new VoucherItemVO();
+                creditVoucherItem.Account = stockTransfer.AccountCredit;
+                creditVoucherItem.InputCredit = stockTransfer.Total;
+                creditVoucherItem.Note = stockTransfer.Note;
+                creditVoucherItem.VoucherMain = stockTransfer.Voucher;
+                stockTransfer.Voucher.VoucherItems.Add(creditVoucherItem);
 
             }
             // Cascade save stores the voucher lines together with the voucher.
@@ -243,7 +243,7 @@ namespace Business.Store
             if (dataTable == null)
                 return "";
             var itemDAO = new ItemDAO();
-            int c = 0;
+            int insertIndex = 0;
             foreach (DataRow row in dataTable.Rows)
             {
 
@@ -258,7 +258,7 @@ namespace Business.Store
                     newItem.StoreTo = stockTransfer.StoreTo;
                     newItem.Quantity = Convert.ToDecimal(row["Quantity"]);
                     newItem.ItemPrice = Convert.ToDecimal(row["ItemPrice"]);
-                    stockTransfer.TransferItems.Insert(c++, newItem);
+                    stockTransfer.TransferItems.Insert(insertIndex++, newItem);
                 }
             }
             return $"{ dataTable.Rows.Count} have been imported";
