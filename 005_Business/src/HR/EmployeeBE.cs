@@ -225,9 +225,9 @@ namespace Business.HR
             {
                 employee.OnceOffCalculationEmployees = employee.OnceOffCalculationEmployees.Where(o => o.OnceOffCalculationSetting != null).ToList();
                 employee.OnceOffCalculationEmployees = employee.OnceOffCalculationEmployees.Distinct().ToList();
-                foreach (var x in employee.OnceOffCalculationEmployees)
+                foreach (var onceOffCalculationEmployee in employee.OnceOffCalculationEmployees)
                 {
-                    x.Employee = employee;
+                    onceOffCalculationEmployee.Employee = employee;
                 }
             }
         }

@@ -143,9 +143,9 @@ namespace Business.HR
             {
                 instanse.OnceOffCalculationEmployees = instanse.OnceOffCalculationEmployees.Where(o => o.OnceOffCalculationSetting != null).ToList();
                 instanse.OnceOffCalculationEmployees = instanse.OnceOffCalculationEmployees.Distinct().ToList();
-                foreach (var x in instanse.OnceOffCalculationEmployees)
+                foreach (var onceOffCalculationEmployee in instanse.OnceOffCalculationEmployees)
                 {
-                    x.Department = instanse;
+                    onceOffCalculationEmployee.Department = instanse;
                 }
             }
         }

@@ -41,9 +41,7 @@ namespace Business.HR.Attendance
 
         public TimeSheetEmployeeVO GetTimeSheetEmployee(Guid timeSheetEmployeeId)
         {
-            var timeSheetEmployee = new TimeSheetEmployeeVO();
-            timeSheetEmployee = _dao.GetTimeSheetEmployee(timeSheetEmployeeId);
-            return timeSheetEmployee;
+            return _dao.GetTimeSheetEmployee(timeSheetEmployeeId);
         }
 
         /// <summary>
@@ -353,24 +351,24 @@ namespace Business.HR.Attendance
             double minutes = 0;
             // Runs after the checks above, so the list holds at least one log and at most one log
             // without a clock-out.
-            foreach (var o in timeSheetEmployee.TimeSheetEmployeeLogs)
+            foreach (var log in timeSheetEmployee.TimeSheetEmployeeLogs)
             {
-                if (o.TimeLogOut.HasValue)
-                    minutes = (o.TimeLogOut.Value - o.TimeLogIn.Value).TotalMinutes;
+                if (log.TimeLogOut.HasValue)
+                    minutes = (log.TimeLogOut.Value - log.TimeLogIn.Value).TotalMinutes;
 
                 // A clock-out must come at least 0.9 minutes after the clock-in. For example, in
                 // at 08:00 and out at 08:00:30 is 0.5 minutes, so it is rejected. Both times fall
                 // on the attendance date, so in at 23:00 and out at 01:00 comes out negative and
                 // is rejected.
-                if (o.TimeLogOut.HasValue && minutes < 0.9) //0.9 minute, that is 54 seconds
+                if (log.TimeLogOut.HasValue && minutes < 0.9) //0.9 minute, that is 54 seconds
                     throw new BEException(
-                        o.TimeLogOut.Value.ToString(),
+                        log.TimeLogOut.Value.ToString(),
                         BEException.MessageNumber.TimeInOutClashes);
 
-                o.TimeSheetEmployee = timeSheetEmployee;
+                log.TimeSheetEmployee = timeSheetEmployee;
                 //5. Combine the .Date and .Time into DateTime
-                o.LogIn = o.TimeLogIn == null ? (DateTime?)null : o.TimeSheetEmployee.AttendanceDate.Date + o.TimeLogIn.GetValueOrDefault();
-                o.LogOut = o.TimeLogOut == null ? (DateTime?)null : o.TimeSheetEmployee.AttendanceDate.Date + o.TimeLogOut.GetValueOrDefault();
+                log.LogIn = log.TimeLogIn == null ? (DateTime?)null : log.TimeSheetEmployee.AttendanceDate.Date + log.TimeLogIn.GetValueOrDefault();
+                log.LogOut = log.TimeLogOut == null ? (DateTime?)null : log.TimeSheetEmployee.AttendanceDate.Date + log.TimeLogOut.GetValueOrDefault();
             }
         }
     }
