@@ -714,8 +714,7 @@ namespace Business.RealEstate
             VoucherBE voucherBE = new VoucherBE();
             if (lease.EntryVoucherCheckOut == null)
             {
-                VoucherPropertiesVO voucherProperty = new VoucherPropertiesVO();
-                voucherProperty = _daoRealEstateSetting.GetRealEstateSetting().EntryVoucherPropertyCheckOut;
+                VoucherPropertiesVO voucherProperty = _daoRealEstateSetting.GetRealEstateSetting().EntryVoucherPropertyCheckOut;
                 if (voucherProperty == null)
                     voucherProperty = _daoRealEstateSetting.GetRealEstateSetting().EntryVoucherProperty;
                 if (voucherProperty == null)
@@ -914,11 +913,11 @@ namespace Business.RealEstate
                 lease.EntryVoucher = voucherBE.GetNewVoucher(VoucherVO.VoucherKinds.EntryVoucher, voucherProperty);
             }
             lease.EntryVoucher.VoucherItems.Clear();
-            string str = "";
+            string leaseNote = "";
             if (AppBaseEntity.RightToLeft)
-                str = "كود العقد :" + lease.Code + ",كود الوحده:" + lease.RealEstateUnit.Code + ", إسم الوحده:" + lease.RealEstateUnit.Name + ", إسم المستأجر:" + lease.Tenant.Name;
+                leaseNote = "كود العقد :" + lease.Code + ",كود الوحده:" + lease.RealEstateUnit.Code + ", إسم الوحده:" + lease.RealEstateUnit.Name + ", إسم المستأجر:" + lease.Tenant.Name;
             else
-                str = "lease Code :" + lease.Code + ",Unit Code:" + lease.RealEstateUnit.Code + ", Unit Name:" + lease.RealEstateUnit.Name + ", Tenant Name:" + lease.Tenant.Name;
+                leaseNote = "lease Code :" + lease.Code + ",Unit Code:" + lease.RealEstateUnit.Code + ", Unit Name:" + lease.RealEstateUnit.Name + ", Tenant Name:" + lease.Tenant.Name;
 
             bool withInsurance = true;
 
@@ -942,9 +941,9 @@ namespace Business.RealEstate
             else
                 item.InputDebit = lease.FinalTotal;
             if (AppBaseEntity.RightToLeft)
-                item.Note = str + ", حساب: " + item.Account?.Name;
+                item.Note = leaseNote + ", حساب: " + item.Account?.Name;
             else
-                item.Note = str + ", Account: " + item.Account?.Name;
+                item.Note = leaseNote + ", Account: " + item.Account?.Name;
             lease.EntryVoucher.VoucherItems.Add(item);
 
             item = new VoucherItemVO();
@@ -960,9 +959,9 @@ namespace Business.RealEstate
             item.InputCredit = lease.EarnedRevenueAmount;
             if (AppBaseEntity.RightToLeft)
 
-                item.Note = str + ", حساب: " + item.Account?.Name;
+                item.Note = leaseNote + ", حساب: " + item.Account?.Name;
             else
-                item.Note = str + ", Account: " + item.Account?.Name;
+                item.Note = leaseNote + ", Account: " + item.Account?.Name;
             lease.EntryVoucher.VoucherItems.Add(item);
 
             item = new VoucherItemVO();
@@ -970,9 +969,9 @@ namespace Business.RealEstate
             item.InputCredit = lease.UnearnedRevenueAmount;
 
             if (AppBaseEntity.RightToLeft)
-                item.Note = str + ", حساب: " + item.Account?.Name;
+                item.Note = leaseNote + ", حساب: " + item.Account?.Name;
             else
-                item.Note = str + ", Account: " + item.Account?.Name;
+                item.Note = leaseNote + ", Account: " + item.Account?.Name;
             lease.EntryVoucher.VoucherItems.Add(item);
 
             if (withInsurance)
@@ -981,9 +980,9 @@ namespace Business.RealEstate
                 item.Account = lease.InsuranceAccount;
                 item.InputCredit = lease.Insurance;
                 if (AppBaseEntity.RightToLeft)
-                    item.Note = str + ", حساب: " + item.Account?.Name;
+                    item.Note = leaseNote + ", حساب: " + item.Account?.Name;
                 else
-                    item.Note = str + ", Account: " + item.Account?.Name;
+                    item.Note = leaseNote + ", Account: " + item.Account?.Name;
                 lease.EntryVoucher.VoucherItems.Add(item);
             }
 
@@ -991,18 +990,18 @@ namespace Business.RealEstate
             item.Account = lease.ManagementRevenue;
             item.InputCredit = lease.ManagementRevenueValue;
             if (AppBaseEntity.RightToLeft)
-                item.Note = str + ", حساب: " + item.Account?.Name;
+                item.Note = leaseNote + ", حساب: " + item.Account?.Name;
             else
-                item.Note = str + ", Account: " + item.Account?.Name;
+                item.Note = leaseNote + ", Account: " + item.Account?.Name;
             lease.EntryVoucher.VoucherItems.Add(item);
 
             item = new VoucherItemVO();
             item.Account = lease.OtherFeeAccount;
             item.InputCredit = lease.OtherFee;
             if (AppBaseEntity.RightToLeft)
-                item.Note = str + ", حساب: " + item.Account?.Name;
+                item.Note = leaseNote + ", حساب: " + item.Account?.Name;
             else
-                item.Note = str + ", Account: " + item.Account?.Name;
+                item.Note = leaseNote + ", Account: " + item.Account?.Name;
             lease.EntryVoucher.VoucherItems.Add(item);
 
             if (lease.PropertyTaxAccount != null)
@@ -1011,9 +1010,9 @@ namespace Business.RealEstate
                 item.Account = lease.PropertyTaxAccount;
                 item.InputCredit = lease.PropertyTaxAmount;
                 if (AppBaseEntity.RightToLeft)
-                    item.Note = str + ", حساب: " + item.Account?.Name;
+                    item.Note = leaseNote + ", حساب: " + item.Account?.Name;
                 else
-                    item.Note = str + ", Account: " + item.Account?.Name;
+                    item.Note = leaseNote + ", Account: " + item.Account?.Name;
                 lease.EntryVoucher.VoucherItems.Add(item);
             }
 
@@ -1023,9 +1022,9 @@ namespace Business.RealEstate
                 item.Account = lease.ManagementTaxAccount;
                 item.InputCredit = lease.ManagementTaxAmount;
                 if (AppBaseEntity.RightToLeft)
-                    item.Note = str + ", حساب: " + item.Account?.Name;
+                    item.Note = leaseNote + ", حساب: " + item.Account?.Name;
                 else
-                    item.Note = str + ", Account: " + item.Account?.Name;
+                    item.Note = leaseNote + ", Account: " + item.Account?.Name;
                 lease.EntryVoucher.VoucherItems.Add(item);
             }
 
@@ -1036,9 +1035,9 @@ namespace Business.RealEstate
             item.CustomerSupplier = lease.Tenant;
             item.InputDebit = lease.PropertyTaxAmount + lease.ManagementTaxAmount;
             if (AppBaseEntity.RightToLeft)
-                item.Note = str + ", حساب: " + item.Account?.Name;
+                item.Note = leaseNote + ", حساب: " + item.Account?.Name;
             else
-                item.Note = str + ", Account: " + item.Account?.Name;
+                item.Note = leaseNote + ", Account: " + item.Account?.Name;
             lease.EntryVoucher.VoucherItems.Add(item);
 
 
@@ -1067,7 +1066,7 @@ namespace Business.RealEstate
             }
             else
             {
-                var x = voucherBE.PersistVoucher(lease.EntryVoucher);
+                voucherBE.PersistVoucher(lease.EntryVoucher);
             }
         }
 
