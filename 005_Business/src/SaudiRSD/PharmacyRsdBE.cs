@@ -50,21 +50,21 @@ namespace Business.SaudiRSD
                 var service = new PharmacySaleServiceClient("PharmacySaleService");
                 dynamic jsonParams = JsonConvert.DeserializeObject(jsonBody);
 
-                var params1 = new pharmacySaleServiceRequest();
+                var request = new pharmacySaleServiceRequest();
                 var response = new pharmacySaleServiceResponse();
                 //credentials
                 service.ClientCredentials.UserName.UserName = _pharmacySetting.PharamcyUserName;
                 service.ClientCredentials.UserName.Password = _pharmacySetting.PharamcyPassword;
-                params1.TOGLN = _pharmacySetting.PharamcyGLN;
-                params1.PRESCRIPTIONID = jsonParams.PRESCRIPTIONID;
-                params1.PRODUCTLIST = jsonParams.PRODUCTLIST.ToObject<PharmacySaleService.product[]>();
-                params1.PRESCRIPTIONDATE = jsonParams.PRESCRIPTIONDATE;
+                request.TOGLN = _pharmacySetting.PharamcyGLN;
+                request.PRESCRIPTIONID = jsonParams.PRESCRIPTIONID;
+                request.PRODUCTLIST = jsonParams.PRODUCTLIST.ToObject<PharmacySaleService.product[]>();
+                request.PRESCRIPTIONDATE = jsonParams.PRESCRIPTIONDATE;
                 try
                 {
                     // The notification id and Submitted status are stored only when the service
                     // returns an id. A reply with no id leaves both fields as they were, so the
                     // invoice stays eligible for another attempt.
-                    response = service.notifyPharmacySale(params1);
+                    response = service.notifyPharmacySale(request);
                     if (response.NOTIFICATIONID != null)
                     {
                         invoice.RSDNotificationId = response.NOTIFICATIONID;
@@ -94,19 +94,19 @@ namespace Business.SaudiRSD
                 var service = new PharmacySaleCancelServiceClient("PharmacySaleCancelService");
                 dynamic jsonParams = JsonConvert.DeserializeObject(jsonBody);
 
-                var params1 = new pharmacySaleCancelServiceRequest();
+                var request = new pharmacySaleCancelServiceRequest();
                 var response = new pharmacySaleCancelServiceResponse();
                 //credentials
                 service.ClientCredentials.UserName.UserName = _pharmacySetting.PharamcyUserName;
                 service.ClientCredentials.UserName.Password = _pharmacySetting.PharamcyPassword;
-                params1.TOGLN = _pharmacySetting.PharamcyGLN;
+                request.TOGLN = _pharmacySetting.PharamcyGLN;
                 // The sale return sends the invoice code as the prescription id but sends no
                 // prescription date.
-                params1.PRESCRIPTIONID = jsonParams.PRESCRIPTIONID;
-                params1.PRODUCTLIST = jsonParams.PRODUCTLIST.ToObject<PharmacySaleCancelService.product[]>();
+                request.PRESCRIPTIONID = jsonParams.PRESCRIPTIONID;
+                request.PRODUCTLIST = jsonParams.PRODUCTLIST.ToObject<PharmacySaleCancelService.product[]>();
                 try
                 {
-                    response = service.notifyPharmacySaleCancel(params1);
+                    response = service.notifyPharmacySaleCancel(request);
                     if (response.NOTIFICATIONID != null)
                     {
                         invoice.RSDNotificationId = response.NOTIFICATIONID;
@@ -137,16 +137,16 @@ namespace Business.SaudiRSD
                 dynamic jsonParams = JsonConvert.DeserializeObject(jsonBody);
                 var service = new AcceptServiceClient("AcceptService");
 
-                var params1 = new acceptServiceRequest();
+                var request = new acceptServiceRequest();
                 var response = new acceptServiceResponse();
                 //credentials
                 service.ClientCredentials.UserName.UserName = _pharmacySetting.PharamcyUserName;
                 service.ClientCredentials.UserName.Password = _pharmacySetting.PharamcyPassword;
 
-                params1.PRODUCTLIST = jsonParams.PRODUCTLIST.ToObject<AcceptService.product[]>();
+                request.PRODUCTLIST = jsonParams.PRODUCTLIST.ToObject<AcceptService.product[]>();
                 try
                 {
-                    response = service.notifyAccept(params1);
+                    response = service.notifyAccept(request);
                     if (response.NOTIFICATIONID != null)
                     {
                         invoice.RSDNotificationId = response.NOTIFICATIONID;
@@ -175,19 +175,19 @@ namespace Business.SaudiRSD
                 dynamic jsonParams = JsonConvert.DeserializeObject(jsonBody);
                 var service = new ReturnServiceClient("ReturnService");
 
-                var params1 = new returnServiceRequest();
+                var request = new returnServiceRequest();
                 var response = new returnServiceResponse();
                 //credentials
                 service.ClientCredentials.UserName.UserName = _pharmacySetting.PharamcyUserName;
                 service.ClientCredentials.UserName.Password = _pharmacySetting.PharamcyPassword;
 
-                params1.PRODUCTLIST = jsonParams.PRODUCTLIST.ToObject<ReturnService.product[]>();
+                request.PRODUCTLIST = jsonParams.PRODUCTLIST.ToObject<ReturnService.product[]>();
                 // For purchase returns the receiving GLN is the supplier's code, not the
                 // pharmacy's own GLN. It is null when the invoice has no customer or supplier.
-                params1.TOGLN = invoice.CustomerSupplier?.Code;
+                request.TOGLN = invoice.CustomerSupplier?.Code;
                 try
                 {
-                    response = service.notifyReturn(params1);
+                    response = service.notifyReturn(request);
                     if (response.NOTIFICATIONID != null)
                     {
                         invoice.RSDNotificationId = response.NOTIFICATIONID;
@@ -217,18 +217,18 @@ namespace Business.SaudiRSD
                 dynamic jsonParams = JsonConvert.DeserializeObject(jsonBody);
                 var service = new TransferServiceClient("TransferService");
 
-                var params1 = new transferServiceRequest();
+                var request = new transferServiceRequest();
                 var response = new transferServiceResponse();
                 //credentials
                 service.ClientCredentials.UserName.UserName = _pharmacySetting.PharamcyUserName;
                 service.ClientCredentials.UserName.Password = _pharmacySetting.PharamcyPassword;
 
-                params1.PRODUCTLIST = jsonParams.PRODUCTLIST.ToObject<TransferService.product[]>();
+                request.PRODUCTLIST = jsonParams.PRODUCTLIST.ToObject<TransferService.product[]>();
                 // The transfer target is the counterparty code, as with purchase returns.
-                params1.TOGLN = invoice.CustomerSupplier?.Code;
+                request.TOGLN = invoice.CustomerSupplier?.Code;
                 try
                 {
-                    response = service.notifyTransfer(params1);
+                    response = service.notifyTransfer(request);
                     if (response.NOTIFICATIONID != null)
                     {
                         invoice.RSDNotificationId = response.NOTIFICATIONID;
@@ -258,16 +258,16 @@ namespace Business.SaudiRSD
                 dynamic jsonParams = JsonConvert.DeserializeObject(jsonBody);
                 var service = new TransferCancelServiceClient("TransferCancelService");
 
-                var params1 = new transferCancelServiceRequest();
+                var request = new transferCancelServiceRequest();
                 var response = new transferCancelServiceResponse();
                 //credentials
                 service.ClientCredentials.UserName.UserName = _pharmacySetting.PharamcyUserName;
                 service.ClientCredentials.UserName.Password = _pharmacySetting.PharamcyPassword;
 
-                params1.PRODUCTLIST = jsonParams.PRODUCTLIST.ToObject<TransferCancelService.product[]>();
+                request.PRODUCTLIST = jsonParams.PRODUCTLIST.ToObject<TransferCancelService.product[]>();
                 try
                 {
-                    response = service.notifyTransferCancel(params1);
+                    response = service.notifyTransferCancel(request);
                     if (response.NOTIFICATIONID != null)
                     {
                         invoice.RSDNotificationId = response.NOTIFICATIONID;
