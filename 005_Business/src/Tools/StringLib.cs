@@ -41,10 +41,10 @@ namespace Business.Tools
                     return Convert.ToString(number);
                 }
 
-                string c = code.Substring(0, lenght);
+                string prefix = code.Substring(0, lenght);
                 number += 1;
 
-                return c + number;
+                return prefix + number;
             }
             catch (Exception)
             {
