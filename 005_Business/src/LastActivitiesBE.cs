@@ -67,8 +67,7 @@ namespace Business
                 // Only the "name" lookup is null-conditional; a response without a "city" object
                 // throws here. A null result leaves cityName empty, so the next call tries the
                 // lookup again.
-                string city = data["city"]["name"]?.ToString();
-                return city;
+                return data["city"]["name"]?.ToString();
             }
         }
 

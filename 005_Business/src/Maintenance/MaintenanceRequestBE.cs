@@ -65,8 +65,7 @@ namespace Business.Maintenance
         /// </summary>
         public MaintenanceRequestVO GetMaintenanceRequestById(Guid maintenanceRequestId)
         {
-            var maintenanceRequest = new MaintenanceRequestVO();
-            maintenanceRequest = new MaintenanceRequestDAO().GetMaintenanceRequestById(maintenanceRequestId);
+            var maintenanceRequest = new MaintenanceRequestDAO().GetMaintenanceRequestById(maintenanceRequestId);
             if (maintenanceRequest.RequestItems == null || maintenanceRequest.RequestItems.Count == 0)
             {
                 maintenanceRequest.RequestItems = new List<MaintenanceRequestItemVO>();

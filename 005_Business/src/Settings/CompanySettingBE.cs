@@ -54,8 +54,7 @@ namespace Business.Settings
         }
         public IList<EntityDeletedReasonVO> getEntityDeletedReasons()
         {
-          IList<EntityDeletedReasonVO> list = new List<EntityDeletedReasonVO>();
-          list = new EntityDeletedReasonDAO().GetEntityDeletedReasons();
+          IList<EntityDeletedReasonVO> list = new EntityDeletedReasonDAO().GetEntityDeletedReasons();
          
         // When nothing is stored, three unsaved defaults are returned for vouchers, invoices and
         // orders, keyed by type name; they exist only in memory until passed to Persist.
