@@ -35,14 +35,12 @@ namespace FDM.School
 
         public BusVO getNewBus()
         {
-            var bus = new Business.School.BusBE().GetNew();
-            return bus;
+            return new Business.School.BusBE().GetNew();
         }
 
 
         public BusVO getBy(Guid busId) {
-            var bus = new Data.DAO.School.BusDAO().getBy(busId);
-            return bus;
+            return new Data.DAO.School.BusDAO().getBy(busId);
         }
         /// <summary>
         /// Only Code and the From/To range are used; FromCode, ToCode and User are ignored.

@@ -57,15 +57,13 @@ namespace FDM.School
         public EnrollmentManagementVO GetNewEnrollment()
         {
             Business.School.EnrollmentManagementBE enrollmentManagementBE = new Business.School.EnrollmentManagementBE();
-            EnrollmentManagementVO enrollment = enrollmentManagementBE.GetNew();
-            return enrollment;
+            return enrollmentManagementBE.GetNew();
         }
 
         public EnrollmentManagementVO getEnrollmentBy(Guid enrollmentId)
         {
             Business.School.EnrollmentManagementBE enrollmentManagementBE = new Business.School.EnrollmentManagementBE();
-            var enrollment = enrollmentManagementBE.getBy(enrollmentId);
-            return enrollment;
+            return enrollmentManagementBE.getBy(enrollmentId);
         }
 
         /// <summary>
@@ -112,9 +110,7 @@ namespace FDM.School
         /// </summary>
         public EnrollmentManagementVO getEnrollmentBy(string code)
         {
-            var enrollment = new Data.DAO.School.EnrollmentManagementDAO().GetEnrollmentsBy(code);
-
-            return enrollment;
+            return new Data.DAO.School.EnrollmentManagementDAO().GetEnrollmentsBy(code);
         }
     }
 

@@ -39,8 +39,7 @@ namespace FDM.School
         public IList<GradeFeeVO> GetGradeFeeBy(string code, GradeFeeVO.Kinds kind)
         {
             Business.School.GradeFeeBE gradeFeeBE = new Business.School.GradeFeeBE();
-            var gradeFees = gradeFeeBE.GetGradeFeeBy(code, kind);
-            return gradeFees;
+            return gradeFeeBE.GetGradeFeeBy(code, kind);
         }
 
         public string Delete(GradeFeeVO gradeFee)
@@ -52,15 +51,13 @@ namespace FDM.School
         public GradeFeeVO GetNewGradeFee(GradeFeeVO.Kinds kind)
         {
             Business.School.GradeFeeBE gradeFeeBE = new Business.School.GradeFeeBE();
-            GradeFeeVO gradeFee = gradeFeeBE.GetNewGradeFee(kind);
-            return gradeFee;
+            return gradeFeeBE.GetNewGradeFee(kind);
         }
 
         public GradeFeeVO getGradeFeeIdBy(Guid gradeFeeId)
         {
             Business.School.GradeFeeBE gradeFeeBE = new Business.School.GradeFeeBE();
-            var gradeFee = gradeFeeBE.getGradeFeeIdBy(gradeFeeId);
-            return gradeFee;
+            return gradeFeeBE.getGradeFeeIdBy(gradeFeeId);
         }
         public string Persist(GradeFeeVO gradeFee)
         {

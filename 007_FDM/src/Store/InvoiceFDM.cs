@@ -352,11 +352,7 @@ namespace FDM.Store
         public InvoicePropertiesVO GetBy(Guid InvoicePropertiesId)
         {
 
-            var invoicepropertyTypes = new Data.DAO.Store.InvoicePropertiesDAO().GetBy(InvoicePropertiesId);
-
-           
-
-            return invoicepropertyTypes;
+            return new Data.DAO.Store.InvoicePropertiesDAO().GetBy(InvoicePropertiesId);
         }
 
         /// <summary>
