@@ -611,8 +611,8 @@ namespace FDM
 
             try
             {
-                long l = code != "" ? Convert.ToInt64(code) : 0;
-                return accountDAO.GetAccountByCode(l);
+                long accountCode = code != "" ? Convert.ToInt64(code) : 0;
+                return accountDAO.GetAccountByCode(accountCode);
             }
             catch (Exception)
             {
