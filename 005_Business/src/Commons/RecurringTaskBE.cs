@@ -46,7 +46,7 @@ namespace Business.Commons
             depreciation = new DepreciationVO();
             if (task.ScheduleRecurring.FixedAsset != null)
             {
-                depreciation.FixedAsset = daoFixedAsset.GetById((Guid)task.ScheduleRecurring.FixedAsset.Id);//تحميل الأصل الثابت من قاعدة البيانات بمعرفه
+                depreciation.FixedAsset = daoFixedAsset.GetById(task.ScheduleRecurring.FixedAsset.Id);//تحميل الأصل الثابت من قاعدة البيانات بمعرفه
                 // A missing or fully depreciated asset returns "Next" without marking the task
                 // done, so it comes back on the next run.
                 if (depreciation.FixedAsset == null || depreciation.FixedAsset.NetAmount <= 0)//إذا كان غير موجود أو قيمته المتبقية صفر
@@ -81,7 +81,7 @@ namespace Business.Commons
             else if (task.ScheduleRecurring.Amortization != null)
             {
                 // GetById's result is used without a null check, unlike the fixed asset branch.
-                depreciation.Amortization = daoAmortization.GetById((Guid)task.ScheduleRecurring.Amortization.Id);//تحميل الأصل الثابت من قاعدة البيانات بمعرفه
+                depreciation.Amortization = daoAmortization.GetById(task.ScheduleRecurring.Amortization.Id);//تحميل الأصل الثابت من قاعدة البيانات بمعرفه
                 if (depreciation.Amortization.NetAmount <= 0)//إذا كانت قيمته المتبقية صفر
                 {
                     UpdateTake_IsDone(task);

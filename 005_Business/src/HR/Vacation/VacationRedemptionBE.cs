@@ -58,8 +58,7 @@ namespace Business.HR.Vacation
                 if (vacationRedemption.SalaryOnceOff.SalaryOnceOffItems != null && vacationRedemption.SalaryOnceOff.SalaryOnceOffItems.Count > 0)
                 {
                     vacationRedemption.SalaryOnceOff.SalaryOnceOffItems[0].Employee = vacationRedemption.Employee;
-                    // The explicit cast converts the calculation's Amount to decimal.
-                    vacationRedemption.SalaryOnceOff.SalaryOnceOffItems[0].Amount = (decimal)vacationRedemption.OnceOffCalculation.Amount;
+                    vacationRedemption.SalaryOnceOff.SalaryOnceOffItems[0].Amount = vacationRedemption.OnceOffCalculation.Amount;
                 }
                 salaryOnceOffBE.validation(vacationRedemption.SalaryOnceOff);
             }
