@@ -55,7 +55,7 @@ namespace Business.Store
 
             // A second default for the same kind is rejected before anything is saved;
             // CheckIsUniqueDefault returning true means a conflicting default already exists.
-            if (property.IsDefault == 1 && dao.CheckIsUniqueDefault(property))
+            if (property.IsDefault == (int)IsDefault.Yes && dao.CheckIsUniqueDefault(property))
             {
 
                 throw new BEException(property.Code, BEException.MessageNumber.CodeDefaultDup);
@@ -64,7 +64,7 @@ namespace Business.Store
             }
             // A default touch-screen setting is forced to point of sale, so a touch default can
             // never be saved as an ordinary invoice type.
-            if (property.IsDefault == 1 && property.IsTouchScreen)
+            if (property.IsDefault == (int)IsDefault.Yes && property.IsTouchScreen)
             {
                 property.IsPointOfSale = true;
             }
@@ -98,7 +98,7 @@ namespace Business.Store
             // columns.
             InvoicePropertiesVO newObj = dao.GetBy(invoicePropertyId).DeepClone();
             newObj.Id = Guid.Empty;
-            newObj.IsDefault = 0;
+            newObj.IsDefault = (int)IsDefault.No;
             foreach (InvoicePropertyGridVO Grid in newObj.InvoicePropertyGrid)
             {
                 Grid.Id = Guid.Empty;
@@ -130,7 +130,7 @@ namespace Business.Store
                
                 invoiceproperty = new InvoicePropertiesVO();
                 invoiceproperty.InvoiceKind = InvoiceVO.Kinds.Sales;
-                invoiceproperty.IsDefault = 1;
+                invoiceproperty.IsDefault = (int)IsDefault.Yes;
                 invoiceproperty.IdNumber = 1;
                 invoiceproperty.IsPost = true;
                 invoiceproperty.LocalName = "فاتورة مبيع";
@@ -145,7 +145,7 @@ namespace Business.Store
                            
                 invoiceproperty = new InvoicePropertiesVO();
                 invoiceproperty.InvoiceKind = InvoiceVO.Kinds.Purchases;
-                invoiceproperty.IsDefault = 1;
+                invoiceproperty.IsDefault = (int)IsDefault.Yes;
                 invoiceproperty.IdNumber = 2;
                 invoiceproperty.IsPost = true;
                 invoiceproperty.LocalName = "فاتورة شراء";
@@ -159,7 +159,7 @@ namespace Business.Store
 
                 invoiceproperty = new InvoicePropertiesVO();
                 invoiceproperty.InvoiceKind = InvoiceVO.Kinds.SaleReturn;
-                invoiceproperty.IsDefault = 1;
+                invoiceproperty.IsDefault = (int)IsDefault.Yes;
                 invoiceproperty.IdNumber = 3;
                 invoiceproperty.IsPost = true;
                 invoiceproperty.LocalName = "مرتجع مبيع";
@@ -172,7 +172,7 @@ namespace Business.Store
             
                 invoiceproperty = new InvoicePropertiesVO();
                 invoiceproperty.InvoiceKind = InvoiceVO.Kinds.PurchaseReturn;
-                invoiceproperty.IsDefault = 1;
+                invoiceproperty.IsDefault = (int)IsDefault.Yes;
                 invoiceproperty.IdNumber = 4;
                 invoiceproperty.IsPost = true;
                 invoiceproperty.LocalName = "مرتجع شراء";
@@ -188,7 +188,7 @@ namespace Business.Store
 
                 invoiceproperty = new InvoicePropertiesVO();
                 invoiceproperty.InvoiceKind = InvoiceVO.Kinds.Delivery;
-                invoiceproperty.IsDefault = 1;
+                invoiceproperty.IsDefault = (int)IsDefault.Yes;
                 invoiceproperty.IdNumber = 5;
                 invoiceproperty.IsPost = true;
                 invoiceproperty.LocalName = "مذكرة تسليم";
@@ -201,7 +201,7 @@ namespace Business.Store
                                
                 invoiceproperty = new InvoicePropertiesVO();
                 invoiceproperty.InvoiceKind = InvoiceVO.Kinds.StoreTransactionReceive;
-                invoiceproperty.IsDefault = 1;
+                invoiceproperty.IsDefault = (int)IsDefault.Yes;
                 invoiceproperty.IdNumber = 6;
                 invoiceproperty.IsPost = true;
                 invoiceproperty.LocalName = "مذكرة استلام";
@@ -214,7 +214,7 @@ namespace Business.Store
 
                 invoiceproperty = new InvoicePropertiesVO();
                 invoiceproperty.InvoiceKind = InvoiceVO.Kinds.OpeningBalance;
-                invoiceproperty.IsDefault = 1;
+                invoiceproperty.IsDefault = (int)IsDefault.Yes;
                 invoiceproperty.IdNumber = 7;
                 invoiceproperty.IsPost = true;
                 invoiceproperty.LocalName = "رصيد المادة";
@@ -229,7 +229,7 @@ namespace Business.Store
                 // is told apart only by IsPointOfSale and its code.
                 invoiceproperty = new InvoicePropertiesVO();
                 invoiceproperty.InvoiceKind = InvoiceVO.Kinds.Sales;
-                invoiceproperty.IsDefault = 1;
+                invoiceproperty.IsDefault = (int)IsDefault.Yes;
                 invoiceproperty.IdNumber = 7;
                 invoiceproperty.IsPost = true;
                 invoiceproperty.IsPointOfSale = true;
@@ -271,7 +271,7 @@ namespace Business.Store
             UserDAO UserDao = new UserDAO();
             var invoiceproperty = new InvoicePropertiesVO();
             invoiceproperty.InvoiceKind = InvoiceVO.Kinds.Sales;
-            invoiceproperty.IsDefault = 1;
+            invoiceproperty.IsDefault = (int)IsDefault.Yes;
             invoiceproperty.IdNumber = 70;
             invoiceproperty.IsPost = true;
             invoiceproperty.IsPointOfSale = true;
@@ -304,7 +304,7 @@ namespace Business.Store
             UserDAO UserDao = new UserDAO();
             CurrencyDAO CurDao = new CurrencyDAO();
             invoiceproperty.InvoiceKind = InvoiceVO.Kinds.OpeningBalance;
-            invoiceproperty.IsDefault = 1;
+            invoiceproperty.IsDefault = (int)IsDefault.Yes;
             invoiceproperty.IdNumber = 7;
             invoiceproperty.IsPost = true;
             invoiceproperty.LocalName = "رصيد المادة";
@@ -321,7 +321,7 @@ namespace Business.Store
         /// </summary>
         public string Delete(InvoicePropertiesVO invoiceProp)
         {
-            if (invoiceProp.IsDefault == 1) throw new BEException(invoiceProp.Name, BEException.MessageNumber.DefaultDelete);
+            if (invoiceProp.IsDefault == (int)IsDefault.Yes) throw new BEException(invoiceProp.Name, BEException.MessageNumber.DefaultDelete);
             return dao.Delete(invoiceProp);
         }
     }

@@ -133,11 +133,11 @@ namespace Business.Store
                 property.IsTouchScreen = isTouchScreen;
                 if (isDefault)
                 {
-                    property.IsDefault = 1;
+                    property.IsDefault = (int)OrderPropertiesVO.Defualts.Default;
                 }
                 else
                 {
-                    property.IsDefault = 0;
+                    property.IsDefault = (int)OrderPropertiesVO.Defualts.Used;
                 }
                 // The save result is discarded; if validation fails the re-read below can still
                 // return null.

@@ -26,7 +26,7 @@ namespace Business.Store {
       property.EnglishName = "Stock Transfer " + property.Code;
       property.Currency = currencyDAO.GetCurrencyBy(CurrencyVO.Types.Local);
       property.AutoNumber = 1;
-      property.IsDefault = 0;
+      property.IsDefault = (int)IsDefault.No;
       property.SpecialNumber = 1;
 
       property.StockTransferPropertyGrids = new List<StockTransferPropertyGridVO>();
@@ -79,7 +79,7 @@ namespace Business.Store {
     }
     public string Delete(StockTransferPropertyVO stockTransferProperty) {
 
-      if (stockTransferProperty.IsDefault == 1) {
+      if (stockTransferProperty.IsDefault == (int)IsDefault.Yes) {
         throw new BEException(stockTransferProperty.Name,
                               BEException.MessageNumber.CanNOTDeleteDefaultProperty);
       }
@@ -92,7 +92,7 @@ namespace Business.Store {
     /// </summary>
     public void CreteDefaultStockTransferProperty() {
       var property = GetNew();
-      property.IsDefault = 1;
+      property.IsDefault = (int)IsDefault.Yes;
 
       Persist(property);
     }
