@@ -66,18 +66,18 @@ namespace Business.Store
             IList<ItemAttributeVO> list = new List<ItemAttributeVO>();
             ItemAttributeDAO dao = new ItemAttributeDAO();
 
-            IList mylistofclient = dao.GetUnitAll();
+            IList rows = dao.GetUnitAll();
             int i = 0;
-            foreach (Object[] client in mylistofclient)
+            foreach (Object[] row in rows)
             {
                 i = 0;
-                ItemAttributeVO myclient = new ItemAttributeVO();
-                myclient.Id = (Guid)client[i++];
-                myclient.Code = Convert.ToInt32(client[i++]);
-                myclient.Kind = (Kinds)client[i++];
-                myclient.LocalName = Convert.ToString(client[i++]);
-                myclient.EnglishName = Convert.ToString(client[i++]);
-                list.Add(myclient);
+                ItemAttributeVO unit = new ItemAttributeVO();
+                unit.Id = (Guid)row[i++];
+                unit.Code = Convert.ToInt32(row[i++]);
+                unit.Kind = (Kinds)row[i++];
+                unit.LocalName = Convert.ToString(row[i++]);
+                unit.EnglishName = Convert.ToString(row[i++]);
+                list.Add(unit);
             }
 
 
