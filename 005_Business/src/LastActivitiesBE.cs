@@ -80,20 +80,20 @@ namespace Business
             System.Collections.IList list = await new UserTrackerDAO().getLastWorkingForms(currentUser);
             IList<UserTrackerVO> result = new List<UserTrackerVO>();
             int counter = 0;
-            foreach (object[] arry in list)
+            foreach (object[] row in list)
             {
                 counter = 0;
-                UserTrackerVO d = new UserTrackerVO();
-                d.EnglishName = Convert.ToString(arry[counter++]);
-                d.LocalName = Convert.ToString(arry[counter++]);
+                UserTrackerVO userTracker = new UserTrackerVO();
+                userTracker.EnglishName = Convert.ToString(row[counter++]);
+                userTracker.LocalName = Convert.ToString(row[counter++]);
                 // Direct casts need the row to hold exactly these runtime types; a different type
                 // throws InvalidCastException.
-                d.TransationType = (ReminderVO.TriggerKinds)arry[counter++];
-                d.UserEdited = (UserVO)arry[counter++];
-                d.EntityId = (Guid)arry[counter++];
-                d.ClassName = Convert.ToString(arry[counter++]);
-                d.Comments = Convert.ToString(arry[counter++]);
-                result.Add(d);
+                userTracker.TransationType = (ReminderVO.TriggerKinds)row[counter++];
+                userTracker.UserEdited = (UserVO)row[counter++];
+                userTracker.EntityId = (Guid)row[counter++];
+                userTracker.ClassName = Convert.ToString(row[counter++]);
+                userTracker.Comments = Convert.ToString(row[counter++]);
+                result.Add(userTracker);
             }
             return result;
         }

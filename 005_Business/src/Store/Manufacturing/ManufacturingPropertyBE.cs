@@ -28,19 +28,19 @@ namespace Business.Store.Manufacturing
             IList<ManufacturingPropertyVO> result = new List<ManufacturingPropertyVO>();
             int counter = 0;
             // Rows are read by position; the column order must match the DAO query.
-            foreach (object[] arry in list)
+            foreach (object[] row in list)
             {
                 counter = 0;
-                ManufacturingPropertyVO d = new ManufacturingPropertyVO();
-                d.Id = (Guid)arry[counter++];
-                d.Code = Convert.ToString(arry[counter++]);
-                d.AutoNumber = Convert.ToInt32(arry[counter++]);
-                d.IdNumber = Convert.ToInt32(arry[counter++]);
-                d.IsDefault = Convert.ToBoolean(arry[counter++]);
-                d.ImageIco = (byte[])arry[counter++];
-                d.LocalName = Convert.ToString(arry[counter++]);
-                d.EnglishName = Convert.ToString(arry[counter++]);
-                result.Add(d);
+                ManufacturingPropertyVO property = new ManufacturingPropertyVO();
+                property.Id = (Guid)row[counter++];
+                property.Code = Convert.ToString(row[counter++]);
+                property.AutoNumber = Convert.ToInt32(row[counter++]);
+                property.IdNumber = Convert.ToInt32(row[counter++]);
+                property.IsDefault = Convert.ToBoolean(row[counter++]);
+                property.ImageIco = (byte[])row[counter++];
+                property.LocalName = Convert.ToString(row[counter++]);
+                property.EnglishName = Convert.ToString(row[counter++]);
+                result.Add(property);
             }
             return result;
         }
