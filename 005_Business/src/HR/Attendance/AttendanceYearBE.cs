@@ -97,15 +97,15 @@ namespace Business.HR.Attendance
 					attendanceYear.AttendanceDays[i].AttendanceTimes = new List<AttendanceTimeVO>();
 					attendanceYear.AttendanceDays[i].Kind = currentAttendanceDay.Kind;
 
-					AttendanceTimeVO tempDay;
+					AttendanceTimeVO attendanceTime;
 					foreach (AttendanceTimeVO item in currentAttendanceDay.AttendanceTimes)
 					{
-						tempDay = new AttendanceTimeVO();
-						tempDay.AttendanceDay = attendanceYear.AttendanceDays[i];
-						tempDay.LogIn = item.LogIn;
-						tempDay.LogOut = item.LogOut;
-						tempDay.LogType = item.LogType;
-						attendanceYear.AttendanceDays[i].AttendanceTimes.Add(tempDay);
+						attendanceTime = new AttendanceTimeVO();
+						attendanceTime.AttendanceDay = attendanceYear.AttendanceDays[i];
+						attendanceTime.LogIn = item.LogIn;
+						attendanceTime.LogOut = item.LogOut;
+						attendanceTime.LogType = item.LogType;
+						attendanceYear.AttendanceDays[i].AttendanceTimes.Add(attendanceTime);
 					}
 				}
 			}

@@ -180,18 +180,18 @@ namespace Business.HR.Salary
 		public IList<SalaryElementVO> GetBySearch(
 			DateTime from, DateTime to, int fromCode, int toCode, BranchVO branch, SalaryElementItemVO.ElementKinds? elementKind, EmployeeVO employee, string note, List<Guid> userIds, SalaryElementVO.ElementStatus elementStatus)
 		{
-			IList getObj = _dao.GetBy(from, to, fromCode, toCode, branch, elementKind, employee, note, userIds, elementStatus);
+			IList rows = _dao.GetBy(from, to, fromCode, toCode, branch, elementKind, employee, note, userIds, elementStatus);
 			// An empty result triggers creation of the basic salary entry and one repeat of the
 			// same query.
-			if (getObj.Count == 0)
+			if (rows.Count == 0)
 			{
 				this.CreateBasicSalary();
-				getObj = _dao.GetBy(from, to, fromCode, toCode, branch, elementKind, employee, note, userIds, elementStatus);
+				rows = _dao.GetBy(from, to, fromCode, toCode, branch, elementKind, employee, note, userIds, elementStatus);
 			}
 			IList<SalaryElementVO> result = new List<SalaryElementVO>();
 			// Column positions must match the DAO projection exactly, since each column is cast by
 			// index.
-			foreach (Object[] row in getObj)
+			foreach (Object[] row in rows)
 			{
 				SalaryElementVO vo = new SalaryElementVO();
 				vo.Id = (Guid)row[0];

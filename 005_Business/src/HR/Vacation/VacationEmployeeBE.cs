@@ -86,13 +86,13 @@ namespace Business.HR.Vacation
          */
         public VacationEmployeeVO GetNewVacationCalculation()
         {
-            var vacEmpTemp = new VacationEmployeeVO();
-            vacEmpTemp.Number = _dao.GetLastNumber(vacEmpTemp.GetType());
-            vacEmpTemp.Code = _dao.GetLastCode(vacEmpTemp.GetType());
+            var vacationEmployee = new VacationEmployeeVO();
+            vacationEmployee.Number = _dao.GetLastNumber(vacationEmployee.GetType());
+            vacationEmployee.Code = _dao.GetLastCode(vacationEmployee.GetType());
             // The next code comes from StringLib.GetLastDigit applied to the last stored code.
-            vacEmpTemp.Code = StringLib.GetLastDigit(vacEmpTemp.Code);
-            vacEmpTemp.VacationEmployeeDetails = new List<VacationEmployeeDetailVO>();
-            return vacEmpTemp;
+            vacationEmployee.Code = StringLib.GetLastDigit(vacationEmployee.Code);
+            vacationEmployee.VacationEmployeeDetails = new List<VacationEmployeeDetailVO>();
+            return vacationEmployee;
         }
 
         public string CalculateVacationEmployee(ref VacationEmployeeVO vacationEmployee)

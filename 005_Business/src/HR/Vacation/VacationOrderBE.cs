@@ -56,12 +56,12 @@ namespace Business.HR.Vacation
 
         public VacationOrderVO GetNewVacationOrder()
         {
-            VacationOrderVO vacOrderTemp = new VacationOrderVO();
-            vacOrderTemp.Number = _dao.GetLastNumber(vacOrderTemp.GetType());
-            vacOrderTemp.Code = _dao.GetLastCode(vacOrderTemp.GetType());
-            vacOrderTemp.Code = StringLib.GetLastDigit(vacOrderTemp.Code);
-            vacOrderTemp.VacationOrderDetails = new System.Collections.Generic.List<VacationOrderDetailVO>();
-            return vacOrderTemp;
+            VacationOrderVO vacationOrder = new VacationOrderVO();
+            vacationOrder.Number = _dao.GetLastNumber(vacationOrder.GetType());
+            vacationOrder.Code = _dao.GetLastCode(vacationOrder.GetType());
+            vacationOrder.Code = StringLib.GetLastDigit(vacationOrder.Code);
+            vacationOrder.VacationOrderDetails = new System.Collections.Generic.List<VacationOrderDetailVO>();
+            return vacationOrder;
         }
 
         public void VacationOrderCalculataion(ref VacationOrderVO vacationOrder)
