@@ -22,19 +22,19 @@ namespace Business.FixedAsset
         private Accounts.VoucherBE beVoucher = new Accounts.VoucherBE();
         public AmortizationVO GetNewAmortization(AmortizationVO parent)
         {
-            var amserDAO = new AmortizationDAO();
-            var newObject = new AmortizationVO();
+            var amortizationDAO = new AmortizationDAO();
+            var amortization = new AmortizationVO();
 
-            newObject.Number = amserDAO.GetLastNumber();
-            newObject.Code = newObject.Number.ToString();
+            amortization.Number = amortizationDAO.GetLastNumber();
+            amortization.Code = amortization.Number.ToString();
 
-            newObject.Parent = parent;
+            amortization.Parent = parent;
             if (parent != null)
             {
-                newObject.AccountCredit = parent.AccountCredit;
-                newObject.AccountDebit = parent.AccountDebit;
+                amortization.AccountCredit = parent.AccountCredit;
+                amortization.AccountDebit = parent.AccountDebit;
             }
-            return newObject;
+            return amortization;
         }
 
 

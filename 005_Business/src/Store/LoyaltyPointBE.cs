@@ -18,40 +18,40 @@ namespace Business.Store
 
         public IList<LoyaltyPointVO> GetLoyaltyPointList(DateTime fromDate, DateTime toDate, String code, List<Guid> customerIds, BranchVO branch)
         {
-            IList iList = _dao.GetLoyaltyPointList(fromDate, toDate, code, customerIds, branch);
-            IList<LoyaltyPointVO> iLoyaltyPoints = new List<LoyaltyPointVO>();
+            IList rows = _dao.GetLoyaltyPointList(fromDate, toDate, code, customerIds, branch);
+            IList<LoyaltyPointVO> loyaltyPoints = new List<LoyaltyPointVO>();
             LoyaltyPointVO loyaltyPoint = null;
             int index = 0;
             // Each row is read by position, so the order here must match the column order the DAO
             // query returns.
-            foreach (Object[] objects in iList)
+            foreach (Object[] row in rows)
             {
                 // Reset per row so every row starts reading from its first column.
                 index = 0;
                 loyaltyPoint = new LoyaltyPointVO();
-                loyaltyPoint.Id = (Guid)objects[index++];
-                loyaltyPoint.PointsIn = Convert.ToInt32(objects[index++]);
-                loyaltyPoint.PointsOut = Convert.ToInt32(objects[index++]);
-                loyaltyPoint.MovementDate = Convert.ToDateTime(objects[index++]);
-                loyaltyPoint.EarnPoint = Convert.ToInt32(objects[index++]);
-                loyaltyPoint.ForAmount = Convert.ToDecimal(objects[index++]);
+                loyaltyPoint.Id = (Guid)row[index++];
+                loyaltyPoint.PointsIn = Convert.ToInt32(row[index++]);
+                loyaltyPoint.PointsOut = Convert.ToInt32(row[index++]);
+                loyaltyPoint.MovementDate = Convert.ToDateTime(row[index++]);
+                loyaltyPoint.EarnPoint = Convert.ToInt32(row[index++]);
+                loyaltyPoint.ForAmount = Convert.ToDecimal(row[index++]);
 
                 loyaltyPoint.CustomerSupplier = new CustomerSupplierVO();
-                loyaltyPoint.CustomerSupplier.Code = Convert.ToString(objects[index++]);
-                loyaltyPoint.CustomerSupplier.LocalName = Convert.ToString(objects[index++]);
-                loyaltyPoint.CustomerSupplier.EnglishName = Convert.ToString(objects[index++]);
+                loyaltyPoint.CustomerSupplier.Code = Convert.ToString(row[index++]);
+                loyaltyPoint.CustomerSupplier.LocalName = Convert.ToString(row[index++]);
+                loyaltyPoint.CustomerSupplier.EnglishName = Convert.ToString(row[index++]);
 
                 loyaltyPoint.Invoice = new InvoiceVO();
-                loyaltyPoint.Invoice.Id = (Guid)objects[index++];
-                loyaltyPoint.Invoice.Code = Convert.ToString(objects[index++]);
+                loyaltyPoint.Invoice.Id = (Guid)row[index++];
+                loyaltyPoint.Invoice.Code = Convert.ToString(row[index++]);
                 // Direct casts need the column values to be boxed values of the enum's underlying
                 // type; a different numeric type throws.
-                loyaltyPoint.Invoice.Kind = (InvoiceVO.Kinds)objects[index++];
-                loyaltyPoint.Invoice.Type = (InvoiceVO.InvoiceTypes)objects[index++];
+                loyaltyPoint.Invoice.Kind = (InvoiceVO.Kinds)row[index++];
+                loyaltyPoint.Invoice.Type = (InvoiceVO.InvoiceTypes)row[index++];
 
-                iLoyaltyPoints.Add(loyaltyPoint);
+                loyaltyPoints.Add(loyaltyPoint);
             }
-            return iLoyaltyPoints;
+            return loyaltyPoints;
         }
 
         public Tuple<int, decimal, decimal> GetCustomerLoyaltyPoint_Value(Guid customerId)
