@@ -42,8 +42,7 @@ namespace FDM.HR
        #region Persist
        public string Persist(HRDictionaryVO instanse)
        {
-           var bein = new HRDictionaryBE();
-           return bein.Persist(instanse);
+           return new HRDictionaryBE().Persist(instanse);
        }
        #endregion
 
