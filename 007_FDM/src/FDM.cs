@@ -308,8 +308,8 @@ namespace FDM
 
         public IList<MaintenanceStageVO> GetMaintenanceStages(string code)
         {
-            MaintenanceStageDAO costCenterDAO = new MaintenanceStageDAO();
-            return costCenterDAO.GetMaintenanceStageProperty(AppBaseEntity.UserCurrentStatic, code);
+            MaintenanceStageDAO maintenanceStageDAO = new MaintenanceStageDAO();
+            return maintenanceStageDAO.GetMaintenanceStageProperty(AppBaseEntity.UserCurrentStatic, code);
         }
 
 

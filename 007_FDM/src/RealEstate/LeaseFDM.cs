@@ -84,8 +84,8 @@ namespace FDM.RealEstate
         }
         public ArrayList GetLeasesDashboard(Search search)
         {
-            var lease = new Business.RealEstate.LeaseBE();
-            return lease.GetLeasesDashboard(search.From, search.To,search.RealEstateIds, search.Branch);
+            var leaseBE = new Business.RealEstate.LeaseBE();
+            return leaseBE.GetLeasesDashboard(search.From, search.To,search.RealEstateIds, search.Branch);
         }
         public string LeaseUpdateClassification(Data.VO.RealEstate.LeaseVO lease) {
             return new Business.RealEstate.LeaseBE().LeaseUpdateClassification(lease);

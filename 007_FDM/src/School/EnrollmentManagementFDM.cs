@@ -97,12 +97,11 @@ namespace FDM.School
         }
 
         /// <summary>
-        /// Sends the voucher to the recycle bin with the flag set to true; the variable holds a
-        /// VoucherBE despite its name.
+        /// Sends the voucher to the recycle bin with the flag set to true.
         /// </summary>
         public string RemoveToRecycle(Data.VO.Accounts.VoucherVO voucher) {
-            VoucherBE enrollmentManagementBE = new VoucherBE();
-            return enrollmentManagementBE.RemoveToRecycle(voucher, true);
+            VoucherBE voucherBE = new VoucherBE();
+            return voucherBE.RemoveToRecycle(voucher, true);
         }
 
         /// <summary>

@@ -19,8 +19,8 @@ namespace FDM.Store
         }
         public string Delete(ItemAttributeVO item)
         {
-            ItemAttributeBE itemBE = new ItemAttributeBE();
-            return itemBE.Delete(item);
+            ItemAttributeBE itemAttributeBE = new ItemAttributeBE();
+            return itemAttributeBE.Delete(item);
         }
 
         /// <summary>
