@@ -14,11 +14,11 @@ namespace Business.Commons
         TemplateDAO dao = new TemplateDAO();
         public string Delete(Guid id)
         {
-            TemplateDAO categoryDAO = new TemplateDAO();
-            TemplateVO category = categoryDAO.GetById(id);
-            categoryDAO.Delete(category);
+            TemplateDAO templateDAO = new TemplateDAO();
+            TemplateVO template = templateDAO.GetById(id);
+            templateDAO.Delete(template);
             // GetById's result is used without a null check before the delete.
-            return category.Name + " was deleted";
+            return template.Name + " was deleted";
         }
 
         public IList<TemplateVO> GetBy(string str, TemplateVO.Kinds kind, Boolean isEditable)

@@ -88,9 +88,9 @@ namespace Business.Maintenance
             else
             {
                 // The blank item has no Item and is dropped again before persist.
-                var prderItem = new OrderItemVO();
-                prderItem.OrderParent = maintenanceContract.OrderRequest;
-                maintenanceContract.OrderRequest.OrderItems.Add(prderItem);
+                var orderItem = new OrderItemVO();
+                orderItem.OrderParent = maintenanceContract.OrderRequest;
+                maintenanceContract.OrderRequest.OrderItems.Add(orderItem);
             }
         }
         public String Delete(MaintenanceContractVO maintenanceContract)

@@ -55,13 +55,13 @@ namespace Business.Maintenance
         /// </summary>
         public MaintenanceContractPropertyVO GetNew()
         {
-            var stockProperty = new MaintenanceContractPropertyVO()
+            var property = new MaintenanceContractPropertyVO()
             {
                 Number = _dao.GetLastNumber() + 1
             };
 
-            stockProperty.Code = stockProperty.Number.ToString();
-            return stockProperty;
+            property.Code = property.Number.ToString();
+            return property;
         }
 
         /// <summary>

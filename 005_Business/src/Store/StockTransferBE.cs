@@ -39,8 +39,8 @@ namespace Business.Store
                 stockTransferProperty = new StockTransferPropertyDAO().GetDefault();
                 if (stockTransferProperty == null)
                 {
-                    var bus = new StockTransferPropertyBE();
-                    bus.CreteDefaultStockTransferProperty();
+                    var stockTransferPropertyBE = new StockTransferPropertyBE();
+                    stockTransferPropertyBE.CreteDefaultStockTransferProperty();
                     stockTransferProperty = new StockTransferPropertyDAO().GetDefault();
                 }
             }
