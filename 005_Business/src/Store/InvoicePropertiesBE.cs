@@ -96,22 +96,22 @@ namespace Business.Store
             // The clone is detached from the loaded entity; clearing Id here and on each grid row
             // makes Merge insert new rows instead of overwriting the source setting and its
             // columns.
-            InvoicePropertiesVO newObj = dao.GetBy(invoicePropertyId).DeepClone();
-            newObj.Id = Guid.Empty;
-            newObj.IsDefault = (int)IsDefault.No;
-            foreach (InvoicePropertyGridVO Grid in newObj.InvoicePropertyGrid)
+            InvoicePropertiesVO copy = dao.GetBy(invoicePropertyId).DeepClone();
+            copy.Id = Guid.Empty;
+            copy.IsDefault = (int)IsDefault.No;
+            foreach (InvoicePropertyGridVO grid in copy.InvoicePropertyGrid)
             {
-                Grid.Id = Guid.Empty;
+                grid.Id = Guid.Empty;
             }
             // Both names get a suffix so the copy passes the duplicate-name check in Persist;
             // copying a copy adds the suffix again.
-            newObj.LocalName = newObj.LocalName + " نسخه من ";
-            newObj.EnglishName = newObj.EnglishName + " Copy of ";
+            copy.LocalName = copy.LocalName + " نسخه من ";
+            copy.EnglishName = copy.EnglishName + " Copy of ";
             // A fresh number and a code derived from it keep the copy clear of the code-duplicate
             // check.
-            newObj.AutoNumber = dao.getLastNumber();
-            newObj.Code = newObj.AutoNumber.ToString();
-            return Persist(newObj);
+            copy.AutoNumber = dao.getLastNumber();
+            copy.Code = copy.AutoNumber.ToString();
+            return Persist(copy);
         }
 
         /// <summary>
