@@ -26,11 +26,11 @@ namespace Business.HR.Salary
         /// </summary>
         public IList<SalaryCalculationVO> GetBySearch(DateTime from, DateTime to, int fromCode, int toCode, BranchVO branch, EmployeeVO employee, string code, List<Guid> userIds, string note, List<Guid> departmentIds)
         {
-            var lstSalaryCalc = _dao.GetBySearch(from, to, fromCode, toCode, branch, employee, code, userIds, note, departmentIds);
-            if (lstSalaryCalc == null)
+            var rows = _dao.GetBySearch(from, to, fromCode, toCode, branch, employee, code, userIds, note, departmentIds);
+            if (rows == null)
                 return new List<SalaryCalculationVO>();
-            IList<SalaryCalculationVO> ControlLst = new List<SalaryCalculationVO>();
-            foreach (object[] item in lstSalaryCalc)
+            IList<SalaryCalculationVO> salaryCalculations = new List<SalaryCalculationVO>();
+            foreach (object[] item in rows)
             {
                 SalaryCalculationVO salaryCalculation = new SalaryCalculationVO();
                 salaryCalculation.Id = (Guid)item[0];
@@ -46,9 +46,9 @@ namespace Business.HR.Salary
                 salaryCalculation.OnceOffAllowanceTotal = (decimal)item[10];
                 salaryCalculation.OnceOffDeductionTotal = (decimal)item[11];
                 salaryCalculation.EmployeeCount = (int)item[12];
-                ControlLst.Add(salaryCalculation);
+                salaryCalculations.Add(salaryCalculation);
             }
-            return ControlLst;
+            return salaryCalculations;
         }
 
         /// <summary>
@@ -70,13 +70,13 @@ namespace Business.HR.Salary
         public IList<SalaryMonthlyReportVO> GetSalaryMonthlyReport(DateTime from, DateTime to, int fromCode, int toCode, BranchVO branch, EmployeeVO employee, string code, List<Guid> userIds, string note, List<Guid> departmentIds)
         {
             IList<SalaryMonthlyReportVO> salaryMonthlyLst = new List<SalaryMonthlyReportVO>();
-            var lstArr = _dao.GetSalaryMonthlyReport(from, to, fromCode, toCode, branch, employee, code, userIds, note, departmentIds);
-            if (lstArr == null)
+            var resultSets = _dao.GetSalaryMonthlyReport(from, to, fromCode, toCode, branch, employee, code, userIds, note, departmentIds);
+            if (resultSets == null)
                 return salaryMonthlyLst;
 
             SalaryMonthlyReportVO salaryMonthly;
             int c = 0;
-            foreach (object[] item in (System.Collections.IList)lstArr[0])
+            foreach (object[] item in (System.Collections.IList)resultSets[0])
             {
                 c = 0;
                 salaryMonthly = new SalaryMonthlyReportVO();
@@ -114,7 +114,7 @@ namespace Business.HR.Salary
                 salaryMonthlyLst.Add(salaryMonthly);
             }
 
-            foreach (object[] item in (System.Collections.IList)lstArr[1])
+            foreach (object[] item in (System.Collections.IList)resultSets[1])
             {
                 c = 0;
                 salaryMonthly = new SalaryMonthlyReportVO();
@@ -417,8 +417,8 @@ namespace Business.HR.Salary
         /// </summary>
         private void salaryElementCalc(ref SalaryCalcEmployeeVO salaryCalcEmployee, Guid employeeId, SalaryElementVO employeeSalaryElement, DateTime salaryMonth, DateTime? serviceEndDate)
         {
-            int DaysInMonth = DateTime.DaysInMonth(salaryMonth.Year, salaryMonth.Month);
-            int day = DaysInMonth;
+            int daysInMonth = DateTime.DaysInMonth(salaryMonth.Year, salaryMonth.Month);
+            int day = daysInMonth;
 
             // If service ended in an earlier month or year, return before anything is added. The
             // employee then has zero element totals and no calculated element items.
@@ -463,8 +463,8 @@ namespace Business.HR.Salary
                 {
                     if (employeeSalaryElement.ElementDate.Year == salaryMonth.Year)
                     {
-                        day = DaysInMonth - employeeSalaryElement.ElementDate.Day + 1;
-                        diffrenceDay = DaysInMonth - day;
+                        day = daysInMonth - employeeSalaryElement.ElementDate.Day + 1;
+                        diffrenceDay = daysInMonth - day;
                         salaryElementPrevious = new SalaryElementDAO().GetPreviousInactiveSalaryElementsBy(employeeId);
                         if (salaryElementPrevious != null)
                             employeeSalaryElement.SalaryElementItems.AddList(salaryElementPrevious.SalaryElementItems);
@@ -484,9 +484,9 @@ namespace Business.HR.Salary
                 // figure, not the configured one. Decimal division keeps the fractions and nothing
                 // is rounded here.
                 if (salaryElementItem.SalaryElement.IsActive)
-                    salaryElementItem.Amount = (salaryElementItem.Amount / DaysInMonth) * day;
+                    salaryElementItem.Amount = (salaryElementItem.Amount / daysInMonth) * day;
                 else
-                    salaryElementItem.Amount = (salaryElementItem.Amount / DaysInMonth) * diffrenceDay;
+                    salaryElementItem.Amount = (salaryElementItem.Amount / daysInMonth) * diffrenceDay;
 
                 // Allowance-kind elements go to AllowanceTotal. Basic-salary elements go to
                 // BasicSalary and every deduction goes to DeductionTotal. An allowance matching

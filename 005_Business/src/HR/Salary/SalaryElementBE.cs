@@ -64,7 +64,7 @@ namespace Business.HR.Salary
 
 
 
-			IList<SalaryElementVO> empSaraly = new List<SalaryElementVO>();
+			IList<SalaryElementVO> salaryElements = new List<SalaryElementVO>();
 			// The stored version is loaded so it can be compared with the incoming one. When the
 			// item amounts differ, history is kept instead of the record being overwritten.
 			SalaryElementVO oldSalaryElement = new SalaryElementDAO().GetBy(salaryElement.Id);
@@ -85,7 +85,7 @@ namespace Business.HR.Salary
 					// The old record is deactivated and saved in the same merge as its
 					// replacement, so both changes go through one call.
 					oldSalaryElement.IsActive = false;
-					empSaraly.Add(oldSalaryElement);
+					salaryElements.Add(oldSalaryElement);
 					// From here on, salaryElement is the renumbered copy, not the instance passed
 					// in.
 					salaryElement = this.cloneSalaryElement(salaryElement);
@@ -96,8 +96,8 @@ namespace Business.HR.Salary
 				salaryElement.Number = _dao.GetLastNumber() + 1;
 			}
 			this.setSequence(salaryElement);
-			empSaraly.Add(salaryElement);
-			return _dao.MergeList(empSaraly);
+			salaryElements.Add(salaryElement);
+			return _dao.MergeList(salaryElements);
 		}
 		private void setSequence(SalaryElementVO salaryElement)
 		{
@@ -152,8 +152,8 @@ namespace Business.HR.Salary
 			salaryElement.SalaryElementItems = salaryElement.SalaryElementItems.Where(o => o.Element != null && o.Amount != decimal.Zero).ToList();
 			// Items count as duplicates when they share an element Id. Any duplicate rejects the
 			// whole record.
-			var noDuplicationDic = salaryElement.SalaryElementItems.GroupBy(x => x.Element.Id).Select(y => y.First()).Count();
-			if (salaryElement.SalaryElementItems.Count != noDuplicationDic)
+			var distinctElementCount = salaryElement.SalaryElementItems.GroupBy(x => x.Element.Id).Select(y => y.First()).Count();
+			if (salaryElement.SalaryElementItems.Count != distinctElementCount)
 			{
 				throw new BEException(salaryElement.Code, BEException.MessageNumber.NoDuplicate);
 			}
