@@ -203,17 +203,17 @@ namespace FDM
         public VoucherPropertiesVO GetVoucherPropertyDefault(VoucherVO.VoucherKinds voucherKind)
         {
 
-            VoucherPropertiesDAO vpDAO = new VoucherPropertiesDAO();
+            VoucherPropertiesDAO voucherPropertiesDAO = new VoucherPropertiesDAO();
 
-            VoucherPropertiesVO vp = vpDAO.GetVoucherPropertyDefault(voucherKind);
-            if (vp == null)
+            VoucherPropertiesVO voucherProperty = voucherPropertiesDAO.GetVoucherPropertyDefault(voucherKind);
+            if (voucherProperty == null)
             {
                 new VoucherPropertiesBE().createDefualtOpeningBalanceProperty();
-                vp = vpDAO.GetVoucherPropertyDefault(voucherKind);
+                voucherProperty = voucherPropertiesDAO.GetVoucherPropertyDefault(voucherKind);
 
             }
 
-            return vp;
+            return voucherProperty;
         }
 
         public InvoiceVO GetByCode(string code, InvoicePropertiesVO invoiceProperty)
@@ -269,17 +269,17 @@ namespace FDM
         /// </summary>
         public CustomerSupplierSettingVO GetCustomerSupplierSetting()
         {
-            CustomerSupplierSettingDAO cssd = new CustomerSupplierSettingDAO();
+            CustomerSupplierSettingDAO customerSupplierSettingDAO = new CustomerSupplierSettingDAO();
 
-            CustomerSupplierSettingVO css = cssd.GetCustomerSupplierSetting();
-            if (css == null)
+            CustomerSupplierSettingVO customerSupplierSetting = customerSupplierSettingDAO.GetCustomerSupplierSetting();
+            if (customerSupplierSetting == null)
             {
-                css = new CustomerSupplierSettingVO();
-                new CustomerSupplierSettingBE().Persist(css);
-                css = cssd.GetCustomerSupplierSetting();
+                customerSupplierSetting = new CustomerSupplierSettingVO();
+                new CustomerSupplierSettingBE().Persist(customerSupplierSetting);
+                customerSupplierSetting = customerSupplierSettingDAO.GetCustomerSupplierSetting();
             }
 
-            return css;
+            return customerSupplierSetting;
         }
         public IList<StoreVO> GetStoreBy(Guid branchId, StoreVO.Kinds kind = StoreVO.Kinds.Store)
         {

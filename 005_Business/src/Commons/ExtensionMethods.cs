@@ -127,9 +127,9 @@ namespace Business.Commons
         {
             // MemberwiseClone is protected, so it is reached through reflection. The copy is
             // shallow and shares reference fields with the original. A null obj throws on GetType.
-            var inst = obj.GetType().GetMethod("MemberwiseClone",
+            var memberwiseClone = obj.GetType().GetMethod("MemberwiseClone",
                 BindingFlags.Instance | BindingFlags.NonPublic);
-            return (T)inst?.Invoke(obj, null);
+            return (T)memberwiseClone?.Invoke(obj, null);
         }
     }
 }

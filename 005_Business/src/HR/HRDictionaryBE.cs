@@ -37,8 +37,8 @@ namespace Business.HR
             if (newEntity.EntityKind == HRDictionaryVO.EntityKinds.Department)
             {
                 newEntity.OnceOffCalculationEmployees = new List<OnceOffCalculationEmployeeVO>();
-                var occ = new OnceOffCalculationEmployeeVO();
-                newEntity.OnceOffCalculationEmployees.Add(occ);
+                var onceOffCalculationEmployee = new OnceOffCalculationEmployeeVO();
+                newEntity.OnceOffCalculationEmployees.Add(onceOffCalculationEmployee);
             }
 
             return newEntity;

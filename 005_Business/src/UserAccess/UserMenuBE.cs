@@ -26,11 +26,11 @@ namespace Business.UserAccess
 
             if (result.Count == 0)
             {
-                UserTypeMenuDAO utm = new UserTypeMenuDAO();
-                UserTypeMenuVO ut = utm.GetBy(user.UserType);
-                if (ut != null)
+                UserTypeMenuDAO userTypeMenuDAO = new UserTypeMenuDAO();
+                UserTypeMenuVO userTypeMenu = userTypeMenuDAO.GetBy(user.UserType);
+                if (userTypeMenu != null)
                 {
-                    foreach (UserMenuVO um in ut.UserMenus)
+                    foreach (UserMenuVO um in userTypeMenu.UserMenus)
                     {
                         UserMenuVO currentMenu = new UserMenuVO();
                         currentMenu.UserCurrent = user;
@@ -52,8 +52,8 @@ namespace Business.UserAccess
             // gets every menu shown with AllowAll.
             if (result.Count == 0)
             {
-                MenuDAO mdao = new MenuDAO();
-                var menu = mdao.GetMenu(false);
+                MenuDAO menuDAO = new MenuDAO();
+                var menu = menuDAO.GetMenu(false);
                 foreach (var m in menu)
                 {
                     UserMenuVO currentMenu = new UserMenuVO();
@@ -96,7 +96,7 @@ namespace Business.UserAccess
         /// </summary>
         public void PersistMenuForAllUsers(IList<UserVO> userList, MenuVO currentMenu)
         {
-            UserBE ube = new UserBE();            
+            UserBE userBE = new UserBE();            
             foreach (var user in userList)
             {
                 UserMenuVO um = new UserMenuVO();
@@ -118,7 +118,7 @@ namespace Business.UserAccess
                 {
                     user.UserMenu.Add(um);
                 }
-                ube.Persist(user, null);
+                userBE.Persist(user, null);
             }
         }
     }
