@@ -436,9 +436,9 @@ namespace FDM
         {
             return new CustomerSupplierDAO().GetCustomerSupplierBy(id);
         }
-        public Decimal ConvertPercentagetoNumber(string str, decimal amount)
+        public Decimal ConvertPercentagetoNumber(string percentageText, decimal amount)
         {
-            return new Calculations().ConvertPercentagetoNumber(str, amount);
+            return new Calculations().ConvertPercentagetoNumber(percentageText, amount);
         }
         public Decimal GetOrginalAmount(decimal percentage, decimal totalAmount)
         {
@@ -748,9 +748,9 @@ namespace FDM
             return new RealEstateDAO().GetBy(code, Guid.Empty);
         }
 
-        public IList<RealEstateVO> GetAllForDropDownList(string str)
+        public IList<RealEstateVO> GetAllForDropDownList(string code)
         {
-            return new RealEstateDAO().GetAllForDropDownList(str, true);
+            return new RealEstateDAO().GetAllForDropDownList(code, true);
         }
 
         public OrderVO getOrderByCode(string code, OrderPropertiesVO orderProperty)

@@ -12,21 +12,21 @@ namespace Business.Helpers
         /// as "010". With amount 250 the result is 25. Text without '%' is returned as a plain
         /// number, and any parse failure returns 0.
         /// </summary>
-        public decimal ConvertPercentagetoNumber(string str, decimal amount)
+        public decimal ConvertPercentagetoNumber(string percentageText, decimal amount)
         {
             try
             {
-                if (str.StartsWith("%", StringComparison.CurrentCultureIgnoreCase))
+                if (percentageText.StartsWith("%", StringComparison.CurrentCultureIgnoreCase))
                 {
-                    return Convert.ToDecimal(str.Replace('%', '0')) * amount / 100;
+                    return Convert.ToDecimal(percentageText.Replace('%', '0')) * amount / 100;
                 }
-                else if (str.EndsWith("%", StringComparison.CurrentCultureIgnoreCase))
+                else if (percentageText.EndsWith("%", StringComparison.CurrentCultureIgnoreCase))
                 {
-                    return Convert.ToDecimal(str.Remove(str.Length - 1)) * amount / 100;
+                    return Convert.ToDecimal(percentageText.Remove(percentageText.Length - 1)) * amount / 100;
                 }
                 else
                 {
-                    return Convert.ToDecimal(str);
+                    return Convert.ToDecimal(percentageText);
                 }
             }catch(Exception ex)
             {

@@ -13,10 +13,10 @@ namespace FDM.RealEstate
     /// </summary>
     public class RealEstateTemplateFDM : FDMBase
     {
-        public IList<Data.VO.RealEstate.RealEstateTemplateVO> GetBy(string str)
+        public IList<Data.VO.RealEstate.RealEstateTemplateVO> GetBy(string code)
         {
             RealEstateTemplateDAO dao = new RealEstateTemplateDAO();
-            return dao.GetBy(str);
+            return dao.GetBy(code);
         }
 
         /// <summary>
