@@ -463,23 +463,23 @@ namespace Business.RealEstate
             foreach (LeaseVO lease in leases)
             {
                 int i = 0;
-                int indexOf = 0;
+                int leaseIndex = 0;
                 foreach (object[] item in (IList)null)
                 {
                     i = 1;
                     Guid id = (Guid)item[0];
-                    indexOf = leases.IndexOf(leases.Single(o => o.Id == (Guid)item[0]));
+                    leaseIndex = leases.IndexOf(leases.Single(o => o.Id == (Guid)item[0]));
 
-                    leases[indexOf].PaymentCashCount = Convert.ToInt32(item[i++]);
-                    leases[indexOf].CashTotal = Convert.ToDecimal(item[i++]);
-                    leases[indexOf].PaymentChequeCount = Convert.ToInt32(item[i++]);
-                    leases[indexOf].ChequeTotal = Convert.ToDecimal(item[i++]);
-                    leases[indexOf].ReturnedChequeCount = Convert.ToDecimal(item[i++]);
-                    leases[indexOf].ReturnedChequeAmount = Convert.ToDecimal(item[i++]);
-                    leases[indexOf].PDCCount = Convert.ToDecimal(item[i++]);
-                    leases[indexOf].PDCAmountLeft = Convert.ToDecimal(item[i++]);
-                    leases[indexOf].CollectdChequeCount = Convert.ToDecimal(item[i++]);
-                    leases[indexOf].CollectdChequeAmountPaid = Convert.ToDecimal(item[i++]);
+                    leases[leaseIndex].PaymentCashCount = Convert.ToInt32(item[i++]);
+                    leases[leaseIndex].CashTotal = Convert.ToDecimal(item[i++]);
+                    leases[leaseIndex].PaymentChequeCount = Convert.ToInt32(item[i++]);
+                    leases[leaseIndex].ChequeTotal = Convert.ToDecimal(item[i++]);
+                    leases[leaseIndex].ReturnedChequeCount = Convert.ToDecimal(item[i++]);
+                    leases[leaseIndex].ReturnedChequeAmount = Convert.ToDecimal(item[i++]);
+                    leases[leaseIndex].PDCCount = Convert.ToDecimal(item[i++]);
+                    leases[leaseIndex].PDCAmountLeft = Convert.ToDecimal(item[i++]);
+                    leases[leaseIndex].CollectdChequeCount = Convert.ToDecimal(item[i++]);
+                    leases[leaseIndex].CollectdChequeAmountPaid = Convert.ToDecimal(item[i++]);
                 }
             }
         }

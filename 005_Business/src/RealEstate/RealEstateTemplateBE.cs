@@ -18,10 +18,10 @@ namespace Business.RealEstate
         }
         public RealEstateTemplateVO GetNew(RealEstateTemplateVO.Kinds kind)
         {
-            var realEstate = new RealEstateTemplateDAO();
+            var templateDAO = new RealEstateTemplateDAO();
             return new RealEstateTemplateVO()
             {
-                Code = realEstate.GetLastNumber().ToString(),
+                Code = templateDAO.GetLastNumber().ToString(),
                 Kind = kind
             };
         }
