@@ -51,8 +51,8 @@ namespace FDM.Accounts
 
         public BankVO getNewBank()
         {
-            var bw = new Business.Accounts.BankBE();
-            return bw.getNewBank();
+            var be = new Business.Accounts.BankBE();
+            return be.getNewBank();
         }
     }
 }

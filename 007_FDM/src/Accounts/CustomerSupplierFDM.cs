@@ -40,8 +40,8 @@ namespace FDM.Accounts
         /// </summary>
         public IList<CustomerSupplierVO> GetBy(Search search)
         {
-            var bin = new CustomerSupplierBE();
-            return bin.GetAll(search.Code, search.ParentId, search.Kind, search.To, search.RepIds);
+            var be = new CustomerSupplierBE();
+            return be.GetAll(search.Code, search.ParentId, search.Kind, search.To, search.RepIds);
         }
 
         public CustomerSupplierVO GetNewCustSupp(CustomerSupplierVO parent, CustomerSupplierVO.Kinds kind)
