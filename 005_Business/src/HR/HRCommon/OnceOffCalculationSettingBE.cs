@@ -43,7 +43,7 @@ namespace Business.HR.HRCommon
 
                 // Each "[name]" is replaced by its amount; for example "[Basic]*2" with Basic =
                 // 1000 becomes "1000*2".
-                _sumEquations = _sumEquations.Replace(Convert.ToString("[" + item.Key + "]"), Convert.ToString(item.Value));
+                _sumEquations = _sumEquations.Replace("[" + item.Key + "]", Convert.ToString(item.Value));
             }
             // Quantity has no stored amount and is treated as 1 here.
             if (_sumEquations.Contains("[Quantity]"))
