@@ -33,7 +33,7 @@ public class ucTaxSetting : UserControl
   private TaxSettingVO _taxSetting = new TaxSettingVO();
   private TaxFDM _fdm = new TaxFDM();
   private string msg = "";
-  private IContainer components = (IContainer) null;
+  private IContainer components = null;
   private WinCheckBox cbTaxEnable;
   private WinTextBox tbLocalName;
   private WinTextBox tbPercentageTax;
@@ -58,7 +58,7 @@ public class ucTaxSetting : UserControl
   /// </summary>
   private void beginEdit()
   {
-    this._taxSale = (TaxVO) this._fdm.GetDefaultTax(TaxVO.TaxKinds.SalesTaxOnInvoice);
+    this._taxSale = this._fdm.GetDefaultTax(TaxVO.TaxKinds.SalesTaxOnInvoice);
     if (this._taxSale == null)
     {
       this._taxSale = this._fdm.GetNewTax();
@@ -68,8 +68,8 @@ public class ucTaxSetting : UserControl
     this.tbEnglishName.Text = this._taxSale.EnglishName;
     this.tbLocalName.Text = this._taxSale.LocalName;
     // An unassigned account shows as an empty box.
-    this.stbAccountSaleTax.Text = this._taxSale.AccountTax != null ? ((AppBaseEntity) this._taxSale.AccountTax).Name : "";
-    this._taxPurchase = (TaxVO) this._fdm.GetDefaultTax(TaxVO.TaxKinds.PurchaseTaxOnInvoice);
+    this.stbAccountSaleTax.Text = this._taxSale.AccountTax != null ? this._taxSale.AccountTax.Name : "";
+    this._taxPurchase = this._fdm.GetDefaultTax(TaxVO.TaxKinds.PurchaseTaxOnInvoice);
     if (this._taxPurchase == null)
     {
       this._taxPurchase = this._fdm.GetNewTax();
@@ -78,7 +78,7 @@ public class ucTaxSetting : UserControl
     this.tbPercentagePurchase.Text = this._taxPurchase.PercentageTax.ToString();
     this.tbEnglishNamePurchase.Text = this._taxPurchase.EnglishName;
     this.tbLocalNamePurchase.Text = this._taxPurchase.LocalName;
-    this.stbAccountPurchaseTax.Text = this._taxPurchase.AccountTax != null ? ((AppBaseEntity) this._taxPurchase.AccountTax).Name : "";
+    this.stbAccountPurchaseTax.Text = this._taxPurchase.AccountTax != null ? this._taxPurchase.AccountTax.Name : "";
     this._taxSetting = this._fdm.GetTaxSetting();
     if (this._taxSetting == null)
       this._taxSetting = new TaxSettingVO();
@@ -101,17 +101,16 @@ public class ucTaxSetting : UserControl
       // Convert.ToDecimal parses with the current culture. An empty or non-numeric box throws
       // before the sales tax is persisted.
       this._taxSale.PercentageTax = Convert.ToDecimal(this.tbPercentageTax.Text);
-      ((AppBaseEntity) this._taxSale).EnglishName = this.tbEnglishName.Text;
-      ((AppBaseEntity) this._taxSale).LocalName = this.tbLocalName.Text;
+      this._taxSale.EnglishName = this.tbEnglishName.Text;
+      this._taxSale.LocalName = this.tbLocalName.Text;
       this._taxSale.IsDefault = true;
-      TaxVO taxSale = this._taxSale;
-      this.msg = this._fdm.Persist(taxSale);
-      alertControl.Show(this.Parent as Form, "Notification", this.msg, ".......", (Image) AppServer.Properties.Resources.ApplyOk);
+      this.msg = this._fdm.Persist(this._taxSale);
+      alertControl.Show(this.Parent as Form, "Notification", this.msg, ".......", AppServer.Properties.Resources.ApplyOk);
       // If this conversion fails, the sales tax is already saved and only the purchase tax and
       // settings are skipped.
       this._taxPurchase.PercentageTax = Convert.ToDecimal(this.tbPercentagePurchase.Text);
-      ((AppBaseEntity) this._taxPurchase).EnglishName = this.tbEnglishNamePurchase.Text;
-      ((AppBaseEntity) this._taxPurchase).LocalName = this.tbLocalNamePurchase.Text;
+      this._taxPurchase.EnglishName = this.tbEnglishNamePurchase.Text;
+      this._taxPurchase.LocalName = this.tbLocalNamePurchase.Text;
       this._taxPurchase.IsDefault = true;
       this._taxPurchase.TaxKind = TaxVO.TaxKinds.PurchaseTaxOnInvoice;
       // A new purchase tax took its number at load, before the new sales tax took the same one.
@@ -121,39 +120,35 @@ public class ucTaxSetting : UserControl
         this._taxPurchase.Number = fresh.Number;
         this._taxPurchase.Code = fresh.Code;
       }
-      TaxVO taxPurchase = this._taxPurchase;
-      this.msg = this._fdm.Persist(taxPurchase);
-      alertControl.Show(this.Parent as Form, "Notification", this.msg, ".......", (Image) AppServer.Properties.Resources.ApplyOk);
+      this.msg = this._fdm.Persist(this._taxPurchase);
+      alertControl.Show(this.Parent as Form, "Notification", this.msg, ".......", AppServer.Properties.Resources.ApplyOk);
       this._taxSetting.TaxEnable = this.cbTaxEnable.Checked;
       this._taxSetting.LockTransactions = this.dtLockTransactions.DateTime;
-      TaxSettingVO taxSetting = this._taxSetting;
-      this.msg = this._fdm.Persist(taxSetting);
-      alertControl.Show(this.Parent as Form, "Notification", this.msg, ".......", (Image) AppServer.Properties.Resources.ApplyOk);
+      this.msg = this._fdm.Persist(this._taxSetting);
+      alertControl.Show(this.Parent as Form, "Notification", this.msg, ".......", AppServer.Properties.Resources.ApplyOk);
     }
     catch (Exception ex)
     {
-      alertControl.Show(this.Parent as Form, "Error", ex.Message, ".......", (Image) Settings.Properties.Resources.close16);
+      alertControl.Show(this.Parent as Form, "Error", ex.Message, ".......", Settings.Properties.Resources.close16);
     }
   }
 
   private void stbAccountSaleTax_SelectClick(object sender, EventArgs e)
   {
-    object obj = (object) (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.AccountReferance);
-    TaxVO taxSale = this._taxSale;
+    object selected = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.AccountReferance);
     // Any result that is not an AccountVO, including null, clears the account instead of keeping
     // the previous one.
-    if (!(obj is AccountVO ba))
-      ba = (AccountVO) null;
-    taxSale.AccountTax = ba;
+    if (!(selected is AccountVO account))
+      account = null;
+    this._taxSale.AccountTax = account;
   }
 
   private void stbAccountPurchaseTax_SelectClick(object sender, EventArgs e)
   {
-    object obj = (object) (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.AccountReferance);
-    TaxVO taxPurchase = this._taxPurchase;
-    if (!(obj is AccountVO ba))
-      ba = (AccountVO) null;
-    taxPurchase.AccountTax = ba;
+    object selected = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.AccountReferance);
+    if (!(selected is AccountVO account))
+      account = null;
+    this._taxPurchase.AccountTax = account;
   }
 
   protected override void Dispose(bool disposing)
@@ -165,7 +160,7 @@ public class ucTaxSetting : UserControl
 
   private void InitializeComponent()
   {
-    this.components = (IContainer) new Container();
+    this.components = new Container();
     EditorButtonImageOptions imageOptions1 = new EditorButtonImageOptions();
     SerializableAppearanceObject appearance1 = new SerializableAppearanceObject();
     SerializableAppearanceObject appearanceHovered1 = new SerializableAppearanceObject();
@@ -190,13 +185,13 @@ public class ucTaxSetting : UserControl
     ((System.ComponentModel.ISupportInitialize) this.groupPurchaseTax).BeginInit();
     this.groupPurchaseTax.SuspendLayout();
     ((System.ComponentModel.ISupportInitialize) this.dtLockTransactions.Properties).BeginInit();
-    ((System.ComponentModel.ISupportInitialize) ((DateEdit) this.dtLockTransactions).Properties.CalendarTimeProperties).BeginInit();
+    ((System.ComponentModel.ISupportInitialize) this.dtLockTransactions.Properties.CalendarTimeProperties).BeginInit();
     ((System.ComponentModel.ISupportInitialize) this.stbAccountPurchaseTax.Properties).BeginInit();
     this.SuspendLayout();
-    this.groupSaleTax.Controls.Add((Control) this.stbAccountSaleTax);
-    this.groupSaleTax.Controls.Add((Control) this.tbEnglishName);
-    this.groupSaleTax.Controls.Add((Control) this.tbPercentageTax);
-    this.groupSaleTax.Controls.Add((Control) this.tbLocalName);
+    this.groupSaleTax.Controls.Add(this.stbAccountSaleTax);
+    this.groupSaleTax.Controls.Add(this.tbEnglishName);
+    this.groupSaleTax.Controls.Add(this.tbPercentageTax);
+    this.groupSaleTax.Controls.Add(this.tbLocalName);
     this.groupSaleTax.Location = new Point(0, 37);
     this.groupSaleTax.Name = "groupSaleTax";
     this.groupSaleTax.Size = new Size(580, 116);
@@ -241,10 +236,10 @@ public class ucTaxSetting : UserControl
     this.tbLocalName.Name = "tbLocalName";
     this.tbLocalName.Size = new Size(154, 21);
     this.tbLocalName.TabIndex = 11;
-    this.groupPurchaseTax.Controls.Add((Control) this.stbAccountPurchaseTax);
-    this.groupPurchaseTax.Controls.Add((Control) this.tbEnglishNamePurchase);
-    this.groupPurchaseTax.Controls.Add((Control) this.tbPercentagePurchase);
-    this.groupPurchaseTax.Controls.Add((Control) this.tbLocalNamePurchase);
+    this.groupPurchaseTax.Controls.Add(this.stbAccountPurchaseTax);
+    this.groupPurchaseTax.Controls.Add(this.tbEnglishNamePurchase);
+    this.groupPurchaseTax.Controls.Add(this.tbPercentagePurchase);
+    this.groupPurchaseTax.Controls.Add(this.tbLocalNamePurchase);
     this.groupPurchaseTax.Location = new Point(0, 159);
     this.groupPurchaseTax.Name = "groupPurchaseTax";
     this.groupPurchaseTax.Size = new Size(580, 116);
@@ -298,7 +293,7 @@ public class ucTaxSetting : UserControl
     this.cbTaxEnable.ToValue = new Decimal(new int[4]{ 0, 0, 0, 0 });
     this.cbTaxEnable.UseVisualStyleBackColor = true;
     this.dtLockTransactions.DateTypes = DateTypes.DateTime;
-    this.dtLockTransactions.EditValue = (object) new DateTime(2024, 7, 16, 9, 27, 46, 127);
+    this.dtLockTransactions.EditValue = new DateTime(2024, 7, 16, 9, 27, 46, 127);
     this.dtLockTransactions.Label = "Lock Transactions";
     this.dtLockTransactions.LabelArabic = "قفل الحركات";
     this.dtLockTransactions.Location = new Point(87, 282);
@@ -329,11 +324,11 @@ public class ucTaxSetting : UserControl
     this.stbAccountPurchaseTax.SelectClick += new EventHandler(this.stbAccountPurchaseTax_SelectClick);
     this.AutoScaleDimensions = new SizeF(6f, 13f);
     this.AutoScaleMode = AutoScaleMode.Font;
-    this.Controls.Add((Control) this.dtLockTransactions);
-    this.Controls.Add((Control) this.btnSave);
-    this.Controls.Add((Control) this.groupPurchaseTax);
-    this.Controls.Add((Control) this.groupSaleTax);
-    this.Controls.Add((Control) this.cbTaxEnable);
+    this.Controls.Add(this.dtLockTransactions);
+    this.Controls.Add(this.btnSave);
+    this.Controls.Add(this.groupPurchaseTax);
+    this.Controls.Add(this.groupSaleTax);
+    this.Controls.Add(this.cbTaxEnable);
     this.Name = nameof (ucTaxSetting);
     this.Size = new Size(587, 318);
     this.Load += new EventHandler(this.ucTaxSetting_Load);
@@ -344,7 +339,7 @@ public class ucTaxSetting : UserControl
     ((System.ComponentModel.ISupportInitialize) this.groupPurchaseTax).EndInit();
     this.groupPurchaseTax.ResumeLayout(false);
     this.groupPurchaseTax.PerformLayout();
-    ((System.ComponentModel.ISupportInitialize) ((DateEdit) this.dtLockTransactions).Properties.CalendarTimeProperties).EndInit();
+    ((System.ComponentModel.ISupportInitialize) this.dtLockTransactions.Properties.CalendarTimeProperties).EndInit();
     ((System.ComponentModel.ISupportInitialize) this.dtLockTransactions.Properties).EndInit();
     ((System.ComponentModel.ISupportInitialize) this.stbAccountPurchaseTax.Properties).EndInit();
     this.ResumeLayout(false);
