@@ -20,7 +20,7 @@ public class ucVoucherSettings : UserControl
 {
   private VoucherSettingsVO _voucherSettings = new VoucherSettingsVO();
   private SettingsFDM _fdm = new SettingsFDM();
-  private IContainer components = (IContainer) null;
+  private IContainer components = null;
   private WinDateTime dtFinancialYearStart;
   private WinDateTime dtFinancialYearEnd;
   private Button btnSave;
@@ -89,9 +89,9 @@ public class ucVoucherSettings : UserControl
     this.btnSave.Click += new EventHandler(this.btnSave_Click);
     this.AutoScaleDimensions = new SizeF(6f, 13f);
     this.AutoScaleMode = AutoScaleMode.Font;
-    this.Controls.Add((Control) this.btnSave);
-    this.Controls.Add((Control) this.dtFinancialYearEnd);
-    this.Controls.Add((Control) this.dtFinancialYearStart);
+    this.Controls.Add(this.btnSave);
+    this.Controls.Add(this.dtFinancialYearEnd);
+    this.Controls.Add(this.dtFinancialYearStart);
     this.Name = nameof (ucVoucherSettings);
     this.Size = new Size(459, 139);
     this.Load += new EventHandler(this.ucVoucherSettings_Load);
