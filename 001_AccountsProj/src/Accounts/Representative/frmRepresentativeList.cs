@@ -360,11 +360,11 @@ namespace AccountsProj.Accounts.Representative
                 {
                     vo = (RepresentativeVO)gvRepresentative.GetRow(gvRepresentative.FocusedRowHandle);
                 }
-                string str = _fdm.Delete(vo.Id);
+                string message = _fdm.Delete(vo.Id);
                 tvRefresh();
                 refreshGrid();
                 // The text returned by Delete is shown as it is, after the tree has been reloaded.
-                AppHelper.ShowMessage(this, str);
+                AppHelper.ShowMessage(this, message);
             }
             catch (Exception ex)
             {
