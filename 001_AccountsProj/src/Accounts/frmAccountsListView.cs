@@ -351,43 +351,43 @@ namespace AccountsProj.Accounts
         {
 
             IList<AccountVO> SelectItemCollection = _fdm.GetAllBy(id, this.tsAccountIndex.Items["tbSearch"].Text, _searchCodeParams, _searchDecimalParams, _searchAccountTypeParams);
-            int k = 0;
-            IList<AccountVO> g = new List<AccountVO>();
+            int groupIndex = 0;
+            IList<AccountVO> groupAccounts = new List<AccountVO>();
             for (int i = 0; i < SelectItemCollection.Count; i++)
             {
                 if (SelectItemCollection[i].Type == AccountVO.NodeTypes.Group)
                 {
                     // Groups.Add returns the new group's index, which places the following rows
                     // under this group.
-                    k = lvAccounts.Groups.Add(new ListViewGroup(SelectItemCollection[i].Name + " ; " + SelectItemCollection[i].Type.ToString(), HorizontalAlignment.Left));
+                    groupIndex = lvAccounts.Groups.Add(new ListViewGroup(SelectItemCollection[i].Name + " ; " + SelectItemCollection[i].Type.ToString(), HorizontalAlignment.Left));
 
                     // Accounts under a group are fetched with an empty search string, so the
                     // search box and header filters do not narrow them. Only rows from the
                     // top-level GetAllBy call are filtered.
-                    g = _fdm.GetBy(NodeTypes.Account, SelectItemCollection[i].Id, "");
-                    for (int j = 0; j < g.Count; j++)
+                    groupAccounts = _fdm.GetBy(NodeTypes.Account, SelectItemCollection[i].Id, "");
+                    for (int j = 0; j < groupAccounts.Count; j++)
                     {
                         ListViewItem itmx = new ListViewItem(
                             new string[]
                             {
-                                g[j].Name,
-                                g[j].Code.ToString(),
-                                Decimal.Round(g[j].LocalBalance, AppHelper.Fraction).ToString(),
-                                g[j].AccountType.ToString(),
+                                groupAccounts[j].Name,
+                                groupAccounts[j].Code.ToString(),
+                                Decimal.Round(groupAccounts[j].LocalBalance, AppHelper.Fraction).ToString(),
+                                groupAccounts[j].AccountType.ToString(),
 
 
                             }, 0);
-                        itmx.Tag = g[j];
+                        itmx.Tag = groupAccounts[j];
 
                         lvAccounts.Items.Add(itmx);
 
                         // The item must be added to Items before it joins the group, or it will
                         // not be shown.
-                        lvAccounts.Groups[k].Items.Add(itmx);
+                        lvAccounts.Groups[groupIndex].Items.Add(itmx);
                     }
                     // A group with no accounts still gets a placeholder row so its header stays
                     // visible. The row has no Tag, so edit and delete return early on it.
-                    if (g.Count == 0)
+                    if (groupAccounts.Count == 0)
                     {
                         ListViewItem itmx = new ListViewItem(
                                new string[]
@@ -401,7 +401,7 @@ namespace AccountsProj.Accounts
                         itmx.SubItems.Add("...");
                         lvAccounts.Items.Add(itmx);
 
-                        lvAccounts.Groups[k].Items.Add(itmx);
+                        lvAccounts.Groups[groupIndex].Items.Add(itmx);
                     }
                     // Recurses into each group, so nested groups are listed below their parent's
                     // accounts with the same search text and filters.
@@ -484,29 +484,29 @@ namespace AccountsProj.Accounts
                     this.accountEdit();
                     break;
                 case "btnDelete":
-                    AccountVO obj = null;
+                    AccountVO account = null;
                     // The target is chosen by whichever control has focus. If neither the tree nor
-                    // the list has focus, obj stays null.
+                    // the list has focus, account stays null.
                     if (ActiveControl is TreeView)
                     {
                         if (tvMain.SelectedNode == null) return;
-                        obj = (AccountVO)tvMain.SelectedNode.Tag;
+                        account = (AccountVO)tvMain.SelectedNode.Tag;
                     }
                     else if (ActiveControl is ListView)
                     {
                         if (lvAccounts.SelectedItems.Count == 0) return;
-                        ListViewItem k = lvAccounts.SelectedItems[0];
-                        if (k.Tag == null) return;
-                        obj = (AccountVO)k.Tag;
+                        ListViewItem selectedItem = lvAccounts.SelectedItems[0];
+                        if (selectedItem.Tag == null) return;
+                        account = (AccountVO)selectedItem.Tag;
                     }
                     try
                     {
-                        string result = _fdm.Delete(obj);
+                        string result = _fdm.Delete(account);
                         this.tvRefresh("");
                         lvAccounts.Items.Clear();
                         // The list is rebuilt from the deleted account's Id, not from its
                         // parent's.
-                        this.populateListView(obj.Id);
+                        this.populateListView(account.Id);
                         AppHelper.ShowMessage(this, result);
                     }
                     catch (Exception ex)
@@ -544,13 +544,13 @@ namespace AccountsProj.Accounts
             }
 
 
-            ListViewItem k = selectedItems[0];
-            if (k.Tag != null)
+            ListViewItem selectedItem = selectedItems[0];
+            if (selectedItem.Tag != null)
             {
                 // Reloads the parent of the first selected row, so the search and header filters
                 // apply to that row's sibling accounts. Rows without a Tag fall through and reload
                 // from Guid.Empty.
-                this.populateListView(((AccountVO)k.Tag).Parent?.Id ?? Guid.Empty);
+                this.populateListView(((AccountVO)selectedItem.Tag).Parent?.Id ?? Guid.Empty);
 
                 return;
             }
