@@ -543,7 +543,7 @@ namespace AccountsProj.Accounts
         private void transfer()
         {
             CustomerSupplierVO account = null;
-            CustomerSupplierVO obj = null;
+            CustomerSupplierVO customerSupplier = null;
             // The tree wins only when it has focus; otherwise the focused grid row is moved,
             // starting from its parent category.
             if (tvCustSuppIndex.SelectedNode != null && tvCustSuppIndex.Focused)
@@ -553,12 +553,12 @@ namespace AccountsProj.Accounts
             }
             else if (gvCustSuppIndex.FocusedRowHandle >= 0)
             {
-                obj = (CustomerSupplierVO)gvCustSuppIndex.GetRow(gvCustSuppIndex.FocusedRowHandle);
-                obj = _fdm.GetCustomerSupplierBy(obj.Id);
-                account = obj.Parent;
+                customerSupplier = (CustomerSupplierVO)gvCustSuppIndex.GetRow(gvCustSuppIndex.FocusedRowHandle);
+                customerSupplier = _fdm.GetCustomerSupplierBy(customerSupplier.Id);
+                account = customerSupplier.Parent;
             }
             Common.frmCustomerSupplierTransfer frmCustomerSupplierTransfer = new Common.frmCustomerSupplierTransfer();
-            frmCustomerSupplierTransfer.FormShow(_Kind, account, obj);
+            frmCustomerSupplierTransfer.FormShow(_Kind, account, customerSupplier);
 
             tvRefresh();
         }
@@ -608,10 +608,10 @@ namespace AccountsProj.Accounts
                 {
                     return;
                 }
-                CustomerSupplierVO obj = _fdm.GetCustomerSupplierBy(accountId);
+                CustomerSupplierVO customerSupplier = _fdm.GetCustomerSupplierBy(accountId);
                 // Delete returns a message string that is always shown, whether or not the record
                 // was removed.
-                msg = _fdm.Delete(obj);
+                msg = _fdm.Delete(customerSupplier);
                 AppHelper.ShowMessage(this, msg);
                 tvRefresh();
             }
@@ -626,9 +626,9 @@ namespace AccountsProj.Accounts
             {
                 return;
             }
-            var obj = _fdm.GetCustomerSupplierBy((gvCustSuppIndex.GetRow(gvCustSuppIndex.FocusedRowHandle) as CustomerSupplierVO).Id);
+            var customerSupplier = _fdm.GetCustomerSupplierBy((gvCustSuppIndex.GetRow(gvCustSuppIndex.FocusedRowHandle) as CustomerSupplierVO).Id);
             frmTeacher edit = new frmTeacher();
-            edit.TeacherShow(null, null, null, obj);
+            edit.TeacherShow(null, null, null, customerSupplier);
         }
         private void beginEdit()
         {
@@ -734,19 +734,19 @@ namespace AccountsProj.Accounts
             radialMenu1.Collapse(false);
             // Payment and receipt both reload the record and its account before opening the
             // voucher dialog, then refresh that single row to show the new balance.
-            var obj = _fdm.GetCustomerSupplierBy((gvCustSuppIndex.GetRow(gvCustSuppIndex.FocusedRowHandle) as CustomerSupplierVO).Id);
-            var customerSupplierAccount = _fdm.GetCustomerSupplierAccoun(obj);
-            new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Payment, Guid.Empty, null, true, true, null, obj, false, null, null, customerSupplierAccount);
-            refreshOneRow(obj.Id);
+            var customerSupplier = _fdm.GetCustomerSupplierBy((gvCustSuppIndex.GetRow(gvCustSuppIndex.FocusedRowHandle) as CustomerSupplierVO).Id);
+            var customerSupplierAccount = _fdm.GetCustomerSupplierAccoun(customerSupplier);
+            new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Payment, Guid.Empty, null, true, true, null, customerSupplier, false, null, null, customerSupplierAccount);
+            refreshOneRow(customerSupplier.Id);
         }
 
         private void barButtonItem2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             radialMenu1.Collapse(false);
-            var obj = _fdm.GetCustomerSupplierBy((gvCustSuppIndex.GetRow(gvCustSuppIndex.FocusedRowHandle) as CustomerSupplierVO).Id);
-            var customerSupplierAccount = _fdm.GetCustomerSupplierAccoun(obj);
-            new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Receipt, Guid.Empty, null, true, true, null, obj, false, null, null, customerSupplierAccount);
-            refreshOneRow(obj.Id);
+            var customerSupplier = _fdm.GetCustomerSupplierBy((gvCustSuppIndex.GetRow(gvCustSuppIndex.FocusedRowHandle) as CustomerSupplierVO).Id);
+            var customerSupplierAccount = _fdm.GetCustomerSupplierAccoun(customerSupplier);
+            new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Receipt, Guid.Empty, null, true, true, null, customerSupplier, false, null, null, customerSupplierAccount);
+            refreshOneRow(customerSupplier.Id);
         }
     }
 }
