@@ -37,8 +37,8 @@ namespace AccountsProj.Common
 
         private void refreshGrid()
         {
-            string text = tsDiscount.Items["tbSearch"].Text;
-            _list = _fdm.GetDiscounts().Where(o => string.IsNullOrEmpty(text) || (o.Code ?? "").Contains(text) || (o.Name ?? "").Contains(text)).ToList();
+            string searchText = tsDiscount.Items["tbSearch"].Text;
+            _list = _fdm.GetDiscounts().Where(o => string.IsNullOrEmpty(searchText) || (o.Code ?? "").Contains(searchText) || (o.Name ?? "").Contains(searchText)).ToList();
             gcDiscount.DataSource = _list;
             gvDiscount.RefreshData();
             lblTotal.Text = (AppHelper.RightToLeft ? "العدد = " : "Count = ") + _list.Count.ToString();
