@@ -37,13 +37,13 @@ namespace AccountsProj.Common
 
         private void refreshGrid()
         {
-            string text = txtSearch.Text.Trim();
+            string searchText = txtSearch.Text.Trim();
             List<VoucherVO> found = new List<VoucherVO>();
-            found.AddRange(_fdm.GetBy(new VoucherFDM.Search { From = dtFromDate.DateTime, To = dtToDate.DateTime, Code = text }));
-            if (text.Length > 0)
+            found.AddRange(_fdm.GetBy(new VoucherFDM.Search { From = dtFromDate.DateTime, To = dtToDate.DateTime, Code = searchText }));
+            if (searchText.Length > 0)
             {
-                found.AddRange(_fdm.GetBy(new VoucherFDM.Search { From = dtFromDate.DateTime, To = dtToDate.DateTime, Document = text }));
-                found.AddRange(_fdm.GetBy(new VoucherFDM.Search { From = dtFromDate.DateTime, To = dtToDate.DateTime, SpecialNumber = text }));
+                found.AddRange(_fdm.GetBy(new VoucherFDM.Search { From = dtFromDate.DateTime, To = dtToDate.DateTime, Document = searchText }));
+                found.AddRange(_fdm.GetBy(new VoucherFDM.Search { From = dtFromDate.DateTime, To = dtToDate.DateTime, SpecialNumber = searchText }));
             }
             _list = found.GroupBy(o => o.Id).Select(o => o.First()).OrderBy(o => o.VoucherDate).ToList();
             gcSearch.DataSource = _list;
