@@ -1530,12 +1530,12 @@ namespace AccountsProj.PointOfSale
                     return;
                 }
 
-                ItemVO item1 = AppHelper.Obj as ItemVO;
-                if (item1 == null)
+                ItemVO selectedItem = AppHelper.Obj as ItemVO;
+                if (selectedItem == null)
                 {
                     return;
                 }
-                AppHelper.Code = item1.Code;
+                AppHelper.Code = selectedItem.Code;
                 count = ((IList<InvoiceItemVO>)gvInvoice.DataSource).Where(o => o.Item != null).ToList().Count;
 
                 itemInsert(count);
