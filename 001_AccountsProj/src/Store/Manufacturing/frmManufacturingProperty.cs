@@ -149,13 +149,13 @@ public class frmManufacturingProperty : AppFormBase
 
     private void stbInvoiceSaleProperty_ButtonClick(object sender, ButtonPressedEventArgs e)
     {
-        var obj = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.SaleInvoiceProperties);
+        var selected = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.SaleInvoiceProperties);
 
-        if (obj != null)
+        if (selected != null)
         {
             // Only an InvoicePropertiesVO is kept; a cancelled pick or any other type leaves the
             // current link unchanged.
-            var sIP = obj as InvoicePropertiesVO;
+            var sIP = selected as InvoicePropertiesVO;
 
             if (sIP != null)
                 _manufacturingProperty.InvoiceSaleProperty = sIP;
@@ -164,11 +164,11 @@ public class frmManufacturingProperty : AppFormBase
 
     private void stbInvoicePurchaseProperty_ButtonClick(object sender, ButtonPressedEventArgs e)
     {
-        var obj = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.PurchaseInvoiceProperties);
+        var selected = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.PurchaseInvoiceProperties);
 
-        if (obj != null)
+        if (selected != null)
         {
-            var pIP = obj as InvoicePropertiesVO;
+            var pIP = selected as InvoicePropertiesVO;
 
             if (pIP != null)
                 _manufacturingProperty.InvoicePurchaseProperty = pIP;
