@@ -180,10 +180,10 @@ namespace Settings.HR
 
         private void addElement(object obj)
         {
-            var obj1 = AppHelper.Obj as Data.VO.HR.HRDictionaryVO;
-            if (obj1 != null)
+            var element = AppHelper.Obj as Data.VO.HR.HRDictionaryVO;
+            if (element != null)
             {
-                var oEntity = obj1;
+                var oEntity = element;
                 if (oEntity != null)
                 {
                     // Appends at the end, not at the caret: picking Basic turns "2*" into
