@@ -145,8 +145,8 @@ namespace Settings.HR
                 // deleted is the one focused when the prompt closes.
                 if (AppHelper.ConfirmBeforeDeleted() == DialogResult.No) return;
 
-                var obj = (OnceOffCalculationSettingVO)gvOnceOffCalculationSetting.GetRow(gvOnceOffCalculationSetting.FocusedRowHandle);
-                AppHelper.ShowMessage(_fdm.Delete(obj));
+                var setting = (OnceOffCalculationSettingVO)gvOnceOffCalculationSetting.GetRow(gvOnceOffCalculationSetting.FocusedRowHandle);
+                AppHelper.ShowMessage(_fdm.Delete(setting));
                 refreshGrid();
             }
             catch (Exception ex)
@@ -159,10 +159,10 @@ namespace Settings.HR
         {
             try
             {
-                var obj = (OnceOffCalculationSettingVO)gvOnceOffCalculationSetting.GetRow(gvOnceOffCalculationSetting.FocusedRowHandle);
+                var setting = (OnceOffCalculationSettingVO)gvOnceOffCalculationSetting.GetRow(gvOnceOffCalculationSetting.FocusedRowHandle);
                 // The focused row object itself goes to the dialog, and the grid reloads after the
                 // dialog closes.
-                frmOnceOffCalculationSetting form = new frmOnceOffCalculationSetting(obj);
+                frmOnceOffCalculationSetting form = new frmOnceOffCalculationSetting(setting);
                 form.ShowDialog();
                 refreshGrid();
             }
