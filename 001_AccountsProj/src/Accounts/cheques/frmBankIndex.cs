@@ -157,41 +157,41 @@ namespace AccountsProj.Accounts.cheques
             // the row.
             if (e.Column.Name == "Account.Name")
             {
-                Data.VO.Accounts.AccountVO temp = null;
+                Data.VO.Accounts.AccountVO account = null;
                 // AppHelper.Code keeps its previous value when the editing value is null, so the
                 // lookup then reuses the last code entered anywhere that sets it.
                 if (gvBankIndex.EditingValue != null)
                 {
                     AppHelper.Code = gvBankIndex.EditingValue.ToString();
                 }
-                temp = _fdm.GetAccountByCode(AppHelper.Code);
-                if (temp == null)
+                account = _fdm.GetAccountByCode(AppHelper.Code);
+                if (account == null)
                 {
                     frmServerSelect FrmIndex = new frmServerSelect(frmServerSelect.Kinds.Account, Guid.Empty, Data.VO.Store.ItemVO.Filters.None, null, null);
                     FrmIndex.ShowDialog();
                     // The dialog passes its result back through the shared AppHelper.Obj, and the
                     // as cast yields null when that object is not an AccountVO.
-                    temp = AppHelper.Obj as Data.VO.Accounts.AccountVO;
+                    account = AppHelper.Obj as Data.VO.Accounts.AccountVO;
                 }
-                ((IList<Data.VO.Accounts.BankVO>)gvBankIndex.DataSource)[e.RowHandle].Account = temp;
+                ((IList<Data.VO.Accounts.BankVO>)gvBankIndex.DataSource)[e.RowHandle].Account = account;
             }
             else if (e.Column.Name == "Branch.Name")
             {
                 // Same lookup pattern as the account column, using branch codes and the branch
                 // selection dialog.
-                BranchVO temp = null;
+                BranchVO branch = null;
                 if (gvBankIndex.EditingValue != null)
                 {
                     AppHelper.Code = gvBankIndex.EditingValue.ToString();
                 }
-                temp = _fdm.GetBranchByCode(AppHelper.Code);
-                if (temp == null)
+                branch = _fdm.GetBranchByCode(AppHelper.Code);
+                if (branch == null)
                 {
                     frmServerSelect FrmIndex = new frmServerSelect(frmServerSelect.Kinds.BranchHome, Guid.Empty, Data.VO.Store.ItemVO.Filters.None, null, null);
                     FrmIndex.ShowDialog();
-                    temp = AppHelper.Obj as BranchVO;
+                    branch = AppHelper.Obj as BranchVO;
                 }
-                ((IList<Data.VO.Accounts.BankVO>)gvBankIndex.DataSource)[e.RowHandle].Branch = temp;
+                ((IList<Data.VO.Accounts.BankVO>)gvBankIndex.DataSource)[e.RowHandle].Branch = branch;
             }
 
             // Committing a Code value appends another empty BankVO, so the grid again ends with a
