@@ -246,12 +246,12 @@ namespace AccountsProj.Accounts
 
                 Guid BranchID = new Guid();
 
-                object tmp = cbBranch.EditValue;
+                object branchValue = cbBranch.EditValue;
                 // Only a non-empty Guid assigns a branch; an empty or non-Guid selection leaves
                 // the existing branch untouched rather than clearing it.
-                if (tmp is Guid)
+                if (branchValue is Guid)
                 {
-                    BranchID = (Guid)tmp;
+                    BranchID = (Guid)branchValue;
                     if (BranchID != Guid.Empty)
                     {
                         if (_account.Branch == null)
