@@ -561,19 +561,19 @@ namespace AccountsProj.Accounts
             ListView.SelectedListViewItemCollection selectedItems = lvAccounts.SelectedItems;
             if (ActiveControl is ListView && selectedItems.Count != 0 && selectedItems[0].SubItems.Count != 0)
             {
-                ListViewItem k = selectedItems[0];
-                if (k.Tag == null) return;
+                ListViewItem selectedItem = selectedItems[0];
+                if (selectedItem.Tag == null) return;
                 // The selected account is passed to frmAccountItem through AppHelper.Account.
                 // Afterwards, only that account's parent level is reloaded.
-                AppHelper.Account = (AccountVO)k.Tag;
+                AppHelper.Account = (AccountVO)selectedItem.Tag;
                 ShowFormDialog<frmAccountItem>();
                 lvAccounts.Items.Clear();
-                this.populateListView(((AccountVO)k.Tag).Parent?.Id ?? Guid.Empty);
+                this.populateListView(((AccountVO)selectedItem.Tag).Parent?.Id ?? Guid.Empty);
             }
             else if (ActiveControl is TreeView && tvMain.SelectedNode != null)
             {
-                Guid txt = new Guid(tvMain.SelectedNode.Name);
-                AppHelper.Account = _fdm.GetBy(txt);
+                Guid accountId = new Guid(tvMain.SelectedNode.Name);
+                AppHelper.Account = _fdm.GetBy(accountId);
                 ShowFormDialog<frmAccountItem>();
                 this.tvRefresh("");
             }
