@@ -348,16 +348,16 @@ namespace AccountsProj.Accounts
 
         private void storeLookUp_EditValueChanged(object sender, EventArgs e)
         {
-            var v = ((sender as DevExpress.XtraEditors.LookUpEdit).EditValue) as object;
+            var bankId = (sender as DevExpress.XtraEditors.LookUpEdit).EditValue;
             // A cleared edit value leaves the cheque without a bank. Otherwise the value should be
             // the Id of one bank in the lookup list; SingleOrDefault throws on duplicates.
-            var store = (v == null || v == DBNull.Value) ? null : (bankLookUp.DataSource as IList<Data.VO.Accounts.BankVO>).SingleOrDefault(o => o.Id == new Guid(v.ToString()));
-            ((Data.VO.Accounts.VoucherChequeVO)gvVoucherCheque.GetRow(gvVoucherCheque.FocusedRowHandle)).Bank = store;
+            var bank = (bankId == null || bankId == DBNull.Value) ? null : (bankLookUp.DataSource as IList<Data.VO.Accounts.BankVO>).SingleOrDefault(o => o.Id == new Guid(bankId.ToString()));
+            ((Data.VO.Accounts.VoucherChequeVO)gvVoucherCheque.GetRow(gvVoucherCheque.FocusedRowHandle)).Bank = bank;
             // Only the first bank that has an account fills the voucher's opposite account and
             // notifies frmVoucher. Once it is set, picking another bank does not change it.
-            if (SendData != null && store != null && store.Account != null && _voucher.OppositeAccount == null)
+            if (SendData != null && bank != null && bank.Account != null && _voucher.OppositeAccount == null)
             {
-                _voucher.OppositeAccount = store.Account;
+                _voucher.OppositeAccount = bank.Account;
                 SendData(this, _voucher);
             }
         }
