@@ -120,24 +120,24 @@ namespace AccountsProj.Accounts
         private void frmVoucherFollowupItem_Load(object sender, EventArgs e)
         {
             beginEdit();
-            VoucherVO v = _appBaseEntity as VoucherVO;
-            if (v != null)
+            VoucherVO voucher = _appBaseEntity as VoucherVO;
+            if (voucher != null)
             {
-                _followup.Voucher = v;
+                _followup.Voucher = voucher;
                 Text = "Voucher Follow up : " + _followup.Voucher.Code;
                 return;
             }
-            OrderVO o = _appBaseEntity as OrderVO;
-            if (o != null)
+            OrderVO order = _appBaseEntity as OrderVO;
+            if (order != null)
             {
-                _followup.OrderVO = o;
+                _followup.OrderVO = order;
                 Text = "Order Follow up : " + _followup.OrderVO.Code;
                 return;
             }
-            InvoiceVO iv = _appBaseEntity as InvoiceVO;
-            if (iv != null)
+            InvoiceVO invoice = _appBaseEntity as InvoiceVO;
+            if (invoice != null)
             {
-                _followup.Invoice = iv;
+                _followup.Invoice = invoice;
                 Text = "Order Follow up : " + _followup.Invoice.Code;
                 return;
             }
