@@ -270,32 +270,32 @@ namespace AccountsProj.Accounts
         {
             // FocusedRowHandle may point at no data row, such as the auto filter row, so GetRow
             // can return null.
-            FollowupVO f = (FollowupVO)gvVoucherFollowup.GetRow(gvVoucherFollowup.FocusedRowHandle);
+            FollowupVO followup = (FollowupVO)gvVoucherFollowup.GetRow(gvVoucherFollowup.FocusedRowHandle);
 
-            if (f == null)
+            if (followup == null)
                 return;
 
-            if (f.Voucher != null)
+            if (followup.Voucher != null)
             {
-                VoucherVO v = f.Voucher;
+                VoucherVO voucher = followup.Voucher;
                 // AppHelper.Id is set for every voucher kind before a dialog opens.
-                AppHelper.Id = v.Id;
-                if (v.VoucherKind == VoucherVO.VoucherKinds.EntryVoucher)
+                AppHelper.Id = voucher.Id;
+                if (voucher.VoucherKind == VoucherVO.VoucherKinds.EntryVoucher)
                 {
-                    new frmEntryVoucher().VoucherShowDialog(v.Id, v.VoucherProperty, false, false, false);
+                    new frmEntryVoucher().VoucherShowDialog(voucher.Id, voucher.VoucherProperty, false, false, false);
                 }
-                else if (v.VoucherKind == VoucherVO.VoucherKinds.Receipt)
+                else if (voucher.VoucherKind == VoucherVO.VoucherKinds.Receipt)
                 {
                     new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Receipt, new Guid(), null, false, false, null, null, false, null, null, null, null, null, false, false, null, null, 0, null, null);
                 }
-                else if (v.VoucherKind == VoucherVO.VoucherKinds.Payment)
+                else if (voucher.VoucherKind == VoucherVO.VoucherKinds.Payment)
                 {
                     new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Payment, new Guid(), null, false, false, null, null, false, null, null, null, null, null, false, false, null, null, 0, null, null);
                 }
             }
-            else if (f.Invoice != null)
+            else if (followup.Invoice != null)
             {
-                new AccountsProj.Store.frmInvoice().InvoiceShow(f.Invoice.Kind, null, f.Invoice.Id, false, null, false, false, false, null, null, null, null, null);
+                new AccountsProj.Store.frmInvoice().InvoiceShow(followup.Invoice.Kind, null, followup.Invoice.Id, false, null, false, false, false, null, null, null, null, null);
             }
         }
 
