@@ -123,14 +123,14 @@ namespace AccountsProj.Common
             Width = Screen.FromControl(this).Bounds.Width / 2;
             setLayout();
             createGrid();
-            var k = _kind;
+            var requestedKind = _kind;
             // For these three kinds the method returns before search. Their rows are loaded by
             // winComboBox1_SelectedIndexChanged, which copies the combo's kind into _kind and
             // searches.
             if (_kind == Kinds.Accounts || _kind == Kinds.Customer || _kind == Kinds.Supplier)
             {
                 winComboBox1.ItemsDataSource = EnumHelper.ToBindingList(Kinds.Accounts, Kinds.Customer, Kinds.Supplier);
-                winComboBox1.SelectedValue = k;
+                winComboBox1.SelectedValue = requestedKind;
                 winComboBox1.Visible = true;
                 if (_multiSelect)
                 {
@@ -257,8 +257,7 @@ namespace AccountsProj.Common
             #region " Kinds "
 
 
-            var k = _kind;
-            switch (k)
+            switch (_kind)
             {
 
                 case Kinds.AccountsMain:
