@@ -297,9 +297,9 @@ namespace AccountsProj.Orders.Reports
 
         private void tsRequestTrackingReport_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            string s = e.ClickedItem.Name;
+            string itemName = e.ClickedItem.Name;
 
-            switch (s)
+            switch (itemName)
             {
                 case "btnExit":
                     this.Close();
