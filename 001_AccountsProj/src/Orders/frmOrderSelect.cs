@@ -414,10 +414,10 @@ namespace AccountsProj.Orders
 
             if (item != null)
             {
-                var t = item as CustomerSupplierVO;
-                if (t != null)
+                var customer = item as CustomerSupplierVO;
+                if (customer != null)
                 {
-                    _search.CustomerSupplier = t;
+                    _search.CustomerSupplier = customer;
                     stbCustomer.Text = _search.CustomerSupplier?.Name;
                     gvOrder_RefreshData(false);
                 }
@@ -473,10 +473,10 @@ namespace AccountsProj.Orders
 
             if (item != null)
             {
-                var t = item as Data.VO.Accounts.Representative.RepresentativeVO;
-                if (t != null)
+                var representative = item as Data.VO.Accounts.Representative.RepresentativeVO;
+                if (representative != null)
                 {
-                    stbRepresentative.Text = t.Name;
+                    stbRepresentative.Text = representative.Name;
                     _search.RepresentativeId = item.Id;
                     gvOrder_RefreshData(false);
                 }
@@ -489,11 +489,11 @@ namespace AccountsProj.Orders
 
             if (item != null)
             {
-                var t = item as CostCenterVO;
-                if (t != null)
+                var costCenter = item as CostCenterVO;
+                if (costCenter != null)
                 {
-                    stbCostCenter.Text = t.Name;
-                    _search.CostCenter = t;
+                    stbCostCenter.Text = costCenter.Name;
+                    _search.CostCenter = costCenter;
 
                     gvOrder_RefreshData(false);
                 }
@@ -506,11 +506,11 @@ namespace AccountsProj.Orders
 
             if (item != null)
             {
-                var t = item as BranchVO;
-                if (t != null)
+                var branch = item as BranchVO;
+                if (branch != null)
                 {
-                    stbBranch.Text = t.Name;
-                    _search.Branch = t;
+                    stbBranch.Text = branch.Name;
+                    _search.Branch = branch;
 
                     gvOrder_RefreshData(false);
                 }
