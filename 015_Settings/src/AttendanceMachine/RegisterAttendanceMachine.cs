@@ -48,10 +48,10 @@ namespace Settings.AttendanceMachine
             connection.IPAddress = attendanceMachine.IpAddress ;
             connection.MachinePort = attendanceMachine.Port.ToInt();
             config.Connections.Add(connection);
-            var x = new XmlSerializer(typeof(Config));
+            var serializer = new XmlSerializer(typeof(Config));
             using (var writer = new StreamWriter(serviceDirectory + "/config.xml"))
             {
-                x.Serialize(writer, config);
+                serializer.Serialize(writer, config);
             }
             // The Windows service is installed on Windows only; elsewhere the service host is the
             // Topshelf stand-in, run in the console from the folder above, where it reads config.xml.
