@@ -162,39 +162,39 @@ namespace AccountsProj.Accounts
                     decimal min = list.Min();
                     decimal avg = list.Average();
 
-                    var v = new WinCheckBox();
+                    var rangeCheckBox = new WinCheckBox();
                     // Builds three buckets from the shown balances: 0..min, min..avg and avg..max.
                     // For balances 10, 20 and 60 they are 0-10, 10-30 and 30-60.
-                    v.Text = "From: 0" + " To: " + min.ToString();
-                    v.FromValue = 0M;
-                    v.ToValue = min;
-                    v.Width = v.Text.Length * 10;
-                    v.Tag = e.Column;
-                    v.CheckedChanged += this.cb_CheckedChanged;
+                    rangeCheckBox.Text = "From: 0" + " To: " + min.ToString();
+                    rangeCheckBox.FromValue = 0M;
+                    rangeCheckBox.ToValue = min;
+                    rangeCheckBox.Width = rangeCheckBox.Text.Length * 10;
+                    rangeCheckBox.Tag = e.Column;
+                    rangeCheckBox.CheckedChanged += this.cb_CheckedChanged;
 
-                    ctl.Controls.Add(v);
+                    ctl.Controls.Add(rangeCheckBox);
 
-                    v = new WinCheckBox();
-                    v.Text = "From: " + min.ToString() + " To: " + avg.ToString();
-                    v.FromValue = min;
-                    v.ToValue = avg;
-                    v.Width = v.Text.Length * 10;
-                    v.Tag = e.Column;
-                    v.Top = ctl.Controls[ctl.Controls.Count - 1].Top + 25;
-                    v.CheckedChanged += this.cb_CheckedChanged;
+                    rangeCheckBox = new WinCheckBox();
+                    rangeCheckBox.Text = "From: " + min.ToString() + " To: " + avg.ToString();
+                    rangeCheckBox.FromValue = min;
+                    rangeCheckBox.ToValue = avg;
+                    rangeCheckBox.Width = rangeCheckBox.Text.Length * 10;
+                    rangeCheckBox.Tag = e.Column;
+                    rangeCheckBox.Top = ctl.Controls[ctl.Controls.Count - 1].Top + 25;
+                    rangeCheckBox.CheckedChanged += this.cb_CheckedChanged;
 
-                    ctl.Controls.Add(v);
+                    ctl.Controls.Add(rangeCheckBox);
 
-                    v = new WinCheckBox();
-                    v.Text = "From: " + avg.ToString() + " To: " + max.ToString();
-                    v.FromValue = avg;
-                    v.ToValue = max;
-                    v.Width = v.Text.Length * 10;
-                    v.Tag = e.Column;
-                    v.Top = ctl.Controls[ctl.Controls.Count - 1].Top + 25;
-                    v.CheckedChanged += this.cb_CheckedChanged;
+                    rangeCheckBox = new WinCheckBox();
+                    rangeCheckBox.Text = "From: " + avg.ToString() + " To: " + max.ToString();
+                    rangeCheckBox.FromValue = avg;
+                    rangeCheckBox.ToValue = max;
+                    rangeCheckBox.Width = rangeCheckBox.Text.Length * 10;
+                    rangeCheckBox.Tag = e.Column;
+                    rangeCheckBox.Top = ctl.Controls[ctl.Controls.Count - 1].Top + 25;
+                    rangeCheckBox.CheckedChanged += this.cb_CheckedChanged;
 
-                    ctl.Controls.Add(v);
+                    ctl.Controls.Add(rangeCheckBox);
 
                 }
 
@@ -455,17 +455,17 @@ namespace AccountsProj.Accounts
                     Close();
                     break;
                 case "btnAdd":
-                    Guid txt = Guid.Empty;
+                    Guid selectedNodeId = Guid.Empty;
                     if (tvMain.SelectedNode != null)
                     {
                         // The node Name holds the account Id as a string, set in
                         // PopulateMainTreeView.
-                        txt = new Guid(tvMain.SelectedNode.Name);
+                        selectedNodeId = new Guid(tvMain.SelectedNode.Name);
 
                         // AppHelper.Obj passes the parent to frmAccountItem. It is set to null
                         // when the selected node is an account, so accounts are never used as
                         // parents.
-                        AppHelper.Obj = _fdm.GetBy(txt);
+                        AppHelper.Obj = _fdm.GetBy(selectedNodeId);
                         if (((AccountVO)AppHelper.Obj).Type == AccountVO.NodeTypes.Account)
                         {
                             AppHelper.Obj = null;
