@@ -1449,8 +1449,8 @@ namespace AccountsProj.PointOfSale
             }
             if (AppHelper.CurrentUser.UserType == UserVO.UserTypes.Operator)
             {
-                var ff = new AppServer.Store.frmSupervisourLogin();
-                ff.ShowDialog();
+                var supervisorLogin = new AppServer.Store.frmSupervisourLogin();
+                supervisorLogin.ShowDialog();
                 if (!AppHelper.IsAuthorised)
                 {
                     MessageBox.Show("You dont NOT have an admition to void items, Please call a supervisor", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1571,8 +1571,8 @@ namespace AccountsProj.PointOfSale
         {
             if (_isWholesalePrice)
             {
-                var ff = new AppServer.Store.frmSupervisourLogin();
-                ff.ShowDialog();
+                var supervisorLogin = new AppServer.Store.frmSupervisourLogin();
+                supervisorLogin.ShowDialog();
                 if (AppHelper.IsAuthorised)
                 {
                     _isWholesalePrice = true;
