@@ -1645,21 +1645,21 @@ namespace AccountsProj.Common
 
             AccountVO acc = null;
 
-            var sv = AppHelper.Obj as AccountVO;
+            var selectedAccount = AppHelper.Obj as AccountVO;
             // An account choice clears the row's party. A customer or supplier choice sets the
             // party and uses its account. Anything else changes nothing.
-            if (sv is not null)
+            if (selectedAccount is not null)
             {
-                acc = sv;
+                acc = selectedAccount;
                 ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[rowHandle].CustomerSupplier = null;
             }
             else
             {
-                CustomerSupplierVO cs = AppHelper.Obj as CustomerSupplierVO;
-                if (cs is not null)
+                CustomerSupplierVO customerSupplier = AppHelper.Obj as CustomerSupplierVO;
+                if (customerSupplier is not null)
                 {
-                    acc = AppInvoiceHelper.getCustomerSupplierAccount(cs, fdm);
-                    ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[rowHandle].CustomerSupplier = cs;
+                    acc = AppInvoiceHelper.getCustomerSupplierAccount(customerSupplier, fdm);
+                    ((IList<InvoiceItemVO>)gridViewInvoice.DataSource)[rowHandle].CustomerSupplier = customerSupplier;
                 }
             }
             if (acc == null)
