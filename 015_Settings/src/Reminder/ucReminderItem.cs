@@ -207,9 +207,9 @@ namespace Settings.Reminder
                 if (_reminder.ReminderRecurrings.Count == 0)
                 {
                     tbRepetition.Text = 1 + "";
-                    var wn = new ReminderRecurringVO();
-                    wn.Reminder = _reminder;
-                    _reminder.ReminderRecurrings.Add(wn);
+                    var recurring = new ReminderRecurringVO();
+                    recurring.Reminder = _reminder;
+                    _reminder.ReminderRecurrings.Add(recurring);
                     gcReminderRecurringRefresh();
                 }
             }
