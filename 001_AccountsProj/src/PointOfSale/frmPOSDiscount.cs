@@ -115,7 +115,7 @@ namespace AccountsProj.PointOfSale
                 }
                 // The net is taken before Discount is rewritten below. For example, a total of 100
                 // with a discount of 10 gives a net of 90.
-                NetTotalAfterDiscount = _invoiceTotal - Convert.ToDecimal(Discount);
+                NetTotalAfterDiscount = _invoiceTotal - Discount;
                 if (IsDiscountInclusiveTax)
                 {
                     Discount = (decimal)_fdm.FormulaCalculation(Discount.ToString(), InvoiceTotal, false);
