@@ -345,18 +345,18 @@ namespace AccountsProj.Accounts
                 tvCustSuppIndex.SelectedNode = tvCustSuppIndex.Nodes[1];
             }
         }
-        void PopulateTreeView(CustomerSupplierVO parentId, TreeNode parentNode)
+        void PopulateTreeView(CustomerSupplierVO parent, TreeNode parentNode)
         {
             IList<CustomerSupplierVO> childclasses = null;
             // Top-level entries are those with a null Parent, which includes the inserted "All"
             // item.
-            if (parentId == null)
+            if (parent == null)
             {
-                childclasses = _list.Where(item => item.Parent == parentId).ToList();
+                childclasses = _list.Where(item => item.Parent == parent).ToList();
             }
             else
             {
-                childclasses = _list.Where(item => item.Parent != null && item.Parent.Id == parentId.Id).ToList();
+                childclasses = _list.Where(item => item.Parent != null && item.Parent.Id == parent.Id).ToList();
             }
             TreeNode node;
             foreach (CustomerSupplierVO childclass in childclasses)
@@ -366,7 +366,7 @@ namespace AccountsProj.Accounts
                     // Each node's Name is the record Id as text; AfterSelect, transfer, add, edit
                     // and delete all parse it back with new Guid, so the key must stay a Guid
                     // string.
-                    node = this.tvCustSuppIndex.Nodes.Add(childclass.Id.ToString(), Convert.ToString(childclass.Code) + "    \t\t\t\t" + childclass.Name);
+                    node = this.tvCustSuppIndex.Nodes.Add(childclass.Id.ToString(), childclass.Code + "    \t\t\t\t" + childclass.Name);
                 }
                 else
                 {
