@@ -422,7 +422,7 @@ namespace AccountsProj.Accounts
                     itmx.Tag = SelectItemCollection[i];
                     // An account is skipped when an item with the same text is already shown.
                     // Recursion over nested groups can otherwise add an account twice.
-                    if (lvAccounts.FindItemWithText(itmx.Text.ToString()) == null)
+                    if (lvAccounts.FindItemWithText(itmx.Text) == null)
                     {
 
                         lvAccounts.Items.Add(itmx);
