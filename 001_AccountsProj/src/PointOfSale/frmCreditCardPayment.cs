@@ -154,7 +154,7 @@ namespace AccountsProj.PointOfSale
             // Back removes the last character: a one-character or empty box becomes empty.
             if (button.Text == "Back")
             {
-                if (tbfocusedLast.Text.ToString().Length > 1)
+                if (tbfocusedLast.Text.Length > 1)
                     tbfocusedLast.Text = tbfocusedLast.Text.Substring(0, tbfocusedLast.Text.Length - 1);
                 else
                     tbfocusedLast.Text = "";
