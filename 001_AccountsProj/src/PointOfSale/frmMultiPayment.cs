@@ -179,7 +179,7 @@ namespace AccountsProj.PointOfSale
             {
                 // Deleting the last digit leaves "0" rather than an empty box, so later
                 // Convert.ToDecimal calls still get a number.
-                if (tbfocusedLast.Text.ToString().Length > 1)
+                if (tbfocusedLast.Text.Length > 1)
                 {
                     tbfocusedLast.Text = tbfocusedLast.Text.Substring(0, tbfocusedLast.Text.Length - 1);
                 }
