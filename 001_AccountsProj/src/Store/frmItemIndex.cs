@@ -556,9 +556,8 @@ namespace AccountsProj.Store
                     // currentObj for the base form's print path, and it also replaces _list until
                     // the next refresh.
                     _list = gvItems.GetFilteredDataSource<ItemVO>(_list);
-                    List<Guid> iTemId = new List<Guid>();
-                    iTemId = _list.Select(x => x.Id).ToList();
-                    _list = _fdm.GetItemsBy(iTemId);
+                    List<Guid> itemIds = _list.Select(x => x.Id).ToList();
+                    _list = _fdm.GetItemsBy(itemIds);
 
                     currentObj = _list;
                     break;
