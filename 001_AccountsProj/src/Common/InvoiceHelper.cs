@@ -363,8 +363,7 @@ namespace AccountsProj.Common
 
             byte visibleIndex = 1;
             var manufacturingSetting = fdm.GetManufacturingSetting();
-            GridColumn column = new GridColumn();
-            column = new GridColumn { VisibleIndex = visibleIndex++, Name = "Code", FieldName = "Item.CodeDisplay", Caption = HelperName.ItemCode };
+            GridColumn column = new GridColumn { VisibleIndex = visibleIndex++, Name = "Code", FieldName = "Item.CodeDisplay", Caption = HelperName.ItemCode };
             gvItemRaw.Columns.Add(column);
 
             column = new GridColumn { VisibleIndex = visibleIndex++, Name = "Name", FieldName = "Item.Name", Caption = HelperName.ItemName };
@@ -906,9 +905,7 @@ namespace AccountsProj.Common
         public static void createInvoiceListGrid(ref GridView gridViewInvoices, bool isPharmacyIntegrationEnable = false)
         {
             byte visibleIndex = 1;
-            GridColumn column = new GridColumn();
-
-            column = new GridColumn { VisibleIndex = visibleIndex++, Name = "Code", FieldName = "Code" };
+            GridColumn column = new GridColumn { VisibleIndex = visibleIndex++, Name = "Code", FieldName = "Code" };
             gridViewInvoices.Columns.Add(column);
 
             column = new GridColumn { VisibleIndex = visibleIndex++, Name = "RSDToBePosted", FieldName = "RSDToBePosted", Width = 25, Caption = "RSD " + HelperName.Post, Visible = isPharmacyIntegrationEnable };
