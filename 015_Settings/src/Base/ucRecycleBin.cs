@@ -49,11 +49,9 @@ namespace Settings.Base
         /// </summary>
         private void createGrid()
         {
-            byte vi = 1;
+            byte visibleIndex = 1;
             GridColumn gc = new GridColumn();
-
-            gc = new GridColumn();
-            gc.VisibleIndex = vi++;
+            gc.VisibleIndex = visibleIndex++;
             gc.Name = "IsSelected";
             gc.FieldName = "IsSelected";
             gc.Caption = Data.CommonMethods.HelperName.Select;
@@ -61,7 +59,7 @@ namespace Settings.Base
             gvRecycleBin.Columns.Add(gc);
 
             gc = new GridColumn();
-            gc.VisibleIndex = vi++;
+            gc.VisibleIndex = visibleIndex++;
             gc.Name = "Code";
             gc.FieldName = "Code";
             gc.Caption = Data.CommonMethods.HelperName.Code;
@@ -69,7 +67,7 @@ namespace Settings.Base
             gvRecycleBin.Columns.Add(gc);
 
             gc = new GridColumn();
-            gc.VisibleIndex = vi++;
+            gc.VisibleIndex = visibleIndex++;
             gc.Name = "Number";
             gc.FieldName = "Number";
             gc.Caption = Data.CommonMethods.HelperName.Number;
@@ -77,7 +75,7 @@ namespace Settings.Base
             gvRecycleBin.Columns.Add(gc);
 
             gc = new GridColumn();
-            gc.VisibleIndex = vi++;
+            gc.VisibleIndex = visibleIndex++;
             gc.Name = "ItemKind";
             gc.FieldName = "ItemKind";
             gc.Caption = Data.CommonMethods.HelperName.Kind;
@@ -85,7 +83,7 @@ namespace Settings.Base
             gvRecycleBin.Columns.Add(gc);
 
             gc = new GridColumn();
-            gc.VisibleIndex = vi++;
+            gc.VisibleIndex = visibleIndex++;
             gc.Name = "MovementType";
             gc.FieldName = "MovementType";
             gc.Caption = Data.CommonMethods.HelperName.MovementType;
@@ -94,7 +92,7 @@ namespace Settings.Base
             gvRecycleBin.Columns.Add(gc);
 
             gc = new GridColumn();
-            gc.VisibleIndex = vi++;
+            gc.VisibleIndex = visibleIndex++;
             gc.Name = "ItemDate";
             gc.FieldName = "ItemDate";
             gc.Caption = Data.CommonMethods.HelperName.Date;
@@ -102,7 +100,7 @@ namespace Settings.Base
             gvRecycleBin.Columns.Add(gc);
 
             gc = new GridColumn();
-            gc.VisibleIndex = vi++;
+            gc.VisibleIndex = visibleIndex++;
             gc.Name = "LocalTotal";
             gc.FieldName = "LocalTotal";
             gc.Caption = Data.CommonMethods.HelperName.Total;
@@ -110,7 +108,7 @@ namespace Settings.Base
             gvRecycleBin.Columns.Add(gc);
 
             gc = new GridColumn();
-            gc.VisibleIndex = vi++;
+            gc.VisibleIndex = visibleIndex++;
             gc.Name = "DeletedReason";
             gc.FieldName = "DeletedReason";
             gc.Caption = Data.CommonMethods.HelperName.DeletedReason;
@@ -118,7 +116,7 @@ namespace Settings.Base
             gvRecycleBin.Columns.Add(gc);
 
             gc = new GridColumn();
-            gc.VisibleIndex = vi++;
+            gc.VisibleIndex = visibleIndex++;
             gc.Name = "UserEdited.Name";
             gc.FieldName = "UserEdited.Name";
             gc.Caption = Data.CommonMethods.HelperName.Name;
