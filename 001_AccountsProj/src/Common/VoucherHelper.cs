@@ -304,19 +304,19 @@ namespace AccountsProj.Common
 					return;
 				}
 				AccountVO customerSuppAccount = AppInvoiceHelper.getCustomerSupplierAccount(ref invoice, fdm);
-				InvoiceVO invoice2 = invoice;
+				InvoiceVO linkedInvoice = invoice;
 				// When UnassignedToCurrentInvoice is set, the receipt is opened without linking it
 				// to this invoice. Otherwise the invoice is fetched again by code so the voucher
 				// sees its saved state.
 				if (invoice.InvoiceProperty.UnassignedToCurrentInvoice)
 				{
-					invoice2 = null;
+					linkedInvoice = null;
 				}
 				else
 				{
-					invoice2 = fdm.GetInvoiceByCode(invoice.Code, invoice.InvoiceProperty);
+					linkedInvoice = fdm.GetInvoiceByCode(invoice.Code, invoice.InvoiceProperty);
 				}
-				new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Receipt, Guid.Empty, invoice.InvoiceProperty.VoucherProperty, useDefaultProperty: true, defaultCbEditTypeEnabled: true, invoice2, invoice.CustomerSupplier, customerSupplierEnabled: false, null, null, customerSuppAccount, " payment for " + invoice.CustomerSupplier.Name, null, productVoucher: false, invoiceTypeEnabled: false);
+				new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Receipt, Guid.Empty, invoice.InvoiceProperty.VoucherProperty, useDefaultProperty: true, defaultCbEditTypeEnabled: true, linkedInvoice, invoice.CustomerSupplier, customerSupplierEnabled: false, null, null, customerSuppAccount, " payment for " + invoice.CustomerSupplier.Name, null, productVoucher: false, invoiceTypeEnabled: false);
 			}
 		}
 
