@@ -133,7 +133,7 @@ namespace AccountsProj.PointOfSale
             {
                 frm.Dispose();
             }
-            var item = ((System.Collections.Generic.IList<ItemVO>)(object)gcItemFavorite.DataSource)[cardView1.FocusedRowHandle];
+            var item = ((System.Collections.Generic.IList<ItemVO>)gcItemFavorite.DataSource)[cardView1.FocusedRowHandle];
             alert.Show(this, "Notification", item.Name+" has been added", ".......",AppServer.Properties.Resources.ApplyOk);
         }
 
