@@ -132,8 +132,8 @@ namespace AccountsProj.Accounts.Representative
 
         private void createGridRepresentative()
         {
-            // x supplies consecutive visible indexes in the order the columns are added below.
-            byte x = 0;
+            // visibleIndex supplies consecutive visible indexes in the order the columns are added below.
+            byte visibleIndex = 0;
             var column = new GridColumn();
             column.VisibleIndex = 1;
             column.Name = "Number";
@@ -141,50 +141,50 @@ namespace AccountsProj.Accounts.Representative
             gvRepresentative.Columns.Add(column);
 
             column = new GridColumn();
-            column.VisibleIndex = x++;
+            column.VisibleIndex = visibleIndex++;
             column.Name = "Code";
             column.FieldName = "Code";
             column.Visible = false;
             gvRepresentative.Columns.Add(column);
 
             column = new GridColumn();
-            column.VisibleIndex = x++;
+            column.VisibleIndex = visibleIndex++;
             column.Name = "Name";
             column.FieldName = "Name";
             gvRepresentative.Columns.Add(column);
 
             column = new GridColumn();
-            column.VisibleIndex = x++;
+            column.VisibleIndex = visibleIndex++;
             column.Name = "CellPhone";
             column.FieldName = "Contact.CellPhone";
             gvRepresentative.Columns.Add(column);
 
             column = new GridColumn();
-            column.VisibleIndex = x++;
+            column.VisibleIndex = visibleIndex++;
             column.Name = "LandPhone";
             column.FieldName = "Contact.LandPhone";
             gvRepresentative.Columns.Add(column);
 
             column = new GridColumn();
-            column.VisibleIndex = x++;
+            column.VisibleIndex = visibleIndex++;
             column.Name = "Fax";
             column.FieldName = "Contact.Fax";
             gvRepresentative.Columns.Add(column);
 
             column = new GridColumn();
-            column.VisibleIndex = x++;
+            column.VisibleIndex = visibleIndex++;
             column.Name = "Email";
             column.FieldName = "Contact.Email";
             gvRepresentative.Columns.Add(column);
 
             column = new GridColumn();
-            column.VisibleIndex = x++;
+            column.VisibleIndex = visibleIndex++;
             column.Name = "Note";
             column.FieldName = "Note";
             gvRepresentative.Columns.Add(column);
 
             column = new GridColumn();
-            column.VisibleIndex = x++;
+            column.VisibleIndex = visibleIndex++;
             column.Name = "Photo";
             column.FieldName = "Photo";
             // An alpha of 200 makes the caption background partly transparent over the photo.
