@@ -140,7 +140,7 @@ namespace AccountsProj.Accounts
         {
             if (dgAccountDefault.CurrentCell == null)
                 return;
-            frmServerSelect f;
+            frmServerSelect selectForm;
             int currentRow = dgAccountDefault.CurrentRow.Index;
             // Column indexes here are positional: with the grid's own index and state columns, 4
             // and 5 are taken to be the code and name columns.
@@ -155,13 +155,13 @@ namespace AccountsProj.Accounts
                 // These two role types open the cost-center list, customer and supplier roots open
                 // the flat account list, and every other role opens the tree root.
                 if (dgAccountDefault.Rows[currentRow].Cells["DefaultAccountType"].Value.ToString() == "ServiceEnd" || dgAccountDefault.Rows[currentRow].Cells["DefaultAccountType"].Value.ToString() == "DepreciationExpense")
-                    f = new frmServerSelect(frmServerSelect.Kinds.CostCenterList, Guid.Empty, ItemVO.Filters.None, null, null);
+                    selectForm = new frmServerSelect(frmServerSelect.Kinds.CostCenterList, Guid.Empty, ItemVO.Filters.None, null, null);
                 else if (dgAccountDefault.Rows[currentRow].Cells["DefaultAccountType"].Value.ToString() == "CustomerAccountRoot" || dgAccountDefault.Rows[currentRow].Cells["DefaultAccountType"].Value.ToString() == "SupplierAccountRoot")
-                    f = new frmServerSelect(frmServerSelect.Kinds.AccountsList, Guid.Empty, ItemVO.Filters.None, null, null);
+                    selectForm = new frmServerSelect(frmServerSelect.Kinds.AccountsList, Guid.Empty, ItemVO.Filters.None, null, null);
                 else
-                    f = new frmServerSelect(frmServerSelect.Kinds.TreeRoot, Guid.Empty, ItemVO.Filters.None, null, null);
+                    selectForm = new frmServerSelect(frmServerSelect.Kinds.TreeRoot, Guid.Empty, ItemVO.Filters.None, null, null);
 
-                f.ShowDialog();
+                selectForm.ShowDialog();
 
                 // Anything other than an AccountVO, including a cancelled lookup, leaves the row
                 // unchanged.
@@ -179,9 +179,9 @@ namespace AccountsProj.Accounts
             {
                 // Unlike the code column, this branch has no cost-center case.
                 if (dgAccountDefault.Rows[currentRow].Cells["DefaultAccountType"].Value.ToString() == "CustomerAccountRoot" || dgAccountDefault.Rows[currentRow].Cells["DefaultAccountType"].Value.ToString() == "SupplierAccountRoot")
-                    f = new frmServerSelect(frmServerSelect.Kinds.AccountsList, Guid.Empty, ItemVO.Filters.None, null,null);
+                    selectForm = new frmServerSelect(frmServerSelect.Kinds.AccountsList, Guid.Empty, ItemVO.Filters.None, null,null);
                 else
-                    f = new frmServerSelect(frmServerSelect.Kinds.TreeRoot, Guid.Empty, ItemVO.Filters.None, null, null);
+                    selectForm = new frmServerSelect(frmServerSelect.Kinds.TreeRoot, Guid.Empty, ItemVO.Filters.None, null, null);
 
                 // For the name column the current name, not the code, becomes the lookup's search
                 // text.
@@ -190,7 +190,7 @@ namespace AccountsProj.Accounts
                 else if (dgAccountDefault.Rows[currentRow].Cells["AccountName"].Value != null)
                     AppHelper.Code = dgAccountDefault.Rows[currentRow].Cells["AccountName"].Value.ToString();
 
-                f.ShowDialog();
+                selectForm.ShowDialog();
 
                 if (!(AppHelper.Obj is AccountVO))
                     return;
