@@ -405,11 +405,11 @@ namespace AccountsProj.Orders.Reports
         {
             // The typed text is placed in AppHelper.Code before the dialog opens.
             AppHelper.Code = stbItem.Text;
-            AppServer.BaseForm.frmServerSelect f = new AppServer.BaseForm.frmServerSelect(AppServer.BaseForm.frmServerSelect.Kinds.ItemsAll);
+            AppServer.BaseForm.frmServerSelect selectForm = new AppServer.BaseForm.frmServerSelect(AppServer.BaseForm.frmServerSelect.Kinds.ItemsAll);
 
             // MultiSelect is a static flag on the select form, so it is set before ShowDialog.
             AppServer.BaseForm.frmServerSelect.MultiSelect = true;
-            f.ShowDialog();
+            selectForm.ShowDialog();
 
             // An empty selection returns early, so the earlier ItemIds and the grid of selected
             // items stay as they were.
