@@ -354,10 +354,10 @@ namespace AccountsProj.Orders
         {
             if (e.RowHandle < 0)
                 return;
-            IList<OrderItemVO> orderItem = gvOrderItem.DataSource as IList<OrderItemVO>;
-            if (orderItem == null)
+            IList<OrderItemVO> orderItems = gvOrderItem.DataSource as IList<OrderItemVO>;
+            if (orderItems == null)
                 return;
-            OrderItemVO orderItemVO = orderItem[gvOrderItem.GetDataSourceRowIndex(e.RowHandle)];
+            OrderItemVO orderItemVO = orderItems[gvOrderItem.GetDataSourceRowIndex(e.RowHandle)];
             // Whether a line counts as finished depends on the parent order's CompleteType: by
             // remaining quantity for Quantity, otherwise by remaining net total. Either way a
             // value of zero or less counts as finished.
