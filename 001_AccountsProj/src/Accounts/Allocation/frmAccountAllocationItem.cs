@@ -428,8 +428,7 @@ namespace AccountsProj.Accounts.Allocation
                 // reset to 0 and no recalculation runs.
                 if (_accountAllocation.AccountAllocationItems.Where(o => o.Account != null && !o.IsAccountAllocator).Sum(o => o.Percentage) > 100)
                 {
-                    IList<AccountAllocationItemVO> list;
-                    (list = (IList<AccountAllocationItemVO>)gvAccountAllocation.DataSource)[e.RowHandle].Percentage = 0;
+                    ((IList<AccountAllocationItemVO>)gvAccountAllocation.DataSource)[e.RowHandle].Percentage = 0;
                     return;
                 }
             }
@@ -437,14 +436,12 @@ namespace AccountsProj.Accounts.Allocation
             // never reaches the Debit branch below.
             if (e.Column.Name == "Credit" || e.Column.Name == "Percentage")
             {
-                IList<AccountAllocationItemVO> list;
-                (list = (IList<AccountAllocationItemVO>)gvAccountAllocation.DataSource)[e.RowHandle].Debit = 0;
+                ((IList<AccountAllocationItemVO>)gvAccountAllocation.DataSource)[e.RowHandle].Debit = 0;
                 cbKind_SelectedValueChanged(null, null);
             }
             else if (e.Column.Name == "Debit" || e.Column.Name == "Percentage")
             {
-                IList<AccountAllocationItemVO> list;
-                (list = (IList<AccountAllocationItemVO>)gvAccountAllocation.DataSource)[e.RowHandle].Credit = 0;
+                ((IList<AccountAllocationItemVO>)gvAccountAllocation.DataSource)[e.RowHandle].Credit = 0;
                 cbKind_SelectedValueChanged(null, null);
             }
         }
@@ -511,14 +508,12 @@ namespace AccountsProj.Accounts.Allocation
         {
             if (e.Control && e.KeyCode == Keys.Insert)
             {
-                IList<AccountAllocationItemVO> list;
-                (list = (IList<AccountAllocationItemVO>)gvAccountAllocation.DataSource).Insert(gvAccountAllocation.FocusedRowHandle, new AccountAllocationItemVO());
+                ((IList<AccountAllocationItemVO>)gvAccountAllocation.DataSource).Insert(gvAccountAllocation.FocusedRowHandle, new AccountAllocationItemVO());
                 gvAccountAllocation.RefreshData();
             }
             else if (e.Control && e.KeyCode == Keys.Delete)
             {
-                IList<AccountAllocationItemVO> list;
-                (list = (IList<AccountAllocationItemVO>)gvAccountAllocation.DataSource).RemoveAt(gvAccountAllocation.GetDataSourceRowIndex(gvAccountAllocation.FocusedRowHandle));
+                ((IList<AccountAllocationItemVO>)gvAccountAllocation.DataSource).RemoveAt(gvAccountAllocation.GetDataSourceRowIndex(gvAccountAllocation.FocusedRowHandle));
                 gvAccountAllocation.RefreshData();
             }
             else if (e.KeyCode == Keys.Return)
@@ -548,7 +543,7 @@ namespace AccountsProj.Accounts.Allocation
             }
             if (ColumnName == "Code" && gvAccountAllocation.EditingValue != null)
             {
-                account = ((FDM.FDMBase)_fdm).GetAccountByCode(gvAccountAllocation.EditingValue.ToString(), AccountVO.NodeTypes.None);
+                account = _fdm.GetAccountByCode(gvAccountAllocation.EditingValue.ToString(), AccountVO.NodeTypes.None);
                 if (account != null && account.AccountType == AccountVO.AccountTypes.Customer)
                 {
                     frmServerSelect.account = account;
@@ -565,7 +560,7 @@ namespace AccountsProj.Accounts.Allocation
             }
             else if (ColumnName == "Name" && gvAccountAllocation.EditingValue != null)
             {
-                account = ((FDM.FDMBase)_fdm).GetAccountByName(gvAccountAllocation.EditingValue.ToString(), AccountVO.NodeTypes.None);
+                account = _fdm.GetAccountByName(gvAccountAllocation.EditingValue.ToString(), AccountVO.NodeTypes.None);
             }
             // When nothing was found by code or name, the general dialog's result is read back
             // from AppHelper.Obj.
@@ -584,10 +579,9 @@ namespace AccountsProj.Accounts.Allocation
                     account = null;
                 }
             }
-            IList<AccountAllocationItemVO> list;
             if (account != null)
             {
-                (list = (IList<AccountAllocationItemVO>)gvAccountAllocation.DataSource)[currentRow].Account = account;
+                ((IList<AccountAllocationItemVO>)gvAccountAllocation.DataSource)[currentRow].Account = account;
                 // Adds another blank row after every successful pick, even when the picked row was
                 // not the last one.
                 AddRowgvAccountAllocation();
@@ -596,10 +590,9 @@ namespace AccountsProj.Accounts.Allocation
 
         private void gvAccountAllocation_ShowingEditor(object sender, CancelEventArgs e)
         {
-            IList<AccountAllocationItemVO> list;
             // The allocator row's percentage is derived from the sub-rows, so editing it is
             // blocked.
-            if (gvAccountAllocation.FocusedColumn.Name == "Percentage" && (list = (IList<AccountAllocationItemVO>)gvAccountAllocation.DataSource)[gvAccountAllocation.FocusedRowHandle].IsAccountAllocator)
+            if (gvAccountAllocation.FocusedColumn.Name == "Percentage" && ((IList<AccountAllocationItemVO>)gvAccountAllocation.DataSource)[gvAccountAllocation.FocusedRowHandle].IsAccountAllocator)
             {
                 e.Cancel = true;
             }
