@@ -36,7 +36,7 @@ namespace AccountsProj.Accounts.cheques
         {
             cbchequeStatus.ItemsDataSource = EnumHelper.ToBindingList<VoucherChequeVO.ChequeStatuses>(ChequeStatuses.Cached, ChequeStatuses.Cleared);
             cbchequeStatus.SelectedValue = _voucherCheque.chequeStatus;
-            _classificationList = (IList<TemplateVO>)_fdm.GetTemplateBy(TemplateVO.Kinds.AccountsLedger);
+            _classificationList = _fdm.GetTemplateBy(TemplateVO.Kinds.AccountsLedger);
             cbClassification.DataSourceIList(_classificationList);
             if (_voucherCheque.Classification != null)
             {
