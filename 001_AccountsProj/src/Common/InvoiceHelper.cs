@@ -1131,7 +1131,7 @@ namespace AccountsProj.Common
             {
                 if (cbInvoicePropertyType.Properties.Items[i].CheckState != CheckState.Checked)
                 {
-                    var tag = ((ListBoxItem)cbInvoicePropertyType.Properties.Items[i]).Tag;
+                    var tag = cbInvoicePropertyType.Properties.Items[i].Tag;
                     if (tag is InvoiceVO.InvoiceTypes)
                     {
                         var invoiceType = (InvoiceVO.InvoiceTypes)tag;
@@ -1146,7 +1146,7 @@ namespace AccountsProj.Common
                 }
                 else if (cbInvoicePropertyType.Properties.Items[i].CheckState == CheckState.Checked)
                 {
-                    var tag = ((ListBoxItem)cbInvoicePropertyType.Properties.Items[i]).Tag;
+                    var tag = cbInvoicePropertyType.Properties.Items[i].Tag;
                     if (tag is InvoiceVO.InvoiceTypes)
                     {
                         var invoiceType_Checked = (InvoiceVO.InvoiceTypes)tag;
@@ -1227,7 +1227,7 @@ namespace AccountsProj.Common
         {
             // Reloads the converted invoice by code so the link holds the stored copy. A null
             // result means it was not stored, and nothing is linked.
-            invoice = (InvoiceVO)fdm.GetByCode(invoice.Code, invoice.InvoiceProperty);
+            invoice = fdm.GetByCode(invoice.Code, invoice.InvoiceProperty);
             if (invoice == null)
                 return;
 
@@ -1445,7 +1445,7 @@ namespace AccountsProj.Common
 
         internal static void gvInvoice_ShowingEditor(ref GridView gridViewInvoice, CancelEventArgs e, InvoiceVO invoice, InvoiceFDM fdm)
         {
-            switch (((GridColumn)gridViewInvoice.FocusedColumn).Name)
+            switch (gridViewInvoice.FocusedColumn.Name)
             {
                 case "ItemColor":
                     // Colour is blocked on sales rows that have no item, and the stale value is
