@@ -137,7 +137,7 @@ namespace AccountsProj.PointOfSale
             }
             else
             {
-                _cashUpProperty = (CashUpPropertyVO)_fdm.GetNew();
+                _cashUpProperty = _fdm.GetNew();
                 _isNew = true;
             }
 
