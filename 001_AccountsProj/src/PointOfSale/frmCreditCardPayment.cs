@@ -237,7 +237,7 @@ namespace AccountsProj.PointOfSale
         {
             using (AppServer.BaseForm.frmAppSelectTile frm = new AppServer.BaseForm.frmAppSelectTile())
             {
-                frm.Show(AppServer.BaseForm.frmAppSelectTile.EntityKind.AccountsBank, (ItemVO)null);
+                frm.Show(AppServer.BaseForm.frmAppSelectTile.EntityKind.AccountsBank, null);
                 Bank = frm.bank;
                 if (Bank != null)
                 {
