@@ -45,7 +45,7 @@ namespace AccountsProj.Store.Imports
             {
                 _search.From = dtFrom.DateTime;
                 _search.To = dtTo.DateTime;
-                _list = (IList)(new Data.DAO.Store.ItemPriceChangeDAO().GetItemPriceChangesByEffectDate(_search.From, _search.To, null));
+                _list = new Data.DAO.Store.ItemPriceChangeDAO().GetItemPriceChangesByEffectDate(_search.From, _search.To, null);
                 // The rows are the query's columns in select order; named, so the grid shows them.
                 var table = new System.Data.DataTable();
                 foreach (string column in new[] { "Id", "Code", "Number", "EnglishName", "LocalName", "EffectDate", "ChangedDate", "Status", "ItemsCount" })
