@@ -663,7 +663,7 @@ namespace AccountsProj.Store.Manufacturing
 
                     // The count of component rows that already hold an item is passed on, so the
                     // new component rows are numbered after the existing ones.
-                    int count = ((IList<InvoiceItemVO>)((GridView)gvSaleInvoice).DataSource).Where(o => o.Item != null).Count();
+                    int count = ((IList<InvoiceItemVO>)gvSaleInvoice.DataSource).Where(o => o.Item != null).Count();
 
                     AccountsProj.Common.InvoiceHelper.addManufacturingSaleInvoice(ref gvSaleInvoice, ref invoice, ref insertItemSerialNumber, count, _itemPrice, _itemQuantity, secondaryUnit, _mainStore, _taxDefualt, _isTaxable, _invoiceSettings, _fdm, false, true, null, InvoiceItemVO.RowRefKinds.None, itemFilter, invoiceItemList, ref _manufacturingInvoice);
 
@@ -689,7 +689,7 @@ namespace AccountsProj.Store.Manufacturing
         /// </summary>
         private void insertItemToSaleInvoice(ref GridView gridView, ref InvoiceVO invoice)
         {
-            IList<InvoiceItemVO> inItems = ((IList<InvoiceItemVO>)((GridView)gvPurchaseInvoice).DataSource).Where(o => o.Item != null).ToList();
+            IList<InvoiceItemVO> inItems = ((IList<InvoiceItemVO>)gvPurchaseInvoice.DataSource).Where(o => o.Item != null).ToList();
 
             InvoiceItemVO invoiceItem = null;
             // Code and names are copied from each Item, so the tile picker has text to show.
@@ -815,7 +815,7 @@ namespace AccountsProj.Store.Manufacturing
                     case "btnPrintDefault":
                         // Trailing empty rows are removed before printing. The entry row is added
                         // back afterwards.
-                        gcPurchaseInvoice.DataSource = ((IList<InvoiceItemVO>)((GridView)gvPurchaseInvoice).DataSource).Where(o => o.Item != null).ToList();
+                        gcPurchaseInvoice.DataSource = ((IList<InvoiceItemVO>)gvPurchaseInvoice.DataSource).Where(o => o.Item != null).ToList();
 
                         AppHelper.ShowPrintDefault(gcPurchaseInvoice);
                         AppInvoiceHelper.gridViewInvoiceAddNewRow(ref gvPurchaseInvoice);
@@ -923,7 +923,7 @@ namespace AccountsProj.Store.Manufacturing
         }
         private void getPurchaseFocuedItem()
         {
-            _purchaseInvoiceItem = (InvoiceItemVO)((GridView)gvPurchaseInvoice).GetRow(gvPurchaseInvoice.FocusedRowHandle);
+            _purchaseInvoiceItem = (InvoiceItemVO)gvPurchaseInvoice.GetRow(gvPurchaseInvoice.FocusedRowHandle);
             gvSaleInvoice.RefreshData();
         }
         private void gvPurchaseInvoice_Click(object sender, EventArgs e)
