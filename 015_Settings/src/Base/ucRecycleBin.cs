@@ -222,7 +222,7 @@ namespace Settings.Base
                     case TransactionVO.ItemTypes.Invoice:
                         // The invoice is loaded first so the confirmation can cover its linked
                         // vouchers. Declining skips only that invoice.
-                        var invoiceVO = _fdm.GetInvoiceById(item.Id, (MaintenanceContractVO)null, null);
+                        var invoiceVO = _fdm.GetInvoiceById(item.Id, null, null);
                         if (AppServer.AppCode.AppHelper.ConfirmBeforeDeleted_InvoiceVouchers(invoiceVO) == DialogResult.Yes)
                         {
                             msg = _fdm.InvoiceDelete(invoiceVO);
