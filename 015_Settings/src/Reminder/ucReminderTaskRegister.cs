@@ -55,7 +55,7 @@ namespace Settings.Reminder
             ComboBox.ObjectCollection items = cbRemoteMachine.Items;
             string[] Servers = await Task.Run(() => AppHelper.GetServers());
 
-            items.AddRange((object[])Servers);
+            items.AddRange(Servers);
 
             // With no servers, nothing is selected and only the alert is shown.
             if (cbRemoteMachine.Items.Count==0)
