@@ -389,8 +389,8 @@ namespace AccountsProj.Accounts
                 setRadialMenuVisibility();
 
                 // The menu opens 150 pixels to the side of the cursor.
-                Point p = new Point(Cursor.Position.X + 150, Cursor.Position.Y);
-                radialMenu1.ShowPopup(p, true);
+                Point menuLocation = new Point(Cursor.Position.X + 150, Cursor.Position.Y);
+                radialMenu1.ShowPopup(menuLocation, true);
 
             }
         }
