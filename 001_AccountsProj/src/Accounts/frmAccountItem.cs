@@ -388,11 +388,11 @@ namespace AccountsProj.Accounts
                 case "btnImport":
                     try
                     {
-                        ExcelHelper r = new ExcelHelper();
+                        ExcelHelper excelHelper = new ExcelHelper();
                         // The sheet is read before EndEdit so the current form values are copied
                         // into _account just before the import uses it as the parent; the form
                         // closes afterwards.
-                        DataTable dataTable = r.OpenExcelFile(true);
+                        DataTable dataTable = excelHelper.OpenExcelFile(true);
                         EndEdit();
                         string Info = _fdm.ImportFromExcel(_account, dataTable);
                         AppHelper.ShowMessage(this, Info);
