@@ -1335,10 +1335,10 @@ namespace AccountsProj.Common
         {
             frmServerSelect frm_Selection = new frmServerSelect(frmServerSelect.Kinds.CostCenter);
             frm_Selection.ShowDialog();
-            var simpleObject = AppHelper.Obj as CostCenterVO;
-            if (simpleObject != null)
+            var costCenter = AppHelper.Obj as CostCenterVO;
+            if (costCenter != null)
             {
-                invoice.CostCenter = simpleObject;
+                invoice.CostCenter = costCenter;
                 foreach (var item in (IList<InvoiceItemVO>)gridViewInvoice.DataSource)
                 {
                     if (item.Item is null)
@@ -1867,10 +1867,10 @@ namespace AccountsProj.Common
         {
             frmServerSelect frm_Selection = new frmServerSelect(frmServerSelect.Kinds.ProjectSelect);
             frm_Selection.ShowDialog();
-            var simpleObject = AppHelper.Obj as ProjectVO;
-            if (simpleObject != null)
+            var project = AppHelper.Obj as ProjectVO;
+            if (project != null)
             {
-                invoice.Project = simpleObject;
+                invoice.Project = project;
                 foreach (var item in (IList<InvoiceItemVO>)gridViewInvoice.DataSource)
                 {
                     if (item.Item is null)
