@@ -537,13 +537,13 @@ namespace AccountsProj.Common
                     // with nothing picked.
                     try
                     {
-                        IDictionary<CustomerSupplierVO, string> CS = _fdm.GetCustomerByid(((CustomerSupplierVO)gvSelect.GetFocusedRow()).Id);
+                        IDictionary<CustomerSupplierVO, string> result = _fdm.GetCustomerByid(((CustomerSupplierVO)gvSelect.GetFocusedRow()).Id);
 
 
-                        CustomerSupplierVO customerSupplierVO = CS.First().Key;
-                        if (CS.First().Value != null)
+                        CustomerSupplierVO customerSupplierVO = result.First().Key;
+                        if (result.First().Value != null)
                         {
-                            AppHelper.ShowMessage(this, CS.First().Value.ToString());
+                            AppHelper.ShowMessage(this, result.First().Value.ToString());
                         }
                         AppHelper.Obj = customerSupplierVO;
                         Close();
