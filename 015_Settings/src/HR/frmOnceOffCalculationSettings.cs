@@ -152,8 +152,8 @@ namespace Settings.HR
                 _onceOffCalculationSetting.Element = null;
             }
 
-            string strM = _fdm.Persist(_onceOffCalculationSetting);
-            AppHelper.ShowMessage(this, strM);
+            string message = _fdm.Persist(_onceOffCalculationSetting);
+            AppHelper.ShowMessage(this, message);
         }
 
         #endregion
