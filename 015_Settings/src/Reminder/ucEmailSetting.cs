@@ -95,15 +95,15 @@ namespace Settings.Reminder
 
         private WinControls.WinTextBox newTextBox(string name, string label, string labelArabic, int top)
         {
-            var text = new WinControls.WinTextBox(components);
-            text.DecmailRound = 2;
-            text.Label = label;
-            text.LabelArabic = labelArabic;
-            text.Location = new System.Drawing.Point(107, top);
-            text.Name = name;
-            text.Size = new System.Drawing.Size(163, 20);
-            Controls.Add(text);
-            return text;
+            var textBox = new WinControls.WinTextBox(components);
+            textBox.DecmailRound = 2;
+            textBox.Label = label;
+            textBox.LabelArabic = labelArabic;
+            textBox.Location = new System.Drawing.Point(107, top);
+            textBox.Name = name;
+            textBox.Size = new System.Drawing.Size(163, 20);
+            Controls.Add(textBox);
+            return textBox;
         }
 
         private void InitializeComponent()
