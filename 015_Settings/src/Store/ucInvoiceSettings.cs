@@ -144,28 +144,28 @@ namespace Settings.Store
 
         private WinControls.WinTextBox newTextBox(string name, string label, string labelArabic, int top)
         {
-            var text = new WinControls.WinTextBox(components);
-            text.DecmailRound = 2;
-            text.Label = label;
-            text.LabelArabic = labelArabic;
-            text.Location = new System.Drawing.Point(140, top);
-            text.Name = name;
-            text.Size = new System.Drawing.Size(163, 20);
-            Controls.Add(text);
-            return text;
+            var textBox = new WinControls.WinTextBox(components);
+            textBox.DecmailRound = 2;
+            textBox.Label = label;
+            textBox.LabelArabic = labelArabic;
+            textBox.Location = new System.Drawing.Point(140, top);
+            textBox.Name = name;
+            textBox.Size = new System.Drawing.Size(163, 20);
+            Controls.Add(textBox);
+            return textBox;
         }
 
         private WinControls.WinCheckBox newCheckBox(string name, string label, string labelArabic, int top)
         {
-            var check = new WinControls.WinCheckBox();
-            check.AutoSize = true;
-            check.Label = label;
-            check.LabelArabic = labelArabic;
-            check.Location = new System.Drawing.Point(140, top);
-            check.Name = name;
-            check.Size = new System.Drawing.Size(15, 14);
-            Controls.Add(check);
-            return check;
+            var checkBox = new WinControls.WinCheckBox();
+            checkBox.AutoSize = true;
+            checkBox.Label = label;
+            checkBox.LabelArabic = labelArabic;
+            checkBox.Location = new System.Drawing.Point(140, top);
+            checkBox.Name = name;
+            checkBox.Size = new System.Drawing.Size(15, 14);
+            Controls.Add(checkBox);
+            return checkBox;
         }
 
         private void InitializeComponent()
