@@ -178,7 +178,7 @@ namespace Settings.HR
             addElement(AppHelper.Obj);
         }
 
-        private void addElement(object obj)
+        private void addElement(object selected)
         {
             var element = AppHelper.Obj as Data.VO.HR.HRDictionaryVO;
             if (element != null)
