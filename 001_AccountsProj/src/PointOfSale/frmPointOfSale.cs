@@ -341,9 +341,9 @@ namespace AccountsProj.PointOfSale
                 // Back removes the last character while more than one remains. When the text is
                 // one character or empty, it trims the pending _itemCode buffer instead. When that
                 // buffer is also empty, the value becomes "0".
-                if (txt.ToString().Length > 1)
+                if (txt.Length > 1)
                 {
-                    txt = txt.ToString().Substring(0, txt.ToString().Length - 1);
+                    txt = txt.Substring(0, txt.Length - 1);
                 }
                 else if (_itemCode?.Length>0)
                 {
@@ -381,9 +381,9 @@ namespace AccountsProj.PointOfSale
                 // Digit after a decimal point: "12" plus "." becomes "12.0", and pressing 5 then
                 // turns it into "12." + "5" = "12.5". Only the ".0" that the "." key has just
                 // added is turned back, so a zero typed after the point stays.
-                if (_isPointPending && txt.ToString().EndsWith(".0"))
+                if (_isPointPending && txt.EndsWith(".0"))
                 {
-                    txt = txt.ToString().Substring(0, txt.ToString().Length - 1);
+                    txt = txt.Substring(0, txt.Length - 1);
                 }
                 txt += btnDym.Text;
             }
@@ -1249,8 +1249,7 @@ namespace AccountsProj.PointOfSale
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            Keys keyCode = keyData;
-            switch (keyCode)
+            switch (keyData)
             {
                 case Keys.F1:
                     if (btnCash.Enabled)
