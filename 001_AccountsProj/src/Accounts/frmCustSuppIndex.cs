@@ -459,8 +459,8 @@ namespace AccountsProj.Accounts
         {
             try
             {
-                string tag = e.ClickedItem.Name;
-                switch (tag)
+                string itemName = e.ClickedItem.Name;
+                switch (itemName)
                 {
                     case "btnExit":
                         this.Close();
