@@ -296,12 +296,12 @@ namespace AccountsProj.Accounts
         }
 
         TreeNode childNode = new TreeNode();
-        private void PopulateMainTreeView(AccountVO parentId, TreeNode parentNode)
+        private void PopulateMainTreeView(AccountVO parent, TreeNode parentNode)
         {
 
             // Roots are the items whose Parent is null. A child matches by reference equality with
             // its parent AccountVO, so both must come from the same _list load.
-            foreach (AccountVO item in _list.Where(item => item.Parent == parentId).ToList())
+            foreach (AccountVO item in _list.Where(item => item.Parent == parent).ToList())
             {
 
                 if (parentNode == null)
