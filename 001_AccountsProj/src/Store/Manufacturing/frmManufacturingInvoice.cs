@@ -1089,52 +1089,52 @@ namespace AccountsProj.Store.Manufacturing
         }
         private void stbAccountDebit_SelectClick(object sender, EventArgs e)
         {
-            AccountVO stuAccount = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.Account) as AccountVO;
-            if (stuAccount != null)
+            AccountVO account = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.Account) as AccountVO;
+            if (account != null)
             {
-                stbAccountDebit.Text = stuAccount.Name;
-                stbAccountDebit.Tag = stuAccount;
-                _manufacturingInvoice.PurchaseInvoice.AccountDebit = stuAccount;
+                stbAccountDebit.Text = account.Name;
+                stbAccountDebit.Tag = account;
+                _manufacturingInvoice.PurchaseInvoice.AccountDebit = account;
             }
         }
         private void stbAccountCredit_SelectClick(object sender, EventArgs e)
         {
-            AccountVO stuAccount = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.Account) as AccountVO;
-            if (stuAccount != null)
+            AccountVO account = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.Account) as AccountVO;
+            if (account != null)
             {
-                stbAccountCredit.Text = stuAccount.Name;
-                stbAccountCredit.Tag = stuAccount;
-                _manufacturingInvoice.PurchaseInvoice.AccountCredit = stuAccount;
+                stbAccountCredit.Text = account.Name;
+                stbAccountCredit.Tag = account;
+                _manufacturingInvoice.PurchaseInvoice.AccountCredit = account;
             }
         }
         private void stbDiscountAcc_SelectClick(object sender, EventArgs e)
         {
-            AccountVO stuAccount = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.Account) as AccountVO;
-            if (stuAccount != null)
+            AccountVO account = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.Account) as AccountVO;
+            if (account != null)
             {
-                stbDiscountAcc.Text = stuAccount.Name;
-                stbDiscountAcc.Tag = stuAccount;
-                _manufacturingInvoice.PurchaseInvoice.AccountDiscount = stuAccount;
+                stbDiscountAcc.Text = account.Name;
+                stbDiscountAcc.Tag = account;
+                _manufacturingInvoice.PurchaseInvoice.AccountDiscount = account;
             }
         }
         private void stbContractingRetentionAccount_SelectClick(object sender, EventArgs e)
         {
-            AccountVO stuAccount = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.Account) as AccountVO;
-            if (stuAccount != null)
+            AccountVO account = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.Account) as AccountVO;
+            if (account != null)
             {
-                stbContractingRetentionAccount.Text = stuAccount.Name;
-                stbContractingRetentionAccount.Tag = stuAccount;
-                _manufacturingInvoice.PurchaseInvoice.AccountRetention = stuAccount;
+                stbContractingRetentionAccount.Text = account.Name;
+                stbContractingRetentionAccount.Tag = account;
+                _manufacturingInvoice.PurchaseInvoice.AccountRetention = account;
             }
         }
         private void stbContractingAdvanceAccount_SelectClick(object sender, EventArgs e)
         {
-            AccountVO stuAccount = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.Account) as AccountVO;
-            if (stuAccount != null)
+            AccountVO account = (sender as WinSelectionTextbox).ShowEntitySelect(frmServerSelect.Kinds.Account) as AccountVO;
+            if (account != null)
             {
-                stbContractingAdvanceAccount.Text = stuAccount.Name;
-                stbContractingAdvanceAccount.Tag = stuAccount;
-                _manufacturingInvoice.PurchaseInvoice.AccountAdvance = stuAccount;
+                stbContractingAdvanceAccount.Text = account.Name;
+                stbContractingAdvanceAccount.Tag = account;
+                _manufacturingInvoice.PurchaseInvoice.AccountAdvance = account;
             }
         }
 
