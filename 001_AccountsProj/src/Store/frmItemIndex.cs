@@ -612,15 +612,15 @@ namespace AccountsProj.Store
 
         private void itemAdd()
         {
-            var storeId = (StoreVO)tvItemList.GetDataRecordByNode(tvItemList.FocusedNode);
+            var group = (StoreVO)tvItemList.GetDataRecordByNode(tvItemList.FocusedNode);
             // An item can only be added under a real group that is a leaf. A null record, the
             // "All" root with its empty Id, and parent groups all fall through to the message
             // below.
-            if (storeId != null && storeId.Id != System.Guid.Empty && storeId.Type == NodeTypes.Leaf)
+            if (group != null && group.Id != System.Guid.Empty && group.Type == NodeTypes.Leaf)
             {
                 // The chosen group Id goes into AppHelper.Id before the dialog opens, so frmItem
                 // can pick it up from there rather than from a parameter.
-                AppHelper.Id = storeId.Id;
+                AppHelper.Id = group.Id;
                 ShowFormDialog<frmItem>(null, true);
                 refreshGrid(_tvItemGroupSelectedId);
             }
@@ -737,12 +737,12 @@ namespace AccountsProj.Store
 
         private void tvDepartment_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
         {
-            var list = (StoreVO)tvItemList.GetDataRecordByNode(e.Node);
+            var group = (StoreVO)tvItemList.GetDataRecordByNode(e.Node);
             // The focused group is recorded so that add and edit can reload the grid after their
             // dialogs close.
-            if (list == null) return;
+            if (group == null) return;
 
-            _tvItemGroupSelectedId = list.Id;
+            _tvItemGroupSelectedId = group.Id;
             refreshGrid(_tvItemGroupSelectedId);
         }
 
