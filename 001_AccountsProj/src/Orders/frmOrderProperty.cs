@@ -60,7 +60,7 @@ namespace AccountsProj.Orders
             cbCurrency.SelectedIndex = _property.Currency == null ? -1
                 : ((System.Collections.Generic.IList<Data.VO.Accounts.CurrencyVO>)cbCurrency.DataSource).ToList().FindIndex(o => o.Id == _property.Currency.Id);
             tbNote.Text = _property.Note;
-            chkIsDefault.Checked = _property.IsDefault == 1;
+            chkIsDefault.Checked = _property.IsDefault == (int)OrderPropertiesVO.Defualts.Default;
             chkIsTouchScreen.Checked = _property.IsTouchScreen;
             chkPrintAfterSave.Checked = _property.PrintAfterSave;
             chkCloseAfterSaving.Checked = _property.CloseAfterSaving;

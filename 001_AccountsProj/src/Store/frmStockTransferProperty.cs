@@ -62,7 +62,7 @@ namespace AccountsProj.Store
             lueStoreFrom.EditValue = _property.StoreFrom?.Id;
             lueStoreTo.EditValue = _property.StoreTo?.Id;
             tbNote.Text = _property.Note;
-            chkIsDefault.Checked = _property.IsDefault == 1;
+            chkIsDefault.Checked = _property.IsDefault == (int)Business.IsDefault.Yes;
             chkIsWithVoucher.Checked = _property.IsWithVoucher;
             chkPrintAfterSave.Checked = _property.PrintAfterSave;
             stbAccountDebit.Text = _property.AccountDebit?.Name;

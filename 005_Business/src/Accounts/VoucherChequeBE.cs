@@ -98,7 +98,7 @@ namespace Business.Accounts
             voucherProp.BookNumber = "A";
             voucherProp.Code = "1";
             voucherProp.Number = 1;
-            voucherProp.IsDefault = 1;
+            voucherProp.IsDefault = (int)IsDefault.Yes;
             voucherProp.IsPost = true;
             voucherProp.IdNumber = dao.getLastIdNumber();
             voucherProp.Currency = currencyDao.GetCurrencyBy(Data.VO.Accounts.CurrencyVO.Types.Local);

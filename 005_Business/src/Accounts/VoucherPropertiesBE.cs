@@ -86,7 +86,7 @@ namespace Business.Accounts
             voucherProp.BookNumber = "A";
             voucherProp.Code = "1";
             voucherProp.Number = 1;
-            voucherProp.IsDefault = 1;
+            voucherProp.IsDefault = (int)IsDefault.Yes;
             voucherProp.IsPost = true;
             voucherProp.IdNumber = dao.getLastIdNumber();
             voucherProp.Currency = currencyDao.GetCurrencyBy(Data.VO.Accounts.CurrencyVO.Types.Local);
@@ -101,7 +101,7 @@ namespace Business.Accounts
             voucherProp.BookNumber = "A";
             voucherProp.Code = "1";
             voucherProp.Number = 1;
-            voucherProp.IsDefault = 1;
+            voucherProp.IsDefault = (int)IsDefault.Yes;
             voucherProp.IsPost = true;
             voucherProp.IdNumber = dao.getLastIdNumber();
             voucherProp.Currency = currencyDao.GetCurrencyBy(Data.VO.Accounts.CurrencyVO.Types.Local);
@@ -116,7 +116,7 @@ namespace Business.Accounts
             voucherProp.BookNumber = "A";
             voucherProp.Code = "1";
             voucherProp.Number = 1;
-            voucherProp.IsDefault = 1;
+            voucherProp.IsDefault = (int)IsDefault.Yes;
             voucherProp.IsPost = true;
             voucherProp.IdNumber = dao.getLastIdNumber();
             voucherProp.Currency = currencyDao.GetCurrencyBy(Data.VO.Accounts.CurrencyVO.Types.Local);
@@ -131,7 +131,7 @@ namespace Business.Accounts
             voucherProp.BookNumber = "A";
             voucherProp.Code = "1";
             voucherProp.Number = 1;
-            voucherProp.IsDefault = 1;
+            voucherProp.IsDefault = (int)IsDefault.Yes;
             voucherProp.IsPost = true;
             voucherProp.IdNumber = dao.getLastIdNumber();
             voucherProp.Currency = currencyDao.GetCurrencyBy(Data.VO.Accounts.CurrencyVO.Types.Local);
@@ -156,7 +156,7 @@ namespace Business.Accounts
             voucherProp.BookNumber = "A";
             voucherProp.Code = "1";
             voucherProp.Number = 1;
-            voucherProp.IsDefault = 1;
+            voucherProp.IsDefault = (int)IsDefault.Yes;
             voucherProp.IsPost = true;
             voucherProp.IdNumber = dao.getLastIdNumber();
             voucherProp.Currency = currencyDao.GetCurrencyBy(Data.VO.Accounts.CurrencyVO.Types.Local);
@@ -168,7 +168,7 @@ namespace Business.Accounts
             string message = " voucher's property has been deleted";
 
             // Properties marked as default can never be deleted.
-            if (voucherProp.IsDefault == 1)
+            if (voucherProp.IsDefault == (int)IsDefault.Yes)
                 throw new BEException(voucherProp.Name, BEException.MessageNumber.DefualtPropertyCanNotDelete);
 
             VoucherPropertiesDAO dao = new VoucherPropertiesDAO();

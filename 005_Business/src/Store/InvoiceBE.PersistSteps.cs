@@ -385,7 +385,7 @@ namespace Business.Store
             voucherProperty.BookNumber = "A";
             voucherProperty.Code = "1";
             voucherProperty.Number = 1;
-            voucherProperty.IsDefault = 1;
+            voucherProperty.IsDefault = (int)IsDefault.Yes;
             voucherProperty.IsPost = true;
             voucherProperty.IdNumber = new VoucherPropertiesDAO().getLastIdNumber();
             voucherProperty.Currency = currencyDAO.GetCurrencyBy(Data.VO.Accounts.CurrencyVO.Types.LocalCurrency);

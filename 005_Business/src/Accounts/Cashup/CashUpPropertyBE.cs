@@ -21,7 +21,7 @@ namespace Business.Accounts.Cashup
             CashUpPropertyDAO dao = new CashUpPropertyDAO();
             // The default cash-up property is read-only. Deleting it throws exDataReadOnly with
             // its name, and the DAO is never reached.
-            if (cashUpProperty.IsDefault == 1)
+            if (cashUpProperty.IsDefault == (int)IsDefault.Yes)
             {
                 throw new BEException(cashUpProperty.Name, (int)BEException.enumExceptionTypes.exDataReadOnly);
             }
@@ -55,7 +55,7 @@ namespace Business.Accounts.Cashup
             // blocked from Delete.
             if (dao.IsDefaultCashupProperty(cashUpProperty))
             {
-                cashUpProperty.IsDefault = 1;
+                cashUpProperty.IsDefault = (int)IsDefault.Yes;
             }
             return dao.Persist(cashUpProperty);
         }
@@ -70,7 +70,7 @@ namespace Business.Accounts.Cashup
             if (list.Count == 0)
             {
                 CashUpPropertyVO cashUpProperty = GetNew();
-                cashUpProperty.IsDefault = 1;
+                cashUpProperty.IsDefault = (int)IsDefault.Yes;
                 cashUpProperty.LocalName = "أغلاق اليومية";
                 cashUpProperty.EnglishName = "Cash up";
                 cashUpProperty.Supervisor = UserCurrentStatic;
@@ -102,7 +102,7 @@ namespace Business.Accounts.Cashup
             entryVoucher.BookNumber = "A";
             entryVoucher.Code = "1";
             entryVoucher.Number = 1;
-            entryVoucher.IsDefault = 1;
+            entryVoucher.IsDefault = (int)IsDefault.Yes;
             entryVoucher.IsPost = true;
             entryVoucher.IdNumber = dao.getLastIdNumber();
             entryVoucher.Currency = daoCurrency.GetCurrencyBy(CurrencyVO.Types.original);
