@@ -99,7 +99,7 @@ namespace Data.DAO.Store
         /// </summary>
         public ItemAttributeVO GetMainUnit(ItemVO item)
         {
-            var tmp = Session.CreateQuery(@"
+            var itemUnit = Session.CreateQuery(@"
 			FROM ItemUnitVO as itemUnit
 			LEFT JOIN FETCH itemUnit.Item as item
 			LEFT JOIN FETCH itemUnit.Unit as unit
@@ -111,9 +111,9 @@ namespace Data.DAO.Store
                                          .SetMaxResults(1)
                                          .SetCacheable(true)
                                          .UniqueResult<ItemUnitVO>();
-            if (tmp != null)
+            if (itemUnit != null)
             {
-                return tmp.Unit;
+                return itemUnit.Unit;
             }
             else
             {
@@ -123,7 +123,7 @@ namespace Data.DAO.Store
 
         public ItemAttributeVO GetUnitBy(string itemCode, string unitCode)
         {
-            var tmp = Session.CreateQuery(@"
+            var itemUnit = Session.CreateQuery(@"
 			FROM ItemUnitVO as itemUnit
 			LEFT JOIN FETCH itemUnit.Item as item
 			LEFT JOIN FETCH itemUnit.Unit as unit
@@ -136,9 +136,9 @@ namespace Data.DAO.Store
                                         .SetMaxResults(1)
                                         .SetCacheable(true)
                                         .UniqueResult<ItemUnitVO>();
-            if (tmp != null)
+            if (itemUnit != null)
             {
-                return tmp.Unit;
+                return itemUnit.Unit;
             }
             else
             {
@@ -245,7 +245,7 @@ namespace Data.DAO.Store
 
         public ItemAttributeVO GetUnitById(Guid id)
         {
-            var tmp = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM ItemAttributeVO as att
 			WHERE
 			att.Id =:id
@@ -253,7 +253,6 @@ namespace Data.DAO.Store
                                         .SetParameter("id", id)
                                         .SetCacheable(true)
                                         .UniqueResult<ItemAttributeVO>();
-            return tmp;
         }
 
         public bool isCodeExist(ItemUnitVO itemUnit)
