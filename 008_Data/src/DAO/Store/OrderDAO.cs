@@ -569,15 +569,15 @@ namespace Data.DAO.Store
         /// </summary>
         public OrderVO GetNextOrder(OrderVO order)
         {
-            int num = order.Number;
-            num++;
+            int nextNumber = order.Number;
+            nextNumber++;
 
             OrderVO newOrder = Session.CreateQuery(this.LeftJoinFetchOrder() + @"
             WHERE ordProperty.Id= :propertyId
 			AND ord.Number =: number
 			")
             .SetParameter("propertyId", order.OrderProperty.Id)
-            .SetParameter("number", num)
+            .SetParameter("number", nextNumber)
             .SetMaxResults(1)
             .UniqueResult<OrderVO>();
 
@@ -844,8 +844,8 @@ namespace Data.DAO.Store
 
         public OrderVO GetFirstOrder(OrderPropertiesVO property)
         {
-            int num = GetOrderNumberBy(property.Id, Projections.Min);
-            return GetOrderBy(property, num);
+            int firstNumber = GetOrderNumberBy(property.Id, Projections.Min);
+            return GetOrderBy(property, firstNumber);
         }
 
         /// <summary>
@@ -853,14 +853,14 @@ namespace Data.DAO.Store
         /// </summary>
         public OrderVO GetPreviousOrder(OrderVO ord)
         {
-            int num = ord.Number;
-            num--;
+            int previousNumber = ord.Number;
+            previousNumber--;
             var orders = Session.CreateQuery(this.LeftJoinFetchOrder() + @"
             WHERE ordProperty.Id= :propertyId
 			AND ord.Number =: number
 			")
             .SetParameter("propertyId", ord.OrderProperty.Id)
-            .SetParameter("number", num)
+            .SetParameter("number", previousNumber)
             .SetMaxResults(1)
             .List<OrderVO>();
 
