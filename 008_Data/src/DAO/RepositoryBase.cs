@@ -221,7 +221,7 @@ namespace Data.DAO
             stampUserEdited(entity);
             return RunInTransaction(session =>
             {
-                entity.Id = ((EntityBase)session.Merge(entity)).Id;
+                entity.Id = session.Merge(entity).Id;
                 return SavedMessage(entity);
             });
         }
@@ -256,7 +256,7 @@ namespace Data.DAO
                 StringBuilder message = new StringBuilder();
                 foreach (EntityBase entity in list)
                 {
-                    entity.Id = ((EntityBase)session.Merge(entity)).Id;
+                    entity.Id = session.Merge(entity).Id;
                     message.AppendLine(SavedMessage(entity));
                 }
                 return message.ToString();

@@ -275,7 +275,7 @@ namespace Data.DAO.Accounts
 		/// </summary>
 		public AccountVO GetAccount_ForTeacherBy(Guid id)
 		{
-			IList source = (IList)Session.CreateQuery(@"
+			IList source = Session.CreateQuery(@"
             SELECT acc.Id,acc.Code,acc.LocalName, acc.EnglishName
 			FROM AccountVO as acc
             WHERE

@@ -158,7 +158,7 @@ namespace Data.DAO.Store.StockTransfer
         /// </summary>
         public bool isCodeExist(StockTransferVO stockTransfer)
         {
-            long wCount = (long)Session.CreateQuery(@"
+            long wCount = Session.CreateQuery(@"
 			SELECT COUNT(*)
             FROM StockTransferVO  as stockTransfer
             WHERE

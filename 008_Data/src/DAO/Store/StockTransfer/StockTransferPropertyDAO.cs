@@ -75,7 +75,7 @@ namespace Data.DAO.Store.StockTransfer
         /// </summary>
         public bool CheckCode(StockTransferPropertyVO prop)
         {
-            long wCount = (long)Session.CreateQuery(@"
+            long wCount = Session.CreateQuery(@"
             SELECT COUNT (stockTransferProperty.Id)
 			FROM StockTransferPropertyVO as stockTransferProperty
 			WHERE
@@ -100,7 +100,7 @@ namespace Data.DAO.Store.StockTransfer
         /// </summary>
         public bool CheckIsUniqueDefault(StockTransferPropertyVO prop)
         {
-            long wCount = (long)Session.CreateQuery(@"
+            long wCount = Session.CreateQuery(@"
             SELECT COUNT (*)
 			FROM StockTransferPropertyVO as stockTransferProperty
 			WHERE
