@@ -137,7 +137,7 @@ namespace Data.DAO.Construction
         /// </summary>
         public IList<ProjectVO> GetBy(string code, Guid parentId)
         {
-            var fix = Session.CreateQuery(@"
+            var rows = Session.CreateQuery(@"
 			SELECT project.Photo, project.LocalName, project.EnglishName, project.Code, project.Note,project.Id,project.Photo
 			
 			FROM ProjectVO as project
@@ -162,7 +162,7 @@ namespace Data.DAO.Construction
                 .SetParameter("code", "%" + code + "%")
                 .SetMaxResults(1000).List();
 
-            return getProjectList(fix);
+            return getProjectList(rows);
         }
         /// <summary>
         /// Photo is selected twice, at 0 and 6; the second copy overwrites the first only when it
@@ -170,22 +170,22 @@ namespace Data.DAO.Construction
         /// </summary>
         IList<ProjectVO> getProjectList(IList list)
         {
-            IList<ProjectVO> customers = new List<ProjectVO>();
+            IList<ProjectVO> projects = new List<ProjectVO>();
 
             foreach (object[] row in list)
             {
-                ProjectVO customer = new ProjectVO();
-                customer.Photo = (byte[])row[0];
-                customer.LocalName = row[1]?.ToString();
-                customer.EnglishName = row[2]?.ToString();
-                customer.Code = row[3]?.ToString();
-                customer.Note = row[4]?.ToString();
-                customer.Id = (Guid)row[5];
+                ProjectVO project = new ProjectVO();
+                project.Photo = (byte[])row[0];
+                project.LocalName = row[1]?.ToString();
+                project.EnglishName = row[2]?.ToString();
+                project.Code = row[3]?.ToString();
+                project.Note = row[4]?.ToString();
+                project.Id = (Guid)row[5];
                 if (row[6] != null)
-                    customer.Photo = (byte[])row[6];
-                customers.Add(customer);
+                    project.Photo = (byte[])row[6];
+                projects.Add(project);
             }
-            return customers;
+            return projects;
 
         }
 

@@ -282,7 +282,7 @@ namespace Data.DAO.FixedAsset
         /// </summary>
         IList<FixedAssetVO> getFixedAssetList(IList list)
         {
-            IList<FixedAssetVO> customers = new List<FixedAssetVO>();
+            IList<FixedAssetVO> fixedAssets = new List<FixedAssetVO>();
 
             int index = 0;
 
@@ -290,38 +290,38 @@ namespace Data.DAO.FixedAsset
             {
                 index = 0;
 
-                FixedAssetVO customer = new FixedAssetVO();
-                customer.Photo = (byte[])row[index++];
-                customer.LocalName = row[index++]?.ToString();
-                customer.EnglishName = row[index++]?.ToString();
-                customer.Code = row[index++]?.ToString();
-                customer.Note = row[index++]?.ToString();
-                customer.Id = (Guid)row[index++];
-                customer.Number = Convert.ToInt32(row[index++]);
-                customer.PurchaseDate = Convert.ToDateTime(row[index++]);
-                customer.Amount = Convert.ToDecimal(row[index++]);
-                customer.DepreciationAnnualPercentage = Convert.ToDecimal(row[index++]);
-                customer.PreviousdepreciatedAmount = Convert.ToDecimal(row[index++]);
-                customer.LastDepreciationDate = Convert.ToDateTime(row[index++]);
-                customer.Parent = new FixedAssetVO();
+                FixedAssetVO fixedAsset = new FixedAssetVO();
+                fixedAsset.Photo = (byte[])row[index++];
+                fixedAsset.LocalName = row[index++]?.ToString();
+                fixedAsset.EnglishName = row[index++]?.ToString();
+                fixedAsset.Code = row[index++]?.ToString();
+                fixedAsset.Note = row[index++]?.ToString();
+                fixedAsset.Id = (Guid)row[index++];
+                fixedAsset.Number = Convert.ToInt32(row[index++]);
+                fixedAsset.PurchaseDate = Convert.ToDateTime(row[index++]);
+                fixedAsset.Amount = Convert.ToDecimal(row[index++]);
+                fixedAsset.DepreciationAnnualPercentage = Convert.ToDecimal(row[index++]);
+                fixedAsset.PreviousdepreciatedAmount = Convert.ToDecimal(row[index++]);
+                fixedAsset.LastDepreciationDate = Convert.ToDateTime(row[index++]);
+                fixedAsset.Parent = new FixedAssetVO();
 
                 // Convert.ToString turns a null parent name into an empty string, while the
                 // ?.ToString calls above keep null.
-                customer.Parent.LocalName = Convert.ToString(row[index++]);
-                customer.Parent.EnglishName = Convert.ToString(row[index++]);
+                fixedAsset.Parent.LocalName = Convert.ToString(row[index++]);
+                fixedAsset.Parent.EnglishName = Convert.ToString(row[index++]);
 
                 // SUM gives null for an asset without depreciation, leaving
                 // AccumulatedDepreciation at its default.
                 if (row[index] != null)
                 {
-                    customer.AccumulatedDepreciation = Convert.ToDecimal(row[index]);
+                    fixedAsset.AccumulatedDepreciation = Convert.ToDecimal(row[index]);
                 }
 
 
 
-                customers.Add(customer);
+                fixedAssets.Add(fixedAsset);
             }
-            return customers;
+            return fixedAssets;
 
         }
         /// <summary>
