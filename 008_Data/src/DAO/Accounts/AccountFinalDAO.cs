@@ -38,7 +38,7 @@ namespace Data.DAO.Accounts
 
     public AccountFinalVO GetBy(AccountVO.AccountTypes accountType)
     {
-      AccountFinalVO.Kinds kind = new AccountFinalVO.Kinds();
+      AccountFinalVO.Kinds kind;
       if (accountType == AccountVO.AccountTypes.Income
         || accountType == AccountVO.AccountTypes.Expense
         || accountType == AccountVO.AccountTypes.OtherIncome

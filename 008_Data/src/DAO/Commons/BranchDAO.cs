@@ -89,8 +89,7 @@ namespace Data.DAO.Commons
             // The left join yields one row with all-null columns when the user has no branch, so
             // the result is not empty in that case.
             IList result = query.List();
-            BranchVO branch = null;
-            branch = populatePharmacySetting(ref result);
+            BranchVO branch = populatePharmacySetting(ref result);
             // An empty user name is treated as "not configured", which is what sends the lookup on
             // to the head office row.
             if (branch == null || string.IsNullOrEmpty(branch.PharamcyUserName))
