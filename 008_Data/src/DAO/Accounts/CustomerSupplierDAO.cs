@@ -34,7 +34,7 @@ namespace Data.DAO.Accounts
 
         public IList<CustomerSupplierVO> GetAll(CustomerSupplierVO.Kinds kind, CustomerSupplierVO.NodeTypes nodeType)
         {
-            IList<CustomerSupplierVO> list = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM CustomerSupplierVO as customerSupplier
 
 			WHERE customerSupplier.NodeType =:nodeType
@@ -46,12 +46,11 @@ namespace Data.DAO.Accounts
 			.SetParameter<CustomerSupplierVO.Kinds>("kind", kind)
 			.SetCacheable(true)
 			.List<CustomerSupplierVO>();
-            return list;
         }
 
         public List<Guid> GetAllChildrenIds(Guid parentId)
         {
-            List<Guid> ids = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			SELECT customerSupplier.Id
             FROM CustomerSupplierVO as customerSupplier
 			WHERE
@@ -59,7 +58,6 @@ namespace Data.DAO.Accounts
 			")
 			.SetParameter<Guid>("parentId", parentId)
 			.List<Guid>().ToList();
-            return ids;
         }
 
         /// <summary>
@@ -108,7 +106,7 @@ namespace Data.DAO.Accounts
         /// </summary>
         public IList<CustomerSupplierItemPricesVO> CustomerSupplierItemPrices(CustomerSupplierVO customerSupplier)
         {
-            IList<CustomerSupplierItemPricesVO> list = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
             FROM CustomerSupplierItemPricesVO as itemPrice
             LEFT JOIN FETCH itemPrice.CustomerSupplier as custSupp
             LEFT JOIN FETCH itemPrice.Item as item
@@ -120,7 +118,6 @@ namespace Data.DAO.Accounts
             .SetParameter<Guid>("customerSupplierId", customerSupplier.Id)
             .SetCacheable(true)
 			.List<CustomerSupplierItemPricesVO>();
-            return list;
         }
 
         /// <summary>
@@ -395,7 +392,7 @@ namespace Data.DAO.Accounts
 
         public IList<CustomerSupplierVO> GetCustomerSuppliersBy(List<string> customerCodes, bool readOnly,CustomerSupplierVO.Kinds kind)
         {
-            IList<CustomerSupplierVO> list = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
             FROM CustomerSupplierVO as custSupp
 			WHERE
             custSupp.Code IN (:customerCodes)
@@ -407,7 +404,6 @@ namespace Data.DAO.Accounts
             .SetParameter<CustomerSupplierVO.Kinds>("kind",kind)
 			.SetReadOnly(readOnly)
 			.List<CustomerSupplierVO>();
-            return list;
         }
 
         /// <summary>
@@ -526,7 +522,7 @@ namespace Data.DAO.Accounts
         /// </summary>
         public CustomerSupplierVO getByNumber(int number, CustomerSupplierVO.Kinds kind)
         {
-            CustomerSupplierVO custSupp = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM CustomerSupplierVO as customerSupplier
 			WHERE customerSupplier.Kind =:kind
 			AND customerSupplier.Number =:number
@@ -536,7 +532,6 @@ namespace Data.DAO.Accounts
              .SetCacheable(true)
              .SetMaxResults(1)
              .UniqueResult<CustomerSupplierVO>();
-            return custSupp;
         }
 
         /// <summary>
@@ -545,7 +540,7 @@ namespace Data.DAO.Accounts
         /// </summary>
         public IList<CustomerSupplierVO> GetCustomerSuppliersByMainAccount(Guid mainAccountId)
         {
-            IList<CustomerSupplierVO> list = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM CustomerSupplierVO as custSup
 
 			WHERE
@@ -562,7 +557,6 @@ namespace Data.DAO.Accounts
 			.SetParameter<Guid>("mainAccountId", mainAccountId)
 			.SetCacheable(true)
 			.List<CustomerSupplierVO>();
-            return list;
         }
 
         /// <summary>
@@ -637,7 +631,7 @@ namespace Data.DAO.Accounts
         /// </summary>
         public CustomerSupplierVO GetCustomerSupplierBy(Guid id)
         {
-            CustomerSupplierVO customerSupplier = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM CustomerSupplierVO as customerSupplier
 			LEFT JOIN FETCH customerSupplier.CustomerSupplierItemPrices as itemPrice
 
@@ -646,12 +640,11 @@ namespace Data.DAO.Accounts
 			")
             .SetParameter<Guid>("id", id)
             .UniqueResult<CustomerSupplierVO>();
-            return customerSupplier;
         }
 
         public CustomerSupplierVO GetBy(CustomerSupplierVO.Kinds kind,CustomerSupplierVO.NodeTypes nodeType,string code)
         {
-            CustomerSupplierVO customerSupplier = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM CustomerSupplierVO as customerSupplier
 			WHERE customerSupplier.Kind =:kind
 			AND customerSupplier.NodeType =:nodeType
@@ -662,14 +655,13 @@ namespace Data.DAO.Accounts
             .SetParameter<string>("code", code)
             .SetCacheable(true)
             .UniqueResult<CustomerSupplierVO>();
-            return customerSupplier;
         }
         /// <summary>
         /// Searches for up to 1000 matches, leaving out the record given by customerSupplierId.
         /// </summary>
         public IList<CustomerSupplierVO> GetCustomerSuppliersBy(string code, CustomerSupplierVO.Kinds kind,CustomerSupplierVO.NodeTypes nodeType,Guid customerSupplierId)
         {
-            IList<CustomerSupplierVO> customerSuppliers = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM CustomerSupplierVO as customerSupplier
 			LEFT JOIN Fetch customerSupplier.Parent as parent
             LEFT JOIN Fetch customerSupplier.Account as account
@@ -695,8 +687,6 @@ namespace Data.DAO.Accounts
             .SetMaxResults(1000)
 			.SetReadOnly(true)
 			.List<CustomerSupplierVO>();
-
-            return customerSuppliers;
         }
         /// <summary>
         /// When parentAccount is null, the account filter is switched off through AllParentAccount
@@ -704,7 +694,7 @@ namespace Data.DAO.Accounts
         /// </summary>
         public IList<CustomerSupplierVO> GetAll(string code, CustomerSupplierVO.Kinds kind, CustomerSupplierVO.NodeTypes nodeType, AccountVO parentAccount)
         {
-            IList<CustomerSupplierVO> customerSuppliers = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM CustomerSupplierVO as customerSupplier
 			LEFT JOIN Fetch customerSupplier.Parent as parent
             LEFT JOIN Fetch customerSupplier.ContactList as contactList
@@ -731,8 +721,6 @@ namespace Data.DAO.Accounts
             .SetCacheMode(CacheMode.Get)
             .SetCacheable(true)
 			.List<CustomerSupplierVO>();
-
-            return customerSuppliers;
         }
 
         /// <summary>
@@ -741,7 +729,7 @@ namespace Data.DAO.Accounts
         /// </summary>
         public CustomerSupplierVO GetCustomerSupplierByPhone(string cellPhone)
         {
-            CustomerSupplierVO customerSupplier = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM CustomerSupplierVO as customerSupplier
 			LEFT JOIN FETCH customerSupplier.CustomerSupplierItemPrices as itemPrice
 
@@ -751,7 +739,6 @@ namespace Data.DAO.Accounts
             .SetParameter<string>("cellPhone", cellPhone)
             .SetMaxResults(1)
             .UniqueResult<CustomerSupplierVO>();
-            return customerSupplier;
         }
 
         /// <summary>
@@ -840,7 +827,7 @@ namespace Data.DAO.Accounts
         {
             try
             {
-                int number = (int)Session.CreateQuery(@"
+                return (int)Session.CreateQuery(@"
 			 SELECT COUNT (customerSupplier.Number) FROM CustomerSupplierVO as customerSupplier
 			LEFT JOIN customerSupplier.Parent as parent
 			LEFT JOIN customerSupplier.Account as account
@@ -851,7 +838,6 @@ namespace Data.DAO.Accounts
 			.SetParameter<Guid>("accountId", accountId)
 			.SetParameter<CustomerSupplierVO.NodeTypes>("nodeType", CustomerSupplierVO.NodeTypes.Sub)
 			.UniqueResult<long>();
-                return number;
             }
             catch (Exception)
             {
@@ -863,7 +849,7 @@ namespace Data.DAO.Accounts
         public IList<CustomerSupplierVO> GetBy(CustomerSupplierVO.NodeTypes nodeType, List<string> customerSupplierCodes, CustomerSupplierVO.Kinds kind)
         {
 
-            IList<CustomerSupplierVO> customerSuppliers = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM CustomerSupplierVO as co
 
 			WHERE co.NodeType =:nodeType
@@ -876,7 +862,6 @@ namespace Data.DAO.Accounts
                 .SetParameterList("code", customerSupplierCodes)
                 .SetCacheable(true)
                 .List<CustomerSupplierVO>();
-            return customerSuppliers;
         }
 
         /// <summary>
@@ -886,7 +871,7 @@ namespace Data.DAO.Accounts
         public IList GetBy(List<Guid> ids)
         {
 
-            IList customerSuppliers = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
             SELECT customerSupplier.Id,customerSupplier.Code,customerSupplier.LocalName,customerSupplier.EnglishName
             ,account.Code,account.LocalName,account.EnglishName
             ,accountParent.Code,accountParent.LocalName,accountParent.EnglishName
@@ -900,13 +885,12 @@ namespace Data.DAO.Accounts
 			")
                 .SetParameterList("ids", ids)
                 .List();
-            return customerSuppliers;
         }
 
 
         public IList<CustomerSupplierVO> GetCustomerSuppliersBy(Guid parentId)
         {
-            IList<CustomerSupplierVO> customerSuppliers = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 
             FROM CustomerSupplierVO as customerSupplier
 
@@ -918,7 +902,6 @@ namespace Data.DAO.Accounts
 			.SetParameter<Guid>("parentId", parentId)
 			.SetReadOnly(true)
 			.List<CustomerSupplierVO>();
-            return customerSuppliers;
         }
 
     }

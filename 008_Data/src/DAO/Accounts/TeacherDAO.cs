@@ -755,18 +755,17 @@ namespace Data.DAO.Accounts
         }
         public IList<TeacherVO> GetZeroItems()
         {
-            var q = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM TeacherVO as t
             WHERE
             t.LocalCredit = 0
             AND t.LocalDebit = 0
 			")
                       .List<TeacherVO>();
-            return q;
         }
         public IList<TeacherVO> GetTeacherBy(int moveNumber)
         {
-            var q = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM TeacherVO as t
             left  join fetch t.Account acc
             WHERE
@@ -775,13 +774,12 @@ namespace Data.DAO.Accounts
             ORDER By t.MovementNumber ASC,t.LocalCredit
 			")
                       .SetParameter("moveNumber", moveNumber).List<TeacherVO>();
-            return q;
         }
 
         public IList<TeacherVO> GetByVoucherId(Guid voucherId)
         {
             // Guid.Empty as voucherId selects entries of all vouchers.
-            var q = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM TeacherVO as t
             left  join fetch t.Account acc
             WHERE
@@ -792,7 +790,6 @@ namespace Data.DAO.Accounts
                       .SetParameter("voucherId", voucherId)
                       .SetParameter("AllVouchers", voucherId == Guid.Empty ? 1 : 0)
                       .List<TeacherVO>();
-            return q;
 
         }
 

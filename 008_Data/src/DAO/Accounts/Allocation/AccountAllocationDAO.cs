@@ -28,7 +28,7 @@ namespace Data.DAO.Accounts.Allocation
 
             // The projection's column order is what callers read by index. The inner joins on
             // AccountAllocator drop allocations that have no allocator.
-            var filter = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			SELECT allocation.Id,allocation.Number,allocation.Code,allocation.LocalName,allocation.EnglishName,allocation.AllocationDate,allocation.AllocationAmount,
 			allocation.AccountAllocator.Code,allocation.AccountAllocator.LocalName,allocation.AccountAllocator.EnglishName
 			FROM AccountAllocationVO as allocation
@@ -47,19 +47,17 @@ namespace Data.DAO.Accounts.Allocation
                 .SetParameter("toDate", toDate)
                 .SetParameter("fromNo", fromCode != 0 ? fromCode : 0)
                 .SetParameter("toNo", toCode != 0 ? toCode : int.MaxValue).List();
-            return filter;
         }
 
 
         public AccountAllocationVO GetById(Guid id)
         {
-            var result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM AccountAllocationVO as allocation
 			WHERE
 			allocation.Id=:id
 			")
                 .SetParameter("id", id).UniqueResult<AccountAllocationVO>();
-            return result;
         }
 
 

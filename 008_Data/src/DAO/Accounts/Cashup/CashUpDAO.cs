@@ -21,14 +21,13 @@ namespace Data.DAO.Accounts.Cashup
         /// </summary>
         public int getLastNumber(Guid cashUpPropertyId)
         {
-            var lastNo = Session.CreateQuery(
+            return Session.CreateQuery(
                 @"
 			SELECT MAX (cashUp.Number)
             FROM CashUpVO as cashUp
             where cashUp.CashUpProperty.Id = :cashUpPropertyId
 			")
                 .SetMaxResults(1).SetParameter("cashUpPropertyId", cashUpPropertyId).UniqueResult<int>() + 1;
-            return lastNo;
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace Data.DAO.Accounts.Cashup
         /// </summary>
         public IList<CashUpPropertyVO> GetCashupPropertiesBy(string code)
         {
-            var pObj =
+            return
                 Session.CreateQuery(
                     @"
 			FROM CashUpPropertyVO as prop
@@ -48,8 +48,6 @@ namespace Data.DAO.Accounts.Cashup
 			")
                     .SetParameter("code", "%" + code + "%")
                     .List<CashUpPropertyVO>();
-
-            return pObj;
         }
 
         public CashUpPropertyVO GetById(Guid id)
@@ -121,7 +119,7 @@ namespace Data.DAO.Accounts.Cashup
         /// </summary>
         public CashUpPropertyVO GetByIdNumber(int IdNumber)
         {
-            var pObj = Session.CreateQuery(
+            return Session.CreateQuery(
                     @"
 			FROM CashUpPropertyVO as prop
 
@@ -133,10 +131,6 @@ namespace Data.DAO.Accounts.Cashup
             prop.IdNumber = :IdNumber
 			")
                 .SetParameter("IdNumber", IdNumber).SetMaxResults(1).UniqueResult<CashUpPropertyVO>();
-
-
-
-            return pObj;
         }
 
         /// <summary>
@@ -144,7 +138,7 @@ namespace Data.DAO.Accounts.Cashup
         /// </summary>
         public CashUpPropertyVO GetPropertyByCashUpId(Guid cashUpId)
         {
-            var cashUpProp = Session.CreateQuery(
+            return Session.CreateQuery(
                     @"
             SELECT prop
 			FROM CashUpVO as cashUp
@@ -155,7 +149,6 @@ namespace Data.DAO.Accounts.Cashup
 			")
                 .SetParameter("cashUpId", cashUpId)
                 .UniqueResult<CashUpPropertyVO>();
-            return cashUpProp;
         }
 
         /// <summary>
@@ -164,7 +157,7 @@ namespace Data.DAO.Accounts.Cashup
         /// </summary>
         public CashUpPropertyVO GetDefaultCashupProperty()
         {
-            var defaultProp = Session.CreateQuery(
+            return Session.CreateQuery(
                 @"
 			FROM CashUpPropertyVO as prop
 
@@ -176,8 +169,6 @@ namespace Data.DAO.Accounts.Cashup
             prop.IsDefault = 1
 			")
                 .SetMaxResults(1).UniqueResult<CashUpPropertyVO>();
-
-            return defaultProp;
         }
 
 
