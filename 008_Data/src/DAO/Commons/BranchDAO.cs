@@ -30,7 +30,7 @@ namespace Data.DAO.Commons
             // The search text is wrapped as %text% and matched against code, both names and
             // number, always narrowed to the given branch type; an empty text matches every branch
             // of that type.
-            IList<BranchVO> list = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 	        FROM BranchVO AS a
 	        WHERE
 			a.Type =: type
@@ -46,7 +46,6 @@ namespace Data.DAO.Commons
             .SetParameter<BranchVO.Types>("type", type)
             .SetCacheable(true)
             .List<BranchVO>();
-            return list;
         }
 
 
@@ -57,14 +56,12 @@ namespace Data.DAO.Commons
         /// </summary>
         public IList<BranchVO> GetByAll(string str)
         {
-            var branches = Session.Query<BranchVO>().
+            return Session.Query<BranchVO>().
                     Where(o =>
                         o.LocalName.StartsWith(str) ||
                         o.EnglishName.StartsWith(str) ||
                         o.Code.StartsWith(str)
                       ).ToList();
-
-            return branches;
         }
 
 
@@ -136,8 +133,7 @@ namespace Data.DAO.Commons
         {
             // SingleOrDefault throws if more than one Company row exists; returns null when there
             // is none.
-            byte[] image = Session.QueryOver<BranchVO>().Where(o => (o.Type == BranchVO.Types.Company) ).Select(o => o.ImageIco).SingleOrDefault<byte[]>();
-            return image;
+            return Session.QueryOver<BranchVO>().Where(o => (o.Type == BranchVO.Types.Company) ).Select(o => o.ImageIco).SingleOrDefault<byte[]>();
         }
 
 
@@ -206,13 +202,12 @@ namespace Data.DAO.Commons
 
         public virtual BranchVO GetBy(Guid id)
         {
-            BranchVO list = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 	        FROM BranchVO AS a
 	        WHERE a.Id =:id")
              .SetParameter<Guid>("id", id)
             .SetCacheable(true)
             .UniqueResult<BranchVO>();
-            return list;
         }
 
 

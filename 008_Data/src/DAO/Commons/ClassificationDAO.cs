@@ -26,7 +26,7 @@ namespace Data.DAO.Commons
         {
             // Contains-search on names and code within one classification type, across both node
             // types.
-            IList<ClassificationVO> list = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 		   FROM ClassificationVO as classification
 		   WHERE
            classification.ClassificationType =:classificationType
@@ -41,7 +41,6 @@ namespace Data.DAO.Commons
             .SetParameter<string>("code", "%" + code + "%")
             .SetCacheable(true)
             .List<ClassificationVO>();
-            return list;
         }
 
         /// <summary>
@@ -50,7 +49,7 @@ namespace Data.DAO.Commons
         /// </summary>
         public IList<ClassificationVO> GetAllBy()
         {
-            IList<ClassificationVO> list = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 		    FROM ClassificationVO as classification
             WHERE
             classification.NodeType =:nodeType
@@ -58,7 +57,6 @@ namespace Data.DAO.Commons
            .SetCacheable(true)
               .SetParameter<AccountVO.NodeTypes>("nodeType", AccountVO.NodeTypes.Sub)
             .List<ClassificationVO>();
-            return list;
         }
 
         /// <summary>
@@ -66,7 +64,7 @@ namespace Data.DAO.Commons
         /// </summary>
         public IList<ClassificationVO> GetClassificationBy(string code, ClassificationVO.ClassificationTypes classificationType, AccountVO.NodeTypes nodeType)
         {
-            IList<ClassificationVO> list = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 		   FROM ClassificationVO as classification
 		   WHERE
            classification.ClassificationType =:classificationType
@@ -83,12 +81,11 @@ namespace Data.DAO.Commons
             .SetParameter<string>("code", "%" + code + "%")
             .SetCacheable(true)
             .List<ClassificationVO>();
-            return list;
         }
 
         public ClassificationVO GetBy(Guid classificationId)
         {
-            ClassificationVO list = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 		   FROM ClassificationVO as classification
 		   WHERE
            classification.Id =:classificationId
@@ -96,7 +93,6 @@ namespace Data.DAO.Commons
             .SetParameter<Guid>("classificationId", classificationId)
             .SetCacheable(true)
             .UniqueResult<ClassificationVO>();
-            return list;
         }
 
         /// <summary>
@@ -131,7 +127,7 @@ namespace Data.DAO.Commons
         /// </summary>
         public string GetLastCode(ClassificationVO.ClassificationTypes classificationType)
         {
-            string code = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			SELECT MAX (classification.Code) FROM ClassificationVO as classification
             WHERE
             classification.ClassificationType= :classificationType
@@ -140,7 +136,6 @@ namespace Data.DAO.Commons
             .SetParameter<ClassificationVO.ClassificationTypes>("classificationType", classificationType)
             .SetReadOnly(true)
             .UniqueResult<string>();
-            return code;
         }
 
 

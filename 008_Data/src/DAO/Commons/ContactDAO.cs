@@ -61,7 +61,7 @@ namespace Data.DAO.Commons
         /// </summary>
         public IList<ContactVO> getContactListByCustomerSupplier(Guid customerSupplierId, string search)
         {
-            IList<ContactVO> list = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 		   FROM ContactVO as contact
            left  join FETCH contact.CustomerSupplier customer
 		   WHERE
@@ -79,7 +79,6 @@ namespace Data.DAO.Commons
             .SetParameter<string>("code", "%" + search + "%")
             .SetCacheable(true)
             .List<ContactVO>();
-            return list;
         }
         /// <summary>
         /// Searches every contact, with or without a customer, over names, phones and home address,
@@ -87,7 +86,7 @@ namespace Data.DAO.Commons
         /// </summary>
         public IList<ContactVO> getContactListByCustomerSupplier(string search)
         {
-            IList<ContactVO> list = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 		   FROM ContactVO as contact
            left  join FETCH contact.CustomerSupplier customer
 		   WHERE
@@ -102,7 +101,6 @@ namespace Data.DAO.Commons
             .SetParameter<string>("code", "%" + search + "%")
             .SetCacheable(true)
             .List<ContactVO>();
-            return list;
         }
 
         #endregion

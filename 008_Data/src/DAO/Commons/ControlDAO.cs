@@ -24,7 +24,7 @@ namespace Data.DAO.Commons
         /// </summary>
         public IList<ControlDetailsVO> GetByFormID(string formID,string propertyID=null)
         {
-            IList<ControlDetailsVO> list = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM ControlDetailsVO as controlDetail
 			WHERE
             controlDetail.ControlParent.FormID LIKE :formID
@@ -35,7 +35,6 @@ namespace Data.DAO.Commons
            .SetParameter<int>("noPropertyId", propertyID != null ? 0 : 1)
                     .SetCacheable(true)
                     .List<ControlDetailsVO>();
-            return list;
         }
 
         

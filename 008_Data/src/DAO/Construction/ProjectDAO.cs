@@ -50,13 +50,12 @@ namespace Data.DAO.Construction
         }
         public ProjectVO GetById(Guid projectId)
         {
-            var project = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM ProjectVO as project
 			WHERE project.Id =:id
 			")
                 .SetParameter("id", projectId)
                 .UniqueResult<ProjectVO>();
-            return project;
         }
         /// <summary>
         /// Returns up to 1000 projects of a node type matching "%code%" on names, code or number,

@@ -20,7 +20,7 @@ namespace Data.DAO.FixedAsset
         {
 
 
-            var fix = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM FixedAssetVO as fixed
 
 			WHERE fixed.NodeType =:nodeType
@@ -30,7 +30,6 @@ namespace Data.DAO.FixedAsset
                 .SetParameter("nodeType", main)
                 .SetMaxResults(1000)
                 .List<FixedAssetVO>();
-            return fix;
         }
         public IList<FixedAssetVO> GetBy(string code, FixedAssetVO.NodeTypes node)
         {
@@ -38,7 +37,7 @@ namespace Data.DAO.FixedAsset
 
             // One pattern "%code%" is matched against code, number and both names; an empty code
             // matches every row of that node type.
-            var fix = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM FixedAssetVO as fix
 			WHERE fix.NodeType =:nodeType
 			AND
@@ -54,7 +53,6 @@ namespace Data.DAO.FixedAsset
                 .SetParameter("code", "%" + code + "%")
                 .SetMaxResults(1000)
                 .List<FixedAssetVO>();
-            return fix;
         }
         /// <summary>
         /// Lists sub assets under one parent purchased between from and to inclusive, capped at
@@ -78,7 +76,7 @@ namespace Data.DAO.FixedAsset
 
             // A null branch sets AllBranches to 1 so every branch matches; the branch parameter
             // then gets a fresh Guid only because it must hold some value.
-            var fix = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM FixedAssetVO as fixed
 			WHERE fixed.Parent.Id =:parentId
             AND fixed.NodeType =:nodeType
@@ -101,7 +99,6 @@ namespace Data.DAO.FixedAsset
                 .SetParameter("AllBranches", branch != null ? 0 : 1)
                 .SetMaxResults(1000)
                 .List<FixedAssetVO>();
-            return fix;
         }
 
         /// <summary>
@@ -188,13 +185,12 @@ namespace Data.DAO.FixedAsset
 
             try
             {
-                var fix = Session.CreateQuery(@"
+                return Session.CreateQuery(@"
 			FROM FixedAssetVO as fix
 			WHERE fix.Id =:id
 			")
                     .SetParameter("id", id)
                     .UniqueResultAsync<FixedAssetVO>().Result;
-                return fix;
             }
             catch (Exception)
             {
@@ -252,7 +248,7 @@ namespace Data.DAO.FixedAsset
             {
                 // An empty parentId sets allItem to 1 and returns all sub assets. The parent is
                 // fetched in the same query.
-                var fix = Session.CreateQuery(@"
+                return Session.CreateQuery(@"
 			FROM FixedAssetVO as fixed
 			left  join FETCH fixed.Parent parent
 
@@ -268,7 +264,6 @@ namespace Data.DAO.FixedAsset
                     .SetParameter("allItem", (parentId != Guid.Empty) ? 0 : 1)
                     .SetReadOnly(true)
                     .List<FixedAssetVO>();
-                return fix;
             }
             catch (Exception)
             {
