@@ -28,23 +28,18 @@ namespace Data.DAO.Settings
         {
             // Without SetMaxResults, more than one row makes UniqueResult throw; an empty table
             // gives false.
-            var result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			SELECT 	companySetting.IsAutoTranslater
 			FROM CompanySettingVO as companySetting
 			").UniqueResult<bool>();
-
-            return result;
         }
 
         public string GetBackgroundImagePath()
         {
-            var result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			SELECT 	companySetting.BackgroundImagePath
 			FROM CompanySettingVO as companySetting
 			").SetReadOnly(true).SetMaxResults(1).UniqueResult<string>();
-
-
-            return result;
         }
 
         public CompanySettingVO getEmailSetting()

@@ -9,11 +9,9 @@ namespace Data.DAO.Settings
 
         public IList<EntityDeletedReasonVO> GetEntityDeletedReasons()
         {
-            var result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM EntityDeletedReasonVO as entityDeletedReason
 			").SetCacheable(true).List<EntityDeletedReasonVO>();
-
-            return result;
         }
 
         /// <summary>

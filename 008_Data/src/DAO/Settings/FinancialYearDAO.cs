@@ -21,7 +21,7 @@ namespace Data.DAO.Settings
         /// </summary>
         public short GetLastNumber(FinancialYearVO.Kinds kind)
         {
-            short result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
             SELECT MAX (financialYear.Number)
             FROM FinancialYearVO as financialYear
             WHERE financialYear.Kind = :kind
@@ -29,8 +29,6 @@ namespace Data.DAO.Settings
             .SetReadOnly(true)
             .SetParameter<FinancialYearVO.Kinds>("kind", kind)
             .UniqueResult<short>();
-
-            return result;
         }
 
 
@@ -39,7 +37,7 @@ namespace Data.DAO.Settings
         /// </summary>
         public string GetLastCode(short number, FinancialYearVO.Kinds kind)
         {
-            string result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			SELECT financialYear.Code
             FROM FinancialYearVO as financialYear
             WHERE
@@ -49,9 +47,6 @@ namespace Data.DAO.Settings
             .SetParameter<short>("number", number)
             .SetParameter<FinancialYearVO.Kinds>("kind", kind)
             .UniqueResult<string>();
-
-
-            return result;
         }
 
 
@@ -59,16 +54,13 @@ namespace Data.DAO.Settings
         {
             // Uses the stateless session, so returned years are detached and not tracked for
             // changes.
-            IList<FinancialYearVO> result = StatelessSession.CreateQuery(@"
+            return StatelessSession.CreateQuery(@"
             FROM FinancialYearVO as financialYear
             WHERE
             financialYear.Kind = :kind
             ORDER BY financialYear.FinancialYearStart
 			"
             ).SetParameter<FinancialYearVO.Kinds>("kind", kind).List<FinancialYearVO>();
-
-
-            return result;
         }
 
 
@@ -102,7 +94,7 @@ namespace Data.DAO.Settings
         {
             // Reading a DateTime directly means a missing current year may surface as an error or
             // DateTime.MinValue, not null.
-            DateTime result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			SELECT financialYear.FinancialYearEnd
             FROM FinancialYearVO as financialYear
             WHERE
@@ -114,15 +106,13 @@ namespace Data.DAO.Settings
             .SetParameter<FinancialYearVO.Kinds>("kind", FinancialYearVO.Kinds.FinancialYear)
             .SetMaxResults(1)
             .UniqueResult<DateTime>();
-
-            return result;
         }
 
 
         public DateTime GetLeaseFinancialYearEnd(DateTime startDate)
         {
             // Picks the financial year containing startDate; BETWEEN is inclusive at both ends.
-            DateTime result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			SELECT financialYear.FinancialYearEnd
             FROM FinancialYearVO as financialYear
             WHERE
@@ -134,8 +124,6 @@ namespace Data.DAO.Settings
             .SetParameter<FinancialYearVO.Kinds>("kind", FinancialYearVO.Kinds.FinancialYear)
             .SetMaxResults(1)
             .UniqueResult<DateTime>();
-
-            return result;
         }
     }
 }

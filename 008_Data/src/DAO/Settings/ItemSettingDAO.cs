@@ -17,22 +17,17 @@ namespace Data.DAO.Settings
 
         public bool ShowItemPrices()
         {
-            var result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
             SELECT itemSetting.ShowItemPrices
 			FROM ItemSettingVO as itemSetting
 			").SetMaxResults(1).SetCacheable(true).UniqueResult<bool>();
-
-
-            return result;
         }
         public bool ShowSalePrice()
         {
-            var result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
             SELECT itemSetting.ShowSalePrice
 			FROM ItemSettingVO as itemSetting
 			").SetMaxResults(1).SetCacheable(true).UniqueResult<bool>();
-
-            return result;
         }
 
         public int getItemShowLimit()
@@ -52,23 +47,19 @@ namespace Data.DAO.Settings
 
         public bool ShowItemBalance()
         {
-            var result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
             SELECT itemSetting.ShowItemBalance
 			FROM ItemSettingVO as itemSetting
 			").SetMaxResults(1).SetCacheable(true).UniqueResult<bool>();
-
-            return result;
         }
 
         public bool IsPharmacyIntegrationEnable()
         {
             // Takes the flag from the first branch row only.
-            var PharmacyIntegrationEnable = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
             SELECT branch.PharmacyIntegrationEnable
 			FROM BranchVO as branch
 			").SetMaxResults(1).SetCacheable(true).UniqueResult<bool>();
-
-            return PharmacyIntegrationEnable;
         }
     }
 }

@@ -12,11 +12,9 @@ namespace Data.DAO.Settings
             // handle null.
             try
             {
-                var result = Session.CreateQuery(@"
+                return Session.CreateQuery(@"
 				FROM RealEstateSettingVO as realEstateSetting
 				").SetMaxResults(1).SetCacheable(true).UniqueResult<RealEstateSettingVO>();
-
-                return result;
             }
             catch (Exception)
             {

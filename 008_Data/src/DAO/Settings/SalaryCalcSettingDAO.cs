@@ -31,10 +31,8 @@ namespace Data.DAO.Settings
         {
             // Without Take(1), more than one settings row makes SingleOrDefault throw; an empty
             // table yields the enum's zero value.
-            SalaryCalcSettingVO.MonthTypes monthType = Session.QueryOver<SalaryCalcSettingVO>()
+            return Session.QueryOver<SalaryCalcSettingVO>()
                 .Select(o => o.MonthType).Cacheable().SingleOrDefault<SalaryCalcSettingVO.MonthTypes>();
-
-            return monthType;
         }
     }
 }

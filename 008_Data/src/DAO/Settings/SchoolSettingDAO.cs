@@ -19,11 +19,10 @@ namespace Data.DAO.Settings
         public InvoicePropertiesVO SchoolInvoiceProperty()
         {
             // Returns null when no school settings row exists.
-            var result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
             SELECT schoolSetting.InvoiceSaleProperty
 			FROM SchoolSettingVO as schoolSetting
 			").SetMaxResults(1).SetCacheable(true).UniqueResult<InvoicePropertiesVO>();
-            return result;
         }
 
     }
