@@ -482,9 +482,7 @@ namespace Data.DAO
 			")
             .SetParameter("id", id)
             .SetMaxResults(1);
-            UserVO user = query.UniqueResult<UserVO>();
-
-            return user;
+            return query.UniqueResult<UserVO>();
         }
 
         /// <summary>
@@ -538,8 +536,7 @@ namespace Data.DAO
             .SetParameter("passwordEncrypt", passwordEncrypt)
             .SetParameter("kind", UserVO.UserTypes.Admin).SetParameter("supervisor", UserVO.UserTypes.Supervisor).SetCacheable(true)
             .SetMaxResults(1);
-            UserVO user = query.UniqueResult<UserVO>();
-            return user;
+            return query.UniqueResult<UserVO>();
         }
 
     }

@@ -25,10 +25,9 @@ namespace Data.DAO.Store
 		/// </summary>
 		public int GetLastNumber()
 		{
-			var result = Session.QueryOver<FloorPlanVO>().Select(
+			return Session.QueryOver<FloorPlanVO>().Select(
 				Projections.Max<FloorPlanVO>(o => o.Number)
 			).SingleOrDefault<int>();
-			return result;
 		}
 		/// <summary>
 		/// Max over a single Id just picks that row's status. An unknown Id yields the enum's
@@ -36,10 +35,9 @@ namespace Data.DAO.Store
 		/// </summary>
 		public FloorPlanVO.Statuses GetTableStatus(Guid floorPlanId)
 		{
-			var result = Session.QueryOver<FloorPlanVO>().Where(o => o.Id == floorPlanId).Select(
+			return Session.QueryOver<FloorPlanVO>().Where(o => o.Id == floorPlanId).Select(
 				Projections.Max<FloorPlanVO>(o => o.Status)
 			).SingleOrDefault<FloorPlanVO.Statuses>();
-			return result;
 		}
 	}
 }

@@ -40,13 +40,12 @@ namespace Data.DAO.Store
         /// </summary>
         public InvoiceVO GetInvoiceById(Guid invoiceId)
         {
-            InvoiceVO invoice = Session.CreateQuery(LeftJoinFetchInvoice() + @"
+            return Session.CreateQuery(LeftJoinFetchInvoice() + @"
 			WHERE invoice.Id = :id
 			ORDER BY invoiceItem.ItemSequence")
             .SetParameter("id", invoiceId)
             .SetResultTransformer(new DistinctRootEntityResultTransformer())
             .UniqueResult<InvoiceVO>();
-            return invoice;
         }
 
         public InvoiceVO GetBy(Guid invoiceId)
@@ -62,12 +61,11 @@ namespace Data.DAO.Store
         {
             using (ISession session = Session.SessionFactory.OpenSession())
             {
-                InvoiceVO invoice = session.CreateQuery(LeftJoinFetchInvoice() + @"
+                return session.CreateQuery(LeftJoinFetchInvoice() + @"
 			    WHERE invoice.Id = :id")
                 .SetParameter("id", invoiceId)
                 .SetResultTransformer(new DistinctRootEntityResultTransformer())
                 .UniqueResult<InvoiceVO>();
-                return invoice;
             }
         }
 

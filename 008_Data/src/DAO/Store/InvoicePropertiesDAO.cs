@@ -16,7 +16,7 @@ namespace Data.DAO.Store
         /// </summary>
         public IList<InvoicePropertiesVO> GetBy(string code)
         {
-            IList<InvoicePropertiesVO> data = Session.CreateQuery(
+            return Session.CreateQuery(
             @"
 			FROM InvoicePropertiesVO as invoiceProperty
             LEFT JOIN FETCh invoiceProperty.AccountDebit
@@ -38,8 +38,6 @@ namespace Data.DAO.Store
                 .SetCacheable(true)
 
                 .List<InvoicePropertiesVO>();
-
-            return data;
         }
         /// <summary>
         /// دالة التأكد من تكرار الكود
@@ -162,7 +160,7 @@ namespace Data.DAO.Store
                 // SetMaxResults(1) keeps UniqueResult from failing when several defaults exist for
                 // one kind and flag. Any other error is swallowed, and the caller gets null, as it
                 // does when nothing matches.
-                InvoicePropertiesVO invoceProperty = Session.CreateQuery(
+                return Session.CreateQuery(
                       @"
 			FROM InvoicePropertiesVO as invoiceProperty
 
@@ -177,7 +175,6 @@ namespace Data.DAO.Store
                     .SetCacheable(true)
                   .SetMaxResults(1)
                     .UniqueResult<InvoicePropertiesVO>();
-                return invoceProperty;
             }
             catch (Exception exception)
             {
@@ -196,7 +193,7 @@ namespace Data.DAO.Store
             {
                 // Returns the single default sale template flagged as both point of sale and touch
                 // screen, or null when none exists or the query fails.
-                InvoicePropertiesVO invoceProperty = Session.CreateQuery(
+                return Session.CreateQuery(
                       @"
 			FROM InvoicePropertiesVO as invoiceProperty
 
@@ -211,7 +208,6 @@ namespace Data.DAO.Store
                     .SetCacheable(true)
                   .SetMaxResults(1)
                     .UniqueResult<InvoicePropertiesVO>();
-                return invoceProperty;
             }
             catch (Exception exception)
             {
@@ -225,7 +221,7 @@ namespace Data.DAO.Store
 
             // The fetch join on the grid collection multiplies rows. The ordering by SequenceOrder
             // sorts the fetched grid entries.
-            InvoicePropertiesVO data = Session.CreateQuery(
+            return Session.CreateQuery(
                   @"
 			FROM InvoicePropertiesVO as invoiceProperty
 
@@ -245,8 +241,6 @@ namespace Data.DAO.Store
                 .SetCacheable(true)
 
                 .UniqueResult<InvoicePropertiesVO>();
-
-            return data;
         }
         public int getLastNumber()
         {

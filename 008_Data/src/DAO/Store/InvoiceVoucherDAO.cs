@@ -142,7 +142,7 @@ namespace Data.DAO.Store
         /// </summary>
         public decimal getAmountPaid(Guid invoiceId)
         {
-            decimal amountPaid = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			SELECT SUM(invoiceVoucher.AmountPaid)
 			FROM InvoiceVoucherVO as invoiceVoucher
 			WHERE
@@ -152,8 +152,6 @@ namespace Data.DAO.Store
                                  .SetParameter("invoiceId", invoiceId)
                                  .SetParameter("isPost", true)
                                  .SetReadOnly(true).UniqueResult<decimal>();
-
-            return amountPaid;
         }
         /// <summary>
         /// Same as the posted-payments sum but leaves out one voucher, so a voucher being edited
@@ -162,7 +160,7 @@ namespace Data.DAO.Store
         public decimal getAmountPaidExceptFor(Guid invoiceId,Guid voucherId)
         {
 
-            decimal amountPaid = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			SELECT SUM(invoiceVoucher.AmountPaid)
 			FROM InvoiceVoucherVO as invoiceVoucher
 			WHERE
@@ -174,8 +172,6 @@ namespace Data.DAO.Store
                                  .SetParameter("voucherId", voucherId)
                                  .SetParameter("isPost", true)
                                  .UniqueResult<decimal>();
-
-            return amountPaid;
         }
 
         /// <summary>

@@ -86,15 +86,13 @@ namespace Data.DAO.Store
 
         public OrderVO GetOrderBy(Guid orderId)
         {
-            var order = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
             FROM OrderVO as ord
 			WHERE
             ord.Id =:id
 			")
             .SetParameter("id", orderId)
             .UniqueResult() as OrderVO;
-
-            return order;
         }
 
         /// <summary>
@@ -1033,7 +1031,7 @@ namespace Data.DAO.Store
         {
             // Void lines are left out. A null RowStatus has to be tested on its own, because !=
             // never matches null in SQL.
-            var query = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
             SELECT SUM(OrderItem.QuantityLeft)
             FROM OrderItemVO as OrderItem
             WHERE
@@ -1042,8 +1040,6 @@ namespace Data.DAO.Store
 			")
             .SetParameter("orderId", orderId)
             .SetParameter("rowStatus", InvoiceItemVO.RowStatuses.Void).UniqueResult<decimal>();
-
-            return query;
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace Data.DAO.Store.Manufacturing
         {
             // Fetches the property in the same query so it can be read after the session closes;
             // returns null when no invoice has this id.
-            var result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
             From ManufacturingInvoiceVO mi
             LEFT JOIN FETCH mi.ManufacturingProperty mp
 
@@ -33,8 +33,6 @@ namespace Data.DAO.Store.Manufacturing
             ")
                 .SetParameter("manufacturingInvoiceId", manufacturingInvoiceId)
                 .UniqueResult<ManufacturingInvoiceVO>();
-
-            return result;
         }
 
         public int getLastNumber()
@@ -66,8 +64,7 @@ namespace Data.DAO.Store.Manufacturing
                                 .Fetch(SelectMode.ChildFetch)
                                 .FutureValue();
 
-            var result = criteriaObj.Value;
-            return result;
+            return criteriaObj.Value;
         }
 
         /// <summary>
@@ -76,11 +73,10 @@ namespace Data.DAO.Store.Manufacturing
         /// </summary>
         private int GetNumberBy(Guid propertyId, Func<string, AggregateProjection> projectionFun)
         {
-            int result = Session.QueryOver<ManufacturingInvoiceVO>()
+            return Session.QueryOver<ManufacturingInvoiceVO>()
                                 .Select(projectionFun("Number"))
                                 .And(o => o.ManufacturingProperty.Id == propertyId)
                                 .SingleOrDefault<int>();
-            return result;
         }
 
 
@@ -136,12 +132,11 @@ namespace Data.DAO.Store.Manufacturing
         {
             try
             {
-                int result = Session.QueryOver<ManufacturingInvoiceVO>()
+                return Session.QueryOver<ManufacturingInvoiceVO>()
                                 .Select(projectionFun("Number"))
                                 .And(o => o.ManufacturingProperty.Id == propertyId)
                                 .And(o => o.Number > currentNumber)
                                 .SingleOrDefault<int>();
-                return result;
             }
             catch (Exception ex)
             {
@@ -159,12 +154,11 @@ namespace Data.DAO.Store.Manufacturing
         {
             try
             {
-                int result = Session.QueryOver<ManufacturingInvoiceVO>()
+                return Session.QueryOver<ManufacturingInvoiceVO>()
                                 .Select(projectionFun("Number"))
                                 .And(o => o.ManufacturingProperty.Id == PropertyId)
                                 .And(o => o.Number < currentNumber)
                                 .SingleOrDefault<int>();
-                return result;
             }
             catch (Exception ex)
             {

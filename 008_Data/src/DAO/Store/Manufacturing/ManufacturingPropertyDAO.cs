@@ -24,7 +24,7 @@ namespace Data.DAO.Store.Manufacturing
         /// <returns></returns>
         public ManufacturingPropertyVO GetManufacturingPropertyBy(Guid mpId)
         {
-            var result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
             From ManufacturingPropertyVO mp
             LEFT JOIN FETCH mp.InvoiceSaleProperty invoiceSaleProperty
             LEFT JOIN FETCH mp.InvoicePurchaseProperty invoicePurchaseProperty
@@ -33,8 +33,6 @@ namespace Data.DAO.Store.Manufacturing
             ")
             .SetParameter("mpId", mpId)
             .UniqueResult<ManufacturingPropertyVO>();
-
-            return result;
         }
 
         /// <summary>
@@ -43,7 +41,7 @@ namespace Data.DAO.Store.Manufacturing
         /// </summary>
         public ManufacturingPropertyVO GetDefaultManufacturingPropertyBy()
         {
-            var result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
             From ManufacturingPropertyVO mp
             LEFT JOIN FETCH mp.InvoiceSaleProperty invoiceSaleProperty
             LEFT JOIN FETCH mp.InvoicePurchaseProperty invoicePurchaseProperty
@@ -52,8 +50,6 @@ namespace Data.DAO.Store.Manufacturing
             ")
             .SetParameter("isDefault", true)
             .UniqueResult<ManufacturingPropertyVO>();
-
-            return result;
         }
 
         public int getLastNumber()
@@ -72,7 +68,7 @@ namespace Data.DAO.Store.Manufacturing
         /// </summary>
         public IList getManufacturingPropertyList()
         {
-            var result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
             select mp.Id,mp.Code,mp.AutoNumber, mp.IdNumber, mp.IsDefault,mp.ImageIco
             ,mp.LocalName, mp.EnglishName
 
@@ -83,7 +79,6 @@ namespace Data.DAO.Store.Manufacturing
             order by mp.LocalName
             ")
             .List();
-            return result;
         }
 
         /// <summary>

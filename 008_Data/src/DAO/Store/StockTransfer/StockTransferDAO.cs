@@ -82,7 +82,7 @@ namespace Data.DAO.Store.StockTransfer
         public StockTransferVO getNext(StockTransferVO stockTransfer)
         {
             int number = stockTransfer.Number + 1;
-            var result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM StockTransferVO as stockTransfer
 			WHERE
             stockTransfer.Number = :number
@@ -92,8 +92,6 @@ namespace Data.DAO.Store.StockTransfer
                       .SetParameter("number", number)
                       .SetParameter("propertyId", stockTransfer.StockTransferProperty.Id)
                       .UniqueResult<StockTransferVO>();
-
-            return result;
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace Data.DAO.Store.StockTransfer
         /// </summary>
         public IList<StockTransferPropertyVO> GetProbertyBy(String code)
         {
-            IList<StockTransferPropertyVO> stockTransferProperties = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			FROM StockTransferPropertyVO as stockTransferProperty
 			WHERE
 			stockTransferProperty.LocalName LIKE :code
@@ -27,9 +27,6 @@ namespace Data.DAO.Store.StockTransfer
 			")
                                                                       .SetParameter("code", "%" + code + "%")
                                                                       .List<StockTransferPropertyVO>();
-
-
-            return stockTransferProperties;
         }
 
         /// <summary>
