@@ -54,13 +54,13 @@ namespace Data.DAO.Commons
         /// Prefix match only, with no type filter and no caching, so it returns head office and
         /// branches alike.
         /// </summary>
-        public IList<BranchVO> GetByAll(string str)
+        public IList<BranchVO> GetByAll(string searchText)
         {
             return Session.Query<BranchVO>().
                     Where(o =>
-                        o.LocalName.StartsWith(str) ||
-                        o.EnglishName.StartsWith(str) ||
-                        o.Code.StartsWith(str)
+                        o.LocalName.StartsWith(searchText) ||
+                        o.EnglishName.StartsWith(searchText) ||
+                        o.Code.StartsWith(searchText)
                       ).ToList();
         }
 

@@ -15,7 +15,7 @@ namespace Data.DAO.Commons
         /// <summary>
         /// Templates of one kind whose code or either name contains the text.
         /// </summary>
-        public IList<TemplateVO> GetByKind(string str, TemplateVO.Kinds kind)
+        public IList<TemplateVO> GetByKind(string searchText, TemplateVO.Kinds kind)
         {
             return Session.CreateQuery(@"
 			FROM TemplateVO as template
@@ -29,17 +29,17 @@ namespace Data.DAO.Commons
 			Order BY template.Number
 			")
             .SetParameter("kind", kind)
-            .SetParameter("code", "%" + str + "%")
+            .SetParameter("code", "%" + searchText + "%")
             .List<TemplateVO>();
         }
 
         /// <summary>
         /// Same search as GetByKind; the kind AllKinds gives templates of every kind.
         /// </summary>
-        public IList<TemplateVO> GetBy(string str, TemplateVO.Kinds kind)
+        public IList<TemplateVO> GetBy(string searchText, TemplateVO.Kinds kind)
         {
             if (kind != TemplateVO.Kinds.AllKinds)
-                return GetByKind(str, kind);
+                return GetByKind(searchText, kind);
             return Session.CreateQuery(@"
 			FROM TemplateVO as template
 			WHERE
@@ -48,7 +48,7 @@ namespace Data.DAO.Commons
 			OR template.EnglishName LIKE :code
 			Order BY template.Kind, template.Number
 			")
-            .SetParameter("code", "%" + str + "%")
+            .SetParameter("code", "%" + searchText + "%")
             .List<TemplateVO>();
         }
 
@@ -56,7 +56,7 @@ namespace Data.DAO.Commons
         /// Templates of one kind under a parent template (every parent when the id is empty) whose
         /// code or either name contains the text.
         /// </summary>
-        public IList<TemplateVO> GetBy(Guid parentId, string str, TemplateVO.Kinds kind)
+        public IList<TemplateVO> GetBy(Guid parentId, string searchText, TemplateVO.Kinds kind)
         {
             return Session.CreateQuery(@"
 			FROM TemplateVO as template
@@ -73,7 +73,7 @@ namespace Data.DAO.Commons
             .SetParameter("kind", kind)
             .SetParameter("parentId", parentId)
             .SetParameter("anyParent", parentId == Guid.Empty ? 1 : 0)
-            .SetParameter("code", "%" + str + "%")
+            .SetParameter("code", "%" + searchText + "%")
             .List<TemplateVO>();
         }
 
@@ -81,7 +81,7 @@ namespace Data.DAO.Commons
         /// Templates of one node type (the parent templates) whose code or either name contains
         /// the text.
         /// </summary>
-        public IList<TemplateVO> GetBy(string str, AccountVO.NodeTypes nodeType)
+        public IList<TemplateVO> GetBy(string searchText, AccountVO.NodeTypes nodeType)
         {
             return Session.CreateQuery(@"
 			FROM TemplateVO as template
@@ -95,7 +95,7 @@ namespace Data.DAO.Commons
 			Order BY template.Number
 			")
             .SetParameter("nodeType", nodeType)
-            .SetParameter("code", "%" + str + "%")
+            .SetParameter("code", "%" + searchText + "%")
             .List<TemplateVO>();
         }
 

@@ -25,10 +25,10 @@ namespace Data.DAO.Commons.Reminder
         }
 
         /// <summary>
-        /// Substring match on any of the three names. An empty str binds "%%", which matches every
+        /// Substring match on any of the three names. An empty searchText binds "%%", which matches every
         /// reminder whose name is not null.
         /// </summary>
-        public IList<ReminderVO> getReminders(string str)
+        public IList<ReminderVO> getReminders(string searchText)
         {
             return Session.CreateQuery(@"
 			FROM ReminderVO as reminder
@@ -40,7 +40,7 @@ namespace Data.DAO.Commons.Reminder
 
 			")
 
-                   .SetParameter("code", "%" + str + "%")
+                   .SetParameter("code", "%" + searchText + "%")
 
                    .List<ReminderVO>();
 
