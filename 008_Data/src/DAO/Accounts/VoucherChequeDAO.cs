@@ -118,29 +118,29 @@ namespace Data.DAO.Accounts
         private IList<VoucherChequeVO> bindVoucherCheque(IList voucherChequelist, VoucherChequeVO.DateSearch dateSearch, DateTime fromDate, DateTime toDate)
         {
             IList<VoucherChequeVO> voucherChequeVolist = new List<VoucherChequeVO>();
-            foreach (Object[] obj in voucherChequelist)
+            foreach (Object[] row in voucherChequelist)
             {
                 VoucherChequeVO voucherChequeVO = new VoucherChequeVO();
                 // A byte index is enough because the widest row has 48 columns.
                 byte i = 0;
-                voucherChequeVO.Id = (Guid)obj[i++];
-                voucherChequeVO.Number = Convert.ToInt32(obj[i++]);
-                voucherChequeVO.LocalAmount = Convert.ToDecimal(obj[i++]);
-                voucherChequeVO.AmountPaid = Convert.ToDecimal(obj[i++]);
-                voucherChequeVO.AmountLeft = Convert.ToDecimal(obj[i++]);
-                voucherChequeVO.ChequeNumber = Convert.ToString(obj[i++]);
-                voucherChequeVO.ChequeDate = Convert.ToDateTime(obj[i++]);
-                voucherChequeVO.chequeStatus = (VoucherChequeVO.ChequeStatuses)Convert.ToInt32(obj[i++]);
-                voucherChequeVO.LocalName = Convert.ToString(obj[i++]);
-                voucherChequeVO.EnglishName = Convert.ToString(obj[i++]);
-                voucherChequeVO.Note = Convert.ToString(obj[i++]);
-                voucherChequeVO.CustomerSupplierName = Convert.ToString(obj[i++]);
+                voucherChequeVO.Id = (Guid)row[i++];
+                voucherChequeVO.Number = Convert.ToInt32(row[i++]);
+                voucherChequeVO.LocalAmount = Convert.ToDecimal(row[i++]);
+                voucherChequeVO.AmountPaid = Convert.ToDecimal(row[i++]);
+                voucherChequeVO.AmountLeft = Convert.ToDecimal(row[i++]);
+                voucherChequeVO.ChequeNumber = Convert.ToString(row[i++]);
+                voucherChequeVO.ChequeDate = Convert.ToDateTime(row[i++]);
+                voucherChequeVO.chequeStatus = (VoucherChequeVO.ChequeStatuses)Convert.ToInt32(row[i++]);
+                voucherChequeVO.LocalName = Convert.ToString(row[i++]);
+                voucherChequeVO.EnglishName = Convert.ToString(row[i++]);
+                voucherChequeVO.Note = Convert.ToString(row[i++]);
+                voucherChequeVO.CustomerSupplierName = Convert.ToString(row[i++]);
                 // This column is null when no voucher references the cheque yet. In that case the
                 // cheque date stands in, and the index is still advanced so later columns stay
                 // aligned.
-                if (obj[i] != null)
+                if (row[i] != null)
                 {
-                    voucherChequeVO.LastVoucherDate = Convert.ToDateTime(obj[i++]);
+                    voucherChequeVO.LastVoucherDate = Convert.ToDateTime(row[i++]);
                 }
                 else
                 {
@@ -150,70 +150,70 @@ namespace Data.DAO.Accounts
 
                 voucherChequeVO.VoucherMain = new VoucherVO()
                 {
-                    Id = (Guid)obj[i++],
-                    Code = Convert.ToInt32(obj[i++]),
-                    VoucherKind = (VoucherVO.VoucherKinds)obj[i++],
-                    VoucherType = (VoucherVO.VoucherTypes)obj[i++],
-                    VoucherDate = Convert.ToDateTime(obj[i++]),
-                    IsPost = Convert.ToBoolean(obj[i++]),
-                    IsDeleted = Convert.ToBoolean(obj[i++]),
-                    Document = Convert.ToString(obj[i++]),
+                    Id = (Guid)row[i++],
+                    Code = Convert.ToInt32(row[i++]),
+                    VoucherKind = (VoucherVO.VoucherKinds)row[i++],
+                    VoucherType = (VoucherVO.VoucherTypes)row[i++],
+                    VoucherDate = Convert.ToDateTime(row[i++]),
+                    IsPost = Convert.ToBoolean(row[i++]),
+                    IsDeleted = Convert.ToBoolean(row[i++]),
+                    Document = Convert.ToString(row[i++]),
                     OppositeAccount = new AccountVO()
                     {
-                        LocalName = Convert.ToString(obj[i++]),
-                        EnglishName = Convert.ToString(obj[i++])
+                        LocalName = Convert.ToString(row[i++]),
+                        EnglishName = Convert.ToString(row[i++])
                     },
                     Currency = new CurrencyVO()
                     {
-                        LocalName = Convert.ToString(obj[i++]),
-                        EnglishName = Convert.ToString(obj[i++])
+                        LocalName = Convert.ToString(row[i++]),
+                        EnglishName = Convert.ToString(row[i++])
                     }
                 };
                 voucherChequeVO.Bank = new BankVO()
                 {
-                    LocalName = Convert.ToString(obj[i++]),
-                    EnglishName = Convert.ToString(obj[i++])
+                    LocalName = Convert.ToString(row[i++]),
+                    EnglishName = Convert.ToString(row[i++])
                 };
                 voucherChequeVO.VoucherMain.Branch = new Data.VO.Commons.BranchVO()
                 {
-                    LocalName = Convert.ToString(obj[i++]),
-                    EnglishName = Convert.ToString(obj[i++])
+                    LocalName = Convert.ToString(row[i++]),
+                    EnglishName = Convert.ToString(row[i++])
                 };
                 // The lease block is built only when lease.Code is not null. A cheque whose
                 // voucher has no lease keeps Lease unset, and so do its tenant, unit, property and
                 // contact.
-                if (obj[i] != null)
+                if (row[i] != null)
                 {
                     voucherChequeVO.VoucherMain.Lease = new Data.VO.RealEstate.LeaseVO()
                     {
-                        Code = obj[i++]?.ToString(),
+                        Code = row[i++]?.ToString(),
                         Tenant = new CustomerSupplierVO()
                         {
-                            LocalName = obj[i++]?.ToString(),
-                            EnglishName = obj[i++]?.ToString(),
+                            LocalName = row[i++]?.ToString(),
+                            EnglishName = row[i++]?.ToString(),
                         },
                         RealEstateUnit = new Data.VO.RealEstate.RealEstateUnitVO()
                         {
-                            LocalName = obj[i++]?.ToString(),
-                            EnglishName = obj[i++]?.ToString(),
+                            LocalName = row[i++]?.ToString(),
+                            EnglishName = row[i++]?.ToString(),
                             RealEstate = new Data.VO.RealEstate.RealEstateVO()
                             {
-                                LocalName = obj[i++]?.ToString(),
-                                EnglishName = obj[i++]?.ToString(),
+                                LocalName = row[i++]?.ToString(),
+                                EnglishName = row[i++]?.ToString(),
                             }
                         }
                     };
-                    voucherChequeVO.VoucherMain.Lease.RealEstateUnit.RealEstate.Landlord = obj[i++]?.ToString();
+                    voucherChequeVO.VoucherMain.Lease.RealEstateUnit.RealEstate.Landlord = row[i++]?.ToString();
                     voucherChequeVO.VoucherMain.Lease.RealEstateUnit.RealEstate.Contact = new Data.VO.Commons.ContactVO()
                     {
-                        LandPhone = Convert.ToString(obj[i++]),
-                        CellPhone = Convert.ToString(obj[i++]),
-                        Fax = Convert.ToString(obj[i++]),
-                        Email = Convert.ToString(obj[i++]),
-                        WebSite = Convert.ToString(obj[i++]),
-                        HomeAdrees = Convert.ToString(obj[i++]),
-                        WorkAdrees = Convert.ToString(obj[i++]),
-                        PostCode = Convert.ToString(obj[i++])
+                        LandPhone = Convert.ToString(row[i++]),
+                        CellPhone = Convert.ToString(row[i++]),
+                        Fax = Convert.ToString(row[i++]),
+                        Email = Convert.ToString(row[i++]),
+                        WebSite = Convert.ToString(row[i++]),
+                        HomeAdrees = Convert.ToString(row[i++]),
+                        WorkAdrees = Convert.ToString(row[i++]),
+                        PostCode = Convert.ToString(row[i++])
                     };
                 }
                 else
@@ -221,12 +221,12 @@ namespace Data.DAO.Accounts
                 // Classification comes from an outer join, so a null Id leaves Classification
                 // unset. When the Id is present, the two names are read with ToString and must not
                 // be null.
-                if (obj[i] != null)
+                if (row[i] != null)
                 {
                     voucherChequeVO.Classification = new Data.VO.Commons.TemplateVO();
-                    voucherChequeVO.Classification.Id = (Guid)obj[i++];
-                    voucherChequeVO.Classification.LocalName = obj[i++].ToString();
-                    voucherChequeVO.Classification.EnglishName = obj[i++].ToString();
+                    voucherChequeVO.Classification.Id = (Guid)row[i++];
+                    voucherChequeVO.Classification.LocalName = row[i++].ToString();
+                    voucherChequeVO.Classification.EnglishName = row[i++].ToString();
                 }
                 voucherChequeVolist.Add(voucherChequeVO);
             }
@@ -419,70 +419,70 @@ namespace Data.DAO.Accounts
         private IList<VoucherChequeVO> BindChequesForReminder(IList voucherChequelist)
         {
             IList<VoucherChequeVO> voucherChequeVolist = new List<VoucherChequeVO>();
-            foreach (Object[] obj in voucherChequelist)
+            foreach (Object[] row in voucherChequelist)
             {
                 VoucherChequeVO voucherChequeVO = new VoucherChequeVO();
                 byte i = 0;
-                voucherChequeVO.Id = (Guid)obj[i++];
-                voucherChequeVO.Number = Convert.ToInt32(obj[i++]);
-                voucherChequeVO.LocalAmount = Convert.ToDecimal(obj[i++]);
-                voucherChequeVO.AmountPaid = Convert.ToDecimal(obj[i++]);
-                voucherChequeVO.AmountLeft = Convert.ToDecimal(obj[i++]);
-                voucherChequeVO.ChequeNumber = Convert.ToString(obj[i++]);
-                voucherChequeVO.ChequeDate = Convert.ToDateTime(obj[i++]);
-                voucherChequeVO.chequeStatus = (VoucherChequeVO.ChequeStatuses)Convert.ToInt32(obj[i++]);
-                voucherChequeVO.LocalName = Convert.ToString(obj[i++]);
-                voucherChequeVO.EnglishName = Convert.ToString(obj[i++]);
-                voucherChequeVO.Note = Convert.ToString(obj[i++]);
+                voucherChequeVO.Id = (Guid)row[i++];
+                voucherChequeVO.Number = Convert.ToInt32(row[i++]);
+                voucherChequeVO.LocalAmount = Convert.ToDecimal(row[i++]);
+                voucherChequeVO.AmountPaid = Convert.ToDecimal(row[i++]);
+                voucherChequeVO.AmountLeft = Convert.ToDecimal(row[i++]);
+                voucherChequeVO.ChequeNumber = Convert.ToString(row[i++]);
+                voucherChequeVO.ChequeDate = Convert.ToDateTime(row[i++]);
+                voucherChequeVO.chequeStatus = (VoucherChequeVO.ChequeStatuses)Convert.ToInt32(row[i++]);
+                voucherChequeVO.LocalName = Convert.ToString(row[i++]);
+                voucherChequeVO.EnglishName = Convert.ToString(row[i++]);
+                voucherChequeVO.Note = Convert.ToString(row[i++]);
                 // The reminder query does not select voucher.Id, so the voucher built here has an
                 // empty Id. Its columns start at Code, index 11.
                 voucherChequeVO.VoucherMain = new VoucherVO()
                 {
-                    Code = Convert.ToInt32(obj[i++]),
-                    VoucherKind = (VoucherVO.VoucherKinds)obj[i++],
-                    VoucherType = (VoucherVO.VoucherTypes)obj[i++],
-                    VoucherDate = Convert.ToDateTime(obj[i++]),
-                    IsPost = Convert.ToBoolean(obj[i++]),
-                    IsDeleted = Convert.ToBoolean(obj[i++]),
-                    Document = Convert.ToString(obj[i++]),
+                    Code = Convert.ToInt32(row[i++]),
+                    VoucherKind = (VoucherVO.VoucherKinds)row[i++],
+                    VoucherType = (VoucherVO.VoucherTypes)row[i++],
+                    VoucherDate = Convert.ToDateTime(row[i++]),
+                    IsPost = Convert.ToBoolean(row[i++]),
+                    IsDeleted = Convert.ToBoolean(row[i++]),
+                    Document = Convert.ToString(row[i++]),
                     OppositeAccount = new AccountVO()
                     {
-                        LocalName = Convert.ToString(obj[i++]),
-                        EnglishName = Convert.ToString(obj[i++]),
+                        LocalName = Convert.ToString(row[i++]),
+                        EnglishName = Convert.ToString(row[i++]),
 
                     },
                     Currency = new CurrencyVO()
                     {
-                        LocalName = Convert.ToString(obj[i++]),
-                        EnglishName = Convert.ToString(obj[i++]),
+                        LocalName = Convert.ToString(row[i++]),
+                        EnglishName = Convert.ToString(row[i++]),
                     }
                 };
                 voucherChequeVO.Bank = new BankVO()
                 {
-                    LocalName = Convert.ToString(obj[i++]),
-                    EnglishName = Convert.ToString(obj[i++]),
+                    LocalName = Convert.ToString(row[i++]),
+                    EnglishName = Convert.ToString(row[i++]),
                 };
                 // Only the lease fields are read here; this query has no landlord, contact or
                 // classification columns.
-                if (obj[i] != null)
+                if (row[i] != null)
                 {
                     voucherChequeVO.VoucherMain.Lease = new Data.VO.RealEstate.LeaseVO()
                     {
-                        Code = obj[i++]?.ToString(),
+                        Code = row[i++]?.ToString(),
                         Tenant = new CustomerSupplierVO()
                         {
-                            LocalName = obj[i++]?.ToString(),
-                            EnglishName = obj[i++]?.ToString(),
+                            LocalName = row[i++]?.ToString(),
+                            EnglishName = row[i++]?.ToString(),
 
                         },
                         RealEstateUnit = new Data.VO.RealEstate.RealEstateUnitVO()
                         {
-                            LocalName = obj[i++]?.ToString(),
-                            EnglishName = obj[i++]?.ToString(),
+                            LocalName = row[i++]?.ToString(),
+                            EnglishName = row[i++]?.ToString(),
                             RealEstate = new Data.VO.RealEstate.RealEstateVO()
                             {
-                                LocalName = obj[i++]?.ToString(),
-                                EnglishName = obj[i++]?.ToString(),
+                                LocalName = row[i++]?.ToString(),
+                                EnglishName = row[i++]?.ToString(),
 
                             }
                         }

@@ -187,26 +187,26 @@ namespace Data.DAO.FixedAsset
 			IList<AmortizationVO> amortizationVOList = new List<AmortizationVO>();
 
 			int nIndex = 0;
-			foreach (object[] obj in list)
+			foreach (object[] row in list)
 			{
 				nIndex = 0;
 				AmortizationVO item = new AmortizationVO();
-				item.Id = (Guid)obj[nIndex++];
-                item.Number = Convert.ToInt32(obj[nIndex++]);
-                item.Code = Convert.ToString(obj[nIndex++]);
-                item.LocalName = Convert.ToString(obj[nIndex++]);
-                item.EnglishName = Convert.ToString(obj[nIndex++]);
-                item.Note = Convert.ToString(obj[nIndex++]);
-                item.Photo = (byte[])obj[nIndex++];
-                item.StartingDate = Convert.ToDateTime(obj[nIndex++]);
-                item.DepreciateToDate = Convert.ToDateTime(obj[nIndex++]);
-                item.LastDepreciationDate = Convert.ToDateTime(obj[nIndex++]);
-                item.Amount = Convert.ToDecimal(obj[nIndex++]);
-                item.AccumulatedDepreciation = Convert.ToDecimal(obj[nIndex++]);
+				item.Id = (Guid)row[nIndex++];
+                item.Number = Convert.ToInt32(row[nIndex++]);
+                item.Code = Convert.ToString(row[nIndex++]);
+                item.LocalName = Convert.ToString(row[nIndex++]);
+                item.EnglishName = Convert.ToString(row[nIndex++]);
+                item.Note = Convert.ToString(row[nIndex++]);
+                item.Photo = (byte[])row[nIndex++];
+                item.StartingDate = Convert.ToDateTime(row[nIndex++]);
+                item.DepreciateToDate = Convert.ToDateTime(row[nIndex++]);
+                item.LastDepreciationDate = Convert.ToDateTime(row[nIndex++]);
+                item.Amount = Convert.ToDecimal(row[nIndex++]);
+                item.AccumulatedDepreciation = Convert.ToDecimal(row[nIndex++]);
                 // The parent object holds only its names. Its Id stays at the default.
                 item.Parent = new AmortizationVO();
-                item.Parent.LocalName = Convert.ToString(obj[nIndex++]);
-                item.Parent.EnglishName = Convert.ToString(obj[nIndex++]);
+                item.Parent.LocalName = Convert.ToString(row[nIndex++]);
+                item.Parent.EnglishName = Convert.ToString(row[nIndex++]);
 
       
 
