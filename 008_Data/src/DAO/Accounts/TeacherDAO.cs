@@ -713,9 +713,9 @@ namespace Data.DAO.Accounts
             // throws.
             return (int)q.UniqueResult();
         }
-        public IList<TeacherVO> GetCostCenterBy(string code, Guid costCenterId, DateTime dateTime, DateTime dateTime_2)
+        public IList<TeacherVO> GetCostCenterBy(string code, Guid costCenterId, DateTime fromDate, DateTime toDate)
         {
-            var q = Session.CreateQuery(@"
+            var entries = Session.CreateQuery(@"
 			FROM TeacherVO as t
             left  join fetch t.Account acc
             WHERE
@@ -734,24 +734,23 @@ namespace Data.DAO.Accounts
 			")
                       .SetParameter("code", "%" + code + "%")
                       .SetParameter("costCenterId", costCenterId)
-                      .SetParameter("fromDate", dateTime).SetParameter("toDate", dateTime_2)
+                      .SetParameter("fromDate", fromDate).SetParameter("toDate", toDate)
                       .SetParameter("AllCostCenter", costCenterId == Guid.Empty ? 1 : 0).List<TeacherVO>();
             // A "Total" row holding the summed credit and debit of the listed entries is appended
             // as the last item.
-            TeacherVO tecrs = new TeacherVO();
-            tecrs = new TeacherVO()
+            TeacherVO totalRow = new TeacherVO()
             {
                 Account = new AccountVO()
                 {
                     LocalName = "Total"
                 }
                 ,
-                LocalCredit = q.Sum(o => o.LocalCredit),
-                LocalDebit = q.Sum(o => o.LocalDebit),
+                LocalCredit = entries.Sum(o => o.LocalCredit),
+                LocalDebit = entries.Sum(o => o.LocalDebit),
 
             };
-            q.Add(tecrs);
-            return q;
+            entries.Add(totalRow);
+            return entries;
         }
         public IList<TeacherVO> GetZeroItems()
         {

@@ -9,8 +9,7 @@ namespace Data.DAO.Settings
     {
         public CustomerSupplierSettingVO GetCustomerSupplierSetting()
         {
-            CustomerSupplierSettingVO customerSupplierSettingVO = new CustomerSupplierSettingVO();
-            customerSupplierSettingVO = Session.QueryOver<CustomerSupplierSettingVO>()
+            CustomerSupplierSettingVO customerSupplierSettingVO = Session.QueryOver<CustomerSupplierSettingVO>()
           .Take(1).Cacheable().SingleOrDefault<CustomerSupplierSettingVO>();
             return customerSupplierSettingVO ?? new CustomerSupplierSettingVO();
         }
@@ -51,12 +50,12 @@ namespace Data.DAO.Settings
             // exist.
             Dictionary<string, bool> dic = new Dictionary<string, bool>();
 
-            foreach (object[] obj in result)
+            foreach (object[] row in result)
             {
-                dic.Add("GroupByDate", System.Convert.ToBoolean(obj[0]));
-                dic.Add("PreviousBalance", System.Convert.ToBoolean(obj[1]));
-                dic.Add("AggregationAccounts", System.Convert.ToBoolean(obj[2]));
-                dic.Add("AggregationEntryVouchers", System.Convert.ToBoolean(obj[3]));
+                dic.Add("GroupByDate", System.Convert.ToBoolean(row[0]));
+                dic.Add("PreviousBalance", System.Convert.ToBoolean(row[1]));
+                dic.Add("AggregationAccounts", System.Convert.ToBoolean(row[2]));
+                dic.Add("AggregationEntryVouchers", System.Convert.ToBoolean(row[3]));
             }
 
             return dic;
