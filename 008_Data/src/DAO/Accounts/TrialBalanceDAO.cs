@@ -199,7 +199,7 @@ namespace Data.DAO.Accounts
         {
             try
             {
-                var multw = Session.CreateMultiQuery();
+                var multiQuery = Session.CreateMultiQuery();
 
                 // When non-empty, these hold "NOT" and turn the IN filters below into exclusions.
                 var not = "";
@@ -217,16 +217,16 @@ namespace Data.DAO.Accounts
                     customerIds.Add(System.Guid.Empty);
                 }
 
-                var not2 = "";
+                var parentNot = "";
                 // With no parents chosen, the filter becomes NOT IN (empty Guid), so it applies to
                 // every parent. This mutates the caller's list too.
                 if (parentIds.Count == 0)
                 {
-                    not2 = "NOT";
+                    parentNot = "NOT";
                     parentIds.Add(new System.Guid());
                 }
                 // Customers with no parent group are in the "every parent" case too.
-                var noParent = not2 == "" ? "" : "OR parent.Id IS NULL";
+                var noParent = parentNot == "" ? "" : "OR parent.Id IS NULL";
 
                
 
@@ -272,7 +272,7 @@ namespace Data.DAO.Accounts
             AND ( voucher.Branch.Id = :branch OR invoice.Branch.Id = :branch OR 1= :AllBranch)
             AND customer.Kind = :kind
             AND ( costCenter.Id IN (:costCenterIds) OR 1= :AllcostCenter)
-            AND (parent.Id " + not2 + @" IN(:parentIds) " + noParent + @")
+            AND (parent.Id " + parentNot + @" IN(:parentIds) " + noParent + @")
             GROUP BY
             " + groupBy + @"
 			")
@@ -285,7 +285,7 @@ namespace Data.DAO.Accounts
                     .SetParameterList("costCenterIds", costCenterIds.Count == 0 ? new List<System.Guid> { System.Guid.Empty } : costCenterIds)
                     .SetParameter("AllcostCenter", costCenterIds.Count == 0 ? 1 : 0)
                     .SetReadOnly(true);
-                multw.Add(query1);
+                multiQuery.Add(query1);
 
               
 
@@ -309,7 +309,7 @@ namespace Data.DAO.Accounts
             AND ( voucher.Branch.Id = :branch OR invoice.Branch.Id = :branch OR 1= :AllBranch)
             AND customer.Kind = :kind
             AND ( costCenter.Id IN (:costCenterIds) OR 1= :AllcostCenter)
-            AND (parent.Id " + not2 + @" IN(:parentIds) " + noParent + @")
+            AND (parent.Id " + parentNot + @" IN(:parentIds) " + noParent + @")
 
 			GROUP BY
             " + groupBy + @"
@@ -324,10 +324,10 @@ namespace Data.DAO.Accounts
                     .SetParameterList("costCenterIds", costCenterIds.Count == 0 ? new List<System.Guid> { System.Guid.Empty } : costCenterIds)
                     .SetParameter("AllcostCenter", costCenterIds.Count == 0 ? 1 : 0)
                     .SetReadOnly(true);
-                multw.Add(query);
+                multiQuery.Add(query);
 
                 // Both queries run in one round trip.
-                return await multw.ListAsync();
+                return await multiQuery.ListAsync();
             }
             catch (System.Exception)
             {
@@ -367,12 +367,12 @@ namespace Data.DAO.Accounts
 
             var totalDebit = 0m;
             var totalCredit = 0m;
-            var tDAO = new TeacherDAO();
+            var teacherDAO = new TeacherDAO();
             // Each movement is loaded separately, giving one extra query per matching movement
             // number.
             foreach (var movementNo in list)
             {
-                teachers = tDAO.GetTeacherBy((int)movementNo);
+                teachers = teacherDAO.GetTeacherBy((int)movementNo);
                 if (teachers.Count != 0)
                 {
                     trialBalance = new TrialBalanceVO();
@@ -447,7 +447,7 @@ namespace Data.DAO.Accounts
                 fromDate = new System.DateTime(2000, 1, 1);
             }
 
-            var multw = Session.CreateMultiQuery();
+            var multiQuery = Session.CreateMultiQuery();
             // These queries are built on the stateless session but collected into a multi-query of
             // the regular session.
             var query1 = StatelessSession.CreateQuery(@"
@@ -479,7 +479,7 @@ namespace Data.DAO.Accounts
                 .SetParameter("AllcostCenter", costCenterIds.Count == 0 ? 1 : 0)
                 .SetParameter("toDate", toDate)
                 .SetReadOnly(true);
-            multw.Add(query1);
+            multiQuery.Add(query1);
 
 
 
@@ -515,10 +515,10 @@ namespace Data.DAO.Accounts
             // balance sheet and [1] for the income statement.
             if (accountTypesIncomeStatment != null)
             {
-                multw.Add(query2);
+                multiQuery.Add(query2);
             }
 
-            return multw.List();
+            return multiQuery.List();
 
         }
         public async Task<IList<TrialBalanceVO>> GetGeneralTrialBalance(bool zeroAccounts, CurrencyVO currency, BranchVO branch, System.DateTime fromDate, System.DateTime toDate)
@@ -545,7 +545,7 @@ namespace Data.DAO.Accounts
                 // zero amounts are not excluded here.
                 zeroTransactions = "(voucher.Branch.Id =: branch OR invoice.Branch.Id =: branch )";
             }
-            var multw = Session.CreateMultiQuery();
+            var multiQuery = Session.CreateMultiQuery();
             // The first list holds the period movements for all account types. The second holds
             // balances from the beginning up to toDate for balance-sheet types only.
             var query2 = StatelessSession.CreateQuery(@"
@@ -571,7 +571,7 @@ namespace Data.DAO.Accounts
                 .SetParameter("fromDate", fromDate)
                 .SetParameter("toDate", toDate)
                 .SetReadOnly(true);
-            multw.Add(query2);
+            multiQuery.Add(query2);
 
             var query1 = StatelessSession.CreateQuery(@"
 
@@ -597,8 +597,8 @@ namespace Data.DAO.Accounts
                 .SetParameter("toDate", toDate)
                 .SetParameterList("accTypes", Data.VO.Accounts.AccountTypes_Report.getAccountTypesBalanceSheet().Select(o => (AccountVO.AccountTypes)o).ToList(), new NHibernate.Type.EnumStringType<AccountVO.AccountTypes>())
                 .SetReadOnly(true);
-            multw.Add(query1);
-            var list = await multw.ListAsync();
+            multiQuery.Add(query1);
+            var list = await multiQuery.ListAsync();
 
 
             IList<TrialBalanceVO> trialBalances = new List<TrialBalanceVO>();
@@ -730,7 +730,7 @@ namespace Data.DAO.Accounts
             // Each period ends on the last day of its month.
             var eDate = new System.DateTime(fromDate.Year, fromDate.Month, System.DateTime.DaysInMonth(fromDate.Year, fromDate.Month));
 
-            var multqx = Session.CreateMultiQuery();
+            var multiQuery = Session.CreateMultiQuery();
             // A final month whose end falls after toDate is not queried. For example, toDate 20
             // Jun drops June.
             while (eDate <= toDate)
@@ -757,29 +757,29 @@ namespace Data.DAO.Accounts
                     .SetCacheMode(NHibernate.CacheMode.Get)
                     .SetReadOnly(true);
 
-                multqx.Add(query);
+                multiQuery.Add(query);
                 eDate = eDate.AddMonths(1);
                 // The day is recomputed after AddMonths because 28 Feb plus one month is 28 Mar,
                 // not 31 Mar.
                 eDate = new System.DateTime(eDate.Year, eDate.Month, System.DateTime.DaysInMonth(eDate.Year, eDate.Month));
                 sDate = sDate.AddMonths(1);
             }
-            var list = multqx.List();
+            var list = multiQuery.List();
 
 
             IList<TrialBalanceVO> trialBalances = new List<TrialBalanceVO>();
             TrialBalanceVO trialBalance = new TrialBalanceVO();
             TrialBalanceVO tempTrialBalance = new TrialBalanceVO();
 
-            int ind = -1;
+            int position = -1;
             sDate = fromDate;
             var startNew = false;
             var after = true;
             // Result lists come in month order, and startMonth tracks the calendar month of the
             // current list.
-            foreach (IList list1 in list)
+            foreach (IList monthRows in list)
             {
-                foreach (object[] res in list1)
+                foreach (object[] res in monthRows)
                 {
 
                     // After the month wraps past December, every row first appends an extra empty
@@ -793,7 +793,7 @@ namespace Data.DAO.Accounts
                     if (trialBalances.Any(o => o.Id == (System.Guid)res[5]))
                     {
                         // Single throws if two entries share the account id.
-                        ind = trialBalances.IndexOf(trialBalances.Single(o => o.Id == (System.Guid)res[5]));
+                        position = trialBalances.IndexOf(trialBalances.Single(o => o.Id == (System.Guid)res[5]));
 
                     }
                     else
@@ -801,81 +801,81 @@ namespace Data.DAO.Accounts
                         // The new row's index is the number of entries with a non-zero code. This
                         // equals the position of the entry added next only while no empty
                         // placeholder entries precede it.
-                        ind = trialBalances.Where(o => o.AccountCode != 0).ToList().Count;
+                        position = trialBalances.Where(o => o.AccountCode != 0).ToList().Count;
                         trialBalances.Add(new TrialBalanceVO());
 
                     }
 
-                    trialBalances[ind].AccountCode = (long)res[2];
-                    trialBalances[ind].LocalName = (string)res[3];
-                    trialBalances[ind].EnglishName = (string)res[4];
-                    trialBalances[ind].Id = (System.Guid)res[5];
-                    trialBalances[ind].ParentId = res[6] != null ? (System.Guid)res[6] : System.Guid.Empty;
-                    trialBalances[ind].ParentTreeLevel = res[7] != null ? (int)res[7] : 0;
-                    trialBalances[ind].AccountType = (AccountVO.AccountTypes)res[8];
-                    trialBalances[ind].TreeLevel = (int)res[9];
-                    trialBalances[ind].MovementDate = sDate;
+                    trialBalances[position].AccountCode = (long)res[2];
+                    trialBalances[position].LocalName = (string)res[3];
+                    trialBalances[position].EnglishName = (string)res[4];
+                    trialBalances[position].Id = (System.Guid)res[5];
+                    trialBalances[position].ParentId = res[6] != null ? (System.Guid)res[6] : System.Guid.Empty;
+                    trialBalances[position].ParentTreeLevel = res[7] != null ? (int)res[7] : 0;
+                    trialBalances[position].AccountType = (AccountVO.AccountTypes)res[8];
+                    trialBalances[position].TreeLevel = (int)res[9];
+                    trialBalances[position].MovementDate = sDate;
                     // Each month's amounts go into the field of its calendar month. A range longer
                     // than a year writes later months into the same twelve fields.
                     if (startMonth == 1 && after == true || startMonth == 1 && startNew == true)
                     {
-                        trialBalances[ind].JanuaryCredit = (decimal)res[0];
-                        trialBalances[ind].JanuaryDebit = (decimal)res[1];
+                        trialBalances[position].JanuaryCredit = (decimal)res[0];
+                        trialBalances[position].JanuaryDebit = (decimal)res[1];
                     }
                     else if (startMonth == 2 && after == true || startMonth == 2 && startNew == true)
                     {
-                        trialBalances[ind].FebruaryCredit = (decimal)res[0];
-                        trialBalances[ind].FebruaryDebit = (decimal)res[1];
+                        trialBalances[position].FebruaryCredit = (decimal)res[0];
+                        trialBalances[position].FebruaryDebit = (decimal)res[1];
                     }
                     else if (startMonth == 3 && after == true || startMonth == 3 && startNew == true)
                     {
-                        trialBalances[ind].MarchCredit = (decimal)res[0];
-                        trialBalances[ind].MarchDebit = (decimal)res[1];
+                        trialBalances[position].MarchCredit = (decimal)res[0];
+                        trialBalances[position].MarchDebit = (decimal)res[1];
                     }
                     else if (startMonth == 4 && after == true || startMonth == 4 && startNew == true)
                     {
-                        trialBalances[ind].AprilCredit = (decimal)res[0];
-                        trialBalances[ind].AprilDebit = (decimal)res[1];
+                        trialBalances[position].AprilCredit = (decimal)res[0];
+                        trialBalances[position].AprilDebit = (decimal)res[1];
                     }
                     else if (startMonth == 5 && after == true || startMonth == 5 && startNew == true)
                     {
-                        trialBalances[ind].MayCredit = (decimal)res[0];
-                        trialBalances[ind].MayDebit = (decimal)res[1];
+                        trialBalances[position].MayCredit = (decimal)res[0];
+                        trialBalances[position].MayDebit = (decimal)res[1];
                     }
                     else if (startMonth == 6 && after == true || startMonth == 6 && startNew == true)
                     {
-                        trialBalances[ind].JuneCredit = (decimal)res[0];
-                        trialBalances[ind].JuneDebit = (decimal)res[1];
+                        trialBalances[position].JuneCredit = (decimal)res[0];
+                        trialBalances[position].JuneDebit = (decimal)res[1];
                     }
                     else if (after == true && startMonth == 7 || startMonth == 7 && startNew == true)
                     {
-                        trialBalances[ind].JulyCredit = (decimal)res[0];
-                        trialBalances[ind].JulyDebit = (decimal)res[1];
+                        trialBalances[position].JulyCredit = (decimal)res[0];
+                        trialBalances[position].JulyDebit = (decimal)res[1];
                     }
                     else if (startMonth == 8 && after == true || startMonth == 8 && startNew == true)
                     {
-                        trialBalances[ind].AugustCredit = (decimal)res[0];
-                        trialBalances[ind].AugustDebit = (decimal)res[1];
+                        trialBalances[position].AugustCredit = (decimal)res[0];
+                        trialBalances[position].AugustDebit = (decimal)res[1];
                     }
                     else if (startMonth == 9 && after == true || startMonth == 9 && startNew == true)
                     {
-                        trialBalances[ind].SeptemberCredit = (decimal)res[0];
-                        trialBalances[ind].SeptemberDebit = (decimal)res[1];
+                        trialBalances[position].SeptemberCredit = (decimal)res[0];
+                        trialBalances[position].SeptemberDebit = (decimal)res[1];
                     }
                     else if (startMonth == 10 && after == true || startMonth == 10 && startNew == true)
                     {
-                        trialBalances[ind].OctoberCredit = (decimal)res[0];
-                        trialBalances[ind].OctoberDebit = (decimal)res[1];
+                        trialBalances[position].OctoberCredit = (decimal)res[0];
+                        trialBalances[position].OctoberDebit = (decimal)res[1];
                     }
                     else if (startMonth == 11 && after == true || startMonth == 11 && startNew == true)
                     {
-                        trialBalances[ind].NovemberCredit = (decimal)res[0];
-                        trialBalances[ind].NovemberDebit = (decimal)res[1];
+                        trialBalances[position].NovemberCredit = (decimal)res[0];
+                        trialBalances[position].NovemberDebit = (decimal)res[1];
                     }
                     else if (startMonth == 12 && after == true || startMonth == 12 && startNew == true)
                     {
-                        trialBalances[ind].DecemberCredit = (decimal)res[0];
-                        trialBalances[ind].DecemberDebit = (decimal)res[1];
+                        trialBalances[position].DecemberCredit = (decimal)res[0];
+                        trialBalances[position].DecemberDebit = (decimal)res[1];
                     }
 
                 }
@@ -915,7 +915,7 @@ namespace Data.DAO.Accounts
 
             // The result has two lists: [0] covers everything before fromDate, and [1] covers the
             // selected period.
-            var multw = Session.CreateMultiQuery();
+            var multiQuery = Session.CreateMultiQuery();
             var query2 = Session.CreateQuery(@"
 			SELECT  SUM(t." + credit + "), SUM(t." + debit + @"), acc.Code, acc.LocalName, acc.EnglishName, acc.Id,accountParent.Id,accountParent.AccountLevel,acc.AccountType, acc.AccountLevel
 			FROM TeacherVO as t
@@ -936,7 +936,7 @@ namespace Data.DAO.Accounts
                     .SetCacheable(true)
                     .SetCacheMode(NHibernate.CacheMode.Get)
                     .SetReadOnly(true);
-            multw.Add(query2);
+            multiQuery.Add(query2);
 
 
             var query = Session.CreateQuery(@"
@@ -960,9 +960,9 @@ namespace Data.DAO.Accounts
                     .SetCacheable(true)
                     .SetCacheMode(NHibernate.CacheMode.Get)
                     .SetReadOnly(true);
-            multw.Add(query);
+            multiQuery.Add(query);
 
-            var list = multw.List();
+            var list = multiQuery.List();
 
 
             IList<TrialBalanceVO> trialBalances = new List<TrialBalanceVO>();
