@@ -214,8 +214,8 @@ namespace Data.DAO.Accounts.Cashup
                 toNumber = int.MaxValue;
             }
 
-            // The projection's column order must match the property[i++] reads below.
-            var pObj = Session.CreateQuery(
+            // The projection's column order must match the row[i++] reads below.
+            var rows = Session.CreateQuery(
                 @"
             SELECT cashup.Id,cashup.Number,cashup.Cashier.LocalName,cashup.Cashier.EnglishName,cashup.CashUpTo, cashup.CashUpFrom
             ,cashup.CashNetTotal,cashup.AmountReceived,cashup.AmountShortage,cashup.AmountSurplus,cashup.CashTotal,cashup.MultiCashTotal, cashup.ReceiptCashTotal, cashup.PaymentCashTotal
@@ -248,36 +248,36 @@ namespace Data.DAO.Accounts.Cashup
 
             IList<CashUpVO> cashUps = new List<CashUpVO>();
             var i = 0;
-            foreach (object[] property in pObj)
+            foreach (object[] row in rows)
             {
                 // The index is reset per row because each row is read from position 0.
                 i = 0;
                 var cashUp = new CashUpVO();
-                cashUp.Id = (Guid)property[i++];
-                cashUp.Number = Convert.ToInt32(property[i++]);
+                cashUp.Id = (Guid)row[i++];
+                cashUp.Number = Convert.ToInt32(row[i++]);
                 cashUp.Cashier = new UserVO();
-                cashUp.Cashier.LocalName = Convert.ToString(property[i++]);
-                cashUp.Cashier.EnglishName = Convert.ToString(property[i++]);
-                cashUp.CashUpTo = Convert.ToDateTime(property[i++]);
-                cashUp.CashUpFrom = Convert.ToDateTime(property[i++]);
-                cashUp.CashNetTotal = Convert.ToDecimal(property[i++]);
-                cashUp.AmountReceived = Convert.ToDecimal(property[i++]);
-                cashUp.AmountShortage = Convert.ToDecimal(property[i++]);
-                cashUp.AmountSurplus = Convert.ToDecimal(property[i++]);
-                cashUp.CashTotal = Convert.ToDecimal(property[i++]);
-                cashUp.MultiCashTotal = Convert.ToDecimal(property[i++]);
-                cashUp.ReceiptCashTotal = Convert.ToDecimal(property[i++]);
-                cashUp.PaymentCashTotal = Convert.ToDecimal(property[i++]);
+                cashUp.Cashier.LocalName = Convert.ToString(row[i++]);
+                cashUp.Cashier.EnglishName = Convert.ToString(row[i++]);
+                cashUp.CashUpTo = Convert.ToDateTime(row[i++]);
+                cashUp.CashUpFrom = Convert.ToDateTime(row[i++]);
+                cashUp.CashNetTotal = Convert.ToDecimal(row[i++]);
+                cashUp.AmountReceived = Convert.ToDecimal(row[i++]);
+                cashUp.AmountShortage = Convert.ToDecimal(row[i++]);
+                cashUp.AmountSurplus = Convert.ToDecimal(row[i++]);
+                cashUp.CashTotal = Convert.ToDecimal(row[i++]);
+                cashUp.MultiCashTotal = Convert.ToDecimal(row[i++]);
+                cashUp.ReceiptCashTotal = Convert.ToDecimal(row[i++]);
+                cashUp.PaymentCashTotal = Convert.ToDecimal(row[i++]);
                 cashUp.Supervisor = new UserVO();
-                cashUp.Supervisor.LocalName = Convert.ToString(property[i++]);
-                cashUp.Supervisor.EnglishName = Convert.ToString(property[i++]);
+                cashUp.Supervisor.LocalName = Convert.ToString(row[i++]);
+                cashUp.Supervisor.EnglishName = Convert.ToString(row[i++]);
                 // The branch is optional because of the outer join. When its first column is null,
                 // both branch names are skipped and Branch stays null.
-                if (property[i] != null)
+                if (row[i] != null)
                 {
                     cashUp.Branch = new BranchVO();
-                    cashUp.Branch.LocalName = Convert.ToString(property[i++]);
-                    cashUp.Branch.EnglishName = Convert.ToString(property[i++]);
+                    cashUp.Branch.LocalName = Convert.ToString(row[i++]);
+                    cashUp.Branch.EnglishName = Convert.ToString(row[i++]);
                 }
 
                 cashUps.Add(cashUp);

@@ -68,7 +68,7 @@ namespace Data.DAO.Accounts.Cashup
         /// </summary>
         public static IList<CashUpPropertyVO> GetBy(string code, UserVO user, bool readOnly = false)
         {
-            var pObj = Session.CreateQuery(
+            var rows = Session.CreateQuery(
                     @"
             SELECT prop.Id,prop.IdNumber,prop.LocalName,prop.EnglishName,prop.ImageIco
 			FROM CashUpPropertyVO as prop
@@ -98,7 +98,7 @@ namespace Data.DAO.Accounts.Cashup
 
 
             // Each row is a projection of five columns, in the order of the SELECT.
-            foreach (IList property in pObj)
+            foreach (IList property in rows)
             {
                 pVO = new CashUpPropertyVO();
                 pVO.Id = (Guid)property[0];
