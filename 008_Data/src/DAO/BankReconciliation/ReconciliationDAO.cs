@@ -186,20 +186,20 @@ namespace Data.DAO.BankReconciliation
             ReconciliationVO ReconciliationVO = null;
 
             byte i = 0;
-            foreach (var ob in list)
+            foreach (var row in list)
             {
                 i = 0;
 
                 ReconciliationVO = new ReconciliationVO();
 
-                ReconciliationVO.Id = (Guid)((Object[])ob)[i++];
-                ReconciliationVO.Code = Convert.ToString(((Object[])ob)[i++]); ;
-                ReconciliationVO.ReconciliationDate = Convert.ToDateTime(((Object[])ob)[i++]); ;
-                ReconciliationVO.BeginningBalance = (decimal)((Object[])ob)[i++];
-                ReconciliationVO.EndingBalance = (decimal)((Object[])ob)[i++];
-                ReconciliationVO.DebitSum = (decimal)((Object[])ob)[i++];
-                ReconciliationVO.CreditSum = (decimal)((Object[])ob)[i++];
-                ReconciliationVO.Account = new AccountVO() { LocalName = Convert.ToString(((Object[])ob)[i++]), EnglishName = Convert.ToString(((Object[])ob)[i++]) };
+                ReconciliationVO.Id = (Guid)((Object[])row)[i++];
+                ReconciliationVO.Code = Convert.ToString(((Object[])row)[i++]); ;
+                ReconciliationVO.ReconciliationDate = Convert.ToDateTime(((Object[])row)[i++]); ;
+                ReconciliationVO.BeginningBalance = (decimal)((Object[])row)[i++];
+                ReconciliationVO.EndingBalance = (decimal)((Object[])row)[i++];
+                ReconciliationVO.DebitSum = (decimal)((Object[])row)[i++];
+                ReconciliationVO.CreditSum = (decimal)((Object[])row)[i++];
+                ReconciliationVO.Account = new AccountVO() { LocalName = Convert.ToString(((Object[])row)[i++]), EnglishName = Convert.ToString(((Object[])row)[i++]) };
 
                 ReconciliationList.Add(ReconciliationVO);
             }
@@ -250,39 +250,39 @@ namespace Data.DAO.BankReconciliation
             IList<TeacherVO> TeacherList = new List<TeacherVO>();
 
             TeacherVO accountTeacher = new TeacherVO();
-            foreach (var ob in list)
+            foreach (var row in list)
             {
-                accountTeacher.LocalDebit = (decimal)((object[])ob)[0];
-                accountTeacher.LocalCredit = (decimal)((object[])ob)[1];
-                accountTeacher.MovementDate = (DateTime)((object[])ob)[2];
-                accountTeacher.MovementNumber = (int)((object[])ob)[3];
-                accountTeacher.MovementType = (MovementTypes)((object[])ob)[4];
-                accountTeacher.Note = (string)((object[])ob)[5];
-                accountTeacher.Reference = (string)((object[])ob)[6];
-                accountTeacher.Account = new AccountVO() { Code = (long)((object[])ob)[7], LocalName = ((object[])ob)[8] == null ? null : ((object[])ob)[8].ToString(), EnglishName = ((object[])ob)[9] == null ? null : ((object[])ob)[9].ToString(), Id = (Guid)((object[])ob)[10] };
+                accountTeacher.LocalDebit = (decimal)((object[])row)[0];
+                accountTeacher.LocalCredit = (decimal)((object[])row)[1];
+                accountTeacher.MovementDate = (DateTime)((object[])row)[2];
+                accountTeacher.MovementNumber = (int)((object[])row)[3];
+                accountTeacher.MovementType = (MovementTypes)((object[])row)[4];
+                accountTeacher.Note = (string)((object[])row)[5];
+                accountTeacher.Reference = (string)((object[])row)[6];
+                accountTeacher.Account = new AccountVO() { Code = (long)((object[])row)[7], LocalName = ((object[])row)[8] == null ? null : ((object[])row)[8].ToString(), EnglishName = ((object[])row)[9] == null ? null : ((object[])row)[9].ToString(), Id = (Guid)((object[])row)[10] };
                 // Customer, voucher and invoice come from left joins and are built only when their
                 // first column is not null.
-                if (((object[])ob)[11] != null)
-                    accountTeacher.Customer = new CustomerSupplierVO() { LocalName = (string)((object[])ob)[11], EnglishName = (string)((object[])ob)[12] };
-                if (((object[])ob)[13] != null)
+                if (((object[])row)[11] != null)
+                    accountTeacher.Customer = new CustomerSupplierVO() { LocalName = (string)((object[])row)[11], EnglishName = (string)((object[])row)[12] };
+                if (((object[])row)[13] != null)
                     accountTeacher.Voucher = new VoucherVO()
                     {
-                        Id = (Guid)((object[])ob)[13],
-                        Code = (int)((object[])ob)[14],
-                        SpecialNumber = (string)((object[])ob)[15],
-                        VoucherKind = (VoucherVO.VoucherKinds)((object[])ob)[16]
+                        Id = (Guid)((object[])row)[13],
+                        Code = (int)((object[])row)[14],
+                        SpecialNumber = (string)((object[])row)[15],
+                        VoucherKind = (VoucherVO.VoucherKinds)((object[])row)[16]
                     };
 
-                if (((object[])ob)[17] != null)
+                if (((object[])row)[17] != null)
                     accountTeacher.Invoice = new VO.Store.InvoiceVO()
                     {
 
-                        Id = ((object[])ob)[17] != null ? (Guid)((object[])ob)[17] : Guid.Empty,
-                        SpecialNumber = ((object[])ob)[18] == null ? null : ((object[])ob)[18].ToString(),
-                        Code = ((object[])ob)[19] == null ? null : ((object[])ob)[19].ToString(),
-                        InvoiceProperty = new VO.Store.InvoicePropertiesVO() { Id = (Guid)((object[])ob)[20], IsPointOfSale = (bool)((object[])ob)[21] }
+                        Id = ((object[])row)[17] != null ? (Guid)((object[])row)[17] : Guid.Empty,
+                        SpecialNumber = ((object[])row)[18] == null ? null : ((object[])row)[18].ToString(),
+                        Code = ((object[])row)[19] == null ? null : ((object[])row)[19].ToString(),
+                        InvoiceProperty = new VO.Store.InvoicePropertiesVO() { Id = (Guid)((object[])row)[20], IsPointOfSale = (bool)((object[])row)[21] }
                     };
-                accountTeacher.Id = (Guid)((object[])ob)[22];
+                accountTeacher.Id = (Guid)((object[])row)[22];
                 TeacherList.Add(accountTeacher);
                 // A fresh instance after each Add keeps the list entries distinct objects.
                 accountTeacher = new TeacherVO();

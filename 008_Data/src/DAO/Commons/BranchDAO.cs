@@ -112,18 +112,18 @@ namespace Data.DAO.Commons
         private BranchVO populatePharmacySetting(ref IList list)
         {
             BranchVO branch = null;
-            foreach (Object[] cred in list)
+            foreach (Object[] row in list)
             {
 
                 branch = new BranchVO();
-                branch.PharamcyUserName = Convert.ToString(cred[0]);
-                branch.PharamcyPassword = Convert.ToString(cred[1]);
-                branch.PharamcyGLN = Convert.ToString(cred[2]);
+                branch.PharamcyUserName = Convert.ToString(row[0]);
+                branch.PharamcyPassword = Convert.ToString(row[1]);
+                branch.PharamcyGLN = Convert.ToString(row[2]);
                 // Convert turns a null column into false or 0, so a missing setting reads as
                 // disabled rather than failing.
-                branch.PharamcyAutoPost = Convert.ToBoolean(cred[3]);
-                branch.PharmacyIntegrationEnable = Convert.ToBoolean(cred[4]);
-                branch.PharamcyCodeReadFrom = Convert.ToInt32(cred[5]);
+                branch.PharamcyAutoPost = Convert.ToBoolean(row[3]);
+                branch.PharmacyIntegrationEnable = Convert.ToBoolean(row[4]);
+                branch.PharamcyCodeReadFrom = Convert.ToInt32(row[5]);
 
 
             }
@@ -155,15 +155,15 @@ namespace Data.DAO.Commons
 
             BranchVO branch = new BranchVO();
 
-            foreach (Object[] cred in result)
+            foreach (Object[] row in result)
             {
-                branch.LocalName = (string)cred[0];
-                branch.EnglishName = (string)cred[1];
+                branch.LocalName = (string)row[0];
+                branch.EnglishName = (string)row[1];
                 // The icon column may be null; the check keeps ImageIco at its default in that
                 // case.
-                if(cred[2] != null)
+                if(row[2] != null)
                 {
-                    branch.ImageIco = (byte[])cred[2];
+                    branch.ImageIco = (byte[])row[2];
                 }
 
 
@@ -191,10 +191,10 @@ namespace Data.DAO.Commons
 
             BranchVO branch = new BranchVO();
 
-            foreach (Object[] cred in result)
+            foreach (Object[] row in result)
             {
-                branch.LocalName = (string)cred[0];
-                branch.EnglishName = (string)cred[1];
+                branch.LocalName = (string)row[0];
+                branch.EnglishName = (string)row[1];
             }
 
             return branch;
@@ -286,19 +286,19 @@ namespace Data.DAO.Commons
 
             BranchVO branch = new BranchVO();
 
-            foreach (Object[] cred in result)
+            foreach (Object[] row in result)
             {
                 // n walks the columns in SELECT order; adding or moving a column needs the same
                 // change here.
                 byte n = 0;
-                branch.Id = (Guid)cred[n++];
-                branch.Code = (string)cred[n++];
-                branch.Number = (int)cred[n++];
-                branch.LocalName = (string)cred[n++];
-                branch.EnglishName = (string)cred[n++];
-                if (cred[n] != null)
+                branch.Id = (Guid)row[n++];
+                branch.Code = (string)row[n++];
+                branch.Number = (int)row[n++];
+                branch.LocalName = (string)row[n++];
+                branch.EnglishName = (string)row[n++];
+                if (row[n] != null)
                 {
-                    branch.ImageIco = (byte[])cred[n];
+                    branch.ImageIco = (byte[])row[n];
                 }
 
                 // Moves past the icon column whether or not it was null.
@@ -309,14 +309,14 @@ namespace Data.DAO.Commons
                 // above would fail on a null, these only give nulls.
                 branch.Contact = new ContactVO()
                 {
-                    LocalName = (string)cred[n++],
-                    EnglishName = (string)cred[n++],
-                    HomeAdrees = (string)cred[n++],
-                    WorkAdrees = (string)cred[n++],
-                    LandPhone = (string)cred[n++],
-                    CellPhone = (string)cred[n++],
-                    Email = (string)cred[n++],
-                    Fax = (string)cred[n++],
+                    LocalName = (string)row[n++],
+                    EnglishName = (string)row[n++],
+                    HomeAdrees = (string)row[n++],
+                    WorkAdrees = (string)row[n++],
+                    LandPhone = (string)row[n++],
+                    CellPhone = (string)row[n++],
+                    Email = (string)row[n++],
+                    Fax = (string)row[n++],
 
 
 
@@ -345,15 +345,15 @@ namespace Data.DAO.Commons
             IList<BranchVO> lists = new List<BranchVO>();
             BranchVO branch = null;
 
-            foreach (Object[] cred in result)
+            foreach (Object[] row in result)
             {
                 branch = new BranchVO();
                 byte n = 0;
-                branch.Id = (Guid)cred[n++];
-                branch.Code = (string)cred[n++];
-                branch.Number = (int)cred[n++];
-                branch.LocalName = (string)cred[n++];
-                branch.EnglishName = (string)cred[n++];
+                branch.Id = (Guid)row[n++];
+                branch.Code = (string)row[n++];
+                branch.Number = (int)row[n++];
+                branch.LocalName = (string)row[n++];
+                branch.EnglishName = (string)row[n++];
 
                 lists.Add(branch);
             }

@@ -45,7 +45,7 @@ namespace Data.DAO.FixedAsset
 
             var multiQuery = Session.CreateMultiQuery();
 
-            var dap = Session.CreateQuery(
+            var depreciation = Session.CreateQuery(
                 @"
 			 SELECT  COUNT (*)
             FROM DepreciationVO as dep
@@ -55,7 +55,7 @@ namespace Data.DAO.FixedAsset
           .SetParameter("voucherId", voucherId).SetMaxResults(1);
 
 
-            multiQuery.Add(dap);
+            multiQuery.Add(depreciation);
 
 
 

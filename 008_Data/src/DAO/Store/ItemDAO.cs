@@ -79,13 +79,13 @@ namespace Data.DAO.Store
 
             int i = 0;
 
-            foreach (var q in resultList)
+            foreach (var resultRow in resultList)
             {
 
                 // The column index restarts for each row.
                 i = 0;
                 Data.VO.Store.ItemVO item = new Data.VO.Store.ItemVO();
-                object[] row = (object[])q;
+                object[] row = (object[])resultRow;
 
                 item.Id = (Guid)row[i++]; //pk
                 item.Code = Convert.ToString(row[i++]);
@@ -200,7 +200,7 @@ namespace Data.DAO.Store
         /// </summary>
         public Tuple<decimal,decimal , decimal,decimal,decimal> getItemPrices(Guid itemId)
         {
-            foreach (object[] q in Session.CreateQuery(@"
+            foreach (object[] row in Session.CreateQuery(@"
 			SELECT item.SalePrice,item.PurchasePrice,item.LastEntryPrice,item.CostPrice,item.TotalBalance
 			FROM ItemVO as item
 			WHERE
@@ -212,7 +212,7 @@ namespace Data.DAO.Store
             .List())
             {
                 // The first row is returned at once, so the loop body runs at most once.
-                return Tuple.Create((decimal)q[0], (decimal)q[1], (decimal)q[2], (decimal)q[3], (decimal)q[4]);
+                return Tuple.Create((decimal)row[0], (decimal)row[1], (decimal)row[2], (decimal)row[3], (decimal)row[4]);
             }
 
             return null;
