@@ -81,8 +81,8 @@ namespace Data.DAO
 			")
             .SetParameter("code", user.Code).SetParameter("userId", user.Id);
 
-            long n = query.UniqueResult<long>();
-            if (n == 0)
+            long count = query.UniqueResult<long>();
+            if (count == 0)
             {
                 return false;
             }
@@ -136,8 +136,8 @@ namespace Data.DAO
 			")
             .SetParameter("userName", userName).SetParameter("userId", userId).SetMaxResults(1);
 
-            long n = query.UniqueResult<long>();
-            if (n == 0)
+            long count = query.UniqueResult<long>();
+            if (count == 0)
             {
                 return false;
             }
@@ -158,8 +158,8 @@ namespace Data.DAO
 			")
             .SetParameter("passwordEncrypt", passwordEncrypt).SetParameter("userId", userId).SetMaxResults(1);
 
-            long n = query.UniqueResult<long>();
-            if (n == 0)
+            long count = query.UniqueResult<long>();
+            if (count == 0)
             {
                 return false;
             }
