@@ -32,7 +32,7 @@ namespace Data.CommonMethods
         {
             try
             {
-                string s = JsonConvert.SerializeObject(obj, Newtonsoft.Json.Formatting.Indented, new JsonSerializerSettings
+                string json = JsonConvert.SerializeObject(obj, Newtonsoft.Json.Formatting.Indented, new JsonSerializerSettings
                 {
                     ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
                     MaxDepth = 1,
@@ -41,7 +41,7 @@ namespace Data.CommonMethods
                     ObjectCreationHandling = ObjectCreationHandling.Auto,
                     PreserveReferencesHandling = PreserveReferencesHandling.Objects
                 });
-                JsonConvert.DeserializeObject<InvoiceVO>(s);
+                JsonConvert.DeserializeObject<InvoiceVO>(json);
                 if (File.Exists(path))
                 {
                    
@@ -63,7 +63,7 @@ namespace Data.CommonMethods
         {
             // Repeated or cyclic objects are written once and then referenced through $id/$ref.
             // Null properties and properties holding their default value are left out.
-            string s = JsonConvert.SerializeObject(obj, Newtonsoft.Json.Formatting.Indented, new JsonSerializerSettings
+            return JsonConvert.SerializeObject(obj, Newtonsoft.Json.Formatting.Indented, new JsonSerializerSettings
             {
                 ReferenceLoopHandling = ReferenceLoopHandling.Serialize,
                 MaxDepth = 7,
@@ -75,12 +75,10 @@ namespace Data.CommonMethods
                 Formatting = Newtonsoft.Json.Formatting.Indented,
                 ContractResolver = new NHibernateContractResolver()
             });
-            return s;
         }
         public static string SerializeExistingObjectToJson<T>(this T obj, string path)
         {
-            string s = JsonConvert.SerializeObject(obj, Newtonsoft.Json.Formatting.Indented);
-            return s;
+            return JsonConvert.SerializeObject(obj, Newtonsoft.Json.Formatting.Indented);
         }
         public static T DeserializeFromJson<T>(string path)
         {

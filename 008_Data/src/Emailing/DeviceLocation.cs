@@ -268,8 +268,7 @@ namespace Data.Emailing
                     response.EnsureSuccessStatusCode();
                     HTTPResponseMessage = await response.Content.ReadAsStringAsync();
                 }
-                var LocationData = Newtonsoft.Json.JsonConvert.DeserializeObject<LocationData>(HTTPResponseMessage);
-                return LocationData;
+                return Newtonsoft.Json.JsonConvert.DeserializeObject<LocationData>(HTTPResponseMessage);
             }
             catch (Exception) {
                 return new LocationData();

@@ -48,11 +48,7 @@ namespace Data.DAO.Commons
 
             .SetCacheable(true)
             .SetMaxResults(1000);
-            var list = query.List<ContactVO>();
-
-
-
-            return list;
+            return query.List<ContactVO>();
         }
 
 

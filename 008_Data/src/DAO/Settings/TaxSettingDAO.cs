@@ -9,7 +9,7 @@ namespace Data.DAO.Settings
         {
             // The filter already requires TaxEnable true, so the result is true when any enabled
             // row exists and false otherwise.
-            var result = Session.CreateQuery(@"
+            return Session.CreateQuery(@"
 			SELECT tax.TaxEnable
 			FROM TaxSettingVO as tax
 			WHERE 
@@ -20,8 +20,6 @@ namespace Data.DAO.Settings
            .SetParameter<Boolean>("taxEnable", true)
            .SetCacheable(true)
             .UniqueResult<Boolean>();
-
-            return result;
         }
 
         public TaxSettingVO GetTaxSetting()

@@ -136,16 +136,16 @@ namespace Data.VO.Accounts
         {
             get
             {
-                var tw = new ToWord(LocalAmount, new CurrencyInfo(VoucherMain.Currency));
-                return tw.ConvertToArabic();
+                var toWord = new ToWord(LocalAmount, new CurrencyInfo(VoucherMain.Currency));
+                return toWord.ConvertToArabic();
             }
         }
         public virtual string LocalTotalToEnglish
         {
             get
             {
-                var tw = new ToWord(LocalAmount, new CurrencyInfo(VoucherMain.Currency));
-                return tw.ConvertToEnglish();
+                var toWord = new ToWord(LocalAmount, new CurrencyInfo(VoucherMain.Currency));
+                return toWord.ConvertToEnglish();
             }
         }
 

@@ -85,9 +85,7 @@ namespace Data.VO.Store
         {
             get
             {
-                decimal result = ItemSalePrice - ItemPurchasePrice;
-
-                return result;
+                return ItemSalePrice - ItemPurchasePrice;
             }
         }
 
