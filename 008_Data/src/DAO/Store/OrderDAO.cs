@@ -1402,12 +1402,12 @@ namespace Data.DAO.Store
             // previous one began. With toDate on the 20th, the first window is the 12th to the
             // 19th and the second is the 5th to the 12th. BETWEEN is inclusive, so each boundary
             // day is counted in two windows.
-            DateTime toDate2 = new DateTime(toDate.Year, toDate.Month, toDate.Day);
-            DateTime fromDate2 = toDate2;
-            for (int s = 0; s < 7; s++)
+            DateTime weekToDate = new DateTime(toDate.Year, toDate.Month, toDate.Day);
+            DateTime weekFromDate = weekToDate;
+            for (int week = 0; week < 7; week++)
             {
-                toDate2 = toDate2.AddDays(-1);
-                fromDate2 = toDate2.AddDays(-7);
+                weekToDate = weekToDate.AddDays(-1);
+                weekFromDate = weekToDate.AddDays(-7);
                 IQuery weekLosesQuery = Session.CreateQuery(
                 @"SELECT item.Code
             ,SUM(itemMovement.MainQuantityOut)
@@ -1440,8 +1440,8 @@ namespace Data.DAO.Store
 
 		   ORDER  BY item.Code
 			")
-                .SetParameter("fromDate", fromDate2)
-                .SetParameter("toDate", toDate2)
+                .SetParameter("fromDate", weekFromDate)
+                .SetParameter("toDate", weekToDate)
                 .SetParameter("isImported", false)
                 .SetParameter("post", true)
                 .SetParameterList("itemIds", itemIds.Count == 0 ? new List<Guid> { Guid.Empty } : itemIds)
@@ -1456,7 +1456,7 @@ namespace Data.DAO.Store
                 // Moving the end to this window's start is what chains the windows; without it
                 // every pass would step back only one day and the windows would overlap by six
                 // days.
-                toDate2 = fromDate2;
+                weekToDate = weekFromDate;
             }
 
             // The result is a list of result lists in the order the queries were added: 0 items, 1
