@@ -19,7 +19,7 @@ namespace Data.DAO.Accounts
             , String bankName, String bookNumber, VoucherChequeVO.ChequeStatuses? chequeStatus, string code, VoucherChequeVO.DateSearch dateSearch)
         {
             string dateCondition = "AND (cheque.ChequeDate BETWEEN :fromDate AND :toDate)";
-            string dateCondition2 = "";
+            string collectionDateCondition = "";
             if (dateSearch == VoucherChequeVO.DateSearch.VoucherDate)
             {
                 dateCondition = "AND (voucher.VoucherDate BETWEEN :fromDate AND :toDate)";
@@ -30,7 +30,7 @@ namespace Data.DAO.Accounts
                 // For collection-date searches, the range applies to the latest voucher that
                 // points back at this cheque, not to the cheque or its own voucher. A cheque with
                 // no such voucher never matches.
-                dateCondition2 = "AND ((SELECT MAX(lastVoucher.VoucherDate) FROM VoucherVO as lastVoucher where lastVoucher.Cheque.Id = cheque.Id) BETWEEN :fromDate AND :toDate)";
+                collectionDateCondition = "AND ((SELECT MAX(lastVoucher.VoucherDate) FROM VoucherVO as lastVoucher where lastVoucher.Cheque.Id = cheque.Id) BETWEEN :fromDate AND :toDate)";
             }
             // A toCode of zero means no upper bound. For example, fromCode 5 and toCode 0 search
             // numbers 5 through Int32.MaxValue.
@@ -95,7 +95,7 @@ namespace Data.DAO.Accounts
             AND (cheque.ChequeNumber LIKE :code OR cheque.ChequeNumber LIKE :fromCode)
 			AND (cheque.IsDeleted = :isDeleted)
 			AND (cheque.Number BETWEEN :fromCode AND :toCode)
-            " + dateCondition2 + @"
+            " + collectionDateCondition + @"
             ORDER BY cheque.Number
 
 			")
