@@ -17,18 +17,17 @@ namespace Data.VO.Resources {
 		public static object GetExpression(object data, string expression, BindingFlags binding_flags) {
 			string[] props = expression.Replace(',', '.').Trim().Split('.');
 
-			object ret_value = data; object tmp = null;
+			object ret_value = data; object prop_value = null;
 
-			// The step expression assigns tmp to ret_value before the null check runs, so a null
+			// The step expression assigns prop_value to ret_value before the null check runs, so a null
 			// result for any segment ends the loop at once.
-			for (int i=0; i<props.Length && ret_value != null; ret_value = tmp, i++) {
-				tmp = null;
+			for (int i=0; i<props.Length && ret_value != null; ret_value = prop_value, i++) {
 				string prop_name = props[i];
 
-				tmp = GetData(ret_value, binding_flags, prop_name);
+				prop_value = GetData(ret_value, binding_flags, prop_name);
 
-				if (tmp == null && ret_value is IDictionary) {
-					tmp = (ret_value as IDictionary)[prop_name];
+				if (prop_value == null && ret_value is IDictionary) {
+					prop_value = (ret_value as IDictionary)[prop_name];
 				}
 			}
 
@@ -103,10 +102,10 @@ namespace Data.VO.Resources {
 		/// If the name matches no method or several overloads, the cast yields null and Invoke
 		/// throws NullReferenceException; use CallMethodWithSignature to choose an overload.
 		/// </summary>
-		public static object   CallMethod(object obj, string name, params object[] argv)                      { return ((object)Details.find_member_(obj, name, MemberTypes.Method, k_all_access) as MethodInfo).Invoke(obj, argv);	}
-		public static object   CallMethod(object obj, BindingFlags binding_flags, string name, params object[] argv)																{ return ((object)Details.find_member_(obj, name, MemberTypes.Method, binding_flags) as MethodInfo).Invoke(obj, argv); }
+		public static object   CallMethod(object obj, string name, params object[] argv)                      { return (Details.find_member_(obj, name, MemberTypes.Method, k_all_access) as MethodInfo).Invoke(obj, argv);	}
+		public static object   CallMethod(object obj, BindingFlags binding_flags, string name, params object[] argv)																{ return (Details.find_member_(obj, name, MemberTypes.Method, binding_flags) as MethodInfo).Invoke(obj, argv); }
 		public static object   CallStaticMethod(Type t, string name, params object[] argv)                      {
-			try { return ((object)Details.find_member_(t, name, MemberTypes.Method, k_all_access) as MethodInfo).Invoke(null, argv); }			
+			try { return (Details.find_member_(t, name, MemberTypes.Method, k_all_access) as MethodInfo).Invoke(null, argv); }			
 			catch (Exception e) { throw e; }	
 		}
 		public static object   CallMethodWithSignature(object obj, string name, Type[] signature, params object[] argv) { return Details.find_member_(obj, name, signature, MemberTypes.Method, k_all_access).Invoke(obj, argv);	}
@@ -173,26 +172,26 @@ namespace Data.VO.Resources {
 			}
 
 			public static MemberInfo find_member_(object obj, string member_name, MemberTypes  mt, BindingFlags bf) {
-				MemberInfo[] array = find_members_(obj, member_name, mt, bf);
+				MemberInfo[] members = find_members_(obj, member_name, mt, bf);
 				// More than one match, such as overloads or a name declared twice on one type,
 				// counts as not found, so callers get null rather than an arbitrary pick.
-				if (null == array || 1 != array.Length) return null;
-				return array[0];
+				if (null == members || 1 != members.Length) return null;
+				return members[0];
 			}
 			public static MemberInfo find_member_(Type t, string member_name, MemberTypes mt, BindingFlags bf) {
-				MemberInfo[] array = find_members_(t, member_name, mt, bf);
-				if (null == array || 1 != array.Length) return null;
-				return array[0];
+				MemberInfo[] members = find_members_(t, member_name, mt, bf);
+				if (null == members || 1 != members.Length) return null;
+				return members[0];
 			}
 
 			static MemberInfo[] find_members_(object obj, string member_name, MemberTypes  mt, BindingFlags bf) { return find_members_(obj.GetType(), member_name, mt, bf); }
 			
 			static MemberInfo[] find_members_(Type ti, string member_name, MemberTypes  mt, BindingFlags bf) {
-				MemberInfo[] array = null;
+				MemberInfo[] members = null;
 				// Stops at the first type that returns any match; if no type declares the name,
 				// the empty array from the last type, object, is returned.
-				do { array = ti.GetMember(member_name, mt, bf);  if (null != array && array.Length > 0) break; ti = ti.BaseType; } while (null != ti);
-				return array;
+				do { members = ti.GetMember(member_name, mt, bf);  if (null != members && members.Length > 0) break; ti = ti.BaseType; } while (null != ti);
+				return members;
 			}
 		
 			public static PropertyInfo find_property_(object obj, string member_name, BindingFlags bf) { return find_member_(obj, member_name, MemberTypes.Property, bf) as PropertyInfo; }
