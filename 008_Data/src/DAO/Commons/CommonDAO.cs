@@ -127,22 +127,22 @@ namespace Data.DAO.Commons
              .SetReadOnly(true);
             multiQuery.Add(invoiceProperty);
 
-            IQuery voucherVO = Session.CreateQuery(@"
+            IQuery voucherProperty = Session.CreateQuery(@"
 			SELECT
             vou.Id,vou.LocalName,vou.EnglishName,vou.ImageIco,vou.VoucherKind
 			FROM VoucherPropertiesVO as vou
 
 			")
             .SetReadOnly(true);
-            multiQuery.Add(voucherVO);
+            multiQuery.Add(voucherProperty);
             
-            IQuery orderVO = Session.CreateQuery(@"
+            IQuery orderProperty = Session.CreateQuery(@"
 			SELECT
             Property.Id,Property.LocalName,Property.EnglishName,Property.ImageIco
 			FROM OrderPropertiesVO as Property
 			")
           .SetReadOnly(true);
-            multiQuery.Add(orderVO);
+            multiQuery.Add(orderProperty);
 
             IQuery detailsMaintenanceContractProperty = Session.CreateQuery(@"
 			SELECT
@@ -179,13 +179,13 @@ namespace Data.DAO.Commons
           .SetReadOnly(true);
             multiQuery.Add(detailstockTransferProperty);
 
-            IQuery cashUpPropertyVO = Session.CreateQuery(@"
+            IQuery cashUpProperty = Session.CreateQuery(@"
             SELECT prop.Id,prop.LocalName,prop.EnglishName,prop.ImageIco
 			FROM CashUpPropertyVO as prop
 			Order BY prop.IdNumber DESC
 			")
               .SetReadOnly(true);
-            multiQuery.Add(cashUpPropertyVO);
+            multiQuery.Add(cashUpProperty);
 
 
             return multiQuery.List();
@@ -209,14 +209,14 @@ namespace Data.DAO.Commons
              .SetReadOnly(true);
             multiQuery.Add(invoiceProperty);
 
-            IQuery voucherVO = Session.CreateQuery(@"
+            IQuery voucherProperty = Session.CreateQuery(@"
 			SELECT
             vou.Id,vou.LocalName,vou.EnglishName,vou.ImageIco,vou.VoucherKind
 			FROM VoucherPropertiesVO as vou
 
 			")
             .SetReadOnly(true);
-            multiQuery.Add(voucherVO);
+            multiQuery.Add(voucherProperty);
             return multiQuery.List();
 
 
