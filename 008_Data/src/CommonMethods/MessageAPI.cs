@@ -54,15 +54,15 @@ namespace Data.CommonMethods
         {
             // Runs of non-digits split the input, so "050-1 / 055" gives "050", "1" and "055".
             // Empty pieces from leading or trailing separators are skipped below.
-            var arrStr = Regex.Split(toNumbers.ToString(), @"\D+");
+            var pieces = Regex.Split(toNumbers.ToString(), @"\D+");
             toNumbers.Clear();
-            foreach (var str in arrStr)
+            foreach (var piece in pieces)
             {
-                if (!string.IsNullOrEmpty(str))
+                if (!string.IsNullOrEmpty(piece))
                 {
                     // The comma is appended before normalising, so it counts toward the
                     // 13-character limit and every number, including the last, ends with a comma.
-                    toNumbers.Append(VerifyCellPhoneNumber(str + ","));
+                    toNumbers.Append(VerifyCellPhoneNumber(piece + ","));
                 }
             }
             // The same builder instance passed in is cleared and returned.
