@@ -142,9 +142,9 @@ namespace Data.DAO.Store.StockTransfer
         /// </summary>
         public StockTransferVO GetPrevious(StockTransferVO stockTransfer)
         {
-            int lastid = stockTransfer.Number - 1;
+            int number = stockTransfer.Number - 1;
             return Session.Query<StockTransferVO>()
-                .Where(o => o.Number == lastid
+                .Where(o => o.Number == number
                && o.StockTransferProperty.Id == stockTransfer.StockTransferProperty.Id)
                .FirstOrDefault();
         }
