@@ -79,19 +79,19 @@ namespace Data.DAO.Accounts
             t.Account.Id =:id
 			")
                   .SetParameter("id", id);
-            var o = new object[4];
+            var sums = new object[4];
 
             // The aggregate query yields one row; SUM over no rows returns nulls, which are
             // replaced by 0 so callers always get four values.
             foreach (object[] item in q.List())
             {
-                o[0] = item[0] != null ? item[0] : 0.0M;
-                o[1] = item[1] != null ? item[1] : 0.0M;
-                o[2] = item[2] != null ? item[2] : 0.0M;
-                o[3] = item[3] != null ? item[3] : 0.0M;
+                sums[0] = item[0] != null ? item[0] : 0.0M;
+                sums[1] = item[1] != null ? item[1] : 0.0M;
+                sums[2] = item[2] != null ? item[2] : 0.0M;
+                sums[3] = item[3] != null ? item[3] : 0.0M;
             }
 
-            return o;
+            return sums;
         }
         public IList<TeacherVO> GetCustomerSupplierTeachersBy(Guid customerId)
         {
