@@ -328,7 +328,7 @@ namespace Enterprise.Tests.HR
             RunSalary(february.AddMonths(1), rana, out _, out var run, false);
             closed.AddRange(run);
             int rows = -1;
-            closed.AddRange(WithMainWindow(new FormDriver(), main =>
+            closed.AddRange(WithMainWindow(new FormDriver().KeepOpen("frmSalaryMonthlyReport"), main =>
             {
                 var report = Open<HRApp.Salary.frmSalaryMonthlyReport>(main, "frmSalaryMonthlyReport");
                 Field<DevExpress.XtraEditors.DateEdit>(report, "dtFrom").DateTime = february;
