@@ -32,7 +32,8 @@ namespace Data.DAO.Commons
         private static VoucherPropertiesVO.CostCenterKinds GetCostCenterKindFromInvoice(InvoiceVO.Kinds kind,bool isPointOfSale,bool isTouchScreen=false)
         {
 
-            VoucherPropertiesVO.CostCenterKinds CostCenterKind = Session.CreateQuery(@"
+            // With no matching property UniqueResult gives the enum's default value.
+            return Session.CreateQuery(@"
             SELECT invoiceProperty.CostCenterKind
 			FROM InvoicePropertiesVO as invoiceProperty
 			WHERE
@@ -47,8 +48,6 @@ namespace Data.DAO.Commons
                     .SetMaxResults(1)
                        .SetReadOnly(true)
                           .UniqueResult<VoucherPropertiesVO.CostCenterKinds>();
-            // With no matching property UniqueResult gives the enum's default value.
-            return CostCenterKind;
 
         }
 
