@@ -356,9 +356,7 @@ namespace Business.Commons.NgeniusPaymentMachine
             IEnumerable<char> commonCharacters = str1.Intersect(str2);
 
             // Count the number of common characters
-            int commonCount = commonCharacters.Count();
-
-            return commonCount;
+            return commonCharacters.Count();
         }
 
 
