@@ -189,9 +189,8 @@ namespace FDM.Settings
         public IList<Data.VO.Settings.TransactionVO> GetTransactionBy(SettingsFDM.Search search)
         {
             Data.DAO.Settings.TransactionDAO transactionDAO = new Data.DAO.Settings.TransactionDAO();
-            IList<Data.VO.Settings.TransactionVO> transactions = transactionDAO.GetTransactionBy(search.FromCode,search.ToCode,search.From,search.To,search.User,search.IsPosted
+            return transactionDAO.GetTransactionBy(search.FromCode,search.ToCode,search.From,search.To,search.User,search.IsPosted
                 ,search.VoucherKind,search.InvoiceKind,search.InvoiceProperty, search.VoucherProperty, search.CashUpProperty, search.StockTransferProperty);
-            return transactions;
         }
         public string Delete(Data.VO.Settings.FinancialYearVO financialYear)
         {
