@@ -647,6 +647,8 @@ namespace AppServer.Commons
                 var report = getXtraReport(_currentReport);
                 // Kept in a static field so the save handler serializes this instance.
                 _xtraReport = report;
+                // Only a save in this session fills it, so a design closed unsaved keeps its layout.
+                _stream = null;
                 FillReportDataSource(ref report, false, _currentReport);
 
 

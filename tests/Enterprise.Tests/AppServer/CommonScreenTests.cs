@@ -319,6 +319,45 @@ namespace Enterprise.Tests.AppServer
             Assert.Contains(driver.Closed, c => c.StartsWith("Form: Error") && c.Contains("\n"));
         }
 
+        /// <summary>
+        /// Two layouts of a form kept on the server: the first designed and saved, then the second
+        /// designed and closed unsaved, which keeps its own layout.
+        /// </summary>
+        [Fact]
+        public void PrintDialogDesignClosedUnsavedKeepsItsServerLayout()
+        {
+            string form = "frmLayouts" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var names = new[] { "First", "Second" };
+            foreach (var name in names)
+                new global::Data.DAO.Commons.ReportDAO().Persist(new ReportVO { FormID = form, Number = 1, LocalName = name, EnglishName = name, ReportPath = name + ".repx", SaveReportServer = true, ReportFile = System.Text.Encoding.UTF8.GetBytes(name) });
+            int designs = 0;
+            byte[] second = null;
+            var driver = new FormDriver().On("XRDesignForm", designer =>
+            {
+                if (designs++ == 0) designer.Controls.OfType<ToolStrip>().Single().Items["btnSave"].PerformClick();
+                designer.Close();
+            }).On("frmPrintDialog", f =>
+            {
+                var view = (GridView)FormDriver.Find<DevExpress.XtraGrid.GridControl>(f, "gcPrintDialog").MainView;
+                foreach (var name in names)
+                {
+                    view.FocusedRowHandle = rowOf(view, o => ((ReportVO)o).LocalName == name);
+                    FormDriver.Click(f, "tsPrintDialog", "btnDesign");
+                }
+                second = ((ReportVO)view.GetRow(view.FocusedRowHandle)).ReportFile;
+                f.Close();
+            });
+            run(driver, host =>
+            {
+                host.Name = form;
+                AppFormBase.currentObj = new ReportVO();
+                host.btnPrintClcik();
+            });
+
+            Assert.Equal(2, designs);
+            Assert.Equal("Second", System.Text.Encoding.UTF8.GetString(second));
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> descendants(Control c) =>
             c.Controls.Cast<Control>().SelectMany(o => new[] { o }.Concat(descendants(o)));
     }
