@@ -392,7 +392,7 @@ namespace AppMain.NewDatabase
                         // so the restore uses the same login as the database creation.
                         Server myServer = new Server(new ServerConnection(cbServer.Text, tbUser.Text, tbPassword.Text));
                         backupFilePath = AppDomain.CurrentDomain.BaseDirectory + "NewDatabase\\" + "Masters" + "\\";
-                        RestoreSQL(myServer, backupFilePath, DatabaseName);
+                        RestoreSQL(myServer, backupFilePath, DatabaseName, backupFile.Path);
                     }
 
                 }
@@ -533,13 +533,10 @@ namespace AppMain.NewDatabase
 
 
         // ************************Restoring BackUp File *********************
-        public static void RestoreSQL(Server server, string folder, string databaseName)
+        public static void RestoreSQL(Server server, string folder, string databaseName, string file)
         {
 
-            // Picks the first .bak file under folder whose path contains "company1". First throws
-            // InvalidOperationException when none matches, and createDataBase's catch shows that
-            // message.
-            string file = Directory.EnumerateFiles(folder, "*.bak").First(x => x.Contains("company1"));
+            // file is the backup chosen in the grid; folder receives the restored data and log files.
 
             if (!server.Databases.Contains(databaseName))
                 new Database(server, databaseName).Create();
