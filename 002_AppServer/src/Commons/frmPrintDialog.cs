@@ -517,6 +517,7 @@ namespace AppServer.Commons
                 ((IList<ReportVO>)gvPrintDialog.DataSource)[e.RowHandle].ReportPath = _reportPath;
 
                 var report = new XtraReport();
+                _currentReport = null;
                 FillReportDataSource(ref report);
                 mdiController.OpenReport(report);
                 form.ShowDialog();
