@@ -199,6 +199,11 @@ namespace Data.DAO.FixedAsset
                 ( fixedAsset.UserEdited.Id IN (:userIds) OR 1= :AlluserIds)
                 OR ( amortization.UserEdited.Id IN (:userIds) OR 1= :AlluserIds)
             )
+            AND ( fixedAsset.Branch.Id = :branch OR amortization.Branch.Id = :branch OR 1= :AllBranches)
+            AND ( amortization.CostCenterDebit.Id = :costCenterId OR amortization.CostCenterCredit.Id = :costCenterId OR 1= :AllCostCenters)
+            AND ( fixedAsset.Id = :fixedAssetId OR 1= :AllFixedAssets)
+            AND ( amortization.Id = :amortizationId OR 1= :AllAmortizations)
+            AND ( fixedAsset.Note LIKE :note OR amortization.Note LIKE :note OR 1= :AllNotes)
             " + statusFilter + @"
 			";
 
@@ -209,6 +214,16 @@ namespace Data.DAO.FixedAsset
                 .SetParameter("toDate", ToDate)
                 .SetParameterList("userIds", userIds.Count != 0 ? userIds : new List<Guid> { Guid.Empty })
                 .SetParameter("AlluserIds", userIds.Count != 0 ? 0 : 1)
+                .SetParameter("branch", branch != null ? branch.Id : Guid.Empty)
+                .SetParameter("AllBranches", branch != null ? 0 : 1)
+                .SetParameter("costCenterId", costCenterId)
+                .SetParameter("AllCostCenters", costCenterId != Guid.Empty ? 0 : 1)
+                .SetParameter("fixedAssetId", fixedAssetId)
+                .SetParameter("AllFixedAssets", fixedAssetId != Guid.Empty ? 0 : 1)
+                .SetParameter("amortizationId", amortizationId)
+                .SetParameter("AllAmortizations", amortizationId != Guid.Empty ? 0 : 1)
+                .SetParameter("note", "%" + note + "%")
+                .SetParameter("AllNotes", string.IsNullOrEmpty(note) ? 1 : 0)
                 .SetReadOnly(true)
                 .List();
         }
