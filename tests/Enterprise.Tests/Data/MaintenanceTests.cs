@@ -39,6 +39,33 @@ namespace Enterprise.Tests.Data
         }
 
         [Fact]
+        public void RequestSearchKeepsToTheBranchRentalKindAndRepresentativeAsked()
+        {
+            var dao = new MaintenanceRequestDAO();
+            var north = new global::Data.VO.Commons.BranchVO { Code = "N", LocalName = "North", EnglishName = "North", Type = global::Data.VO.Commons.BranchVO.Types.Branch };
+            var rep = new global::Data.VO.Accounts.Representative.RepresentativeVO { Code = "R1", Number = 1, LocalName = "Ali", EnglishName = "Ali", NodeType = global::Data.VO.Accounts.AccountVO.NodeTypes.Sub };
+            dao.Persist(north);
+            dao.Persist(rep);
+            var northType = new MaintenanceRequestPropertyVO { Code = "BN", Number = 3, IdNumber = 3, LocalName = "North type", Branch = north };
+            var otherType = new MaintenanceRequestPropertyVO { Code = "BO", Number = 4, IdNumber = 4, LocalName = "Other type" };
+            dao.Persist(northType);
+            dao.Persist(otherType);
+            var contract = new MaintenanceContractVO { Code = "MC1", Number = 1, RentalKind = global::Data.VO.RealEstate.RentPriceVO.RentalKinds.Monthly, Representative = rep,
+                ContractDate = DateTime.Today, StartDate = DateTime.Today, EndDate = DateTime.Today.AddYears(1) };
+            dao.Persist(contract);
+            dao.Persist(new MaintenanceRequestVO { MaintenanceRequestProperty = northType, Number = 1, Code = "BR1", MaintenanceContract = contract });
+            dao.Persist(new MaintenanceRequestVO { MaintenanceRequestProperty = otherType, Number = 1, Code = "BR2" });
+
+            Func<global::Data.VO.Commons.BranchVO, global::Data.VO.RealEstate.RentPriceVO.RentalKinds?, global::Data.VO.Accounts.Representative.RepresentativeVO, string[]> codes = (branch, rentalKind, representative) =>
+                dao.GetMaintenanceRequestsBy(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1), 0, 0, branch, "BR", null, null, null, null, null, null, rentalKind, representative, null, null, null)
+                    .Select(o => o.Code).OrderBy(o => o).ToArray();
+            Assert.Equal(new[] { "BR1", "BR2" }, codes(null, null, null));
+            Assert.Equal(new[] { "BR1" }, codes(north, null, null));
+            Assert.Equal(new[] { "BR1" }, codes(null, global::Data.VO.RealEstate.RentPriceVO.RentalKinds.Monthly, null));
+            Assert.Equal(new[] { "BR1" }, codes(null, null, rep));
+        }
+
+        [Fact]
         public void JobTotalsComeFromItsStageLines()
         {
             var dao = new MaintenanceJobDAO();

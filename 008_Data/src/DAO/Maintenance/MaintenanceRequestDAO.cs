@@ -18,7 +18,8 @@ namespace Data.DAO.Maintenance
         /// <summary>
         /// Searches requests with optional filters. A null entity or enum filter is disabled by its
         /// matching "all" flag being set to 1, so that clause passes every row. The date range and
-        /// the number range always apply, with both ends inclusive through BETWEEN.
+        /// the number range always apply, with both ends inclusive through BETWEEN. The branch is
+        /// the request type's; the rental kind and representative are those of the request's contract.
         /// </summary>
         public IList<MaintenanceRequestVO> GetMaintenanceRequestsBy(DateTime from, DateTime to, int fromCode, int toCode, BranchVO branch, string code, CustomerSupplierVO customer, 
             CustomerSupplierVO insuranceCompany, CustomerSupplierVO maintenanceCompany, MaintenanceModuleVO maintenanceElement, MaintenanceModuleVO maintenanceModel,RealEstateUnitVO realEstateUnit, RentPriceVO.RentalKinds? rentalKind, 
@@ -58,6 +59,8 @@ namespace Data.DAO.Maintenance
             LEFT outer JOIN maintenanceRequest.MaintenanceModel as maintenanceModel
             LEFT outer JOIN maintenanceRequest.MaintenanceElement as maintenanceElement
             LEFT outer JOIN maintenanceRequest.RealEstateUnit as realEstateUnit
+            LEFT outer JOIN maintenanceRequest.MaintenanceRequestProperty as maintenanceRequestProperty
+            LEFT outer JOIN maintenanceRequest.MaintenanceContract as maintenanceContract
 
             WHERE
             (maintenanceRequest.Number BETWEEN :fromCode AND :toCode)
@@ -77,6 +80,9 @@ namespace Data.DAO.Maintenance
             AND (  maintenanceRequest.MaintenanceRequestProperty.Id = :maintenanceRequestPropertyId OR 1= :allMaintenanceRequestProperty)
             AND ( maintenanceRequest.Status  = :status OR 1= :AllStatus)
             AND ( maintenanceRequest.Priority = :priority OR 1= :AllPriority)
+            AND ( maintenanceRequestProperty.Branch.Id = :branchId OR 1= :allBranch)
+            AND ( maintenanceContract.RentalKind = :rentalKind OR 1= :AllRentalKind)
+            AND ( maintenanceContract.Representative.Id = :representativeId OR 1= :allrepresentative)
 			")
 
             .SetParameter("code", "%" + code + "%")
@@ -84,6 +90,12 @@ namespace Data.DAO.Maintenance
             .SetParameter("AllStatus", (status.HasValue == true) is false ? 1 : 0)
             .SetParameter("priority", (priority.HasValue == true) ? priority : null)
             .SetParameter("AllPriority", (priority.HasValue == true) is false ? 1 : 0)
+            .SetParameter("rentalKind", (rentalKind.HasValue == true) ? rentalKind : null)
+            .SetParameter("AllRentalKind", (rentalKind.HasValue == true) is false ? 1 : 0)
+            .SetParameter("branchId", (branch != null) ? branch.Id : Guid.Empty)
+            .SetParameter("allBranch", (branch != null) is false ? 1 : 0)
+            .SetParameter("representativeId", (representative != null) ? representative.Id : Guid.Empty)
+            .SetParameter("allrepresentative", (representative != null) is false ? 1 : 0)
             .SetParameter("fromCode", fromCode)
             .SetParameter("toCode", toCode)
             .SetParameter("fromDate", from)
