@@ -254,5 +254,23 @@ namespace Enterprise.Tests.Store
             var numbers = new OrderPropertiesDAO().GetProbertyBy("").Select(o => o.IdNumber).ToList();
             Assert.Equal(numbers.Count, numbers.Distinct().Count());
         }
+
+        [Fact]
+        public void ItemStatusWithoutVoidLeavesTheVoidLinesOut()
+        {
+            var cup = item("VOIDCUP", 3);
+            var type = new OrderPropertiesVO { Code = "VD", IdNumber = 90, LocalName = "Void check", EnglishName = "Void check", OrderType = OrderVO.OrderTypes.Sale, OrderKind = OrderVO.Kinds.Order };
+            new StoreDAO().Persist(type);
+            var order = new OrderVO { Code = "VD1", Number = 1, Kind = OrderVO.Kinds.Order, OrderType = OrderVO.OrderTypes.Sale, OrderProperty = type, OrderDate = new DateTime(2023, 2, 2), Currency = _local, CurrencyEquivalent = 1 };
+            foreach (var (quantity, status) in new[] { (2m, InvoiceItemVO.RowStatuses.Normal), (5m, InvoiceItemVO.RowStatuses.Void) })
+                order.OrderItems.Add(new OrderItemVO { OrderParent = order, Item = cup, Unit = _unit, MainUnit = _unit, Quantity = quantity, MainQuantity = quantity, ItemPrice = 3, RowStatus = status });
+            new StoreDAO().Persist(order);
+
+            var lines = new OrderDAO().GetOrderItemStatusBy(new DateTime(2023, 2, 1), new DateTime(2023, 2, 3), new List<Guid> { cup.Id }, null, null, null, null,
+                OrderItemVO.ReportModes.ExcludeVoid, new List<Guid>(), new List<OrderVO.Kinds> { OrderVO.Kinds.Order }, new List<OrderVO.OrderTypes> { OrderVO.OrderTypes.Sale },
+                new List<Guid>(), false, DateTime.Now, DateTime.Now).Result;
+            Assert.Equal(new[] { 2m }, lines.Select(o => o.Quantity));
+        }
+
     }
 }

@@ -379,7 +379,7 @@ namespace Data.DAO.Store
 			WHERE
 			(orderParent.OrderDate BETWEEN :fromDate AND :toDate )
             AND ((orderParent.OrderTime BETWEEN :fromTime AND :toTime) " + timeOrderTimeString + @")
-            AND( orderItem.RowStatus =:rowStatus OR  1=:AllRowStatus)
+            AND( orderItem.RowStatus !=:rowStatus OR orderItem.RowStatus is null OR  1=:AllRowStatus)
             AND orderParent.Kind IN (:kinds)
             AND orderParent.OrderType IN (:orderTypes)
 			AND ( item.Id IN (:itemIds) OR 1= :AllitemIds)
