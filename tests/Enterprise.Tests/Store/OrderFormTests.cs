@@ -272,5 +272,24 @@ namespace Enterprise.Tests.Store
             Assert.Equal(new[] { 2m }, lines.Select(o => o.Quantity));
         }
 
+        [Fact]
+        public void ClerkOfABranchIsNotOfferedTheTypesOfAnotherBranch()
+        {
+            var dao = new StoreDAO();
+            var north = new global::Data.VO.Commons.BranchVO { Code = "BN", LocalName = "North", EnglishName = "North", Type = global::Data.VO.Commons.BranchVO.Types.Branch };
+            var south = new global::Data.VO.Commons.BranchVO { Code = "BS", LocalName = "South", EnglishName = "South", Type = global::Data.VO.Commons.BranchVO.Types.Branch };
+            dao.Persist(north);
+            dao.Persist(south);
+            var clerk = new UserVO { LocalName = "كاتب", EnglishName = "Clerk", UserName = "clerk", Password = "1", UserType = UserVO.UserTypes.User, Branch = north };
+            dao.Persist(clerk);
+            var northType = new OrderPropertiesVO { Code = "ZN", IdNumber = 91, LocalName = "Zone North", EnglishName = "Zone North", OrderType = OrderVO.OrderTypes.Sale, OrderKind = OrderVO.Kinds.Order, Branch = north };
+            var southType = new OrderPropertiesVO { Code = "ZS", IdNumber = 92, LocalName = "Zone South", EnglishName = "Zone South", OrderType = OrderVO.OrderTypes.Sale, OrderKind = OrderVO.Kinds.Order, Branch = south };
+            dao.Persist(northType);
+            dao.Persist(southType);
+            // The south type is assigned to the clerk, yet it belongs to another branch.
+            dao.Persist(new global::Data.VO.UserAccess.PropertyUserVO { UserProperty = clerk, OrderProperty = southType });
+
+            Assert.Equal(new[] { "Zone North" }, new OrderPropertiesDAO().GetProbertyBy("Zone", clerk).Select(o => o.EnglishName));
+        }
     }
 }

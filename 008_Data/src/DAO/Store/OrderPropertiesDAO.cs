@@ -30,12 +30,12 @@ namespace Data.DAO.Store
 			LEFT JOIN Property.Branch as branch
 
 			WHERE
-			((Property.Id IN (SELECT propertyUser.OrderProperty.Id from PropertyUserVO as propertyUser WHERE propertyUser.UserProperty.Id = :user )
+			(((Property.Id IN (SELECT propertyUser.OrderProperty.Id from PropertyUserVO as propertyUser WHERE propertyUser.UserProperty.Id = :user )
             OR 1 =:AllUsers)
             OR
             (
                 (SELECT COUNT(propertyUser.OrderProperty.Id) from PropertyUserVO as propertyUser WHERE propertyUser.OrderProperty.Id = Property.Id) = 0
-            )
+            ))
             AND (branch.Id= :branchId OR 1=:AllBranchs))
             AND (Property.LocalName LIKE :code OR Property.EnglishName LIKE :code)
 			ORDER BY Property.IdNumber
