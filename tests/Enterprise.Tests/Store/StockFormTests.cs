@@ -425,6 +425,8 @@ namespace Enterprise.Tests.Store
             line.RequestItemSource = wanted;
             fdm.Persist(moved);
             Assert.Equal(3m, new OrderDAO().GetorderItem(wanted.Id).QuantityDelivered);
+            // Its type gives it no book number or document; the search without them lists it.
+            Assert.Single(fdm.GetBySearch(new InvoiceFDM.Search { From = new DateTime(2023, 1, 1), ItemIds = new List<Guid> { bolt.Id } }));
 
             moved = fdm.GetById(moved.Id);
             moved.TransferItems.Single().Quantity = 4;

@@ -195,7 +195,7 @@ namespace Data.DAO.Store.StockTransfer
         /// <summary>
         /// Every optional filter is paired with an "All..." flag: flag 1 makes the OR branch true
         /// and switches that filter off, flag 0 applies it. Null or empty arguments turn the filter
-        /// off, except bookNumber and document, which are always matched with LIKE.
+        /// off.
         /// </summary>
         public IList<StockTransferVO> GetBySearch(DateTime fromDate,
             DateTime toDate, int fromCode, int toCode, Guid? store, Guid? storeTo,
@@ -223,8 +223,8 @@ namespace Data.DAO.Store.StockTransfer
 
             WHERE
             ( stockTransfer.Number BETWEEN :fromCode AND :toCode)
-            AND stockTransfer.BookNumber LIKE :bookNumber
-            AND stockTransfer.Document LIKE :document
+            AND (stockTransfer.BookNumber LIKE :bookNumber OR 1 = :allBookNumber)
+            AND (stockTransfer.Document LIKE :document OR 1 = :allDocument)
             AND ( stockTransfer.Branch.Id = :branch OR 1= :AllBranch)
             AND (stockTransfer.TransferDate BETWEEN :fromDate AND :toDate)
             AND ( stockTransfer.Currency.Id =: currencyId OR 1= :AllcurrencyIds)
@@ -239,6 +239,8 @@ namespace Data.DAO.Store.StockTransfer
                                         .SetParameter("toCode", toCode)
                                         .SetParameter("bookNumber", "%" + bookNumber + "%")
                                         .SetParameter("document", "%" + document + "%")
+                                        .SetParameter("allBookNumber", string.IsNullOrEmpty(bookNumber) ? 1 : 0)
+                                        .SetParameter("allDocument", string.IsNullOrEmpty(document) ? 1 : 0)
                                         .SetParameter("fromDate", fromDate)
                                         .SetParameter("toDate", toDate)
                                         .SetParameter("stockTransferPropertyId", stockTransferProperty != null ? stockTransferProperty.Id : Guid.Empty)
