@@ -180,5 +180,17 @@ namespace Enterprise.Tests.Accounting
             Assert.Equal(1000m, saved.AllocationAmount);
             Assert.Equal(new[] { 0m, 333.34m, 333.33m, 333.33m }, saved.AccountAllocationItems.OrderBy(o => o.ItemSequence).Select(o => o.Debit));
         }
+
+        [Fact]
+        public void UnequalItemsWithNoAllocatorAreRefused()
+        {
+            AccountVO root = Root();
+            AccountAllocationVO allocation = new AccountAllocationFDM().getNewAccountAllocation();
+            allocation.AllocationDate = new DateTime(2022, 12, 31);
+            allocation.AccountAllocationItems.Add(new AccountAllocationItemVO { Account = NewAccount(root, "Repair Pool"), Credit = 1000 });
+            allocation.AccountAllocationItems.Add(new AccountAllocationItemVO { Account = NewAccount(root, "Repair A"), Debit = 900 });
+            // No row is the allocator, so the gap of 100 has no side to go to: the save asks for the account.
+            Assert.Throws<Business.BEException>(() => new AccountAllocationFDM().Persist(allocation));
+        }
     }
 }

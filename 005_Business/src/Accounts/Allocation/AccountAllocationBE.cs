@@ -158,6 +158,11 @@ namespace Business.Accounts.Allocation
             var accountAllocator = accountAllocation.AccountAllocationItems.Where(o => o.IsAccountAllocator).SingleOrDefault();
             decimal sumDebet = accountAllocation.AccountAllocationItems.Sum(o => o.Debit);
             decimal sumCredit = accountAllocation.AccountAllocationItems.Sum(o => o.Credit);
+            // Unequal totals are balanced toward the allocator's side, so without one they are refused.
+            if (accountAllocator == null && sumDebet != sumCredit)
+            {
+                throw new BEException(accountAllocation.Code, (int)DataEnums.AccountAllocationExceptions.exAccountItem);
+            }
   
 
             decimal difference = sumDebet - sumCredit;
