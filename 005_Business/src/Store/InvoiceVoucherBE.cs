@@ -43,13 +43,13 @@ namespace Business.Store
 
                     InvoiceVoucherVO iVoucher = new InvoiceVoucherVO();
                     iVoucher.Invoice = invoice_;
-                    result.Any(o => o.Invoice.Id == iVoucher.Invoice.Id);
+                    if (result.Any(o => o.Invoice.Id == iVoucher.Invoice.Id)) continue;
 
                     //مبلغ المقبوض او المدفوع مسبقا
                     iVoucher.AmountPrevious = dao.getAmountPaid(iVoucher.Invoice.Id);
                     //المبقي من المبلغ
                     iVoucher.AmountLeft = iVoucher.Invoice.InvoiceTotalNet - iVoucher.AmountPrevious;
-                    // Every invoice in list 1 gets a row, whether or not result already holds one
+                    // An invoice in list 1 gets a row only when result does not already hold one
                     // for it.
                     result.Add(iVoucher);
                 }

@@ -499,5 +499,20 @@ namespace Enterprise.Tests.Store
             Assert.Contains(closed, o => o.Contains("No data selected"));
             Assert.Null(Saved(empty));
         }
+
+        /// <summary>A credit sale partly paid by a receipt: the receipt's payment rows for the customer hold the sale once, as its link.</summary>
+        [Fact]
+        public void SalePaidByAReceiptIsListedOnceInItsPaymentRows()
+        {
+            var customer = new CustomerSupplierVO { Code = "PAY", LocalName = "Payer", EnglishName = "Payer", Kind = CustomerSupplierVO.Kinds.Customer };
+            new StoreDAO().Persist(customer);
+            var sale = new InvoiceVO { Code = "PAY1", Kind = InvoiceVO.Kinds.Sale, Type = InvoiceVO.InvoiceTypes.Credit, IsPost = true, CustomerSupplier = customer, InvoiceProperty = property("PAY", InvoiceVO.Kinds.Sale), InvoiceItems = new List<InvoiceItemVO>() };
+            new InvoiceDAO().Persist(sale);
+            var receipt = new VoucherVO { VoucherKind = VoucherVO.VoucherKinds.Receipt, VoucherDate = new DateTime(2023, 1, 20) };
+            new StoreDAO().Persist(receipt);
+            new StoreDAO().Persist(new InvoiceVoucherVO { Invoice = sale, Voucher = receipt, AmountPaid = 4 });
+            var rows = new VoucherFDM().GetInvoiceVouchersBy(receipt.Id, null, customer, VoucherVO.VoucherKinds.Receipt, null);
+            Assert.Equal(new[] { 4m }, rows.Select(o => o.AmountPaid));
+        }
     }
 }
