@@ -3,9 +3,8 @@ namespace Data.VO.Accounts
     using NHibernate.Envers.Configuration.Attributes;
 
     /// <summary>
-    /// Marked as both an Envers revision entity and an audited entity.
+    /// Audited through Envers.
     /// </summary>
-    [RevisionEntity]
     [Audited]
     public class VoucherPropertyTypeVO : AppBaseEntity
     {
