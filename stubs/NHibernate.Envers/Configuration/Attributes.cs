@@ -36,22 +36,4 @@ namespace NHibernate.Envers.Configuration.Attributes
     public class NotAuditedAttribute : Attribute
     {
     }
-
-    /// <summary>
-    /// Marks the entity that holds revision data.
-    /// </summary>
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
-    public class RevisionEntityAttribute : Attribute
-    {
-        public RevisionEntityAttribute()
-        {
-        }
-
-        public RevisionEntityAttribute(System.Type listener)
-        {
-            Listener = listener;
-        }
-
-        public System.Type Listener { get; set; }
-    }
 }

@@ -25,7 +25,6 @@ namespace Data.VO.Store
     /// items each time they are read, so they cannot drift from those items.
     /// </summary>
     [Audited]
-    [RevisionEntity]
     public class InvoiceVO : AppBaseEntity
     {
         #region Properties
