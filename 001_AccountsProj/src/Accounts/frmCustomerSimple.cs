@@ -131,12 +131,12 @@ namespace AccountsProj.Accounts
                     {
                         if (_custSupp == null)
                             return;
-                        _custSupp = _fdm.GetNext(_custSupp.Number, _custSupp.Kind);
+                        var next = _fdm.GetNext(_custSupp.Number, _custSupp.Kind);
                         // At either end GetNext and GetPrevious can return null; the click then
-                        // leaves the controls unchanged, but _custSupp is now null, so the next
-                        // BeginEdit creates a new record.
-                        if (_custSupp == null)
+                        // leaves the controls and the current record unchanged.
+                        if (next == null)
                             return;
+                        _custSupp = next;
                         BeginEdit();
                         break;
                     }
@@ -144,9 +144,10 @@ namespace AccountsProj.Accounts
                     {
                         if (_custSupp == null)
                             return;
-                        _custSupp = _fdm.GetPrevious(_custSupp.Number, _custSupp.Kind);
-                        if (_custSupp == null)
+                        var previous = _fdm.GetPrevious(_custSupp.Number, _custSupp.Kind);
+                        if (previous == null)
                             return;
+                        _custSupp = previous;
                         BeginEdit();
                         break;
                     }

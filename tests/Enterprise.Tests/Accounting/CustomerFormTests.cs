@@ -327,6 +327,23 @@ namespace Enterprise.Tests.Accounting
             Assert.Equal(group.Id, karim.Parent.Id);
             Assert.Equal("0509876543", karim.CellPhone);
         }
+        [Fact]
+        public void SimpleFormKeepsItsCustomerWhenPreviousFindsNone()
+        {
+            CustomerSupplierVO group = CustomerGroup();
+            // No customer holds the number just before this one.
+            CustomerSupplierVO customer = NewCustomer(group, "Zaid", "Zaid Home");
+            var driver = new FormDriver().On("frmCustomerSimple", simple =>
+            {
+                FormDriver.Click(simple, "tsCustSupp", "btnPrevious");
+                Field<Control>(simple, "tbCellPhone").Text = "0501112222";
+                FormDriver.Click(simple, "tsCustSupp", "btnSave");
+                simple.Close();
+            });
+            using (var host = new Form())
+                driver.Run(host, () => { new frmCustomerSimple().ShowForm(customer.Id, group, CustomerSupplierVO.Kinds.Customer); host.Close(); });
+            Assert.Equal("0501112222", new CustomerSupplierFDM().GetCustomerSupplierBy(customer.Id).CellPhone);
+        }
         static void Invoke(Form form, string method)
         {
             form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
