@@ -34,10 +34,10 @@ namespace AccountsProj.Accounts
                 case "btnExit": Close(); break;
                 case "btnSave": EndEdit(); break;
                 case "btnDelete":
-                    // DateTime.MaxValue is the "not seen" marker, so a follow-up the recipient has
-                    // opened cannot be deleted. Otherwise the form just closes; nothing is removed
-                    // here.
-                    if (_followup.SeenDate != DateTime.MaxValue)
+                    // The seen date is stamped when the recipient saves the follow-up, so one with
+                    // a seen date cannot be deleted. Otherwise a saved follow-up is deleted and the
+                    // form closes.
+                    if (_followup.SeenDate != null)
                     {
                         if (AppHelper.RightToLeft)
                             AppHelper.ShowMessage(this, ". تم معاينة الحركة من قبل المسنخدم المرسله له .لا يمكن حذف على هذه الحركة");
@@ -46,6 +46,8 @@ namespace AccountsProj.Accounts
                     }
                     else
                     {
+                        if (_followup.Id != Guid.Empty)
+                            AppHelper.ShowMessage(this, new Data.DAO.Accounts.FollowupDAO().Delete(_followup));
                         Close();
                     }
                     break;

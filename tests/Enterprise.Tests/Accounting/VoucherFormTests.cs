@@ -231,6 +231,31 @@ namespace Enterprise.Tests.Accounting
         }
 
         [Fact]
+        public void UnseenFollowupDeletedInItsForm()
+        {
+            VoucherVO voucher = EntryVoucher(UnpostedEntryType("Followed Stamps"), 25, "Stamps");
+            var fdm = new VoucherFDM();
+            // Saved by its sender; the recipient has not opened and saved it yet.
+            FollowupVO followup = fdm.GetNewVoucherFollowup(AppHelper.CurrentUser);
+            followup.FromUser = AppHelper.CurrentUser;
+            followup.Voucher = voucher;
+            fdm.Persist(followup);
+            var driver = new FormDriver().On("frmVoucherFollowupItem", item =>
+            {
+                FormDriver.Click(item, "tsFollowItem", "btnDelete");
+                if (!item.IsDisposed) item.Close();
+            });
+            using (var host = new Form())
+                driver.Run(host, () =>
+                {
+                    using (var item = new frmVoucherFollowupItem())
+                        item.FollowupShowDialog(followup.Id, true, null, voucher);
+                    host.Close();
+                });
+            Assert.Null(fdm.GetFollowupById(followup.Id));
+        }
+
+        [Fact]
         public void ChequeCollectedInTheChequeListOpensFromTheVoucherList()
         {
             AccountVO[] accounts = Accounts();
