@@ -257,13 +257,12 @@ namespace AccountsProj.Store
             AppHelper.Code = stbCostCenter.Text;
             var form = new frmServerSelect(frmServerSelect.Kinds.CostCenter);
             form.ShowDialog();
-            // This one is assigned before the null check, so a cancelled or wrong-typed selection
-            // clears any cost center already set, but the box text stays as it was.
-            _property.CostCenter = AppHelper.Obj as CostCenterVO;
-
-            if (_property.CostCenter == null)
+            // The type check makes a cancelled dialog or any non-cost-center result leave both the
+            // cost center and the box text unchanged.
+            if (!(AppHelper.Obj is CostCenterVO))
                 return;
 
+            _property.CostCenter = AppHelper.Obj as CostCenterVO;
             stbCostCenter.Text = _property.CostCenter.Name;
         }
 

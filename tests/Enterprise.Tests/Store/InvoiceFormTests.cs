@@ -168,6 +168,29 @@ namespace Enterprise.Tests.Store
         }
 
         [Fact]
+        public void TypeKeepsItsCostCenterWhenTheCostCenterListIsClosedWithoutAPick()
+        {
+            var site = new CostCenterVO { Code = "CK1", LocalName = "Site K", EnglishName = "Site K", Type = CostCenterVO.NodeTypes.Sub };
+            new global::Data.DAO.Accounts.CostCenterDAO().Persist(site);
+            var keep = new InvoicePropertiesVO { Code = "KEEP", LocalName = "KEEP", EnglishName = "KEEP", InvoiceKind = InvoiceVO.Kinds.Purchase, Currency = _local, Store = _main, AccountCredit = _cash, AccountDebit = _purchases, CostCenter = site };
+            new StoreDAO().Persist(keep);
+            RepositoryBase.SessionClear();
+            var driver = new FormDriver().On("frmInvoiceProperty", f =>
+            {
+                // The cost center box's list opens and is closed (by the driver) without a pick; the type is saved.
+                f.GetType().GetMethod("stbCostCenter_SelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, EventArgs.Empty });
+                Field<ToolStrip>(f, "tsInvoicePropertyItem").Items["btnSave"].PerformClick();
+                for (var until = DateTime.Now.AddMilliseconds(500); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                f.Close();
+            });
+            using (var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800, Name = "frmDashBoard" })
+                driver.Run(host, () => { new global::AppServer.BaseForm.AppFormBase().ShowFormDialog<frmInvoiceProperty>(keep.Id); host.Close(); });
+            Assert.True(driver.Closed.Any(o => o.Contains("frmServerSelect")) && driver.Closed.Any(o => o.Contains("Saved successfully")), string.Join(" | ", driver.Closed));
+            RepositoryBase.SessionClear();
+            Assert.Equal(site.Id, new InvoicePropertiesDAO().GetBy("KEEP").Single(o => o.Id == keep.Id).CostCenter?.Id);
+        }
+
+        [Fact]
         public void PurchaseInvoiceSavedThroughTheFormRaisesTheItemBalance()
         {
             var box = new ItemVO { Code = "BOX", Number = "BOX", LocalName = "BOX", EnglishName = "BOX", SalePrice = 9, PurchasePrice = 4, ItemClass = _class, SaleAccount = _purchases, CostAccount = _purchases };
