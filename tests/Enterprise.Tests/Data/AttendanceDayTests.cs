@@ -74,5 +74,16 @@ namespace Enterprise.Tests.Data
             Assert.Equal(1L, dao.AttendanceEmployeeCount(new AttendanceEmployeeVO { Employee = _employee, AttendanceEmployeeYear = new AttendanceEmployeeYearVO { AttendanceYear = _year } }));
             Assert.Equal(6, dao.GetAttendanceEmployeeTimSummaryeBy(new DateTime(2024, 3, 1), new DateTime(2024, 3, 4), new List<Guid> { _employee.Id }, null).Count);
         }
+
+        [Fact]
+        public void HoursDifferenceKeepsTheSignOfAShortfallUnderAnHour()
+        {
+            // Scheduled 08:00-12:00, worked 08:00-11:30 and 08:00-10:55.
+            var halfHourShort = new AttendanceEmployeeSummaryVO { AttendanceLogIn = TimeSpan.FromHours(8), AttendanceLogOut = TimeSpan.FromHours(12), ActualLogIn = TimeSpan.FromHours(8), ActualLogOut = TimeSpan.FromHours(11.5) };
+            var overAnHourShort = new AttendanceEmployeeSummaryVO { AttendanceLogIn = TimeSpan.FromHours(8), AttendanceLogOut = TimeSpan.FromHours(12), ActualLogIn = TimeSpan.FromHours(8), ActualLogOut = new TimeSpan(10, 55, 0) };
+
+            Assert.Equal(-0.30m, halfHourShort.HoursDiff);
+            Assert.Equal(-1.05m, overAnHourShort.HoursDiff);
+        }
     }
 }

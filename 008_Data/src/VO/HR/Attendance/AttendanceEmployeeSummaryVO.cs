@@ -214,8 +214,8 @@ namespace Data.VO.HR.Attendance
 		}
 
 		/// <summary>
-		/// Math.Abs is applied to the minutes, so only Hours carries the sign. For example, -1h05m
-		/// gives -1.05.
+		/// The sign is written once, before the hours, and Math.Abs is applied to both parts. For
+		/// example, -1h05m gives -1.05 and -30m gives -0.30.
 		/// </summary>
 		public virtual decimal HoursDiff
 		{
@@ -225,9 +225,9 @@ namespace Data.VO.HR.Attendance
 				{
 					if (Math.Abs(HoursDifference.Value.Minutes).ToString().Length == 1)
 					{
-						return Convert.ToDecimal(string.Format("{0}.0{1}", HoursDifference.Value.Hours, Math.Abs(HoursDifference.Value.Minutes)), CultureInfo.InvariantCulture);
+						return Convert.ToDecimal(string.Format("{0}{1}.0{2}", HoursDifference.Value < TimeSpan.Zero ? "-" : "", Math.Abs(HoursDifference.Value.Hours), Math.Abs(HoursDifference.Value.Minutes)), CultureInfo.InvariantCulture);
 					}
-					return Convert.ToDecimal(string.Format("{0}.{1}", HoursDifference.Value.Hours, Math.Abs(HoursDifference.Value.Minutes)), CultureInfo.InvariantCulture);
+					return Convert.ToDecimal(string.Format("{0}{1}.{2}", HoursDifference.Value < TimeSpan.Zero ? "-" : "", Math.Abs(HoursDifference.Value.Hours), Math.Abs(HoursDifference.Value.Minutes)), CultureInfo.InvariantCulture);
 				}
 				return 0;
 			}
