@@ -149,11 +149,12 @@ namespace HRApp.Attendance
         //##################################################################################################
         private void stbEmployee_SelectClick(object sender, EventArgs e)
         {
-            // The picker can return null when the selection is cancelled; _employee is overwritten
-            // either way, so a cancel drops the previous employee.
-            _employee = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Employee) as EmployeeVO;
-            if (_employee != null)
+            // The picker returns null when the selection is cancelled; the previous employee is
+            // then kept, with the days the grid shows for them.
+            var employee = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Employee) as EmployeeVO;
+            if (employee != null)
             {
+                _employee = employee;
                 beginEdit();
             }
         }

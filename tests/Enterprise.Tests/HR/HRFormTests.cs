@@ -570,6 +570,44 @@ namespace Enterprise.Tests.HR
             Assert.Equal(TimeSpan.FromHours(8), new global::Data.DAO.HR.Attendance.TimeSheetEmployeeDAO().GetTimeSheetEmployee(worker.Number, day2).Hours);
         }
 
+        [Fact]
+        public void MultipleAttendanceKeepsTheEmployeeWhenThePickerIsCancelled()
+        {
+            var shift = Employee("Shift");
+            // 4 March 2019, a working day of 08:00-12:00 in the employee's attendance group.
+            var date = new DateTime(2019, 3, 4);
+            var year = new global::Data.VO.HR.Attendance.AttendanceYearVO { Code = "Y19", Number = 19, Year = 2019, AttendanceDays = new List<global::Data.VO.HR.Attendance.AttendanceDayVO>() };
+            var group = new global::Data.VO.HR.Attendance.AttendanceEmployeeYearVO { Code = "G19", Number = 19, AttendanceYear = year, AttendanceEmployees = new List<global::Data.VO.HR.Attendance.AttendanceEmployeeVO>(), AttendanceEmployeeDays = new List<global::Data.VO.HR.Attendance.AttendanceEmployeeDayVO>() };
+            group.AttendanceEmployees.Add(new global::Data.VO.HR.Attendance.AttendanceEmployeeVO { Employee = shift, AttendanceEmployeeYear = group });
+            var day = new global::Data.VO.HR.Attendance.AttendanceDayVO { AttendanceYear = year, AttendanceDate = date, MonthNumber = 3, DayOfWeek = date.DayOfWeek, Kind = global::Data.VO.HR.Attendance.AttendanceDayVO.Kinds.Working };
+            year.AttendanceDays.Add(day);
+            var employeeDay = new global::Data.VO.HR.Attendance.AttendanceEmployeeDayVO { AttendanceEmployeeYear = group, AttendanceDay = day, AttendanceEmployeeDate = date, Kind = day.Kind };
+            employeeDay.AttendanceEmployeeTimes.Add(new global::Data.VO.HR.Attendance.AttendanceEmployeeTimeVO { AttendanceEmployeeDay = employeeDay, LogIn = date.AddHours(8), LogOut = date.AddHours(12), LogType = global::Data.VO.HR.Attendance.AttendanceEmployeeTimeVO.LogTypes.AutoLogin });
+            group.AttendanceEmployeeDays.Add(employeeDay);
+            new global::Data.DAO.HR.Attendance.AttendanceEmployeeDAO().Persist(year);
+            new global::Data.DAO.HR.Attendance.AttendanceEmployeeDAO().Persist(group);
+
+            // The employee picked and the day loaded; the picker opened again and cancelled; all
+            // days ticked and saved.
+            int picks = 0;
+            var form = new HRApp.Attendance.frmMultipleAttendancy();
+            var driver = new FormDriver().On("frmServerSelect", f => { if (picks++ == 0) Pick(f, "Shift"); else f.Close(); });
+            driver.Run(form, () =>
+            {
+                Field<DevExpress.XtraEditors.DateEdit>(form, "dtFrom").DateTime = Field<DevExpress.XtraEditors.DateEdit>(form, "dtToDate").DateTime = date;
+                Select(form, "stbEmployee");
+                Select(form, "stbEmployee");
+                Field<WinSimpleButton>(form, "btnCheckAll").PerformClick();
+                Click(form, "tsMultipleAttendancy", "btnSave");
+                Settle();
+                form.Close();
+            });
+
+            var sheet = new global::Data.DAO.HR.Attendance.TimeSheetEmployeeDAO().GetTimeSheetEmployee(shift.Id, date);
+            Assert.True(sheet != null, string.Join(" | ", driver.Closed));
+            Assert.Equal(TimeSpan.FromHours(4), sheet.Hours);
+        }
+
         /// <summary>Picks the row named name in the frmServerSelect list, as a double-click does.</summary>
         static void Pick(Form select, string name)
         {
