@@ -525,6 +525,15 @@ namespace Enterprise.Tests.HR
         }
 
         [Fact]
+        public void OnceOffEquationUsingTheQuantityCountsItOnce()
+        {
+            var hala = Salaried("Hala", new DateTime(2021, 8, 1));
+            // 1% of her Housing (600) for each of 2 units.
+            var item = new SalaryOnceOffItemVO { Employee = hala, Quantity = 2, OnceOffCalculation = new global::Data.VO.HR.HRCommon.OnceOffCalculationSettingVO { MathEquation = "[Housing]/100*[Quantity]" } };
+            Assert.Equal(12m, new FDM.HR.Salary.SalaryOnceOffFDM().AmountCalaculate(item));
+        }
+
+        [Fact]
         public void AttendanceImportedFromTheMachineIsSummedPerDay()
         {
             var worker = Employee("Worker");

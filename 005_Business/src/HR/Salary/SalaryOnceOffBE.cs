@@ -95,12 +95,12 @@ namespace Business.HR.Salary
                     // This runs after all known substitutions, so only terms that have no value
                     // are affected.
                     evaluatedEquation = evaluatedEquation.ReplaceWithZero("[", "]");
-                    // The result is multiplied by Quantity again, even when the equation itself
-                    // used [Quantity]. For "[Basic]/100" with Basic 3000 and Quantity 2, the
-                    // amount is 30 × 2 = 60.
+                    // The result is multiplied by Quantity unless the equation itself used
+                    // [Quantity]. For "[Basic]/100" with Basic 3000 and Quantity 2, the amount is
+                    // 30 × 2 = 60, and "[Basic]/100*[Quantity]" gives 60 as well.
                     salaryOnceOffItem.Amount =
                         salaryOnceOffItem.Amount.EvaluateExpression(evaluatedEquation)
-                        * salaryOnceOffItem.Quantity;
+                        * (salaryOnceOffItem.OnceOffCalculation.MathEquation.Contains("[Quantity]") ? 1 : salaryOnceOffItem.Quantity);
                 }
 
             }
