@@ -298,14 +298,15 @@ namespace HRApp.Salary
                     break;
                 case "btnNext":
                     if (_salaryOnceOff == null) { return; }
-                    _salaryOnceOff = _fdm.GetNextSalaryOnceOff(_salaryOnceOff.Number);
-                    // A returned record with Id == Guid.Empty means there is no next record, so
-                    // the handler returns without refreshing the controls.
-                    if (_salaryOnceOff?.Id == Guid.Empty)
+                    var next = _fdm.GetNextSalaryOnceOff(_salaryOnceOff.Number);
+                    // No record (null) or one with Id == Guid.Empty means there is no next record,
+                    // so the handler returns and the current record and controls stay.
+                    if (next == null || next.Id == Guid.Empty)
                     {
                         return;
                     }
 
+                    _salaryOnceOff = next;
                     beginEdit();
                     break;
                 case "btnFirst":
@@ -325,12 +326,13 @@ namespace HRApp.Salary
                             lastCode = Convert.ToInt16(tbCode.Text);
                         }
 
-                        _salaryOnceOff = _fdm.GetPreviousSalaryOnceOff(lastCode);
-                        if (_salaryOnceOff?.Id == Guid.Empty)
+                        var previous = _fdm.GetPreviousSalaryOnceOff(lastCode);
+                        if (previous == null || previous.Id == Guid.Empty)
                         {
                             return;
                         }
 
+                        _salaryOnceOff = previous;
                         beginEdit();
                         break;
                     }

@@ -534,6 +534,33 @@ namespace Enterprise.Tests.HR
         }
 
         [Fact]
+        public void OnceOffVoucherKeepsItsRecordWhenNextFindsNone()
+        {
+            var lina = Employee("Lina");
+            Dictionary(HRDictionaryVO.EntityKinds.Allowance, "A1", "Housing");
+            // The newest voucher: none holds the number after it.
+            var fdm = new FDM.HR.Salary.SalaryOnceOffFDM();
+            var voucher = fdm.GetNewSalaryOnceOff(SalaryOnceOffVO.Kinds.Allowance);
+            voucher.OnceOffDate = voucher.EffectiveDate = DateTime.Today;
+            voucher.SalaryOnceOffItems[0].Employee = lina;
+            voucher.SalaryOnceOffItems[0].Amount = 100;
+            fdm.Persist(voucher);
+            var closed = WithMainWindow(new FormDriver().On("frmSalaryOnceOffItem", f =>
+            {
+                Click(f, "tsSalaryElement", "btnNext");
+                Field<TextBox>(f, "tbNote").Text = "Kept";
+                Click(f, "tsSalaryElement", "btnSave");
+                f.Close();
+            }), main =>
+            {
+                global::AppServer.AppCode.AppHelper.Id = voucher.Id;
+                new HRApp.Salary.frmSalaryOnceOffItem().ShowDialog(main);
+            });
+            global::Data.DAO.RepositoryBase.SessionClear();
+            Assert.True(fdm.GetById(voucher.Id).Note == "Kept", string.Join(" | ", closed));
+        }
+
+        [Fact]
         public void AttendanceImportedFromTheMachineIsSummedPerDay()
         {
             var worker = Employee("Worker");
