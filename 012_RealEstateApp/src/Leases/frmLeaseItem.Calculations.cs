@@ -79,14 +79,14 @@ namespace RealEstateApp.Leases
                 dtLeaseEndDate.Value = dtLeaseStartDate.Value.AddDays(364);
 
             daysCalc();
-            if (_lease.RealEstateUnit != null && _lease.RealEstateUnit.RentPrices.Count > 0)
+            // A unit with no price for this kind keeps the rent already in the box.
+            var rent = _lease.RealEstateUnit?.RentPrices.FirstOrDefault(o => o.RentalKind == (RentPriceVO.RentalKinds)cbLeaseRentalKind.SelectedValue);
+            if (rent != null)
             {
                 // Focus is moved first because the total fee handler only reacts while its box is
                 // focused. This way setting the text also recalculates the daily fee.
                 tbLeaseTotalRentalFee.Focus();
-                // FirstOrDefault returns null when no price matches this kind, and reading Price
-                // then throws; nothing here catches that.
-                tbLeaseTotalRentalFee.Text = AppHelper.ConvertToString(_lease.RealEstateUnit.RentPrices.FirstOrDefault(o => o.RentalKind == (RentPriceVO.RentalKinds)cbLeaseRentalKind.SelectedValue).Price);
+                tbLeaseTotalRentalFee.Text = AppHelper.ConvertToString(rent.Price);
             }
             leaseCalculation();
         }

@@ -359,6 +359,12 @@ namespace Enterprise.Tests.RealEstate
             Field<TextBox>(lease, "tbInsurance").Text = "1000";
         }
 
+        /// <summary>Shows the lease's Lease tab, where its rental kind and fees are typed.</summary>
+        static void leaseTab(Form lease)
+        {
+            Field<DevExpress.XtraBars.Navigation.TabPane>(lease, "tabPaneLease").SelectedPage = Field<DevExpress.XtraBars.Navigation.TabNavigationPage>(lease, "tabLease");
+        }
+
         static IList<LeaseVO> leasesOf(string unit)
         {
             RepositoryBase.SessionClear();
@@ -534,6 +540,26 @@ namespace Enterprise.Tests.RealEstate
             // The tenant is credited with the rent of the days not used.
             Assert.Equal(checkedOut.BalanceCheckOut, checkedOut.EntryVoucherCheckOut.VoucherItems.Where(o => o.Account.Name == "Tenants").Sum(o => o.InputCredit));
             Assert.True(checkedOut.BalanceCheckOut > 10000m);
+        }
+
+        /// <summary>
+        /// A new lease of a unit priced only by the year, its rental kind changed to Monthly: the
+        /// end date moves to a month after the start and the rent typed stays.
+        /// </summary>
+        [Fact]
+        public void RentalKindWithNoPriceKeepsTheTypedRent()
+        {
+            shop("Shop 9");
+            Run<frmLeaseItem>(leaseDriver(), Menu("frmLeaseItem"), lease =>
+            {
+                fillLease(lease, "Shop 9");
+                leaseTab(lease);
+                var kind = Field<WinComboBox>(lease, "cbLeaseRentalKind");
+                kind.Focus();
+                kind.SelectedValue = RentPriceVO.RentalKinds.Monthly;
+                Assert.Equal(new DateTime(2023, 1, 31), Field<DateTimePicker>(lease, "dtLeaseEndDate").Value);
+                Assert.Equal(12000m, decimal.Parse(Field<TextBox>(lease, "tbLeaseTotalRentalFee").Text));
+            });
         }
 
         [Fact]
