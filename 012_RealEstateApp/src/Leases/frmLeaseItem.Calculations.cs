@@ -150,11 +150,10 @@ namespace RealEstateApp.Leases
 
         private void tbLeaseDailyRentalFee_TextChanged(object sender, EventArgs e)
         {
-            if (tbLeaseDailyRentalFee.Focused)
+            // Empty or non-numeric text, while it is typed, changes nothing.
+            if (tbLeaseDailyRentalFee.Focused && Decimal.TryParse(tbLeaseDailyRentalFee.Text, out var dailyRentalFee))
             {
-                // This Decimal.Parse is not inside a try, so non-numeric text throws out of the
-                // handler.
-                _lease.DailyRentalFee = Decimal.Parse(tbLeaseDailyRentalFee.Text);
+                _lease.DailyRentalFee = dailyRentalFee;
                 leaseRentalCalculation();
                 getRealOnlyValues();
             }

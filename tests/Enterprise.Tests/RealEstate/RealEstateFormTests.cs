@@ -562,6 +562,26 @@ namespace Enterprise.Tests.RealEstate
             });
         }
 
+        /// <summary>
+        /// On a new lease the daily fee cleared, then 20 typed: the rent is 20 a day over the
+        /// lease's days.
+        /// </summary>
+        [Fact]
+        public void ClearedDailyFeeTakesTheFeeTypedNext()
+        {
+            shop("Shop 10");
+            Run<frmLeaseItem>(leaseDriver(), Menu("frmLeaseItem"), lease =>
+            {
+                fillLease(lease, "Shop 10");
+                leaseTab(lease);
+                var daily = Field<TextBox>(lease, "tbLeaseDailyRentalFee");
+                daily.Focus();
+                daily.Text = "";
+                daily.Text = "20";
+                Assert.Equal(20m * int.Parse(Field<TextBox>(lease, "tbLeaseDaysNumber").Text), decimal.Parse(Field<TextBox>(lease, "tbLeaseTotalRentalFee").Text));
+            });
+        }
+
         [Fact]
         public void SecondLeaseOfAUnitIsRefused()
         {
