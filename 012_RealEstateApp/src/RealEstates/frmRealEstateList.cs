@@ -308,10 +308,9 @@ namespace RealEstateApp.RealEstates
                         }
                         else if (gvRealEstate.FocusedRowHandle > -1)
                         {
-                            // FocusedRowHandle indexes _listSub directly, which only lines up
-                            // while the grid is unsorted and unfiltered. beginEdit reads the row
-                            // through GetRow instead.
-                            id = _listSub[gvRealEstate.FocusedRowHandle].Id;
+                            // The row is read through the view, as beginEdit does, so a sorted or
+                            // filtered grid deletes the record shown in the focused row.
+                            id = ((RealEstateVO)gvRealEstate.GetRow(gvRealEstate.FocusedRowHandle)).Id;
                         }
                         msg = _fdm.Delete(_fdm.GetById(id));
                         AppHelper.ShowMessage(this, msg);

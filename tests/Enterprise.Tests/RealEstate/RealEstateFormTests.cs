@@ -621,6 +621,36 @@ namespace Enterprise.Tests.RealEstate
             return o => ((AppBaseEntity)o).Name == name;
         }
 
+        /// <summary>
+        /// A building's two properties listed on frmRealEstateList, sorted by code descending:
+        /// Delete on the focused first-numbered one deletes that one.
+        /// </summary>
+        [Fact]
+        public void DeleteInASortedListRemovesTheFocusedProperty()
+        {
+            var dao = new RealEstateTemplateDAO();
+            var building = new RealEstateVO { Code = "SX", Number = 95, LocalName = "برج", EnglishName = "Sort Tower", NodeType = RealEstateVO.NodeTypes.Building };
+            dao.Persist(building);
+            foreach (var n in new[] { 1, 2 })
+                dao.Persist(new RealEstateVO { Code = "SX" + n, Number = 95 + n, LocalName = "Sort " + n, EnglishName = "Sort " + n, NodeType = RealEstateVO.NodeTypes.Registered, Parent = building });
+            var seen = Run<RealEstateApp.RealEstates.frmRealEstateList>(new FormDriver(), Menu("frmRealEstateList"), list =>
+            {
+                var tree = Field<TreeView>(list, "tvRealEstateIndex");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(o => o.Text.EndsWith("Sort Tower"));
+                var grid = Field<GridView>(list, "gvRealEstate");
+                grid.Columns["Code"].SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
+                grid.RefreshData();
+                Assert.Equal("Sort 2", ((RealEstateVO)grid.GetRow(0)).Name);
+                Assert.True(Focus(grid, o => ((RealEstateVO)o).Name == "Sort 1"));
+                list.ActiveControl = Field<DevExpress.XtraGrid.GridControl>(list, "gcRealEstateIndex");
+                Click(list, "tsRealEstateIndex", "btnDelete");
+                // Unsorted again, so the layout saved on closing leaves the next lists unsorted.
+                grid.Columns["Code"].SortOrder = DevExpress.Data.ColumnSortOrder.None;
+            });
+            RepositoryBase.SessionClear();
+            Assert.True(new[] { "Sort 2" }.SequenceEqual(RepositoryBase.Session.Query<RealEstateVO>().ToList().Where(o => o.Code.StartsWith("SX") && o.Code != "SX").Select(o => o.Name)), string.Join(" | ", seen));
+        }
+
         [Fact]
         public void RequestBecomesAJobThatMovesThroughItsStages()
         {
