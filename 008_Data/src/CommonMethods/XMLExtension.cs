@@ -26,7 +26,7 @@ namespace Data.CommonMethods
         }
 
         /// <summary>
-        /// An existing file is never overwritten.
+        /// An existing file is never overwritten. A failure to write throws to the caller.
         /// </summary>
         public static void Serialize<T>(this T obj, string path)
         {
@@ -56,6 +56,7 @@ namespace Data.CommonMethods
             }                               
             catch (Exception ee)
             {
+                throw;
             }
 
         }

@@ -1,8 +1,12 @@
+using System;
+using System.IO;
 using Data;
 using Data.DAO;
 using Data.DAO.Accounts;
 using Data.Validation;
+using Data.Emailing.Reminder;
 using Data.VO.Accounts;
+using Data.VO.Commons.Reminder;
 using Xunit;
 
 namespace Enterprise.Tests.Data
@@ -54,6 +58,16 @@ namespace Enterprise.Tests.Data
             Assert.StartsWith("Data base has been updated successfully", Connection.DataBaseUpdate(_database.Connection));
             Assert.Equal(3, currencyDAO.GetBy("").Count);
             Assert.NotNull(userDAO.GetUserAdmin());
+        }
+
+        [Fact]
+        public void EmailTemplateThatCannotBeWrittenSaysSo()
+        {
+            // The template folder is not there, so no file can be written.
+            var writer = new EntityEmailTemplate { DirectoryPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) };
+            var template = new EntityEmailTemplate { EntityName = EntityEmailTemplate.EntityNames.Lease, TriggerKind = ReminderVO.TriggerKinds.Date, Title = "Lease", Body = "Ends" };
+
+            Assert.ThrowsAny<IOException>(() => writer.Serialize(template));
         }
     }
 }
