@@ -41,7 +41,7 @@ namespace Data.CommonMethods
                     ObjectCreationHandling = ObjectCreationHandling.Auto,
                     PreserveReferencesHandling = PreserveReferencesHandling.Objects
                 });
-                JsonConvert.DeserializeObject<InvoiceVO>(json);
+                JsonConvert.DeserializeObject<T>(json);
                 if (File.Exists(path))
                 {
                    

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Data;
+using Data.CommonMethods;
 using Data.DAO;
 using Data.DAO.Accounts;
 using Data.Validation;
@@ -68,6 +70,18 @@ namespace Enterprise.Tests.Data
             var template = new EntityEmailTemplate { EntityName = EntityEmailTemplate.EntityNames.Lease, TriggerKind = ReminderVO.TriggerKinds.Date, Title = "Lease", Body = "Ends" };
 
             Assert.ThrowsAny<IOException>(() => writer.Serialize(template));
+        }
+
+        [Fact]
+        public void ListOfEmailTemplatesIsSavedAsXml()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            var templates = new List<EntityEmailTemplate> { new EntityEmailTemplate { EntityName = EntityEmailTemplate.EntityNames.Lease, TriggerKind = ReminderVO.TriggerKinds.Date, Title = "Lease", Body = "Ends" } };
+
+            templates.Serialize(path);
+
+            Assert.Equal("Lease", XMLExtension.Deserialize<List<EntityEmailTemplate>>(path)[0].Title);
+            File.Delete(path);
         }
     }
 }
