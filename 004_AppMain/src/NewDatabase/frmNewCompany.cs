@@ -391,7 +391,8 @@ namespace AppMain.NewDatabase
                         // The SMO Server is given the server, user and password typed on the page,
                         // so the restore uses the same login as the database creation.
                         Server myServer = new Server(new ServerConnection(cbServer.Text, tbUser.Text, tbPassword.Text));
-                        backupFilePath = AppDomain.CurrentDomain.BaseDirectory + "NewDatabase\\" + "Masters" + "\\";
+                        // The data and log files go to the database folder chosen on the first page.
+                        backupFilePath = path;
                         RestoreSQL(myServer, backupFilePath, DatabaseName, backupFile.Path);
                     }
 
