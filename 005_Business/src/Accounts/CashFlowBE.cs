@@ -328,20 +328,20 @@ namespace Business.Accounts
             }
             else if (parentIndex == CashFlowVO.ParentIndexs.OperatingActivties)
             {
-                cashFlowVO.BeforeCredit = cashFlows.Where(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingAdjustmentBalance || o.TreeLevel == parentIndex).Sum(o => o.BeforeCredit);
+                cashFlowVO.BeforeCredit = cashFlows.Where(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingAdjustmentBalance).Sum(o => o.BeforeCredit);
 
-                cashFlowVO.BeforeDebit = cashFlows.Where(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingAdjustmentBalance || o.TreeLevel == parentIndex).Sum(o => o.BeforeDebit);
+                cashFlowVO.BeforeDebit = cashFlows.Where(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingAdjustmentBalance).Sum(o => o.BeforeDebit);
 
-                cashFlowVO.BeforeCredit += cashFlows.Where(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingWorkingCapital || o.TreeLevel == parentIndex).Sum(o => o.BeforeCredit);
+                cashFlowVO.BeforeCredit += cashFlows.Where(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingWorkingCapital).Sum(o => o.BeforeCredit);
 
-                cashFlowVO.BeforeDebit += cashFlows.Where(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingWorkingCapital || o.TreeLevel == parentIndex).Sum(o => o.BeforeDebit);
+                cashFlowVO.BeforeDebit += cashFlows.Where(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingWorkingCapital).Sum(o => o.BeforeDebit);
 
-                cashFlowVO.PeriodCredit = cashFlows.Where(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingAdjustmentBalance || o.TreeLevel == parentIndex).Sum(o => o.PeriodCredit);
+                cashFlowVO.PeriodCredit = cashFlows.Where(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingAdjustmentBalance).Sum(o => o.PeriodCredit);
 
-                cashFlowVO.PeriodDebit = cashFlows.Where(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingAdjustmentBalance || o.TreeLevel == parentIndex).Sum(o => o.PeriodDebit);
+                cashFlowVO.PeriodDebit = cashFlows.Where(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingAdjustmentBalance).Sum(o => o.PeriodDebit);
 
-                cashFlowVO.PeriodCredit += cashFlows.Where(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingWorkingCapital || o.TreeLevel == parentIndex).Sum(o => o.PeriodCredit);
-                cashFlowVO.PeriodDebit += cashFlows.Where(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingWorkingCapital || o.TreeLevel == parentIndex).Sum(o => o.PeriodDebit);
+                cashFlowVO.PeriodCredit += cashFlows.Where(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingWorkingCapital).Sum(o => o.PeriodCredit);
+                cashFlowVO.PeriodDebit += cashFlows.Where(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingWorkingCapital).Sum(o => o.PeriodDebit);
 
                 cashFlowVO.TreeLevel = CashFlowVO.ParentIndexs.NetOperatingCashFlows;
 

@@ -51,11 +51,16 @@ namespace Enterprise.Tests.Accounting
         /// <summary>Posts an entry voucher of 10 Jan 2023 with the given lines through VoucherFDM.</summary>
         static void PostEntry(params VoucherItemVO[] lines)
         {
+            PostEntry(new DateTime(2023, 1, 10), lines);
+        }
+
+        static void PostEntry(DateTime date, params VoucherItemVO[] lines)
+        {
             var fdm = new VoucherFDM();
             if (fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher) == null)
                 new VoucherPropertiesFDM().CreateDefualtVouchers();
             VoucherVO voucher = fdm.GetNew(VoucherVO.VoucherKinds.EntryVoucher, fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.EntryVoucher));
-            voucher.VoucherDate = new DateTime(2023, 1, 10);
+            voucher.VoucherDate = date;
             foreach (var line in lines)
                 line.VoucherMain = voucher;
             voucher.VoucherItems = lines.ToList();
@@ -187,6 +192,34 @@ namespace Enterprise.Tests.Accounting
                 var view = Field<GridView>(flow, "gvReport");
                 var totals = Enumerable.Range(0, rows.Count).Where(i => rows[i].IsTotal).ToDictionary(i => view.GetRowCellDisplayText(i, view.Columns[0]), i => rows[i].CashFlowBalance);
                 Assert.Equal(new[] { 500m, 500m, 0m, 500m }, new[] { "Income After Operating Adjustments", "Net Of Operating Activities", "Net Of Investing Activities", "Net Cash Flows" }.Select(o => totals[o]));
+            });
+        }
+
+        [Fact]
+        public void CashFlowCountsTheOperatingAccountsOnceInTheNetOperatingActivities()
+        {
+            // An account reporting under operating activities, debited 120 on 10 Jan 2023 and
+            // credited back on 20 Jan (over the whole year it nets to nothing).
+            AccountVO root = Root();
+            AccountVO operating = NewAccount(root, "Report Operating Deposit");
+            operating.CashFlow = AccountVO.CashFlows.OperatingIncome;
+            new AccountFDM().Persist(operating);
+            AccountVO other = NewAccount(root, "Report Operating Other");
+            PostEntry(new VoucherItemVO { Account = operating, InputDebit = 120 }, new VoucherItemVO { Account = other, InputCredit = 120 });
+            PostEntry(new DateTime(2023, 1, 20), new VoucherItemVO { Account = other, InputDebit = 120 }, new VoucherItemVO { Account = operating, InputCredit = 120 });
+            RunFromMenu<frmCashFlow>("frmCashFlow", new FormDriver(), flow =>
+            {
+                Field<DateEdit>(flow, "dtFromDate").DateTime = new DateTime(2023, 1, 1);
+                Field<DateEdit>(flow, "dtToDate").DateTime = new DateTime(2023, 1, 15);
+                FormDriver.Click(flow, "tsReport", "btnRefresh");
+                WaitFor(() => Rows<CashFlowVO>(flow, "gvReport").Count > 0);
+                var rows = Rows<CashFlowVO>(flow, "gvReport");
+                Assert.Equal(-120m, rows.Single(o => o.Account.Id == operating.Id && o.TreeLevel == CashFlowVO.ParentIndexs.OperatingActivties).CashFlowBalance);
+                // The net of operating activities is the income after the operating adjustments (the
+                // operating accounts already inside) plus the working capital changes.
+                decimal workingCapital = rows.Where(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingWorkingCapital).Sum(o => o.BeforeBalance - o.PeriodBalance);
+                Assert.Equal(rows.Single(o => o.TreeLevel == CashFlowVO.ParentIndexs.OperatingAdjustmentBalance).CashFlowBalance + workingCapital,
+                    rows.Single(o => o.TreeLevel == CashFlowVO.ParentIndexs.NetOperatingCashFlows).CashFlowBalance);
             });
         }
 
