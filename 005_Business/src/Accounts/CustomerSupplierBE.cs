@@ -443,12 +443,13 @@ namespace Business.Accounts
             // Each result row holds [0] local debit, [1] local credit, [2] main debit, [3] main
             // credit, [4] the customer id when the account comes from the parent group and null
             // otherwise, and [5] the account id. Records without an account are sent in slices of
-            // 2000 ids. Records that have an account are sent with every slice.
+            // 2000 ids. Records that have an account are sent with the first slice only.
             while (customerNoAccount.Count > 0)
             {
                 List<Guid> ids = customerNoAccount.Take(2000).ToList();
                 customerNoAccount.RemoveRange(0, ids.Count);
                 var resultSub = teacherDAO.GetAccountSumForCustomerSupply(ids, customerWithAccountIds, toDate);
+                customerWithAccountIds.Clear();
                 if (resultSub == null) return results; ;
                 foreach (object[] item in resultSub)
                 {
