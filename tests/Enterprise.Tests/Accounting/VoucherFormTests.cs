@@ -178,6 +178,27 @@ namespace Enterprise.Tests.Accounting
         }
 
         [Fact]
+        public void PaymentWithADiscountPostsItsDollarAmountsAtTheDollarPrice()
+        {
+            AccountVO[] accounts = Accounts();
+            AccountVO discount = NewAccount(Root(), "Payment Discount");
+            var fdm = new VoucherFDM();
+            VoucherVO payment = fdm.GetNew(VoucherVO.VoucherKinds.Payment, fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Payment));
+            payment.VoucherDate = new DateTime(2023, 1, 18);
+            payment.OppositeAccount = accounts[1];
+            payment.DiscountAccount = discount;
+            payment.VoucherItems = new List<VoucherItemVO> { new VoucherItemVO { Account = accounts[0], InputCredit = 375, DiscountedMoney = 37.5m, VoucherMain = payment } };
+            fdm.Persist(payment);
+
+            // 375 riyals are 100 dollars at 3.75: the cash pays 337.5 (90 dollars), the discount is 37.5 (10 dollars).
+            List<TeacherVO> lines = null;
+            FormDriver.CloseDialogsDuring(() => lines = Rows<TeacherVO>((frmVoucherShow)new AppFormBase().ShowFormDialog<frmVoucherShow>(payment.Id), "gvVoucherShow"));
+            Assert.Equal((100m, 0m), lines.Where(o => o.Account.Id == accounts[0].Id).Select(o => (o.MainDebit, o.MainCredit)).Single());
+            Assert.Equal((337.5m, 90m), lines.Where(o => o.Account.Id == accounts[1].Id).Select(o => (o.LocalCredit, o.MainCredit)).Single());
+            Assert.Equal((37.5m, 10m), lines.Where(o => o.Account.Id == discount.Id).Select(o => (o.LocalCredit, o.MainCredit)).Single());
+        }
+
+        [Fact]
         public void VoucherFoundOpenedAndDeletedInTheVoucherList()
         {
             VoucherVO voucher = EntryVoucher(UnpostedEntryType("Listed Journal"), 75, "Stationery");
