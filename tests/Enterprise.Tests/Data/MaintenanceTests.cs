@@ -66,6 +66,18 @@ namespace Enterprise.Tests.Data
         }
 
         [Fact]
+        public void DefaultStageIsTheFirstOfSeveralStages()
+        {
+            // Two stages saved as the stages screen saves them.
+            var fdm = new global::FDM.Maintenance.MaintenanceStageFDM();
+            fdm.Persist(new MaintenanceStageVO { Code = "S11", Number = 11, IdNumber = 11, LocalName = "Inspected" });
+            fdm.Persist(new MaintenanceStageVO { Code = "S12", Number = 12, IdNumber = 12, LocalName = "Tested" });
+
+            var stageDao = new MaintenanceStageDAO();
+            Assert.Equal(stageDao.getFirst().Id, new global::Business.Maintenance.MaintenanceStageBE().GetMaintenanceJobDefault().Id);
+        }
+
+        [Fact]
         public void JobTotalsComeFromItsStageLines()
         {
             var dao = new MaintenanceJobDAO();

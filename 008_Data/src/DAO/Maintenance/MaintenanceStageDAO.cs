@@ -12,9 +12,14 @@ namespace Data.DAO.Maintenance
 {
     public class MaintenanceStageDAO : RepositoryBase
     {
+        /// <summary>
+        /// The default stage is the first by number: the one made when the stage list was empty.
+        /// </summary>
         public MaintenanceStageVO GetMaintenanceStageDefault()
         {
+            int firstNumber = GetFirstNumber();
             return Session.QueryOver<MaintenanceStageVO>()
+                .Where(o => o.Number == firstNumber)
                 .Fetch(o => o.PropertyUsers).Eager
                 .SingleOrDefault();
         }
