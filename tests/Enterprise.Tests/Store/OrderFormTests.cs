@@ -273,6 +273,22 @@ namespace Enterprise.Tests.Store
         }
 
         [Fact]
+        public void OpenOrderWithoutACodeIsListedForSelection()
+        {
+            var cup = item("NOCODECUP", 4);
+            var type = new OrderPropertiesVO { Code = "NC", IdNumber = 93, LocalName = "No code", EnglishName = "No code", OrderType = OrderVO.OrderTypes.Sale, OrderKind = OrderVO.Kinds.Order };
+            new StoreDAO().Persist(type);
+            var order = new OrderVO { Number = 1, Kind = OrderVO.Kinds.Order, OrderType = OrderVO.OrderTypes.Sale, OrderProperty = type, OrderDate = new DateTime(2023, 3, 3), Currency = _local, CurrencyEquivalent = 1 };
+            order.OrderItems.Add(new OrderItemVO { OrderParent = order, Item = cup, Unit = _unit, MainUnit = _unit, Quantity = 1, MainQuantity = 1, ItemPrice = 4 });
+            new StoreDAO().Persist(order);
+
+            // The open orders as frmOrderSelect asks for them.
+            var search = new global::FDM.Store.OrderFDM.Search { From = new DateTime(2023, 3, 1), To = new DateTime(2023, 3, 31) };
+            var listed = new global::FDM.Store.OrderFDM().GetOrdersBy(OrderVO.OrderTypes.Sale, OrderVO.Kinds.Order, search, OrderPropertiesVO.RequestTypes.OrderRequest).Result;
+            Assert.Equal(new[] { order.Id }, listed.Select(o => o.Id));
+        }
+
+        [Fact]
         public void ClerkOfABranchIsNotOfferedTheTypesOfAnotherBranch()
         {
             var dao = new StoreDAO();

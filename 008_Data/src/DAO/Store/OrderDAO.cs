@@ -774,7 +774,7 @@ namespace Data.DAO.Store
                 {
                     OrderVO order = new OrderVO();
                     order.Id = (Guid)row[0];
-                    order.Code = row[1].ToString();
+                    order.Code = Convert.ToString(row[1]);
                     order.OrderDate = (DateTime)row[2];
                     order.OrderType = (OrderVO.OrderTypes)row[3];
                     order.Status = (OrderVO.Statuses)row[4];
@@ -978,7 +978,7 @@ namespace Data.DAO.Store
                 var ord = new OrderVO();
                 ord.Id = (Guid)row[i++];
                 ids.Add(ord.Id);
-                ord.Code = row[i++].ToString();
+                ord.Code = Convert.ToString(row[i++]);
                 ord.OrderDate = (DateTime)row[i++];
                 ord.SpecialNumber = Convert.ToString(row[i++]);
                 ord.Status = (OrderVO.Statuses)row[i++];
