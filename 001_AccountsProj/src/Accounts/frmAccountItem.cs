@@ -212,10 +212,10 @@ namespace AccountsProj.Accounts
             
         }
 
-        void EndEdit()
+        bool EndEdit()
         {
             if (!ValidationConstraints())
-                return;
+                return false;
 
             try
             {
@@ -229,7 +229,7 @@ namespace AccountsProj.Accounts
                 _account.CashFlow = (AccountVO.CashFlows)cbCashFlow.SelectedValue;
                 _account.IsAccountAllocation = cbIsAccountAllocation.Checked;
                 // Convert throws on a non-numeric budget or code; the catch below reports it and
-                // leaves the account partly updated.
+                // returns false, so the partly updated account is not saved.
                 _account.Budget = Convert.ToDecimal(tbBudget.Text);
                 _account.Code = Convert.ToInt64(tbCode.Text);
                 _account.AccountCode = tbAccountCode.Text;
@@ -263,20 +263,23 @@ namespace AccountsProj.Accounts
             catch (Exception ee)
             {
                 AppHelper.ShowException(this, ee);
+                return false;
             }
+            return true;
         }
 
         void Persist()
         {
-            // Validation runs here and again inside EndEdit; EndEdit reports its own errors, so
-            // Persist still sends the account even when EndEdit failed partway.
+            // Validation runs here and again inside EndEdit; EndEdit reports its own errors, and
+            // Persist sends nothing when EndEdit failed.
             if (!ValidationConstraints())
                 return;
 
             string Info = "";
             try
             {
-                EndEdit();
+                if (!EndEdit())
+                    return;
 
                 Info = _fdm.Persist(_account);
                 AppHelper.ShowMessage(this, Info);
@@ -393,7 +396,8 @@ namespace AccountsProj.Accounts
                         // into _account just before the import uses it as the parent; the form
                         // closes afterwards.
                         DataTable dataTable = excelHelper.OpenExcelFile(true);
-                        EndEdit();
+                        if (!EndEdit())
+                            return;
                         string Info = _fdm.ImportFromExcel(_account, dataTable);
                         AppHelper.ShowMessage(this, Info);
 

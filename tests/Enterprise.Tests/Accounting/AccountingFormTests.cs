@@ -25,7 +25,7 @@ namespace Enterprise.Tests.Accounting
     /// The accounting screens of 001_AccountsProj under Xvfb, each opened through AppMain's
     /// dispatcher (frmRunForm) inside an MDI main window: the chart of accounts (frmAccountIndex
     /// with frmAccountItem) adds, edits and deletes an account, and refuses an account without a
-    /// local name; a customer's receipt into the cashbox and a payment from it, entered in frmVoucher
+    /// local name, and an edit with a non-numeric code, saving none of it; a customer's receipt into the cashbox and a payment from it, entered in frmVoucher
     /// and changed after reopening them from frmVoucherindex, show in frmTrialBalance and in frmGeneralLedger with the running balance and on the customer; frmCurrencyIndex with frmCurrencyItem adds, edits, adds
     /// again after the edit and deletes a currency; frmOpeningBalance saves the current year's
     /// opening balance, posted into frmTrialBalance, and saves it again changed and reopened; frmBankIndex adds a bank and frmChequesIndex
@@ -668,6 +668,28 @@ namespace Enterprise.Tests.Accounting
                 Assert.DoesNotContain(Accounts(index), o => o.EnglishName == "Nameless");
             });
             Assert.Equal("please write locale name", error);
+        }
+
+        [Fact]
+        public void AccountEditedWithANonNumericCodeIsNotSaved()
+        {
+            AccountVO kept = NewAccount(Root(), "Budget Kept");
+            var driver = new FormDriver().On("frmAccountItem", item =>
+            {
+                // The budget is taken before the code fails to convert.
+                Field<WinTextBox>(item, "tbBudget").Text = "250";
+                Field<WinTextBox>(item, "tbCode").Text = "12a";
+                FormDriver.Click(item, "tsAccountItem", "btnSave");
+                if (!item.IsDisposed) item.Close();
+            });
+            RunFromMenu<frmAccountIndex>("frmAccountIndex", driver, index =>
+            {
+                Focus(index, "Budget Kept");
+                FormDriver.Click(index, "tsAccountIndex", "btnEdit");
+            });
+            AccountVO stored = new AccountFDM().GetAccountById(kept.Id);
+            global::Data.DAO.RepositoryBase.RefreshEntity(stored);
+            Assert.Equal((kept.Code, 0m), (stored.Code, stored.Budget));
         }
     }
 }
