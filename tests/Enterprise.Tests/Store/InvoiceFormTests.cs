@@ -27,7 +27,8 @@ namespace Enterprise.Tests.Store
     /// second purchase of the item in stock. On a
     /// perpetual inventory: a purchase and a sale type edited on frmInvoiceProperty (from
     /// frmInvoicePropertyIndex) with their accounts, then a purchase and a sale posting their stock
-    /// and cost lines to the ledger, and so a credit sale to a customer and a card sale.
+    /// and cost lines to the ledger, and so a credit sale to a customer and a card sale. The invoice
+    /// aging report refreshed with a blank period box asks for numbers.
     /// </summary>
     public class InvoiceFormTests : IClassFixture<TestDatabase>
     {
@@ -239,6 +240,27 @@ namespace Enterprise.Tests.Store
             Assert.Equal((4m, 4m), (bought.LastEntryPrice, bought.AveragePrice));
             Assert.Contains(SalesInvoiceFormTests.Save(property, new[] { ("BOX", 5m) }), o => o.Contains("Saved successfully"));
             Assert.Equal(10m, new InvoiceItemMovementDAO().GetItemBalance(new List<Guid> { box.Id }).FirstOrDefault(o => o.Key == box.Id).Value);
+        }
+
+        [Fact]
+        public void InvoiceAgingRefreshedWithABlankPeriodBoxAsksForNumbers()
+        {
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            var driver = new FormDriver().KeepOpen("frmInvoiceAgingReport");
+            driver.Run(host, () =>
+            {
+                new frmRunForm().ShowForm("frmInvoiceAgingReport", host);
+                var report = Application.OpenForms.OfType<AccountsProj.Store.Reports.frmInvoiceAgingReport>().Last();
+                try
+                {
+                    Field<WinTextBox>(report, "tbDaysPeriod").Text = "";
+                    Field<ToolStrip>(report, "tsInvoiceVoucherReport").Items["btnRefresh"].PerformClick();
+                    WaitFor(() => driver.Closed.Count > 0);
+                }
+                finally { report.Close(); host.Close(); }
+            });
+            host.Dispose();
+            Assert.Contains(driver.Closed, o => o.Contains("Enter the days and the count of periods as numbers"));
         }
     }
 }

@@ -223,11 +223,14 @@ namespace AccountsProj.Store.Reports
             // so a value left over from an earlier run stays in place unless it is overwritten or
             // cleared here.
             this._search.To = dtToDate.DateTime;
-            // Convert.ToInt32 throws FormatException on empty or non-numeric text and
-            // OverflowException past Int32 range; nothing here catches it, so a blank period box
-            // stops the refresh.
-            this._search.DaysPeriodAging = Convert.ToInt32(tbDaysPeriod.Text);
-            this._search.CountPeriod = Convert.ToInt32(tbCountPeriod.Text);
+            // A blank, non-numeric or out-of-range period box stops the refresh with a message.
+            if (!int.TryParse(tbDaysPeriod.Text, out int daysPeriod) || !int.TryParse(tbCountPeriod.Text, out int countPeriod))
+            {
+                AppHelper.ShowMessage(this, AppHelper.RightToLeft ? "أدخل عدد الأيام وعدد الفترات أرقاما" : "Enter the days and the count of periods as numbers");
+                return;
+            }
+            this._search.DaysPeriodAging = daysPeriod;
+            this._search.CountPeriod = countPeriod;
 
             this._search.Document = tbDocument.Text;
             this._search.BookNumber = tbBookNumber.Text;
