@@ -76,9 +76,10 @@ namespace AccountsProj.Store
             if (_invoice.CustomerSupplier != null && (InvoiceVO.InvoiceTypes)cbType.SelectedValue != InvoiceVO.InvoiceTypes.Auto)
             {
                 stbCustomer.Text = _invoice.CustomerSupplier?.Name;
-                // The due date moves forward by the customer's credit days, counted from the date
-                // already in the picker. For example, 30 credit days on the 1st gives the 31st.
-                dtDueDate.Value = dtDueDate.Value.AddDays(_invoice.CustomerSupplier.CreditDays);
+                // The due date is the invoice date plus the customer's credit days, so picking a
+                // customer again gives the same date. For example, 30 credit days on the 1st gives
+                // the 31st.
+                dtDueDate.Value = dtInvoiceDate.Value.AddDays(_invoice.CustomerSupplier.CreditDays);
 
             }
             else if ((InvoiceVO.InvoiceTypes)cbType.SelectedValue == InvoiceVO.InvoiceTypes.Auto)

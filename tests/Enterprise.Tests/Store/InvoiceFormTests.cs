@@ -27,8 +27,9 @@ namespace Enterprise.Tests.Store
     /// second purchase of the item in stock. On a
     /// perpetual inventory: a purchase and a sale type edited on frmInvoiceProperty (from
     /// frmInvoicePropertyIndex) with their accounts, then a purchase and a sale posting their stock
-    /// and cost lines to the ledger, and so a credit sale to a customer and a card sale. The invoice
-    /// aging report refreshed with a blank period box asks for numbers.
+    /// and cost lines to the ledger, and so a credit sale to a customer and a card sale. A supplier
+    /// of 30 credit days picked twice on a purchase of 10 January makes it due on 9 February; the
+    /// invoice aging report refreshed with a blank period box asks for numbers.
     /// </summary>
     public class InvoiceFormTests : IClassFixture<TestDatabase>
     {
@@ -240,6 +241,39 @@ namespace Enterprise.Tests.Store
             Assert.Equal((4m, 4m), (bought.LastEntryPrice, bought.AveragePrice));
             Assert.Contains(SalesInvoiceFormTests.Save(property, new[] { ("BOX", 5m) }), o => o.Contains("Saved successfully"));
             Assert.Equal(10m, new InvoiceItemMovementDAO().GetItemBalance(new List<Guid> { box.Id }).FirstOrDefault(o => o.Key == box.Id).Value);
+        }
+
+        [Fact]
+        public void SupplierPickedTwiceMakesThePurchaseDueItsCreditDaysAfterTheInvoiceDate()
+        {
+            var property = new InvoicePropertiesVO { Code = "DUE", LocalName = "DUE", EnglishName = "DUE", InvoiceKind = InvoiceVO.Kinds.Purchase, Currency = _local, Store = _main, AccountDebit = _purchases, AccountCredit = _cash };
+            new StoreDAO().Persist(property);
+            var supplier = new CustomerSupplierVO { Code = "S30", LocalName = "Thirty", EnglishName = "Thirty", Kind = CustomerSupplierVO.Kinds.Supplier, CreditDays = 30 };
+            new StoreDAO().Persist(supplier);
+            DateTime due = default;
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            var driver = new FormDriver().KeepOpen("frmInvoice").On("frmAccountingShow", f =>
+            {
+                WaitFor(() => StoreSteps.Focus(Field<GridView>(f, "gvSelect"), o => ((CustomerSupplierVO)o).Id == supplier.Id));
+                f.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, null);
+            });
+            driver.Run(host, () =>
+            {
+                new frmRunForm().ShowForm("frmInvoice", host, property.Id);
+                var invoice = Application.OpenForms.OfType<frmInvoice>().Last();
+                try
+                {
+                    WaitFor(() => invoice._invoice != null && !Field<bool>(invoice, "cbTypeSkip"));
+                    Field<WinDateTime>(invoice, "dtInvoiceDate").Value = new DateTime(2023, 1, 10);
+                    for (int pick = 0; pick < 2; pick++)
+                        typeof(frmInvoice).GetMethod("stbCustomer_SelectClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(invoice, new object[] { null, null });
+                    Assert.Equal(supplier.Id, invoice._invoice.CustomerSupplier.Id);
+                    due = Field<WinDateTime>(invoice, "dtDueDate").Value;
+                }
+                finally { invoice.Close(); host.Close(); }
+            });
+            host.Dispose();
+            Assert.Equal(new DateTime(2023, 2, 9), due.Date);
         }
 
         [Fact]
