@@ -26,7 +26,8 @@ namespace Enterprise.Tests.Accounting
     /// debit balance is picked through frmServerSelect, its balance shared between the two
     /// accounts and saved with a posted entry voucher; the allocation is then opened again from
     /// the index and saved again, Add after that edit opens a new allocation, and the index
-    /// deletes it.
+    /// deletes it. A customer's account typed by its code in a row gives the row the account picked
+    /// in the dialog that opens for it.
     /// </summary>
     public class AllocationFormTests : IClassFixture<TestDatabase>
     {
@@ -179,6 +180,51 @@ namespace Enterprise.Tests.Accounting
             AccountAllocationVO saved = new AccountAllocationFDM().GetByAccountAllocationId(allocation.Id);
             Assert.Equal(1000m, saved.AllocationAmount);
             Assert.Equal(new[] { 0m, 333.34m, 333.33m, 333.33m }, saved.AccountAllocationItems.OrderBy(o => o.ItemSequence).Select(o => o.Debit));
+        }
+
+        [Fact]
+        public void CustomerAccountTypedByCodeTakesTheAccountPickedInItsDialog()
+        {
+            AccountVO root = Root();
+            AccountVO receivable = NewAccount(root, "Allocated Receivable");
+            receivable.AccountType = AccountVO.AccountTypes.Recivable;
+            // The row looks a typed code up among accounts of node type None (Undefined, as the
+            // account screen's type box offers it); any other account's code opens the general picker.
+            receivable.Type = AccountVO.NodeTypes.None;
+            new AccountFDM().Persist(receivable);
+            var customer = new CustomerSupplierVO { Code = "AL1", Number = 1, LocalName = "Allocated Client", EnglishName = "Allocated Client",
+                Kind = CustomerSupplierVO.Kinds.Customer, NodeType = CustomerSupplierVO.NodeTypes.Sub, Account = receivable };
+            new CustomerSupplierDAO().Persist(customer);
+            AccountVO rent = NewAccount(root, "Allocated Rent");
+
+            AccountVO rowAccount = null;
+            var driver = new FormDriver().On("frmServerSelect", select =>
+            {
+                // The dialog opens on the customers of the account typed; the account list is
+                // chosen in its kind box (its change raised as the choice, the box showing
+                // Accounts already here), searched by name and an account picked there.
+                var kinds = Field<WinComboBox>(select, "winComboBox1");
+                kinds.SelectedValue = AccountVO.AccountSelectKinds.Accounts;
+                select.GetType().GetMethod("winComboBox1_SelectedIndexChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(select, new object[] { kinds, EventArgs.Empty });
+                Field<Control>(select, "tbSearch").Text = rent.EnglishName;
+                Field<GridView>(select, "gvSelect").FocusedRowHandle = Rows<object>(select, "gvSelect").FindIndex(o => (o as AccountVO)?.Id == rent.Id);
+                select.GetType().GetMethod("SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(select, null);
+            }).On("frmAccountAllocationItem", item =>
+            {
+                try
+                {
+                    var grid = Field<GridView>(item, "gvAccountAllocation");
+                    grid.FocusedRowHandle = 0;
+                    grid.FocusedColumn = grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Name == "Code");
+                    grid.ShowEditor();
+                    grid.EditingValue = receivable.Code.ToString();
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke((Control)grid.ActiveEditor, new object[] { new KeyEventArgs(Keys.Return) });
+                    rowAccount = Rows<AccountAllocationItemVO>(item, "gvAccountAllocation")[0].Account;
+                }
+                finally { item.Close(); }
+            });
+            RunFromMenu<frmAccountAllocationIndex>("frmAccountAllocationIndex", driver, index => FormDriver.Click(index, "tsAccountAllocation", "btnAdd"));
+            Assert.Equal(rent.Id, rowAccount?.Id);
         }
 
         [Fact]

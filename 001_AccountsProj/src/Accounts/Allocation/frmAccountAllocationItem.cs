@@ -572,11 +572,13 @@ namespace AccountsProj.Accounts.Allocation
             }
             else if (account != null)
             {
-                // A customer or supplier found by code has already been handled in its own dialog
-                // above, so it is dropped here rather than written to the row.
+                // A customer or supplier account found by code gives way to the pick of its own
+                // dialog above: the picked customer's or supplier's account, or the account picked
+                // from the dialog's account list. Found by name, or with the dialog closed without
+                // a pick, the row gets no account.
                 if (account.AccountType == AccountVO.AccountTypes.Customer || account.AccountType == AccountVO.AccountTypes.Supplier)
                 {
-                    account = null;
+                    account = (AppHelper.Obj as CustomerSupplierVO)?.Account ?? AppHelper.Obj as AccountVO;
                 }
             }
             if (account != null)
