@@ -733,7 +733,10 @@ namespace AccountsProj.Accounts
         {
             radialMenu1.Collapse(false);
             // Payment and receipt both reload the record and its account before opening the
-            // voucher dialog, then refresh that single row to show the new balance.
+            // voucher dialog, then refresh that single row to show the new balance; with no row
+            // focused they do nothing.
+            if (gvCustSuppIndex.FocusedRowHandle < 0)
+                return;
             var customerSupplier = _fdm.GetCustomerSupplierBy((gvCustSuppIndex.GetRow(gvCustSuppIndex.FocusedRowHandle) as CustomerSupplierVO).Id);
             var customerSupplierAccount = _fdm.GetCustomerSupplierAccoun(customerSupplier);
             new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Payment, Guid.Empty, null, true, true, null, customerSupplier, false, null, null, customerSupplierAccount);
@@ -743,6 +746,8 @@ namespace AccountsProj.Accounts
         private void barButtonItem2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             radialMenu1.Collapse(false);
+            if (gvCustSuppIndex.FocusedRowHandle < 0)
+                return;
             var customerSupplier = _fdm.GetCustomerSupplierBy((gvCustSuppIndex.GetRow(gvCustSuppIndex.FocusedRowHandle) as CustomerSupplierVO).Id);
             var customerSupplierAccount = _fdm.GetCustomerSupplierAccoun(customerSupplier);
             new frmVoucher().VoucherShowDialog(VoucherVO.VoucherKinds.Receipt, Guid.Empty, null, true, true, null, customerSupplier, false, null, null, customerSupplierAccount);

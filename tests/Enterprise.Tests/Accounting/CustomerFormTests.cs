@@ -26,7 +26,8 @@ namespace Enterprise.Tests.Accounting
     /// index's Contact Report (frmContactReport) lists the focused customer's contacts; the index's
     /// Transfer (frmCustomerSupplierTransfer) moves a customer to another group with its January
     /// 2023 sale; frmInvoice's customer picker (frmAccountingShow) adds a customer in
-    /// frmCustomerSimple, and its shipping address box picks a contact in frmContactSelect.
+    /// frmCustomerSimple, and its shipping address box picks a contact in frmContactSelect; the
+    /// index's radial menu Payment and Receipt do nothing on an empty group.
     /// </summary>
     public class CustomerFormTests : IClassFixture<TestDatabase>
     {
@@ -347,6 +348,24 @@ namespace Enterprise.Tests.Accounting
         static void Invoke(Form form, string method)
         {
             form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void PaymentAndReceiptOfTheRadialMenuDoNothingWithNoCustomerFocused()
+        {
+            CustomerSupplierVO empty = NewCustomerGroup("No Members", 30003);
+            RunFromMenu<frmCustSuppIndex>("CustSuppIndex", new FormDriver(), index =>
+            {
+                var tree = Field<TreeView>(index, "tvCustSuppIndex");
+                WaitForRefresh(index);
+                tree.SelectedNode = tree.Nodes.Find(empty.Id.ToString(), true).Single();
+                // The group's load (none) replaces the rows shown before.
+                WaitFor(() => Rows<CustomerSupplierVO>(index, "gvCustSuppIndex").Count == 0);
+                WaitForRefresh(index);
+                // The radial menu's Payment and Receipt on the empty grid.
+                foreach (string item in new[] { "barButtonItem1_ItemClick", "barButtonItem2_ItemClick" })
+                    index.GetType().GetMethod(item, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(index, new object[] { index, null });
+            });
         }
 
         [Fact]
