@@ -89,9 +89,8 @@ namespace AccountsProj.Common
         {
             // Whole days between the two dates minus EveryDay; repetition.EveryDay is the value
             // last stored by endEdit, so before Select it is 0. Example: From today, To today+7,
-            // EveryDay 0 gives 7.
-            repetition.Recurrence = ((dtToDate.Value - dtFrom.Value).Days) - repetition.EveryDay;
-            tbRecurrence.Text = Convert.ToString(repetition.Recurrence);
+            // EveryDay 0 gives 7. Only the box is filled: Select stores it, Exit leaves no repetition.
+            tbRecurrence.Text = Convert.ToString(((dtToDate.Value - dtFrom.Value).Days) - repetition.EveryDay);
         }
     }
  

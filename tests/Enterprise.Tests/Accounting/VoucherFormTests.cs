@@ -27,7 +27,8 @@ namespace Enterprise.Tests.Accounting
     /// changed after reopening it from frmVoucherindex is posted through frmPostIndex and its ledger lines shown in frmVoucherShow; frmVoucherindex
     /// finds a January voucher, opens it in frmEntryVoucher and deletes it (the user answering Yes);
     /// a cheque collected in frmChequesIndex through frmChequeCollection lists there and opens again;
-    /// frmItemRepetition, as InvoiceHelper.Repetition opens it, repeats an invoice row every 7 days;
+    /// frmItemRepetition, as InvoiceHelper.Repetition opens it, repeats an invoice row every 7 days,
+    /// and left with Exit repeats none;
     /// a follow-up recorded for a voucher in frmVoucherFollowupItem shows in frmVoucherFollowupReport;
     /// frmVoucherFollowup adds a follow-up to a new invoice, sent to a user picked in frmServerSelect.
     /// </summary>
@@ -371,6 +372,26 @@ namespace Enterprise.Tests.Accounting
             Assert.Equal(new DateTime?[] { new DateTime(2023, 1, 1), new DateTime(2023, 1, 8) }, rows.Skip(1).Take(2).Select(o => o.InvoiceItemSubscription.SubscriptionFromDate));
             Assert.Equal(new DateTime?[] { new DateTime(2023, 1, 8), new DateTime(2023, 1, 15) }, rows.Skip(1).Take(2).Select(o => o.InvoiceItemSubscription.SubscriptionToDate));
             Assert.All(rows.Skip(1).Take(2), o => Assert.Equal(90m, o.ItemPrice));
+        }
+
+        [Fact]
+        public void InvoiceRowIsNotRepeatedWhenTheRepetitionDialogIsLeftWithExit()
+        {
+            var row = new InvoiceItemVO { Item = new ItemVO { LocalName = "Pool", EnglishName = "Pool" }, ItemPrice = 40, Invoice = new InvoiceVO() };
+            var rows = new List<InvoiceItemVO> { row, new InvoiceItemVO() };
+            var grid = new DevExpress.XtraGrid.GridControl();
+            var view = new GridView(grid);
+            grid.MainView = view;
+            grid.DataSource = rows;
+            view.FocusedRowHandle = 0;
+            var driver = new FormDriver().On("frmItemRepetition", form => FormDriver.Click(form, "tsItemRepetition", "btnExit"));
+            using (var host = new Form())
+                driver.Run(host, () =>
+                {
+                    InvoiceHelper.Repetition(ref view, new FDM.Store.InvoiceFDM());
+                    host.Close();
+                });
+            Assert.Equal(new[] { row }, rows.Where(o => o.Item != null));
         }
 
         [Fact]
