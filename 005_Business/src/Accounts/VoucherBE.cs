@@ -1320,10 +1320,12 @@ namespace Business.Accounts
                     // discount account with the discount. For example, 1000 with 50 discount gives
                     // 950 to the opposite account and 50 to the discount account. The local discount
                     // goes into main and other currency at their prices, as setVoucherPrices converts.
-                    voucherItem.TeacherCredit.SetCredit(voucher.OppositeAccount, voucherItem.LocalCredit - voucherItem.DiscountedMoney, voucherItem.MainCredit - Decimal.Round(voucherItem.DiscountedMoney / mainCurrencyPrice, 5), voucherItem.OtherCredit - (other != null ? voucherItem.DiscountedMoney / other.Price : 0)
+                    Decimal mainDiscount = Decimal.Round(voucherItem.DiscountedMoney / mainCurrencyPrice, 5);
+                    Decimal otherDiscount = other != null ? voucherItem.DiscountedMoney / other.Price : 0;
+                    voucherItem.TeacherCredit.SetCredit(voucher.OppositeAccount, voucherItem.LocalCredit - voucherItem.DiscountedMoney, voucherItem.MainCredit - mainDiscount, voucherItem.OtherCredit - otherDiscount
                                             , null, MovementTypes.PaymentCash, voucher, null, movementNumber, voucherItem.Note, voucherItem.Reference, voucherItem.ItemOrder);
 
-                    voucherItem.TeacherDiscount.SetCredit(voucher.DiscountAccount, voucherItem.DiscountedMoney, Decimal.Round(voucherItem.DiscountedMoney / mainCurrencyPrice, 5), (other != null ? voucherItem.DiscountedMoney / other.Price : 0),
+                    voucherItem.TeacherDiscount.SetCredit(voucher.DiscountAccount, voucherItem.DiscountedMoney, mainDiscount, otherDiscount,
                                                 null, MovementTypes.PaymentCash, voucher, null, movementNumber, voucherItem.Note, voucherItem.Reference, voucherItem.ItemOrder);
 
                     ValidateTeacherAccount(voucherItem.TeacherCredit);
@@ -1349,10 +1351,12 @@ namespace Business.Accounts
                     // A receipt mirrors a payment. It credits the row account (the customer who
                     // paid) and debits the opposite (cash or bank) account with the amount less the
                     // discount, then debits the discount account with the discount.
-                    voucherItem.TeacherDebit.SetDebit(voucher.OppositeAccount, voucherItem.LocalDebit - voucherItem.DiscountedMoney, voucherItem.MainDebit - Decimal.Round(voucherItem.DiscountedMoney / mainCurrencyPrice, 5), voucherItem.OtherDebit - (other != null ? voucherItem.DiscountedMoney / other.Price : 0)
+                    Decimal mainDiscount = Decimal.Round(voucherItem.DiscountedMoney / mainCurrencyPrice, 5);
+                    Decimal otherDiscount = other != null ? voucherItem.DiscountedMoney / other.Price : 0;
+                    voucherItem.TeacherDebit.SetDebit(voucher.OppositeAccount, voucherItem.LocalDebit - voucherItem.DiscountedMoney, voucherItem.MainDebit - mainDiscount, voucherItem.OtherDebit - otherDiscount
                                         , null, MovementTypes.ReceiptCash, voucher, null, movementNumber, voucherItem.Note, voucherItem.Reference, voucherItem.ItemOrder);
 
-                    voucherItem.TeacherDiscount.SetDebit(voucher.DiscountAccount, voucherItem.DiscountedMoney, Decimal.Round(voucherItem.DiscountedMoney / mainCurrencyPrice, 5), (other != null ? voucherItem.DiscountedMoney / other.Price : 0),
+                    voucherItem.TeacherDiscount.SetDebit(voucher.DiscountAccount, voucherItem.DiscountedMoney, mainDiscount, otherDiscount,
                                                 null, MovementTypes.ReceiptCash, voucher, null, movementNumber, voucherItem.Note, voucherItem.Reference, voucherItem.ItemOrder);
 
                     ValidateTeacherAccount(voucherItem.TeacherDebit);
