@@ -322,15 +322,13 @@ namespace Business.Accounts
             {
                 List<string> tmpCodes = customerCodes.GetRange(offsetIndex, fetchLength).ToList();
                 result.AddList(dao.GetCustomerSuppliersBy(tmpCodes, readOnly,customerSupplierGrid[0].Kind));
-                offsetIndex = fetchLength;
-                fetchLength += 2000;
-                if (fetchLength > customerCodes.Count)
+                offsetIndex += fetchLength;
+                if (offsetIndex + 2000 > customerCodes.Count)
                 {
-                    offsetIndex = fetchLength - 2000;
                     fetchLength = (customerCodes.Count - offsetIndex);
                 }
                 else
-                    fetchLength = 0;
+                    fetchLength = 2000;
             }
             bindCustomerSupplierBalance(ref result,ref customerSupplierGrid);
             return result;

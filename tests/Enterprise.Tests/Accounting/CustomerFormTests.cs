@@ -27,7 +27,8 @@ namespace Enterprise.Tests.Accounting
     /// Transfer (frmCustomerSupplierTransfer) moves a customer to another group with its January
     /// 2023 sale; frmInvoice's customer picker (frmAccountingShow) adds a customer in
     /// frmCustomerSimple, and its shipping address box picks a contact in frmContactSelect; the
-    /// index's radial menu Payment and Receipt do nothing on an empty group.
+    /// index's radial menu Payment and Receipt do nothing on an empty group; the index's Print reload
+    /// by code (CustomerSupplierFDM) fetches a customer whose code follows 4000 others.
     /// </summary>
     public class CustomerFormTests : IClassFixture<TestDatabase>
     {
@@ -244,6 +245,17 @@ namespace Enterprise.Tests.Accounting
                 }
                 finally { report.Close(); }
             });
+        }
+
+        [Fact]
+        public void CustomersReloadedByMoreThan4000CodesAreAllFetched()
+        {
+            CustomerSupplierVO customer = NewCustomer(CustomerGroup(), "Rashid", "Rashid Store");
+            var fdm = new CustomerSupplierFDM();
+            IList<CustomerSupplierVO> grid = fdm.GetAll(CustomerSupplierVO.Kinds.Customer, CustomerSupplierVO.NodeTypes.Sub);
+            // The index's Print reloads its rows by code in slices of 2000: the customer's code comes after 4000 others.
+            List<string> codes = Enumerable.Range(1, 4000).Select(i => "P" + i).Concat(new[] { customer.Code }).ToList();
+            Assert.Contains(fdm.GetCustomerSuppliersBy(codes, true, grid), o => o.Id == customer.Id);
         }
 
         [Fact]
