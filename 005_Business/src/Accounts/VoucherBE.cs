@@ -1192,7 +1192,7 @@ namespace Business.Accounts
             foreach (var zeroCheque in voucher.VoucherCheques.Where(o => o.LocalAmount <= 0).ToList()) voucher.VoucherCheques.Remove(zeroCheque);
             foreach (VoucherChequeVO voucherCheque in voucher.VoucherCheques)
             {
-                foreach (VoucherVO chequeVoucher in voucherCheque?.Vouchers)
+                foreach (VoucherVO chequeVoucher in voucherCheque?.Vouchers ?? new List<VoucherVO>())
                 {
                     if (chequeVoucher != null)
                     {

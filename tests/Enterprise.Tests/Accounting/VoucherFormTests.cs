@@ -27,6 +27,7 @@ namespace Enterprise.Tests.Accounting
     /// changed after reopening it from frmVoucherindex is posted through frmPostIndex and its ledger lines shown in frmVoucherShow; frmVoucherindex
     /// finds a January voucher, opens it in frmEntryVoucher and deletes it (the user answering Yes);
     /// a cheque collected in frmChequesIndex through frmChequeCollection lists there and opens again;
+    /// a cheque receipt held as it was saved moves to the recycle bin through VoucherFDM;
     /// frmItemRepetition, as InvoiceHelper.Repetition opens it, repeats an invoice row every 7 days,
     /// and left with Exit repeats none;
     /// a follow-up recorded for a voucher in frmVoucherFollowupItem shows in frmVoucherFollowupReport;
@@ -342,6 +343,30 @@ namespace Enterprise.Tests.Accounting
                 FormDriver.Click(index, "tsVoucherIndex", "btnEdit");
             });
             Assert.Equal("8802 300", shown);
+        }
+
+        [Fact]
+        public void ChequeReceiptHeldAsSavedMovesToTheRecycleBin()
+        {
+            AccountVO[] accounts = Accounts();
+            var bankFDM = new BankFDM();
+            BankVO bank = bankFDM.getNewBank();
+            bank.LocalName = bank.EnglishName = "Coast Bank";
+            bank.Account = accounts[1];
+            bankFDM.Persist(bank);
+            bank = bankFDM.GetBanks("").Single(o => o.EnglishName == "Coast Bank");
+            var fdm = new VoucherFDM();
+            VoucherVO receipt = fdm.GetNew(VoucherVO.VoucherKinds.Receipt, fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt));
+            receipt.VoucherDate = new DateTime(2023, 1, 21);
+            receipt.OppositeAccount = receipt.DiscountAccount = accounts[0];
+            receipt.VoucherType = VoucherVO.VoucherTypes.Cheque;
+            receipt.VoucherItems = new List<VoucherItemVO> { new VoucherItemVO { Account = accounts[1], InputDebit = 250, VoucherMain = receipt } };
+            receipt.VoucherCheques.Add(new VoucherChequeVO { Bank = bank, ChequeNumber = "8803", ChequeDate = new DateTime(2023, 1, 25), LocalAmount = 250, VoucherMain = receipt });
+            fdm.Persist(receipt);
+
+            // Deleted as the lease and enrolment screens delete a payment they hold: its cheque has no vouchers of its own.
+            fdm.RemoveToRecycle(receipt);
+            Assert.True(fdm.GetVoucherById(receipt.Id).IsDeleted);
         }
 
         [Fact]
