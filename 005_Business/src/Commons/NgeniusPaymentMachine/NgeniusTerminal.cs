@@ -306,9 +306,9 @@ namespace Business.Commons.NgeniusPaymentMachine
             {
                 foreach (string item in cardErrors)
                 {
-                    // An error text matches when msg shares at least 80% of its length in distinct
-                    // characters; for example a 12-character text needs 9.
-                    int percentage = (int)(item.Length * .8);
+                    // An error text matches when msg and the text share at least 80% of the distinct
+                    // characters of the one that has more; for example 11 distinct characters need 8.
+                    int percentage = (int)(Math.Max(msg.Distinct().Count(), item.Distinct().Count()) * .8);
                     if (CountCommonCharacters(msg, item) >= percentage)
                     {
                         responseCode = msg;
