@@ -1,7 +1,9 @@
+using System.Linq;
 using Data;
 using Data.DAO;
 using Data.DAO.Accounts.Cashup;
 using Data.VO.Accounts.Cashup;
+using FDM.Accounts.Cashup;
 using Xunit;
 
 namespace Enterprise.Tests.Data
@@ -35,6 +37,21 @@ namespace Enterprise.Tests.Data
             Assert.Equal(2, dao.GetCashupPropertiesBy("till").Count);
             Assert.Equal("T2", dao.GetCashupPropertiesBy("المعرض")[0].Code);
             Assert.True(dao.GetByIdNumber(1).ShowInvoices);
+
+            var own = new UserVO { UserName = "c1", Password = "1", Code = "c1", Number = 11, LocalName = "أمين الصندوق", UserType = UserVO.UserTypes.User };
+            var other = new UserVO { UserName = "c2", Password = "1", Code = "c2", Number = 12, LocalName = "أمين آخر", UserType = UserVO.UserTypes.User };
+            new UserDAO().Persist(own);
+            new UserDAO().Persist(other);
+            // Saved as the till screen saves them.
+            var fdm = new CashUpPropertyFDM();
+            fdm.Persist(new CashUpPropertyVO { Code = "U1", LocalName = "صندوقي", EnglishName = "Own till", Supervisor = own });
+            fdm.Persist(new CashUpPropertyVO { Code = "U2", LocalName = "صندوق آخر", EnglishName = "Other till", Supervisor = other });
+            RepositoryBase.SessionClear();
+
+            // The ribbon's Cash Up menu lists the user's own till, not another supervisor's.
+            var names = CashUpPropertyDAO.GetBy("", own, true).Select(o => o.EnglishName).ToList();
+            Assert.Contains("Own till", names);
+            Assert.DoesNotContain("Other till", names);
         }
 
         [Fact]

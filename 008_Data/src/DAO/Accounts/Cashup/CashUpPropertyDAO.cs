@@ -62,9 +62,8 @@ namespace Data.DAO.Accounts.Cashup
 
         }
         /// <summary>
-        /// Lightweight list of properties visible to a user. AND binds tighter than OR, so a row
-        /// passes if it is this user's supervised one in their branch, or has no supervisor, or
-        /// matches the code.
+        /// Lightweight list of properties visible to a user: a row passes if it is this user's
+        /// supervised one in their branch, or has no supervisor, and it matches the code.
         /// </summary>
         public static IList<CashUpPropertyVO> GetBy(string code, UserVO user, bool readOnly = false)
         {
@@ -74,10 +73,12 @@ namespace Data.DAO.Accounts.Cashup
 			FROM CashUpPropertyVO as prop
             LEFT JOIN  prop.Branch as branch
 			WHERE
+			(
 			prop.Supervisor.Id = :userId
             AND (branch.Id= :branchId OR 1=:AllBranchs)
 			OR prop.Supervisor is NULL
-			OR
+			)
+			AND
 			(
 			prop.Code Like : code
 			OR prop.LocalName Like : code
