@@ -53,6 +53,12 @@ namespace Enterprise.Tests.Data
             Assert.Equal(2, list.Count);
             Assert.Equal(650m, list[1].EndingBalance);
             Assert.Equal("Bank", list[0].Account.EnglishName);
+
+            // A number range, or the users who saved them, narrow the list.
+            var from2 = dao.GetReconciliationBy(new DateTime(2023, 1, 1), new DateTime(2023, 12, 31), 2, 2, bankAccount.Id, null, new List<Guid>(), new List<Guid>(), "");
+            Assert.Equal(february.Id, Assert.Single(from2).Id);
+            var byUser = dao.GetReconciliationBy(new DateTime(2023, 1, 1), new DateTime(2023, 12, 31), 0, 0, bankAccount.Id, null, new List<Guid>(), new List<Guid> { Guid.NewGuid() }, "");
+            Assert.Empty(byUser);
         }
     }
 }

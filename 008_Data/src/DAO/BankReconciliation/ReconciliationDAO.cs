@@ -128,12 +128,15 @@ namespace Data.DAO.BankReconciliation
         }
         /// <summary>
         /// Lists reconciliation summaries for the list screen. Rows with a null note are always
-        /// kept, whatever note is given. An empty accountId or customerIds, or a null branch,
-        /// disables that filter through the All* flags.
+        /// kept, whatever note is given. An empty accountId, customerIds or userIds, or a null
+        /// branch, disables that filter through the All* flags; a toCode of 0 leaves the number
+        /// range open above fromCode.
         /// </summary>
         public IList<ReconciliationVO> GetReconciliationBy(DateTime fromDate, DateTime toDate,
             int fromCode, int toCode, Guid accountId, VO.Commons.BranchVO branch, List<Guid> customerIds, List<Guid>userIds,string note)
         {
+            if (toCode == 0)
+                toCode = Int32.MaxValue;
 
             IList iQuery = Session.CreateQuery(@"
 			SELECT reconciliation.Id,reconciliation.Code,reconciliation.ReconciliationDate,reconciliation.BeginningBalance,reconciliation.EndingBalance
@@ -149,6 +152,8 @@ namespace Data.DAO.BankReconciliation
             AND  ( reconciliation.Account.Id = :ids OR 1= :AllIds)
             AND  ( reconciliation.ReconciliationDate BETWEEN :fromDate AND :toDate )
 			AND ( reconciliation.Branch.Id = :branch OR 1= :AllBranch)
+            AND  ( reconciliation.Number BETWEEN :fromCode AND :toCode)
+            AND  ( reconciliation.UserEdited.Id IN (:userIds) OR 1= :AlluserIds)
 
             AND
             (
@@ -168,6 +173,10 @@ namespace Data.DAO.BankReconciliation
           .SetParameter("AllCustomerIds", customerIds.Count() != 0 ? 0 : 1)
           .SetParameter("branch", branch != null ? branch.Id : Guid.Empty)
           .SetParameter("AllBranch", branch != null ? 0 : 1)
+          .SetParameter("fromCode", fromCode)
+          .SetParameter("toCode", toCode)
+          .SetParameterList("userIds", userIds.Count() == 0 ? new List<Guid>() { Guid.Empty } : userIds)
+          .SetParameter("AlluserIds", userIds.Count() != 0 ? 0 : 1)
           .List();
 
             // Rows are object[] in select order: Id, Code, date, beginning, ending, debit sum,
