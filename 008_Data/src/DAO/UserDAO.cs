@@ -265,7 +265,7 @@ namespace Data.DAO
             .SetParameter("formId", formId)
             .SetParameter("tabId", tabId);
 
-            return query.UniqueResult<bool>();
+            return query.UniqueResult<bool?>() ?? defualtValue;
 
         }
 

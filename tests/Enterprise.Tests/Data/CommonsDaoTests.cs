@@ -85,6 +85,10 @@ namespace Enterprise.Tests.Data
             Assert.True(allowed.AllowAdd);
             Assert.True(allowed.AllowEdit);
             Assert.False(allowed.AllowDelete);
+
+            // A tab with no row saved for the user takes the default its caller gives.
+            Assert.True(new FDM.FDMBase().GetUserFormTabStatus("frmPost", user.Id, "frmInvoicePost"));
+            Assert.False(new UserDAO().GetUserFormTabStatus("ReportUserFilter", user.Id, "frmInvoicePost", false));
         }
     }
 }
