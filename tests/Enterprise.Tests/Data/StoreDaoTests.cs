@@ -93,6 +93,13 @@ namespace Enterprise.Tests.Data
                 InvoiceVO.Kinds.Sale, null, null, null, null, null, null, null, new List<Guid>(), null, null, null, null, null, null, Guid.Empty,
                 null, false, DateTime.Now, DateTime.Now, new List<InvoiceVO.InvoiceTypes>(), null).Result;
             Assert.Empty(none);
+
+            // The item's opening balances, in one store and in all of them.
+            var balanceDao = new ItemBalanceDAO();
+            balanceDao.Persist(new ItemBalanceVO { Item = item, Store = main, FirstBalance = 3 });
+            balanceDao.Persist(new ItemBalanceVO { Item = item, Store = second, FirstBalance = 2 });
+            Assert.Equal(3m, balanceDao.GetFirstBalance(item, main));
+            Assert.Equal(5m, balanceDao.GetFirstBalance(item, null));
         }
     }
 }

@@ -72,7 +72,7 @@ namespace Data.DAO.Store
         public virtual decimal GetFirstBalance(ItemVO m, StoreVO s)
         {
             IList list = Session.CreateQuery(@"
-			SUM(b.FirstBalance)
+			SELECT SUM(b.FirstBalance)
 			FROM ItemBalanceVO as b
 			WHERE b.Item.Id = :itemId AND (b.Store.Id = :storeId OR 1=:all)")
 						.SetParameter("itemId", m.Id)
