@@ -101,5 +101,15 @@ namespace Enterprise.Tests.Data
             Assert.Equal(3m, balanceDao.GetFirstBalance(item, main));
             Assert.Equal(5m, balanceDao.GetFirstBalance(item, null));
         }
+
+        [Fact]
+        public void NewPriceChangeTakesTheCodeAfterTheHighest()
+        {
+            var dao = new ItemPriceChangeDAO();
+            foreach (var code in new[] { "9", "10" })
+                dao.Persist(new ItemPriceChangeVO { Code = code, LocalName = "تغيير الأسعار", EnglishName = "Price change" });
+            RepositoryBase.SessionClear();
+            Assert.Equal("11", new FDM.Store.ItemFDM().GetNewItemPriceChangeVO().Code);
+        }
     }
 }

@@ -132,15 +132,15 @@ namespace Data.DAO.Store
         public string GetLastItemPriceChangeCode()
         {
 
-            // MAX on a string code compares text, so for example "9" ranks above "10". An empty
-            // table gives "1".
+            // The longest code, and the highest of those, is the last, so "10" ranks above "9".
+            // An empty table gives "1".
             string result = Session.CreateQuery(@"
                                             SELECT 
-                                                MAX(iItemPriceChange.Code)
+                                                iItemPriceChange.Code
                                             FROM 
                                                 ItemPriceChangeVO as iItemPriceChange
-
-			").UniqueResult<string>();
+                                            ORDER BY LENGTH(iItemPriceChange.Code) DESC, iItemPriceChange.Code DESC
+			").SetMaxResults(1).UniqueResult<string>();
             if (string.IsNullOrEmpty(result))
                 return "1";
             return result;
