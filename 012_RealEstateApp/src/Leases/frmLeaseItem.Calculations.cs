@@ -473,7 +473,7 @@ namespace RealEstateApp.Leases
                     // rebuilds that list from the lease vouchers.
                     voucherChequeList.Remove((VoucherChequeVO)gvVoucherCheque.GetRow(gvVoucherCheque.FocusedRowHandle));
                 }
-                else if (gvPayments.FocusedRowHandle > 0)
+                else if (gvPayments.FocusedRowHandle > -1)
                 {
                     voucher = (VoucherVO)gvPayments.GetRow(gvPayments.FocusedRowHandle);
                     message = _fdm.RemoveToRecycle(voucher);

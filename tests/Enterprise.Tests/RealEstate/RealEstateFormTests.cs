@@ -365,6 +365,12 @@ namespace Enterprise.Tests.RealEstate
             Field<DevExpress.XtraBars.Navigation.TabPane>(lease, "tabPaneLease").SelectedPage = Field<DevExpress.XtraBars.Navigation.TabNavigationPage>(lease, "tabLease");
         }
 
+        /// <summary>Shows the lease's Payments tab, where its payments are added and deleted.</summary>
+        static void paymentsTab(Form lease)
+        {
+            Field<DevExpress.XtraBars.Navigation.TabPane>(lease, "tabPaneLease").SelectedPage = Field<DevExpress.XtraBars.Navigation.TabNavigationPage>(lease, "tabPayments");
+        }
+
         static IList<LeaseVO> leasesOf(string unit)
         {
             RepositoryBase.SessionClear();
@@ -580,6 +586,47 @@ namespace Enterprise.Tests.RealEstate
                 daily.Text = "20";
                 Assert.Equal(20m * int.Parse(Field<TextBox>(lease, "tbLeaseDaysNumber").Text), decimal.Parse(Field<TextBox>(lease, "tbLeaseTotalRentalFee").Text));
             });
+        }
+
+        /// <summary>
+        /// A lease made with a payment of 500 added on its Payments tab (frmVoucher), reopened from
+        /// Leases > Edit: its payment, the first and only row, deleted (the user answering Yes)
+        /// goes to the recycle bin and leaves the grid.
+        /// </summary>
+        [Fact]
+        public void FirstPaymentOfALeaseIsDeleted()
+        {
+            shop("Shop 11");
+            var cash = account("Lease cash");
+            var made = Run<frmLeaseItem>(leaseDriver().On("frmVoucher", voucher =>
+            {
+                Field<DevExpress.XtraEditors.LookUpEdit>(voucher, "lkpOppositeAccount").EditValue = cash.Id;
+                Field<DevExpress.XtraEditors.LookUpEdit>(voucher, "lkpDiscountAccount").EditValue = cash.Id;
+                Field<DevExpress.XtraEditors.TextEdit>(voucher, "txtAmount").Text = "500";
+                Field<DevExpress.XtraEditors.SimpleButton>(voucher, "btnAddRow").PerformClick();
+                Click(voucher, "tsVoucher", "btnSave");
+            }), Menu("frmLeaseItem"), lease =>
+            {
+                fillLease(lease, "Shop 11");
+                paymentsTab(lease);
+                Field<DevExpress.XtraEditors.SimpleButton>(lease, "btnAddPayment").PerformClick();
+                Click(lease, "tsLeaseItem", "btnLeaseCreate");
+            });
+            var paid = leasesOf("Shop 11").Single().Vouchers;
+            Assert.True(paid.Count == 1, string.Join(" | ", made));
+            Guid payment = paid[0].Id;
+            int left = -1;
+            var seen = EditLease(Accounting.AccountingSteps.Answering(() => "Yes").On("frmLeaseItem", lease =>
+            {
+                paymentsTab(lease);
+                var payments = Field<GridView>(lease, "gvPayments");
+                payments.FocusedRowHandle = 0;
+                Field<DevExpress.XtraEditors.SimpleButton>(lease, "btnDeletePayment").PerformClick();
+                left = payments.RowCount;
+                lease.Close();
+            }), "Shop 11");
+            RepositoryBase.SessionClear();
+            Assert.True(left == 0 && RepositoryBase.Session.Get<VoucherVO>(payment).IsDeleted, string.Join(" | ", seen));
         }
 
         [Fact]
