@@ -469,9 +469,11 @@ namespace RealEstateApp.Leases
                 {
                     voucher = ((VoucherChequeVO)gvVoucherCheque.GetRow(gvVoucherCheque.FocusedRowHandle)).VoucherMain;
                     message = _fdm.RemoveToRecycle(voucher);
-                    // The cheque row is removed from the local list. gvPaymentsRefresh then
-                    // rebuilds that list from the lease vouchers.
+                    // The cheque row is removed from the local list, and its voucher from the lease,
+                    // so gvPaymentsRefresh, which rebuilds that list from the lease vouchers, leaves
+                    // it out.
                     voucherChequeList.Remove((VoucherChequeVO)gvVoucherCheque.GetRow(gvVoucherCheque.FocusedRowHandle));
+                    _lease.Vouchers.Remove(voucher);
                 }
                 else if (gvPayments.FocusedRowHandle > -1)
                 {
