@@ -215,13 +215,12 @@ namespace RealEstateApp.Leases
                 _lease.CheckOutDate = new DateTime(dtCheckOutDate.Value.Year, dtCheckOutDate.Value.Month,
                                                                    dtCheckOutDate.Value.Day);
 
-                // Each conversion throws on an empty or non-numeric box; the empty catch then
-                // leaves the remaining fields unchanged, so a bad discount also stops the later
-                // fields from being stored.
-                _lease.Discount = Convert.ToDecimal(tbDiscount.Text);
-                _lease.CheckOuOtherCharge = Convert.ToDecimal(tbOtherCharge.Text);
+                // An empty or non-numeric box counts as 0, so it does not stop the later fields
+                // from being stored.
+                _lease.Discount = tbDiscount.Text.ToDecimal();
+                _lease.CheckOuOtherCharge = tbOtherCharge.Text.ToDecimal();
                 _lease.IsInsuranceReturn = cbReturnInsurance.Checked;
-                _lease.InsuranceReturn = Convert.ToDecimal(tbInsuranceReturn.Text);
+                _lease.InsuranceReturn = tbInsuranceReturn.Text.ToDecimal();
                 _lease.IsTaxRefund = cbTaxRefund.Checked;
                 taxRefundCalculation();
 

@@ -629,6 +629,34 @@ namespace Enterprise.Tests.RealEstate
             Assert.True(left == 0 && RepositoryBase.Session.Get<VoucherVO>(payment).IsDeleted, string.Join(" | ", seen));
         }
 
+        /// <summary>
+        /// A lease reopened from Leases > Edit, its check-out discount typed as 500 and then
+        /// cleared: the box shows 0 and Save stores no discount.
+        /// </summary>
+        [Fact]
+        public void ClearedCheckOutDiscountIsSavedAsNone()
+        {
+            shop("Shop 12");
+            Run<frmLeaseItem>(leaseDriver(), Menu("frmLeaseItem"), lease =>
+            {
+                fillLease(lease, "Shop 12");
+                Click(lease, "tsLeaseItem", "btnLeaseCreate");
+            });
+            string shown = null;
+            var seen = EditLease(new FormDriver().On("frmLeaseItem", lease =>
+            {
+                Field<DevExpress.XtraBars.Navigation.TabPane>(lease, "tabPaneLease").SelectedPage = Field<DevExpress.XtraBars.Navigation.TabNavigationPage>(lease, "tabCkeckOut");
+                var discount = Field<TextBox>(lease, "tbDiscount");
+                discount.Focus();
+                discount.Text = "500";
+                discount.Text = "";
+                shown = discount.Text;
+                Click(lease, "tsLeaseItem", "btnSave");
+                lease.Close();
+            }), "Shop 12");
+            Assert.True(shown == "0" && leasesOf("Shop 12").Single().Discount == 0m, shown + ": " + string.Join(" | ", seen));
+        }
+
         [Fact]
         public void SecondLeaseOfAUnitIsRefused()
         {
