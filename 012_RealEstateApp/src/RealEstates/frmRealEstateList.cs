@@ -105,21 +105,28 @@ namespace RealEstateApp.RealEstates
 
         /// <summary>
         /// Async but called without await from tvRefresh and AfterSelect, so callers continue
-        /// before the grid data arrives; exceptions raised after the first await do not reach their
-        /// try/catch.
+        /// before the grid data arrives; a failed fetch, which their try/catch would not see in
+        /// the returned task, is shown here.
         /// </summary>
         private async System.Threading.Tasks.Task refreshGrid()
         {
-            _search.Code = tsRealEstateIndex.Items["tbSearch"].Text;
-            if (tvRealEstateIndex.SelectedNode != null )
+            try
             {
-               // Node names hold the record Id as a Guid string; the "All" root has an unset Id,
-               // so selecting it sets ParentId to that empty Guid. ParentId keeps its last value
-               // when nothing is selected.
-               _search.ParentId = new Guid(tvRealEstateIndex.SelectedNode.Name); 
+                _search.Code = tsRealEstateIndex.Items["tbSearch"].Text;
+                if (tvRealEstateIndex.SelectedNode != null )
+                {
+                   // Node names hold the record Id as a Guid string; the "All" root has an unset Id,
+                   // so selecting it sets ParentId to that empty Guid. ParentId keeps its last value
+                   // when nothing is selected.
+                   _search.ParentId = new Guid(tvRealEstateIndex.SelectedNode.Name); 
+                }
+                _listSub = await _fdm.GetRealEstateListBy(_search);
+                gcRealEstateIndex.DataSource = _listSub;
             }
-            _listSub = await _fdm.GetRealEstateListBy(_search);
-            gcRealEstateIndex.DataSource = _listSub;
+            catch (Exception ex)
+            {
+                AppHelper.ShowException(this, ex);
+            }
         }
 
         private void createGrid()
