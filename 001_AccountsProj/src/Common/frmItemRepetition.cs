@@ -87,10 +87,10 @@ namespace AccountsProj.Common
         }
         private void calcRecurrence()
         {
-            // Whole days between the two dates minus EveryDay; repetition.EveryDay is the value
-            // last stored by endEdit, so before Select it is 0. Example: From today, To today+7,
-            // EveryDay 0 gives 7. Only the box is filled: Select stores it, Exit leaves no repetition.
-            tbRecurrence.Text = Convert.ToString(((dtToDate.Value - dtFrom.Value).Days) - repetition.EveryDay);
+            // Whole days between the two dates divided by the Every Day box (blank or 0 counts as
+            // 1), as each repetition covers that many days. Example: From today, To today+14,
+            // Every Day 7 gives 2. Only the box is filled: Select stores it, Exit leaves no repetition.
+            tbRecurrence.Text = Convert.ToString(((dtToDate.Value - dtFrom.Value).Days) / Math.Max(tbEveryDay.Text.ToInt(), 1));
         }
     }
  

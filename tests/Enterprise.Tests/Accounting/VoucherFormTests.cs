@@ -29,7 +29,7 @@ namespace Enterprise.Tests.Accounting
     /// a cheque collected in frmChequesIndex through frmChequeCollection lists there and opens again;
     /// a cheque receipt held as it was saved moves to the recycle bin through VoucherFDM;
     /// frmItemRepetition, as InvoiceHelper.Repetition opens it, repeats an invoice row every 7 days,
-    /// and left with Exit repeats none;
+    /// as often as the Every Day entered fits between its dates, and left with Exit repeats none;
     /// a follow-up recorded for a voucher in frmVoucherFollowupItem shows in frmVoucherFollowupReport;
     /// frmVoucherFollowup adds a follow-up to a new invoice, sent to a user picked in frmServerSelect.
     /// </summary>
@@ -397,6 +397,33 @@ namespace Enterprise.Tests.Accounting
             Assert.Equal(new DateTime?[] { new DateTime(2023, 1, 1), new DateTime(2023, 1, 8) }, rows.Skip(1).Take(2).Select(o => o.InvoiceItemSubscription.SubscriptionFromDate));
             Assert.Equal(new DateTime?[] { new DateTime(2023, 1, 8), new DateTime(2023, 1, 15) }, rows.Skip(1).Take(2).Select(o => o.InvoiceItemSubscription.SubscriptionToDate));
             Assert.All(rows.Skip(1).Take(2), o => Assert.Equal(90m, o.ItemPrice));
+        }
+
+        [Fact]
+        public void InvoiceRowRepeatedAsOftenAsTheEveryDayEnteredFitsBetweenTheDates()
+        {
+            var row = new InvoiceItemVO { Item = new ItemVO { LocalName = "Spa", EnglishName = "Spa" }, ItemPrice = 60, Invoice = new InvoiceVO() };
+            var rows = new List<InvoiceItemVO> { row, new InvoiceItemVO() };
+            var grid = new DevExpress.XtraGrid.GridControl();
+            var view = new GridView(grid);
+            grid.MainView = view;
+            grid.DataSource = rows;
+            view.FocusedRowHandle = 0;
+            // Every Day first, then the dates; the Recurrence box is left as the dialog counts it.
+            var driver = new FormDriver().On("frmItemRepetition", form =>
+            {
+                Field<TextBox>(form, "tbEveryDay").Text = "7";
+                Field<DateTimePicker>(form, "dtFrom").Value = new DateTime(2023, 1, 1);
+                Field<DateTimePicker>(form, "dtToDate").Value = new DateTime(2023, 1, 15);
+                FormDriver.Click(form, "tsItemRepetition", "btnSelect");
+            });
+            using (var host = new Form())
+                driver.Run(host, () =>
+                {
+                    InvoiceHelper.Repetition(ref view, new FDM.Store.InvoiceFDM());
+                    host.Close();
+                });
+            Assert.Equal(new DateTime?[] { new DateTime(2023, 1, 8), new DateTime(2023, 1, 15) }, rows.Skip(1).Where(o => o.Item != null).Select(o => o.InvoiceItemSubscription.SubscriptionToDate));
         }
 
         [Fact]
