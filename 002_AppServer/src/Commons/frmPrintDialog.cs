@@ -65,10 +65,10 @@ namespace AppServer.Commons
                 // next call.
                 _reportPath = null;
 
-                // Refreshes _focusedReport, whose recipients ExportToMail uses.
+                // Refreshes _focusedReport; the mail goes to the printed report's own recipients.
                 getFocusedReport();
 
-                PrintHelper.ExportToMail(ref report, _focusedReport);
+                PrintHelper.ExportToMail(ref report, currentReport);
 
                 _copiesNumber = currentReport.CopiesNumber;
 

@@ -22,7 +22,8 @@ namespace Enterprise.Tests.AppServer
     /// (frmDocumentList, frmDocumentItemMain, frmDocumentItem, a file attached
     /// through the open-file dialog), appointments (frmAppointmentList) and a recurring schedule
     /// with an added task (frmScheduleRecurring / frmRecurringTask, as frmFixedAsset opens them), templates
-    /// (frmTemplateIndex / frmTemplateItem) and the print dialog that a list's Print opens.
+    /// (frmTemplateIndex / frmTemplateItem) and the print dialog that a list's Print opens, whose
+    /// default reports are each mailed to their own recipients as it opens.
     /// </summary>
     public class CommonScreenTests : IClassFixture<TestDatabase>
     {
@@ -356,6 +357,31 @@ namespace Enterprise.Tests.AppServer
 
             Assert.Equal(2, designs);
             Assert.Equal("Second", System.Text.Encoding.UTF8.GetString(second));
+        }
+
+        /// <summary>
+        /// Two default layouts of a form, printed as its print dialog opens, each with its own
+        /// address; the company's mail goes to a small SMTP receiver on this machine.
+        /// </summary>
+        [Fact]
+        public void PrintDialogMailsEachDefaultReportToItsOwnRecipients()
+        {
+            string form = "frmDefaults" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (var receiver = new Enterprise.Tests.Services.ReminderServiceTests.SmtpReceiver())
+            {
+                Enterprise.Tests.Settings.SettingsFormTests.SaveMailSettings("erp@company.test", "secret", "127.0.0.1", receiver.Port);
+                var names = new[] { "Invoice", "Delivery" };
+                for (int i = 0; i < names.Length; i++)
+                    new global::Data.DAO.Commons.ReportDAO().Persist(new ReportVO { FormID = form, Number = i + 1, LocalName = names[i], EnglishName = names[i], ReportPath = names[i] + ".repx", IsDefault = true, EmailTo = names[i].ToLower() + "@customer.test" });
+                run(host =>
+                {
+                    host.Name = form;
+                    AppFormBase.currentObj = new ReportVO();
+                    host.btnPrintClcik();
+                }, "frmPrintDialog");
+
+                Assert.Equal(new[] { "invoice@customer.test", "delivery@customer.test" }, receiver.Mails.Select(o => string.Join(",", o.Recipients)));
+            }
         }
 
         private static System.Collections.Generic.IEnumerable<Control> descendants(Control c) =>

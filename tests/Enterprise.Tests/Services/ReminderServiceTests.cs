@@ -72,9 +72,10 @@ namespace Enterprise.Tests.Services
         }
 
         /// <summary>
-        /// A plain SMTP server on 127.0.0.1 (a free port) that takes every mail and keeps it.
+        /// A plain SMTP server on 127.0.0.1 (a free port) that takes every mail and keeps it; the
+        /// print dialog's tests mail to it too.
         /// </summary>
-        private sealed class SmtpReceiver : IDisposable
+        internal sealed class SmtpReceiver : IDisposable
         {
             public class Mail
             {
