@@ -983,11 +983,11 @@ namespace AppServer.Commons
             var frm = new frmServerSelect(frmServerSelect.Kinds.Users);
             frm.ShowDialog();
 
-            // The selection dialog returns the chosen user through AppHelper.Obj. A user already
-            // in the list is not added again.
+            // The selection dialog returns the chosen user through AppHelper.Obj; a cancelled
+            // dialog adds no one. A user already in the list is not added again.
             var user = AppHelper.Obj as UserVO;
 
-            if (_focusedReport.ReportReceivers.Any(o => o.UserReceiver.Id == user.Id))
+            if (user == null || _focusedReport.ReportReceivers.Any(o => o.UserReceiver.Id == user.Id))
                 return;
 
             var reportReceiver = new ReportReceiverVO();

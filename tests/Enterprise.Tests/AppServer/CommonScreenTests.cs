@@ -23,7 +23,8 @@ namespace Enterprise.Tests.AppServer
     /// through the open-file dialog), appointments (frmAppointmentList) and a recurring schedule
     /// with an added task (frmScheduleRecurring / frmRecurringTask, as frmFixedAsset opens them), templates
     /// (frmTemplateIndex / frmTemplateItem) and the print dialog that a list's Print opens, whose
-    /// default reports are each mailed to their own recipients as it opens.
+    /// default reports are each mailed to their own recipients as it opens, and whose receivers
+    /// tab adds no one when the user picker is cancelled.
     /// </summary>
     public class CommonScreenTests : IClassFixture<TestDatabase>
     {
@@ -382,6 +383,34 @@ namespace Enterprise.Tests.AppServer
 
                 Assert.Equal(new[] { "invoice@customer.test", "delivery@customer.test" }, receiver.Mails.Select(o => string.Join(",", o.Recipients)));
             }
+        }
+
+        [Fact]
+        public void PrintDialogReceiverPickerCancelledAddsNoReceiver()
+        {
+            string form = "frmReceivers" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            new global::Data.DAO.Commons.ReportDAO().Persist(new ReportVO { FormID = form, Number = 1, LocalName = "Statement", EnglishName = "Statement", ReportPath = "Statement.repx" });
+            ReportVO report = null;
+            var driver = new FormDriver().On("frmPrintDialog", f =>
+            {
+                var view = (GridView)FormDriver.Find<DevExpress.XtraGrid.GridControl>(f, "gcPrintDialog").MainView;
+                view.FocusedRowHandle = 0;
+                f.GetType().GetMethod("gvPrintDialog_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { view, EventArgs.Empty });
+                FormDriver.Find<DevExpress.XtraTab.XtraTabControl>(f, "xtraTabControl1").SelectedTabPage = FormDriver.Find<DevExpress.XtraTab.XtraTabPage>(f, "TabPageReceivers");
+                // The user picker (frmServerSelect) is closed unpicked.
+                FormDriver.Find<Button>(f, "btnAddReceivers").PerformClick();
+                report = (ReportVO)view.GetRow(0);
+                f.Close();
+            });
+            run(driver, host =>
+            {
+                host.Name = form;
+                AppFormBase.currentObj = new ReportVO();
+                host.btnPrintClcik();
+            });
+
+            Assert.Equal("Statement", report.LocalName);
+            Assert.Empty(report.ReportReceivers);
         }
 
         private static System.Collections.Generic.IEnumerable<Control> descendants(Control c) =>
