@@ -221,14 +221,14 @@ namespace MaintenanceApp.MaintenanceModules
                 EndEdit();
                 errorMessage = _fdm.Persist(_maintenanceModule);
                 AppHelper.ShowMessage(this, errorMessage);
-                // Saving an existing module closes the form. For a new module, BeginEdit runs
-                // again with the id still empty, so a fresh module is created for the next entry
-                // and isNew stays true.
+                // Saving an existing module closes the form. A new module, once it is stored,
+                // makes BeginEdit run again with the id still empty, so a fresh module is created
+                // for the next entry and isNew stays true; one the save refused stays as typed.
                 if (isNew == false)
                 {
                     this.Close();
                 }
-                else   //تهيئة الشاشة بعد الحفظ لادخال جديد
+                else if (_fdm.GetMaintenanceModuleById(_maintenanceModule.Id) != null)   //تهيئة الشاشة بعد الحفظ لادخال جديد
                     BeginEdit();
             }
             catch (Exception ex)

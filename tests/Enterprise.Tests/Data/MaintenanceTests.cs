@@ -1,15 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using Data.DAO.Maintenance;
 using Data.VO.Maintenance;
+using Enterprise.Tests.AppServer;
 using Xunit;
 
 namespace Enterprise.Tests.Data
 {
     /// <summary>
     /// The maintenance DAOs' rules on MariaDB: requests and jobs are numbered per type, and a
-    /// job's totals come from the item lines of its stages.
+    /// job's totals come from the item lines of its stages; a module's screen keeps a new module
+    /// whose save is refused.
     /// </summary>
     public class MaintenanceTests : IClassFixture<TestDatabase>
     {
@@ -102,6 +105,39 @@ namespace Enterprise.Tests.Data
             Assert.Equal(100m, row.TotalNetInvoiced);
             Assert.Equal(33m, row.TotalNetNotInvoiced);
             Assert.Equal(2, dao.GetLastNumber(jobType.Id) + 1);
+        }
+
+        /// <summary>
+        /// A new part whose save the database refuses (a name longer than the 255 characters it
+        /// stores) stays on its screen as typed; its name shortened, it is stored.
+        /// </summary>
+        [Fact]
+        public void NewModuleRefusedOnSaveStaysAsTyped()
+        {
+            string typed = null;
+            var main = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
+            new FormDriver().Run(main, () =>
+            {
+                try
+                {
+                    new MaintenanceApp.MaintenanceModules.frmMaintenanceModuleItem().ShowItem(MaintenanceModuleVO.ModuleTypes.Part, null, Guid.Empty);
+                    var item = main.MdiChildren.OfType<MaintenanceApp.MaintenanceModules.frmMaintenanceModuleItem>().Single();
+                    FormDriver.Find<TextBox>(item, "tbLocalName").Text = "Gasket " + new string('g', 300);
+                    FormDriver.Find<TextBox>(item, "tbDescription").Text = "Rubber";
+                    FormDriver.Click(item, "tsAccountItem", "btnSave");
+                    typed = FormDriver.Find<TextBox>(item, "tbDescription").Text;
+                    FormDriver.Find<TextBox>(item, "tbLocalName").Text = "Gasket";
+                    FormDriver.Click(item, "tsAccountItem", "btnSave");
+                    item.Close();
+                }
+                finally
+                {
+                    main.Close();
+                }
+            });
+            main.Dispose();
+            Assert.Equal("Rubber", typed);
+            Assert.Single(new MaintenanceModuleDAO().GetBy("Gasket", MaintenanceModuleVO.ModuleTypes.Part));
         }
     }
 }
