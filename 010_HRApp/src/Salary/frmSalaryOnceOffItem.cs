@@ -403,7 +403,8 @@ namespace HRApp.Salary
                 return;
             }
             ((IList<Data.VO.HR.Salary.SalaryOnceOffItemVO>)gvSalaryOnceOff.DataSource)[gvSalaryOnceOff.FocusedRowHandle].Element = AppHelper.Obj as Data.VO.HR.HRDictionaryVO;
-            // Amounts are recalculated for all rows with an element, not only the focused one.
+            // Formula amounts are recalculated for all rows with an element and an employee, not
+            // only the focused one.
             CalculateElelemnets();
         }
 
@@ -488,10 +489,10 @@ namespace HRApp.Salary
         }
 
         /// <summary>
-        /// Formula elements are evaluated against the BasicSalary of the focused row's employee,
-        /// and that value is applied to every formula row. Single throws InvalidOperationException
-        /// when two rows carry the same element Id. A fixed-amount element writes its amount to the
-        /// focused row, not to the row being looped over.
+        /// Formula elements are evaluated against the BasicSalary of each row's own employee; a
+        /// formula row with no employee yet keeps its amount. A fixed-amount element gives its
+        /// amount to its row only when that row is the focused one, so amounts typed on the other
+        /// rows stay.
         /// </summary>
         private void CalculateElelemnets()
         {
@@ -501,13 +502,15 @@ namespace HRApp.Salary
                 {
                     if (item.Element.AmountKind == Data.VO.HR.HRDictionaryVO.AmountKinds.Formula)
                     {
-                        Data.VO.HR.EmployeeVO _selectedemployeVO = ((IList<Data.VO.HR.Salary.SalaryOnceOffItemVO>)gvSalaryOnceOff.DataSource)[gvSalaryOnceOff.FocusedRowHandle].Employee;
+                        Data.VO.HR.EmployeeVO _selectedemployeVO = item.Employee;
+                        if (_selectedemployeVO == null) continue;
                         item.Amount = Convert.ToDecimal(_fdm.FormulaCalculation(item.Element.Amount.ToString(), _selectedemployeVO.BasicSalary, false));
-                        ((IList<Data.VO.HR.Salary.SalaryOnceOffItemVO>)gvSalaryOnceOff.DataSource).Single(o => o.Element != null && o.Element.Id == item.Element.Id).Amount = Convert.ToDecimal(_fdm.FormulaCalculation(item.Element.Amount.ToString(), _selectedemployeVO.BasicSalary, false));
+                        ((IList<Data.VO.HR.Salary.SalaryOnceOffItemVO>)gvSalaryOnceOff.DataSource).Single(o => o == item).Amount = Convert.ToDecimal(_fdm.FormulaCalculation(item.Element.Amount.ToString(), _selectedemployeVO.BasicSalary, false));
                         continue;
                     }
 
-                    ((IList<Data.VO.HR.Salary.SalaryOnceOffItemVO>)gvSalaryOnceOff.DataSource)[gvSalaryOnceOff.FocusedRowHandle].Amount = item.Element.Amount;
+                    if (item == ((IList<Data.VO.HR.Salary.SalaryOnceOffItemVO>)gvSalaryOnceOff.DataSource)[gvSalaryOnceOff.FocusedRowHandle])
+                        item.Amount = item.Element.Amount;
                 }
             }
 

@@ -560,6 +560,58 @@ namespace Enterprise.Tests.HR
             Assert.True(fdm.GetById(voucher.Id).Note == "Kept", string.Join(" | ", closed));
         }
 
+        /// <summary>
+        /// Once-off elements picked by Enter on a new voucher's rows: a fixed one gives its amount
+        /// to its own row (picked again on the first row, that row does not take the second
+        /// row's), and a formula one picked on a row before its employee, and then on a second
+        /// row, leaves each row its own amount.
+        /// </summary>
+        [Fact]
+        public void OnceOffElementsPickedOnRowsGiveTheirAmountsToTheirOwnRows()
+        {
+            Employee("Fadi");
+            Employee("Ziad");
+            foreach (var (code, name, kind, amount) in new[] { ("OP1", "Prize", HRDictionaryVO.AmountKinds.Variable, 150m), ("OG1", "Gift", HRDictionaryVO.AmountKinds.Variable, 70m), ("OF1", "Grant", HRDictionaryVO.AmountKinds.Formula, 1000m) })
+                new FDM.HR.HRDictionaryFDM().Persist(new HRDictionaryVO { EntityKind = HRDictionaryVO.EntityKinds.OnceOffAllowance, Code = code, LocalName = name, EnglishName = name, Account = Account(), AmountKind = kind, Amount = amount });
+            var pick = new Queue<string>(new[] { "Prize", "Fadi", "Gift", "Ziad", "Prize", "Grant", "Fadi", "Ziad", "Grant" });
+            decimal[] amounts = null;
+            Exception error = null;
+            WithMainWindow(new FormDriver().On("frmServerSelect", f => Pick(f, pick.Dequeue())).On("frmSalaryOnceOffItem", f =>
+            {
+                try
+                {
+                    var grid = Field<GridView>(f, "gvSalaryOnceOff");
+                    Func<int, SalaryOnceOffItemVO> row = i => (SalaryOnceOffItemVO)grid.GetRow(i);
+                    Func<int> blank = () => Enumerable.Range(0, grid.RowCount).First(i => row(i).Element == null && row(i).Employee == null);
+                    int prize = blank();
+                    TypeCell(grid, prize, "Element.Name", null);
+                    TypeCell(grid, prize, "Employee.Name", null);
+                    TypeCell(grid, prize, "Note", "Prize");
+                    int gift = blank();
+                    TypeCell(grid, gift, "Element.Name", null);
+                    TypeCell(grid, gift, "Employee.Name", null);
+                    TypeCell(grid, gift, "Note", "Gift");
+                    TypeCell(grid, prize, "Element.Name", null);
+                    int first = blank();
+                    TypeCell(grid, first, "Element.Name", null);
+                    TypeCell(grid, first, "Employee.Name", null);
+                    TypeCell(grid, first, "Note", "Grant");
+                    int second = blank();
+                    TypeCell(grid, second, "Employee.Name", null);
+                    TypeCell(grid, second, "Element.Name", null);
+                    amounts = new[] { prize, gift, first, second }.Select(i => row(i).Amount).ToArray();
+                }
+                catch (Exception ex) { error = ex.InnerException ?? ex; }
+                finally { f.Close(); }
+            }), main =>
+            {
+                HRApp.Salary.frmSalaryOnceOffItem.Kind = SalaryOnceOffVO.Kinds.Allowance;
+                new HRApp.Salary.frmSalaryOnceOffItem().ShowDialog(main);
+            });
+            Assert.Null(error);
+            Assert.Equal(new[] { 150m, 70m, 0m, 0m }, amounts);
+        }
+
         [Fact]
         public void AttendanceImportedFromTheMachineIsSummedPerDay()
         {
