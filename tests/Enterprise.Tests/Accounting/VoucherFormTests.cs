@@ -281,22 +281,9 @@ namespace Enterprise.Tests.Accounting
         [Fact]
         public void ChequeCollectedInTheChequeListOpensFromTheVoucherList()
         {
-            AccountVO[] accounts = Accounts();
             var bankFDM = new BankFDM();
-            BankVO bank = bankFDM.getNewBank();
-            bank.LocalName = bank.EnglishName = "Gulf Bank";
-            bank.Account = accounts[1];
-            bankFDM.Persist(bank);
-            bank = bankFDM.GetBanks("").Single(o => o.EnglishName == "Gulf Bank");
-            // A received cheque of 300 as the cheque voucher saves it.
             var fdm = new VoucherFDM();
-            VoucherVO receipt = fdm.GetNew(VoucherVO.VoucherKinds.Receipt, fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt));
-            receipt.VoucherDate = new DateTime(2023, 1, 20);
-            receipt.OppositeAccount = receipt.DiscountAccount = accounts[0];
-            receipt.VoucherType = VoucherVO.VoucherTypes.Cheque;
-            receipt.VoucherItems = new List<VoucherItemVO> { new VoucherItemVO { Account = accounts[1], InputDebit = 300, VoucherMain = receipt } };
-            receipt.VoucherCheques.Add(new VoucherChequeVO { Bank = bank, ChequeNumber = "8802", ChequeDate = new DateTime(2023, 1, 25), LocalAmount = 300, VoucherMain = receipt });
-            fdm.Persist(receipt);
+            VoucherVO receipt = SavedChequeReceipt("Gulf Bank", "8802", 300, new DateTime(2023, 1, 20), out BankVO bank);
 
             string shown = null;
             var driver = new FormDriver().On("frmChequeCollection", form =>
@@ -345,24 +332,35 @@ namespace Enterprise.Tests.Accounting
             Assert.Equal("8802 300", shown);
         }
 
-        [Fact]
-        public void ChequeReceiptHeldAsSavedMovesToTheRecycleBin()
+        /// <summary>
+        /// A bank of that name on the second account, and a received cheque of the amount (due on
+        /// 25 January 2023) saved as the cheque voucher saves it.
+        /// </summary>
+        static VoucherVO SavedChequeReceipt(string bankName, string chequeNumber, decimal amount, DateTime date, out BankVO bank)
         {
             AccountVO[] accounts = Accounts();
             var bankFDM = new BankFDM();
-            BankVO bank = bankFDM.getNewBank();
-            bank.LocalName = bank.EnglishName = "Coast Bank";
+            bank = bankFDM.getNewBank();
+            bank.LocalName = bank.EnglishName = bankName;
             bank.Account = accounts[1];
             bankFDM.Persist(bank);
-            bank = bankFDM.GetBanks("").Single(o => o.EnglishName == "Coast Bank");
+            bank = bankFDM.GetBanks("").Single(o => o.EnglishName == bankName);
             var fdm = new VoucherFDM();
             VoucherVO receipt = fdm.GetNew(VoucherVO.VoucherKinds.Receipt, fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt));
-            receipt.VoucherDate = new DateTime(2023, 1, 21);
+            receipt.VoucherDate = date;
             receipt.OppositeAccount = receipt.DiscountAccount = accounts[0];
             receipt.VoucherType = VoucherVO.VoucherTypes.Cheque;
-            receipt.VoucherItems = new List<VoucherItemVO> { new VoucherItemVO { Account = accounts[1], InputDebit = 250, VoucherMain = receipt } };
-            receipt.VoucherCheques.Add(new VoucherChequeVO { Bank = bank, ChequeNumber = "8803", ChequeDate = new DateTime(2023, 1, 25), LocalAmount = 250, VoucherMain = receipt });
+            receipt.VoucherItems = new List<VoucherItemVO> { new VoucherItemVO { Account = accounts[1], InputDebit = amount, VoucherMain = receipt } };
+            receipt.VoucherCheques.Add(new VoucherChequeVO { Bank = bank, ChequeNumber = chequeNumber, ChequeDate = new DateTime(2023, 1, 25), LocalAmount = amount, VoucherMain = receipt });
             fdm.Persist(receipt);
+            return receipt;
+        }
+
+        [Fact]
+        public void ChequeReceiptHeldAsSavedMovesToTheRecycleBin()
+        {
+            var fdm = new VoucherFDM();
+            VoucherVO receipt = SavedChequeReceipt("Coast Bank", "8803", 250, new DateTime(2023, 1, 21), out _);
 
             // Deleted as the lease and enrolment screens delete a payment they hold: its cheque has no vouchers of its own.
             fdm.RemoveToRecycle(receipt);
