@@ -66,13 +66,13 @@ namespace AppMain.NewDatabase
                 {
                     Server server = GetServer(serverName, serverUserName, serverPass, MSIntergatedSecurity);
 
-                    // The folder from master.Path is replaced here; the restore always reads from
-                    // the application's NewDatabase\Masters folder, and the .mdf and log files are
-                    // written there too.
+                    // The folder from master.Path is replaced here; the restore reads the chosen
+                    // master's backup file (master.Path), and the .mdf and log files are written
+                    // to the application's NewDatabase\Masters folder.
                     DBfolderName = AppDomain.CurrentDomain.BaseDirectory + "NewDatabase\\Masters\\";
 
                     // Restore the empty database from the backup file into the selected SQL server            
-                    RestoreSQL(server, DBfolderName, databaseName);
+                    RestoreSQL(server, DBfolderName, databaseName, master.Path);
                 }
 
             }
@@ -117,11 +117,10 @@ namespace AppMain.NewDatabase
             return message;
         }
 
-        public static void RestoreSQL(Server server, string folder, string databaseName)
+        public static void RestoreSQL(Server server, string folder, string databaseName, string file)
         {
-            // The template backup must be a .bak file whose full path contains "company1"; First
-            // throws InvalidOperationException when none matches.
-            string DBFilePath = Directory.EnumerateFiles(folder, "*.bak").First(x => x.Contains("company1"));
+            // file is the chosen template's backup; folder receives the restored data and log files.
+            string DBFilePath = file;
 
             // CreateSQLDataBase has usually already issued CREATE DATABASE, so this creation only
             // runs when the method is called on its own.
