@@ -372,6 +372,15 @@ namespace AccountsProj.Common
                     IList<TemplateVO> templateEntryVoucher = _fdm.GetTemplateBy(getParentId(), tbSearch.Text, TemplateVO.Kinds.EntryVoucher);
                     gcSelect.DataSource = templateEntryVoucher;
                     break;
+                case Kinds.AllVouchersNote:
+                    IList<TemplateVO> templateVoucher = _fdm.GetTemplateBy(getParentId(), tbSearch.Text, TemplateVO.Kinds.Voucher);
+                    gcSelect.DataSource = templateVoucher;
+                    break;
+                case Kinds.AllNote:
+                    // Every kind, kept to the template chosen in the combo when there is one.
+                    IList<TemplateVO> templateAll = _fdm.GetTemplateBy(tbSearch.Text, TemplateVO.Kinds.AllKinds);
+                    gcSelect.DataSource = templateAll.Where(o => getParentId() == Guid.Empty || (o.Parent != null && o.Parent.Id == getParentId())).ToList();
+                    break;
                 case Kinds.branch:
                     IList<BranchVO> branchs = _fdm.GetBranchBy(tbSearch.Text, BranchVO.Types.Branch);
                     gcSelect.DataSource = branchs;

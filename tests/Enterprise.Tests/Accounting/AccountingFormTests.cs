@@ -691,5 +691,40 @@ namespace Enterprise.Tests.Accounting
             global::Data.DAO.RepositoryBase.RefreshEntity(stored);
             Assert.Equal((kept.Code, 0m), (stored.Code, stored.Budget));
         }
+
+        /// <summary>
+        /// Two notes added on the Templates screen, one for every voucher and one contract condition:
+        /// the lookup opened for all voucher notes lists the voucher one, and for all notes lists both.
+        /// </summary>
+        [Fact]
+        public void NoteLookupsForAllVouchersAndAllNotesListTheirTemplates()
+        {
+            var notes = new Queue<(global::Data.VO.Commons.TemplateVO.Kinds, string)>(new[] { (global::Data.VO.Commons.TemplateVO.Kinds.Voucher, "Paid in cash"), (global::Data.VO.Commons.TemplateVO.Kinds.ContractCondition, "Rent terms") });
+            var driver = new FormDriver().On("frmTemplateItem", item =>
+            {
+                var (kind, name) = notes.Dequeue();
+                Field<WinComboBox>(item, "cbKind").SelectedValue = kind;
+                Field<WinTextBox>(item, "tbLocalName").Text = Field<WinTextBox>(item, "tbEnglishName").Text = name;
+                FormDriver.Click(item, "tsTemplate", "btnSave");
+            });
+            RunFromMenu<global::AppServer.BaseForm.frmTemplateIndex>("frmTemplateIndex", driver, index =>
+            {
+                FormDriver.Click(index, "tsTemplate", "btnAdd");
+                FormDriver.Click(index, "tsTemplate", "btnAdd");
+            });
+            Func<AccountsProj.Common.frmAccountingShow.Kinds, List<string>> listed = kind =>
+            {
+                var lookup = new AccountsProj.Common.frmAccountingShow(kind);
+                List<string> names = null;
+                new FormDriver().Run(lookup, () =>
+                {
+                    names = Rows<global::Data.VO.Commons.TemplateVO>(lookup, "gvSelect").Select(o => o.EnglishName).ToList();
+                    lookup.Close();
+                });
+                return names;
+            };
+            Assert.Equal(new[] { "Paid in cash" }, listed(AccountsProj.Common.frmAccountingShow.Kinds.AllVouchersNote));
+            Assert.Empty(new[] { "Paid in cash", "Rent terms" }.Except(listed(AccountsProj.Common.frmAccountingShow.Kinds.AllNote)));
+        }
     }
 }
