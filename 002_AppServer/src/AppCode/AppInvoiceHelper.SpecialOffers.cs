@@ -191,9 +191,11 @@ namespace AppServer.AppCode
                     }
                     else
                     {
-                        // The parent sits at index parentRow - 1. A parent quantity of 3 and an
-                        // offer quantity of 2 give a gift quantity of 6.
-                        sum = (gridViewInvoice.DataSource as IList<InvoiceItemVO>)[parentRow - 1].Quantity * itemSpecialOffer.Quantity;
+                        // The parent is the first row of the offer's item that carries parentRow
+                        // (its gifts sit below it), wherever gifts put in above it have moved it.
+                        // A parent quantity of 3 and an offer quantity of 2 give a gift quantity of 6.
+                        sum = (gridViewInvoice.DataSource as IList<InvoiceItemVO>).First(o => o.Item != null
+                        && o.Item.Id == itemSpecialOffer.ItemParent.Id && o.ItemGiftParentRow == parentRow).Quantity * itemSpecialOffer.Quantity;
                     }
                     (gridViewInvoice.DataSource as IList<InvoiceItemVO>).First(o => o.itemSpecialOfferParent != null
                     && o.itemSpecialOfferParent.Id == itemSpecialOffer.ItemParent.Id && o.Item != null && o.Item.Id == itemSpecialOffer.ItemSpecial.Id && o.ItemGiftParentRow == parentRow).Quantity = sum;

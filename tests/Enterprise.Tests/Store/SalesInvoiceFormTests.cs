@@ -514,5 +514,50 @@ namespace Enterprise.Tests.Store
             var rows = new VoucherFDM().GetInvoiceVouchersBy(receipt.Id, null, customer, VoucherVO.VoucherKinds.Receipt, null);
             Assert.Equal(new[] { 4m }, rows.Select(o => o.AmountPaid));
         }
+
+        /// <summary>
+        /// Two items with gift offers typed on a sale (the Invoices settings page turns special
+        /// offers on): the first line's quantity earns its gift, put in under it, so the second line
+        /// moves down a row; the second line's quantity 3 then gives its collected gift 3 × 2.
+        /// </summary>
+        [Fact]
+        public void CollectedGiftFollowsItsOwnLineAfterAGiftIsPutInAboveIt()
+        {
+            Func<string, string, decimal, decimal, ItemVO> offer = (code, gift, quantity, every) =>
+            {
+                ItemVO parent = item(code);
+                parent.IsSpecialOfferEnable = parent.IsSpecialQuantityCollect = true;
+                parent.SpecialQuantityKind = ItemVO.SpecialQuantityKinds.Iterated;
+                parent.SpecialQuantity = every;
+                parent.ItemSpecialOffers.Add(new ItemSpecialOfferVO { ItemParent = parent, ItemSpecial = item(gift), Quantity = quantity });
+                new StoreDAO().Persist(parent);
+                return parent;
+            };
+            offer("OFA", "GFA", 5m, 2m);
+            offer("OFB", "GFB", 2m, 1m);
+            var sale = property("OFR", InvoiceVO.Kinds.Sale);
+            Enterprise.Tests.Settings.SettingsFormTests.SaveInvoiceSettings(global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc, page => Field<CheckBox>(page, "cbIsSpecialOfferEnable").Checked = true);
+            var rows = new List<(string, decimal)>();
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            new FormDriver().KeepOpen("frmInvoice").Run(host, () =>
+            {
+                new frmRunForm().ShowForm("frmInvoice", host, sale.Id);
+                var invoice = Application.OpenForms.OfType<frmInvoice>().Last();
+                try
+                {
+                    var grid = Field<GridView>(invoice, "gridViewInvoice");
+                    WaitFor(() => invoice._invoice != null && grid.RowCount > 0 && !Field<bool>(invoice, "cbTypeSkip"));
+                    TypeCell(grid, 0, "Code", "OFA");
+                    TypeCell(grid, 1, "Code", "OFB");
+                    TypeCell(grid, 0, "Quantity", 2m);
+                    TypeCell(grid, 2, "Quantity", 3m);
+                    rows.AddRange(((IList<InvoiceItemVO>)grid.DataSource).Where(o => o.Item != null).Select(o => (o.Item.Code, o.Quantity)));
+                }
+                finally { invoice.Close(); host.Close(); }
+            });
+            host.Dispose();
+            Enterprise.Tests.Settings.SettingsFormTests.SaveInvoiceSettings(global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Periodc, page => Field<CheckBox>(page, "cbIsSpecialOfferEnable").Checked = false);
+            Assert.Equal(new[] { ("OFA", 2m), ("GFA", 5m), ("OFB", 3m), ("GFB", 6m) }, rows);
+        }
     }
 }
