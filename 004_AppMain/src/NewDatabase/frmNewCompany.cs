@@ -293,7 +293,7 @@ namespace AppMain.NewDatabase
             tbMainEnglishSubName.Text = MainCurrency.EnglishSubName;
             tbMainLocalName.Text = MainCurrency.LocalName;
             tbMainLocalShortName.Text = MainCurrency.LocalSubName;
-            tbMainLocalShortName.Text = MainCurrency.ShortName;
+            tbMainEnglishShortName.Text = MainCurrency.ShortName;
             tbMainPrice.Text = MainCurrency.Price.ToString();
             MainCurrency.Type = CurrencyVO.Types.Main;
         }
@@ -316,7 +316,7 @@ namespace AppMain.NewDatabase
             MainCurrency.EnglishSubName = tbMainEnglishSubName.Text;
             MainCurrency.LocalName = tbMainLocalName.Text;
             MainCurrency.LocalSubName = tbMainLocalShortName.Text;
-            MainCurrency.ShortName = tbMainLocalShortName.Text;
+            MainCurrency.ShortName = tbMainEnglishShortName.Text;
             // Convert.ToDecimal parses with the current culture and throws FormatException on
             // empty or non-numeric text. Finish checks the price first, so that case stops before
             // the admin, company and financial year are sent.

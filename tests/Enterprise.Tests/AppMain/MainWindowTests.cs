@@ -547,5 +547,17 @@ namespace Enterprise.Tests.AppMain
             }, driver);
             Assert.True(new global::Data.DAO.UserAccess.MenuDAO().GetMenu("Accounts_Page").EnglishName == "Books", string.Join(" | ", driver.Closed));
         }
+
+        /// <summary>
+        /// The class's company, made through the new-company wizard with "USD" typed into the main
+        /// currency's sub name box ("M. SubName") and nothing in its short name box: the main currency
+        /// keeps "USD" as its sub name, and its short name is the empty one of its own box.
+        /// </summary>
+        [Fact]
+        public void NewCompanyMainCurrencyTakesItsShortNameFromItsOwnBox()
+        {
+            var main = new global::Data.DAO.Accounts.CurrencyDAO().GetCurrencies().Single(c => c.Type == CurrencyVO.Types.Main);
+            Assert.Equal(("USD", ""), (main.LocalSubName, main.ShortName ?? ""));
+        }
     }
 }
