@@ -273,10 +273,10 @@ namespace Business.Store
                 voucherItem.Account = GetPerpetualAccountDebit(invoiceItem.Item, invoice.InvoiceProperty);
 
                 if (invoiceSetting.StockPolicy == InvoiceSettingsVO.StockPolicies.Weighted_Average)
-                    unitPriceInItems = voucherItem.InputDebit = invoiceItem.ItemCost * invoiceItem.Quantity;
+                    unitPriceInItems = voucherItem.InputDebit = invoiceItem.ItemCost * getConversionRate(invoiceItem) * invoiceItem.Quantity;
 
                 else if (invoiceSetting.StockPolicy == InvoiceSettingsVO.StockPolicies.Single_Price)
-                    unitPriceInItems = voucherItem.InputDebit = invoiceItem.Item.CostPrice * invoiceItem.Quantity;
+                    unitPriceInItems = voucherItem.InputDebit = invoiceItem.Item.CostPrice * getConversionRate(invoiceItem) * invoiceItem.Quantity;
 
                 else if (invoiceSetting.StockPolicy != InvoiceSettingsVO.StockPolicies.Single_Price)
                 {
@@ -299,9 +299,8 @@ namespace Business.Store
                 invoice.Voucher.VoucherItems.Add(voucherItem);
 
 
-                // The cost per main unit is scaled by the conversion rate to give the line's cost
-                // price.
-                invoiceItem.CostPrice = unitPriceInItems * getConversionRate(invoiceItem);
+                // The line's cost price is the cost just posted for its whole quantity.
+                invoiceItem.CostPrice = unitPriceInItems;
                 invoiceItem.ItemProfit = invoiceItem.TotalExcludeTax - invoiceItem.CostPrice;
                 // The margin is a percentage of cost, with a divisor of 1 when cost is 0 or less.
                 // Example: profit 20 on cost 80 gives 25.

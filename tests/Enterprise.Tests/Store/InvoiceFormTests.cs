@@ -11,6 +11,7 @@ using Data.DAO.Store;
 using Data.VO.Accounts;
 using Data.VO.Store;
 using FDM.Accounts;
+using FDM.Store;
 using DevExpress.XtraGrid.Views.Grid;
 using Enterprise.Tests.AppServer;
 using NHibernate.Linq;
@@ -295,6 +296,55 @@ namespace Enterprise.Tests.Store
             });
             host.Dispose();
             Assert.Contains(driver.Closed, o => o.Contains("Enter the days and the count of periods as numbers"));
+        }
+
+        /// <summary>
+        /// On weighted-average costing, an item costing 2 a piece, 24 pieces bought through the
+        /// form, then one carton of 12 sold through InvoiceFDM with the item's cost on its line (as
+        /// the form copies it): the sale posts a cost of 24 and keeps 24 as the line's cost.
+        /// </summary>
+        [Fact]
+        public void CartonSoldOnWeightedAverageCostsItsTwelvePieces()
+        {
+            var accountFDM = new AccountFDM();
+            AccountVO root = accountFDM.GetBy(AccountVO.NodeTypes.Main, "Ledger").First();
+            // Named apart from the other cases' accounts, which are looked up by part of their names.
+            AccountVO stock = account(accountFDM, root, "Oil store"), cost = account(accountFDM, root, "Oil expense"), sales = account(accountFDM, root, "Oil income");
+            var carton = new ItemAttributeVO { Code = 3, LocalName = "كرتون", EnglishName = "Carton", Kind = ItemAttributeVO.Kinds.Unit };
+            new StoreDAO().Persist(carton);
+            var oil = new ItemVO { Code = "OIL", Number = "OIL", LocalName = "OIL", EnglishName = "OIL", SalePrice = 3, PurchasePrice = 2, CostPrice = 2, SalePricePolicy = ItemVO.SalePricePolicies.WholesalePrice };
+            oil.Units.Add(new ItemUnitVO { Item = oil, Unit = _unit, ConversionRate = 1 });
+            oil.Units.Add(new ItemUnitVO { Item = oil, Unit = carton, ConversionRate = 12, SalePrice = 30 });
+            new StoreDAO().Persist(oil);
+            var buy = new InvoicePropertiesVO { Code = "OILB", LocalName = "OILB", EnglishName = "OILB", InvoiceKind = InvoiceVO.Kinds.Purchase, IsPost = true, Currency = _local, Store = _main, AccountDebit = stock, AccountCredit = _cash };
+            var sell = new InvoicePropertiesVO { Code = "OILS", LocalName = "OILS", EnglishName = "OILS", InvoiceKind = InvoiceVO.Kinds.Sale, IsPost = true, Currency = _local, Store = _main, AccountDebit = _cash, AccountCredit = sales, AccountCost = cost, AccountStock = stock };
+            new StoreDAO().Persist(buy);
+            new StoreDAO().Persist(sell);
+            Enterprise.Tests.Settings.SettingsFormTests.SaveInvoiceSettings(global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Perpetual,
+                page => Field<WinComboBox>(page, "cbStockPolicy").SelectedValue = global::Data.VO.Settings.InvoiceSettingsVO.StockPolicies.Weighted_Average);
+            try
+            {
+                Assert.Contains(SalesInvoiceFormTests.Save(buy, new[] { ("OIL", 24m) }), o => o.Contains("Saved successfully"));
+                var fdm = new InvoiceFDM();
+                InvoiceVO sale = fdm.GetNewInvoice(sell);
+                sale.InvoiceDate = new DateTime(2023, 1, 10);
+                var line = sale.InvoiceItems[0];
+                line.Item = oil;
+                line.Unit = carton;
+                line.Store = _main;
+                line.Quantity = 1;
+                line.ItemPrice = 30;
+                line.ItemCost = oil.CostPrice;
+                Assert.EndsWith("Saved successfully", fdm.Persist(sale));
+            }
+            finally
+            {
+                Enterprise.Tests.Settings.SettingsFormTests.SaveInvoiceSettings(global::Data.VO.Settings.InvoiceSettingsVO.InventorySystems.Perpetual,
+                    page => Field<WinComboBox>(page, "cbStockPolicy").SelectedValue = global::Data.VO.Settings.InvoiceSettingsVO.StockPolicies.Single_Price);
+            }
+            RepositoryBase.SessionClear();
+            Assert.Equal(24m, RepositoryBase.Session.Query<InvoiceItemVO>().Where(o => o.Invoice.InvoiceProperty.Id == sell.Id).ToList().Single().CostPrice);
+            Assert.Equal(new[] { (24m, 0m) }, SalesInvoiceFormTests.Ledger(cost).Select(o => (o.LocalDebit, o.LocalCredit)));
         }
     }
 }
