@@ -1560,6 +1560,7 @@ namespace Business.Accounts
                         voucher.Currency = lstCurrency.FirstOrDefault(o => o.Code.Equals(Convert.ToString(dr["CurrencyCode"])));
                         if (voucher.Currency == null)
                             voucher.Currency = lstCurrency.FirstOrDefault(o => o.Type == CurrencyVO.Types.Local);
+                        voucher.CurrencyEquivalent = voucher.Currency.Price;
 
                         voucher.Branch = lstBranch.FirstOrDefault(o => o.Code.Equals(Convert.ToString(dr["BranchCode"])));
                         voucher.Beneficiary = lstCustomers.FirstOrDefault(o => o.Code == Convert.ToString(dr["BeneficiaryCode"]));

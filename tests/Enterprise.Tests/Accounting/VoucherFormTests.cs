@@ -486,5 +486,30 @@ namespace Enterprise.Tests.Accounting
             Assert.Equal(AppHelper.CurrentUser.Id, followup.ToUser.Id);
             Assert.Contains(followup, AppHelper.VoucherFollowupList);
         }
+
+        /// <summary>
+        /// A receipt of 100 dollars in a sheet's rows, imported through VoucherFDM into a receipt
+        /// with its cash and discount accounts: posted at the dollar's price, 375 riyals.
+        /// </summary>
+        [Fact]
+        public void ImportedDollarReceiptPostsItsRiyalsAtTheDollarPrice()
+        {
+            AccountVO[] accounts = Accounts();
+            var table = new System.Data.DataTable();
+            foreach (string column in new[] { "voucherCode", "VoucherOrCheque", "BookNumber", "SpecialNumber", "Note", "Document", "VoucherDate", "CurrencyCode", "BranchCode", "BeneficiaryCode", "RepCode", "Type", "Amount", "RowNote", "Reference", "AccountCode", "CustomerCode", "SupplierCode", "CostCenterCode" })
+                table.Columns.Add(column);
+            string dollar = new global::Data.DAO.Accounts.CurrencyDAO().GetCurrencyBy(CurrencyVO.Types.Main).Code;
+            table.Rows.Add("9001", "0", "", "", "Imported dollars", "", "2023-01-20", dollar, "", "", "", "", "100", "", "", accounts[0].Code.ToString(), "", "", "");
+            var fdm = new VoucherFDM();
+            VoucherVO receipt = fdm.GetNew(VoucherVO.VoucherKinds.Receipt, fdm.GetVoucherPropertyDefault(VoucherVO.VoucherKinds.Receipt));
+            receipt.OppositeAccount = accounts[1];
+            receipt.DiscountAccount = NewAccount(Root(), "Receipt Discount");
+            Assert.Equal("1", fdm.ImportVoucher(table, receipt));
+
+            Guid id = fdm.GetBy(new VoucherFDM.Search { From = new DateTime(2023, 1, 1), To = new DateTime(2023, 1, 31) }).Single(o => o.Note == "Imported dollars").Id;
+            List<TeacherVO> lines = null;
+            FormDriver.CloseDialogsDuring(() => lines = Rows<TeacherVO>((frmVoucherShow)new AppFormBase().ShowFormDialog<frmVoucherShow>(id), "gvVoucherShow"));
+            Assert.Equal((375m, 100m), lines.Where(o => o.Account.Id == accounts[0].Id).Select(o => (o.LocalDebit + o.LocalCredit, o.MainDebit + o.MainCredit)).Single());
+        }
     }
 }
