@@ -374,8 +374,8 @@ namespace Business.Store
         }
 
         /// <summary>
-        /// Removes the voucher, returns each stored line's quantities to its source request item,
-        /// saves those changes, then deletes the transfer.
+        /// Removes the voucher, returns each stored line's quantities to its source request item
+        /// (reopening an order it had closed), saves those changes, then deletes the transfer.
         /// </summary>
         public string Delete(StockTransferVO stockTransfer)
         {
@@ -403,6 +403,9 @@ namespace Business.Store
                 {
                     item.RequestItemSource.QuantityDelivered -= item.Quantity;
                     item.RequestItemSource.MainQuantityDelivered -= item.MainQuantity;
+                    // An order that this delivery closed is open again for what it now has left.
+                    if (item.RequestItemSource.OrderParent.Status == OrderVO.Statuses.Closed && item.RequestItemSource.QuantityLeft > 0)
+                        item.RequestItemSource.OrderParent.Status = OrderVO.Statuses.None;
                     isLoaded = true;
                 }
             }

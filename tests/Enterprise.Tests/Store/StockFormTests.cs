@@ -679,5 +679,39 @@ namespace Enterprise.Tests.Store
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(all(c)));
         }
+
+        /// <summary>
+        /// A request of 10 delivered whole by one transfer is closed; the transfer deleted, as its
+        /// screen deletes it, the request counts nothing delivered and is open again.
+        /// </summary>
+        [Fact]
+        public void DeletedTransferReopensTheRequestItsDeliveryClosed()
+        {
+            ItemVO nut = stockItem("NUT");
+            purchase(nut, 10);
+            var request = new OrderVO { Code = "RQ2", Number = 2, Kind = OrderVO.Kinds.Request, OrderType = OrderVO.OrderTypes.Request, Currency = _local, CurrencyEquivalent = 1 };
+            var wanted = new OrderItemVO { OrderParent = request, Item = nut, Unit = _unit, MainUnit = _unit, Store = _shop, Quantity = 10, MainQuantity = 10, ItemPrice = 4 };
+            request.OrderItems.Add(wanted);
+            new StoreDAO().Persist(request);
+
+            var fdm = new StockTransferFDM();
+            StockTransferVO moved = fdm.GetNewStockTransfer(_main, null);
+            moved.StoreFrom = _main;
+            moved.StoreTo = _shop;
+            moved.TransferDate = new DateTime(2023, 1, 15);
+            var line = moved.TransferItems[0];
+            line.Item = nut;
+            line.Unit = _unit;
+            line.StoreFrom = _main;
+            line.StoreTo = _shop;
+            line.Quantity = 10;
+            line.RequestItemSource = wanted;
+            fdm.Persist(moved);
+            Assert.Equal(OrderVO.Statuses.Closed, new OrderDAO().GetorderItem(wanted.Id).OrderParent.Status);
+
+            fdm.Delete(fdm.GetById(moved.Id));
+            var left = new OrderDAO().GetorderItem(wanted.Id);
+            Assert.Equal((0m, OrderVO.Statuses.None), (left.QuantityDelivered, left.OrderParent.Status));
+        }
     }
 }
