@@ -87,8 +87,8 @@ namespace Data.CommonMethods
             // for writing.
             using (var fs = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             using (var sr = new StreamReader(fs))
+            using (var docReader = XmlReader.Create(path))
             {
-                var docReader = XmlReader.Create(path);
                 // The whole file is read as one JSON document for T.
                 var json = sr.ReadToEnd();
                 path = null;

@@ -83,5 +83,17 @@ namespace Enterprise.Tests.Data
             Assert.Equal("Lease", XMLExtension.Deserialize<List<EntityEmailTemplate>>(path)[0].Title);
             File.Delete(path);
         }
+
+        [Fact]
+        public void JsonFileReadBackLeavesNoFileOpen()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".json");
+            File.WriteAllText(path, "{\"Title\":\"Lease\",\"Body\":\"Ends\"}");
+            int openFiles = Directory.GetFiles("/proc/self/fd").Length;
+
+            Assert.Equal("Lease", XMLExtension.DeserializeFromJson<EntityEmailTemplate>(path).Title);
+            Assert.Equal(openFiles, Directory.GetFiles("/proc/self/fd").Length);
+            File.Delete(path);
+        }
     }
 }
