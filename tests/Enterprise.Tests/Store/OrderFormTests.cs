@@ -307,5 +307,14 @@ namespace Enterprise.Tests.Store
 
             Assert.Equal(new[] { "Zone North" }, new OrderPropertiesDAO().GetProbertyBy("Zone", clerk).Select(o => o.EnglishName));
         }
+
+        [Fact]
+        public void FirstOrderOfATypeTakesTheTypesStartingNumber()
+        {
+            var type = new OrderPropertiesVO { Code = "SN", IdNumber = 94, LocalName = "Starts at 100", EnglishName = "Starts at 100", OrderType = OrderVO.OrderTypes.Sale, OrderKind = OrderVO.Kinds.Order, SpecialNumber = 100 };
+            new StoreDAO().Persist(type);
+
+            Assert.Equal(100, new global::FDM.Store.OrderFDM().GetNewOrder(type).Number);
+        }
     }
 }

@@ -147,7 +147,7 @@ namespace Data.DAO.Store
 
             try
             {
-                return query.UniqueResult<int>() + 1;
+                return query.UniqueResult<int?>().Value + 1;
             }
             catch (System.Exception) { }
 
