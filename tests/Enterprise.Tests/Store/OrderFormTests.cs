@@ -316,5 +316,23 @@ namespace Enterprise.Tests.Store
 
             Assert.Equal(100, new global::FDM.Store.OrderFDM().GetNewOrder(type).Number);
         }
+
+        [Fact]
+        public void OpenOrdersSearchedByCodeListOnlyTheMatchingOrder()
+        {
+            var cup = item("CODECUP", 4);
+            var type = new OrderPropertiesVO { Code = "CS", IdNumber = 95, LocalName = "Code search", EnglishName = "Code search", OrderType = OrderVO.OrderTypes.Sale, OrderKind = OrderVO.Kinds.Order };
+            new StoreDAO().Persist(type);
+            var orders = new[] { "WANTED1", "OTHER2" }.Select((code, n) => new OrderVO { Code = code, Number = n + 1, Kind = OrderVO.Kinds.Order, OrderType = OrderVO.OrderTypes.Sale, OrderProperty = type, OrderDate = new DateTime(2023, 4, 4), Currency = _local, CurrencyEquivalent = 1 }).ToList();
+            foreach (var order in orders)
+            {
+                order.OrderItems.Add(new OrderItemVO { OrderParent = order, Item = cup, Unit = _unit, MainUnit = _unit, Quantity = 1, MainQuantity = 1, ItemPrice = 4 });
+                new StoreDAO().Persist(order);
+            }
+
+            var search = new global::FDM.Store.OrderFDM.Search { Code = "WANTED", From = new DateTime(2023, 4, 1), To = new DateTime(2023, 4, 30) };
+            var listed = new global::FDM.Store.OrderFDM().GetOrdersBy(OrderVO.OrderTypes.Sale, OrderVO.Kinds.Order, search, OrderPropertiesVO.RequestTypes.OrderRequest).Result;
+            Assert.Equal(new[] { orders[0].Id }, listed.Select(o => o.Id));
+        }
     }
 }

@@ -942,9 +942,9 @@ namespace Data.DAO.Store
             AND ( orderRepresentative.Id = :representative OR 1= :AllRepresentative)
 			AND
 			(
-			ord.Code LIKE :code OR ord.Code is null
-            OR ord.Description LIKE :code OR ord.Description is null
-            OR ord.Note LIKE :code OR ord.Note is null
+			coalesce(ord.Code, '') LIKE :code
+            OR coalesce(ord.Description, '') LIKE :code
+            OR coalesce(ord.Note, '') LIKE :code
 			)
 
 			ORDER BY ord.Number DESC
