@@ -334,5 +334,26 @@ namespace Enterprise.Tests.Store
             var listed = new global::FDM.Store.OrderFDM().GetOrdersBy(OrderVO.OrderTypes.Sale, OrderVO.Kinds.Order, search, OrderPropertiesVO.RequestTypes.OrderRequest).Result;
             Assert.Equal(new[] { orders[0].Id }, listed.Select(o => o.Id));
         }
+
+        [Fact]
+        public void RequestTrackingKeepsToTheTypedCode()
+        {
+            var cup = item("TRACKCUP", 2);
+            foreach (var (code, day) in new[] { ("TRK1", new DateTime(2023, 5, 5)), ("TRK2", new DateTime(2023, 6, 6)) })
+            {
+                var request = new OrderVO { Code = code, Number = 1, Kind = OrderVO.Kinds.Request, OrderType = OrderVO.OrderTypes.Request, OrderDate = day, Currency = _local, CurrencyEquivalent = 1 };
+                var wanted = new OrderItemVO { OrderParent = request, Item = cup, Unit = _unit, MainUnit = _unit, Quantity = 1, MainQuantity = 1, ItemPrice = 2 };
+                request.OrderItems.Add(wanted);
+                new StoreDAO().Persist(request);
+                var order = new OrderVO { Code = code + "S", Number = 1, Kind = OrderVO.Kinds.Order, OrderType = OrderVO.OrderTypes.Sale, OrderDate = day, Currency = _local, CurrencyEquivalent = 1 };
+                order.OrderItems.Add(new OrderItemVO { OrderParent = order, Item = cup, Unit = _unit, MainUnit = _unit, Quantity = 1, MainQuantity = 1, ItemPrice = 2, RequestItemSource = wanted });
+                new StoreDAO().Persist(order);
+            }
+
+            // As frmRequestTracking asks: order requests with its code.
+            var tracked = new global::FDM.Store.OrderFDM().GetRequestTracking(new global::FDM.Store.OrderFDM.Search
+            { RequestType = OrderPropertiesVO.RequestTypes.OrderRequest, Code = "TRK2", From = new DateTime(2023, 5, 1), To = new DateTime(2023, 6, 30) });
+            Assert.Equal(new[] { "TRK2" }, tracked.Select(o => o.RequestItemSource.OrderParent.Code));
+        }
     }
 }

@@ -1050,8 +1050,7 @@ namespace Data.DAO.Store
         public IList GetRequestTracking(OrderPropertiesVO.RequestTypes requestType, DateTime fromDate, DateTime toDate, BranchVO branch, string code, List<Guid> itemIds, Guid requestId, Guid orderId, Guid itemTransferId)
         {
             // The fromDate argument is always replaced, so results go back ten years from now
-            // whatever the caller passes. The code parameter is likewise always bound to "%%", so
-            // the code argument has no effect on the filter.
+            // whatever the caller passes.
             fromDate = DateTime.Now.AddYears(-10);
 
             IQuery requestQuery = Session.CreateQuery(@"SELECT
@@ -1101,7 +1100,7 @@ namespace Data.DAO.Store
 			")
            .SetParameter("fromDate", fromDate)
            .SetParameter("toDate", toDate)
-           .SetParameter("code", "%%")
+           .SetParameter("code", "%" + code + "%")
            .SetParameterList("itemIds", itemIds.Count == 0 ? new List<Guid> { Guid.Empty } : itemIds)
            .SetParameter("AllitemIds", itemIds.Count == 0 ? 1 : 0)
            .SetParameter("branch", branch != null ? branch.Id : Guid.Empty)
@@ -1164,7 +1163,7 @@ namespace Data.DAO.Store
            .SetParameter("AllitemIds", itemIds.Count == 0 ? 1 : 0)
            .SetParameter("branch", branch != null ? branch.Id : Guid.Empty)
            .SetParameter("AllBranch", branch != null ? 0 : 1)
-           .SetParameter("code", "%%").SetReadOnly(true);
+           .SetParameter("code", "%" + code + "%").SetReadOnly(true);
 
             return transferQuery.List();
         }
