@@ -283,11 +283,11 @@ namespace HRApp.Salary
                         PrintDefaultHelper.tupleList = list;
                         AppHelper.ShowPrintDefault(gcSalaryOnceOff);
 
-                        // After printing, 20 rows are added to the grid through the view's
-                        // AddNewRow.
+                        // After printing, 20 rows are added to the grid, each carrying the
+                        // record as SalaryOnceOff (see gridViewAddNewRow).
                         for (int x = 0; x < 20; x++)
                         {
-                            gvSalaryOnceOff.AddNewRow();
+                            gridViewAddNewRow();
 
                         }
                     }

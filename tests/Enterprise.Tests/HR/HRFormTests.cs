@@ -613,6 +613,40 @@ namespace Enterprise.Tests.HR
         }
 
         [Fact]
+        public void OnceOffRowAddedAfterPrintTakesItsElementAndIsSaved()
+        {
+            Employee("Basil");
+            new FDM.HR.HRDictionaryFDM().Persist(new HRDictionaryVO { EntityKind = HRDictionaryVO.EntityKinds.OnceOffAllowance, Code = "OT1", LocalName = "Tip", EnglishName = "Tip", Account = Account(), AmountKind = HRDictionaryVO.AmountKinds.Variable, Amount = 40m });
+            var pick = new Queue<string>(new[] { "Tip", "Basil" });
+            Exception error = null;
+            var closed = WithMainWindow(new FormDriver().On("frmServerSelect", f => Pick(f, pick.Dequeue())).On("frmSalaryOnceOffItem", f =>
+            {
+                try
+                {
+                    Field<TextBox>(f, "tbCode").Text = "P-1";
+                    Field<DevExpress.XtraEditors.DateEdit>(f, "dtOnceOffDate").DateTime = Field<DevExpress.XtraEditors.DateEdit>(f, "dtEffectiveDate").DateTime = DateTime.Today;
+                    Click(f, "tsSalaryElement", "btnPrintDefault");
+                    // The last of the rows the print added.
+                    var grid = Field<GridView>(f, "gvSalaryOnceOff");
+                    int row = grid.RowCount - 1;
+                    TypeCell(grid, row, "Element.Name", null);
+                    TypeCell(grid, row, "Employee.Name", null);
+                    Click(f, "tsSalaryElement", "btnSave");
+                }
+                catch (Exception ex) { error = ex.InnerException ?? ex; }
+                finally { f.Close(); }
+            }), main =>
+            {
+                HRApp.Salary.frmSalaryOnceOffItem.Kind = SalaryOnceOffVO.Kinds.Allowance;
+                new HRApp.Salary.frmSalaryOnceOffItem().ShowDialog(main);
+            });
+            global::Data.DAO.RepositoryBase.SessionClear();
+            var saved = global::Data.DAO.RepositoryBase.Session.Query<SalaryOnceOffVO>().SingleOrDefault(o => o.Code == "P-1");
+            Assert.True(error == null && saved != null, error + " | " + string.Join(" | ", closed));
+            Assert.Equal(new[] { "Tip Basil 40" }, saved.SalaryOnceOffItems.Select(o => o.Element.Name + " " + o.Employee.Name + " " + o.Amount.ToString("0")));
+        }
+
+        [Fact]
         public void AttendanceImportedFromTheMachineIsSummedPerDay()
         {
             var worker = Employee("Worker");
