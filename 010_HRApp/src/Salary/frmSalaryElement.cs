@@ -215,6 +215,8 @@ namespace HRApp.Salary
         private void stbEmployee_SelectClick(object sender, EventArgs e)
         {
             _salaryElement.Employee = (sender as WinButtonEdit).ShowEntitySelect(frmServerSelect.Kinds.Employee) as EmployeeVO;
+            // A picker closed without a choice leaves the entry with no employee.
+            if (_salaryElement.Employee == null) return;
             // HasAnyActiveSalaryElement answers false when the employee already has an active entry.
             if (!_fdm.HasAnyActiveSalaryElement(_salaryElement.Employee))
             {

@@ -744,6 +744,25 @@ namespace Enterprise.Tests.HR
         }
 
         [Fact]
+        public void SalaryEntrysEmployeePickerClosedUnpickedLeavesItWithoutOne()
+        {
+            Exception error = null;
+            string shown = null;
+            var closed = WithMainWindow(new FormDriver().On("frmSalaryElement", f =>
+            {
+                try
+                {
+                    // The employee picker opens and is closed without a choice.
+                    Select(f, "stbEmployee");
+                    shown = Field<WinButtonEdit>(f, "stbEmployee").Text;
+                }
+                catch (Exception ex) { error = ex.InnerException ?? ex; }
+                finally { f.Close(); }
+            }), main => new HRApp.Salary.frmSalaryElement().ShowDialog(main));
+            Assert.True(error == null && shown == "", error + " | " + string.Join(" | ", closed));
+        }
+
+        [Fact]
         public void AllowanceMadeInItsDictionaryIsOfferedBySalaryPickers()
         {
             string account = Account().Name;
