@@ -317,13 +317,12 @@ namespace HRApp.Salary
                     {
                         if (_salaryOnceOff == null) { return; }
 
-                        // Unsaved records have Number 0, so the code box is used as the starting
-                        // point. Convert.ToInt16 accepts only -32768..32767 and throws on
-                        // non-numeric text.
+                        // A record with Number 0 starts from the code box instead. A code that is
+                        // not a number starts from 0, which has no previous record.
                         int lastCode = _salaryOnceOff.Number;
                         if (lastCode == 0)
                         {
-                            lastCode = Convert.ToInt16(tbCode.Text);
+                            int.TryParse(tbCode.Text, out lastCode);
                         }
 
                         var previous = _fdm.GetPreviousSalaryOnceOff(lastCode);

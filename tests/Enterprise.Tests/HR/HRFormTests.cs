@@ -560,6 +560,32 @@ namespace Enterprise.Tests.HR
             Assert.True(fdm.GetById(voucher.Id).Note == "Kept", string.Join(" | ", closed));
         }
 
+        [Fact]
+        public void OnceOffVoucherNumberedZeroWithATextCodeStaysOnPrevious()
+        {
+            Exception error = null;
+            string code = null;
+            var closed = WithMainWindow(new FormDriver().On("frmSalaryOnceOffItem", f =>
+            {
+                try
+                {
+                    Field<TextBox>(f, "tbCode").Text = "V-7";
+                    Field<TextBox>(f, "tbNumber").Text = "0";
+                    // Refused: nothing to pay yet; the voucher keeps the number typed.
+                    Click(f, "tsSalaryElement", "btnSave");
+                    Click(f, "tsSalaryElement", "btnPrevious");
+                    code = Field<TextBox>(f, "tbCode").Text;
+                }
+                catch (Exception ex) { error = ex.InnerException ?? ex; }
+                finally { f.Close(); }
+            }), main =>
+            {
+                HRApp.Salary.frmSalaryOnceOffItem.Kind = SalaryOnceOffVO.Kinds.Allowance;
+                new HRApp.Salary.frmSalaryOnceOffItem().ShowDialog(main);
+            });
+            Assert.True(error == null && code == "V-7", error + " | " + string.Join(" | ", closed));
+        }
+
         /// <summary>
         /// Once-off elements picked by Enter on a new voucher's rows: a fixed one gives its amount
         /// to its own row (picked again on the first row, that row does not take the second
