@@ -381,13 +381,12 @@ namespace HRApp.Salary
 
                     if (_salaryElement == null) return;
                     var number = _salaryElement.Number;
-                    // A record not yet saved has Number 0, so the code in tbCode is used as the
-                    // starting point for stepping back; Convert.ToInt16 throws on text that is not
-                    // a number in the short range.
+                    // A record with Number 0 starts from the code in tbCode instead; a code that
+                    // is not a number starts from 0, which has no previous record.
                     if (number == 0)
                     {
 
-                        number = Convert.ToInt16(tbCode.Text);
+                        int.TryParse(tbCode.Text, out number);
                     }
 
                     var previous = _fdm.GetPreviousSalaryElement(number);

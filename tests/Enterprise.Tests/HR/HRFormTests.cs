@@ -789,6 +789,28 @@ namespace Enterprise.Tests.HR
         }
 
         [Fact]
+        public void SalaryEntryNumberedZeroWithATextCodeStaysOnPrevious()
+        {
+            Exception error = null;
+            string code = null;
+            var closed = WithMainWindow(new FormDriver().On("frmSalaryElement", f =>
+            {
+                try
+                {
+                    Field<TextBox>(f, "tbCode").Text = "E-7";
+                    Field<TextBox>(f, "tbNumber").Text = "0";
+                    // Refused: no employee yet; the entry keeps the number typed.
+                    Click(f, "tsSalaryElement", "btnSave");
+                    Click(f, "tsSalaryElement", "btnPrevious");
+                    code = Field<TextBox>(f, "tbCode").Text;
+                }
+                catch (Exception ex) { error = ex.InnerException ?? ex; }
+                finally { f.Close(); }
+            }), main => new HRApp.Salary.frmSalaryElement().ShowDialog(main));
+            Assert.True(error == null && code == "E-7", error + " | " + string.Join(" | ", closed));
+        }
+
+        [Fact]
         public void AllowanceMadeInItsDictionaryIsOfferedBySalaryPickers()
         {
             string account = Account().Name;
