@@ -349,7 +349,7 @@ namespace HRApp.Salary
                         // Twenty blank rows are appended after the print preview.
                         for (int i = 0; i < 20; i++)
                         {
-                            gvSalaryElement.AddNewRow();
+                            gridViewAddNewRow();
                         }
                     }
                     catch (Exception ex)

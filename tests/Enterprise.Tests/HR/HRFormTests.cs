@@ -811,6 +811,38 @@ namespace Enterprise.Tests.HR
         }
 
         [Fact]
+        public void SalaryEntryRowAddedAfterPrintIsSavedWithTheEntry()
+        {
+            var tarek = Salaried("Tarek", new DateTime(2020, 3, 1));
+            Dictionary(HRDictionaryVO.EntityKinds.Deduction, "X9", "Loan");
+            var entry = global::Data.DAO.RepositoryBase.Session.Query<SalaryElementVO>().Single(o => o.Employee.Id == tarek.Id);
+            Exception error = null;
+            var closed = WithMainWindow(new FormDriver().On("frmServerSelect", f => Pick(f, "Loan")).On("frmSalaryElement", f =>
+            {
+                try
+                {
+                    Click(f, "tsSalaryElement", "btnPrintDefault");
+                    // The last of the rows the print added: a Loan of 100.
+                    var grid = Field<GridView>(f, "gvSalaryElement");
+                    int row = grid.RowCount - 1;
+                    TypeCell(grid, row, "Element.Name", null);
+                    grid.SetRowCellValue(row, "Amount", 100m);
+                    Click(f, "tsSalaryElement", "btnSave");
+                }
+                catch (Exception ex) { error = ex.InnerException ?? ex; }
+                finally { f.Close(); }
+            }), main =>
+            {
+                global::AppServer.AppCode.AppHelper.Id = entry.Id;
+                new HRApp.Salary.frmSalaryElement().ShowDialog(main);
+            });
+            global::Data.DAO.RepositoryBase.SessionClear();
+            var active = global::Data.DAO.RepositoryBase.Session.Query<SalaryElementVO>().Where(o => o.Employee.Id == tarek.Id && o.IsActive).ToList();
+            Assert.True(error == null && active.Count == 1, error + " | " + string.Join(" | ", closed));
+            Assert.Contains(active[0].SalaryElementItems, o => o.Element.Name == "Loan" && o.Amount == 100m);
+        }
+
+        [Fact]
         public void AllowanceMadeInItsDictionaryIsOfferedBySalaryPickers()
         {
             string account = Account().Name;
