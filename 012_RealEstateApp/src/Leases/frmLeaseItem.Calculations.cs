@@ -124,8 +124,8 @@ namespace RealEstateApp.Leases
         {
             if (dtLeaseStartDate.Focused || dtLeaseEndDate.Focused)
             {
-                leaseCalculation();
                 leaseRentalCalculation();
+                leaseCalculation();
             }
         }
 

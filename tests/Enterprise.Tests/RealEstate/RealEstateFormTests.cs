@@ -589,6 +589,26 @@ namespace Enterprise.Tests.RealEstate
         }
 
         /// <summary>
+        /// On a new lease the end date moved to 30 June: the total shows the rent of the new days
+        /// (32.88 a day over 181 days) plus the deposit.
+        /// </summary>
+        [Fact]
+        public void MovedEndDateTotalsTheNewRent()
+        {
+            shop("Shop 13");
+            Run<frmLeaseItem>(leaseDriver(), Menu("frmLeaseItem"), lease =>
+            {
+                fillLease(lease, "Shop 13");
+                leaseTab(lease);
+                var end = Field<DateTimePicker>(lease, "dtLeaseEndDate");
+                end.Focus();
+                end.Value = new DateTime(2023, 6, 30);
+                Assert.Equal(5951.28m, decimal.Parse(Field<TextBox>(lease, "tbLeaseTotalRentalFee").Text));
+                Assert.Equal(6951.28m, decimal.Parse(Field<TextBox>(lease, "tbFinalTotal").Text));
+            });
+        }
+
+        /// <summary>
         /// A lease made with a payment of 500 added on its Payments tab (frmVoucher), reopened from
         /// Leases > Edit: its payment, the first and only row, deleted (the user answering Yes)
         /// goes to the recycle bin and leaves the grid.
