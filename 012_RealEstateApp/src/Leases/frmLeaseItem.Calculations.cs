@@ -442,15 +442,16 @@ namespace RealEstateApp.Leases
                 if (frmVoucher.Voucher != null)
                 {
                     // The edited voucher replaces the entry with the same Id. Single throws when
-                    // no entry or more than one matches, and the empty catch then leaves the list
-                    // unchanged.
+                    // no entry or more than one matches; the list is then left unchanged and the
+                    // error shown.
                     _lease.Vouchers.Remove(_lease.Vouchers.Single(o => o.Id == frmVoucher.Voucher.Id));
                     _lease.Vouchers.Add(frmVoucher.Voucher);
                     gvPaymentsRefresh();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                AppHelper.ShowException(this, ex);
             }
         }
 

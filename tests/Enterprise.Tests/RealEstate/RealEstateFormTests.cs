@@ -650,6 +650,42 @@ namespace Enterprise.Tests.RealEstate
         }
 
         /// <summary>
+        /// A new lease's payment of 500, not saved yet, picked in the payments grid and edited: the
+        /// voucher dialog, which opens it as a new voucher, saves 400 on its own, which the lease
+        /// does not take; the user is told.
+        /// </summary>
+        [Fact]
+        public void PaymentNotYetSavedThatIsEditedTellsTheUser()
+        {
+            shop("Shop 14");
+            var cash = account("Lease cash 14");
+            var amounts = new Queue<string>(new[] { "500", "400" });
+            var seen = Run<frmLeaseItem>(leaseDriver().On("frmVoucher", voucher =>
+            {
+                Field<DevExpress.XtraEditors.DateEdit>(voucher, "dtVoucherDate").DateTime = new DateTime(2023, 1, 15);
+                // The edit opens with no account row, the payment with the tenant's.
+                foreach (var box in new[] { "lkpAccount", "lkpOppositeAccount", "lkpDiscountAccount" })
+                    Field<DevExpress.XtraEditors.LookUpEdit>(voucher, box).EditValue = Field<DevExpress.XtraEditors.LookUpEdit>(voucher, box).EditValue ?? cash.Id;
+                Field<DevExpress.XtraEditors.TextEdit>(voucher, "txtAmount").Text = amounts.Dequeue();
+                Field<DevExpress.XtraEditors.SimpleButton>(voucher, "btnAddRow").PerformClick();
+                Click(voucher, "tsVoucher", "btnSave");
+            }), Menu("frmLeaseItem"), lease =>
+            {
+                fillLease(lease, "Shop 14");
+                paymentsTab(lease);
+                Field<DevExpress.XtraEditors.SimpleButton>(lease, "btnAddPayment").PerformClick();
+                Field<GridView>(lease, "gvPayments").FocusedRowHandle = 0;
+                var lines = (DataGridView)typeof(DevExpress.XtraGrid.GridControl).GetField("Grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<DevExpress.XtraGrid.GridControl>(lease, "gcPayments"));
+                lines.Focus();
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lines, new object[] { EventArgs.Empty });
+                Field<DevExpress.XtraEditors.SimpleButton>(lease, "btnEditPayment").PerformClick();
+                for (var end = DateTime.Now.AddMilliseconds(600); DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                    Application.DoEvents();
+            });
+            Assert.True(amounts.Count == 0 && seen.Any(o => o.StartsWith("Form: Info")), string.Join(" | ", seen));
+        }
+
+        /// <summary>
         /// A lease reopened from Leases > Edit, its check-out discount typed as 500 and then
         /// cleared: the box shows 0 and Save stores no discount.
         /// </summary>
