@@ -812,13 +812,15 @@ namespace SchoolApp.Enrollment {
                 if (frmVoucher.Voucher != null) {
                     var paymentToRemove = frmVoucher.Voucher;
                     // Single needs exactly one voucher with the edited Id. Otherwise it throws,
-                    // and the empty catch below ends the edit silently.
+                    // and the catch below ends the edit with the error shown.
                     _enrollment.Vouchers.Remove(_enrollment.Vouchers.Single(o => o.Id == frmVoucher.Voucher.Id));
                     _enrollment.Vouchers.Add(frmVoucher.Voucher);
                     gvPaymentsRefresh();
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) {
+                this.ShowException(ex);
+            }
         }
 
         private void btnDeletePayment_Click(object sender, EventArgs e) {

@@ -11,6 +11,8 @@ using Data.DAO.School;
 using Data.VO.Accounts;
 using Data.VO.School;
 using Data.VO.Store;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Enterprise.Tests.AppServer;
 using FDM.Accounts;
@@ -171,6 +173,32 @@ namespace Enterprise.Tests.School
             driver.Run(host, () => { new frmRunForm().ShowForm("frmEnrollmentItem", host); host.Close(); }, 120);
             host.Dispose();
             Assert.Null(error);
+        }
+
+        /// <summary>
+        /// Edit pressed on the payments tab of a new enrollment, its empty payments grid clicked
+        /// first: the error is shown to the user instead of nothing happening.
+        /// </summary>
+        [Fact]
+        public void PaymentEditWithNoPaymentRowTellsTheUser()
+        {
+            var driver = new FormDriver().On("frmEnrollmentItem", form =>
+            {
+                try
+                {
+                    Field<DevExpress.XtraTab.XtraTabControl>(form, "tabControlEnrollment").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "tabPayments");
+                    var lines = (DataGridView)typeof(GridControl).GetField("Grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<GridControl>(form, "gcPayments"));
+                    lines.Focus();
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lines, new object[] { EventArgs.Empty });
+                    Field<SimpleButton>(form, "btnEditPayment").PerformClick();
+                    for (var until = DateTime.Now.AddMilliseconds(600); DateTime.Now < until; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+                }
+                finally { form.Close(); }
+            });
+            var host = new Form { IsMdiContainer = true, Width = 1200, Height = 800 };
+            driver.Run(host, () => { new frmRunForm().ShowForm("frmEnrollmentItem", host); host.Close(); }, 120);
+            host.Dispose();
+            Assert.Contains(driver.Closed, o => o.StartsWith("Form: Info"));
         }
 
         /// <summary>
