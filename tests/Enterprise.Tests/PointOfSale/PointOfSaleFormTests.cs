@@ -115,7 +115,7 @@ namespace Enterprise.Tests.PointOfSale
         }
 
         /// <summary>The table that the grid stand-in shows its lines in (one of its own parts, not listed in its Controls).</summary>
-        static DataGridView Lines(DevExpress.XtraGrid.GridControl control)
+        internal static DataGridView Lines(DevExpress.XtraGrid.GridControl control)
         {
             return (DataGridView)typeof(DevExpress.XtraGrid.GridControl).GetField("Grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
         }

@@ -675,7 +675,7 @@ namespace Enterprise.Tests.RealEstate
                 paymentsTab(lease);
                 Field<DevExpress.XtraEditors.SimpleButton>(lease, "btnAddPayment").PerformClick();
                 Field<GridView>(lease, "gvPayments").FocusedRowHandle = 0;
-                var lines = (DataGridView)typeof(DevExpress.XtraGrid.GridControl).GetField("Grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<DevExpress.XtraGrid.GridControl>(lease, "gcPayments"));
+                var lines = Enterprise.Tests.PointOfSale.PointOfSaleFormTests.Lines(Field<DevExpress.XtraGrid.GridControl>(lease, "gcPayments"));
                 lines.Focus();
                 typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lines, new object[] { EventArgs.Empty });
                 Field<DevExpress.XtraEditors.SimpleButton>(lease, "btnEditPayment").PerformClick();

@@ -187,7 +187,7 @@ namespace Enterprise.Tests.School
                 try
                 {
                     Field<DevExpress.XtraTab.XtraTabControl>(form, "tabControlEnrollment").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "tabPayments");
-                    var lines = (DataGridView)typeof(GridControl).GetField("Grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Field<GridControl>(form, "gcPayments"));
+                    var lines = Enterprise.Tests.PointOfSale.PointOfSaleFormTests.Lines(Field<GridControl>(form, "gcPayments"));
                     lines.Focus();
                     typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lines, new object[] { EventArgs.Empty });
                     Field<SimpleButton>(form, "btnEditPayment").PerformClick();

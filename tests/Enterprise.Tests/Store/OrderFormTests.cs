@@ -339,13 +339,13 @@ namespace Enterprise.Tests.Store
         public void RequestTrackingKeepsToTheTypedCode()
         {
             var cup = item("TRACKCUP", 2);
-            foreach (var (code, day) in new[] { ("TRK1", new DateTime(2023, 5, 5)), ("TRK2", new DateTime(2023, 6, 6)) })
+            foreach (var code in new[] { "TRK1", "TRK2" })
             {
-                var request = new OrderVO { Code = code, Number = 1, Kind = OrderVO.Kinds.Request, OrderType = OrderVO.OrderTypes.Request, OrderDate = day, Currency = _local, CurrencyEquivalent = 1 };
+                var request = new OrderVO { Code = code, Number = 1, Kind = OrderVO.Kinds.Request, OrderType = OrderVO.OrderTypes.Request, OrderDate = new DateTime(2023, 6, 6), Currency = _local, CurrencyEquivalent = 1 };
                 var wanted = new OrderItemVO { OrderParent = request, Item = cup, Unit = _unit, MainUnit = _unit, Quantity = 1, MainQuantity = 1, ItemPrice = 2 };
                 request.OrderItems.Add(wanted);
                 new StoreDAO().Persist(request);
-                var order = new OrderVO { Code = code + "S", Number = 1, Kind = OrderVO.Kinds.Order, OrderType = OrderVO.OrderTypes.Sale, OrderDate = day, Currency = _local, CurrencyEquivalent = 1 };
+                var order = new OrderVO { Code = code + "S", Number = 1, Kind = OrderVO.Kinds.Order, OrderType = OrderVO.OrderTypes.Sale, OrderDate = new DateTime(2023, 6, 6), Currency = _local, CurrencyEquivalent = 1 };
                 order.OrderItems.Add(new OrderItemVO { OrderParent = order, Item = cup, Unit = _unit, MainUnit = _unit, Quantity = 1, MainQuantity = 1, ItemPrice = 2, RequestItemSource = wanted });
                 new StoreDAO().Persist(order);
             }
